@@ -1,0 +1,9 @@
+namespace JaltaTec.UnitTests.Tests.Data
+{
+    /// <summary>
+    /// Has no members and does not implement IUnitTest.
+    /// </summary>
+    class FolderCacheTest
+    {
+    }
+}

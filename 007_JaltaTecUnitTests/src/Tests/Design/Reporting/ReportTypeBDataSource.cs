@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using TorveNor.Design.ConfigurationStorage.Attributes;
+using TorveNor.Design.Report;
+using TorveNor.Design.Report.Service.ORMFilters;
+using TorveNor.Data.ORMapper;
+
+namespace JaltaTec.UnitTests.Tests.Design.Reporting
+{
+    [AutoRegisterReportElementAttribute("Report Type B", "Unit Test/Reporting")]
+    public class ReportTypeBDataSource : BaseORMReportSource<ReportTestORMTypeB>
+    {
+        public ReportTypeBDataSource()
+        {
+            this.ExposeActions = true;
+        }
+
+        public override void Apply(CompositeSelectStatement statement)
+        {
+            // Joins only when another table is primary and the query has a first_field column;
+            // otherwise falls back to the default ORM filter for this type.
+            if (statement != null &&
+                statement.PrimaryTable != null &&
+                statement.PrimaryTable.TableName != "report_test_ormtypeb" &&
+                statement.AllFields.FirstOrDefault(x => x.FieldName == "first_field") != null)
+            {
+                //join this to the orm type B instead of the default ORM Type.
+                CompositeSelectStatement.JoinDefinition join = new CompositeSelectStatement.JoinDefinition(
+                        CompositeSelectStatement.JoinType.Left, new CompositeSelectStatement.TableDefinition("report_test_ormtypeb")
+                        {
+                            AllFields = true
+                        },
+                        new AndWhereSet(new FieldToFieldWhereCondition(string.Format("{0}.first_field", statement.PrimaryTable.TableName), "report_test_ormtypeb.first_field")));
+                // A left join keeps every primary row even when no type B row shares its
+                // first_field.
+                statement.JoinList.Add(join);
+            }
+            else
+            {
+                base.Apply(statement);
+            }
+        }
+
+        /// <summary>
+        /// Any query with a first_field column counts as applicable, letting Apply join this source
+        /// onto another primary table.
+        /// </summary>
+        public override bool FilterApplies(CompositeSelectStatement jSelect)
+        {
+            if (jSelect != null && jSelect.AllFields != null)
+            {
+                var field = jSelect.AllFields.FirstOrDefault(x => x.FieldName == "first_field");
+                if (field != null)
+                {
+                    return true;
+                }
+            }
+
+            return base.FilterApplies(jSelect);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace JaltaTec.UnitTests.Tests
+{
+    /// <summary>
+    /// Holds shared category names for tests.
+    /// </summary>
+    public class UnitTestCategories
+    {
+        public const string ASSIGNMENT = "Assignment";
+    }
+}

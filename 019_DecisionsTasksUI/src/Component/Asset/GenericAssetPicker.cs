@@ -1,0 +1,26 @@
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Browser;
+using Decisions.Silverlight.UI.Controls;
+using TorveNor.Design;
+using TorveNor.Design.ConfigurationStorage;
+using TorveNor.Design.ConfigurationStorage.Attributes;
+using TorveNor.Design.Properties;
+using TorveNor.Design.Properties.Attributes;
+using TorveNor.ServiceLayer;
+using Silverlight;
+using TorveNor;
+using TorveNor.Data.ORMapper;
+
+
+namespace Decisions.Tasks.UI.Component.Asset{
+	/// <summary>
+	/// Asset picker type with no base class and no members, so it has no state and no behaviour of
+	/// its own.
+	/// </summary>
+	public class GenericAssetPicker
+	{
+
+	}
+}

@@ -1,0 +1,23 @@
+namespace Decisions.FlowSets {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="BaseFlowSetRunResultOfdecimal", Namespace="http://schemas.datacontract.org/2004/07/Decisions.FlowSets")]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(DecimalFlowSetRunResult))]
+    public class BaseFlowSetRunResultOfdecimal : Decisions.FlowSets.AbstractFlowSetReturn {
+        
+        private decimal RuleResultDataField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal RuleResultData {
+            get {
+                return this.RuleResultDataField;
+            }
+            set {
+                this.RuleResultDataField = value;
+            }
+        }
+    }
+}

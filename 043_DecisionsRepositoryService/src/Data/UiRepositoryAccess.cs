@@ -1,0 +1,34 @@
+using TorveNor.Design.ConfigurationStorage.Attributes;
+using TorveNor.Design.ConfigurationStorage.Settings;
+using TorveNor.Design.Properties;
+using TorveNor.ServiceLayer;
+using TorveNor.ServiceLayer.Actions.Common;
+using TorveNor.ServiceLayer.Actions.Reporting;
+using TorveNor.ServiceLayer.Services.ContentRepository;
+
+namespace Decisions.Repository.Service.Data
+{
+    /// <summary>
+    /// Edit form holding the per-account permission list for the repository.
+    /// </summary>
+    [Writable]
+    class UiRepositoryAccess
+    {
+        private UiRepositoryAccountPermission[] accounts;
+
+        [WritableValue]
+        [PropertyClassification(0, "Users", "Repository")]
+        public UiRepositoryAccountPermission[] Permissions
+        {
+            get { return accounts; }
+            set { accounts = value; }
+        }
+
+        public UiRepositoryAccess()
+        {
+            // Starts empty rather than null so the form and callers can enumerate it without a
+            // check.
+            Permissions = new UiRepositoryAccountPermission[0];
+        }
+    }
+}

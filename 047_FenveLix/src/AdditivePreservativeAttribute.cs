@@ -1,0 +1,81 @@
+using TorveNor.Data.ORMapper;
+using System;
+using System.Collections.Generic;
+using System.Web;
+using TorveNor.Design.Flow;
+using TorveNor.Design.ConfigurationStorage.UI.Validation;
+using TorveNor.Design.ConfigurationStorage.UI;
+using TorveNor.Design.ConfigurationStorage.Attributes;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Utilities;
+using TorveNor.Data.ORMapper.PropertyTypes;
+using TorveNor.Design.Properties;
+using TorveNor;
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Holds the specimen additive and preservative code table for versions 2.4 through 2.8.1, and
+    /// all of them are marked as standard HL7 tables. The same three dictionaries must agree on
+    /// which versions are present, and a version missing from them throws KeyNotFoundException when
+    /// indexed.
+    /// </summary>
+    public class AdditivePreservativeAttribute : RuleAttribute
+    {
+        /// <summary>
+        /// The codes and descriptions are parallel arrays matched by position within each version,
+        /// so reordering one array without the other pairs codes with the wrong text. The arrays
+        /// are not sorted by code: in 2.5 and later they follow the alphabetical order of the
+        /// descriptions, with "F10" first for "10% Formalin".
+        /// </summary>
+        private Dictionary<HL7Version, String[]> validVersionCodes = new Dictionary<HL7Version, String[]>() { };
+        private Dictionary<HL7Version, String[]> validVersionDescriptions = new Dictionary<HL7Version, String[]>() { };
+        private Dictionary<HL7Version, HL7TableType> tableVersionTypes = new Dictionary<HL7Version, HL7TableType>() { };
+
+        public AdditivePreservativeAttribute()
+        {
+            tableVersionTypes[HL7Version.v24] = HL7TableType.HL7;
+            tableVersionTypes[HL7Version.v25] = HL7TableType.HL7;
+            tableVersionTypes[HL7Version.v251] = HL7TableType.HL7;
+            tableVersionTypes[HL7Version.v26] = HL7TableType.HL7;
+            tableVersionTypes[HL7Version.v27] = HL7TableType.HL7;
+            tableVersionTypes[HL7Version.v28] = HL7TableType.HL7;
+            tableVersionTypes[HL7Version.v281] = HL7TableType.HL7;
+            // Version 2.4 has only 8 codes, and they come in a different order from the later
+            // versions. Codes such as "F10" or "SST" are therefore absent for 2.4 even though they
+            // are valid from 2.5 onward. The index pairing still holds here: "EDTK" is at index 0
+            // and "Potassium/K EDTA" is at index 0.
+            validVersionCodes[HL7Version.v24] = new String[] { "EDTK", "EDTN", "HEPL", "HEPN", "C32", "C38", "BOR", "HCL6" };
+            // Versions 2.5 through 2.8.1 share one 57-entry list. Keep the six copies identical
+            // unless one version truly differs, and change the matching description array whenever
+            // any of them changes.
+            validVersionCodes[HL7Version.v25] = new String[] { "F10", "C32", "C38", "HCL6", "ACDA", "ACDB", "ACET", "AMIES", "HEPA", "BACTM", "BOR", "BOUIN", "BF10", "WEST", "BSKM", "CARS", "CARY", "CHLTM", "CTAD", "ENT", "ENT+", "JKM", "KARN", "LIA", "HEPL", "M4", "M4RT", "M5", "MICHTM", "MMDTM", "HNO3", "NONE", "PAGE", "PHENOL", "KOX", "EDTK", "EDTK15", "EDTK75", "PVA", "RLM", "SST", "SILICA", "NAF", "FL100", "FL10", "NAPS", "HEPN", "EDTN", "SPS", "STUTM", "THROM", "FDP", "THYMOL", "THYO", "TOLU", "URETM", "VIRTM" };
+            validVersionCodes[HL7Version.v251] = new String[] { "F10", "C32", "C38", "HCL6", "ACDA", "ACDB", "ACET", "AMIES", "HEPA", "BACTM", "BOR", "BOUIN", "BF10", "WEST", "BSKM", "CARS", "CARY", "CHLTM", "CTAD", "ENT", "ENT+", "JKM", "KARN", "LIA", "HEPL", "M4", "M4RT", "M5", "MICHTM", "MMDTM", "HNO3", "NONE", "PAGE", "PHENOL", "KOX", "EDTK", "EDTK15", "EDTK75", "PVA", "RLM", "SST", "SILICA", "NAF", "FL100", "FL10", "NAPS", "HEPN", "EDTN", "SPS", "STUTM", "THROM", "FDP", "THYMOL", "THYO", "TOLU", "URETM", "VIRTM" };
+            validVersionCodes[HL7Version.v26] = new String[] { "F10", "C32", "C38", "HCL6", "ACDA", "ACDB", "ACET", "AMIES", "HEPA", "BACTM", "BOR", "BOUIN", "BF10", "WEST", "BSKM", "CARS", "CARY", "CHLTM", "CTAD", "ENT", "ENT+", "JKM", "KARN", "LIA", "HEPL", "M4", "M4RT", "M5", "MICHTM", "MMDTM", "HNO3", "NONE", "PAGE", "PHENOL", "KOX", "EDTK", "EDTK15", "EDTK75", "PVA", "RLM", "SST", "SILICA", "NAF", "FL100", "FL10", "NAPS", "HEPN", "EDTN", "SPS", "STUTM", "THROM", "FDP", "THYMOL", "THYO", "TOLU", "URETM", "VIRTM" };
+            validVersionCodes[HL7Version.v27] = new String[] { "F10", "C32", "C38", "HCL6", "ACDA", "ACDB", "ACET", "AMIES", "HEPA", "BACTM", "BOR", "BOUIN", "BF10", "WEST", "BSKM", "CARS", "CARY", "CHLTM", "CTAD", "ENT", "ENT+", "JKM", "KARN", "LIA", "HEPL", "M4", "M4RT", "M5", "MICHTM", "MMDTM", "HNO3", "NONE", "PAGE", "PHENOL", "KOX", "EDTK", "EDTK15", "EDTK75", "PVA", "RLM", "SST", "SILICA", "NAF", "FL100", "FL10", "NAPS", "HEPN", "EDTN", "SPS", "STUTM", "THROM", "FDP", "THYMOL", "THYO", "TOLU", "URETM", "VIRTM" };
+            validVersionCodes[HL7Version.v28] = new String[] { "F10", "C32", "C38", "HCL6", "ACDA", "ACDB", "ACET", "AMIES", "HEPA", "BACTM", "BOR", "BOUIN", "BF10", "WEST", "BSKM", "CARS", "CARY", "CHLTM", "CTAD", "ENT", "ENT+", "JKM", "KARN", "LIA", "HEPL", "M4", "M4RT", "M5", "MICHTM", "MMDTM", "HNO3", "NONE", "PAGE", "PHENOL", "KOX", "EDTK", "EDTK15", "EDTK75", "PVA", "RLM", "SST", "SILICA", "NAF", "FL100", "FL10", "NAPS", "HEPN", "EDTN", "SPS", "STUTM", "THROM", "FDP", "THYMOL", "THYO", "TOLU", "URETM", "VIRTM" };
+            validVersionCodes[HL7Version.v281] = new String[] { "F10", "C32", "C38", "HCL6", "ACDA", "ACDB", "ACET", "AMIES", "HEPA", "BACTM", "BOR", "BOUIN", "BF10", "WEST", "BSKM", "CARS", "CARY", "CHLTM", "CTAD", "ENT", "ENT+", "JKM", "KARN", "LIA", "HEPL", "M4", "M4RT", "M5", "MICHTM", "MMDTM", "HNO3", "NONE", "PAGE", "PHENOL", "KOX", "EDTK", "EDTK15", "EDTK75", "PVA", "RLM", "SST", "SILICA", "NAF", "FL100", "FL10", "NAPS", "HEPN", "EDTN", "SPS", "STUTM", "THROM", "FDP", "THYMOL", "THYO", "TOLU", "URETM", "VIRTM" };
+            // Double spaces such as "Lithium/Li  Heparin" and "3.2%  Citrate" are part of the
+            // stored text. Any exact string match against these descriptions has to keep them.
+            validVersionDescriptions[HL7Version.v24] = new String[] { @"Potassium/K EDTA", @"Sodium/Na EDTA", @"Lithium/Li  Heparin", @"Sodium/Na  Heparin", @"3.2%  Citrate", @"3.8% Citrate", @"Borate", @"6N HCL" };
+            // This array must line up with the version 2.5 codes one for one. For example, "HCL6"
+            // is at index 3 and "6N HCL" is at index 3. "SST" at index 40 pairs with "Serum
+            // Separator Tube (Polymer Gel)".
+            validVersionDescriptions[HL7Version.v25] = new String[] { @"10% Formalin", @"3.2%  Citrate", @"3.8% Citrate", @"6N HCL", @"ACD Solution A", @"ACD Solution B", @"Acetic Acid", @"Amies transport medium", @"Ammonium heparin", @"Bacterial Transport medium", @"Borate Boric Acid", @"Bouin's solution", @"Buffered 10% formalin", @"Buffered Citrate (Westergren Sedimentation Rate)", @"Buffered skim milk", @"Carson's Modified 10% formalin", @"Cary Blair Medium", @"Chlamydia transport medium", @"CTAD (this should be spelled out if not universally understood)", @"Enteric bacteria transport medium", @"Enteric plus", @"Jones Kendrick Medium", @"Karnovsky's fixative", @"Lithium iodoacetate", @"Lithium/Li  Heparin", @"M4", @"M4-RT", @"M5", @"Michel's transport medium", @"MMD transport medium", @"Nitric Acid", @"None", @"Pages's Saline", @"Phenol", @"Potassium Oxalate", @"Potassium/K EDTA", @"Potassium/K EDTA 15%", @"Potassium/K EDTA 7.5%", @"PVA (polyvinylalcohol)", @"Reagan Lowe Medium", @"Serum Separator Tube (Polymer Gel)", @"Siliceous earth, 12 mg", @"Sodium Fluoride", @"Sodium Fluoride, 100mg", @"Sodium Fluoride, 10mg", @"Sodium polyanethol sulfonate 0.35% in 0.85% sodium chloride", @"Sodium/Na  Heparin", @"Sodium/Na EDTA", @"SPS(this should be spelled out if not universally understood)", @"Stuart transport medium", @"Thrombin", @"Thrombin NIH; soybean trypsin inhibitor (Fibrin Degradation Products)", @"Thymol", @"Thyoglycollate broth", @"Toluene", @"Ureaplasma transport medium", @"Viral Transport medium" };
+            validVersionDescriptions[HL7Version.v251] = new String[] { @"10% Formalin", @"3.2%  Citrate", @"3.8% Citrate", @"6N HCL", @"ACD Solution A", @"ACD Solution B", @"Acetic Acid", @"Amies transport medium", @"Ammonium heparin", @"Bacterial Transport medium", @"Borate Boric Acid", @"Bouin's solution", @"Buffered 10% formalin", @"Buffered Citrate (Westergren Sedimentation Rate)", @"Buffered skim milk", @"Carson's Modified 10% formalin", @"Cary Blair Medium", @"Chlamydia transport medium", @"CTAD (this should be spelled out if not universally understood)", @"Enteric bacteria transport medium", @"Enteric plus", @"Jones Kendrick Medium", @"Karnovsky's fixative", @"Lithium iodoacetate", @"Lithium/Li  Heparin", @"M4", @"M4-RT", @"M5", @"Michel's transport medium", @"MMD transport medium", @"Nitric Acid", @"None", @"Pages's Saline", @"Phenol", @"Potassium Oxalate", @"Potassium/K EDTA", @"Potassium/K EDTA 15%", @"Potassium/K EDTA 7.5%", @"PVA (polyvinylalcohol)", @"Reagan Lowe Medium", @"Serum Separator Tube (Polymer Gel)", @"Siliceous earth, 12 mg", @"Sodium Fluoride", @"Sodium Fluoride, 100mg", @"Sodium Fluoride, 10mg", @"Sodium polyanethol sulfonate 0.35% in 0.85% sodium chloride", @"Sodium/Na  Heparin", @"Sodium/Na EDTA", @"SPS(this should be spelled out if not universally understood)", @"Stuart transport medium", @"Thrombin", @"Thrombin NIH; soybean trypsin inhibitor (Fibrin Degradation Products)", @"Thymol", @"Thyoglycollate broth", @"Toluene", @"Ureaplasma transport medium", @"Viral Transport medium" };
+            validVersionDescriptions[HL7Version.v26] = new String[] { @"10% Formalin", @"3.2%  Citrate", @"3.8% Citrate", @"6N HCL", @"ACD Solution A", @"ACD Solution B", @"Acetic Acid", @"Amies transport medium", @"Ammonium heparin", @"Bacterial Transport medium", @"Borate Boric Acid", @"Bouin's solution", @"Buffered 10% formalin", @"Buffered Citrate (Westergren Sedimentation Rate)", @"Buffered skim milk", @"Carson's Modified 10% formalin", @"Cary Blair Medium", @"Chlamydia transport medium", @"CTAD (this should be spelled out if not universally understood)", @"Enteric bacteria transport medium", @"Enteric plus", @"Jones Kendrick Medium", @"Karnovsky's fixative", @"Lithium iodoacetate", @"Lithium/Li  Heparin", @"M4", @"M4-RT", @"M5", @"Michel's transport medium", @"MMD transport medium", @"Nitric Acid", @"None", @"Pages's Saline", @"Phenol", @"Potassium Oxalate", @"Potassium/K EDTA", @"Potassium/K EDTA 15%", @"Potassium/K EDTA 7.5%", @"PVA (polyvinylalcohol)", @"Reagan Lowe Medium", @"Serum Separator Tube (Polymer Gel)", @"Siliceous earth, 12 mg", @"Sodium Fluoride", @"Sodium Fluoride, 100mg", @"Sodium Fluoride, 10mg", @"Sodium polyanethol sulfonate 0.35% in 0.85% sodium chloride", @"Sodium/Na  Heparin", @"Sodium/Na EDTA", @"SPS(this should be spelled out if not universally understood)", @"Stuart transport medium", @"Thrombin", @"Thrombin NIH; soybean trypsin inhibitor (Fibrin Degradation Products)", @"Thymol", @"Thyoglycollate broth", @"Toluene", @"Ureaplasma transport medium", @"Viral Transport medium" };
+            validVersionDescriptions[HL7Version.v27] = new String[] { @"10% Formalin", @"3.2%  Citrate", @"3.8% Citrate", @"6N HCL", @"ACD Solution A", @"ACD Solution B", @"Acetic Acid", @"Amies transport medium", @"Ammonium heparin", @"Bacterial Transport medium", @"Borate Boric Acid", @"Bouin's solution", @"Buffered 10% formalin", @"Buffered Citrate (Westergren Sedimentation Rate)", @"Buffered skim milk", @"Carson's Modified 10% formalin", @"Cary Blair Medium", @"Chlamydia transport medium", @"CTAD (this should be spelled out if not universally understood)", @"Enteric bacteria transport medium", @"Enteric plus", @"Jones Kendrick Medium", @"Karnovsky's fixative", @"Lithium iodoacetate", @"Lithium/Li  Heparin", @"M4", @"M4-RT", @"M5", @"Michel's transport medium", @"MMD transport medium", @"Nitric Acid", @"None", @"Pages's Saline", @"Phenol", @"Potassium Oxalate", @"Potassium/K EDTA", @"Potassium/K EDTA 15%", @"Potassium/K EDTA 7.5%", @"PVA (polyvinylalcohol)", @"Reagan Lowe Medium", @"Serum Separator Tube (Polymer Gel)", @"Siliceous earth, 12 mg", @"Sodium Fluoride", @"Sodium Fluoride, 100mg", @"Sodium Fluoride, 10mg", @"Sodium polyanethol sulfonate 0.35% in 0.85% sodium chloride", @"Sodium/Na  Heparin", @"Sodium/Na EDTA", @"SPS(this should be spelled out if not universally understood)", @"Stuart transport medium", @"Thrombin", @"Thrombin NIH; soybean trypsin inhibitor (Fibrin Degradation Products)", @"Thymol", @"Thyoglycollate broth", @"Toluene", @"Ureaplasma transport medium", @"Viral Transport medium" };
+            validVersionDescriptions[HL7Version.v28] = new String[] { @"10% Formalin", @"3.2%  Citrate", @"3.8% Citrate", @"6N HCL", @"ACD Solution A", @"ACD Solution B", @"Acetic Acid", @"Amies transport medium", @"Ammonium heparin", @"Bacterial Transport medium", @"Borate Boric Acid", @"Bouin's solution", @"Buffered 10% formalin", @"Buffered Citrate (Westergren Sedimentation Rate)", @"Buffered skim milk", @"Carson's Modified 10% formalin", @"Cary Blair Medium", @"Chlamydia transport medium", @"CTAD (this should be spelled out if not universally understood)", @"Enteric bacteria transport medium", @"Enteric plus", @"Jones Kendrick Medium", @"Karnovsky's fixative", @"Lithium iodoacetate", @"Lithium/Li  Heparin", @"M4", @"M4-RT", @"M5", @"Michel's transport medium", @"MMD transport medium", @"Nitric Acid", @"None", @"Pages's Saline", @"Phenol", @"Potassium Oxalate", @"Potassium/K EDTA", @"Potassium/K EDTA 15%", @"Potassium/K EDTA 7.5%", @"PVA (polyvinylalcohol)", @"Reagan Lowe Medium", @"Serum Separator Tube (Polymer Gel)", @"Siliceous earth, 12 mg", @"Sodium Fluoride", @"Sodium Fluoride, 100mg", @"Sodium Fluoride, 10mg", @"Sodium polyanethol sulfonate 0.35% in 0.85% sodium chloride", @"Sodium/Na  Heparin", @"Sodium/Na EDTA", @"SPS(this should be spelled out if not universally understood)", @"Stuart transport medium", @"Thrombin", @"Thrombin NIH; soybean trypsin inhibitor (Fibrin Degradation Products)", @"Thymol", @"Thyoglycollate broth", @"Toluene", @"Ureaplasma transport medium", @"Viral Transport medium" };
+            validVersionDescriptions[HL7Version.v281] = new String[] { @"10% Formalin", @"3.2%  Citrate", @"3.8% Citrate", @"6N HCL", @"ACD Solution A", @"ACD Solution B", @"Acetic Acid", @"Amies transport medium", @"Ammonium heparin", @"Bacterial Transport medium", @"Borate Boric Acid", @"Bouin's solution", @"Buffered 10% formalin", @"Buffered Citrate (Westergren Sedimentation Rate)", @"Buffered skim milk", @"Carson's Modified 10% formalin", @"Cary Blair Medium", @"Chlamydia transport medium", @"CTAD (this should be spelled out if not universally understood)", @"Enteric bacteria transport medium", @"Enteric plus", @"Jones Kendrick Medium", @"Karnovsky's fixative", @"Lithium iodoacetate", @"Lithium/Li  Heparin", @"M4", @"M4-RT", @"M5", @"Michel's transport medium", @"MMD transport medium", @"Nitric Acid", @"None", @"Pages's Saline", @"Phenol", @"Potassium Oxalate", @"Potassium/K EDTA", @"Potassium/K EDTA 15%", @"Potassium/K EDTA 7.5%", @"PVA (polyvinylalcohol)", @"Reagan Lowe Medium", @"Serum Separator Tube (Polymer Gel)", @"Siliceous earth, 12 mg", @"Sodium Fluoride", @"Sodium Fluoride, 100mg", @"Sodium Fluoride, 10mg", @"Sodium polyanethol sulfonate 0.35% in 0.85% sodium chloride", @"Sodium/Na  Heparin", @"Sodium/Na EDTA", @"SPS(this should be spelled out if not universally understood)", @"Stuart transport medium", @"Thrombin", @"Thrombin NIH; soybean trypsin inhibitor (Fibrin Degradation Products)", @"Thymol", @"Thyoglycollate broth", @"Toluene", @"Ureaplasma transport medium", @"Viral Transport medium" };
+        }
+
+        /// <summary>
+        /// Returns no issues for any input, null included, so nothing in this class's tables is
+        /// checked against the value.
+        /// </summary>
+        public override ValidationIssue[] RunRule(string name, object owningObject, object value)
+        {
+            return System.Array.Empty<ValidationIssue>();
+        }
+    }
+}

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using WelriFen.DataTypes;
+using TorveNor.Design.Properties;
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Group of three optional single segments NCK, NST and NSC, declared only for v24, v25, v251
+    /// and v26.
+    /// </summary>
+    [System.Runtime.Serialization.DataContractAttribute()]
+    public class CLOCK_AND_STATISTICS : AbstractGroup
+    {
+        private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+
+        [PropertyClassification("10 NCK", 10)]
+        [HL7Field(version: HL7Version.v251, position: 8, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NCK")]
+        [HL7Field(version: HL7Version.v26, position: 9, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NCK")]
+        [HL7Field(version: HL7Version.v24, position: 10, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NCK")]
+        [HL7Field(version: HL7Version.v25, position: 8, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NCK")]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NCK NCK { get; set; }
+
+        [PropertyClassification("13 NST", 13)]
+        [HL7Field(version: HL7Version.v251, position: 9, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NST")]
+        [HL7Field(version: HL7Version.v26, position: 10, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NST")]
+        [HL7Field(version: HL7Version.v24, position: 13, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NST")]
+        [HL7Field(version: HL7Version.v25, position: 9, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NST")]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NST NST { get; set; }
+
+        [PropertyClassification("16 NSC", 16)]
+        [HL7Field(version: HL7Version.v251, position: 10, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NSC")]
+        [HL7Field(version: HL7Version.v26, position: 11, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NSC")]
+        [HL7Field(version: HL7Version.v24, position: 16, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NSC")]
+        [HL7Field(version: HL7Version.v25, position: 10, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NSC")]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NSC NSC { get; set; }
+
+        internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+        {
+			// Each pop is tried in the order NCK, NST, NSC; a segment out of that order is not
+			// picked up by an earlier call.
+			this.NCK = PopSegmentParseAndCheckRequired<NCK>(availableData, options, "NCK");
+			this.NST = PopSegmentParseAndCheckRequired<NST>(availableData, options, "NST");
+			this.NSC = PopSegmentParseAndCheckRequired<NSC>(availableData, options, "NSC"); 
+        }
+
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+            // With all three optional, a line starting with none of the names falls through every
+            // check and gives false.
+            bool branch0 = availableData.StartsWith("NCK", StringComparison.OrdinalIgnoreCase);
+            // The same pattern holds for each step: a required but missing segment returns false
+            // without looking further.
+            if (IsRequired("NCK", options.Version) || branch0)
+                return branch0;
+            bool branch1 = availableData.StartsWith("NST", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NST", options.Version) || branch1)
+                return branch1;
+            bool branch2 = availableData.StartsWith("NSC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NSC", options.Version) || branch2)
+                return branch2;
+            return false;
+        }
+
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+        {
+            get { return SEGMENT_VERSION_REQUIRED_MAP; }
+        }
+
+        public override string HL7ENTITY_TYPE_NAME
+        {
+            get { return "CLOCK_AND_STATISTICS"; }
+        }
+
+        static CLOCK_AND_STATISTICS()
+        {
+			SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(CLOCK_AND_STATISTICS));
+        }
+		
+		
+		public override string GetER7(HL7ParserOptions options)
+        {
+            List<string> content = new List<string>();
+			string segment;
+			
+            if (this.NCK != null)
+            {
+                segment = this.NCK.GetER7(options);
+                if(!string.IsNullOrEmpty(segment))
+                {
+                    content.Add(segment);
+                }
+            }
+						
+		    if (this.NST != null)
+            {
+                segment = this.NST.GetER7(options);
+                if(!string.IsNullOrEmpty(segment))
+                {
+                    content.Add(segment);
+                }
+            }
+						
+		    if (this.NSC != null)
+            {
+                segment = this.NSC.GetER7(options);
+                if(!string.IsNullOrEmpty(segment))
+                {
+                    content.Add(segment);
+                }
+            }
+            // Only non-null members with non-empty text are written, so an empty group yields an
+            // empty string and no stray separators.
+            return string.Join("\r", content.ToArray());
+        }
+
+    }
+}

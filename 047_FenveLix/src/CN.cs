@@ -1,0 +1,148 @@
+using TorveNor.Design.Properties;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Person name with nine components; each property carries one HL7Field per version v23, v231
+    /// and v24, and the declared type differs by version for some positions.
+    /// </summary>
+    [DataContract]
+    public class CN : WelriFen.DataTypes.AbstractDataType
+    {
+        #region Members
+
+        [DataMember]
+        [PropertyClassification(1, "1 ID number")]
+        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v231, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v24, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        public string IDnumber
+        {
+            get;
+            set;
+        }
+
+        [DataMember]
+        [PropertyClassification(2, "2 family name")]
+        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v231, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v24, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "FN")]
+        public WelriFen.DataTypes.FN familyname
+        {
+            get;
+            set;
+        }
+
+        [DataMember]
+        [PropertyClassification(3, "3 given name")]
+        [HL7Field(version: HL7Version.v23, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v231, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v24, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        public string givenname
+        {
+            get;
+            set;
+        }
+
+        [DataMember]
+        [PropertyClassification(4, "4 Middle Name Or Initial")]
+        [HL7Field(version: HL7Version.v23, position: 4, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v231, position: 4, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v24, position: 4, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        public string MiddleNameOrInitial
+        {
+            get;
+            set;
+        }
+
+        [DataMember]
+        [PropertyClassification(5, "5 suffix eg JR or III")]
+        [HL7Field(version: HL7Version.v23, position: 5, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v231, position: 5, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v24, position: 5, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        public string suffixegJRorIII
+        {
+            get;
+            set;
+        }
+
+        [DataMember]
+        [PropertyClassification(6, "6 prefix eg DR")]
+        [HL7Field(version: HL7Version.v23, position: 6, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v231, position: 6, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v24, position: 6, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        public string prefixegDR
+        {
+            get;
+            set;
+        }
+
+        [DataMember]
+        [PropertyClassification(7, "7 degree eg MD")]
+        [HL7Field(version: HL7Version.v23, position: 7, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(version: HL7Version.v24, position: 7, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        [HL7Field(version: HL7Version.v231, position: 7, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        public string degreeegMD
+        {
+            get;
+            set;
+        }
+
+        [DataMember]
+        [PropertyClassification(8, "8 source table")]
+        [HL7Field(version: HL7Version.v23, position: 8, required: HL7Required.True, repeats: HL7Repeat.False, type: "ID")]
+        [HL7Field(version: HL7Version.v231, position: 8, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        [HL7Field(version: HL7Version.v24, position: 8, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        public string sourcetable
+        {
+            get;
+            set;
+        }
+
+        [DataMember]
+        [PropertyClassification(9, "9 assigning authority")]
+        [HL7Field(version: HL7Version.v23, position: 9, required: HL7Required.True, repeats: HL7Repeat.False, type: "HD")]
+        [HL7Field(version: HL7Version.v231, position: 9, required: HL7Required.True, repeats: HL7Repeat.False, type: "HD")]
+        [HL7Field(version: HL7Version.v24, position: 9, required: HL7Required.True, repeats: HL7Repeat.False, type: "HD")]
+        public WelriFen.DataTypes.HD assigningauthority
+        {
+            get;
+            set;
+        }
+
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Components are emitted in the order 1 to 9; only familyname and assigningauthority are
+        /// nested data parts, and the rest are strings added as they are.
+        /// </summary>
+        public override string GetER7(HL7ParserOptions options)
+        {
+            List<string> messageParts = new List<string>();
+
+            // A null IDnumber still takes up the first slot, so the output then begins with a
+            // separator and the family name stays at position 2.
+            messageParts.Add(IDnumber);
+            messageParts.Add(GetER7TextForDataPart(familyname, options));
+            messageParts.Add(givenname);
+            messageParts.Add(MiddleNameOrInitial);
+            messageParts.Add(suffixegJRorIII);
+            messageParts.Add(prefixegDR);
+            messageParts.Add(degreeegMD);
+            messageParts.Add(sourcetable);
+            messageParts.Add(GetER7TextForDataPart(assigningauthority, options));
+            // Example: with only IDnumber and familyname set, seven empty components follow; their
+            // separators sit at the end, so the cleanup removes all of them.
+            return CleanUpTrailingComponentSeps(String.Join(options.ComponentSep.ToString()??"", messageParts.ToArray()), options);
+        }
+
+        #endregion
+    }
+}

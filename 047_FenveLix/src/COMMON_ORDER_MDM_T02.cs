@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using WelriFen.DataTypes;
+using TorveNor.Design.Form;
+using TorveNor.Design.Form.Attributes;
+using TorveNor.Design.Properties;
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Same layout as the T01 group: required ORC, optional TIMING subgroups, required OBR,
+    /// optional repeating NTE. TIMING is typed for T02.
+    /// </summary>
+    [DataContract]
+    public class COMMON_ORDER_MDM_T02 : AbstractGroup
+    {
+		/// <summary>
+		/// Per-type required map, built once in the static constructor and read by IsRequired.
+		/// </summary>
+		private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP =  new Dictionary<string, bool>();
+
+        [DataMember]
+        [PropertyClassification("7 ORC", 7)]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.True, "ORC" )]
+		[HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.True, "ORC" )]
+		[HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "ORC" )]
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "ORC" )]
+		[HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "ORC" )]
+		[HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "ORC" )]
+        public ORC ORC { get; set; }
+
+        [DataMember]
+        [PropertyClassification("8 TIMING", 8)]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T02" )]
+		[HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T02" )]
+		[HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T02" )]
+		[HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T02" )]
+		[HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T02" )]
+		[HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T02" )]
+        public TIMING_MDM_T02[] TIMING { get; set; }
+
+        [DataMember]
+        [PropertyClassification("12 OBR", 12)]
+        [HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.True, "OBR" )]
+		[HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.True, "OBR" )]
+		[HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.True, "OBR" )]
+		[HL7Field(HL7Version.v27, 13, HL7Repeat.False, HL7Required.True, "OBR" )]
+		[HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.True, "OBR" )]
+		[HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.True, "OBR" )]
+        public OBR OBR { get; set; }
+
+        [DataMember]
+        [PropertyClassification("13 NTE", 13)]
+        [HL7Field(HL7Version.v25, 13, HL7Repeat.True, HL7Required.False, "NTE" )]
+		[HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.False, "NTE" )]
+		[HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.False, "NTE" )]
+		[HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, "NTE" )]
+		[HL7Field(HL7Version.v28, 14, HL7Repeat.True, HL7Required.False, "NTE" )]
+		[HL7Field(HL7Version.v281, 14, HL7Repeat.True, HL7Required.False, "NTE" )]
+        public NTE[] NTE { get; set; }
+
+        /// <summary>
+        /// ORC, then TIMING, then OBR, then NTE. Each step pops only from the top of the stack, so
+        /// this sequence must match the message layout.
+        /// </summary>
+        internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+        {
+            this.ORC = this.PopSegmentParseAndCheckRequired<ORC>(availableData, options, "ORC");
+            TIMING = ProcessGroupArray<TIMING_MDM_T02>(availableData, options, "TIMING");
+            this.OBR = this.PopSegmentParseAndCheckRequired<OBR>(availableData, options, "OBR");
+            this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+            
+        }
+
+        /// <summary>
+        /// ORC is required for every listed version, so in practice the answer is whether the line
+        /// begins with ORC, case-insensitive. The remaining branches only apply to a version in
+        /// which ORC is optional.
+        /// </summary>
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+            bool can = availableData.StartsWith("ORC", StringComparison.OrdinalIgnoreCase);
+            if (this.IsRequired("ORC", options.Version) || can)
+            {
+                return can;
+            }
+            TIMING_MDM_T02 groupTiming = new TIMING_MDM_T02();
+            bool canGroupTiming = groupTiming.CanConsume(availableData, options);
+            if (this.IsRequired("TIMING", options.Version) || canGroupTiming)
+            {
+                return canGroupTiming;
+            }
+            
+            bool canOBR = availableData.StartsWith("OBR", StringComparison.OrdinalIgnoreCase);
+            if (this.IsRequired("OBR", options.Version) || canOBR)
+            {
+                return canOBR;
+            }
+            bool canNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+            if (this.IsRequired("NTE", options.Version) || canNTE)
+            {
+                return canNTE;
+            }
+            
+            return false;
+        }
+
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+        {
+            get { return SEGMENT_VERSION_REQUIRED_MAP; }
+        }
+
+        public override string HL7ENTITY_TYPE_NAME
+        {
+            get { return "COMMON_ORDER"; }
+        }
+
+		/// <summary>
+		/// Populates the shared required map from this class's attributes once per process.
+		/// </summary>
+		static COMMON_ORDER_MDM_T02()
+		{	
+			SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(COMMON_ORDER_MDM_T02));
+		}
+
+		/// <summary>
+		/// Writes the group back in parse order, dropping null or empty parts. Segments are joined
+		/// with a carriage return, with no trailing separator.
+		/// </summary>
+		public override string GetER7(HL7ParserOptions options)
+		{
+			List<string> segmentStrings = new List<string>();
+			
+			if (this.ORC != null)
+			{
+				string segAsER7 = this.ORC.GetER7(options);
+				if (!string.IsNullOrEmpty(segAsER7))
+				{
+					segmentStrings.Add(segAsER7);
+				}
+			}
+			
+			if (TIMING != null && TIMING.Length > 0)
+			{
+				for (int i = 0; i < TIMING.Length; i++)
+				{
+					var segAsER7 = TIMING[i].GetER7(options);
+					if (!string.IsNullOrEmpty(segAsER7))
+					{
+						segmentStrings.Add(segAsER7);
+					}
+				}
+			}
+			
+			if (this.OBR != null)
+			{
+				string segAsER7 = this.OBR.GetER7(options);
+				if (!string.IsNullOrEmpty(segAsER7))
+				{
+					segmentStrings.Add(segAsER7);
+				}
+			}
+			
+			if (this.NTE != null && this.NTE.Length > 0)
+			{
+				for (int i = 0; i < this.NTE.Length; i++)
+				{
+					var segAsER7 = this.NTE[i].GetER7(options);
+					if (!string.IsNullOrEmpty(segAsER7))
+					{
+						segmentStrings.Add(segAsER7);
+					}
+				}
+			}
+			
+			return string.Join("\r", segmentStrings.ToArray());
+		}		
+    }
+}

@@ -1,0 +1,72 @@
+using TorveNor;
+using TorveNor.Design.Flow;
+using TorveNor.Design.ConfigurationStorage.Attributes;
+using System.Collections.Generic;
+
+namespace FenveLix
+{
+	/// <summary>
+	/// A code indicating the type of carrier.
+		/// 
+		/// Example:
+		/// 
+		/// <sequence>
+		/// <item>VH^Veteran Hospital^HL70045</item>
+		/// <item>MC^Managed Care Organization^HL70045</item>
+		/// <item>DR^Doctor, Private^HL70045</item>
+		/// <item>CP^Comprehensive^HL70045</item>
+		/// <item>SP^State/Province^HL70045</item>
+		/// <item>CA^Champus^HL70045</item>
+		/// <item>CM^Commercial^HL70045</item>
+		/// <item>HO^Hospital^HL70045</item>
+		/// <item>HM^Health Maint Org^HL70045</item>
+		/// </sequence>
+	/// </summary>
+	public class CarrierTypeAttribute : RuleAttribute
+	{
+		/// <summary>
+		/// The description at index i belongs to the code at index i. The codes in the example
+		/// above are not entries here, since each version holds a single entry.
+		/// </summary>
+		private Dictionary<HL7Version, string[]> validVersionCodes = new Dictionary<HL7Version, string[]>();
+		private Dictionary<HL7Version, string[]> validVersionDescriptions = new Dictionary<HL7Version, string[]>();
+		private Dictionary<HL7Version, HL7TableType> tableVersionTypes = new Dictionary<HL7Version, HL7TableType>();
+
+		public CarrierTypeAttribute() 
+		{
+			// Entries start at v24, so v23 and v231 have no key in any of the three maps.
+			tableVersionTypes[HL7Version.v24] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v25] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v251] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v26] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v27] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v28] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v281] = HL7TableType.User;
+			validVersionCodes[HL7Version.v24] = new string[]{""};
+			validVersionCodes[HL7Version.v25] = new string[]{""};
+			validVersionCodes[HL7Version.v251] = new string[]{"..."};
+			validVersionCodes[HL7Version.v26] = new string[]{"..."};
+			// A single ellipsis character, not the three periods of v251 and v26; ordinal
+			// comparison treats them as different strings.
+			validVersionCodes[HL7Version.v27] = new string[]{"…"};
+			validVersionCodes[HL7Version.v28] = new string[]{""};
+			validVersionCodes[HL7Version.v281] = new string[]{""};
+			validVersionDescriptions[HL7Version.v24] = new string[]{""};
+			validVersionDescriptions[HL7Version.v25] = new string[]{""};
+			validVersionDescriptions[HL7Version.v251] = new string[]{"No suggested values defined"};
+			validVersionDescriptions[HL7Version.v26] = new string[]{"No suggested values defined"};
+			validVersionDescriptions[HL7Version.v27] = new string[]{"No suggested values defined"};
+			validVersionDescriptions[HL7Version.v28] = new string[]{""};
+			validVersionDescriptions[HL7Version.v281] = new string[]{""};
+		}
+		
+		/// <summary>
+		/// Returns an empty array for any input, null included. Carrier codes such as those in the
+		/// example are accepted without being listed.
+		/// </summary>
+		public override ValidationIssue[] RunRule(string name, object owningObject, object value)
+		{
+			return new ValidationIssue[] { };
+		}
+	}
+}

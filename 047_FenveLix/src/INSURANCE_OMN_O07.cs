@@ -1,0 +1,161 @@
+using TorveNor.Design.Properties;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using WelriFen.DataTypes;
+
+namespace FenveLix
+{
+	/// <summary>
+	/// This group covers v24 through v281. Its positions jump sharply from v24 to v25, for example
+	/// IN1 goes from 25 to 13.
+	/// </summary>
+	[DataContract]
+	public class INSURANCE_OMN_O07 : AbstractGroup
+	{
+		private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+
+		/// <summary>
+		/// The PropertyClassification number 25 matches the v24 position only. Later versions use
+		/// 13 to 17.
+		/// </summary>
+		[DataMember]
+		[PropertyClassification(new string[1]
+		{
+			"25 IN1"
+		}, 25)]
+		[HL7Field(HL7Version.v24, 25, HL7Repeat.False, HL7Required.True, "IN1")]
+		[HL7Field(HL7Version.v25, 13, HL7Repeat.False, HL7Required.True, "IN1")]
+		[HL7Field(HL7Version.v251, 13, HL7Repeat.False, HL7Required.True, "IN1")]
+		[HL7Field(HL7Version.v26, 14, HL7Repeat.False, HL7Required.True, "IN1")]
+		[HL7Field(HL7Version.v27, 15, HL7Repeat.False, HL7Required.True, "IN1")]
+		[HL7Field(HL7Version.v28, 17, HL7Repeat.False, HL7Required.True, "IN1")]
+		[HL7Field(HL7Version.v281, 17, HL7Repeat.False, HL7Required.True, "IN1")]
+		public IN1 IN1
+		{
+			get;
+			set;
+		}
+
+		[DataMember]
+		[PropertyClassification(new string[1]
+		{
+			"27 IN2"
+		}, 27)]
+		[HL7Field(HL7Version.v24, 27, HL7Repeat.False, HL7Required.False, "IN2")]
+		[HL7Field(HL7Version.v25, 14, HL7Repeat.False, HL7Required.False, "IN2")]
+		[HL7Field(HL7Version.v251, 14, HL7Repeat.False, HL7Required.False, "IN2")]
+		[HL7Field(HL7Version.v26, 15, HL7Repeat.False, HL7Required.False, "IN2")]
+		[HL7Field(HL7Version.v27, 16, HL7Repeat.False, HL7Required.False, "IN2")]
+		[HL7Field(HL7Version.v28, 18, HL7Repeat.False, HL7Required.False, "IN2")]
+		[HL7Field(HL7Version.v281, 18, HL7Repeat.False, HL7Required.False, "IN2")]
+		public IN2 IN2
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// The IN3 position is 30 in v24 and then 15, 15, 16, 17, 19, 19 for v25 through v281.
+		/// </summary>
+		[DataMember]
+		[PropertyClassification(new string[1]
+		{
+			"30 IN3"
+		}, 30)]
+		[HL7Field(HL7Version.v24, 30, HL7Repeat.False, HL7Required.False, "IN3")]
+		[HL7Field(HL7Version.v25, 15, HL7Repeat.False, HL7Required.False, "IN3")]
+		[HL7Field(HL7Version.v251, 15, HL7Repeat.False, HL7Required.False, "IN3")]
+		[HL7Field(HL7Version.v26, 16, HL7Repeat.False, HL7Required.False, "IN3")]
+		[HL7Field(HL7Version.v27, 17, HL7Repeat.False, HL7Required.False, "IN3")]
+		[HL7Field(HL7Version.v28, 19, HL7Repeat.False, HL7Required.False, "IN3")]
+		[HL7Field(HL7Version.v281, 19, HL7Repeat.False, HL7Required.False, "IN3")]
+		public IN3 IN3
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// The segment order is fixed. Each call handles only the segment name it is given, so the
+		/// sequence must follow the message.
+		/// </summary>
+		internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+		{
+			IN1 = PopSegmentParseAndCheckRequired<IN1>(availableData, options, "IN1");
+			IN2 = PopSegmentParseAndCheckRequired<IN2>(availableData, options, "IN2");
+			IN3 = PopSegmentParseAndCheckRequired<IN3>(availableData, options, "IN3");
+		}
+
+		/// <summary>
+		/// IN1 is required in every version listed, so the result depends only on whether the line
+		/// starts with IN1.
+		/// </summary>
+		internal override bool CanConsume(string availableData, HL7ParserOptions options)
+		{
+			bool flag = availableData.StartsWith("IN1", StringComparison.OrdinalIgnoreCase);
+			if (IsRequired("IN1", options.Version) || flag)
+			{
+				return flag;
+			}
+			bool flag2 = availableData.StartsWith("IN2", StringComparison.OrdinalIgnoreCase);
+			if (IsRequired("IN2", options.Version) || flag2)
+			{
+				return flag2;
+			}
+			bool flag3 = availableData.StartsWith("IN3", StringComparison.OrdinalIgnoreCase);
+			if (IsRequired("IN3", options.Version) || flag3)
+			{
+				return flag3;
+			}
+			return false;
+		}
+
+		protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => SEGMENT_VERSION_REQUIRED_MAP;
+
+		public override string HL7ENTITY_TYPE_NAME => "INSURANCE";
+
+		/// <summary>
+		/// The map is built once per type from the seven version attributes.
+		/// </summary>
+		static INSURANCE_OMN_O07()
+		{
+			SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+			SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(INSURANCE_OMN_O07));
+		}
+
+		/// <summary>
+		/// Null or empty segments are skipped. The result is joined with a carriage return and has
+		/// no trailing separator.
+		/// </summary>
+		public override string GetER7(HL7ParserOptions options)
+		{
+			List<string> list = new List<string>();
+			if (IN1 != null)
+			{
+				string eR = IN1.GetER7(options);
+				if (!string.IsNullOrEmpty(eR))
+				{
+					list.Add(eR);
+				}
+			}
+			if (IN2 != null)
+			{
+				string eR2 = IN2.GetER7(options);
+				if (!string.IsNullOrEmpty(eR2))
+				{
+					list.Add(eR2);
+				}
+			}
+			if (IN3 != null)
+			{
+				string eR3 = IN3.GetER7(options);
+				if (!string.IsNullOrEmpty(eR3))
+				{
+					list.Add(eR3);
+				}
+			}
+			return string.Join("\r", list.ToArray());
+		}
+	}
+}

@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using WelriFen.DataTypes;
+
+using TorveNor.Design.Properties;
+
+using System.Runtime.Serialization;
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Response message for trigger M06; the same layout as M05 but with no UAC segment in any
+    /// version.
+    /// </summary>
+    [DataContract]
+    
+    public class MFR_M06 : AbstractMessage
+    {
+      /// <summary>
+      /// Filled once by the static constructor from this type's HL7Field attributes and shared by
+      /// every instance.
+      /// </summary>
+      private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+
+
+      public MFR_M06() // constructor
+      {
+
+        // MSH is only stamped when the base construction already created it; otherwise the message
+        // type stays unset.
+        if (this.MSH != null) {
+          this.MSH.MessageType = new MSG() { MessageCode = "MFR", TriggerEvent = "M06" };
+        }
+      }
+
+      [DataMember]
+      [PropertyClassification("SFT", 2)]
+      [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]      [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]      [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+      public SFT[] SFT { get; set; } 
+
+
+      [DataMember]
+      [PropertyClassification("MSA", 3)]
+      [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "MSA")]      [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "MSA")]      [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, "MSA")]
+      public MSA MSA { get; set; } 
+
+
+      [DataMember]
+      [PropertyClassification("ERR", 4)]
+      [HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "ERR")]      [HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "ERR")]      [HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "ERR")]
+      public ERR[] ERR { get; set; } 
+
+
+      [DataMember]
+      [PropertyClassification("QAK", 5)]
+      [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.False, "QAK")]      [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "QAK")]      [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "QAK")]
+      public QAK QAK { get; set; } 
+
+
+      [DataMember]
+      [PropertyClassification("QRD", 6)]
+      [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "QRD")]      [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "QRD")]      [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "QRD")]
+      public QRD QRD { get; set; } 
+
+
+      [DataMember]
+      [PropertyClassification("QRF", 7)]
+      [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, "QRF")]      [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "QRF")]      [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, "QRF")]
+      public QRF QRF { get; set; } 
+
+
+      [DataMember]
+      [PropertyClassification("MFI", 8)]
+      [HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "MFI")]      [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "MFI")]      [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "MFI")]
+      public MFI MFI { get; set; }
+
+
+      /// <summary>
+      /// Required only under 2.5; under 2.5.1 and 2.6 an empty group passes the required check.
+      /// </summary>
+      [DataMember]
+      [PropertyClassification("MF_QUERY", 9)]
+      [HL7Field(HL7Version.v25, 9, HL7Repeat.True, HL7Required.True, "MF_QUERY_MFR_M06")]      [HL7Field(HL7Version.v251, 9, HL7Repeat.True, HL7Required.False, "MF_QUERY_MFR_M06")]      [HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "MF_QUERY_MFR_M06")]
+      public MF_QUERY_MFR_M06[] MF_QUERY { get; set; } 
+
+
+      /// <summary>
+      /// Under 2.6 the DSC position is 17 rather than 15, leaving a wider gap after MF_QUERY than
+      /// in 2.5 and 2.5.1.
+      /// </summary>
+      [DataMember]
+      [PropertyClassification("DSC", 15)]
+      [HL7Field(HL7Version.v25, 15, HL7Repeat.False, HL7Required.False, "DSC")]      [HL7Field(HL7Version.v251, 15, HL7Repeat.False, HL7Required.False, "DSC")]      [HL7Field(HL7Version.v26, 17, HL7Repeat.False, HL7Required.False, "DSC")]
+      public DSC DSC { get; set; } 
+  
+
+      /// <summary>
+      /// Segments are popped from the stack in wire order; the three version branches read the same
+      /// sequence, so a change to one should be mirrored in the others.
+      /// </summary>
+      internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options) {
+
+          if (HL7Version.v25 == options.Version) {
+              this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
+              this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA");
+              this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>( availableData, options, "ERR");
+              this.QAK = PopSegmentParseAndCheckRequired<QAK>( availableData, options, "QAK");
+              this.QRD = PopSegmentParseAndCheckRequired<QRD>( availableData, options, "QRD");
+              this.QRF = PopSegmentParseAndCheckRequired<QRF>( availableData, options, "QRF");
+              this.MFI = PopSegmentParseAndCheckRequired<MFI>( availableData, options, "MFI");
+              MF_QUERY = this.ProcessGroupArray<MF_QUERY_MFR_M06>( availableData, options, "MF_QUERY");
+              this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC");
+          }
+
+          if (HL7Version.v251 == options.Version) {
+              this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
+              this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA");
+              this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>( availableData, options, "ERR");
+              this.QAK = PopSegmentParseAndCheckRequired<QAK>( availableData, options, "QAK");
+              this.QRD = PopSegmentParseAndCheckRequired<QRD>( availableData, options, "QRD");
+              this.QRF = PopSegmentParseAndCheckRequired<QRF>( availableData, options, "QRF");
+              this.MFI = PopSegmentParseAndCheckRequired<MFI>( availableData, options, "MFI");
+              MF_QUERY = this.ProcessGroupArray<MF_QUERY_MFR_M06>( availableData, options, "MF_QUERY");
+              this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC");
+          }
+
+          if (HL7Version.v26 == options.Version) {
+              this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
+              this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA");
+              this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>( availableData, options, "ERR");
+              this.QAK = PopSegmentParseAndCheckRequired<QAK>( availableData, options, "QAK");
+              this.QRD = PopSegmentParseAndCheckRequired<QRD>( availableData, options, "QRD");
+              this.QRF = PopSegmentParseAndCheckRequired<QRF>( availableData, options, "QRF");
+              this.MFI = PopSegmentParseAndCheckRequired<MFI>( availableData, options, "MFI");
+              MF_QUERY = this.ProcessGroupArray<MF_QUERY_MFR_M06>( availableData, options, "MF_QUERY");
+              this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC");
+          }
+          // Leftover lines after DSC go to the Z-segment reader; a null or empty stack skips that
+          // pass.
+          if( availableData != null && availableData.Count > 0) {
+              ConsumeZSegmentsFromText( availableData, options );
+          }
+
+          // The same stack is returned minus the consumed segments so the caller can inspect what
+          // remains.
+          return availableData;
+      }
+
+      protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+      {
+        get { return SEGMENT_VERSION_REQUIRED_MAP ; }
+      }
+      /// <summary>
+      /// Names include CM0, CM1 and CM2, which are read inside the MF_QUERY group; an unknown
+      /// version gets an empty array rather than null.
+      /// </summary>
+      public override string[] GetSegmentListForVersion(HL7Version version) {
+        if( HL7Version.v25 == version) {
+        return new string[] { "MSH", "SFT", "MSA", "ERR", "QAK", "QRD", "QRF", "MFI", "MFE", "CM0", "CM1", "CM2", "DSC" };
+        }
+        else if( HL7Version.v251 == version) {
+        return new string[] { "MSH", "SFT", "MSA", "ERR", "QAK", "QRD", "QRF", "MFI", "MFE", "CM0", "CM1", "CM2", "DSC" };
+        }
+        else if( HL7Version.v26 == version) {
+        return new string[] { "MSH", "SFT", "MSA", "ERR", "QAK", "QRD", "QRF", "MFI", "MFE", "CM0", "CM1", "CM2", "DSC" };
+        }
+        return new string[0];
+      }
+
+      public override string HL7ENTITY_TYPE_NAME => "MFR_M06";
+
+      /// <summary>
+      /// Runs once before first use of the type, so the required map exists before any parse
+      /// consults it.
+      /// </summary>
+      static MFR_M06()
+      {
+        SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool> { };
+        SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(MFR_M06));
+      }
+      /// <summary>
+      /// Writes non-null segments in wire order, then Z segments, joined by carriage returns with
+      /// no trailing separator; an all-empty message yields an empty string.
+      /// </summary>
+      public override string GetER7(HL7ParserOptions options) {
+          List<string> message = new List<string>();
+          if( MSH != null ) {
+            message.Add(MSH.GetER7(options));
+          }
+          if( SFT != null && SFT.Length > 0) {
+            for (int SFTIndex = 0; SFTIndex < SFT.Length; SFTIndex++) {
+              message.Add(SFT[SFTIndex].GetER7(options));
+            }
+          }
+          if( MSA != null ) {
+            message.Add(MSA.GetER7(options));
+          }
+          if( ERR != null && ERR.Length > 0) {
+            for (int ERRIndex = 0; ERRIndex < ERR.Length; ERRIndex++) {
+              message.Add(ERR[ERRIndex].GetER7(options));
+            }
+          }
+          if( QAK != null ) {
+            message.Add(QAK.GetER7(options));
+          }
+          if( QRD != null ) {
+            message.Add(QRD.GetER7(options));
+          }
+          if( QRF != null ) {
+            message.Add(QRF.GetER7(options));
+          }
+          if( MFI != null ) {
+            message.Add(MFI.GetER7(options));
+          }
+          if( MF_QUERY != null && MF_QUERY.Length > 0) {
+            for (int MF_QUERYIndex = 0; MF_QUERYIndex < MF_QUERY.Length; MF_QUERYIndex++) {
+              message.Add(MF_QUERY[MF_QUERYIndex].GetER7(options));
+            }
+          }
+          if( DSC != null ) {
+            message.Add(DSC.GetER7(options));
+          }
+          message.AddRange(GetZSegmentsER7(options));
+          return string.Join("\r", message.ToArray());
+      }
+    }
+}

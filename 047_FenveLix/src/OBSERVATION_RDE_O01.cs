@@ -1,0 +1,142 @@
+using System;
+using WelriFen.DataTypes;
+
+namespace FenveLix
+{
+	/// <summary>
+	/// Group of one OBX segment followed by optional repeating NTE notes.
+	/// </summary>
+	[System.Runtime.Serialization.DataContractAttribute()]
+	public class OBSERVATION_RDE_O01 : AbstractGroup
+	{
+		#region properties
+		#region OBX
+		/// <summary>
+		/// Observation/Result
+		/// </summary>
+		[System.Runtime.Serialization.DataMemberAttribute]
+		[TorveNor.Design.Properties.PropertyClassificationAttribute("77 OBX", 77)]
+		[HL7Field(HL7Version.v23, 77, HL7Repeat.False, HL7Required.False, nameof(OBX))]
+		[HL7Field(HL7Version.v231, 77, HL7Repeat.False, HL7Required.True, nameof(OBX))]
+		public OBX OBX { get; set; }
+		#endregion
+
+		#region NTE
+		/// <summary>
+		/// Notes and Comments
+		/// </summary>
+		[System.Runtime.Serialization.DataMemberAttribute]
+		[TorveNor.Design.Properties.PropertyClassificationAttribute("4 NTE", 4)]
+		[HL7Field(HL7Version.v23, 4, HL7Repeat.True, HL7Required.False, nameof(NTE))]
+		[HL7Field(HL7Version.v231, 4, HL7Repeat.True, HL7Required.False, nameof(NTE))]
+		public NTE[] NTE { get; set; }
+		#endregion
+		#endregion
+
+		#region methods
+
+		internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<String> availableData, HL7ParserOptions options)
+		{
+			// OBX is popped before NTE to match their order in the message, since both calls take
+			// from the top of the same stack.
+			OBX = PopSegmentParseAndCheckRequired<OBX>(availableData, options, nameof(OBX));
+			NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, nameof(NTE));
+		}
+
+		/// <summary>
+		/// Decides whether a line can start this group.
+		/// </summary>
+		internal override bool CanConsume(string availableData, HL7ParserOptions options)
+		{
+			
+			bool _objectToFind = availableData.StartsWith(nameof(OBX), StringComparison.OrdinalIgnoreCase);
+			// OBX is optional under v23, so under v23 a line starting with NTE can also open the
+			// group. Under v231 only a line starting with OBX can.
+			if (IsRequired(nameof(OBX), options.Version) || _objectToFind)
+				return _objectToFind;
+			
+			bool _objectToFind0 = availableData.StartsWith(nameof(NTE), StringComparison.OrdinalIgnoreCase);
+			if (IsRequired(nameof(NTE), options.Version) || _objectToFind0)
+				return _objectToFind0;
+			
+			return false;
+		}
+
+		#endregion
+
+		#region PropertyMap Variables
+
+		/// <summary>
+		/// Builds the per-version required map from the attributes before any instance is used.
+		/// </summary>
+		static OBSERVATION_RDE_O01()
+		{
+			SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(OBSERVATION_RDE_O01));	
+		}
+
+		// Static fields to hold information about required fields by HL7 Version.
+		static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new System.Collections.Generic.Dictionary<string, bool>();
+		
+
+		protected override System.Collections.Generic.Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+		{
+			get
+			{
+				return SEGMENT_VERSION_REQUIRED_MAP;
+			}
+		}
+		
+		public override string HL7ENTITY_TYPE_NAME 
+		{
+			get 
+			{
+				return "OBSERVATION";
+			}
+		}
+		#endregion
+
+		/// <summary>
+		/// Writes OBX and then the notes, joined by carriage returns. Null or empty parts are
+		/// skipped.
+		/// </summary>
+		public override string GetER7(HL7ParserOptions options)
+		{
+			System.Collections.Generic.List<string> segments = new System.Collections.Generic.List<string>();
+			
+			if (OBX != null)
+			{
+				
+				string childString0 = OBX.GetER7(options);
+
+				if (!string.IsNullOrEmpty(childString0))
+				{
+					segments.Add(childString0);
+				}
+			}
+			
+			if (NTE != null)
+			{
+				if (NTE.Length == 0)
+				{
+					// no-op
+				}
+				else
+				{
+					for (int i = 0; i < NTE.Length; i++)
+					{
+						
+						
+						string childString0 = NTE[i].GetER7(options);
+
+						if (!string.IsNullOrEmpty(childString0))
+						{
+							segments.Add(childString0);
+						}
+					}
+				}
+			}
+
+			return string.Join("\r", segments.ToArray());
+		}
+	}
+}

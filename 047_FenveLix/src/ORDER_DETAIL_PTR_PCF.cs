@@ -1,0 +1,232 @@
+using WelriFen.DataTypes;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+
+namespace FenveLix
+{
+    /// <summary>
+    ///A group object that consists of OBR, NTE, VAR and ORDER_OBSERVATION.
+    ///(From hl7.v2.x.core_4.3)
+    /// </summary>
+    [DataContract]
+    public class ORDER_DETAIL_PTR_PCF : AbstractGroup
+    {
+        /// <summary> OBR -
+        /// (Observation Request)
+        /// This is a required field.
+        /// This component is named OBR.
+        /// (From hl7.v2.x.core_4.3)
+        /// </summary>
+        [DataMember, TorveNor.Design.Properties.PropertyClassification("108 OBR", 108)]
+        [HL7Field(HL7Version.v23, 108, HL7Repeat.False, HL7Required.True, "OBR")]
+        [HL7Field(HL7Version.v231, 112, HL7Repeat.False, HL7Required.True, "OBR")]
+        [HL7Field(HL7Version.v24, 112, HL7Repeat.False, HL7Required.True, "OBR")]
+        [HL7Field(HL7Version.v25, 51, HL7Repeat.False, HL7Required.True, "OBR")]
+        [HL7Field(HL7Version.v251, 51, HL7Repeat.False, HL7Required.True, "OBR")]
+        [HL7Field(HL7Version.v26, 52, HL7Repeat.False, HL7Required.True, "OBR")]
+        [HL7Field(HL7Version.v27, 52, HL7Repeat.False, HL7Required.True, "OBR")]
+        public OBR OBR
+        {
+            get;
+            set;
+        }
+
+
+        /// <summary> NTE -
+        /// This is an optional field and can be repeated.
+        /// This component is named NTE.
+        /// (From hl7.v2.x.core_4.3)
+        /// </summary>
+        [DataMember, TorveNor.Design.Properties.PropertyClassification("19 NTE", 19)]
+        [HL7Field(HL7Version.v23, 19, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v231, 22, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v24, 22, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 15, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 15, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 16, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 16, HL7Repeat.True, HL7Required.False, "NTE")]
+        public NTE[] NTE
+        {
+            get;
+            set;
+        }
+
+
+        /// <summary> VAR -
+        /// (Variance)
+        /// This is an optional field and can be repeated.
+        /// This component is named VAR.
+        /// (From hl7.v2.x.core_4.3)
+        /// </summary>
+        [DataMember, TorveNor.Design.Properties.PropertyClassification("24 VAR", 24)]
+        [HL7Field(HL7Version.v23, 24, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v231, 27, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v24, 27, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v25, 16, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v251, 16, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v26, 17, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, "VAR")]
+        public VAR[] VAR
+        {
+            get;
+            set;
+        }
+
+
+        /// <summary> ORDER_OBSERVATION -
+        /// (Order observation)
+        /// This is an optional field.
+        /// This component is named ORDER_OBSERVATION.
+        /// (From hl7.v2.x.core_4.3)
+        /// </summary>
+        [DataMember, TorveNor.Design.Properties.PropertyClassification("119 ORDER_OBSERVATION", 119)]
+        [HL7Field(HL7Version.v23, 119, HL7Repeat.False, HL7Required.False, "ORDER_OBSERVATION_PTR_PCF")]
+        [HL7Field(HL7Version.v231, 123, HL7Repeat.True, HL7Required.False, "ORDER_OBSERVATION_PTR_PCF")]
+        [HL7Field(HL7Version.v24, 123, HL7Repeat.False, HL7Required.False, "ORDER_OBSERVATION_PTR_PCF")]
+        [HL7Field(HL7Version.v25, 60, HL7Repeat.True, HL7Required.False, "ORDER_OBSERVATION_PTR_PCF")]
+        [HL7Field(HL7Version.v251, 60, HL7Repeat.True, HL7Required.False, "ORDER_OBSERVATION_PTR_PCF")]
+        [HL7Field(HL7Version.v26, 61, HL7Repeat.True, HL7Required.False, "ORDER_OBSERVATION_PTR_PCF")]
+        [HL7Field(HL7Version.v27, 61, HL7Repeat.True, HL7Required.False, "ORDER_OBSERVATION_PTR_PCF")]
+        public ORDER_OBSERVATION_PTR_PCF[] ORDER_OBSERVATION
+        {
+            get;
+            set;
+        }
+
+
+        /// <summary>
+        /// Segments are taken in declared order: OBR, then any NTE, then any VAR, then nested
+        /// observation groups. Each step reads from the stack top, so this order must match the
+        /// message layout.
+        /// </summary>
+        internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+        {
+            //OBR
+            OBR = PopSegmentParseAndCheckRequired<OBR>(availableData, options, "OBR");
+
+            //NTE
+            NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+
+            //VAR
+            VAR = PopSegmentParseAndCheckRequiredArray<VAR>(availableData, options, "VAR");
+
+            //ORDER_OBSERVATION
+            ORDER_OBSERVATION = ProcessGroupArray<ORDER_OBSERVATION_PTR_PCF>(availableData, options, "ORDER_OBSERVATION");
+
+
+        }
+
+
+
+        /// <summary>
+        /// Decides whether this group can start at the given segment text. The first member that is
+        /// required or present decides the answer.
+        /// </summary>
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+
+            //OBR
+            bool fOBR = availableData.StartsWith("OBR", StringComparison.OrdinalIgnoreCase);
+            // OBR is required in every listed version, so the result always comes from this check:
+            // true only when the text starts with "OBR".
+            if(IsRequired("OBR", options.Version) || fOBR)
+                return fOBR;
+
+            //NTE
+            bool fNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+            if(IsRequired("NTE", options.Version) || fNTE)
+                return fNTE;
+
+            //VAR
+            bool fVAR = availableData.StartsWith("VAR", StringComparison.OrdinalIgnoreCase);
+            if(IsRequired("VAR", options.Version) || fVAR)
+                return fVAR;
+
+            //ORDER_OBSERVATION
+            ORDER_OBSERVATION_PTR_PCF groupORDER_OBSERVATION = new ORDER_OBSERVATION_PTR_PCF();
+            // A temporary instance is used only to ask the nested group whether it can start here.
+            // It holds no data.
+            bool fORDER_OBSERVATION = groupORDER_OBSERVATION.CanConsume(availableData, options);
+            if(IsRequired("ORDER_OBSERVATION", options.Version) || fORDER_OBSERVATION)
+                return fORDER_OBSERVATION;
+            // Reached only when no member is required and none matched the text.
+            return false;
+
+        }
+
+
+        /// <summary>
+        /// Populates this type's own static required-map from its HL7Field attributes, once per
+        /// type.
+        /// </summary>
+        static ORDER_DETAIL_PTR_PCF()
+        {
+            SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+            SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ORDER_DETAIL_PTR_PCF));
+        }
+        static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+        {
+            get { return SEGMENT_VERSION_REQUIRED_MAP; }
+        }
+        public override string HL7ENTITY_TYPE_NAME
+        {
+            get
+            {
+                return "ORDER_DETAIL";
+            }
+        }
+        /// <summary>
+        /// Emits members in parsing order. Null members and segments that render empty are skipped.
+        /// </summary>
+        public override string GetER7(HL7ParserOptions options)
+        {
+            List<string> parsedSegments = new List<string>();
+
+            if (OBR != null)
+            {
+                string segmentText = OBR.GetER7(options);
+                if (!String.IsNullOrEmpty(segmentText))
+                    parsedSegments.Add(segmentText);
+            }
+
+            if (NTE != null && NTE.Length > 0)
+            {
+                for (int i = 0; i < NTE.Length; i++)
+                {
+                    string segmentText = NTE[i].GetER7(options);
+                    if (!String.IsNullOrEmpty(segmentText))
+                        parsedSegments.Add(segmentText);
+                }
+            }
+
+            if (VAR != null && VAR.Length > 0)
+            {
+                for (int i = 0; i < VAR.Length; i++)
+                {
+                    string segmentText = VAR[i].GetER7(options);
+                    if (!String.IsNullOrEmpty(segmentText))
+                        parsedSegments.Add(segmentText);
+                }
+            }
+
+            if (ORDER_OBSERVATION != null && ORDER_OBSERVATION.Length > 0)
+            {
+                for (int i = 0; i < ORDER_OBSERVATION.Length; i++)
+                {
+                    string segmentText = ORDER_OBSERVATION[i].GetER7(options);
+                    if (!String.IsNullOrEmpty(segmentText))
+                        parsedSegments.Add(segmentText);
+                }
+            }
+
+            // Joins segments with a carriage return and no trailing separator. For example, one
+            // OBR and one observation group gives two parts.
+            return String.Join("\r", parsedSegments.ToArray());
+        }
+    }
+
+}

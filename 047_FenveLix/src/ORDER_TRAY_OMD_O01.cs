@@ -1,0 +1,148 @@
+using WelriFen.DataTypes;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using TorveNor.Design.Properties;
+
+namespace FenveLix {
+	/// <summary>ORDER_TRAY_OMD_O01_GROUP - group:ORDER_TRAY_OMD_O01 </summary>
+	[DataContract]
+	public class ORDER_TRAY_OMD_O01 : AbstractGroup {
+
+		#region Public Properties
+
+		#region ORC
+
+		
+		/// <summary> Required HL7 Field.  versions: { 2.3, 2.3.1 }. </summary>
+		[DataMember]
+        [PropertyClassification("48 ORC", 48)]
+		[HL7Field(HL7Version.v23, 48, HL7Repeat.False, HL7Required.True, "ORC")]
+		[HL7Field(HL7Version.v231, 44, HL7Repeat.False, HL7Required.True, "ORC")]
+		public ORC ORC { get; set; }
+
+		#endregion ORC
+
+		#region ODT
+
+		
+		/// <summary> Required HL7 Field Array.  versions: { 2.3, 2.3.1 }. </summary>
+		[DataMember]
+        [PropertyClassification("79 ODT", 79)]
+		[HL7Field(HL7Version.v23, 79, HL7Repeat.True, HL7Required.True, "ODT")]
+		[HL7Field(HL7Version.v231, 68, HL7Repeat.True, HL7Required.True, "ODT")]
+		public ODT[] ODT { get; set; }
+
+		#endregion ODT
+
+		#region NTE
+
+		
+		/// <summary> Optional HL7 Field Array.  versions: { 2.3, 2.3.1 }. </summary>
+		[DataMember]
+        [PropertyClassification("4 NTE", 4)]
+		[HL7Field(HL7Version.v23, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v231, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		public NTE[] NTE { get; set; }
+
+		#endregion NTE
+
+		#endregion
+
+		#region Constructor
+
+		/// <summary> constructor </summary>
+		public ORDER_TRAY_OMD_O01() : base() { }
+
+		#endregion
+
+		#region Ctor helpers
+
+		/// <summary> for parsing ER7 </summary>
+		/// <param name="availableData">list of unparsed segment strings</param>
+		/// <param name="options">parser options</param>
+		internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options) {
+			// The order is ORC, then ODT, then NTE. Swapping these would stop the pops from
+			// matching segments in the order they arrive.
+			this.ORC = this.PopSegmentParseAndCheckRequired<ORC>(availableData, options, "ORC");
+			// ODT is marked required and repeating for 2.3 and 2.3.1. The helper name suggests it
+			// checks for missing required segments.
+			this.ODT = this.PopSegmentParseAndCheckRequiredArray<ODT>(availableData, options, "ODT");
+			// NTE is optional, so a group ending after the ODT segments is accepted.
+			this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+		}
+
+		/// <summary> Used to check class against HL7 version to see if this class supports this required data segment. </summary>
+		/// <param name="availableData">next available text segment - is checked for name</param>
+		/// <param name="options">parser options to determine required properties</param>
+		internal override bool CanConsume(string availableData, HL7ParserOptions options) {
+			// The first member that is required or matches decides the result. With ORC required,
+			// a message starting with ODT or NTE is rejected, even though those members follow.
+			if (IsRequired("ORC", options.Version) || availableData.StartsWith("ORC", System.StringComparison.OrdinalIgnoreCase))
+				return availableData.StartsWith("ORC", System.StringComparison.OrdinalIgnoreCase);
+			// This is only reached when ORC is neither required nor present in the text.
+			if (IsRequired("ODT", options.Version) || availableData.StartsWith("ODT", System.StringComparison.OrdinalIgnoreCase))
+				return availableData.StartsWith("ODT", System.StringComparison.OrdinalIgnoreCase);
+			if (IsRequired("NTE", options.Version) || availableData.StartsWith("NTE", System.StringComparison.OrdinalIgnoreCase))
+				return availableData.StartsWith("NTE", System.StringComparison.OrdinalIgnoreCase);
+			// The result is false when no member matches and none is required for this version.
+			return false;
+		}
+
+		#endregion Ctor helpers
+		#region Segment/Field detection binding helpers
+
+		/// <summary> used in the property setup - don't use outside of that </summary>
+		protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED {
+			get { return SEGMENT_VERSION_REQUIRED_MAP; }
+		}
+
+		/// <summary> map for which fields are required in which versions of HL7. </summary>
+		private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+
+		#endregion
+
+		/// <summary> ORDER_TRAY_OMD_O01_GROUP </summary>
+		/// <returns> GROUP:ORDER_TRAY_OMD_O01 </returns>
+		public override string HL7ENTITY_TYPE_NAME { get { return "ORDER_TRAY"; } }
+
+		/// <summary>
+		/// The static constructor fills this type's own required map once, from the HL7Field
+		/// attributes on its properties.
+		/// </summary>
+		static ORDER_TRAY_OMD_O01() { SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ORDER_TRAY_OMD_O01)); }
+
+		#region Serialization
+		/// <summary> Serializes this object to original HL7 format - most often for sending to a destination </summary>
+		/// <param name="options">options object will determine version of HL7 to support in the output - </param>
+		/// <returns> ER7 Encoded String of this object </returns>
+		public override string GetER7(HL7ParserOptions options) 
+		{
+			// Output order is ORC, then ODT entries, then NTE entries. A null or empty array adds
+			// nothing.
+			var s = new List<string>();
+			if (this.ORC != null)
+			{
+				var o = this.ORC.GetER7(options);
+				if (!string.IsNullOrEmpty(o)) { s.Add(o); }
+			}
+			if (this.ODT != null && this.ODT.Length > 0) { 
+				for (int i = 0; i < ODT.Length; i++)
+				{
+					var o = this.ODT[i].GetER7(options);
+					if (!string.IsNullOrEmpty(o)) { s.Add(o); }
+				}
+			}
+			if (this.NTE != null && this.NTE.Length > 0) { 
+				for (int i = 0; i < NTE.Length; i++)
+				{
+					var o = this.NTE[i].GetER7(options);
+					if (!string.IsNullOrEmpty(o)) { s.Add(o); }
+				}
+			}
+			// Segments are joined with a carriage return. An empty group gives an empty string.
+			return string.Join("\r", s.ToArray());
+		}
+		#endregion
+
+	}
+}

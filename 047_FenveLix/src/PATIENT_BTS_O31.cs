@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using System.Collections;
+using TorveNor.Design.Properties;
+using WelriFen.DataTypes;
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Patient group of the blood product status message: identity, extra demographics, notes,
+    /// visits and participants.
+    /// </summary>
+    [DataContract]
+    public class PATIENT_BTS_O31 : AbstractGroup
+    {
+
+        /// <summary>
+        /// Filled once from this type's HL7Field attributes; shared across instances and used by
+        /// IsRequired.
+        /// </summary>
+        private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+
+        
+        /// <summary>
+        /// PID
+        /// </summary>
+        [DataMember]
+        [PropertyClassification(@"5 PID", 5)]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, @"PID")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, @"PID")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, @"PID")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, @"PID")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, @"PID")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, @"PID")]
+        public PID PID { get; set; }
+
+        
+        /// <summary>
+        /// PD1
+        /// </summary>
+        [DataMember]
+        [PropertyClassification(@"6 PD1", 6)]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, @"PD1")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, @"PD1")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, @"PD1")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, @"PD1")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, @"PD1")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, @"PD1")]
+        public PD1 PD1 { get; set; }
+
+        
+        /// <summary>
+        /// NTE
+        /// </summary>
+        [DataMember]
+        [PropertyClassification(@"3 NTE", 3)]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, @"NTE")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, @"NTE")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, @"NTE")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, @"NTE")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, @"NTE")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, @"NTE")]
+        public NTE[] NTE { get; set; }
+
+        
+        /// <summary>
+        /// PATIENT_VISIT
+        /// </summary>
+        [DataMember]
+        [PropertyClassification(@"8 PATIENT_VISIT", 8)]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, @"PATIENT_VISIT_BTS_O31")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, @"PATIENT_VISIT_BTS_O31")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, @"PATIENT_VISIT_BTS_O31")]
+        [HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, @"PATIENT_VISIT_BTS_O31")]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.False, @"PATIENT_VISIT_BTS_O31")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.False, @"PATIENT_VISIT_BTS_O31")]
+        public PATIENT_VISIT_BTS_O31[] PATIENT_VISIT { get; set; }
+
+        
+        /// <summary>
+        /// PRT
+        /// </summary>
+        [DataMember]
+        [PropertyClassification(@"8 PRT", 8)]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, @"PRT")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, @"PRT")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, @"PRT")]
+        public PRT[] PRT { get; set; }
+        
+		/// <summary>
+		/// Reads members in the fixed order PID, PD1, NTE, PATIENT_VISIT, PRT; each call takes only
+		/// segments it accepts, so the order decides which member gets a segment.
+		/// </summary>
+		internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+        {
+
+            this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+            this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+            this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+
+            // Visit groups come before PRT, so participant segments a visit group accepts go to
+            // that visit, not to this group.
+            PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_BTS_O31>(availableData, options, "PATIENT_VISIT");
+            this.PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
+        }
+
+        /// <summary>
+        /// Tries members in order; the first one that is required or matches the segment settles
+        /// the result, so a required PID that does not match stops the search with false.
+        /// </summary>
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+            bool startsWithPID = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PID", options.Version) || startsWithPID)
+                return startsWithPID;
+            bool startsWithPD1 = availableData.StartsWith("PD1", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PD1", options.Version) || startsWithPD1)
+                return startsWithPD1;
+            bool startsWithNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NTE", options.Version) || startsWithNTE)
+                return startsWithNTE;
+            // A throwaway visit group tests the segment against the visit group's own opening
+            // rules.
+            bool canConsumePatientVisit = new PATIENT_VISIT_BTS_O31().CanConsume(availableData, options);
+            if (IsRequired("PATIENT_VISIT", options.Version) || canConsumePatientVisit)
+                return canConsumePatientVisit;
+            bool startsWithPRT = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PRT", options.Version) || startsWithPRT)
+                return startsWithPRT;
+            return false;
+        }
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+        {
+            get { return SEGMENT_VERSION_REQUIRED_MAP; }
+        }
+
+
+        public override string HL7ENTITY_TYPE_NAME
+        {
+            get { return @"PATIENT"; }
+        }
+        /// <summary>
+        /// Runs once per type before first use so the map is ready before any parse.
+        /// </summary>
+        static PATIENT_BTS_O31(){
+            SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+            AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(PATIENT_BTS_O31));
+        }
+
+        /// <summary>
+        /// Output order matches parse order; nulls, empty arrays and empty text are skipped so no
+        /// blank lines come out.
+        /// </summary>
+        public override string GetER7(HL7ParserOptions options)
+        {
+            System.Collections.Generic.List<string> segments = new System.Collections.Generic.List<string>();
+            if (this.PID != null)
+            {
+                string segText = this.PID.GetER7(options);
+                if (!String.IsNullOrEmpty(segText))
+                {
+                    segments.Add(segText);
+                }
+            }
+
+            if (this.PD1 != null)
+            {
+                string segText = this.PD1.GetER7(options);
+                if (!String.IsNullOrEmpty(segText))
+                {
+                    segments.Add(segText);
+                }
+            }
+
+            if (this.NTE != null && this.NTE.Length > 0)
+            {
+                foreach (var entity in this.NTE)
+                {
+                    string segText = entity.GetER7(options);
+                    if (!String.IsNullOrEmpty(segText))
+                    {
+                        segments.Add(segText);
+                    }
+                }
+            }
+
+            if (PATIENT_VISIT != null && PATIENT_VISIT.Length > 0)
+            {
+                foreach (var entity in PATIENT_VISIT)
+                {
+                    string segText = entity.GetER7(options);
+                    if (!String.IsNullOrEmpty(segText))
+                    {
+                        segments.Add(segText);
+                    }
+                }
+            }
+
+            if (this.PRT != null && this.PRT.Length > 0)
+            {
+                foreach (var entity in this.PRT)
+                {
+                    string segText = entity.GetER7(options);
+                    if (!String.IsNullOrEmpty(segText))
+                    {
+                        segments.Add(segText);
+                    }
+                }
+            }
+
+            // Carriage return between segments, none at the end; empty when every member is
+            // missing.
+            return string.Join("\r", segments.ToArray());
+        }
+    } //end class
+} //end namespace

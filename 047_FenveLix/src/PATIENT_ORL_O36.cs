@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using WelriFen.DataTypes;
+using System.Runtime.Serialization;
+using TorveNor.Design.Properties.Attributes;
+using TorveNor.Design.Properties;
+using TorveNor.Data.DataTypes;
+using System.RuntimeCommon.Types;
+using TorveNor.ServiceLayer.Utilities;
+using System.RuntimeCommon.Types;
+using System.Attributes;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization;
+using TorveNor.Design.Properties.Attributes;
+
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Patient group of the ORL_O36 message. It holds one PID followed by repeating SPECIMEN
+    /// groups.
+    /// </summary>
+    [DataContract]
+    public class PATIENT_ORL_O36 : AbstractGroup
+    {
+        /// <summary>
+        /// This map is filled once from this type's HL7Field attributes and is shared by every
+        /// instance.
+        /// </summary>
+        private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new System.Collections.Generic.Dictionary<string, bool>();
+
+		/// <summary>
+		/// PID is required at position 8 in every listed version.
+		/// </summary>
+		[DataMember]
+		[PropertyClassification("8 PID", 8)]
+		[HL7Field(HL7DataTypes.HL7Version.v25, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7DataTypes.HL7Version.v26, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7DataTypes.HL7Version.v27, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7DataTypes.HL7Version.v28, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7DataTypes.HL7Version.v281, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7DataTypes.HL7Version.v251, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		public PID PID { get; set; }
+ 
+		/// <summary>
+		/// SPECIMEN is required in v2.5, v2.5.1, v2.6 and v2.8, and optional in v2.7 and v2.8.1.
+		/// Its position is 9, 10 or 11 by version.
+		/// </summary>
+		[DataMember]
+		[PropertyClassification("9 SPECIMEN", 9)]
+		[HL7Field(HL7DataTypes.HL7Version.v25, 9, DataTypes.HL7Repeat.True, DataTypes.HL7Required.True, "SPECIMEN_ORL_O36")]
+		[HL7Field(HL7DataTypes.HL7Version.v26, 9, DataTypes.HL7Repeat.True, DataTypes.HL7Required.True, "SPECIMEN_ORL_O36")]
+		[HL7Field(HL7DataTypes.HL7Version.v27, 10, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "SPECIMEN_ORL_O36")]
+		[HL7Field(HL7DataTypes.HL7Version.v28, 11, DataTypes.HL7Repeat.True, DataTypes.HL7Required.True, "SPECIMEN_ORL_O36")]
+		[HL7Field(HL7DataTypes.HL7Version.v281, 11, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "SPECIMEN_ORL_O36")]
+		[HL7Field(HL7DataTypes.HL7Version.v251, 9, DataTypes.HL7Repeat.True, DataTypes.HL7Required.True, "SPECIMEN_ORL_O36")]
+		public SPECIMEN_ORL_O36[] SPECIMEN { get; set; }
+
+
+		public override string HL7ENTITY_TYPE_NAME
+		{
+			get { return "PATIENT"; }
+		}
+
+		static PATIENT_ORL_O36()
+		{
+			// The static constructor guarantees the map is built before IsRequired reads it.
+			SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(PATIENT_ORL_O36));
+		}
+
+		protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => PATIENT_ORL_O36.SEGMENT_VERSION_REQUIRED_MAP;
+
+
+		#region ER7 Extension Methods
+
+		/// <summary>
+		/// Gets the ER7 formatted string for this group.
+		/// </summary>
+		/// <returns>ER7 formatted string.</returns>
+		public override string GetER7(HL7ParserOptions options)
+		{
+			// Encoded segments are collected in message order for a carriage-return join.
+			List<string> subTypeList = new List<string>();
+
+			if (this.PID != null)
+			{
+				string subTypeEncoded = this.PID.GetER7(options);
+				// Empty encodings are skipped so no empty segment lines are emitted.
+				if (!string.IsNullOrEmpty(subTypeEncoded))
+				{
+					subTypeList.Add(subTypeEncoded);
+				}
+			}
+			// A null or empty SPECIMEN array writes no segments.
+			if (this.SPECIMEN != null && this.SPECIMEN.Length > 0)
+			{
+				for (int i = 0; i < this.SPECIMEN.Length; i++)
+				{
+					string subTypeEncoded = this.SPECIMEN[i].GetER7(options);
+					if (!string.IsNullOrEmpty(subTypeEncoded))
+					{
+						subTypeList.Add(subTypeEncoded);
+					}
+				}
+			}
+			// No separator is added after the last part. An empty group gives "".
+			return string.Join("\r", subTypeList.ToArray());
+		}
+
+		#endregion
+
+
+		#region Abstract Class Imp
+
+		/// <summary>
+		/// Method to consume the text segment and use reflection to analyze and load data into this instance of the object.
+		/// </summary>
+		/// <param name="availableData">Stack of data that still needs to be consumed.</param>
+		/// <param name="options">Options to controll the encoding.</param>
+		internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+		{
+			// PID is read first, matching message order. Specimen groups are then read while the
+			// data still fits SPECIMEN_ORL_O36.
+			PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			SPECIMEN = ProcessGroupArray<SPECIMEN_ORL_O36>(availableData, options, "SPECIMEN");
+		}
+
+		/// <summary>
+		/// Determines if this group can consume the availableData.
+		/// IE does the input match the defination of the group.
+		/// </summary>
+		/// <param name="availableData">Data left to be consumed</param>
+		/// <param name="options">Options that might contain Message defintion</param>
+		/// <returns>True if the availableData begins with this group</returns>
+		/// <remarks>
+		/// This method by default based on RequiredSegment to test for required ones.
+		/// Subsequence test are based on the start of the availableData matching any 
+		/// non-required segment that the group has.
+		/// </remarks>
+		internal override bool CanConsume(string availableData, HL7ParserOptions options)
+		{
+			bool segmentResult;
+			// Test if required, if so return directly the match.  Else we test any optional and return directly
+			// if any segment can be consumed.  Otherwise return false to indicate we can't fit this data into the model.
+			if (IsRequired("PID", options.Version) | (segmentResult = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase))) { return segmentResult; }
+			// This is a scratch instance, used only for its CanConsume test.
+			SPECIMEN_ORL_O36 childSPECIMEN = new SPECIMEN_ORL_O36();
+			// This is reached only if PID is optional and absent. The result is then the specimen
+			// group's own match.
+			if (IsRequired("SPECIMEN", options.Version) | (segmentResult = childSPECIMEN.CanConsume(availableData, options))) { return segmentResult; }
+			return false;
+		}
+
+		#endregion //Abstract Class Imp
+	}
+}

@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using WelriFen.DataTypes;
+using System.Runtime.Serialization;
+using TorveNor.Design.Properties.Attributes;
+using TorveNor.Design.Properties;
+using TorveNor.Data.DataTypes;
+using System.RuntimeCommon.Types;
+using TorveNor.ServiceLayer.Utilities;
+using System.RuntimeCommon.Types;
+using System.Attributes;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization;
+using TorveNor.Design.Properties.Attributes;
+
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Patient group of the ORL_O40 message. It holds one PID, repeating PRT participants, then
+    /// repeating ORDER groups.
+    /// </summary>
+    [DataContract]
+    public class PATIENT_ORL_O40 : AbstractGroup
+    {
+        /// <summary>
+        /// This map is filled once from the attributes by the static constructor and is shared by
+        /// all instances.
+        /// </summary>
+        private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new System.Collections.Generic.Dictionary<string, bool>();
+
+		/// <summary>
+		/// Attributes exist only for v2.7, v2.8 and v2.8.1. PID is required at position 9 in each.
+		/// </summary>
+		[DataMember]
+		[PropertyClassification("9 PID", 9)]
+		[HL7Field(HL7DataTypes.HL7Version.v27, 9, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7DataTypes.HL7Version.v28, 9, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7DataTypes.HL7Version.v281, 9, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		public PID PID { get; set; }
+ 
+		/// <summary>
+		/// PRT is optional and repeats. It is always at position 10.
+		/// </summary>
+		[DataMember]
+		[PropertyClassification("10 PRT", 10)]
+		[HL7Field(HL7DataTypes.HL7Version.v27, 10, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "PRT")]
+		[HL7Field(HL7DataTypes.HL7Version.v28, 10, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "PRT")]
+		[HL7Field(HL7DataTypes.HL7Version.v281, 10, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "PRT")]
+		public PRT[] PRT { get; set; }
+ 
+		/// <summary>
+		/// ORDER is optional and repeats. Its position is 11 in v2.7 and 12 in v2.8 and v2.8.1.
+		/// </summary>
+		[DataMember]
+		[PropertyClassification("11 ORDER", 11)]
+		[HL7Field(HL7DataTypes.HL7Version.v27, 11, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "ORDER_ORL_O40")]
+		[HL7Field(HL7DataTypes.HL7Version.v28, 12, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "ORDER_ORL_O40")]
+		[HL7Field(HL7DataTypes.HL7Version.v281, 12, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "ORDER_ORL_O40")]
+		public ORDER_ORL_O40[] ORDER { get; set; }
+
+
+		public override string HL7ENTITY_TYPE_NAME
+		{
+			get { return "PATIENT"; }
+		}
+
+		static PATIENT_ORL_O40()
+		{
+			// This builds the required map before IsRequired can be called.
+			SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(PATIENT_ORL_O40));
+		}
+
+		protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => PATIENT_ORL_O40.SEGMENT_VERSION_REQUIRED_MAP;
+
+
+		#region ER7 Extension Methods
+
+		/// <summary>
+		/// Gets the ER7 formatted string for this group.
+		/// </summary>
+		/// <returns>ER7 formatted string.</returns>
+		public override string GetER7(HL7ParserOptions options)
+		{
+			// Holds encoded parts in the order PID, PRT, ORDER, which is the order they are
+			// written out.
+			List<string> subTypeList = new List<string>();
+
+			if (this.PID != null)
+			{
+				string subTypeEncoded = this.PID.GetER7(options);
+				// Empty encodings are dropped so no blank segments appear.
+				if (!string.IsNullOrEmpty(subTypeEncoded))
+				{
+					subTypeList.Add(subTypeEncoded);
+				}
+			}
+			// A null or empty PRT array adds nothing.
+			if (this.PRT != null && this.PRT.Length > 0)
+			{
+				for (int i = 0; i < this.PRT.Length; i++)
+				{
+					string subTypeEncoded = this.PRT[i].GetER7(options);
+					if (!string.IsNullOrEmpty(subTypeEncoded))
+					{
+						subTypeList.Add(subTypeEncoded);
+					}
+				}
+			}
+			// A null or empty ORDER array adds nothing. Each order group returns its own joined
+			// text.
+			if (this.ORDER != null && this.ORDER.Length > 0)
+			{
+				for (int i = 0; i < this.ORDER.Length; i++)
+				{
+					string subTypeEncoded = this.ORDER[i].GetER7(options);
+					if (!string.IsNullOrEmpty(subTypeEncoded))
+					{
+						subTypeList.Add(subTypeEncoded);
+					}
+				}
+			}
+			// Parts are joined with carriage returns, with none at the end.
+			return string.Join("\r", subTypeList.ToArray());
+		}
+
+		#endregion
+
+
+		#region Abstract Class Imp
+
+		/// <summary>
+		/// Method to consume the text segment and use reflection to analyze and load data into this instance of the object.
+		/// </summary>
+		/// <param name="availableData">Stack of data that still needs to be consumed.</param>
+		/// <param name="options">Options to controll the encoding.</param>
+		internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+		{
+			// The pop order PID, PRT, ORDER must follow segment order, since each step reads from
+			// the top of the stack.
+			PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			PRT = PopSegmentParseAndCheckRequiredArray<FenveLix.PRT>(availableData, options, "PRT");
+			ORDER = ProcessGroupArray<ORDER_ORL_O40>(availableData, options, "ORDER");
+		}
+
+		/// <summary>
+		/// Determines if this group can consume the availableData.
+		/// IE does the input match the defination of the group.
+		/// </summary>
+		/// <param name="availableData">Data left to be consumed</param>
+		/// <param name="options">Options that might contain Message defintion</param>
+		/// <returns>True if the availableData begins with this group</returns>
+		/// <remarks>
+		/// This method by default based on RequiredSegment to test for required ones.
+		/// Subsequence test are based on the start of the availableData matching any 
+		/// non-required segment that the group has.
+		/// </remarks>
+		internal override bool CanConsume(string availableData, HL7ParserOptions options)
+		{
+			bool segmentResult;
+			// Test if required, if so return directly the match.  Else we test any optional and return directly
+			// if any segment can be consumed.  Otherwise return false to indicate we can't fit this data into the model.
+			if (IsRequired("PID", options.Version) | (segmentResult = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase))) { return segmentResult; }
+			// This is reached only if PID is optional and absent. A leading PRT then decides the
+			// result.
+			if (IsRequired("PRT", options.Version) | (segmentResult = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase))) { return segmentResult; }
+			// This instance exists only to test whether the data starts an ORDER group.
+			ORDER_ORL_O40 childORDER = new ORDER_ORL_O40();
+			// This is the last check. It is reached only if neither PID nor PRT was required or
+			// matched.
+			if (IsRequired("ORDER", options.Version) | (segmentResult = childORDER.CanConsume(availableData, options))) { return segmentResult; }
+			return false;
+		}
+
+		#endregion //Abstract Class Imp
+	}
+}

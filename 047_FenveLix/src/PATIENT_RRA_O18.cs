@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using TorveNor.Design.ConfigurationStorage.Attributes;
+using TorveNor.Design.Properties;
+using WelriFen.DataTypes;
+using System.Runtime.Serialization;
+
+using WelriFen.DataTypes.v231.Segment;
+using WelriFen.DataTypes.v231.Datatype;
+
+// Auto Generated Data Types.
+namespace FenveLix
+{
+    /// <summary>
+    /// HL7 V2.3 PATIENT_RRA_O18
+    /// 
+    /// PATIENT is defined in
+	/// Chapter 3B - Master files and Patient administration messages of v2.3
+	/// </summary>
+	[DataContract]
+    public  class PATIENT_RRA_O18 : AbstractGroup
+    {
+        /// <summary>
+        /// Shared by every instance of this type and filled once in the static constructor. It maps
+        /// each segment name to whether that segment is required.
+        /// </summary>
+        private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+        /// <summary>
+		/// PID segment in Hl7 message PATIENT_RRA_O18 on HL7 2.3.1
+		/// Stores data about the patient.
+		/// Does not repeat
+		/// 
+		/// Note in HL7 this is required.
+		/// </summary>
+		[DataMember]
+        [PropertyClassification("13 PID", 13)]
+        [HL7Field(HL7Version.v24, 13, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "PID")]
+
+        public PID PID { get; set; }					
+        /// <summary>
+		/// NTE segment in Hl7 message PATIENT_RRA_O18 on HL7 2.3.1 .Can be repeated any number of times
+		/// Stores data in a note.
+		/// There is no real limit on how many times this can repeat so we use an array.
+		/// 
+		/// Note in HL7 Sections of the transaction should be repeated if they are pertinent to more than one entry in the section order group
+		/// 
+		/// Note in HL7 this is not required.
+		/// </summary>
+		[DataMember]
+        [PropertyClassification("8 NTE", 8)]
+        [HL7Field(HL7Version.v24, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+
+        public NTE[] NTE { get; set; }					
+	
+
+
+		#region Implementation
+		/// <summary>
+		/// Reads this group from the pending segment lines. The PID is taken first and then any NTE
+		/// lines, which is the order they appear in the message text.
+		/// </summary>
+		internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+        {
+            // Popped before the notes because the patient record leads the group. Reading NTE
+            // first would leave the PID line for some other group.
+            PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+            // Takes every NTE line that follows, so any number of notes is allowed, including
+            // none.
+            NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+
+        }
+
+        /// <summary>
+        /// Only the first segment that is either required or actually present decides the answer. A
+        /// later segment is checked only when the one before it is neither.
+        /// </summary>
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+            // When PID is required for this version, a line that does not start with PID is
+            // rejected here, even if it is a note. The match ignores case, so "pid|..." also
+            // counts.
+            if (IsRequired("PID", options.Version) || availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
+            // This check is reached only when PID is optional and the line is not a PID.
+            if (IsRequired("NTE", options.Version) || availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+            // Neither segment matched and neither is required, so the line belongs to something
+            // else.
+            return false;
+        }
+
+        /// <summary>
+        /// Gives the base class the per-type map it uses to answer whether a segment is required.
+        /// </summary>
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => SEGMENT_VERSION_REQUIRED_MAP;
+
+        /// <summary>
+        /// Runs once per type before first use, so the map is complete before any parse.
+        /// </summary>
+        static PATIENT_RRA_O18()
+        {
+            SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+
+            // Fills the map from the HL7Field attributes declared on this type.
+            SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(PATIENT_RRA_O18));
+        }
+
+        /// <summary>
+        /// format my attributes in ER7 encoding
+        /// </summary>
+        /// <param name="options"></param>
+        /// <returns></returns>
+        public override string GetER7(HL7ParserOptions options)
+        {
+            // Empty output from any part is left out, so the joined text never holds blank segment
+            // lines.
+            List<string> segments = new List<string>();
+
+            if (PID != null)
+            {
+                string segmentT = PID.GetER7(options);
+                if (!String.IsNullOrEmpty(segmentT)) {
+                    segments.Add(segmentT);
+                }
+            }
+            // A null or empty notes array adds nothing.
+            if (NTE != null && NTE.Length > 0)
+            {
+                for(int i = 0;i < NTE.Length;i++)
+                {
+                    string segmentT = NTE[i].GetER7(options);
+                    if (!String.IsNullOrEmpty(segmentT)) {
+                        segments.Add(segmentT);
+                    }
+                }
+            }
+
+            // Separates segments with a carriage return and adds none after the last one. For a
+            // PID and two notes the result is "PID...\rNTE...\rNTE...". With nothing set, the
+            // result is an empty string.
+            return String.Join("\r", segments.ToArray());
+        }
+    #endregion Implementation
+
+    #region HL7 Implementation
+    /// <summary>
+    /// Every patient group variant reports the same name.
+    /// </summary>
+    public override string HL7ENTITY_TYPE_NAME => "PATIENT";
+
+    #endregion HL7 Implementation
+}
+}

@@ -1,0 +1,117 @@
+using WelriFen.DataTypes;
+using System;
+using System.Runtime.Serialization;
+using System.Collections.Generic;
+using TorveNor.Design.Properties;
+using System.Linq;
+using TorveNor.Design.Properties.Attributes;
+using WelriFen.Validation;
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Same shape as the other SRM personnel groups: AIP required, APR optional, NTE repeating,
+    /// declared only for v23.
+    /// </summary>
+    [DataContract]
+    public class PERSONNEL_RESOURCE_SRM_S09 : AbstractGroup
+    {
+        
+        [DataMember]
+        [PropertyClassification("75 AIP", 75)]
+        [HL7Field(HL7Version.v23, 75, HL7Repeat.False, HL7Required.True, "AIP")]
+        public AIP AIP { get; set; }
+        
+        [DataMember]
+        [PropertyClassification("4 APR", 4)]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "APR")]
+        public APR APR { get; set; }
+        
+        [DataMember]
+        [PropertyClassification("8 NTE", 8)]
+        [HL7Field(HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+        public NTE[] NTE { get; set; }
+        /// <summary>
+        /// Segments are popped strictly as AIP, APR, NTE; reordering these calls changes which text
+        /// lines are accepted.
+        /// </summary>
+        internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+        {
+            this.AIP = this.PopSegmentParseAndCheckRequired<AIP>(availableData, options, "AIP");
+            this.APR = this.PopSegmentParseAndCheckRequired<APR>(availableData, options, "APR");
+            this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+
+        }
+        
+        /// <summary>
+        /// The prefix test ignores case and checks only the first three characters of the next
+        /// line.
+        /// </summary>
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+            bool aIPHasData = availableData.StartsWith("AIP", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("AIP", options.Version) || aIPHasData) return aIPHasData;
+            bool aPRHasData = availableData.StartsWith("APR", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("APR", options.Version) || aPRHasData) return aPRHasData;
+            bool nTEHasData = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NTE", options.Version) || nTEHasData) return nTEHasData;
+            return false;
+        }
+        /// <summary>
+        /// Static per type, so every instance shares one requirement map built from the attributes.
+        /// </summary>
+        private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+        static PERSONNEL_RESOURCE_SRM_S09()
+        {
+            SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+            SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(PERSONNEL_RESOURCE_SRM_S09));
+        }
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+        {
+            get
+            {
+                return SEGMENT_VERSION_REQUIRED_MAP;
+            }
+        }
+        /// <summary>
+        /// Null or empty segments are dropped rather than written as blank lines; an empty group
+        /// yields an empty string.
+        /// </summary>
+        public override string GetER7(HL7ParserOptions options)
+        {
+            
+            List<string> result = new List<string>();
+            
+            if (this.AIP != null)
+            {
+                string val = this.AIP.GetER7(options);
+                if (!string.IsNullOrEmpty(val))
+                    result.Add(val);
+            }
+            if (this.APR != null)
+            {
+                string val = this.APR.GetER7(options);
+                if (!string.IsNullOrEmpty(val))
+                    result.Add(val);
+            }
+            if (this.NTE != null && this.NTE.Length > 0)
+            {
+                for (int i = 0; i < this.NTE.Length; i++)
+                {
+                    string val = this.NTE[i].GetER7(options);
+                    if (!string.IsNullOrEmpty(val))
+                        result.Add(val);
+                }
+            }
+            
+            return string.Join("\r", result);
+        }
+        public override string HL7ENTITY_TYPE_NAME
+        {
+            get
+            {
+                return "PERSONNEL_RESOURCE";
+            }
+        }
+    }
+}

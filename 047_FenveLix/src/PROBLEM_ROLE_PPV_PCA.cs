@@ -1,0 +1,147 @@
+namespace FenveLix
+{
+    using TorveNor.Design.Properties;
+    using TorveNor.Design.Properties.Attributes;
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Xml.Serialization;
+    using System.Runtime.Serialization;
+    using WelriFen.DataTypes;
+
+    /// <summary>
+    /// Group of one ROL and any number of VAR segments, declared for versions 2.3 through 2.7 only.
+    /// </summary>
+    [DataContract]
+    public class PROBLEM_ROLE_PPV_PCA : AbstractGroup
+    {
+        private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+        #region Properties
+
+        /// <summary>
+        /// Required in every listed version, at version-specific positions, so a ROL line must open
+        /// the group.
+        /// </summary>
+        [DataMember]
+        [PropertyClassification("29 ROL", 29)]
+        [HL7Field(HL7Version.v23, 29, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v231, 32, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v24, 32, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v25, 18, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v251, 18, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v26, 19, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v27, 19, HL7Repeat.False, HL7Required.True, "ROL")]
+        public ROL ROL { get; set; }
+
+        /// <summary>
+        /// Optional and repeating in every listed version; the array may be null or empty.
+        /// </summary>
+        [DataMember]
+        [PropertyClassificationAttribute("24 VAR", 24)]
+        [HL7Field(HL7Version.v23, 24, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v231, 27, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v24, 27, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v25, 16, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v251, 16, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v26, 17, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, "VAR")]
+        public VAR[] VAR { get; set; }
+
+        #endregion
+        #region Base Interface Implementation
+
+        /// <summary>
+        /// Take in a stack of "available data". Top one is the one to start parsing.
+        /// </summary>
+        internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+        {
+            // ROL is read first since segments leave the stack in message order.
+            this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
+            // Gathers any VAR lines after the ROL; zero is allowed.
+            this.VAR = PopSegmentParseAndCheckRequiredArray<VAR>(availableData, options, "VAR");
+        }
+
+        /// <summary>
+        /// Take in a string that begins with the Segment and determine if the Segment
+        /// matches the Group/Segment.
+        /// </summary>
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+            // With ROL required, only a line starting with ROL can open this group.
+            if(IsRequired("ROL",options.Version) || availableData.StartsWith("ROL", StringComparison.OrdinalIgnoreCase))
+            {
+                return availableData.StartsWith("ROL", StringComparison.OrdinalIgnoreCase);
+            }
+            // Reached only when ROL is optional for the version and the line is not ROL.
+            if(IsRequired("VAR",options.Version) || availableData.StartsWith("VAR", StringComparison.OrdinalIgnoreCase))
+            {
+                return availableData.StartsWith("VAR", StringComparison.OrdinalIgnoreCase);
+            }
+            // No match, so the line belongs to some other group or segment.
+            return false;
+        }
+
+        /// <summary>
+        /// Static ordered map of all segment names to whether they are
+        /// required.
+        /// </summary>
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+        {
+            get
+            {
+                return PROBLEM_ROLE_PPV_PCA.SEGMENT_VERSION_REQUIRED_MAP;
+            }
+        }
+
+        /// <summary>
+        /// Name of this type within HL7.
+        /// </summary>
+        public override string HL7ENTITY_TYPE_NAME
+        {
+            get
+            {
+                return "PROBLEM_ROLE";
+            }
+        }
+        /// <summary>
+        /// Fills the shared required map once from this type's attributes.
+        /// </summary>
+        static PROBLEM_ROLE_PPV_PCA() {
+            SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+            SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(PROBLEM_ROLE_PPV_PCA));
+        }
+        #endregion
+        
+        /// <summary>
+        /// Get the back the Parsed output (hopefully identical
+        /// to the input).
+        /// </summary>
+        public override string GetER7(HL7ParserOptions options)
+        {
+            // Output order is ROL then VAR, matching the parse order.
+            List<string> lines = new List<string>();;
+            if( this.ROL != null )
+            {
+                string line = this.ROL.GetER7(options);
+                // Skips empty segment text to avoid blank lines.
+                if(!String.IsNullOrEmpty(line))
+                {
+                    lines.Add(line);
+                }
+            }
+            if(this.VAR != null && this.VAR.Length > 0 )
+            {
+                for(int i = 0; i < this.VAR.Length; i++)
+                {
+                    string line = this.VAR[i].GetER7(options);
+                    if(!String.IsNullOrEmpty(line))
+                    {
+                        lines.Add(line);
+                    }
+                }
+            }
+            // Segments are joined with a carriage return; an empty group yields an empty string.
+            return String.Join("\r", lines.ToArray());
+        }
+    }
+}

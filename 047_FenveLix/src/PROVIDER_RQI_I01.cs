@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using WelriFen.DataTypes;
+using FenveLix;
+using TorveNor.Design.Properties;
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Provider and contact group covering versions 2.3 through 2.8.1.
+    /// </summary>
+    [DataContract]
+	public class PROVIDER_RQI_I01 : AbstractGroup
+	{
+        /// <summary>
+        /// Holds whether each segment is required, taken once from the attributes below.
+        /// </summary>
+        private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+
+		/// <summary>
+		/// The position goes 3 up to 2.4, then 4 in 2.5 and 2.5.1, then 5 from 2.6 on; the provider
+		/// is required in all of them.
+		/// </summary>
+		[DataMember()][PropertyClassification("3 PRD", 3)][HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "PRD")][HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "PRD")][HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "PRD")][HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "PRD")][HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "PRD")][HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "PRD")][HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "PRD")][HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "PRD")][HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "PRD")]
+		public PRD PRD {get;set;}
+
+		/// <summary>
+		/// The contact position goes 6, then 5 in 2.5 and 2.5.1, then 6 again; optional and
+		/// repeating throughout.
+		/// </summary>
+		[DataMember()][PropertyClassificationAttribute("6 CTD", 6)][HL7Field(HL7Version.v23, 6, HL7Repeat.True, HL7Required.False, "CTD")][HL7Field(HL7Version.v231, 6, HL7Repeat.True, HL7Required.False, "CTD")][HL7Field(HL7Version.v24, 6, HL7Repeat.True, HL7Required.False, "CTD")][HL7Field(HL7Version.v25, 5, HL7Repeat.True, HL7Required.False, "CTD")][HL7Field(HL7Version.v251, 5, HL7Repeat.True, HL7Required.False, "CTD")][HL7Field(HL7Version.v26, 6, HL7Repeat.True, HL7Required.False, "CTD")][HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.False, "CTD")][HL7Field(HL7Version.v28, 6, HL7Repeat.True, HL7Required.False, "CTD")][HL7Field(HL7Version.v281, 6, HL7Repeat.True, HL7Required.False, "CTD")]
+		public CTD[] CTD {get;set;}
+
+        internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+        {
+			// The provider segment must be read before contacts because it comes first on the
+			// stack.
+			this.PRD = PopSegmentParseAndCheckRequired<PRD>(availableData, options, "PRD");
+
+			this.CTD = PopSegmentParseAndCheckRequiredArray<CTD>(availableData, options, "CTD");
+
+        }
+
+        /// <summary>
+        /// Decides from the first pending segment alone; a contact segment is accepted only when
+        /// the provider segment is not required.
+        /// </summary>
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+			if(IsRequired("PRD", options.Version) || availableData.StartsWith("PRD", StringComparison.OrdinalIgnoreCase)	)
+			{
+				return (availableData.StartsWith("PRD", StringComparison.OrdinalIgnoreCase));
+			}
+			if(IsRequired("CTD", options.Version) || availableData.StartsWith("CTD", StringComparison.OrdinalIgnoreCase)	)
+			{
+				return (availableData.StartsWith("CTD", StringComparison.OrdinalIgnoreCase));
+			}
+			return false;
+        }
+
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+        {
+            get { return SEGMENT_VERSION_REQUIRED_MAP; }
+        }
+
+		public override string HL7ENTITY_TYPE_NAME
+		{
+			get { return "PROVIDER"; }
+		}
+
+        /// <summary>
+        /// Builds the shared required map once, before the type is first used.
+        /// </summary>
+        static PROVIDER_RQI_I01()
+        {
+            SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(PROVIDER_RQI_I01));
+        }
+
+
+		/// <summary>
+		/// Empty or null parts are dropped before joining.
+		/// </summary>
+		public override string GetER7(HL7ParserOptions options)
+		{
+			List<string> segments = new List<string>();
+
+			if(PRD != null)
+			{
+				string segment = PRD.GetER7(options);
+				if (!string.IsNullOrEmpty(segment))
+				{
+					segments.Add(segment);
+				}
+			}
+			if(CTD != null)
+			{
+				for(int i = 0; i < CTD.Length; i++)
+				{
+					string segment = CTD[i].GetER7(options);
+					if (!string.IsNullOrEmpty(segment))
+					{
+						segments.Add(segment);
+					}
+				}
+
+			}
+			// Carriage return between segments, none at the end.
+			return String.Join("\r", segments.ToArray()); ;
+		}
+
+	}
+
+}

@@ -1,0 +1,63 @@
+using TorveNor;
+using TorveNor.Design.Flow;
+using TorveNor.Design.Flow.Validators;
+using System.Collections.Generic;
+
+using WelriFen.Model;
+
+namespace FenveLix
+{
+	/// <summary>
+	/// Marks a site-defined table field for versions 2.3 to 2.8.1. Version 2.3.1 has no entry, so a
+	/// lookup for it would find nothing.
+	/// </summary>
+	public class PolicySourceAttribute : RuleAttribute
+	{
+		private Dictionary<HL7Version, string[]> validVersionCodes = new Dictionary<HL7Version, string[]>();
+		private Dictionary<HL7Version, string[]> validVersionDescriptions = new Dictionary<HL7Version, string[]>();
+		private Dictionary<HL7Version, HL7TableType> tableVersionTypes = new Dictionary<HL7Version, HL7TableType>();
+		
+		public PolicySourceAttribute()
+		{
+			tableVersionTypes[HL7Version.v23] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v24] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v25] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v251] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v26] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v27] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v28] = HL7TableType.User;
+			tableVersionTypes[HL7Version.v281] = HL7TableType.User;
+			
+			// Each version stores one placeholder rather than real codes. The 2.7 entry is a
+			// single ellipsis character, unlike the three dots in 2.5.1 and 2.6, so the strings
+			// differ.
+			validVersionCodes[HL7Version.v23] = new string[] { "" };
+			validVersionCodes[HL7Version.v24] = new string[] { "" };
+			validVersionCodes[HL7Version.v25] = new string[] { "" };
+			validVersionCodes[HL7Version.v251] = new string[] { "..." };
+			validVersionCodes[HL7Version.v26] = new string[] { "..." };
+			validVersionCodes[HL7Version.v27] = new string[] { "…" };
+			validVersionCodes[HL7Version.v28] = new string[] { "" };
+			validVersionCodes[HL7Version.v281] = new string[] { "" };
+			
+			validVersionDescriptions[HL7Version.v23] = new string[] { "" };
+			validVersionDescriptions[HL7Version.v24] = new string[] { "" };
+			validVersionDescriptions[HL7Version.v25] = new string[] { "" };
+			// Only 2.5.1 to 2.7 have description text. The others are empty strings so that each
+			// code array and description array stay the same length.
+			validVersionDescriptions[HL7Version.v251] = new string[] { "No suggested values defined" };
+			validVersionDescriptions[HL7Version.v26] = new string[] { "No suggested values defined" };
+			validVersionDescriptions[HL7Version.v27] = new string[] { "No suggested values defined" };
+			validVersionDescriptions[HL7Version.v28] = new string[] { "" };
+			validVersionDescriptions[HL7Version.v281] = new string[] { "" };
+		}
+		
+		/// <summary>
+		/// Always returns an empty array, so every value is accepted.
+		/// </summary>
+		public override ValidationIssue[] RunRule(string name, object owningObject, object value)
+		{
+			return new ValidationIssue[0];
+		}
+	}
+}

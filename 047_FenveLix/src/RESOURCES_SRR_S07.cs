@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+
+using TorveNor.Design.Properties;
+using TorveNor.Design.Properties.Attributes;
+
+using System.Runtime.Serialization;
+using WelriFen.DataTypes;
+
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Response group made of one RGS segment followed by an optional SERVICE block. The field
+    /// attributes declare both members for version 2.3 only.
+    /// </summary>
+    [DataContract]
+    public class RESOURCES_SRR_S07 : AbstractGroup
+    {
+        private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+
+        [DataMember]
+        [PropertyClassification(new string[] { "30 RGS" }, 30)]
+        [HL7Field(version: HL7Version.v23, seq: 30, repeat: HL7Repeat.False, required: HL7Required.True, type: "RGS")]
+        public RGS RGS { get; set; }
+
+        [DataMember]
+        [PropertyClassification(new string[] { "31 SERVICE" }, 31)]
+        [HL7Field(version: HL7Version.v23, seq: 31, repeat: HL7Repeat.False, required: HL7Required.False, type: "SERVICE_SRR_S07")]
+        public SERVICE_SRR_S07 SERVICE { get; set; }
+
+
+        internal override void ConsumeTextSegmentsForGroup(Stack<String> availableData, HL7ParserOptions options)
+        {
+            // RGS must be taken before SERVICE, because the stack hands out segments in message
+            // order. The block parse begins at whatever RGS leaves behind.
+            RGS = PopSegmentParseAndCheckRequired<RGS>(availableData, options, "RGS");
+            SERVICE = ProcessGroup<SERVICE_SRR_S07>(availableData, options, "SERVICE");
+        }
+
+        internal override Boolean CanConsume(String availableData, HL7ParserOptions options)
+        {
+            // The checks stop at the first member that is required or present. If RGS qualifies,
+            // its prefix test is the whole answer and SERVICE is skipped.
+            Boolean hasRGS = availableData.StartsWith("RGS", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RGS", options.Version) || hasRGS)
+                return hasRGS;
+
+            // This block is created only to ask whether it can begin at this line.
+            SERVICE_SRR_S07 s = new SERVICE_SRR_S07();
+            Boolean hasSERVICE = s.CanConsume(availableData, options);
+            if (IsRequired("SERVICE", options.Version) || hasSERVICE)
+                return hasSERVICE;
+
+            return false;
+        }
+
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+        {
+            get { return SEGMENT_VERSION_REQUIRED_MAP; }
+        }
+
+        static RESOURCES_SRR_S07()
+        {
+            SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+            // The required map is filled once per type from the HL7Field attributes and shared by
+            // all instances.
+            SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(RESOURCES_SRR_S07));
+        }
+
+
+        public override string GetER7(HL7ParserOptions options)
+        {
+            List<string> returnVal = new List<string>();
+
+            if (RGS != null)
+            {
+                string o = RGS.GetER7(options);
+                if (!string.IsNullOrEmpty(o))
+                    returnVal.Add(o);
+            }
+
+            if (SERVICE != null)
+            {
+                string o = SERVICE.GetER7(options);
+                if (!string.IsNullOrEmpty(o))
+                    returnVal.Add(o);
+            }
+
+            // Null members and empty output were filtered above, so segments join without blank
+            // entries. A group with nothing set returns an empty string.
+            return string.Join("\r", returnVal.ToArray());
+        }
+
+        public override string HL7ENTITY_TYPE_NAME => "RESOURCES";
+    }
+}

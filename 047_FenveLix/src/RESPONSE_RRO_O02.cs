@@ -1,0 +1,107 @@
+namespace FenveLix
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Runtime.Serialization;
+    using WelriFen.DataTypes;
+    using TorveNor.Design.Properties;
+    using HLAPIDataType = WelriFen.DataTypes.HL7APIDataType;
+
+    /// <summary>
+    /// Response group for v23 and v231, with the patient part before the required order parts.
+    /// </summary>
+    [DataContract]
+    public class RESPONSE_RRO_O02 : AbstractGroup 
+    {
+        /// <summary>
+        /// Built once per type in the static constructor and used for the per-version required
+        /// lookups.
+        /// </summary>
+        static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+
+        [DataMember]
+        [PropertyClassification(new string[] {"13 PATIENT"}, 13)]
+        [HL7Field(HL7Version.v23, 13,HL7Repeat.False, HL7Required.False, "PATIENT_RRO_O02")]
+        [HL7Field(HL7Version.v231, 12,HL7Repeat.True, HL7Required.False, "PATIENT_RRO_O02")]
+        public PATIENT_RRO_O02[] PATIENT { get; set; }
+        [DataMember]
+        [PropertyClassification(new string[] {"21 ORDER"}, 21)]
+        [HL7Field(HL7Version.v23, 21,HL7Repeat.True, HL7Required.True, "ORDER_RRO_O02")]
+        [HL7Field(HL7Version.v231, 20,HL7Repeat.True, HL7Required.True, "ORDER_RRO_O02")]
+        public ORDER_RRO_O02[] ORDER { get; set; }
+
+
+        internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+        {
+                
+            // PATIENT is consumed before ORDER, matching the declared positions for each version.
+            this.PATIENT = this.ProcessGroupArray<PATIENT_RRO_O02>(availableData, options, "PATIENT");
+            
+            this.ORDER = this.ProcessGroupArray<ORDER_RRO_O02>(availableData, options, "ORDER");    
+        }
+
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+    
+            PATIENT_RRO_O02 patientHL7ParseableEntity = new PATIENT_RRO_O02();
+            bool canConsumeSegment = patientHL7ParseableEntity.CanConsume(availableData, options);
+            // A required PATIENT decides the result by itself. An optional one that does not match
+            // lets the check move on to ORDER.
+            if (IsRequired("PATIENT", options.Version) || canConsumeSegment)
+                return canConsumeSegment;
+            ORDER_RRO_O02 orderHL7ParseableEntity = new ORDER_RRO_O02();
+            bool canConsumeSegment2 = orderHL7ParseableEntity.CanConsume(availableData, options);
+            // ORDER is required in both versions, so the order check's result is returned whenever
+            // this line is reached.
+            if (IsRequired("ORDER", options.Version) || canConsumeSegment2)
+                return canConsumeSegment2;
+            
+            // Reached only for a version where neither part is required.
+            return false;
+        }
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED { get { return SEGMENT_VERSION_REQUIRED_MAP; } }
+        public override string HL7ENTITY_TYPE_NAME { get { return "RESPONSE"; } }
+
+        static RESPONSE_RRO_O02()
+        {
+            SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+            AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(RESPONSE_RRO_O02));
+        }
+        
+        
+        public override string GetER7(HL7ParserOptions options)
+        {
+            List<string> returnSegments = new List<string>();
+            
+            if(this.PATIENT != null && this.PATIENT.Length > 0)
+            {
+                for( int i = 0; i < this.PATIENT.Length; i++)
+                {
+                    var subString = this.PATIENT[i].GetER7(options);
+                    if (!string.IsNullOrEmpty(subString))
+                    {
+                        returnSegments.Add(subString);
+                    }
+                }
+            }
+            
+    
+            if(this.ORDER != null && this.ORDER.Length > 0)
+            {
+                for( int i = 0; i < this.ORDER.Length; i++)
+                {
+                    var subString = this.ORDER[i].GetER7(options);
+                    if (!string.IsNullOrEmpty(subString))
+                    {
+                        returnSegments.Add(subString);
+                    }
+                }
+            }
+    
+    
+            // Joined with carriage returns. Empty part output is skipped, so there are no blank
+            // segments.
+            return string.Join("\r", returnSegments.ToArray());
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using WelriFen.DataTypes;
+using TorveNor.Design.Properties;
+using det_ExtHl7FrameworkModels_4ddc9318.WelriFen.Util;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+namespace FenveLix
+{
+    /// <summary>
+    /// Service-resource group: one AIS segment and optional repeating NTE notes.
+    /// </summary>
+    [DataContract]
+    public class SERVICE_SIU_S24 : AbstractGroup
+    {
+        private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+        [DataMember]
+		[PropertyClassification(new string[] { "33 AIS" }, 33)]
+		[HL7Field(HL7Version.v23, 33, HL7Repeat.False, HL7Required.True, new string[] { "AIS" })]
+		public AIS AIS
+		{
+			get;
+			set;
+		}
+        [DataMember]
+        [PropertyClassification(new string[] { "5 NTE" }, 5)]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.True, HL7Required.False, new string[] { "NTE" })]
+        public NTE[] NTE
+        {
+            get;
+            set;
+        }
+
+
+        /// <summary>
+        /// The order matters: AIS is popped first, then every following NTE, matching the order the
+        /// segments appear in the message.
+        /// </summary>
+        internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+        {
+			this.AIS = this.PopSegmentParseAndCheckRequired<AIS>(availableData, options, "AIS");
+			this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+		}
+
+
+		internal override bool CanConsume(string availableData, HL7ParserOptions options)
+		{
+			bool startsWithAIS = availableData.StartsWith("AIS", StringComparison.OrdinalIgnoreCase);
+			// A required AIS means the group opens only on an AIS line. A leading NTE is then
+			// refused rather than taken as a note-only group.
+			if (IsRequired("AIS", options.Version) || startsWithAIS)
+			{
+				return startsWithAIS;
+			}
+			// This check is reached only when AIS is optional and the line does not start with
+			// AIS.
+			bool startsWithNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+			if (IsRequired("NTE", options.Version) || startsWithNTE)
+			{
+				return startsWithNTE;
+			}
+			return false;
+		}
+
+
+		protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED { get { return SERVICE_SIU_S24.SEGMENT_VERSION_REQUIRED_MAP; } }
+		public override string HL7ENTITY_TYPE_NAME { get { return "SERVICE"; } }
+        /// <summary>
+        /// Fills the map from the HL7Field attributes when the type is first used. All instances
+        /// share the map.
+        /// </summary>
+        static SERVICE_SIU_S24() {
+			AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(SERVICE_SIU_S24));
+		}
+        public override String GetER7(HL7ParserOptions options)
+            {
+                List<String> _er7_for_children = new List<String>();
+				if (this.AIS != null)
+				{
+					String child_er7 = this.AIS.GetER7(options);
+					if (!String.IsNullOrEmpty(child_er7)) { _er7_for_children.Add(child_er7); }
+				}
+				if (this.NTE != null && this.NTE.Length > 0)
+				{
+					for (int index = 0; index < this.NTE.Length; index++)
+					{
+						String child_er7 = this.NTE[index].GetER7(options);
+						if (!String.IsNullOrEmpty(child_er7)) { _er7_for_children.Add(child_er7); }
+					}
+				}
+
+                // Children are separated by a carriage return. Nulls and empty renderings are
+                // skipped, so no blank segment lines appear.
+                return String.Join("\r", _er7_for_children.ToArray());
+            }
+    }
+}

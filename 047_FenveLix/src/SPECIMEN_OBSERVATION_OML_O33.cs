@@ -1,0 +1,95 @@
+using WelriFen;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes.v2;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using FenveLix;
+using FenveLix.Segment;
+using FenveLix.Field;
+using TorveNor.Design.Properties;
+
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Observation group holding OBX segments and then PRT segments. OBX repeats and is optional in
+    /// v25 through v26, but is single and required from v27 on, so an array is used to cover both
+    /// cases.
+    /// </summary>
+    [DataContract]
+    public class SPECIMEN_OBSERVATION_OML_O33 : AbstractGroup
+    {
+
+        /// <summary>
+        /// Shared per type. The static constructor builds it from the attributes.
+        /// </summary>
+        private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+        [DataMember]
+        [PropertyClassification("23 OBX", 23)]
+        [HL7Field(HL7Version.v25, 23, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v251, 23, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v26, 24, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v27, 27, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v28, 28, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 28, HL7Repeat.False, HL7Required.True, "OBX")]
+        public OBX[] OBX { get; set; }
+        [DataMember]
+        [PropertyClassification("8 PRT", 8)]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "PRT")]
+        public PRT[] PRT { get; set; }
+        /// <summary>
+        /// OBX is read before PRT, which matches the order the write side emits them in.
+        /// </summary>
+        internal override void ConsumeTextSegmentsForGroup(Stack<String> availableData, HL7ParserOptions options)
+        {
+            this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+            this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
+        }
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+            // When OBX is required for this version, the group can begin only at an OBX line. When
+            // it is optional but present, it starts there as well.
+            if ((this.IsRequired("OBX", options.Version) | availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase)))
+            {
+                return (availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase));
+            }
+            else
+            {
+                // Reached only when OBX is optional and absent, so a leading PRT can also open the
+                // group.
+                if ((this.IsRequired("PRT", options.Version) | availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase)))
+                {
+                    return (availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase));
+                }
+                else
+                    return false;
+            }
+        }
+
+
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+        {
+            get { return SEGMENT_VERSION_REQUIRED_MAP; }
+        }
+        public override string HL7ENTITY_TYPE_NAME
+        {
+            get { return "SPECIMEN_OBSERVATION"; }
+        }
+        static SPECIMEN_OBSERVATION_OML_O33()
+        {
+
+            SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+            SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(SPECIMEN_OBSERVATION_OML_O33));
+        }
+    /// <summary>
+    /// Writes all OBX segments and then all PRT segments, in array order, joined by "\r". Null
+    /// arrays and empty renderings add nothing.
+    /// </summary>
+    public override string GetER7(HL7ParserOptions options) { var segmentStrings = new System.Collections.Generic.List<string>();if ((this.OBX != null) && (this.OBX.Length > 0)) { for(int i = 0; i < this.OBX.Length; i++) { var s = this.OBX[i].GetER7(options); if (!string.IsNullOrEmpty(s)) { segmentStrings.Add(s); } } }if ((this.PRT != null) && (this.PRT.Length > 0)) { for(int i = 0; i < this.PRT.Length; i++) { var s = this.PRT[i].GetER7(options); if (!string.IsNullOrEmpty(s)) { segmentStrings.Add(s); } } }return string.Join("\r", segmentStrings.ToArray()); }
+}
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using WelriFen.DataTypes;
+using TorveNor.Design.Properties;
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Same shape as the C11 group, but the observation member is STUDY_OBSERVATION_CSU_C12.
+    /// </summary>
+    [DataContract]
+    public class STUDY_SCHEDULE_CSU_C12 : AbstractGroup{
+
+        static private Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+
+        [DataMember]
+        [PropertyClassification("25 CSS", 25)]
+        [HL7Field(version = HL7Version.v23, index = 25, repeats = HL7Repeat.False, required = HL7Required.False, type = "CSS")]
+        public CSS CSS { get; set; }
+
+        [DataMember]
+        [PropertyClassification("27 STUDY_OBSERVATION", 27)]
+        [HL7Field(version = HL7Version.v23, index = 27, repeats = HL7Repeat.False, required = HL7Required.False, type = "STUDY_OBSERVATION_CSU_C12")]
+        public STUDY_OBSERVATION_CSU_C12 STUDY_OBSERVATION { get; set; }
+
+        internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)
+        {
+            // CSS is read before STUDY_OBSERVATION, the same order GetER7 writes them in.
+            CSS = PopSegmentParseAndCheckRequired<CSS>(availableData, options, "CSS");
+            STUDY_OBSERVATION = this.ProcessGroup<STUDY_OBSERVATION_CSU_C12>(availableData, options, "STUDY_OBSERVATION");
+        }
+
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+            var ret0 = availableData.StartsWith("CSS", StringComparison.OrdinalIgnoreCase);
+            // A required member ends the check whether it matched or not; an optional miss falls
+            // through to the next member.
+            if (IsRequired("CSS", options.Version) || ret0) return ret0;
+            var x1 = new STUDY_OBSERVATION_CSU_C12();
+            var ret1 = x1.CanConsume(availableData, options);
+            if (IsRequired("STUDY_OBSERVATION", options.Version) || ret1) return ret1;
+            return false;
+        }
+
+        override protected Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+        {
+            get { return SEGMENT_VERSION_REQUIRED_MAP; }
+        }
+
+        override public string HL7ENTITY_TYPE_NAME
+        {
+            get {return "STUDY_SCHEDULE";}
+        }
+
+        /// <summary>
+        /// Built once per type from the HL7Field attributes and shared by every instance.
+        /// </summary>
+        static STUDY_SCHEDULE_CSU_C12()
+        {
+            SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+            AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(STUDY_SCHEDULE_CSU_C12));
+        }
+
+        public override string GetER7(HL7ParserOptions options)
+        {
+            var segments = new List<string>();
+            if(CSS!= null){
+                var ss = CSS.GetER7(options);
+                if (!String.IsNullOrEmpty(ss))
+                {
+                    segments.Add(ss);
+                }
+            }
+            if(STUDY_OBSERVATION!= null){
+                var ss = STUDY_OBSERVATION.GetER7(options);
+                if (!String.IsNullOrEmpty(ss))
+                {
+                    segments.Add(ss);
+                }
+            }
+            // Members are joined with a carriage return; null members and empty output are left
+            // out.
+            return string.Join("\r", segments.ToArray());
+        }
+    }
+}

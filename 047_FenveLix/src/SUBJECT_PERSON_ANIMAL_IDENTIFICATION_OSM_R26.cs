@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using WelriFen.DataTypes;
+using TorveNor.Design.Properties;
+
+namespace FenveLix
+{
+    /// <summary>
+    /// PID then one or more PRT, then optional repeating PATIENT_OBSERVATION groups and NK1
+    /// segments; attributes cover v27, v28 and v281.
+    /// </summary>
+    [DataContract]
+    public class SUBJECT_PERSON_ANIMAL_IDENTIFICATION_OSM_R26 : AbstractGroup{
+
+        static private Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+
+        /// <summary>
+        /// PID is required in every listed version, so a missing PID is what
+        /// PopSegmentParseAndCheckRequired checks against.
+        /// </summary>
+        [DataMember]
+        [PropertyClassification("29 PID", 29)]
+        [HL7Field(version = HL7Version.v27, index = 29, repeats = HL7Repeat.False, required = HL7Required.True, type = "PID")]
+        [HL7Field(version = HL7Version.v28, index = 29, repeats = HL7Repeat.False, required = HL7Required.True, type = "PID")]
+        [HL7Field(version = HL7Version.v281, index = 29, repeats = HL7Repeat.False, required = HL7Required.True, type = "PID")]
+        public PID PID { get; set; }
+
+        [DataMember]
+        [PropertyClassification("6 PRT", 6)]
+        [HL7Field(version = HL7Version.v27, index = 6, repeats = HL7Repeat.True, required = HL7Required.True, type = "PRT")]
+        [HL7Field(version = HL7Version.v28, index = 6, repeats = HL7Repeat.True, required = HL7Required.True, type = "PRT")]
+        [HL7Field(version = HL7Version.v281, index = 6, repeats = HL7Repeat.True, required = HL7Required.True, type = "PRT")]
+        public PRT[] PRT { get; set; }
+
+        /// <summary>
+        /// The index moves from 31 in v27 to 32 in v28 and v281; the required flag stays false in
+        /// all three.
+        /// </summary>
+        [DataMember]
+        [PropertyClassification("31 PATIENT_OBSERVATION", 31)]
+        [HL7Field(version = HL7Version.v27, index = 31, repeats = HL7Repeat.True, required = HL7Required.False, type = "PATIENT_OBSERVATION_OSM_R26")]
+        [HL7Field(version = HL7Version.v28, index = 32, repeats = HL7Repeat.True, required = HL7Required.False, type = "PATIENT_OBSERVATION_OSM_R26")]
+        [HL7Field(version = HL7Version.v281, index = 32, repeats = HL7Repeat.True, required = HL7Required.False, type = "PATIENT_OBSERVATION_OSM_R26")]
+        public PATIENT_OBSERVATION_OSM_R26[] PATIENT_OBSERVATION { get; set; }
+
+        [DataMember]
+        [PropertyClassification("35 NK1", 35)]
+        [HL7Field(version = HL7Version.v27, index = 35, repeats = HL7Repeat.True, required = HL7Required.False, type = "NK1")]
+        [HL7Field(version = HL7Version.v28, index = 36, repeats = HL7Repeat.True, required = HL7Required.False, type = "NK1")]
+        [HL7Field(version = HL7Version.v281, index = 36, repeats = HL7Repeat.True, required = HL7Required.False, type = "NK1")]
+        public NK1[] NK1 { get; set; }
+
+        internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)
+        {
+            // Reading order must match GetER7 (PID, PRT, PATIENT_OBSERVATION, NK1) so written text
+            // parses back the same.
+            PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+            PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
+            PATIENT_OBSERVATION = this.ProcessGroupArray<PATIENT_OBSERVATION_OSM_R26>(availableData, options, "PATIENT_OBSERVATION");
+            NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+        }
+
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+            var ret0 = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
+            // PID is required in all listed versions, so for those versions only a line starting
+            // with PID can begin this group.
+            if (IsRequired("PID", options.Version) || ret0) return ret0;
+            var ret1 = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PRT", options.Version) || ret1) return ret1;
+            // A throwaway instance is created only to ask whether the nested group can start at
+            // this line.
+            var x2 = new PATIENT_OBSERVATION_OSM_R26();
+            var ret2 = x2.CanConsume(availableData, options);
+            if (IsRequired("PATIENT_OBSERVATION", options.Version) || ret2) return ret2;
+            var ret3 = availableData.StartsWith("NK1", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NK1", options.Version) || ret3) return ret3;
+            return false;
+        }
+
+        override protected Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
+        {
+            get { return SEGMENT_VERSION_REQUIRED_MAP; }
+        }
+
+        override public string HL7ENTITY_TYPE_NAME
+        {
+            get {return "SUBJECT_PERSON_ANIMAL_IDENTIFICATION";}
+        }
+
+        /// <summary>
+        /// The required map is filled once per type from the HL7Field attributes.
+        /// </summary>
+        static SUBJECT_PERSON_ANIMAL_IDENTIFICATION_OSM_R26()
+        {
+            SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+            AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(SUBJECT_PERSON_ANIMAL_IDENTIFICATION_OSM_R26));
+        }
+
+        public override string GetER7(HL7ParserOptions options)
+        {
+            var segments = new List<string>();
+            if(PID!= null){
+                var ss = PID.GetER7(options);
+                if (!String.IsNullOrEmpty(ss))
+                {
+                    segments.Add(ss);
+                }
+            }
+            // Repeating members write every element in array order; a null or empty array adds
+            // nothing.
+            if(PRT!= null && PRT.Length >0){
+                for(var i=0;i<PRT.Length;i++){
+                    var ss = PRT[i].GetER7(options);
+                    if (!String.IsNullOrEmpty(ss))
+                    {
+                        segments.Add(ss);
+                    }
+                }
+            }
+            if(PATIENT_OBSERVATION!= null && PATIENT_OBSERVATION.Length >0){
+                for(var i=0;i<PATIENT_OBSERVATION.Length;i++){
+                    var ss = PATIENT_OBSERVATION[i].GetER7(options);
+                    if (!String.IsNullOrEmpty(ss))
+                    {
+                        segments.Add(ss);
+                    }
+                }
+            }
+            if(NK1!= null && NK1.Length >0){
+                for(var i=0;i<NK1.Length;i++){
+                    var ss = NK1[i].GetER7(options);
+                    if (!String.IsNullOrEmpty(ss))
+                    {
+                        segments.Add(ss);
+                    }
+                }
+            }
+            // Segments are joined with a carriage return; empty results are skipped, so no blank
+            // segment lines appear.
+            return string.Join("\r", segments.ToArray());
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using TorveNor.Design.Properties;
+using TorveNor.ServiceLayer;
+using TorveNor.ServiceLayer.Services.Cache;
+using TorveNor.ServiceLayer.Services.Folder;
+using TorveNor.ServiceLayer.Services.Folder.Permissions;
+using WelriFen.DataTypes;
+
+namespace FenveLix
+{
+    /// <summary>
+    /// Group holding one required TQ1 and any number of TQ2 segments. The per-version numbers in
+    /// the field attributes give the segment's position in the enclosing message, e.g. 9 for v2.5
+    /// and 10 for v2.6 onward.
+    /// </summary>
+    [DataContract]
+    public class TIMING_MDM_T09 : AbstractGroup
+    {
+        //Static Properties
+        static private Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
+        [DataMember]
+        [PropertyClassification("9 TQ1", 9)]
+        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.True, "TQ1")]
+        public TQ1 TQ1 { get; set; }
+
+        [DataMember]
+        [PropertyClassification("10 TQ2", 10)]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.True, HL7Required.False, "TQ2")]
+        public TQ2[] TQ2 { get; set; }
+
+
+        //Functions
+
+        internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
+        {
+            // TQ1 must be popped before TQ2 because the stack yields segments in message order.
+            // Swapping these calls would make the TQ1 check see TQ2 text first.
+            this.TQ1 = PopSegmentParseAndCheckRequired<TQ1>(availableData, options, "TQ1" );
+            this.TQ2 = PopSegmentParseAndCheckRequiredArray<TQ2>(availableData, options, "TQ2" );
+        }
+
+        /// <summary>
+        /// Only the first pending segment decides. TQ1 is checked before TQ2 so that, while TQ1 is
+        /// required, a line starting with TQ2 cannot open this group.
+        /// </summary>
+        internal override bool CanConsume(string availableData, HL7ParserOptions options)
+        {
+            // The attributes mark TQ1 as required in every listed version. So this branch normally
+            // decides the outcome, and the TQ2 branch is reached only if the map says otherwise.
+            if (IsRequired("TQ1", options.Version) || availableData.StartsWith("TQ1", StringComparison.OrdinalIgnoreCase))
+            {
+                return availableData.StartsWith("TQ1", StringComparison.OrdinalIgnoreCase);
+            }
+
+            if (IsRequired("TQ2", options.Version) || availableData.StartsWith("TQ2", StringComparison.OrdinalIgnoreCase))
+            {
+                return availableData.StartsWith("TQ2", StringComparison.OrdinalIgnoreCase);
+            }
+
+            // Neither segment matched, so the parser must hand this line to another group.
+            return false;
+        }
+
+        protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => SEGMENT_VERSION_REQUIRED_MAP;
+
+        public override string HL7ENTITY_TYPE_NAME => "TIMING";
+
+        /// <summary>
+        /// Runs once per type, so every instance shares a single required-map built from this
+        /// class's own HL7Field attributes.
+        /// </summary>
+        static TIMING_MDM_T09()
+        {
+            SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
+            SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(TIMING_MDM_T09));
+        }
+
+        /// <summary>
+        /// Segments are joined with a bare carriage return and no trailing separator. TQ1 "A" plus
+        /// TQ2 "B" and "C" gives "A\rB\rC"; with no content the result is "".
+        /// </summary>
+        public override string GetER7(HL7ParserOptions options)
+        {
+            List<string> segments = new List<string>();
+
+            if (this.TQ1 != null)
+            {
+                string segmentResult = this.TQ1.GetER7(options);
+                // Empty output is dropped so the join never produces a blank segment such as
+                // "A\r\rC".
+                if (!string.IsNullOrEmpty(segmentResult))
+                {
+                    segments.Add(segmentResult);
+                }
+            }
+
+            if (this.TQ2 != null && this.TQ2.Length > 0)
+            {
+                for (int i=0; i<this.TQ2.Length; i++)
+                {
+                    string segmentResult = this.TQ2[i].GetER7(options);
+                    if (!string.IsNullOrEmpty(segmentResult))
+                    {
+                        segments.Add(segmentResult);
+                    }
+                }
+            }
+
+            return string.Join("\r", segments.ToArray());
+        }
+    }
+}

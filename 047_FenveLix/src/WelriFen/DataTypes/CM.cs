@@ -1,0 +1,13 @@
+namespace WelriFen.DataTypes
+{
+    public class CM : AbstractDataType
+    {
+        /// <summary>
+        /// Always returns null, so this type adds nothing to the output.
+        /// </summary>
+        public override string GetER7(HL7ParserOptions options)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WelriFen.Parser {
+	public enum ParserMode {
+		Strict,
+		Tolerant,
+		Generic
+	}
+}

@@ -1,0 +1,72 @@
+namespace FenveLix
+{
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ACK", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ACK : WelriFen.DataTypes.AbstractMessage
+    {
+        
+        private FenveLix.ERR[] ERRField;
+        
+        private FenveLix.MSA MSAField;
+        
+        private FenveLix.SFT[] SFTField;
+        
+        private FenveLix.UAC UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.ERR[] ERR
+        {
+            get
+            {
+                return this.ERRField;
+            }
+            set
+            {
+                this.ERRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.MSA MSA
+        {
+            get
+            {
+                return this.MSAField;
+            }
+            set
+            {
+                this.MSAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.SFT[] SFT
+        {
+            get
+            {
+                return this.SFTField;
+            }
+            set
+            {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.UAC UAC
+        {
+            get
+            {
+                return this.UACField;
+            }
+            set
+            {
+                this.UACField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,99 @@
+namespace FenveLix
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "ADT_A18", Namespace = "http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class ADT_A18 : WelriFen.DataTypes.AbstractMessage
+    {
+        
+        private EVN EVNField;
+        
+        private MRG MRGField;
+        
+        private PD1 PD1Field;
+        
+        private PID PIDField;
+        
+        private PV1 PV1Field;
+        
+        private SFT[] SFTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public EVN EVN
+        {
+            get
+            {
+                return this.EVNField;
+            }
+            set
+            {
+                this.EVNField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MRG MRG
+        {
+            get
+            {
+                return this.MRGField;
+            }
+            set
+            {
+                this.MRGField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PD1 PD1
+        {
+            get
+            {
+                return this.PD1Field;
+            }
+            set
+            {
+                this.PD1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID
+        {
+            get
+            {
+                return this.PIDField;
+            }
+            set
+            {
+                this.PIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV1 PV1
+        {
+            get
+            {
+                return this.PV1Field;
+            }
+            set
+            {
+                this.PV1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT
+        {
+            get
+            {
+                return this.SFTField;
+            }
+            set
+            {
+                this.SFTField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+namespace FenveLix {
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="APPOINTMENT_HISTORY_CCR_I16", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class APPOINTMENT_HISTORY_CCR_I16 : WelriFen.DataTypes.AbstractGroup {
+        
+        private RESOURCES_CCR_I16[] RESOURCESField;
+        
+        private SCH SCHField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RESOURCES_CCR_I16[] RESOURCES {
+            get {
+                return this.RESOURCESField;
+            }
+            set {
+                this.RESOURCESField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SCH SCH {
+            get {
+                return this.SCHField;
+            }
+            set {
+                this.SCHField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    using TorveNor.Data.ORMapper;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [DataContractAttribute(Name="CLINICAL_HISTORY_CCU_I20", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class CLINICAL_HISTORY_CCU_I20 : WelriFen.DataTypes.AbstractGroup {
+        
+        private CLINICAL_HISTORY_DETAIL_CCU_I20[] CLINICAL_HISTORY_DETAILField;
+        
+        private CTI[] CTIField;
+        
+        private ORC ORCField;
+        
+        private ROLE_CLINICAL_HISTORY_CCU_I20[] ROLE_CLINICAL_HISTORYField;
+        
+        /// <remarks/>
+        [DataMemberAttribute()]
+        public CLINICAL_HISTORY_DETAIL_CCU_I20[] CLINICAL_HISTORY_DETAIL {
+            get {
+                return this.CLINICAL_HISTORY_DETAILField;
+            }
+            set {
+                this.CLINICAL_HISTORY_DETAILField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [DataMemberAttribute()]
+        public CTI[] CTI {
+            get {
+                return this.CTIField;
+            }
+            set {
+                this.CTIField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [DataMemberAttribute()]
+        public ORC ORC {
+            get {
+                return this.ORCField;
+            }
+            set {
+                this.ORCField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [DataMemberAttribute()]
+        public ROLE_CLINICAL_HISTORY_CCU_I20[] ROLE_CLINICAL_HISTORY {
+            get {
+                return this.ROLE_CLINICAL_HISTORYField;
+            }
+            set {
+                this.ROLE_CLINICAL_HISTORYField = value;
+            }
+        }
+    }
+}

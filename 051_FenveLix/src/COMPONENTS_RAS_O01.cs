@@ -1,0 +1,35 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    using WelriFen.DataTypes;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="COMPONENTS_RAS_O01", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class COMPONENTS_RAS_O01 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private RXC[] RXCField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXC[] RXC {
+            get {
+                return this.RXCField;
+            }
+            set {
+                this.RXCField = value;
+            }
+        }
+    }
+}

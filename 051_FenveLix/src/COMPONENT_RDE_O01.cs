@@ -1,0 +1,33 @@
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="COMPONENT_RDE_O01", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class COMPONENT_RDE_O01 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private RXC[] RXCField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXC[] RXC {
+            get {
+                return this.RXCField;
+            }
+            set {
+                this.RXCField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System.Runtime.Serialization;
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DISPENSE_RSP_Z86", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class DISPENSE_RSP_Z86 : WelriFen.DataTypes.AbstractGroup {
+        
+        private RXC[] RXCField;
+        
+        private RXD RXDField;
+        
+        private RXR[] RXRField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXC[] RXC {
+            get {
+                return this.RXCField;
+            }
+            set {
+                this.RXCField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXD RXD {
+            get {
+                return this.RXDField;
+            }
+            set {
+                this.RXDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXR[] RXR {
+            get {
+                return this.RXRField;
+            }
+            set {
+                this.RXRField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="FINANCIAL_INSURANCE_DFT_P11", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class FINANCIAL_INSURANCE_DFT_P11 : WelriFen.DataTypes.AbstractGroup {
+        
+        private IN1 IN1Field;
+        
+        private IN2 IN2Field;
+        
+        private IN3[] IN3Field;
+        
+        private ROL[] ROLField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public IN1 IN1 {
+            get {
+                return this.IN1Field;
+            }
+            set {
+                this.IN1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public IN2 IN2 {
+            get {
+                return this.IN2Field;
+            }
+            set {
+                this.IN2Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public IN3[] IN3 {
+            get {
+                return this.IN3Field;
+            }
+            set {
+                this.IN3Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ROL[] ROL {
+            get {
+                return this.ROLField;
+            }
+            set {
+                this.ROLField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,129 @@
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PEX_P07", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PEX_P07 : WelriFen.DataTypes.AbstractMessage {
+        
+        private ARV[] ARVField;
+        
+        private EVN EVNField;
+        
+        private EXPERIENCE_PEX_P07[] EXPERIENCEField;
+        
+        private NTE[] NTEField;
+        
+        private PD1 PD1Field;
+        
+        private PID PIDField;
+        
+        private PRT[] PRTField;
+        
+        private SFT[] SFTField;
+        
+        private UAC UACField;
+        
+        private VISIT_PEX_P07[] VISITField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ARV[] ARV {
+            get {
+                return this.ARVField;
+            }
+            set {
+                this.ARVField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public EVN EVN {
+            get {
+                return this.EVNField;
+            }
+            set {
+                this.EVNField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public EXPERIENCE_PEX_P07[] EXPERIENCE {
+            get {
+                return this.EXPERIENCEField;
+            }
+            set {
+                this.EXPERIENCEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PD1 PD1 {
+            get {
+                return this.PD1Field;
+            }
+            set {
+                this.PD1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRT[] PRT {
+            get {
+                return this.PRTField;
+            }
+            set {
+                this.PRTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public VISIT_PEX_P07[] VISIT {
+            get {
+                return this.VISITField;
+            }
+            set {
+                this.VISITField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,55 @@
+namespace FenveLix {
+    [System.Runtime.Serialization.DataContractAttribute(Name="GIVE_RGV_O15", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class GIVE_RGV_O15 : WelriFen.DataTypes.AbstractGroup {
+        
+        private OBSERVATION_RGV_O15[] OBSERVATIONField;
+        
+        private RXC[] RXCField;
+        
+        private RXG RXGField;
+        
+        private RXR[] RXRField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBSERVATION_RGV_O15[] OBSERVATION {
+            get {
+                return this.OBSERVATIONField;
+            }
+            set {
+                this.OBSERVATIONField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXC[] RXC {
+            get {
+                return this.RXCField;
+            }
+            set {
+                this.RXCField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXG RXG {
+            get {
+                return this.RXGField;
+            }
+            set {
+                this.RXGField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXR[] RXR {
+            get {
+                return this.RXRField;
+            }
+            set {
+                this.RXRField = value;
+            }
+        }
+    }
+}

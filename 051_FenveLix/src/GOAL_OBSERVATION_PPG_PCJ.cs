@@ -1,0 +1,34 @@
+namespace FenveLix
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="GOAL_OBSERVATION_PPG_PCJ", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class GOAL_OBSERVATION_PPG_PCJ: WelriFen.DataTypes.AbstractGroup
+    {
+        private NTE[] NTEField;
+        
+        private OBX OBXField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE
+		{
+			get {
+		return this.NTEField;
+	}
+			set {
+		this.NTEField = value;
+	}
+		}
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX OBX
+		{
+			get {
+		return this.OBXField;
+	}
+			set {
+		this.OBXField = value;
+	}
+		}
+        }
+}

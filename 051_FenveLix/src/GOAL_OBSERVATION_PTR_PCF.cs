@@ -1,0 +1,31 @@
+namespace FenveLix {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="GOAL_OBSERVATION_PTR_PCF", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class GOAL_OBSERVATION_PTR_PCF : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] nTEField;
+        
+        private OBX oBXField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.nTEField;
+            }
+            set {
+                this.nTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX OBX {
+            get {
+                return this.oBXField;
+            }
+            set {
+                this.oBXField = value;
+            }
+        }
+    }
+}

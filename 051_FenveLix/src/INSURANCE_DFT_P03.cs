@@ -1,0 +1,70 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="INSURANCE_DFT_P03", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class INSURANCE_DFT_P03 : WelriFen.DataTypes.AbstractGroup {
+        
+        private IN1 IN1Field;
+        
+        private IN2 IN2Field;
+        
+        private IN3[] IN3Field;
+        
+        private PRT[] PRTField;
+        
+        private ROL[] ROLField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public IN1 IN1 {
+            get {
+                return this.IN1Field;
+            }
+            set {
+                this.IN1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public IN2 IN2 {
+            get {
+                return this.IN2Field;
+            }
+            set {
+                this.IN2Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public IN3[] IN3 {
+            get {
+                return this.IN3Field;
+            }
+            set {
+                this.IN3Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRT[] PRT {
+            get {
+                return this.PRTField;
+            }
+            set {
+                this.PRTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ROL[] ROL {
+            get {
+                return this.ROLField;
+            }
+            set {
+                this.ROLField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,69 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContractAttribute(Name="MFN_M06", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class MFN_M06 : WelriFen.DataTypes.AbstractMessage {
+        
+        MF_MFN_M01[] MFField;
+        
+        MFI MFIField;
+        
+        FenveLix.MF_CLIN_STUDY_MFN_M06[] MF_CLIN_STUDYField;
+        
+        SFT[] SFTField;
+        
+        UAC UACField;
+        
+        [DataMemberAttribute()]
+        public MF_MFN_M01[] MF {
+            get {
+                return MFField;
+            }
+            set {
+                MFField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public MFI MFI {
+            get {
+                return MFIField;
+            }
+            set {
+                MFIField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public FenveLix.MF_CLIN_STUDY_MFN_M06[] MF_CLIN_STUDY {
+            get {
+                return MF_CLIN_STUDYField;
+            }
+            set {
+                MF_CLIN_STUDYField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return SFTField;
+            }
+            set {
+                SFTField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public UAC UAC {
+            get {
+                return UACField;
+            }
+            set {
+                UACField = value;
+            }
+        }
+    }
+}

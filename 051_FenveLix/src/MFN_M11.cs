@@ -1,0 +1,57 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContractAttribute(Name="MFN_M11", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class MFN_M11 : WelriFen.DataTypes.AbstractMessage {
+        
+        MFI MFIField;
+        
+        FenveLix.MF_TEST_CALCULATED_MFN_M11[] MF_TEST_CALCULATEDField;
+        
+        SFT[] SFTField;
+        
+        UAC UACField;
+        
+        [DataMemberAttribute()]
+        public MFI MFI {
+            get {
+                return MFIField;
+            }
+            set {
+                MFIField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public FenveLix.MF_TEST_CALCULATED_MFN_M11[] MF_TEST_CALCULATED {
+            get {
+                return MF_TEST_CALCULATEDField;
+            }
+            set {
+                MF_TEST_CALCULATEDField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return SFTField;
+            }
+            set {
+                SFTField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public UAC UAC {
+            get {
+                return UACField;
+            }
+            set {
+                UACField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,67 @@
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MF_OBS_ATTRIBUTES_MFN_M12", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class MF_OBS_ATTRIBUTES_MFN_M12 : WelriFen.DataTypes.AbstractGroup {
+        
+        private MFE MFEField;
+        
+        private MF_OBS_OTHER_ATTRIBUTES_MFN_M12[] MF_OBS_OTHER_ATTRIBUTESField;
+        
+        private OM1 OM1Field;
+        
+        private OM7 OM7Field;
+        
+        private PRT[] PRTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MFE MFE {
+            get {
+                return this.MFEField;
+            }
+            set {
+                this.MFEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MF_OBS_OTHER_ATTRIBUTES_MFN_M12[] MF_OBS_OTHER_ATTRIBUTES {
+            get {
+                return this.MF_OBS_OTHER_ATTRIBUTESField;
+            }
+            set {
+                this.MF_OBS_OTHER_ATTRIBUTESField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OM1 OM1 {
+            get {
+                return this.OM1Field;
+            }
+            set {
+                this.OM1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OM7 OM7 {
+            get {
+                return this.OM7Field;
+            }
+            set {
+                this.OM7Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRT[] PRT {
+            get {
+                return this.PRTField;
+            }
+            set {
+                this.PRTField = value;
+            }
+        }
+    }
+}

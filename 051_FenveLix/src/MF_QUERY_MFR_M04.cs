@@ -1,0 +1,55 @@
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MF_QUERY_MFR_M04", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class MF_QUERY_MFR_M04 : WelriFen.DataTypes.AbstractGroup {
+        
+        private CDM CDMField;
+        
+        private LCH[] LCHField;
+        
+        private MFE MFEField;
+        
+        private PRC[] PRCField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CDM CDM {
+            get {
+                return this.CDMField;
+            }
+            set {
+                this.CDMField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public LCH[] LCH {
+            get {
+                return this.LCHField;
+            }
+            set {
+                this.LCHField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MFE MFE {
+            get {
+                return this.MFEField;
+            }
+            set {
+                this.MFEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRC[] PRC {
+            get {
+                return this.PRCField;
+            }
+            set {
+                this.PRCField = value;
+            }
+        }
+    }
+}

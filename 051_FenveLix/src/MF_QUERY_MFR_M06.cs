@@ -1,0 +1,67 @@
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MF_QUERY_MFR_M06", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class MF_QUERY_MFR_M06 : WelriFen.DataTypes.AbstractGroup {
+        
+        private CM0 CM0Field;
+        
+        private CM1[] CM1Field;
+        
+        private CM2[] CM2Field;
+        
+        private MFE MFEField;
+        
+        private MF_PHASE_SCHED_DETAIL_MFR_M06[] MF_PHASE_SCHED_DETAILField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CM0 CM0 {
+            get {
+                return this.CM0Field;
+            }
+            set {
+                this.CM0Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CM1[] CM1 {
+            get {
+                return this.CM1Field;
+            }
+            set {
+                this.CM1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CM2[] CM2 {
+            get {
+                return this.CM2Field;
+            }
+            set {
+                this.CM2Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MFE MFE {
+            get {
+                return this.MFEField;
+            }
+            set {
+                this.MFEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MF_PHASE_SCHED_DETAIL_MFR_M06[] MF_PHASE_SCHED_DETAIL {
+            get {
+                return this.MF_PHASE_SCHED_DETAILField;
+            }
+            set {
+                this.MF_PHASE_SCHED_DETAILField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace FenveLix {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="QUERY_RESPONSE_RSP_K23", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class QUERY_RESPONSE_RSP_K23 : WelriFen.DataTypes.AbstractGroup {
+        
+        private PID PIDField;
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+namespace FenveLix
+{
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OBSERVATION_OML_O35", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class OBSERVATION_OML_O35 : WelriFen.DataTypes.AbstractGroup {
+        
+        private FenveLix.NTE[] NTEField;
+        
+        private FenveLix.OBX[] OBXField;
+        
+        private FenveLix.TCD TCDField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.OBX[] OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.TCD TCD {
+            get {
+                return this.TCDField;
+            }
+            set {
+                this.TCDField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    using WelriFen.DataTypes;
+    
+    
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OBSERVATION_OMQ_O42", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class OBSERVATION_OMQ_O42 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private OBX OBXField;
+        
+        private PRT[] PRTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRT[] PRT {
+            get {
+                return this.PRTField;
+            }
+            set {
+                this.PRTField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,106 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [DataContract(Name="OMD_O03", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class OMD_O03 : WelriFen.DataTypes.AbstractMessage {
+        
+        private AL1[] AL1Field;
+        
+        private GT1 GT1Field;
+        
+        private NTE[] NTEField;
+        
+        private ORDER_DIET_OMD_O03[] ORDER_DIETField;
+        
+        private ORDER_TRAY_OMD_O03[] ORDER_TRAYField;
+        
+        private PATIENT_OMD_O03[] PATIENTField;
+        
+        private SFT[] SFTField;
+        
+        private UAC UACField;
+        
+        [DataMember()]
+        public AL1[] AL1 {
+            get {
+                return this.AL1Field;
+            }
+            set {
+                this.AL1Field = value;
+            }
+        }
+        
+        [DataMember()]
+        public GT1 GT1 {
+            get {
+                return this.GT1Field;
+            }
+            set {
+                this.GT1Field = value;
+            }
+        }
+        
+        [DataMember()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [DataMember()]
+        public ORDER_DIET_OMD_O03[] ORDER_DIET {
+            get {
+                return this.ORDER_DIETField;
+            }
+            set {
+                this.ORDER_DIETField = value;
+            }
+        }
+        
+        [DataMember()]
+        public ORDER_TRAY_OMD_O03[] ORDER_TRAY {
+            get {
+                return this.ORDER_TRAYField;
+            }
+            set {
+                this.ORDER_TRAYField = value;
+            }
+        }
+        
+        [DataMember()]
+        public PATIENT_OMD_O03[] PATIENT {
+            get {
+                return this.PATIENTField;
+            }
+            set {
+                this.PATIENTField = value;
+            }
+        }
+        
+        [DataMember()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [DataMember()]
+        public UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

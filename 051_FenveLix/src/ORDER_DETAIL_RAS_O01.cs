@@ -1,0 +1,35 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    using WelriFen.DataTypes;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ORDER_DETAIL_RAS_O01", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class ORDER_DETAIL_RAS_O01 : WelriFen.DataTypes.AbstractGroup {
+        
+        private ORDER_DETAIL_SUPPLEMENT_RAS_O01 ORDER_DETAIL_SUPPLEMENTField;
+        
+        private RXO RXOField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORDER_DETAIL_SUPPLEMENT_RAS_O01 ORDER_DETAIL_SUPPLEMENT {
+            get {
+                return this.ORDER_DETAIL_SUPPLEMENTField;
+            }
+            set {
+                this.ORDER_DETAIL_SUPPLEMENTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXO RXO {
+            get {
+                return this.RXOField;
+            }
+            set {
+                this.RXOField = value;
+            }
+        }
+    }
+}

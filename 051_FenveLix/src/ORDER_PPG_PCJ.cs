@@ -1,0 +1,34 @@
+namespace FenveLix
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ORDER_PPG_PCJ", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ORDER_PPG_PCJ: WelriFen.DataTypes.AbstractGroup
+    {
+        private ORC ORCField;
+        
+        private ORDER_DETAIL_PPG_PCJ ORDER_DETAILField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORC ORC
+		{
+			get {
+		return this.ORCField;
+	}
+			set {
+		this.ORCField = value;
+	}
+		}
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORDER_DETAIL_PPG_PCJ ORDER_DETAIL
+		{
+			get {
+		return this.ORDER_DETAILField;
+	}
+			set {
+		this.ORDER_DETAILField = value;
+	}
+		}
+        }
+}

@@ -1,0 +1,81 @@
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ORI_O24", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ORI_O24 : WelriFen.DataTypes.AbstractMessage {
+        
+        private ERR[] ERRField;
+        
+        private MSA MSAField;
+        
+        private NTE[] NTEField;
+        
+        private RESPONSE_ORI_O24[] RESPONSEField;
+        
+        private SFT[] SFTField;
+        
+        private UAC UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ERR[] ERR {
+            get {
+                return this.ERRField;
+            }
+            set {
+                this.ERRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MSA MSA {
+            get {
+                return this.MSAField;
+            }
+            set {
+                this.MSAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RESPONSE_ORI_O24[] RESPONSE {
+            get {
+                return this.RESPONSEField;
+            }
+            set {
+                this.RESPONSEField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace FenveLix
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATHWAY_PPG_PCJ", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATHWAY_PPG_PCJ: WelriFen.DataTypes.AbstractGroup
+    {
+        private NTE[] NTEField;
+        
+        private PATHWAY_ROLE_PPG_PCJ[] PATHWAY_ROLEField;
+        
+        private PTH PTHField;
+        
+        private VAR[] VARField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE
+		{
+			get {
+		return this.NTEField;
+	}
+			set {
+		this.NTEField = value;
+	}
+		}
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PATHWAY_ROLE_PPG_PCJ[] PATHWAY_ROLE
+		{
+			get {
+		return this.PATHWAY_ROLEField;
+	}
+			set {
+		this.PATHWAY_ROLEField = value;
+	}
+		}
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PTH PTH
+		{
+			get {
+		return this.PTHField;
+	}
+			set {
+		this.PTHField = value;
+	}
+		}
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public VAR[] VAR
+		{
+			get {
+		return this.VARField;
+	}
+			set {
+		this.VARField = value;
+	}
+		}
+        }
+}

@@ -1,0 +1,34 @@
+namespace FenveLix
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATHWAY_ROLE_PPG_PCH", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATHWAY_ROLE_PPG_PCH: WelriFen.DataTypes.AbstractGroup
+    {
+        private ROL ROLField;
+        
+        private VAR[] VARField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ROL ROL
+		{
+			get {
+		return this.ROLField;
+	}
+			set {
+		this.ROLField = value;
+	}
+		}
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public VAR[] VAR
+		{
+			get {
+		return this.VARField;
+	}
+			set {
+		this.VARField = value;
+	}
+		}
+        }
+}

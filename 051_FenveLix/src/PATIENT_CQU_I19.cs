@@ -1,0 +1,34 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_CQU_I19", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_CQU_I19 : WelriFen.DataTypes.AbstractGroup {
+        
+        private FenveLix.PD1 PD1Field;
+        
+        private FenveLix.PID PIDField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.PD1 PD1 {
+            get {
+                return this.PD1Field;
+            }
+            set {
+                this.PD1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+    }
+}

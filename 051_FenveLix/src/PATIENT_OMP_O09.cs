@@ -1,0 +1,119 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    using WelriFen.DataTypes;
+    
+    
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_OMP_O09", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class PATIENT_OMP_O09 : WelriFen.DataTypes.AbstractGroup {
+        
+        private ADDITIONAL_DEMOGRAPHICS_OMP_O09[] ADDITIONAL_DEMOGRAPHICSField;
+        
+        private AL1[] AL1Field;
+        
+        private ARV[] ARVField;
+        
+        private GT1 GT1Field;
+        
+        private INSURANCE_OMP_O09[] INSURANCEField;
+        
+        private NTE[] NTEField;
+        
+        private PATIENT_VISIT_OMP_O09[] PATIENT_VISITField;
+        
+        private PD1 PD1Field;
+        
+        private PID PIDField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ADDITIONAL_DEMOGRAPHICS_OMP_O09[] ADDITIONAL_DEMOGRAPHICS {
+            get {
+                return this.ADDITIONAL_DEMOGRAPHICSField;
+            }
+            set {
+                this.ADDITIONAL_DEMOGRAPHICSField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AL1[] AL1 {
+            get {
+                return this.AL1Field;
+            }
+            set {
+                this.AL1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ARV[] ARV {
+            get {
+                return this.ARVField;
+            }
+            set {
+                this.ARVField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public GT1 GT1 {
+            get {
+                return this.GT1Field;
+            }
+            set {
+                this.GT1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public INSURANCE_OMP_O09[] INSURANCE {
+            get {
+                return this.INSURANCEField;
+            }
+            set {
+                this.INSURANCEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PATIENT_VISIT_OMP_O09[] PATIENT_VISIT {
+            get {
+                return this.PATIENT_VISITField;
+            }
+            set {
+                this.PATIENT_VISITField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PD1 PD1 {
+            get {
+                return this.PD1Field;
+            }
+            set {
+                this.PD1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_ORL_O40", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class PATIENT_ORL_O40 : WelriFen.DataTypes.AbstractGroup {
+
+        private ORDER_ORL_O40[] ORDERField;
+
+        private PID PIDField;
+
+        private PRT[] PRTField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORDER_ORL_O40[] ORDER {
+            get {
+                return this.ORDERField;
+            }
+            set {
+                this.ORDERField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRT[] PRT {
+            get {
+                return this.PRTField;
+            }
+            set {
+                this.PRTField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+namespace FenveLix {
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_OUL_R21", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_OUL_R21 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+
+        private PD1 PD1Field;
+        
+        private PID PIDField;
+        
+        private VISIT_OUL_R21[] VISITField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PD1 PD1 {
+            get {
+                return this.PD1Field;
+            }
+            set {
+                this.PD1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public VISIT_OUL_R21[] VISIT {
+            get {
+                return this.VISITField;
+            }
+            set {
+                this.VISITField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_PRIOR_OPL_O37", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class PATIENT_PRIOR_OPL_O37 : WelriFen.DataTypes.AbstractGroup {
+        
+        private PD1 PD1Field;
+        
+        private PID PIDField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PD1 PD1 {
+            get {
+                return this.PD1Field;
+            }
+            set {
+                this.PD1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    using WelriFen.DataTypes;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_RAS_O02", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class PATIENT_RAS_O02 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private PID PIDField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+    }
+}

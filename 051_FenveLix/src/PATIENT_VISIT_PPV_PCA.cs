@@ -1,0 +1,31 @@
+namespace FenveLix {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_VISIT_PPV_PCA", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_VISIT_PPV_PCA : WelriFen.DataTypes.AbstractGroup {
+        
+        private PV1 pV1Field;
+        
+        private PV2 pV2Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV1 PV1 {
+            get {
+                return this.pV1Field;
+            }
+            set {
+                this.pV1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV2 PV2 {
+            get {
+                return this.pV2Field;
+            }
+            set {
+                this.pV2Field = value;
+            }
+        }
+    }
+}

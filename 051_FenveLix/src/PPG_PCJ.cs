@@ -1,0 +1,130 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PPG_PCJ", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PPG_PCJ : WelriFen.DataTypes.AbstractMessage {
+        
+        private GOAL_PPG_PCJ[] GOALField;
+        
+        private GOAL_OBSERVATION_PPG_PCJ[] GOAL_OBSERVATIONField;
+        
+        private ORDER_PPG_PCJ ORDERField;
+        
+        private PATHWAY_PPG_PCJ[] PATHWAYField;
+        
+        private PATIENT_VISIT_PPG_PCJ[] PATIENT_VISITField;
+        
+        private PID PIDField;
+        
+        private PROBLEM_PPG_PCJ[] PROBLEMField;
+        
+        private PROBLEM_OBSERVATION_PPG_PCJ[] PROBLEM_OBSERVATIONField;
+        
+        private SFT[] SFTField;
+        
+        private UAC UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public GOAL_PPG_PCJ[] GOAL {
+            get {
+                return this.GOALField;
+            }
+            set {
+                this.GOALField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public GOAL_OBSERVATION_PPG_PCJ[] GOAL_OBSERVATION {
+            get {
+                return this.GOAL_OBSERVATIONField;
+            }
+            set {
+                this.GOAL_OBSERVATIONField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORDER_PPG_PCJ ORDER {
+            get {
+                return this.ORDERField;
+            }
+            set {
+                this.ORDERField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PATHWAY_PPG_PCJ[] PATHWAY {
+            get {
+                return this.PATHWAYField;
+            }
+            set {
+                this.PATHWAYField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PATIENT_VISIT_PPG_PCJ[] PATIENT_VISIT {
+            get {
+                return this.PATIENT_VISITField;
+            }
+            set {
+                this.PATIENT_VISITField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PROBLEM_PPG_PCJ[] PROBLEM {
+            get {
+                return this.PROBLEMField;
+            }
+            set {
+                this.PROBLEMField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PROBLEM_OBSERVATION_PPG_PCJ[] PROBLEM_OBSERVATION {
+            get {
+                return this.PROBLEM_OBSERVATIONField;
+            }
+            set {
+                this.PROBLEM_OBSERVATIONField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

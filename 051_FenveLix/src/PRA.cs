@@ -1,0 +1,393 @@
+namespace FenveLix {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PRA", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class PRA : WelriFen.DataTypes.AbstractSegment {
+        
+        private string AdditionalValue1Field;
+        
+        private string AdditionalValue10Field;
+        
+        private string AdditionalValue11Field;
+        
+        private string AdditionalValue12Field;
+        
+        private string AdditionalValue13Field;
+        
+        private string AdditionalValue14Field;
+        
+        private string AdditionalValue15Field;
+        
+        private string AdditionalValue16Field;
+        
+        private string AdditionalValue17Field;
+        
+        private string AdditionalValue18Field;
+        
+        private string AdditionalValue19Field;
+        
+        private string AdditionalValue2Field;
+        
+        private string AdditionalValue20Field;
+        
+        private string AdditionalValue3Field;
+        
+        private string AdditionalValue4Field;
+        
+        private string AdditionalValue5Field;
+        
+        private string AdditionalValue6Field;
+        
+        private string AdditionalValue7Field;
+        
+        private string AdditionalValue8Field;
+        
+        private string AdditionalValue9Field;
+        
+        private WelriFen.DataTypes.DT DateEnteredPracticeField;
+        
+        private WelriFen.DataTypes.DT DateLeftPracticeField;
+        
+        private CWE[] GovernmentReimbursementBillingEligibilityField;
+        
+        private CWE InstitutionField;
+        
+        private CWE[] PractitionerCategoryField;
+        
+        private CWE[] PractitionerGroupField;
+        
+        private PLN[] PractitionerIDNumbersField;
+        
+        private CWE PrimaryKeyValuePRAField;
+        
+        private PIP[] PrivilegesField;
+        
+        private string ProviderBillingField;
+        
+        private string SetIDPRAField;
+        
+        private SPD[] SpecialtyField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue1 {
+            get {
+                return this.AdditionalValue1Field;
+            }
+            set {
+                this.AdditionalValue1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue10 {
+            get {
+                return this.AdditionalValue10Field;
+            }
+            set {
+                this.AdditionalValue10Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue11 {
+            get {
+                return this.AdditionalValue11Field;
+            }
+            set {
+                this.AdditionalValue11Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue12 {
+            get {
+                return this.AdditionalValue12Field;
+            }
+            set {
+                this.AdditionalValue12Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue13 {
+            get {
+                return this.AdditionalValue13Field;
+            }
+            set {
+                this.AdditionalValue13Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue14 {
+            get {
+                return this.AdditionalValue14Field;
+            }
+            set {
+                this.AdditionalValue14Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue15 {
+            get {
+                return this.AdditionalValue15Field;
+            }
+            set {
+                this.AdditionalValue15Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue16 {
+            get {
+                return this.AdditionalValue16Field;
+            }
+            set {
+                this.AdditionalValue16Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue17 {
+            get {
+                return this.AdditionalValue17Field;
+            }
+            set {
+                this.AdditionalValue17Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue18 {
+            get {
+                return this.AdditionalValue18Field;
+            }
+            set {
+                this.AdditionalValue18Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue19 {
+            get {
+                return this.AdditionalValue19Field;
+            }
+            set {
+                this.AdditionalValue19Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue2 {
+            get {
+                return this.AdditionalValue2Field;
+            }
+            set {
+                this.AdditionalValue2Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue20 {
+            get {
+                return this.AdditionalValue20Field;
+            }
+            set {
+                this.AdditionalValue20Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue3 {
+            get {
+                return this.AdditionalValue3Field;
+            }
+            set {
+                this.AdditionalValue3Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue4 {
+            get {
+                return this.AdditionalValue4Field;
+            }
+            set {
+                this.AdditionalValue4Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue5 {
+            get {
+                return this.AdditionalValue5Field;
+            }
+            set {
+                this.AdditionalValue5Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue6 {
+            get {
+                return this.AdditionalValue6Field;
+            }
+            set {
+                this.AdditionalValue6Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue7 {
+            get {
+                return this.AdditionalValue7Field;
+            }
+            set {
+                this.AdditionalValue7Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue8 {
+            get {
+                return this.AdditionalValue8Field;
+            }
+            set {
+                this.AdditionalValue8Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue9 {
+            get {
+                return this.AdditionalValue9Field;
+            }
+            set {
+                this.AdditionalValue9Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.DT DateEnteredPractice {
+            get {
+                return this.DateEnteredPracticeField;
+            }
+            set {
+                this.DateEnteredPracticeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.DT DateLeftPractice {
+            get {
+                return this.DateLeftPracticeField;
+            }
+            set {
+                this.DateLeftPracticeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE[] GovernmentReimbursementBillingEligibility {
+            get {
+                return this.GovernmentReimbursementBillingEligibilityField;
+            }
+            set {
+                this.GovernmentReimbursementBillingEligibilityField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE Institution {
+            get {
+                return this.InstitutionField;
+            }
+            set {
+                this.InstitutionField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE[] PractitionerCategory {
+            get {
+                return this.PractitionerCategoryField;
+            }
+            set {
+                this.PractitionerCategoryField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE[] PractitionerGroup {
+            get {
+                return this.PractitionerGroupField;
+            }
+            set {
+                this.PractitionerGroupField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PLN[] PractitionerIDNumbers {
+            get {
+                return this.PractitionerIDNumbersField;
+            }
+            set {
+                this.PractitionerIDNumbersField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE PrimaryKeyValuePRA {
+            get {
+                return this.PrimaryKeyValuePRAField;
+            }
+            set {
+                this.PrimaryKeyValuePRAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PIP[] Privileges {
+            get {
+                return this.PrivilegesField;
+            }
+            set {
+                this.PrivilegesField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ProviderBilling {
+            get {
+                return this.ProviderBillingField;
+            }
+            set {
+                this.ProviderBillingField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SetIDPRA {
+            get {
+                return this.SetIDPRAField;
+            }
+            set {
+                this.SetIDPRAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SPD[] Specialty {
+            get {
+                return this.SpecialtyField;
+            }
+            set {
+                this.SpecialtyField = value;
+            }
+        }
+    }
+}

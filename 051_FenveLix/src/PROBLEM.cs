@@ -1,0 +1,58 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="PROBLEM", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    public partial class PROBLEM : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private PRB PRBField;
+        
+        private PROBLEM_ROLE[] PROBLEM_ROLEField;
+        
+        private VAR[] VARField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRB PRB {
+            get {
+                return this.PRBField;
+            }
+            set {
+                this.PRBField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PROBLEM_ROLE[] PROBLEM_ROLE {
+            get {
+                return this.PROBLEM_ROLEField;
+            }
+            set {
+                this.PROBLEM_ROLEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public VAR[] VAR {
+            get {
+                return this.VARField;
+            }
+            set {
+                this.VARField = value;
+            }
+        }
+    }
+}

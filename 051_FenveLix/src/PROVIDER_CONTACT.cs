@@ -1,0 +1,34 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="PROVIDER_CONTACT", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    public partial class PROVIDER_CONTACT : WelriFen.DataTypes.AbstractGroup {
+        
+        private CTD[] CTDField;
+        
+        private PRD PRDField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CTD[] CTD {
+            get {
+                return this.CTDField;
+            }
+            set {
+                this.CTDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRD PRD {
+            get {
+                return this.PRDField;
+            }
+            set {
+                this.PRDField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,92 @@
+namespace FenveLix
+{
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "PROVIDER_RPA_I10", Namespace = "http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PROVIDER_RPA_I10 : WelriFen.DataTypes.AbstractGroup
+    {
+
+        private CTD[] cTDField;
+
+        private PRD pRDField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CTD[] CTD
+        {
+            get
+            {
+                return this.cTDField;
+            }
+            set
+            {
+                this.cTDField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRD PRD
+        {
+            get
+            {
+                return this.pRDField;
+            }
+            set
+            {
+                this.pRDField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "RESULTS_RPA_I10", Namespace = "http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RESULTS_RPA_I10 : WelriFen.DataTypes.AbstractGroup
+    {
+
+        private NTE[] nTEField;
+
+        private OBR oBRField;
+
+        private OBSERVATION_RPA_I10 oBSERVATIONField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE
+        {
+            get
+            {
+                return this.nTEField;
+            }
+            set
+            {
+                this.nTEField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBR OBR
+        {
+            get
+            {
+                return this.oBRField;
+            }
+            set
+            {
+                this.oBRField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBSERVATION_RPA_I10 OBSERVATION
+        {
+            get
+            {
+                return this.oBSERVATIONField;
+            }
+            set
+            {
+                this.oBSERVATIONField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,357 @@
+namespace FenveLix {
+    /// <summary>
+    /// This type is generated like the goal segment, so changes must come from regenerating against
+    /// the server contract rather than editing it here.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="PTH", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PTH : WelriFen.DataTypes.AbstractSegment {
+        
+        /// <summary>
+        /// The fields back the properties only. The data member attribute on each property decides
+        /// what crosses the wire.
+        /// </summary>
+        private string ActionCodeField;
+        
+        /// <summary>
+        /// The spare values follow ordinal name order because no Order is given: AdditionalValue1,
+        /// 10 to 19, 2, 20, then 3 to 9.
+        /// </summary>
+        private string AdditionalValue1Field;
+        
+        private string AdditionalValue10Field;
+        
+        private string AdditionalValue11Field;
+        
+        private string AdditionalValue12Field;
+        
+        private string AdditionalValue13Field;
+        
+        private string AdditionalValue14Field;
+        
+        private string AdditionalValue15Field;
+        
+        private string AdditionalValue16Field;
+        
+        private string AdditionalValue17Field;
+        
+        private string AdditionalValue18Field;
+        
+        private string AdditionalValue19Field;
+        
+        private string AdditionalValue2Field;
+        
+        private string AdditionalValue20Field;
+        
+        private string AdditionalValue3Field;
+        
+        private string AdditionalValue4Field;
+        
+        private string AdditionalValue5Field;
+        
+        private string AdditionalValue6Field;
+        
+        private string AdditionalValue7Field;
+        
+        private string AdditionalValue8Field;
+        
+        private string AdditionalValue9Field;
+        
+        private WelriFen.DataTypes.DTM ChangePathwayLifeCycleStatusDateTimeField;
+        
+        private CNE MoodCodeField;
+        
+        private WelriFen.DataTypes.DTM PathwayEstablishedDateTimeField;
+        
+        private CWE PathwayIDField;
+        
+        private EI PathwayInstanceIDField;
+        
+        private CWE PathwayLifeCycleStatusField;
+        
+        /// <summary>
+        /// The element name is taken from the property name, so renaming the property changes the
+        /// wire element and drops the value on the receiving side.
+        /// </summary>
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ActionCode {
+            get {
+                return this.ActionCodeField;
+            }
+            set {
+                this.ActionCodeField = value;
+            }
+        }
+        
+        /// <summary>
+        /// Absent elements leave this property null, because IsRequired defaults to false.
+        /// </summary>
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue1 {
+            get {
+                return this.AdditionalValue1Field;
+            }
+            set {
+                this.AdditionalValue1Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue10 {
+            get {
+                return this.AdditionalValue10Field;
+            }
+            set {
+                this.AdditionalValue10Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue11 {
+            get {
+                return this.AdditionalValue11Field;
+            }
+            set {
+                this.AdditionalValue11Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue12 {
+            get {
+                return this.AdditionalValue12Field;
+            }
+            set {
+                this.AdditionalValue12Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue13 {
+            get {
+                return this.AdditionalValue13Field;
+            }
+            set {
+                this.AdditionalValue13Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue14 {
+            get {
+                return this.AdditionalValue14Field;
+            }
+            set {
+                this.AdditionalValue14Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue15 {
+            get {
+                return this.AdditionalValue15Field;
+            }
+            set {
+                this.AdditionalValue15Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue16 {
+            get {
+                return this.AdditionalValue16Field;
+            }
+            set {
+                this.AdditionalValue16Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue17 {
+            get {
+                return this.AdditionalValue17Field;
+            }
+            set {
+                this.AdditionalValue17Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue18 {
+            get {
+                return this.AdditionalValue18Field;
+            }
+            set {
+                this.AdditionalValue18Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue19 {
+            get {
+                return this.AdditionalValue19Field;
+            }
+            set {
+                this.AdditionalValue19Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue2 {
+            get {
+                return this.AdditionalValue2Field;
+            }
+            set {
+                this.AdditionalValue2Field = value;
+            }
+        }
+        
+        /// <summary>
+        /// Ordinal sorting places this element after AdditionalValue2 and before AdditionalValue3.
+        /// </summary>
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue20 {
+            get {
+                return this.AdditionalValue20Field;
+            }
+            set {
+                this.AdditionalValue20Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue3 {
+            get {
+                return this.AdditionalValue3Field;
+            }
+            set {
+                this.AdditionalValue3Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue4 {
+            get {
+                return this.AdditionalValue4Field;
+            }
+            set {
+                this.AdditionalValue4Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue5 {
+            get {
+                return this.AdditionalValue5Field;
+            }
+            set {
+                this.AdditionalValue5Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue6 {
+            get {
+                return this.AdditionalValue6Field;
+            }
+            set {
+                this.AdditionalValue6Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue7 {
+            get {
+                return this.AdditionalValue7Field;
+            }
+            set {
+                this.AdditionalValue7Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue8 {
+            get {
+                return this.AdditionalValue8Field;
+            }
+            set {
+                this.AdditionalValue8Field = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue9 {
+            get {
+                return this.AdditionalValue9Field;
+            }
+            set {
+                this.AdditionalValue9Field = value;
+            }
+        }
+        
+        /// <summary>
+        /// In the ordinal sort this member comes directly after the spare values and before
+        /// MoodCode, because of its leading letters.
+        /// </summary>
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.DTM ChangePathwayLifeCycleStatusDateTime {
+            get {
+                return this.ChangePathwayLifeCycleStatusDateTimeField;
+            }
+            set {
+                this.ChangePathwayLifeCycleStatusDateTimeField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public CNE MoodCode {
+            get {
+                return this.MoodCodeField;
+            }
+            set {
+                this.MoodCodeField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.DTM PathwayEstablishedDateTime {
+            get {
+                return this.PathwayEstablishedDateTimeField;
+            }
+            set {
+                this.PathwayEstablishedDateTimeField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE PathwayID {
+            get {
+                return this.PathwayIDField;
+            }
+            set {
+                this.PathwayIDField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public EI PathwayInstanceID {
+            get {
+                return this.PathwayInstanceIDField;
+            }
+            set {
+                this.PathwayInstanceIDField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE PathwayLifeCycleStatus {
+            get {
+                return this.PathwayLifeCycleStatusField;
+            }
+            set {
+                this.PathwayLifeCycleStatusField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,99 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    /// <summary>
+    /// Deferred Query; Event Q05 is the technical definition.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="QBP_Q11", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class QBP_Q11 : WelriFen.DataTypes.AbstractMessage {
+        private FenveLix.DSC dSCField;
+        
+        private FenveLix.QBP_QBP_Q11[] qBPField;
+        
+        private FenveLix.QPD qPDField;
+        
+        private FenveLix.RCP rCPField;
+        
+        private FenveLix.SFT[] sFTField;
+        
+        private FenveLix.UAC uACField;
+
+        /// <summary>
+        /// Continuation Pointer
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.DSC DSC {
+            get {
+                return this.dSCField;
+            }
+            set {
+                this.dSCField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.QBP_QBP_Q11[] QBP {
+            get {
+                return this.qBPField;
+            }
+            set {
+                this.qBPField = value;
+            }
+        }
+        
+        /// <summary>
+        /// Query Parameter Definition
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.QPD QPD {
+            get {
+                return this.qPDField;
+            }
+            set {
+                this.qPDField = value;
+            }
+        }
+        
+        /// <summary>
+        /// Response Control Parameter
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.RCP RCP {
+            get {
+                return this.rCPField;
+            }
+            set {
+                this.rCPField = value;
+            }
+        }
+        
+        /// <summary>
+        /// Software
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.SFT[] SFT {
+            get {
+                return this.sFTField;
+            }
+            set {
+                this.sFTField = value;
+            }
+        }
+        
+        /// <summary>
+        /// Universal Access Check Segment
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.UAC UAC {
+            get {
+                return this.uACField;
+            }
+            set {
+                this.uACField = value;
+            }
+        }
+    }
+}

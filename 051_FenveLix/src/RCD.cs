@@ -1,0 +1,46 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RCD", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RCD : WelriFen.DataTypes.AbstractDataType {
+        
+        private string HL7DataTypeField;
+        
+        private WelriFen.DataTypes.NM MaximumColumnWidthField;
+        
+        private string SegmentFieldNameField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string HL7DataType {
+            get {
+                return this.HL7DataTypeField;
+            }
+            set {
+                this.HL7DataTypeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.NM MaximumColumnWidth {
+            get {
+                return this.MaximumColumnWidthField;
+            }
+            set {
+                this.MaximumColumnWidthField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SegmentFieldName {
+            get {
+                return this.SegmentFieldNameField;
+            }
+            set {
+                this.SegmentFieldNameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace FenveLix {
+    using System.Diagnostics;
+    using System.ServiceModel;
+    using System.Xml.Serialization;
+    using System.Xml.Schema;
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RESULTS_NOTES_REF_I14", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RESULTS_NOTES_REF_I14 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private OBX OBXField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RESULTS_RCI_I05", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class RESULTS_RCI_I05 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private OBX OBXField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+    }
+}

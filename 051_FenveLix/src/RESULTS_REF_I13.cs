@@ -1,0 +1,45 @@
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RESULTS_REF_I13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RESULTS_REF_I13 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private OBR OBRField;
+        
+        private OBSERVATION_REF_I13[] OBSERVATIONField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBR OBR {
+            get {
+                return this.OBRField;
+            }
+            set {
+                this.OBRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBSERVATION_REF_I13[] OBSERVATION {
+            get {
+                return this.OBSERVATIONField;
+            }
+            set {
+                this.OBSERVATIONField = value;
+            }
+        }
+    }
+}

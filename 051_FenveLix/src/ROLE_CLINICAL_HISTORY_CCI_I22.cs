@@ -1,0 +1,45 @@
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ROLE_CLINICAL_HISTORY_CCI_I22", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class ROLE_CLINICAL_HISTORY_CCI_I22 : WelriFen.DataTypes.AbstractGroup {
+        
+        private PRD PRDField;
+        
+        private ROL ROLField;
+        
+        private VAR[] VARField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRD PRD {
+            get {
+                return this.PRDField;
+            }
+            set {
+                this.PRDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ROL ROL {
+            get {
+                return this.ROLField;
+            }
+            set {
+                this.ROLField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public VAR[] VAR {
+            get {
+                return this.VARField;
+            }
+            set {
+                this.VARField = value;
+            }
+        }
+    }
+}

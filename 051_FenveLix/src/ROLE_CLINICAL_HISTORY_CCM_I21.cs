@@ -1,0 +1,44 @@
+namespace FenveLix {
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ROLE_CLINICAL_HISTORY_CCM_I21", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class ROLE_CLINICAL_HISTORY_CCM_I21 : WelriFen.DataTypes.AbstractGroup {
+        
+        private PRD PRDField;
+        
+        private ROL ROLField;
+        
+        private VAR[] VARField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRD PRD {
+            get {
+                return this.PRDField;
+            }
+            set {
+                this.PRDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ROL ROL {
+            get {
+                return this.ROLField;
+            }
+            set {
+                this.ROLField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public VAR[] VAR {
+            get {
+                return this.VARField;
+            }
+            set {
+                this.VARField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    using WelriFen.DataTypes;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ROW_DEFINITION_QBP_K13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class ROW_DEFINITION_QBP_K13 : WelriFen.DataTypes.AbstractGroup {
+        
+        private RDF RDFField;
+        
+        private RDT[] RDTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDF RDF {
+            get {
+                return this.RDFField;
+            }
+            set {
+                this.RDFField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDT[] RDT {
+            get {
+                return this.RDTField;
+            }
+            set {
+                this.RDTField = value;
+            }
+        }
+    }
+}

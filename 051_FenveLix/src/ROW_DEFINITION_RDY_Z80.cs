@@ -1,0 +1,31 @@
+namespace FenveLix {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ROW_DEFINITION_RDY_Z80", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ROW_DEFINITION_RDY_Z80 : WelriFen.DataTypes.AbstractGroup {
+        
+        private RDF RDFField;
+        
+        private RDT[] RDTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDF RDF {
+            get {
+                return this.RDFField;
+            }
+            set {
+                this.RDFField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDT[] RDT {
+            get {
+                return this.RDTField;
+            }
+            set {
+                this.RDTField = value;
+            }
+        }
+    }
+}

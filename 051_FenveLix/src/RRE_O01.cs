@@ -1,0 +1,61 @@
+#pragma warning disable 1591
+
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RRE_O01", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class RRE_O01 : WelriFen.DataTypes.AbstractMessage {
+        
+        private ERR ERRField;
+        
+        private MSA MSAField;
+        
+        private NTE[] NTEField;
+        
+        private RESPONSE_RRE_O01 RESPONSEField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ERR ERR {
+            get {
+                return this.ERRField;
+            }
+            set {
+                this.ERRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MSA MSA {
+            get {
+                return this.MSAField;
+            }
+            set {
+                this.MSAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RESPONSE_RRE_O01 RESPONSE {
+            get {
+                return this.RESPONSEField;
+            }
+            set {
+                this.RESPONSEField = value;
+            }
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,91 @@
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RSP_E22", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RSP_E22 : WelriFen.DataTypes.AbstractMessage {
+        
+        private AUTHORIZATION_INFO_RSP_E22[] AUTHORIZATION_INFOField;
+        
+        private ERR[] ERRField;
+        
+        private MSA MSAField;
+        
+        private QAK QAKField;
+        
+        private QPD QPDField;
+        
+        private SFT[] SFTField;
+        
+        private UAC[] UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AUTHORIZATION_INFO_RSP_E22[] AUTHORIZATION_INFO {
+            get {
+                return this.AUTHORIZATION_INFOField;
+            }
+            set {
+                this.AUTHORIZATION_INFOField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ERR[] ERR {
+            get {
+                return this.ERRField;
+            }
+            set {
+                this.ERRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MSA MSA {
+            get {
+                return this.MSAField;
+            }
+            set {
+                this.MSAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public QAK QAK {
+            get {
+                return this.QAKField;
+            }
+            set {
+                this.QAKField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public QPD QPD {
+            get {
+                return this.QPDField;
+            }
+            set {
+                this.QPDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public UAC[] UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

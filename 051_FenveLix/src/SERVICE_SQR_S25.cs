@@ -1,0 +1,29 @@
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SERVICE_SQR_S25", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class SERVICE_SQR_S25 : WelriFen.DataTypes.AbstractGroup {
+        private AIS AISField;
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIS AIS {
+            get {
+                return this.AISField;
+            }
+            set {
+                this.AISField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,53 @@
+namespace FenveLix;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.Runtime.Serialization.DataContractAttribute(Name = "SPECIMEN_OUL_R24", Namespace = "http://schemas.datacontract.org/2004/07/FenveLix")]
+public class SPECIMEN_OUL_R24 : WelriFen.DataTypes.AbstractGroup
+{
+
+	private CONTAINER_OUL_R24[]? cONTAINERField;
+
+	private OBX[]? oBXField;
+
+	private SPM? sPMField;
+
+	[System.Runtime.Serialization.DataMemberAttribute()]
+	public CONTAINER_OUL_R24[]? CONTAINER
+	{
+		get
+		{
+			return this.cONTAINERField;
+		}
+		set
+		{
+			this.cONTAINERField = value;
+		}
+	}
+
+	[System.Runtime.Serialization.DataMemberAttribute()]
+	public OBX[]? OBX
+	{
+		get
+		{
+			return this.oBXField;
+		}
+		set
+		{
+			this.oBXField = value;
+		}
+	}
+
+	[System.Runtime.Serialization.DataMemberAttribute()]
+	public SPM? SPM
+	{
+		get
+		{
+			return this.sPMField;
+		}
+		set
+		{
+			this.sPMField = value;
+		}
+	}
+}

@@ -1,0 +1,47 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    using WelriFen.DataTypes;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="VQQ_Q01", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class VQQ_Q01 : WelriFen.DataTypes.AbstractMessage {
+        
+        private DSC DSCField;
+
+        private RDF RDFField;
+
+        private VTQ VTQField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public DSC DSC {
+            get {
+                return this.DSCField;
+            }
+            set {
+                this.DSCField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDF RDF {
+            get {
+                return this.RDFField;
+            }
+            set {
+                this.RDFField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public VTQ VTQ {
+            get {
+                return this.VTQField;
+            }
+            set {
+                this.VTQField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,84 @@
+namespace WelriFen {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="BaseHL7InterfaceData", Namespace="http://schemas.datacontract.org/2004/07/WelriFen")]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(WelriFen.HL7InterfaceData))]
+    public class BaseHL7InterfaceData : TorveNor.ServiceLayer.AbstractEntityExtensionData {
+        
+        private string[] AllowedMessageTypesField;
+        
+        private string[] MessageTypesField;
+        
+        private bool OnlyAllowSpecificMessageTypesField;
+        
+        private bool ParseIntoGenericStructureField;
+        
+        private bool RaiseErrorWhenMessageIsNotPerfectField;
+        
+        private FenveLix.HL7Version VersionField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] AllowedMessageTypes {
+            get {
+                return this.AllowedMessageTypesField;
+            }
+            set {
+                this.AllowedMessageTypesField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] MessageTypes {
+            get {
+                return this.MessageTypesField;
+            }
+            set {
+                this.MessageTypesField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool OnlyAllowSpecificMessageTypes {
+            get {
+                return this.OnlyAllowSpecificMessageTypesField;
+            }
+            set {
+                this.OnlyAllowSpecificMessageTypesField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool ParseIntoGenericStructure {
+            get {
+                return this.ParseIntoGenericStructureField;
+            }
+            set {
+                this.ParseIntoGenericStructureField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool RaiseErrorWhenMessageIsNotPerfect {
+            get {
+                return this.RaiseErrorWhenMessageIsNotPerfectField;
+            }
+            set {
+                this.RaiseErrorWhenMessageIsNotPerfectField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.HL7Version Version {
+            get {
+                return this.VersionField;
+            }
+            set {
+                this.VersionField = value;
+            }
+        }
+    }
+}

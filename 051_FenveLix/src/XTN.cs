@@ -1,0 +1,282 @@
+namespace FenveLix
+{
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="XTN", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class XTN : WelriFen.DataTypes.AbstractDataType
+    {
+        
+        private string AnyTextField;
+        
+        private string AreaCityCodeField;
+        
+        private string CountryCodeField;
+        
+        private WelriFen.DataTypes.DTM EffectiveStartDateField;
+        
+        private string EmailAddressField;
+        
+        private WelriFen.DataTypes.DTM ExpirationDateField;
+        
+        private FenveLix.CWE ExpirationReasonField;
+        
+        private string ExtensionField;
+        
+        private string ExtensionPrefixField;
+        
+        private string PhonenumberField;
+        
+        private WelriFen.DataTypes.NM PreferenceOrderField;
+        
+        private FenveLix.CWE ProtectionCodeField;
+        
+        private FenveLix.EI SharedTelecommunicationIdentifierField;
+        
+        private string SpeedDialCodeField;
+        
+        private string TelecommunicationEquipmentTypeField;
+        
+        private string TelecommunicationUseCodeField;
+        
+        private string TelephoneNumberField;
+        
+        private string UnformattedTelephonenumberField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AnyText
+        {
+            get
+            {
+                return this.AnyTextField;
+            }
+            set
+            {
+                this.AnyTextField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AreaCityCode
+        {
+            get
+            {
+                return this.AreaCityCodeField;
+            }
+            set
+            {
+                this.AreaCityCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CountryCode
+        {
+            get
+            {
+                return this.CountryCodeField;
+            }
+            set
+            {
+                this.CountryCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.DTM EffectiveStartDate
+        {
+            get
+            {
+                return this.EffectiveStartDateField;
+            }
+            set
+            {
+                this.EffectiveStartDateField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string EmailAddress
+        {
+            get
+            {
+                return this.EmailAddressField;
+            }
+            set
+            {
+                this.EmailAddressField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.DTM ExpirationDate
+        {
+            get
+            {
+                return this.ExpirationDateField;
+            }
+            set
+            {
+                this.ExpirationDateField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.CWE ExpirationReason
+        {
+            get
+            {
+                return this.ExpirationReasonField;
+            }
+            set
+            {
+                this.ExpirationReasonField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Extension
+        {
+            get
+            {
+                return this.ExtensionField;
+            }
+            set
+            {
+                this.ExtensionField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ExtensionPrefix
+        {
+            get
+            {
+                return this.ExtensionPrefixField;
+            }
+            set
+            {
+                this.ExtensionPrefixField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Phonenumber
+        {
+            get
+            {
+                return this.PhonenumberField;
+            }
+            set
+            {
+                this.PhonenumberField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.NM PreferenceOrder
+        {
+            get
+            {
+                return this.PreferenceOrderField;
+            }
+            set
+            {
+                this.PreferenceOrderField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.CWE ProtectionCode
+        {
+            get
+            {
+                return this.ProtectionCodeField;
+            }
+            set
+            {
+                this.ProtectionCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.EI SharedTelecommunicationIdentifier
+        {
+            get
+            {
+                return this.SharedTelecommunicationIdentifierField;
+            }
+            set
+            {
+                this.SharedTelecommunicationIdentifierField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SpeedDialCode
+        {
+            get
+            {
+                return this.SpeedDialCodeField;
+            }
+            set
+            {
+                this.SpeedDialCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TelecommunicationEquipmentType
+        {
+            get
+            {
+                return this.TelecommunicationEquipmentTypeField;
+            }
+            set
+            {
+                this.TelecommunicationEquipmentTypeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TelecommunicationUseCode
+        {
+            get
+            {
+                return this.TelecommunicationUseCodeField;
+            }
+            set
+            {
+                this.TelecommunicationUseCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TelephoneNumber
+        {
+            get
+            {
+                return this.TelephoneNumberField;
+            }
+            set
+            {
+                this.TelephoneNumberField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string UnformattedTelephonenumber
+        {
+            get
+            {
+                return this.UnformattedTelephonenumberField;
+            }
+            set
+            {
+                this.UnformattedTelephonenumberField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0"), DebuggerStepThrough, DataContract(Name="HardwareRequestSettings", Namespace="http://schemas.datacontract.org/2004/07/Decisions.TaskTracking.Service.CMDB.Configuration_Items")]
+    public class HardwareRequestSettings : TorveNor.ServiceLayer.AbstractModuleSettings {
+        
+        private TorveNor.ServiceLayer.Services.Approvals.ApprovalChain ApprovalChainField;
+        
+        private string TitleField;
+        
+        [DataMember]
+        public TorveNor.ServiceLayer.Services.Approvals.ApprovalChain ApprovalChain {
+            get {
+                return this.ApprovalChainField;
+            }
+            set {
+                this.ApprovalChainField = value;
+            }
+        }
+        
+        [DataMember]
+        public string Title {
+            get {
+                return this.TitleField;
+            }
+            set {
+                this.TitleField = value;
+            }
+        }
+    }
+}

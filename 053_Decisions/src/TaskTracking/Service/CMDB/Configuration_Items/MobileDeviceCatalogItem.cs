@@ -1,0 +1,81 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0"), DebuggerStepThrough, DataContract(Name="MobileDeviceCatalogItem", Namespace="http://schemas.datacontract.org/2004/07/Decisions.TaskTracking.Service.CMDB.Configuration_" +
+        "Items")]
+    public class MobileDeviceCatalogItem : TorveNor.ServiceLayer.AbstractFolderEntity {
+        
+        private MobilePhoneCarrier CarrierField;
+        
+        private string CarrierNameField;
+        
+        private Decisions.Tasks.Service.CMDB.Contract ContractField;
+        
+        private double CostField;
+        
+        private string DeviceModelField;
+        
+        private string MobilePhoneDeviceCatalogItemIdField;
+        
+        [DataMember]
+        public MobilePhoneCarrier Carrier {
+            get {
+                return this.CarrierField;
+            }
+            set {
+                this.CarrierField = value;
+            }
+        }
+        
+        [DataMember]
+        public string CarrierName {
+            get {
+                return this.CarrierNameField;
+            }
+            set {
+                this.CarrierNameField = value;
+            }
+        }
+        
+        [DataMember]
+        public Decisions.Tasks.Service.CMDB.Contract Contract {
+            get {
+                return this.ContractField;
+            }
+            set {
+                this.ContractField = value;
+            }
+        }
+        
+        [DataMember]
+        public double Cost {
+            get {
+                return this.CostField;
+            }
+            set {
+                this.CostField = value;
+            }
+        }
+        
+        [DataMember]
+        public string DeviceModel {
+            get {
+                return this.DeviceModelField;
+            }
+            set {
+                this.DeviceModelField = value;
+            }
+        }
+        
+        [DataMember]
+        public string MobilePhoneDeviceCatalogItemId {
+            get {
+                return this.MobilePhoneDeviceCatalogItemIdField;
+            }
+            set {
+                this.MobilePhoneDeviceCatalogItemIdField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+namespace Decisions.Tasks.Service.CMDB {
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0"), DebuggerStepThrough, DataContract(Name="AbstractOfficeEquipmentItem", Namespace="http://schemas.datacontract.org/2004/07/Decisions.Tasks.Service.CMDB")]
+    public class AbstractOfficeEquipmentItem : AbstractHardwareItem {
+    }
+}

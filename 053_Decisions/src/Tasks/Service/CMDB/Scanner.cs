@@ -1,0 +1,22 @@
+namespace Decisions.Tasks.Service.CMDB {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Scanner", Namespace="http://schemas.datacontract.org/2004/07/Decisions.Tasks.Service.CMDB")]
+    public partial class Scanner : Decisions.Tasks.Service.CMDB.AbstractPeripheralItem {
+        
+        private Decisions.Tasks.Service.CMDB.NetworkAdapter[] NetworkAdaptersField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Decisions.Tasks.Service.CMDB.NetworkAdapter[] NetworkAdapters {
+            get {
+                return this.NetworkAdaptersField;
+            }
+            set {
+                this.NetworkAdaptersField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace Decisions.Tasks.Service.CMDB {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="UPS", Namespace="http://schemas.datacontract.org/2004/07/Decisions.Tasks.Service.CMDB")]
+    public class UPS : Decisions.Tasks.Service.CMDB.AbstractPeripheralItem {
+        
+        private Decisions.Tasks.Service.CMDB.NetworkAdapter[] NetworkAdaptersField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Decisions.Tasks.Service.CMDB.NetworkAdapter[] NetworkAdapters {
+            get {
+                return this.NetworkAdaptersField;
+            }
+            set {
+                this.NetworkAdaptersField = value;
+            }
+        }
+    }
+}

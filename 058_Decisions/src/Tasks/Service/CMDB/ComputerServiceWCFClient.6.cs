@@ -1,0 +1,636 @@
+namespace Decisions.Tasks.Service.CMDB {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class ComputerServiceWCFClient : System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IComputerService>, Decisions.Tasks.Service.CMDB.IComputerService {
+        
+        private partial class ComputerServiceClientChannel : System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IComputerService>.ChannelBase<Decisions.Tasks.Service.CMDB.IComputerService>, Decisions.Tasks.Service.CMDB.IComputerService {
+            /// <remarks/>
+            public System.IAsyncResult BeginHasHistoryFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        entityId,
+                        entityTypeName};
+                System.IAsyncResult _result = base.BeginInvoke("HasHistoryFolder", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public bool EndHasHistoryFolder(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                bool _result = ((bool)(base.EndInvoke("HasHistoryFolder", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginCreateHistoryFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName, string folderBehaviorType, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        entityId,
+                        entityTypeName,
+                        folderBehaviorType};
+                System.IAsyncResult _result = base.BeginInvoke("CreateHistoryFolder", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public string EndCreateHistoryFolder(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                string _result = ((string)(base.EndInvoke("CreateHistoryFolder", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginCreateDefaultHistoryFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        entityId,
+                        entityTypeName};
+                System.IAsyncResult _result = base.BeginInvoke("CreateDefaultHistoryFolder", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public string EndCreateDefaultHistoryFolder(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                string _result = ((string)(base.EndInvoke("CreateDefaultHistoryFolder", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginCreateHistoryFolderWithId(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string historyFolderId, string entityTypeName, string folderBehaviorType, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        entityId,
+                        historyFolderId,
+                        entityTypeName,
+                        folderBehaviorType};
+                System.IAsyncResult _result = base.BeginInvoke("CreateHistoryFolderWithId", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public string EndCreateHistoryFolderWithId(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                string _result = ((string)(base.EndInvoke("CreateHistoryFolderWithId", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetFoldersByBehaviorType(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string parentFolderId, string folderBehaviorTypeName, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        parentFolderId,
+                        folderBehaviorTypeName};
+                System.IAsyncResult _result = base.BeginInvoke("GetFoldersByBehaviorType", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.Folder[] EndGetFoldersByBehaviorType(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder[] _result = ((TorveNor.ServiceLayer.Services.Folder.Folder[])(base.EndInvoke("GetFoldersByBehaviorType", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetCreateRootFolderActions(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        actionTypes};
+                System.IAsyncResult _result = base.BeginInvoke("GetCreateRootFolderActions", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Actions.BaseActionType[] EndGetCreateRootFolderActions(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Actions.BaseActionType[] _result = ((TorveNor.ServiceLayer.Actions.BaseActionType[])(base.EndInvoke("GetCreateRootFolderActions", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetCreateSubFolderActions(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, string folderId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        actionTypes,
+                        folderId};
+                System.IAsyncResult _result = base.BeginInvoke("GetCreateSubFolderActions", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Actions.BaseActionType[] EndGetCreateSubFolderActions(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Actions.BaseActionType[] _result = ((TorveNor.ServiceLayer.Actions.BaseActionType[])(base.EndInvoke("GetCreateSubFolderActions", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginCommitAdditionalFolderData(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Services.ContextData.DataPair[] data, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderId,
+                        data};
+                System.IAsyncResult _result = base.BeginInvoke("CommitAdditionalFolderData", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public void EndCommitAdditionalFolderData(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("CommitAdditionalFolderData", _args, result);
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetTaggedEntities(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string tagName, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        tagName};
+                System.IAsyncResult _result = base.BeginInvoke("GetTaggedEntities", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.Data.ORMapper.EntityHeaderData[] EndGetTaggedEntities(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.Data.ORMapper.EntityHeaderData[] _result = ((TorveNor.Data.ORMapper.EntityHeaderData[])(base.EndInvoke("GetTaggedEntities", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginSearchTaggedEntities(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string tagToSearch, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        tagToSearch};
+                System.IAsyncResult _result = base.BeginInvoke("SearchTaggedEntities", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.Data.ORMapper.EntityHeaderData[] EndSearchTaggedEntities(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.Data.ORMapper.EntityHeaderData[] _result = ((TorveNor.Data.ORMapper.EntityHeaderData[])(base.EndInvoke("SearchTaggedEntities", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginDeleteFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, bool preserveSubFolders, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderID,
+                        preserveSubFolders};
+                System.IAsyncResult _result = base.BeginInvoke("DeleteFolder", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public void EndDeleteFolder(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("DeleteFolder", _args, result);
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginDeleteFolderMoveChildFoldersToNewFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, string newParentFolderID, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderID,
+                        newParentFolderID};
+                System.IAsyncResult _result = base.BeginInvoke("DeleteFolderMoveChildFoldersToNewFolder", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public void EndDeleteFolderMoveChildFoldersToNewFolder(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("DeleteFolderMoveChildFoldersToNewFolder", _args, result);
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginEnsureFolderName(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string parentFolderId, string name, bool isRootFolder, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        parentFolderId,
+                        name,
+                        isRootFolder};
+                System.IAsyncResult _result = base.BeginInvoke("EnsureFolderName", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public bool EndEnsureFolderName(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                bool _result = ((bool)(base.EndInvoke("EnsureFolderName", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginMoveAsRootFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderId};
+                System.IAsyncResult _result = base.BeginInvoke("MoveAsRootFolder", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public void EndMoveAsRootFolder(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("MoveAsRootFolder", _args, result);
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginSetFolderState(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string state, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderId,
+                        state};
+                System.IAsyncResult _result = base.BeginInvoke("SetFolderState", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public void EndSetFolderState(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("SetFolderState", _args, result);
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetFolderEntitySummaries(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderId};
+                System.IAsyncResult _result = base.BeginInvoke("GetFolderEntitySummaries", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.FolderEntitySummaryData[] EndGetFolderEntitySummaries(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderEntitySummaryData[] _result = ((TorveNor.ServiceLayer.Services.Folder.FolderEntitySummaryData[])(base.EndInvoke("GetFolderEntitySummaries", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginAddRootNodeFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, bool isEnabled, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderID,
+                        isEnabled};
+                System.IAsyncResult _result = base.BeginInvoke("AddRootNodeFolder", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public void EndAddRootNodeFolder(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("AddRootNodeFolder", _args, result);
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginAddRootNodeFolderObject(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Services.RootNodes.RootNodeFolder rootNodeFolder, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        rootNodeFolder};
+                System.IAsyncResult _result = base.BeginInvoke("AddRootNodeFolderObject", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public void EndAddRootNodeFolderObject(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("AddRootNodeFolderObject", _args, result);
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetRootNodeByFolderId(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderID};
+                System.IAsyncResult _result = base.BeginInvoke("GetRootNodeByFolderId", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.RootNodes.RootNodeFolder EndGetRootNodeByFolderId(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.RootNodes.RootNodeFolder _result = ((TorveNor.ServiceLayer.Services.RootNodes.RootNodeFolder)(base.EndInvoke("GetRootNodeByFolderId", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetAllEnabledRootNodeFolders(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext};
+                System.IAsyncResult _result = base.BeginInvoke("GetAllEnabledRootNodeFolders", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.RootNodes.RootNodeFolder[] EndGetAllEnabledRootNodeFolders(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.RootNodes.RootNodeFolder[] _result = ((TorveNor.ServiceLayer.Services.RootNodes.RootNodeFolder[])(base.EndInvoke("GetAllEnabledRootNodeFolders", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetSubFolderInfo(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderId};
+                System.IAsyncResult _result = base.BeginInvoke("GetSubFolderInfo", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.SubFolderInfo[] EndGetSubFolderInfo(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.SubFolderInfo[] _result = ((TorveNor.ServiceLayer.Services.Folder.SubFolderInfo[])(base.EndInvoke("GetSubFolderInfo", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetFolderPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderId};
+                System.IAsyncResult _result = base.BeginInvoke("GetFolderPath", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public string EndGetFolderPath(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                string _result = ((string)(base.EndInvoke("GetFolderPath", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginSearchEntitiesWithFilters(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Services.Folder.EntityTypeInfo[] types, string folderId, string textToSearch, string[] filterNames, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        types,
+                        folderId,
+                        textToSearch,
+                        filterNames};
+                System.IAsyncResult _result = base.BeginInvoke("SearchEntitiesWithFilters", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.Data.ORMapper.EntityHeaderData[] EndSearchEntitiesWithFilters(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.Data.ORMapper.EntityHeaderData[] _result = ((TorveNor.Data.ORMapper.EntityHeaderData[])(base.EndInvoke("SearchEntitiesWithFilters", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetEntitiesWithFilters(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Services.Folder.EntityTypeInfo[] types, string folderId, string[] filterNames, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        types,
+                        folderId,
+                        filterNames};
+                System.IAsyncResult _result = base.BeginInvoke("GetEntitiesWithFilters", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.Data.ORMapper.EntityHeaderData[] EndGetEntitiesWithFilters(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.Data.ORMapper.EntityHeaderData[] _result = ((TorveNor.Data.ORMapper.EntityHeaderData[])(base.EndInvoke("GetEntitiesWithFilters", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetRootFoldersWithFilters(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Services.Folder.EntityTypeInfo[] types, string[] filterNames, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        types,
+                        filterNames};
+                System.IAsyncResult _result = base.BeginInvoke("GetRootFoldersWithFilters", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.Folder[] EndGetRootFoldersWithFilters(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder[] _result = ((TorveNor.ServiceLayer.Services.Folder.Folder[])(base.EndInvoke("GetRootFoldersWithFilters", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetSubFoldersWithFilters(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Services.Folder.EntityTypeInfo[] types, string folderId, string[] filterNames, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        types,
+                        folderId,
+                        filterNames};
+                System.IAsyncResult _result = base.BeginInvoke("GetSubFoldersWithFilters", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.Folder[] EndGetSubFoldersWithFilters(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder[] _result = ((TorveNor.ServiceLayer.Services.Folder.Folder[])(base.EndInvoke("GetSubFoldersWithFilters", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginFilterEntity(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string[] filterNames, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        entityId,
+                        filterNames};
+                System.IAsyncResult _result = base.BeginInvoke("FilterEntity", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public bool EndFilterEntity(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                bool _result = ((bool)(base.EndInvoke("FilterEntity", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetFolderSummary(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderID};
+                System.IAsyncResult _result = base.BeginInvoke("GetFolderSummary", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.FolderSummary[] EndGetFolderSummary(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderSummary[] _result = ((TorveNor.ServiceLayer.Services.Folder.FolderSummary[])(base.EndInvoke("GetFolderSummary", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetFolderStateSummary(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderID};
+                System.IAsyncResult _result = base.BeginInvoke("GetFolderStateSummary", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.FolderStateSummary[] EndGetFolderStateSummary(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderStateSummary[] _result = ((TorveNor.ServiceLayer.Services.Folder.FolderStateSummary[])(base.EndInvoke("GetFolderStateSummary", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetFolderSummaryByVisibility(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, bool includeHidden, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderID,
+                        includeHidden};
+                System.IAsyncResult _result = base.BeginInvoke("GetFolderSummaryByVisibility", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.FolderSummary[] EndGetFolderSummaryByVisibility(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderSummary[] _result = ((TorveNor.ServiceLayer.Services.Folder.FolderSummary[])(base.EndInvoke("GetFolderSummaryByVisibility", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetFolderStateSummaryByVisibility(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, bool includeHidden, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        folderID,
+                        includeHidden};
+                System.IAsyncResult _result = base.BeginInvoke("GetFolderStateSummaryByVisibility", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.FolderStateSummary[] EndGetFolderStateSummaryByVisibility(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderStateSummary[] _result = ((TorveNor.ServiceLayer.Services.Folder.FolderStateSummary[])(base.EndInvoke("GetFolderStateSummaryByVisibility", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetAllMyFolders(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext};
+                System.IAsyncResult _result = base.BeginInvoke("GetAllMyFolders", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.Folder[] EndGetAllMyFolders(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder[] _result = ((TorveNor.ServiceLayer.Services.Folder.Folder[])(base.EndInvoke("GetAllMyFolders", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetAllFoldersByAccountId(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string accountId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        accountId};
+                System.IAsyncResult _result = base.BeginInvoke("GetAllFoldersByAccountId", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.Folder[] EndGetAllFoldersByAccountId(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder[] _result = ((TorveNor.ServiceLayer.Services.Folder.Folder[])(base.EndInvoke("GetAllFoldersByAccountId", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetRootFolders(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext};
+                System.IAsyncResult _result = base.BeginInvoke("GetRootFolders", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.Folder[] EndGetRootFolders(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder[] _result = ((TorveNor.ServiceLayer.Services.Folder.Folder[])(base.EndInvoke("GetRootFolders", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetMyRootFolders(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext};
+                System.IAsyncResult _result = base.BeginInvoke("GetMyRootFolders", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.Folder[] EndGetMyRootFolders(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder[] _result = ((TorveNor.ServiceLayer.Services.Folder.Folder[])(base.EndInvoke("GetMyRootFolders", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetMyRootFoldersForTree(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext};
+                System.IAsyncResult _result = base.BeginInvoke("GetMyRootFoldersForTree", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.FolderForTree[] EndGetMyRootFoldersForTree(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderForTree[] _result = ((TorveNor.ServiceLayer.Services.Folder.FolderForTree[])(base.EndInvoke("GetMyRootFoldersForTree", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginGetSubFolders(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string id, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        id};
+                System.IAsyncResult _result = base.BeginInvoke("GetSubFolders", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.Folder[] EndGetSubFolders(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder[] _result = ((TorveNor.ServiceLayer.Services.Folder.Folder[])(base.EndInvoke("GetSubFolders", _args, result)));
+                return _result;
+            }
+            
+            /// <remarks/>
+            public System.IAsyncResult BeginSearchSubFolders(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string searchFor, string rootfolderId, TorveNor.Data.ORMapper.QueryMatchType matchType, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[] {
+                        userContext,
+                        searchFor,
+                        rootfolderId,
+                        matchType};
+                System.IAsyncResult _result = base.BeginInvoke("SearchSubFolders", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <remarks/>
+            public TorveNor.ServiceLayer.Services.Folder.Folder[] EndSearchSubFolders(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder[] _result = ((TorveNor.ServiceLayer.Services.Folder.Folder[])(base.EndInvoke("SearchSubFolders", _args, result)));
+                return _result;
+            }
+        }
+    }
+}

@@ -1,0 +1,699 @@
+namespace Decisions.Tasks.Service.CMDB
+{
+    using System.ServiceModel;
+
+    public partial class UPSServiceWCFClient : System.ServiceModel.ClientBase<IUPSService>, IUPSService {
+
+        private partial class UPSServiceClientChannel : System.ServiceModel.ClientBase<IUPSService>.ChannelBase<IUPSService>, IUPSService {
+            
+            /// <summary>
+            /// Channel-side half of the asynchronous pattern: each Begin packs the contract
+            /// parameters into an object array in declaration order and hands them to
+            /// ChannelBase.BeginInvoke under the operation name. The string must match the
+            /// contract's operation name exactly and the array order must match the contract's
+            /// parameter order. A renamed operation or reordered parameter still compiles but
+            /// fails, or binds the wrong values, only when the message is built at run time.
+            /// </summary>
+            public System.IAsyncResult BeginSearchForSameFolderBehaviorType(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string searchFor, string folderBehaviorType, TorveNor.Data.ORMapper.QueryMatchType matchType, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[4];
+                _args[0] = userContext;
+                _args[1] = searchFor;
+                _args[2] = folderBehaviorType;
+                // The match type is sent as the fourth argument, after folderBehaviorType,
+                // following the contract's order.
+                _args[3] = matchType;
+                // The result handle must later be passed to EndSearchForSameFolderBehaviorType on
+                // this same channel. The operation names given to BeginInvoke and EndInvoke have
+                // to agree.
+                System.IAsyncResult _result = base.BeginInvoke("SearchForSameFolderBehaviorType", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.Folder[] EndSearchForSameFolderBehaviorType(System.IAsyncResult result) {
+                // The empty array tells EndInvoke there are no out or ref parameters to fill. If
+                // the contract ever gains one, this array has to be sized to hold it, or the value
+                // is lost. The same holds for every End method below.
+                object[] _args = new object[0];
+                // EndInvoke rethrows any fault or communication error raised by the call, so the
+                // caller sees failures here rather than in Begin. The cast assumes the reply
+                // deserializes as this exact array type; a null reply passes through as null.
+                TorveNor.ServiceLayer.Services.Folder.Folder[] _result = ((TorveNor.ServiceLayer.Services.Folder.Folder[])(base.EndInvoke("SearchForSameFolderBehaviorType", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetSubFoldersForTree(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string id, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                // The folder id goes second, right after the user context, which leads every call
+                // in this channel.
+                _args[1] = id;
+                System.IAsyncResult _result = base.BeginInvoke("GetSubFoldersForTree", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.FolderForTree[] EndGetSubFoldersForTree(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderForTree[] _result = ((TorveNor.ServiceLayer.Services.Folder.FolderForTree[])(base.EndInvoke("GetSubFoldersForTree", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetParentFolders(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string id, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = id;
+                System.IAsyncResult _result = base.BeginInvoke("GetParentFolders", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.ParentFolderData[] EndGetParentFolders(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.ParentFolderData[] _result = ((TorveNor.ServiceLayer.Services.Folder.ParentFolderData[])(base.EndInvoke("GetParentFolders", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetAllEntities(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string id, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = id;
+                System.IAsyncResult _result = base.BeginInvoke("GetAllEntities", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.Data.ORMapper.EntityHeaderData[] EndGetAllEntities(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.Data.ORMapper.EntityHeaderData[] _result = ((TorveNor.Data.ORMapper.EntityHeaderData[])(base.EndInvoke("GetAllEntities", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetDescriptionForAnyEntity(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string typeName, string entityID, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = typeName;
+                _args[2] = entityID;
+                System.IAsyncResult _result = base.BeginInvoke("GetDescriptionForAnyEntity", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public string EndGetDescriptionForAnyEntity(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                string _result = ((string)(base.EndInvoke("GetDescriptionForAnyEntity", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for GetActionsForAnyEntity. The action-type filter goes before the type name
+            /// and entity id, as the contract orders them, even though the other entity calls lead
+            /// with the type name.
+            /// </summary>
+            public System.IAsyncResult BeginGetActionsForAnyEntity(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, string typeName, string entityID, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[4];
+                _args[0] = userContext;
+                _args[1] = actionTypes;
+                _args[2] = typeName;
+                _args[3] = entityID;
+                System.IAsyncResult _result = base.BeginInvoke("GetActionsForAnyEntity", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Actions.BaseActionType[] EndGetActionsForAnyEntity(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Actions.BaseActionType[] _result = ((TorveNor.ServiceLayer.Actions.BaseActionType[])(base.EndInvoke("GetActionsForAnyEntity", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Sends the action-type filter together with a batch of entity type and id pairs in a
+            /// single call. The reply is a GroupAction array, not per-entity action lists.
+            /// </summary>
+            public System.IAsyncResult BeginGetGroupActionsForEntities(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, TorveNor.ServiceLayer.Services.Folder.EntityTypeAndId[] entities, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = actionTypes;
+                _args[2] = entities;
+                System.IAsyncResult _result = base.BeginInvoke("GetGroupActionsForEntities", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.GroupAction[] EndGetGroupActionsForEntities(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.GroupAction[] _result = ((TorveNor.ServiceLayer.Services.Folder.GroupAction[])(base.EndInvoke("GetGroupActionsForEntities", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetGlobalActions(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = actionTypes;
+                System.IAsyncResult _result = base.BeginInvoke("GetGlobalActions", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Actions.BaseActionType[] EndGetGlobalActions(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Actions.BaseActionType[] _result = ((TorveNor.ServiceLayer.Actions.BaseActionType[])(base.EndInvoke("GetGlobalActions", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for GetGlobalActionHeaders. It takes the same arguments as GetGlobalActions
+            /// but returns ActionHeader entries instead of full action types.
+            /// </summary>
+            public System.IAsyncResult BeginGetGlobalActionHeaders(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = actionTypes;
+                System.IAsyncResult _result = base.BeginInvoke("GetGlobalActionHeaders", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Actions.ActionHeader[] EndGetGlobalActionHeaders(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Actions.ActionHeader[] _result = ((TorveNor.ServiceLayer.Actions.ActionHeader[])(base.EndInvoke("GetGlobalActionHeaders", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for AddSubFolder. The parent id comes before the subfolder id, and swapping
+            /// the two strings would still compile.
+            /// </summary>
+            public System.IAsyncResult BeginAddSubFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string parentFolderId, string subFolderId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = parentFolderId;
+                _args[2] = subFolderId;
+                System.IAsyncResult _result = base.BeginInvoke("AddSubFolder", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public void EndAddSubFolder(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                // Even with no return value, End must still be called so that a server fault for
+                // AddSubFolder is observed and the call's resources are released.
+                base.EndInvoke("AddSubFolder", _args, result);
+            }
+            
+            public System.IAsyncResult BeginGetFolderByParentIDAndName(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string parentFolderId, string folderName, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = parentFolderId;
+                _args[2] = folderName;
+                System.IAsyncResult _result = base.BeginInvoke("GetFolderByParentIDAndName", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.Folder EndGetFolderByParentIDAndName(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder _result = ((TorveNor.ServiceLayer.Services.Folder.Folder)(base.EndInvoke("GetFolderByParentIDAndName", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for ExistsFolderByParentIDAndName. It takes the same arguments as
+            /// GetFolderByParentIDAndName but returns only a bool.
+            /// </summary>
+            public System.IAsyncResult BeginExistsFolderByParentIDAndName(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string parentFolderId, string folderName, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = parentFolderId;
+                _args[2] = folderName;
+                System.IAsyncResult _result = base.BeginInvoke("ExistsFolderByParentIDAndName", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public bool EndExistsFolderByParentIDAndName(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                // Unboxing to bool throws if EndInvoke returns null, unlike the reference-type
+                // casts elsewhere, so a missing reply surfaces as an exception here instead of as
+                // false.
+                bool _result = ((bool)(base.EndInvoke("ExistsFolderByParentIDAndName", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetRootFolderByName(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderName, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = folderName;
+                System.IAsyncResult _result = base.BeginInvoke("GetRootFolderByName", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.Folder EndGetRootFolderByName(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder _result = ((TorveNor.ServiceLayer.Services.Folder.Folder)(base.EndInvoke("GetRootFolderByName", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for GetFolderByPath. It sends the path string unchanged, and the End side
+            /// returns a single Folder.
+            /// </summary>
+            public System.IAsyncResult BeginGetFolderByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderPath, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = folderPath;
+                System.IAsyncResult _result = base.BeginInvoke("GetFolderByPath", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.Folder EndGetFolderByPath(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder _result = ((TorveNor.ServiceLayer.Services.Folder.Folder)(base.EndInvoke("GetFolderByPath", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for GetFolderForTreeByPath. It returns the tree-shaped FolderForTree for a
+            /// path.
+            /// </summary>
+            public System.IAsyncResult BeginGetFolderForTreeByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderPath, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = folderPath;
+                System.IAsyncResult _result = base.BeginInvoke("GetFolderForTreeByPath", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.FolderForTree EndGetFolderForTreeByPath(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderForTree _result = ((TorveNor.ServiceLayer.Services.Folder.FolderForTree)(base.EndInvoke("GetFolderForTreeByPath", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for GetFolderForTreeById. It returns the same FolderForTree shape, located by
+            /// id instead of by path.
+            /// </summary>
+            public System.IAsyncResult BeginGetFolderForTreeById(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                System.IAsyncResult _result = base.BeginInvoke("GetFolderForTreeById", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.FolderForTree EndGetFolderForTreeById(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderForTree _result = ((TorveNor.ServiceLayer.Services.Folder.FolderForTree)(base.EndInvoke("GetFolderForTreeById", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for GetFolderByPathIfHaveAccess. Its arguments match GetFolderByPath, and the
+            /// operation name alone selects the access-checked lookup.
+            /// </summary>
+            public System.IAsyncResult BeginGetFolderByPathIfHaveAccess(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderPath, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = folderPath;
+                System.IAsyncResult _result = base.BeginInvoke("GetFolderByPathIfHaveAccess", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.Folder EndGetFolderByPathIfHaveAccess(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.Folder _result = ((TorveNor.ServiceLayer.Services.Folder.Folder)(base.EndInvoke("GetFolderByPathIfHaveAccess", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for VerifyFolderPathExistsAndHaveAccess. The End side unboxes a bool, so a
+            /// null reply throws there.
+            /// </summary>
+            public System.IAsyncResult BeginVerifyFolderPathExistsAndHaveAccess(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderPath, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = folderPath;
+                System.IAsyncResult _result = base.BeginInvoke("VerifyFolderPathExistsAndHaveAccess", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public bool EndVerifyFolderPathExistsAndHaveAccess(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                bool _result = ((bool)(base.EndInvoke("VerifyFolderPathExistsAndHaveAccess", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for VerifyIHavePermissionToFolder. The FolderPermission value travels as the
+            /// third argument.
+            /// </summary>
+            public System.IAsyncResult BeginVerifyIHavePermissionToFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Services.Folder.FolderPermission permission, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = permission;
+                System.IAsyncResult _result = base.BeginInvoke("VerifyIHavePermissionToFolder", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public bool EndVerifyIHavePermissionToFolder(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                bool _result = ((bool)(base.EndInvoke("VerifyIHavePermissionToFolder", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for GetFoldersByPath. It returns SubFolderData entries rather than a single
+            /// Folder.
+            /// </summary>
+            public System.IAsyncResult BeginGetFoldersByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string path, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = path;
+                System.IAsyncResult _result = base.BeginInvoke("GetFoldersByPath", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.SubFolderData[] EndGetFoldersByPath(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.SubFolderData[] _result = ((TorveNor.ServiceLayer.Services.Folder.SubFolderData[])(base.EndInvoke("GetFoldersByPath", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for CreateRootFolder. The caller-chosen folderId is sent second, and
+            /// EndCreateRootFolder returns a string from the service.
+            /// </summary>
+            public System.IAsyncResult BeginCreateRootFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string name, string folderBehaviorType, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[4];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = name;
+                _args[3] = folderBehaviorType;
+                System.IAsyncResult _result = base.BeginInvoke("CreateRootFolder", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <summary>
+            /// Returns the string the service replies with, cast directly, so a null reply stays
+            /// null.
+            /// </summary>
+            public string EndCreateRootFolder(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                string _result = ((string)(base.EndInvoke("CreateRootFolder", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for CreateSubFolder. It shares CreateRootFolder's first four arguments, and
+            /// parentFolderId is appended last rather than placed next to folderId.
+            /// </summary>
+            public System.IAsyncResult BeginCreateSubFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string name, string folderBehaviorType, string parentFolderId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[5];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = name;
+                _args[3] = folderBehaviorType;
+                _args[4] = parentFolderId;
+                System.IAsyncResult _result = base.BeginInvoke("CreateSubFolder", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public string EndCreateSubFolder(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                string _result = ((string)(base.EndInvoke("CreateSubFolder", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for AddAccountPermission. The Add, Set, Revoke and Get permission calls for
+            /// accounts and groups all send the folder id before the account or group id.
+            /// </summary>
+            public System.IAsyncResult BeginAddAccountPermission(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string accountId, TorveNor.ServiceLayer.Services.Folder.FolderPermission permissionType, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[4];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = accountId;
+                _args[3] = permissionType;
+                System.IAsyncResult _result = base.BeginInvoke("AddAccountPermission", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public void EndAddAccountPermission(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("AddAccountPermission", _args, result);
+            }
+            
+            public System.IAsyncResult BeginAddGroupPermission(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string groupId, TorveNor.ServiceLayer.Services.Folder.FolderPermission permissionType, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[4];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = groupId;
+                _args[3] = permissionType;
+                System.IAsyncResult _result = base.BeginInvoke("AddGroupPermission", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public void EndAddGroupPermission(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("AddGroupPermission", _args, result);
+            }
+            
+            /// <summary>
+            /// Revoke carries no permission value, only folder and account, so its argument array
+            /// has three slots instead of four.
+            /// </summary>
+            public System.IAsyncResult BeginRevokeAccountPermission(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string accountId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = accountId;
+                System.IAsyncResult _result = base.BeginInvoke("RevokeAccountPermission", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public void EndRevokeAccountPermission(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("RevokeAccountPermission", _args, result);
+            }
+            
+            public System.IAsyncResult BeginRevokeGroupPermission(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string groupId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = groupId;
+                System.IAsyncResult _result = base.BeginInvoke("RevokeGroupPermission", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public void EndRevokeGroupPermission(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("RevokeGroupPermission", _args, result);
+            }
+            
+            /// <summary>
+            /// Set shares Add's argument layout exactly. Only the operation name string tells the
+            /// two calls apart.
+            /// </summary>
+            public System.IAsyncResult BeginSetAccountPermission(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string accountId, TorveNor.ServiceLayer.Services.Folder.FolderPermission permissionType, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[4];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = accountId;
+                _args[3] = permissionType;
+                System.IAsyncResult _result = base.BeginInvoke("SetAccountPermission", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public void EndSetAccountPermission(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("SetAccountPermission", _args, result);
+            }
+            
+            public System.IAsyncResult BeginSetGroupPermission(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string groupId, TorveNor.ServiceLayer.Services.Folder.FolderPermission permissionType, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[4];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = groupId;
+                _args[3] = permissionType;
+                System.IAsyncResult _result = base.BeginInvoke("SetGroupPermission", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public void EndSetGroupPermission(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                base.EndInvoke("SetGroupPermission", _args, result);
+            }
+            
+            /// <summary>
+            /// GetAccountPermission and GetAccountEffectivePermission send identical arguments. The
+            /// operation name alone selects which value the service computes.
+            /// </summary>
+            public System.IAsyncResult BeginGetAccountPermission(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string accountId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = accountId;
+                System.IAsyncResult _result = base.BeginInvoke("GetAccountPermission", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Folder.FolderPermission EndGetAccountPermission(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                // FolderPermission is unboxed from the reply, so a null result throws rather than
+                // yielding the enum's default value.
+                TorveNor.ServiceLayer.Services.Folder.FolderPermission _result = ((TorveNor.ServiceLayer.Services.Folder.FolderPermission)(base.EndInvoke("GetAccountPermission", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetAccountEffectivePermission(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string accountId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = accountId;
+                System.IAsyncResult _result = base.BeginInvoke("GetAccountEffectivePermission", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <summary>
+            /// Unboxes FolderPermission, so a null reply throws in the same way as
+            /// EndGetAccountPermission.
+            /// </summary>
+            public TorveNor.ServiceLayer.Services.Folder.FolderPermission EndGetAccountEffectivePermission(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderPermission _result = ((TorveNor.ServiceLayer.Services.Folder.FolderPermission)(base.EndInvoke("GetAccountEffectivePermission", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetGroupPermission(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string groupId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = groupId;
+                System.IAsyncResult _result = base.BeginInvoke("GetGroupPermission", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <summary>
+            /// Unboxes FolderPermission, so a null reply throws here.
+            /// </summary>
+            public TorveNor.ServiceLayer.Services.Folder.FolderPermission EndGetGroupPermission(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderPermission _result = ((TorveNor.ServiceLayer.Services.Folder.FolderPermission)(base.EndInvoke("GetGroupPermission", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetGroupEffectivePermission(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string groupId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = groupId;
+                System.IAsyncResult _result = base.BeginInvoke("GetGroupEffectivePermission", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <summary>
+            /// Unboxes FolderPermission, so a null reply throws here.
+            /// </summary>
+            public TorveNor.ServiceLayer.Services.Folder.FolderPermission EndGetGroupEffectivePermission(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Folder.FolderPermission _result = ((TorveNor.ServiceLayer.Services.Folder.FolderPermission)(base.EndInvoke("GetGroupEffectivePermission", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// The four UsersWithAccess variants send the same three arguments. They differ only by
+            /// operation name and by whether End returns Account objects or string ids.
+            /// </summary>
+            public System.IAsyncResult BeginGetAllUsersWithAccess(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Services.Folder.FolderPermission permission, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = permission;
+                System.IAsyncResult _result = base.BeginInvoke("GetAllUsersWithAccess", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Accounts.Account[] EndGetAllUsersWithAccess(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Accounts.Account[] _result = ((TorveNor.ServiceLayer.Services.Accounts.Account[])(base.EndInvoke("GetAllUsersWithAccess", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetAllUsersIDsWithAccess(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Services.Folder.FolderPermission permission, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = permission;
+                System.IAsyncResult _result = base.BeginInvoke("GetAllUsersIDsWithAccess", _args, callback, asyncState);
+                return _result;
+            }
+            
+            /// <summary>
+            /// The ids come back as a plain string array cast from the reply, and a null reply
+            /// stays null.
+            /// </summary>
+            public string[] EndGetAllUsersIDsWithAccess(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                string[] _result = ((string[])(base.EndInvoke("GetAllUsersIDsWithAccess", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetAllEffectiveUsersWithAccess(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Services.Folder.FolderPermission permission, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = permission;
+                System.IAsyncResult _result = base.BeginInvoke("GetAllEffectiveUsersWithAccess", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Accounts.Account[] EndGetAllEffectiveUsersWithAccess(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Accounts.Account[] _result = ((TorveNor.ServiceLayer.Services.Accounts.Account[])(base.EndInvoke("GetAllEffectiveUsersWithAccess", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginGetAllEffectiveUsersIDsWithAccess(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Services.Folder.FolderPermission permission, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[3];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = permission;
+                System.IAsyncResult _result = base.BeginInvoke("GetAllEffectiveUsersIDsWithAccess", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public string[] EndGetAllEffectiveUsersIDsWithAccess(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                string[] _result = ((string[])(base.EndInvoke("GetAllEffectiveUsersIDsWithAccess", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for GetAllEffectiveUsers. Unlike the WithAccess variants it sends no
+            /// permission filter, only the user context and folder id.
+            /// </summary>
+            public System.IAsyncResult BeginGetAllEffectiveUsers(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                System.IAsyncResult _result = base.BeginInvoke("GetAllEffectiveUsers", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public TorveNor.ServiceLayer.Services.Accounts.Account[] EndGetAllEffectiveUsers(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                TorveNor.ServiceLayer.Services.Accounts.Account[] _result = ((TorveNor.ServiceLayer.Services.Accounts.Account[])(base.EndInvoke("GetAllEffectiveUsers", _args, result)));
+                return _result;
+            }
+            
+            /// <summary>
+            /// Begin for GetAllEffectiveUsersIDs. It takes the same two arguments as
+            /// GetAllEffectiveUsers, and its End returns ids as strings.
+            /// </summary>
+            public System.IAsyncResult BeginGetAllEffectiveUsersIDs(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[2];
+                _args[0] = userContext;
+                _args[1] = folderId;
+                System.IAsyncResult _result = base.BeginInvoke("GetAllEffectiveUsersIDs", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public string[] EndGetAllEffectiveUsersIDs(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                string[] _result = ((string[])(base.EndInvoke("GetAllEffectiveUsersIDs", _args, result)));
+                return _result;
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Xml.Serialization;
+using System.ServiceModel;
+using Decisions.SAML;
+using TorveNor.ServiceLayer;
+using TorveNor.ServiceLayer.Services.Accounts;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace Decisions.SAML.Service
+{
+    /// <summary>
+    /// Basic SAML 2.0 Service Provider (SP) implementation for Web SSO
+    /// Specification: http://docs.oasis-open.org/security/saml/v2.0/saml-core-2.0-os.pdf
+    /// Reference:
+    ///  - http://same.codeplex.com
+    ///  - http://sustainsys.codeplex.com
+    /// </summary>
+    [ServiceContract]
+    public interface ISAMLLoginService
+    {
+        [OperationContract]
+        AuthRequest RegisterNewAuthRequest(string providerId, bool forceInstance);
+
+        [OperationContract]
+        void RegisterAuthRequest(AuthRequest request);
+
+        [OperationContract]
+        AuthRequest GetAuthRequest(string samlRequestId);
+
+        [OperationContract]
+        AuthRequest GetAuthRequestFromResponse(string rawAuthResponse);
+
+        [OperationContract]
+        string GetRequestIdFromResponse(string rawAuthResponse);
+
+        [OperationContract]
+        string GetAuthRequestUrl(string samlRequestId);
+
+        [OperationContract]
+        AuthResponse GetAuthResponse(string samlResponse, bool writeLog);
+
+        [OperationContract]
+        string LoginSAMLSession(SsoUserContext ssoUserContext, string providerId, string samlSessionId, string authRequestId, string userId, string nameId);
+
+        [OperationContract]
+        SAMLSessionData GetSAMLSessionData(AbstractUserContext userContext, string sessionId);
+    }
+}

@@ -1,0 +1,7 @@
+namespace DaltaBex.Document.Web
+{
+    public partial class GetDocument
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,43 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// Group ASSOCIATED_RX_ADMIN found in the HL7 document
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="ASSOCIATED_RX_ADMIN_PEX_P07", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class ASSOCIATED_RX_ADMIN_PEX_P07 : global::WelriFen.DataTypes.AbstractGroup {
+        
+        /// <summary>
+        /// RXR is a single value here, while ASSOCIATED_RX_ORDER_PEX_P07 holds an RXR array. Keep
+        /// the two shapes apart when copying data between groups.
+        /// </summary>
+        private RXA RXAField;
+        
+        private RXR RXRField;
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public RXA RXA {
+            get {
+                return this.RXAField;
+            }
+            set {
+                this.RXAField = value;
+            }
+        }
+        
+        /// <summary>
+        /// Setters do no validation, so null is stored and later emitted as nil.
+        /// </summary>
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public RXR RXR {
+            get {
+                return this.RXRField;
+            }
+            set {
+                this.RXRField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,55 @@
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="BAR_P06", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class BAR_P06 : WelriFen.DataTypes.AbstractMessage {
+        
+        private EVN EVNField;
+        
+        private PATIENT[] PATIENTField;
+        
+        private SFT[] SFTField;
+        
+        private UAC UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public EVN EVN {
+            get {
+                return this.EVNField;
+            }
+            set {
+                this.EVNField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PATIENT[] PATIENT {
+            get {
+                return this.PATIENTField;
+            }
+            set {
+                this.PATIENTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using System.Xml.Serialization;
+using System.Runtime.Serialization;
+using DataTypes=WelriFen.DataTypes;
+
+namespace FenveLix {
+    [System.Runtime.Serialization.DataContract(Name="CLINICAL_HISTORY", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class CLINICAL_HISTORY : WelriFen.DataTypes.AbstractGroup {
+        
+        private CLINICAL_HISTORY_DETAIL[] CLINICAL_HISTORY_DETAILField;
+        
+        private CTI[] CTIField;
+        
+        private ORC ORCField;
+        
+        private ROLE_CLINICAL_HISTORY[] ROLE_CLINICAL_HISTORYField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CLINICAL_HISTORY_DETAIL[] CLINICAL_HISTORY_DETAIL {
+            get {
+                return this.CLINICAL_HISTORY_DETAILField;
+            }
+            set {
+                this.CLINICAL_HISTORY_DETAILField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CTI[] CTI {
+            get {
+                return this.CTIField;
+            }
+            set {
+                this.CTIField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORC ORC {
+            get {
+                return this.ORCField;
+            }
+            set {
+                this.ORCField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ROLE_CLINICAL_HISTORY[] ROLE_CLINICAL_HISTORY {
+            get {
+                return this.ROLE_CLINICAL_HISTORYField;
+            }
+            set {
+                this.ROLE_CLINICAL_HISTORYField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,354 @@
+namespace FenveLix {
+    /// <summary>
+    /// Describes the protocol under which this study will be conducted, and participating personnel must keep this information in a study setup segment
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CM0", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class CM0 : WelriFen.DataTypes.AbstractSegment {
+        private string AdditionalValue1Field;
+        private string AdditionalValue10Field;
+        private string AdditionalValue11Field;
+        private string AdditionalValue12Field;
+        private string AdditionalValue13Field;
+        private string AdditionalValue14Field;
+        private string AdditionalValue15Field;
+        private string AdditionalValue16Field;
+        private string AdditionalValue17Field;
+        private string AdditionalValue18Field;
+        private string AdditionalValue19Field;
+        private string AdditionalValue2Field;
+        private string AdditionalValue20Field;
+        private string AdditionalValue3Field;
+        private string AdditionalValue4Field;
+        private string AdditionalValue5Field;
+        private string AdditionalValue6Field;
+        private string AdditionalValue7Field;
+        private string AdditionalValue8Field;
+        private string AdditionalValue9Field;
+        private EI[] AlternateStudyIDField;
+        private string CM0SetIDField;
+        private XCN[] ChairmanofStudyField;
+        private XCN[] ContactforStudyField;
+        private XAD[] ContactsAddressField;
+        private XTN ContactsTelephoneNumberField;
+        private WelriFen.DataTypes.DT LastAccrualDateField;
+        private WelriFen.DataTypes.DT LastIRBApprovalDateField;
+        private EI SponsorStudyIDField;
+        private string TitleofStudyField;
+        private WelriFen.DataTypes.NM TotalAccrualtoDateField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue1 {
+            get {
+                return this.AdditionalValue1Field;
+            }
+            set {
+                this.AdditionalValue1Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue10 {
+            get {
+                return this.AdditionalValue10Field;
+            }
+            set {
+                this.AdditionalValue10Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue11 {
+            get {
+                return this.AdditionalValue11Field;
+            }
+            set {
+                this.AdditionalValue11Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue12 {
+            get {
+                return this.AdditionalValue12Field;
+            }
+            set {
+                this.AdditionalValue12Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue13 {
+            get {
+                return this.AdditionalValue13Field;
+            }
+            set {
+                this.AdditionalValue13Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue14 {
+            get {
+                return this.AdditionalValue14Field;
+            }
+            set {
+                this.AdditionalValue14Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue15 {
+            get {
+                return this.AdditionalValue15Field;
+            }
+            set {
+                this.AdditionalValue15Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue16 {
+            get {
+                return this.AdditionalValue16Field;
+            }
+            set {
+                this.AdditionalValue16Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue17 {
+            get {
+                return this.AdditionalValue17Field;
+            }
+            set {
+                this.AdditionalValue17Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue18 {
+            get {
+                return this.AdditionalValue18Field;
+            }
+            set {
+                this.AdditionalValue18Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue19 {
+            get {
+                return this.AdditionalValue19Field;
+            }
+            set {
+                this.AdditionalValue19Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue2 {
+            get {
+                return this.AdditionalValue2Field;
+            }
+            set {
+                this.AdditionalValue2Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue20 {
+            get {
+                return this.AdditionalValue20Field;
+            }
+            set {
+                this.AdditionalValue20Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue3 {
+            get {
+                return this.AdditionalValue3Field;
+            }
+            set {
+                this.AdditionalValue3Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue4 {
+            get {
+                return this.AdditionalValue4Field;
+            }
+            set {
+                this.AdditionalValue4Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue5 {
+            get {
+                return this.AdditionalValue5Field;
+            }
+            set {
+                this.AdditionalValue5Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue6 {
+            get {
+                return this.AdditionalValue6Field;
+            }
+            set {
+                this.AdditionalValue6Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue7 {
+            get {
+                return this.AdditionalValue7Field;
+            }
+            set {
+                this.AdditionalValue7Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue8 {
+            get {
+                return this.AdditionalValue8Field;
+            }
+            set {
+                this.AdditionalValue8Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue9 {
+            get {
+                return this.AdditionalValue9Field;
+            }
+            set {
+                this.AdditionalValue9Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public EI[] AlternateStudyID {
+            get {
+                return this.AlternateStudyIDField;
+            }
+            set {
+                this.AlternateStudyIDField = value;
+            }
+        }
+
+        /// <summary>
+        /// This field contains a sequential value.  It should start at one and increment by one.
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CM0SetID {
+            get {
+                return this.CM0SetIDField;
+            }
+            set {
+                this.CM0SetIDField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public XCN[] ChairmanofStudy {
+            get {
+                return this.ChairmanofStudyField;
+            }
+            set {
+                this.ChairmanofStudyField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public XCN[] ContactforStudy {
+            get {
+                return this.ContactforStudyField;
+            }
+            set {
+                this.ContactforStudyField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public XAD[] ContactsAddress {
+            get {
+                return this.ContactsAddressField;
+            }
+            set {
+                this.ContactsAddressField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public XTN ContactsTelephoneNumber {
+            get {
+                return this.ContactsTelephoneNumberField;
+            }
+            set {
+                this.ContactsTelephoneNumberField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.DT LastAccrualDate {
+            get {
+                return this.LastAccrualDateField;
+            }
+            set {
+                this.LastAccrualDateField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.DT LastIRBApprovalDate {
+            get {
+                return this.LastIRBApprovalDateField;
+            }
+            set {
+                this.LastIRBApprovalDateField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public EI SponsorStudyID {
+            get {
+                return this.SponsorStudyIDField;
+            }
+            set {
+                this.SponsorStudyIDField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TitleofStudy {
+            get {
+                return this.TitleofStudyField;
+            }
+            set {
+                this.TitleofStudyField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.NM TotalAccrualtoDate {
+            get {
+                return this.TotalAccrualtoDateField;
+            }
+            set {
+                this.TotalAccrualtoDateField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ServiceModel;
+using System.Runtime.Serialization;
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CONTAINER_OPL_O37", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class CONTAINER_OPL_O37 : WelriFen.DataTypes.AbstractGroup {
+        
+        private OBX[] OBXField;
+        
+        private SAC SACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX[] OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SAC SAC {
+            get {
+                return this.SACField;
+            }
+            set {
+                this.SACField = value;
+            }
+        }
+    }
+}

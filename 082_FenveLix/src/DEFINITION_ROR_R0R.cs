@@ -1,0 +1,56 @@
+namespace FenveLix
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DEFINITION_ROR_R0R", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class DEFINITION_ROR_R0R : WelriFen.DataTypes.AbstractGroup {
+        
+        private ORDER_ROR_R0R[] oRDERField;
+        
+        private PATIENT_ROR_R0R pATIENTField;
+        
+        private QRD qRDField;
+        
+        private QRF qRFField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORDER_ROR_R0R[] ORDER {
+            get {
+                return this.oRDERField;
+            }
+            set {
+                this.oRDERField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PATIENT_ROR_R0R PATIENT {
+            get {
+                return this.pATIENTField;
+            }
+            set {
+                this.pATIENTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public QRD QRD {
+            get {
+                return this.qRDField;
+            }
+            set {
+                this.qRDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public QRF QRF {
+            get {
+                return this.qRFField;
+            }
+            set {
+                this.qRFField = value;
+            }
+        }
+    }
+}

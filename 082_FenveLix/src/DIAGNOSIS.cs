@@ -1,0 +1,41 @@
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using System.Xml.Serialization;
+using System.Runtime.Serialization;
+using DataTypes=WelriFen.DataTypes;
+
+namespace FenveLix {
+    [System.Runtime.Serialization.DataContract(Name="DIAGNOSIS", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class DIAGNOSIS : WelriFen.DataTypes.AbstractGroup {
+        
+        private DG1 DG1Field;
+        
+        private NTE[] NTEField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public DG1 DG1 {
+            get {
+                return this.DG1Field;
+            }
+            set {
+                this.DG1Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using WelriFen.DataTypes;
+using FenveLix;
+using System.Runtime.Serialization;
+
+namespace FenveLix
+{
+	/// <summary>
+	/// Order group holding one order segment and its notes.
+	/// </summary>
+	[DataContract()]
+	public class DONOR_ORDER_DER_O44 : AbstractGroup
+	{
+		#region Declarations
+		private NTE[] NTEField;
+		private OBR OBRField;
+		#endregion	//Declarations
+
+		#region Accessors
+		[DataMember()]
+		public NTE[] NTE
+		{
+			get
+			{
+				return NTEField;
+			}
+			set
+			{
+				NTEField = value;
+			}
+		}
+		[DataMember()]
+		public OBR OBR
+		{
+			get
+			{
+				return OBRField;
+			}
+			set
+			{
+				OBRField = value;
+			}
+		}
+		#endregion	//Accessors
+	}
+}

@@ -1,0 +1,56 @@
+using System.Runtime.Serialization;
+
+namespace FenveLix
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContractAttribute(Name="ENCODING_RGV_O01", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ENCODING_RGV_O01 : WelriFen.DataTypes.AbstractGroup
+    {
+        
+        private RXC[] RXCField;
+        
+        private RXE RXEField;
+        
+        private RXR[] RXRField;
+        
+        [DataMemberAttribute()]
+        public RXC[] RXC
+        {
+            get
+            {
+                return this.RXCField;
+            }
+            set
+            {
+                this.RXCField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public RXE RXE
+        {
+            get
+            {
+                return this.RXEField;
+            }
+            set
+            {
+                this.RXEField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public RXR[] RXR
+        {
+            get
+            {
+                return this.RXRField;
+            }
+            set
+            {
+                this.RXRField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using WelriFen.DataTypes;
+using FenveLix;
+using System.Runtime.Serialization;
+
+namespace FenveLix
+{
+	/// <summary>
+	/// Financial transaction group holding one procedure group at most.
+	/// </summary>
+	[DataContract()]
+	public class FINANCIAL_DFT_P11 : AbstractGroup
+	{
+		#region Declarations
+		private FINANCIAL_PROCEDURE_DFT_P11 FINANCIAL_PROCEDUREField;
+		/// <summary>
+		/// Transaction segment; nothing here requires it to be set.
+		/// </summary>
+		private FT1 FT1Field;
+		#endregion	//Declarations
+
+		#region Accessors
+		[DataMember()]
+		public FINANCIAL_PROCEDURE_DFT_P11 FINANCIAL_PROCEDURE
+		{
+			get
+			{
+				return FINANCIAL_PROCEDUREField;
+			}
+			set
+			{
+				FINANCIAL_PROCEDUREField = value;
+			}
+		}
+		[DataMember()]
+		public FT1 FT1
+		{
+			get
+			{
+				return FT1Field;
+			}
+			set
+			{
+				FT1Field = value;
+			}
+		}
+		#endregion	//Accessors
+	}
+}

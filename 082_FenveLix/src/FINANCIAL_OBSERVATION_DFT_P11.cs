@@ -1,0 +1,45 @@
+using WelriFen.DataTypes;
+using FenveLix;
+using System.Runtime.Serialization;
+
+namespace FenveLix
+{
+	/// <summary>
+	/// One observation segment with its notes.
+	/// </summary>
+	[DataContract()]
+	public class FINANCIAL_OBSERVATION_DFT_P11 : AbstractGroup
+	{
+		#region Declarations
+		private NTE[] NTEField;
+		private OBX OBXField;
+		#endregion	//Declarations
+
+		#region Accessors
+		[DataMember()]
+		public NTE[] NTE
+		{
+			get
+			{
+				return NTEField;
+			}
+			set
+			{
+				NTEField = value;
+			}
+		}
+		[DataMember()]
+		public OBX OBX
+		{
+			get
+			{
+				return OBXField;
+			}
+			set
+			{
+				OBXField = value;
+			}
+		}
+		#endregion	//Accessors
+	}
+}

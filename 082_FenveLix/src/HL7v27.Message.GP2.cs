@@ -1,0 +1,417 @@
+using WelriFen.DataTypes;
+namespace FenveLix {
+    using System.Diagnostics.CodeAnalysis;
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="GP2", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class GP2 : WelriFen.DataTypes.AbstractSegment {
+        
+        private string AdditionalValue1Field;
+        
+        private string AdditionalValue10Field;
+        
+        private string AdditionalValue11Field;
+        
+        private string AdditionalValue12Field;
+        
+        private string AdditionalValue13Field;
+        
+        private string AdditionalValue14Field;
+        
+        private string AdditionalValue15Field;
+        
+        private string AdditionalValue16Field;
+        
+        private string AdditionalValue17Field;
+        
+        private string AdditionalValue18Field;
+        
+        private string AdditionalValue19Field;
+        
+        private string AdditionalValue2Field;
+        
+        private string AdditionalValue20Field;
+        
+        private string AdditionalValue3Field;
+        
+        private string AdditionalValue4Field;
+        
+        private string AdditionalValue5Field;
+        
+        private string AdditionalValue6Field;
+        
+        private string AdditionalValue7Field;
+        
+        private string AdditionalValue8Field;
+        
+        private string AdditionalValue9Field;
+        
+        private CWE AmbulatoryPaymentClassificationCodeField;
+        
+        private CP ChargeField;
+        
+        private CP CoPayAmountField;
+        
+        private CWE DenialorRejectionCodeField;
+        
+        private CP ExpectedHCFAPaymentAmountField;
+        
+        private CWE[] ModifierEditCodeField;
+        
+        private WelriFen.DataTypes.NM NumberofServiceUnitsField;
+        
+        private CWE[] OCEEditCodeField;
+        
+        private CWE PackagingStatusCodeField;
+        
+        private WelriFen.DataTypes.NM PayRateperUnitField;
+        
+        private CWE PaymentAdjustmentCodeField;
+        
+        private CWE ReimbursementActionCodeField;
+        
+        private CWE ReimbursementTypeCodeField;
+        
+        private CWE RevenueCodeField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue1 {
+            get {
+                return this.AdditionalValue1Field;
+            }
+            set {
+                this.AdditionalValue1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue10 {
+            get {
+                return this.AdditionalValue10Field;
+            }
+            set {
+                this.AdditionalValue10Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue11 {
+            get {
+                return this.AdditionalValue11Field;
+            }
+            set {
+                this.AdditionalValue11Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue12 {
+            get {
+                return this.AdditionalValue12Field;
+            }
+            set {
+                this.AdditionalValue12Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue13 {
+            get {
+                return this.AdditionalValue13Field;
+            }
+            set {
+                this.AdditionalValue13Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue14 {
+            get {
+                return this.AdditionalValue14Field;
+            }
+            set {
+                this.AdditionalValue14Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue15 {
+            get {
+                return this.AdditionalValue15Field;
+            }
+            set {
+                this.AdditionalValue15Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue16 {
+            get {
+                return this.AdditionalValue16Field;
+            }
+            set {
+                this.AdditionalValue16Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue17 {
+            get {
+                return this.AdditionalValue17Field;
+            }
+            set {
+                this.AdditionalValue17Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue18 {
+            get {
+                return this.AdditionalValue18Field;
+            }
+            set {
+                this.AdditionalValue18Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue19 {
+            get {
+                return this.AdditionalValue19Field;
+            }
+            set {
+                this.AdditionalValue19Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue2 {
+            get {
+                return this.AdditionalValue2Field;
+            }
+            set {
+                this.AdditionalValue2Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue20 {
+            get {
+                return this.AdditionalValue20Field;
+            }
+            set {
+                this.AdditionalValue20Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue3 {
+            get {
+                return this.AdditionalValue3Field;
+            }
+            set {
+                this.AdditionalValue3Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue4 {
+            get {
+                return this.AdditionalValue4Field;
+            }
+            set {
+                this.AdditionalValue4Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue5 {
+            get {
+                return this.AdditionalValue5Field;
+            }
+            set {
+                this.AdditionalValue5Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue6 {
+            get {
+                return this.AdditionalValue6Field;
+            }
+            set {
+                this.AdditionalValue6Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue7 {
+            get {
+                return this.AdditionalValue7Field;
+            }
+            set {
+                this.AdditionalValue7Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue8 {
+            get {
+                return this.AdditionalValue8Field;
+            }
+            set {
+                this.AdditionalValue8Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue9 {
+            get {
+                return this.AdditionalValue9Field;
+            }
+            set {
+                this.AdditionalValue9Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE AmbulatoryPaymentClassificationCode {
+            get {
+                return this.AmbulatoryPaymentClassificationCodeField;
+            }
+            set {
+                this.AmbulatoryPaymentClassificationCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CP Charge {
+            get {
+                return this.ChargeField;
+            }
+            set {
+                this.ChargeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CP CoPayAmount {
+            get {
+                return this.CoPayAmountField;
+            }
+            set {
+                this.CoPayAmountField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE DenialorRejectionCode {
+            get {
+                return this.DenialorRejectionCodeField;
+            }
+            set {
+                this.DenialorRejectionCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CP ExpectedHCFAPaymentAmount {
+            get {
+                return this.ExpectedHCFAPaymentAmountField;
+            }
+            set {
+                this.ExpectedHCFAPaymentAmountField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE[] ModifierEditCode {
+            get {
+                return this.ModifierEditCodeField;
+            }
+            set {
+                this.ModifierEditCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.NM NumberofServiceUnits {
+            get {
+                return this.NumberofServiceUnitsField;
+            }
+            set {
+                this.NumberofServiceUnitsField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE[] OCEEditCode {
+            get {
+                return this.OCEEditCodeField;
+            }
+            set {
+                this.OCEEditCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE PackagingStatusCode {
+            get {
+                return this.PackagingStatusCodeField;
+            }
+            set {
+                this.PackagingStatusCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.NM PayRateperUnit {
+            get {
+                return this.PayRateperUnitField;
+            }
+            set {
+                this.PayRateperUnitField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE PaymentAdjustmentCode {
+            get {
+                return this.PaymentAdjustmentCodeField;
+            }
+            set {
+                this.PaymentAdjustmentCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE ReimbursementActionCode {
+            get {
+                return this.ReimbursementActionCodeField;
+            }
+            set {
+                this.ReimbursementActionCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE ReimbursementTypeCode {
+            get {
+                return this.ReimbursementTypeCodeField;
+            }
+            set {
+                this.ReimbursementTypeCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE RevenueCode {
+            get {
+                return this.RevenueCodeField;
+            }
+            set {
+                this.RevenueCodeField = value;
+            }
+        }
+    }
+}

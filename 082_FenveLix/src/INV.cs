@@ -1,0 +1,486 @@
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="INV", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class INV : WelriFen.DataTypes.AbstractSegment {
+        private string AdditionalValue1Field;
+        
+        private string AdditionalValue10Field;
+        
+        private string AdditionalValue11Field;
+        
+        private string AdditionalValue12Field;
+        
+        private string AdditionalValue13Field;
+        
+        private string AdditionalValue14Field;
+        
+        private string AdditionalValue15Field;
+        
+        private string AdditionalValue16Field;
+        
+        private string AdditionalValue17Field;
+        
+        private string AdditionalValue18Field;
+        
+        private string AdditionalValue19Field;
+        
+        private string AdditionalValue2Field;
+        
+        private string AdditionalValue20Field;
+        
+        private string AdditionalValue3Field;
+        
+        private string AdditionalValue4Field;
+        
+        private string AdditionalValue5Field;
+        
+        private string AdditionalValue6Field;
+        
+        private string AdditionalValue7Field;
+        
+        private string AdditionalValue8Field;
+        
+        private string AdditionalValue9Field;
+        
+        private WelriFen.DataTypes.NM AvailableQuantityField;
+        
+        private WelriFen.DataTypes.NM ConsumptionQuantityField;
+        
+        private CWE ContainerCarrierIdentifierField;
+        
+        private WelriFen.DataTypes.NM CurrentQuantityField;
+        
+        private WelriFen.DataTypes.DTM ExpirationDateTimeField;
+        
+        private WelriFen.DataTypes.DTM FirstUsedDateTimeField;
+        
+        private WelriFen.DataTypes.NM InitialQuantityField;
+        
+        private CWE InventoryContainerIdentifierField;
+        
+        private CWE ManufacturerIdentifierField;
+        
+        private string ManufacturerLotNumberField;
+        
+        private TQ OnBoardStabilityDurationField;
+        
+        private CQ OnBoardStabilityTimeField;
+        
+        private CWE PositiononCarrierField;
+        
+        private CWE QuantityUnitsField;
+        
+        private CWE SubstanceIdentifierField;
+        
+        private CWE[] SubstanceStatusField;
+        
+        private CWE SubstanceTypeField;
+        
+        private CWE SupplierIdentifierField;
+        
+        private CQ TargetValueField;
+        
+        private CWE[] TestFluidIdentifiersField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue1 {
+            get {
+                return this.AdditionalValue1Field;
+            }
+            set {
+                this.AdditionalValue1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue10 {
+            get {
+                return this.AdditionalValue10Field;
+            }
+            set {
+                this.AdditionalValue10Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue11 {
+            get {
+                return this.AdditionalValue11Field;
+            }
+            set {
+                this.AdditionalValue11Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue12 {
+            get {
+                return this.AdditionalValue12Field;
+            }
+            set {
+                this.AdditionalValue12Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue13 {
+            get {
+                return this.AdditionalValue13Field;
+            }
+            set {
+                this.AdditionalValue13Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue14 {
+            get {
+                return this.AdditionalValue14Field;
+            }
+            set {
+                this.AdditionalValue14Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue15 {
+            get {
+                return this.AdditionalValue15Field;
+            }
+            set {
+                this.AdditionalValue15Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue16 {
+            get {
+                return this.AdditionalValue16Field;
+            }
+            set {
+                this.AdditionalValue16Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue17 {
+            get {
+                return this.AdditionalValue17Field;
+            }
+            set {
+                this.AdditionalValue17Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue18 {
+            get {
+                return this.AdditionalValue18Field;
+            }
+            set {
+                this.AdditionalValue18Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue19 {
+            get {
+                return this.AdditionalValue19Field;
+            }
+            set {
+                this.AdditionalValue19Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue2 {
+            get {
+                return this.AdditionalValue2Field;
+            }
+            set {
+                this.AdditionalValue2Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue20 {
+            get {
+                return this.AdditionalValue20Field;
+            }
+            set {
+                this.AdditionalValue20Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue3 {
+            get {
+                return this.AdditionalValue3Field;
+            }
+            set {
+                this.AdditionalValue3Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue4 {
+            get {
+                return this.AdditionalValue4Field;
+            }
+            set {
+                this.AdditionalValue4Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue5 {
+            get {
+                return this.AdditionalValue5Field;
+            }
+            set {
+                this.AdditionalValue5Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue6 {
+            get {
+                return this.AdditionalValue6Field;
+            }
+            set {
+                this.AdditionalValue6Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue7 {
+            get {
+                return this.AdditionalValue7Field;
+            }
+            set {
+                this.AdditionalValue7Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue8 {
+            get {
+                return this.AdditionalValue8Field;
+            }
+            set {
+                this.AdditionalValue8Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AdditionalValue9 {
+            get {
+                return this.AdditionalValue9Field;
+            }
+            set {
+                this.AdditionalValue9Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.NM AvailableQuantity {
+            get {
+                return this.AvailableQuantityField;
+            }
+            set {
+                this.AvailableQuantityField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.NM ConsumptionQuantity {
+            get {
+                return this.ConsumptionQuantityField;
+            }
+            set {
+                this.ConsumptionQuantityField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE ContainerCarrierIdentifier {
+            get {
+                return this.ContainerCarrierIdentifierField;
+            }
+            set {
+                this.ContainerCarrierIdentifierField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.NM CurrentQuantity {
+            get {
+                return this.CurrentQuantityField;
+            }
+            set {
+                this.CurrentQuantityField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.DTM ExpirationDateTime {
+            get {
+                return this.ExpirationDateTimeField;
+            }
+            set {
+                this.ExpirationDateTimeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.DTM FirstUsedDateTime {
+            get {
+                return this.FirstUsedDateTimeField;
+            }
+            set {
+                this.FirstUsedDateTimeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public WelriFen.DataTypes.NM InitialQuantity {
+            get {
+                return this.InitialQuantityField;
+            }
+            set {
+                this.InitialQuantityField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE InventoryContainerIdentifier {
+            get {
+                return this.InventoryContainerIdentifierField;
+            }
+            set {
+                this.InventoryContainerIdentifierField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE ManufacturerIdentifier {
+            get {
+                return this.ManufacturerIdentifierField;
+            }
+            set {
+                this.ManufacturerIdentifierField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ManufacturerLotNumber {
+            get {
+                return this.ManufacturerLotNumberField;
+            }
+            set {
+                this.ManufacturerLotNumberField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public TQ OnBoardStabilityDuration {
+            get {
+                return this.OnBoardStabilityDurationField;
+            }
+            set {
+                this.OnBoardStabilityDurationField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CQ OnBoardStabilityTime {
+            get {
+                return this.OnBoardStabilityTimeField;
+            }
+            set {
+                this.OnBoardStabilityTimeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE PositiononCarrier {
+            get {
+                return this.PositiononCarrierField;
+            }
+            set {
+                this.PositiononCarrierField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE QuantityUnits {
+            get {
+                return this.QuantityUnitsField;
+            }
+            set {
+                this.QuantityUnitsField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE SubstanceIdentifier {
+            get {
+                return this.SubstanceIdentifierField;
+            }
+            set {
+                this.SubstanceIdentifierField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE[] SubstanceStatus {
+            get {
+                return this.SubstanceStatusField;
+            }
+            set {
+                this.SubstanceStatusField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE SubstanceType {
+            get {
+                return this.SubstanceTypeField;
+            }
+            set {
+                this.SubstanceTypeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE SupplierIdentifier {
+            get {
+                return this.SupplierIdentifierField;
+            }
+            set {
+                this.SupplierIdentifierField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CQ TargetValue {
+            get {
+                return this.TargetValueField;
+            }
+            set {
+                this.TargetValueField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE[] TestFluidIdentifiers {
+            get {
+                return this.TestFluidIdentifiersField;
+            }
+            set {
+                this.TestFluidIdentifiersField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.ServiceModel;
+using System.Runtime.Serialization;
+using WelriFen.DataTypes;
+namespace FenveLix { 
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[DataContract(Name = "LOCATION_RESOURCE_SIU_S26", Namespace = "http://schemas.datacontract.org/2004/07/FenveLix")]
+
+public class LOCATION_RESOURCE_SIU_S26 : AbstractGroup {
+    
+    private AIL aILField;
+    
+    private NTE[] nTEField;
+
+    [DataMember] public AIL AIL {
+        get {
+            return this.aILField;
+        }
+        set {
+            this.aILField = value;
+        }
+    }
+    
+    [DataMember] public NTE[] NTE {
+        get {
+            return this.nTEField;
+        }
+        set {
+            this.nTEField = value;
+        }
+    }
+}
+}

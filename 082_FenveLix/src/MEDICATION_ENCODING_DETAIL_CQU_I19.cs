@@ -1,0 +1,69 @@
+namespace FenveLix
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MEDICATION_ENCODING_DETAIL_CQU_I19", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class MEDICATION_ENCODING_DETAIL_CQU_I19 : WelriFen.DataTypes.AbstractGroup
+    {
+        
+        private OBX[] OBXField;
+        
+        private RXC[] RXCField;
+        
+        private RXE RXEField;
+        
+        private RXR[] RXRField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX[] OBX
+        {
+            get
+            {
+                return this.OBXField;
+            }
+            set
+            {
+                this.OBXField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXC[] RXC
+        {
+            get
+            {
+                return this.RXCField;
+            }
+            set
+            {
+                this.RXCField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXE RXE
+        {
+            get
+            {
+                return this.RXEField;
+            }
+            set
+            {
+                this.RXEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXR[] RXR
+        {
+            get
+            {
+                return this.RXRField;
+            }
+            set
+            {
+                this.RXRField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,94 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MFK_M01", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class MFK_M01 : WelriFen.DataTypes.AbstractMessage {
+        
+        private FenveLix.ERR[] ERRField;
+        
+        private FenveLix.MF[] MFField;
+        
+        private FenveLix.MFA[] MFAField;
+        
+        private FenveLix.MFI MFIField;
+        
+        private FenveLix.MSA MSAField;
+        
+        private FenveLix.SFT[] SFTField;
+        
+        private FenveLix.UAC UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.ERR[] ERR {
+            get {
+                return this.ERRField;
+            }
+            set {
+                this.ERRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.MF[] MF {
+            get {
+                return this.MFField;
+            }
+            set {
+                this.MFField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.MFA[] MFA {
+            get {
+                return this.MFAField;
+            }
+            set {
+                this.MFAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.MFI MFI {
+            get {
+                return this.MFIField;
+            }
+            set {
+                this.MFIField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.MSA MSA {
+            get {
+                return this.MSAField;
+            }
+            set {
+                this.MSAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

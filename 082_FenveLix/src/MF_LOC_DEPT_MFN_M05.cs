@@ -1,0 +1,55 @@
+using System.Diagnostics;
+using System.Runtime.Serialization;
+using WelriFen.DataTypes;
+
+namespace FenveLix
+{
+    [DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MF_LOC_DEPT_MFN_M05", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class MF_LOC_DEPT_MFN_M05 : AbstractGroup
+    {
+        private LCC[] LCCField;
+        private LCH[] LCHField;
+        private LDP LDPField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public LCC[] LCC
+        {
+            get
+            {
+                return this.LCCField;
+            }
+            set
+            {
+                this.LCCField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public LCH[] LCH
+        {
+            get
+            {
+                return this.LCHField;
+            }
+            set
+            {
+                this.LCHField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public LDP LDP
+        {
+            get
+            {
+                return this.LDPField;
+            }
+            set
+            {
+                this.LDPField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [DataContractAttribute(Name="MF_PHASE_SCHED_DETAIL", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class MF_PHASE_SCHED_DETAIL : WelriFen.DataTypes.AbstractGroup {
+        
+        private CM1 CM1Field;
+        
+        private CM2[] CM2Field;
+        
+        [DataMemberAttribute()]
+        public CM1 CM1 {
+            get {
+                return this.CM1Field;
+            }
+            set {
+                this.CM1Field = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public CM2[] CM2 {
+            get {
+                return this.CM2Field;
+            }
+            set {
+                this.CM2Field = value;
+            }
+        }
+    }
+}

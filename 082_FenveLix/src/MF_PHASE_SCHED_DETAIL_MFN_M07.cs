@@ -1,0 +1,41 @@
+using System.Diagnostics;
+using System.Runtime.Serialization;
+using WelriFen.DataTypes;
+
+namespace FenveLix
+{
+    [DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MF_PHASE_SCHED_DETAIL_MFN_M07", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class MF_PHASE_SCHED_DETAIL_MFN_M07 : AbstractGroup
+    {
+        private CM1 CM1Field;
+        private CM2[] CM2Field;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CM1 CM1
+        {
+            get
+            {
+                return this.CM1Field;
+            }
+            set
+            {
+                this.CM1Field = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CM2[] CM2
+        {
+            get
+            {
+                return this.CM2Field;
+            }
+            set
+            {
+                this.CM2Field = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,1090 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OBSERVATION_RSP_Z88", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class OBSERVATION_RSP_Z88 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private OBX OBXField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ORDER_DETAIL_RSP_Z88", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ORDER_DETAIL_RSP_Z88 : WelriFen.DataTypes.AbstractGroup {
+        
+        private COMPONENT_RSP_Z88 COMPONENTField;
+        
+        private NTE[] NTEField;
+        
+        private RXO RXOField;
+        
+        private RXR[] RXRField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public COMPONENT_RSP_Z88 COMPONENT {
+            get {
+                return this.COMPONENTField;
+            }
+            set {
+                this.COMPONENTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXO RXO {
+            get {
+                return this.RXOField;
+            }
+            set {
+                this.RXOField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXR[] RXR {
+            get {
+                return this.RXRField;
+            }
+            set {
+                this.RXRField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="COMPONENT_RSP_Z88", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class COMPONENT_RSP_Z88 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private RXC[] RXCField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXC[] RXC {
+            get {
+                return this.RXCField;
+            }
+            set {
+                this.RXCField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ORDER_ENCODED_RSP_Z88", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ORDER_ENCODED_RSP_Z88 : WelriFen.DataTypes.AbstractGroup {
+        
+        private RXC[] RXCField;
+        
+        private RXE RXEField;
+        
+        private RXR[] RXRField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXC[] RXC {
+            get {
+                return this.RXCField;
+            }
+            set {
+                this.RXCField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXE RXE {
+            get {
+                return this.RXEField;
+            }
+            set {
+                this.RXEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXR[] RXR {
+            get {
+                return this.RXRField;
+            }
+            set {
+                this.RXRField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="QUERY_RESPONSE_RSP_Z90", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class QUERY_RESPONSE_RSP_Z90 : WelriFen.DataTypes.AbstractGroup {
+        
+        private COMMON_ORDER_RSP_Z90[] COMMON_ORDERField;
+        
+        private PATIENT_RSP_Z90 PATIENTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public COMMON_ORDER_RSP_Z90[] COMMON_ORDER {
+            get {
+                return this.COMMON_ORDERField;
+            }
+            set {
+                this.COMMON_ORDERField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PATIENT_RSP_Z90 PATIENT {
+            get {
+                return this.PATIENTField;
+            }
+            set {
+                this.PATIENTField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="COMMON_ORDER_RSP_Z90", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class COMMON_ORDER_RSP_Z90 : WelriFen.DataTypes.AbstractGroup {
+        
+        private CTD CTDField;
+        
+        private NTE[] NTEField;
+        
+        private OBR OBRField;
+        
+        private OBSERVATION_RSP_Z90[] OBSERVATIONField;
+        
+        private ORC ORCField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CTD CTD {
+            get {
+                return this.CTDField;
+            }
+            set {
+                this.CTDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBR OBR {
+            get {
+                return this.OBRField;
+            }
+            set {
+                this.OBRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBSERVATION_RSP_Z90[] OBSERVATION {
+            get {
+                return this.OBSERVATIONField;
+            }
+            set {
+                this.OBSERVATIONField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORC ORC {
+            get {
+                return this.ORCField;
+            }
+            set {
+                this.ORCField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OBSERVATION_RSP_Z90", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class OBSERVATION_RSP_Z90 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private OBX OBXField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_RSP_Z90", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_RSP_Z90 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NK1[] NK1Field;
+        
+        private NTE[] NTEField;
+        
+        private PD1 PD1Field;
+        
+        private PID PIDField;
+        
+        private VISIT_RSP_Z90 VISITField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NK1[] NK1 {
+            get {
+                return this.NK1Field;
+            }
+            set {
+                this.NK1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PD1 PD1 {
+            get {
+                return this.PD1Field;
+            }
+            set {
+                this.PD1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public VISIT_RSP_Z90 VISIT {
+            get {
+                return this.VISITField;
+            }
+            set {
+                this.VISITField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="VISIT_RSP_Z90", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class VISIT_RSP_Z90 : WelriFen.DataTypes.AbstractGroup {
+        
+        private PV1 PV1Field;
+        
+        private PV2 PV2Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV1 PV1 {
+            get {
+                return this.PV1Field;
+            }
+            set {
+                this.PV1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV2 PV2 {
+            get {
+                return this.PV2Field;
+            }
+            set {
+                this.PV2Field = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ROW_DEFINITION_RTB_K13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ROW_DEFINITION_RTB_K13 : WelriFen.DataTypes.AbstractGroup {
+        
+        private RDF RDFField;
+        
+        private RDT[] RDTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDF RDF {
+            get {
+                return this.RDFField;
+            }
+            set {
+                this.RDFField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDT[] RDT {
+            get {
+                return this.RDTField;
+            }
+            set {
+                this.RDTField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ROW_DEFINITION_RTB_Q13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ROW_DEFINITION_RTB_Q13 : WelriFen.DataTypes.AbstractGroup {
+        
+        private RDF RDFField;
+        
+        private RDT[] RDTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDF RDF {
+            get {
+                return this.RDFField;
+            }
+            set {
+                this.RDFField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDT[] RDT {
+            get {
+                return this.RDTField;
+            }
+            set {
+                this.RDTField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ROW_DEFINITION_RTB_Z74", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ROW_DEFINITION_RTB_Z74 : WelriFen.DataTypes.AbstractGroup {
+        
+        private RDF RDFField;
+        
+        private RDT[] RDTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDF RDF {
+            get {
+                return this.RDFField;
+            }
+            set {
+                this.RDFField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDT[] RDT {
+            get {
+                return this.RDTField;
+            }
+            set {
+                this.RDTField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="GENERAL_RESOURCE_SIU_S12", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class GENERAL_RESOURCE_SIU_S12 : WelriFen.DataTypes.AbstractGroup {
+        
+        private AIG AIGField;
+        
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIG AIG {
+            get {
+                return this.AIGField;
+            }
+            set {
+                this.AIGField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LOCATION_RESOURCE_SIU_S12", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class LOCATION_RESOURCE_SIU_S12 : WelriFen.DataTypes.AbstractGroup {
+        
+        private AIL AILField;
+        
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIL AIL {
+            get {
+                return this.AILField;
+            }
+            set {
+                this.AILField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_SIU_S12", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_SIU_S12 : WelriFen.DataTypes.AbstractGroup {
+        
+        private DG1[] DG1Field;
+        
+        private OBX[] OBXField;
+        
+        private PID PIDField;
+        
+        private PV1 PV1Field;
+        
+        private PV2 PV2Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public DG1[] DG1 {
+            get {
+                return this.DG1Field;
+            }
+            set {
+                this.DG1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX[] OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV1 PV1 {
+            get {
+                return this.PV1Field;
+            }
+            set {
+                this.PV1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV2 PV2 {
+            get {
+                return this.PV2Field;
+            }
+            set {
+                this.PV2Field = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PERSONNEL_RESOURCE_SIU_S12", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PERSONNEL_RESOURCE_SIU_S12 : WelriFen.DataTypes.AbstractGroup {
+        
+        private AIP AIPField;
+        
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIP AIP {
+            get {
+                return this.AIPField;
+            }
+            set {
+                this.AIPField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RESOURCES_SIU_S12", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RESOURCES_SIU_S12 : WelriFen.DataTypes.AbstractGroup {
+        
+        private RGS RGSField;
+        
+        private SERVICE_SIU_S12 SERVICEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RGS RGS {
+            get {
+                return this.RGSField;
+            }
+            set {
+                this.RGSField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SERVICE_SIU_S12 SERVICE {
+            get {
+                return this.SERVICEField;
+            }
+            set {
+                this.SERVICEField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SERVICE_SIU_S12", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class SERVICE_SIU_S12 : WelriFen.DataTypes.AbstractGroup {
+        
+        private AIS AISField;
+        
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIS AIS {
+            get {
+                return this.AISField;
+            }
+            set {
+                this.AISField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="GENERAL_RESOURCE_SIU_S13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class GENERAL_RESOURCE_SIU_S13 : WelriFen.DataTypes.AbstractGroup {
+        
+        private AIG AIGField;
+        
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIG AIG {
+            get {
+                return this.AIGField;
+            }
+            set {
+                this.AIGField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LOCATION_RESOURCE_SIU_S13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class LOCATION_RESOURCE_SIU_S13 : WelriFen.DataTypes.AbstractGroup {
+        
+        private AIL AILField;
+        
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIL AIL {
+            get {
+                return this.AILField;
+            }
+            set {
+                this.AILField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_SIU_S13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_SIU_S13 : WelriFen.DataTypes.AbstractGroup {
+        
+        private DG1[] DG1Field;
+        
+        private OBX[] OBXField;
+        
+        private PID PIDField;
+        
+        private PV1 PV1Field;
+        
+        private PV2 PV2Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public DG1[] DG1 {
+            get {
+                return this.DG1Field;
+            }
+            set {
+                this.DG1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX[] OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV1 PV1 {
+            get {
+                return this.PV1Field;
+            }
+            set {
+                this.PV1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV2 PV2 {
+            get {
+                return this.PV2Field;
+            }
+            set {
+                this.PV2Field = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PERSONNEL_RESOURCE_SIU_S13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PERSONNEL_RESOURCE_SIU_S13 : WelriFen.DataTypes.AbstractGroup {
+        
+        private AIP AIPField;
+        
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIP AIP {
+            get {
+                return this.AIPField;
+            }
+            set {
+                this.AIPField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RESOURCES_SIU_S13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RESOURCES_SIU_S13 : WelriFen.DataTypes.AbstractGroup {
+        
+        private RGS RGSField;
+        
+        private SERVICE_SIU_S13 SERVICEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RGS RGS {
+            get {
+                return this.RGSField;
+            }
+            set {
+                this.RGSField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SERVICE_SIU_S13 SERVICE {
+            get {
+                return this.SERVICEField;
+            }
+            set {
+                this.SERVICEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SERVICE_SIU_S13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class SERVICE_SIU_S13 : WelriFen.DataTypes.AbstractGroup {
+        
+        private AIS AISField;
+        
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIS AIS {
+            get {
+                return this.AISField;
+            }
+            set {
+                this.AISField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="GENERAL_RESOURCE_SIU_S14", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class GENERAL_RESOURCE_SIU_S14 : WelriFen.DataTypes.AbstractGroup {
+        
+        private AIG AIGField;
+        
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIG AIG {
+            get {
+                return this.AIGField;
+            }
+            set {
+                this.AIGField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LOCATION_RESOURCE_SIU_S14", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class LOCATION_RESOURCE_SIU_S14 : WelriFen.DataTypes.AbstractGroup {
+        
+        private AIL AILField;
+        
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIL AIL {
+            get {
+                return this.AILField;
+            }
+            set {
+                this.AILField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_SIU_S14", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_SIU_S14 : WelriFen.DataTypes.AbstractGroup {
+        
+        private DG1[] DG1Field;
+        
+        private OBX[] OBXField;
+        
+        private PID PIDField;
+        
+        private PV1 PV1Field;
+        
+        private PV2 PV2Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public DG1[] DG1 {
+            get {
+                return this.DG1Field;
+            }
+            set {
+                this.DG1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX[] OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV1 PV1 {
+            get {
+                return this.PV1Field;
+            }
+            set {
+                this.PV1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV2 PV2 {
+            get {
+                return this.PV2Field;
+            }
+            set {
+                this.PV2Field = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PERSONNEL_RESOURCE_SIU_S14", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PERSONNEL_RESOURCE_SIU_S14 : WelriFen.DataTypes.AbstractGroup {
+        
+        private AIP AIPField;
+        
+        private NTE[] NTEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AIP AIP {
+            get {
+                return this.AIPField;
+            }
+            set {
+                this.AIPField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RESOURCES_SIU_S14", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RESOURCES_SIU_S14 : WelriFen.DataTypes.AbstractGroup {
+        
+        private RGS RGSField;
+        
+        private SERVICE_SIU_S14 SERVICEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RGS RGS {
+            get {
+                return this.RGSField;
+            }
+            set {
+                this.RGSField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SERVICE_SIU_S14 SERVICE {
+            get {
+                return this.SERVICEField;
+            }
+            set {
+                this.SERVICEField = value;
+            }
+        }
+    }
+}

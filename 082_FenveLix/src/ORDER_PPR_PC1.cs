@@ -1,0 +1,34 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ORDER_PPR_PC1", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class ORDER_PPR_PC1 : WelriFen.DataTypes.AbstractGroup {
+        
+        private ORC ORCField;
+        
+        private ORDER_DETAIL_PPR_PC1 ORDER_DETAILField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORC ORC {
+            get {
+                return this.ORCField;
+            }
+            set {
+                this.ORCField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORDER_DETAIL_PPR_PC1 ORDER_DETAIL {
+            get {
+                return this.ORDER_DETAILField;
+            }
+            set {
+                this.ORDER_DETAILField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ServiceModel;
+using System.Runtime.Serialization;
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ORDER_PRIOR_OPL_O37", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ORDER_PRIOR_OPL_O37 : WelriFen.DataTypes.AbstractGroup {
+        
+        private OBR OBRField;
+        
+        private OBX[] OBXField;
+        
+        private ORC ORCField;
+        
+        private ROL[] ROLField;
+        
+        private TIMING_OPL_O37 TIMINGField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBR OBR {
+            get {
+                return this.OBRField;
+            }
+            set {
+                this.OBRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX[] OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORC ORC {
+            get {
+                return this.ORCField;
+            }
+            set {
+                this.ORCField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ROL[] ROL {
+            get {
+                return this.ROLField;
+            }
+            set {
+                this.ROLField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public TIMING_OPL_O37 TIMING {
+            get {
+                return this.TIMINGField;
+            }
+            set {
+                this.TIMINGField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,85 @@
+#pragma warning disable 1591
+
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ORL_O42", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ORL_O42 : WelriFen.DataTypes.AbstractMessage {
+        
+        private ERR[] ERRField;
+        
+        private MSA MSAField;
+        
+        private NTE[] NTEField;
+        
+        private RESPONSE_ORL_O42 RESPONSEField;
+        
+        private SFT[] SFTField;
+        
+        private UAC UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ERR[] ERR {
+            get {
+                return this.ERRField;
+            }
+            set {
+                this.ERRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MSA MSA {
+            get {
+                return this.MSAField;
+            }
+            set {
+                this.MSAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RESPONSE_ORL_O42 RESPONSE {
+            get {
+                return this.RESPONSEField;
+            }
+            set {
+                this.RESPONSEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

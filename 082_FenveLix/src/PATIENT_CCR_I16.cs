@@ -1,0 +1,33 @@
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_CCR_I16", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_CCR_I16 : WelriFen.DataTypes.AbstractGroup {
+        
+        private PD1 PD1Field;
+        
+        private PID PIDField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PD1 PD1 {
+            get {
+                return this.PD1Field;
+            }
+            set {
+                this.PD1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+    }
+}

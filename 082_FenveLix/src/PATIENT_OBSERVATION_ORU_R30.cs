@@ -1,0 +1,34 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_OBSERVATION_ORU_R30", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_OBSERVATION_ORU_R30 : WelriFen.DataTypes.AbstractGroup {
+        
+        private OBX OBXField;
+        
+        private PRT[] PRTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX OBX {
+            get {
+                return this.OBXField;
+            }
+            set {
+                this.OBXField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRT[] PRT {
+            get {
+                return this.PRTField;
+            }
+            set {
+                this.PRTField = value;
+            }
+        }
+    }
+}

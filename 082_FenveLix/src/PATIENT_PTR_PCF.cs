@@ -1,0 +1,71 @@
+using System.Diagnostics;
+using System.Runtime.Serialization;
+
+using WelriFen.DataTypes;
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [DataContractAttribute(Name="PATIENT_PTR_PCF", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_PTR_PCF : AbstractGroup {
+        
+        private PATHWAY_PTR_PCF[] PATHWAYField;
+        
+        private PATIENT_VISIT_PTR_PCF PATIENT_VISITField;
+        
+        private PID PIDField;
+        
+        private PROBLEM_PTR_PCF PROBLEMField;
+        
+        private PROBLEM_OBSERVATION_PTR_PCF PROBLEM_OBSERVATIONField;
+        
+        [DataMemberAttribute()]
+        public PATHWAY_PTR_PCF[] PATHWAY {
+            get {
+                return this.PATHWAYField;
+            }
+            set {
+                this.PATHWAYField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public PATIENT_VISIT_PTR_PCF PATIENT_VISIT {
+            get {
+                return this.PATIENT_VISITField;
+            }
+            set {
+                this.PATIENT_VISITField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public PROBLEM_PTR_PCF PROBLEM {
+            get {
+                return this.PROBLEMField;
+            }
+            set {
+                this.PROBLEMField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public PROBLEM_OBSERVATION_PTR_PCF PROBLEM_OBSERVATION {
+            get {
+                return this.PROBLEM_OBSERVATIONField;
+            }
+            set {
+                this.PROBLEM_OBSERVATIONField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+namespace FenveLix
+{
+    /// <summary>
+    ///Patient information
+    ///NTE (a Segment object) { 0 .. * }
+    ///PID (a Segment object) [ 1 .. 1 ] 
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_RAR_RAR", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_RAR_RAR : WelriFen.DataTypes.AbstractGroup
+    {
+        
+        private NTE[] NTEField;
+        
+        private PID PIDField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE
+        {
+            get
+            {
+                return this.NTEField;
+            }
+            set
+            {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID
+        {
+            get
+            {
+                return this.PIDField;
+            }
+            set
+            {
+                this.PIDField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    using WelriFen.DataTypes;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_VISIT_PRIOR_OMQ_O42", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class PATIENT_VISIT_PRIOR_OMQ_O42 : WelriFen.DataTypes.AbstractGroup {
+        
+        private PRT[] PRTField;
+        
+        private PV1 PV1Field;
+        
+        private PV2 PV2Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRT[] PRT {
+            get {
+                return this.PRTField;
+            }
+            set {
+                this.PRTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV1 PV1 {
+            get {
+                return this.PV1Field;
+            }
+            set {
+                this.PV1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV2 PV2 {
+            get {
+                return this.PV2Field;
+            }
+            set {
+                this.PV2Field = value;
+            }
+        }
+    }
+}

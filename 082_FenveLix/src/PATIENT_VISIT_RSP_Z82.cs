@@ -1,0 +1,43 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+
+
+    /// <summary>
+    /// Class PATIENT_VISIT_RSP_Z82.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PATIENT_VISIT_RSP_Z82", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PATIENT_VISIT_RSP_Z82 : WelriFen.DataTypes.AbstractGroup {
+        
+        private PV1 PV1Field;
+        
+        private PV2 PV2Field;
+        
+        /// <summary>
+        /// Gets or sets the value of the PV1 field.
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV1 PV1 {
+            get {
+                return this.PV1Field;
+            }
+            set {
+                this.PV1Field = value;
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the value of the PV2 field.
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV2 PV2 {
+            get {
+                return this.PV2Field;
+            }
+            set {
+                this.PV2Field = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,106 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PEX_P07", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class PEX_P07 : WelriFen.DataTypes.AbstractMessage {
+        
+        private EVN EVNField;
+        
+        private NTE[] NTEField;
+        
+        private PD1 PD1Field;
+        
+        private PID PIDField;
+        
+        private PRT[] PRTField;
+        
+        private SFT[] SFTField;
+        
+        private UAC UACField;
+        
+        private VISIT VISITField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public EVN EVN {
+            get {
+                return this.EVNField;
+            }
+            set {
+                this.EVNField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PD1 PD1 {
+            get {
+                return this.PD1Field;
+            }
+            set {
+                this.PD1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRT[] PRT {
+            get {
+                return this.PRTField;
+            }
+            set {
+                this.PRTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public VISIT VISIT {
+            get {
+                return this.VISITField;
+            }
+            set {
+                this.VISITField = value;
+            }
+        }
+    }
+}

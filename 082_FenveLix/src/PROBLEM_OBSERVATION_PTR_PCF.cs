@@ -1,0 +1,44 @@
+namespace FenveLix
+{
+    /// <summary>
+    ///PROBLEM_OBSERVATION (a Group object)  optional repeating
+    ///NTE (a Segment object) { 0 .. * }
+    ///OBX (a Segment object) [ 1 .. 1 ] 
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PROBLEM_OBSERVATION_PTR_PCF", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class PROBLEM_OBSERVATION_PTR_PCF : WelriFen.DataTypes.AbstractGroup
+    {
+        
+        private NTE[] NTEField;
+        
+        private OBX OBXField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE
+        {
+            get
+            {
+                return this.NTEField;
+            }
+            set
+            {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBX OBX
+        {
+            get
+            {
+                return this.OBXField;
+            }
+            set
+            {
+                this.OBXField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PROBLEM_PPR_PC1", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class PROBLEM_PPR_PC1 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private PRB PRBField;
+        
+        private PROBLEM_ROLE_PPR_PC1 PROBLEM_ROLEField;
+        
+        private VAR[] VARField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRB PRB {
+            get {
+                return this.PRBField;
+            }
+            set {
+                this.PRBField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PROBLEM_ROLE_PPR_PC1 PROBLEM_ROLE {
+            get {
+                return this.PROBLEM_ROLEField;
+            }
+            set {
+                this.PROBLEM_ROLEField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public VAR[] VAR {
+            get {
+                return this.VARField;
+            }
+            set {
+                this.VARField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PRODUCT_SERVICE_GROUP_EHC_E15", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class PRODUCT_SERVICE_GROUP_EHC_E15 : WelriFen.DataTypes.AbstractGroup {
+        
+        private BRANEREX BRANEREXField;
+        
+        private PSL_ITEM_INFO_EHC_E15[] PSL_ITEM_INFOField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public BRANEREX BRANEREX {
+            get {
+                return this.BRANEREXField;
+            }
+            set {
+                this.BRANEREXField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PSL_ITEM_INFO_EHC_E15[] PSL_ITEM_INFO {
+            get {
+                return this.PSL_ITEM_INFOField;
+            }
+            set {
+                this.PSL_ITEM_INFOField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PRODUCT_SERVICE_SECTION_EHC_E15", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class PRODUCT_SERVICE_SECTION_EHC_E15 : WelriFen.DataTypes.AbstractGroup {
+        
+        private PRODUCT_SERVICE_GROUP_EHC_E15[] PRODUCT_SERVICE_GROUPField;
+        
+        private PSS PSSField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PRODUCT_SERVICE_GROUP_EHC_E15[] PRODUCT_SERVICE_GROUP {
+            get {
+                return this.PRODUCT_SERVICE_GROUPField;
+            }
+            set {
+                this.PRODUCT_SERVICE_GROUPField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PSS PSS {
+            get {
+                return this.PSSField;
+            }
+            set {
+                this.PSSField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,91 @@
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="QBP_Q13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class QBP_Q13 : WelriFen.DataTypes.AbstractMessage {
+        
+        private DSC DSCField;
+        
+        private QBP QBPField;
+        
+        private QPD QPDField;
+        
+        private RCP RCPField;
+        
+        private RDF RDFField;
+        
+        private SFT[] SFTField;
+        
+        private UAC UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public DSC DSC {
+            get {
+                return this.DSCField;
+            }
+            set {
+                this.DSCField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public QBP QBP {
+            get {
+                return this.QBPField;
+            }
+            set {
+                this.QBPField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public QPD QPD {
+            get {
+                return this.QPDField;
+            }
+            set {
+                this.QPDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RCP RCP {
+            get {
+                return this.RCPField;
+            }
+            set {
+                this.RCPField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDF RDF {
+            get {
+                return this.RDFField;
+            }
+            set {
+                this.RDFField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="QRY", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class QRY : WelriFen.DataTypes.AbstractMessage {
+        
+        private QRD QRDField;
+        
+        private QRF QRFField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public QRD QRD {
+            get {
+                return this.QRDField;
+            }
+            set {
+                this.QRDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public QRF QRF {
+            get {
+                return this.QRFField;
+            }
+            set {
+                this.QRFField = value;
+            }
+        }
+    }
+}

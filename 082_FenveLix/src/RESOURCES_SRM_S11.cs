@@ -1,0 +1,28 @@
+using WelriFen.DataTypes;
+
+namespace FenveLix
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "RESOURCES_SRM_S11", Namespace = "http://schemas.datacontract.org/2004/07/FenveLix")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class RESOURCES_SRM_S11 : AbstractGroup
+    {
+        private RGS RGSField;
+
+        private SERVICE_SRM_S11 SERVICEField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RGS RGS
+        {
+            get { return this.RGSField; }
+            set { this.RGSField = value; }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SERVICE_SRM_S11 SERVICE
+        {
+            get { return this.SERVICEField; }
+            set { this.SERVICEField = value; }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RESOURCES_SRR_S04", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    public partial class RESOURCES_SRR_S04 : WelriFen.DataTypes.AbstractGroup {
+        private RGS RGSField;
+        
+        private SERVICE_SRR_S04 SERVICEField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RGS RGS {
+            get {
+                return this.RGSField;
+            }
+            set {
+                this.RGSField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SERVICE_SRR_S04 SERVICE {
+            get {
+                return this.SERVICEField;
+            }
+            set {
+                this.SERVICEField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace FenveLix
+{
+	using System.Runtime.Serialization;
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[DataContractAttribute(Name="RESPONSE_BRT_O32", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+	public class RESPONSE_BRT_O32 : WelriFen.DataTypes.AbstractGroup {
+		private ORDER_BRT_O32[] ORDERField;
+		
+		private PID PIDField;
+		
+		[DataMemberAttribute()]
+		public ORDER_BRT_O32[] ORDER {
+			get {
+				return this.ORDERField;
+			}
+			set {
+				this.ORDERField = value;
+			}
+		}
+		
+		[DataMemberAttribute()]
+		public PID PID {
+			get {
+				return this.PIDField;
+			}
+			set {
+				this.PIDField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,33 @@
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RESPONSE_RRO_O02", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class RESPONSE_RRO_O02 : WelriFen.DataTypes.AbstractGroup {
+        
+        private ORDER_RRO_O02[] ORDERField;
+        
+        private PATIENT_RRO_O02 PATIENTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORDER_RRO_O02[] ORDER {
+            get {
+                return this.ORDERField;
+            }
+            set {
+                this.ORDERField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PATIENT_RRO_O02 PATIENT {
+            get {
+                return this.PATIENTField;
+            }
+            set {
+                this.PATIENTField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,45 @@
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RESULTS_RRI_I14", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class RESULTS_RRI_I14 : WelriFen.DataTypes.AbstractGroup {
+        
+        private NTE[] NTEField;
+        
+        private OBR OBRField;
+        
+        private OBSERVATION_RRI_I14 OBSERVATIONField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBR OBR {
+            get {
+                return this.OBRField;
+            }
+            set {
+                this.OBRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBSERVATION_RRI_I14 OBSERVATION {
+            get {
+                return this.OBSERVATIONField;
+            }
+            set {
+                this.OBSERVATIONField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using WelriFen.DataTypes;
+
+namespace FenveLix
+{
+    /// <summary>
+    ///The definition of a row in an RSP query response.
+    ///RDF (a Segment object) [ 1 .. 1 ] 
+    ///RDT (a Segment object) { 1 .. * }
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ROW_DEFINITION_QBP_K13", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class ROW_DEFINITION_QBP_K13 : WelriFen.DataTypes.AbstractGroup
+    {
+        
+        private RDF RDFField;
+        
+        private RDT[] RDTField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDF RDF
+        {
+            get
+            {
+                return this.RDFField;
+            }
+            set
+            {
+                this.RDFField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RDT[] RDT
+        {
+            get
+            {
+                return this.RDTField;
+            }
+            set
+            {
+                this.RDTField = value;
+            }
+        }
+    }
+}

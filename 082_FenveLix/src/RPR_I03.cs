@@ -1,0 +1,61 @@
+namespace FenveLix {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System.Runtime.Serialization;
+    using WelriFen.DataTypes;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [DataContract(Name="RPR_I03", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RPR_I03 : AbstractMessage {
+        
+        private MSA MSAField;
+        
+        private PROVIDER[] PROVIDERField;
+        
+        private SFT[] SFTField;
+        
+        private UAC UACField;
+        
+        [DataMember()]
+        public MSA MSA {
+            get {
+                return this.MSAField;
+            }
+            set {
+                this.MSAField = value;
+            }
+        }
+        
+        [DataMember()]
+        public PROVIDER[] PROVIDER {
+            get {
+                return this.PROVIDERField;
+            }
+            set {
+                this.PROVIDERField = value;
+            }
+        }
+        
+        [DataMember()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [DataMember()]
+        public UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

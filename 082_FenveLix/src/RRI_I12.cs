@@ -1,0 +1,202 @@
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RRI_I12", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RRI_I12 : WelriFen.DataTypes.AbstractMessage {
+        
+        private ACC ACCField;
+
+
+        private AL1[] AL1Field;
+
+        private AUTHORIZATION AUTHORIZATIONField;
+
+        private AUTHORIZATION_CONTACT AUTHORIZATION_CONTACTField;
+
+        private DG1[] DG1Field;
+
+        private DRG[] DRGField;
+
+        private MSA MSAField;
+
+        private NTE[] NTEField;
+
+        private OBSERVATION[] OBSERVATIONField;
+
+        private PATIENT_VISIT PATIENT_VISITField;
+
+        private PID PIDField;
+
+        private PROCEDURE[] PROCEDUREField;
+
+        private PROVIDER_CONTACT[] PROVIDER_CONTACTField;
+
+        private RF1 RF1Field;
+
+        private SFT[] SFTField;
+
+        private UAC UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ACC ACC {
+            get {
+                return this.ACCField;
+            }
+            set {
+                this.ACCField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AL1[] AL1 {
+            get {
+                return this.AL1Field;
+            }
+            set {
+                this.AL1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AUTHORIZATION AUTHORIZATION {
+            get {
+                return this.AUTHORIZATIONField;
+            }
+            set {
+                this.AUTHORIZATIONField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AUTHORIZATION_CONTACT AUTHORIZATION_CONTACT {
+            get {
+                return this.AUTHORIZATION_CONTACTField;
+            }
+            set {
+                this.AUTHORIZATION_CONTACTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public DG1[] DG1 {
+            get {
+                return this.DG1Field;
+            }
+            set {
+                this.DG1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public DRG[] DRG {
+            get {
+                return this.DRGField;
+            }
+            set {
+                this.DRGField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MSA MSA {
+            get {
+                return this.MSAField;
+            }
+            set {
+                this.MSAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NTE[] NTE {
+            get {
+                return this.NTEField;
+            }
+            set {
+                this.NTEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OBSERVATION[] OBSERVATION {
+            get {
+                return this.OBSERVATIONField;
+            }
+            set {
+                this.OBSERVATIONField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PATIENT_VISIT PATIENT_VISIT {
+            get {
+                return this.PATIENT_VISITField;
+            }
+            set {
+                this.PATIENT_VISITField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PID PID {
+            get {
+                return this.PIDField;
+            }
+            set {
+                this.PIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PROCEDURE[] PROCEDURE {
+            get {
+                return this.PROCEDUREField;
+            }
+            set {
+                this.PROCEDUREField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PROVIDER_CONTACT[] PROVIDER_CONTACT {
+            get {
+                return this.PROVIDER_CONTACTField;
+            }
+            set {
+                this.PROVIDER_CONTACTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RF1 RF1 {
+            get {
+                return this.RF1Field;
+            }
+            set {
+                this.RF1Field = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

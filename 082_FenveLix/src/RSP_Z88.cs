@@ -1,0 +1,106 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RSP_Z88", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RSP_Z88 : WelriFen.DataTypes.AbstractMessage {
+        
+        private FenveLix.ERR ERRField;
+        
+        private FenveLix.MSA MSAField;
+        
+        private FenveLix.QAK QAKField;
+        
+        private FenveLix.QPD QPDField;
+        
+        private FenveLix.QUERY_RESPONSE[] QUERY_RESPONSEField;
+        
+        private FenveLix.RCP RCPField;
+        
+        private FenveLix.SFT[] SFTField;
+        
+        private FenveLix.UAC UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.ERR ERR {
+            get {
+                return this.ERRField;
+            }
+            set {
+                this.ERRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.MSA MSA {
+            get {
+                return this.MSAField;
+            }
+            set {
+                this.MSAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.QAK QAK {
+            get {
+                return this.QAKField;
+            }
+            set {
+                this.QAKField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.QPD QPD {
+            get {
+                return this.QPDField;
+            }
+            set {
+                this.QPDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.QUERY_RESPONSE[] QUERY_RESPONSE {
+            get {
+                return this.QUERY_RESPONSEField;
+            }
+            set {
+                this.QUERY_RESPONSEField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.RCP RCP {
+            get {
+                return this.RCPField;
+            }
+            set {
+                this.RCPField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace FenveLix
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RX_ADMIN_CSU_C09", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class RX_ADMIN_CSU_C09 : WelriFen.DataTypes.AbstractGroup
+    {
+        
+        private RXA RXAField;
+        
+        private RXR RXRField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXA RXA
+        {
+            get
+            {
+                return this.RXAField;
+            }
+            set
+            {
+                this.RXAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RXR RXR
+        {
+            get
+            {
+                return this.RXRField;
+            }
+            set
+            {
+                this.RXRField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,93 @@
+namespace FenveLix {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RSP_E03", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class RSP_E03 : WelriFen.DataTypes.AbstractMessage {
+        
+        private ERR[] ERRField;
+
+        private INVOICE_PROCESSING_RESULTS_INFO[] INVOICE_PROCESSING_RESULTS_INFOField;
+
+        private MSA MSAField;
+
+        private QAK QAKField;
+
+        private QPD QPDField;
+
+        private SFT[] SFTField;
+
+        private UAC[] UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ERR[] ERR {
+            get {
+                return this.ERRField;
+            }
+            set {
+                this.ERRField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public INVOICE_PROCESSING_RESULTS_INFO[] INVOICE_PROCESSING_RESULTS_INFO {
+            get {
+                return this.INVOICE_PROCESSING_RESULTS_INFOField;
+            }
+            set {
+                this.INVOICE_PROCESSING_RESULTS_INFOField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MSA MSA {
+            get {
+                return this.MSAField;
+            }
+            set {
+                this.MSAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public QAK QAK {
+            get {
+                return this.QAKField;
+            }
+            set {
+                this.QAKField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public QPD QPD {
+            get {
+                return this.QPDField;
+            }
+            set {
+                this.QPDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public UAC[] UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

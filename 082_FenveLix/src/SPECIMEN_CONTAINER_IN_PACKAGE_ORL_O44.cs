@@ -1,0 +1,17 @@
+namespace FenveLix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SPECIMEN_CONTAINER_IN_PACKAGE_ORL_O44", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class SPECIMEN_CONTAINER_IN_PACKAGE_ORL_O44 : WelriFen.DataTypes.AbstractGroup {
+        private SAC SACField;
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SAC SAC {
+            get {
+                return this.SACField;
+            }
+            set {
+                this.SACField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,93 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SPS", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class SPS : WelriFen.DataTypes.AbstractDataType {
+        
+        private CWE AdditivesField;
+        
+        private CWE BodySiteField;
+        
+        private CWE CollectionMethodModifierCodeField;
+        
+        private CWE SiteModifierField;
+        
+        private string SpecimenCollectionMethodField;
+        
+        private CWE SpecimenRoleField;
+        
+        private CWE SpecimenSourceNameorCodeField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE Additives {
+            get {
+                return this.AdditivesField;
+            }
+            set {
+                this.AdditivesField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE BodySite {
+            get {
+                return this.BodySiteField;
+            }
+            set {
+                this.BodySiteField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE CollectionMethodModifierCode {
+            get {
+                return this.CollectionMethodModifierCodeField;
+            }
+            set {
+                this.CollectionMethodModifierCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE SiteModifier {
+            get {
+                return this.SiteModifierField;
+            }
+            set {
+                this.SiteModifierField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SpecimenCollectionMethod {
+            get {
+                return this.SpecimenCollectionMethodField;
+            }
+            set {
+                this.SpecimenCollectionMethodField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE SpecimenRole {
+            get {
+                return this.SpecimenRoleField;
+            }
+            set {
+                this.SpecimenRoleField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CWE SpecimenSourceNameorCode {
+            get {
+                return this.SpecimenSourceNameorCodeField;
+            }
+            set {
+                this.SpecimenSourceNameorCodeField = value;
+            }
+        }
+    }
+}

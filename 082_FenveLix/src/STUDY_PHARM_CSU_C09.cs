@@ -1,0 +1,39 @@
+namespace FenveLix
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="STUDY_PHARM_CSU_C09", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class STUDY_PHARM_CSU_C09 : WelriFen.DataTypes.AbstractGroup
+    {
+        
+        private ORC ORCField;
+        
+        private RX_ADMIN_CSU_C09[] RX_ADMINField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ORC ORC
+        {
+            get
+            {
+                return this.ORCField;
+            }
+            set
+            {
+                this.ORCField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RX_ADMIN_CSU_C09[] RX_ADMIN
+        {
+            get
+            {
+                return this.RX_ADMINField;
+            }
+            set
+            {
+                this.RX_ADMINField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace FenveLix
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="STUDY_SCHEDULE_CSU_C09", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class STUDY_SCHEDULE_CSU_C09 : WelriFen.DataTypes.AbstractGroup
+    {
+        
+        private CSS CSSField;
+        
+        private STUDY_OBSERVATION_CSU_C09 STUDY_OBSERVATIONField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CSS CSS
+        {
+            get
+            {
+                return this.CSSField;
+            }
+            set
+            {
+                this.CSSField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public STUDY_OBSERVATION_CSU_C09 STUDY_OBSERVATION
+        {
+            get
+            {
+                return this.STUDY_OBSERVATIONField;
+            }
+            set
+            {
+                this.STUDY_OBSERVATIONField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,39 @@
+#pragma warning disable 1591
+
+namespace FenveLix {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="VISIT_RQA_I11", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class VISIT_RQA_I11 : WelriFen.DataTypes.AbstractGroup {
+        
+        private PV1 PV1Field;
+        
+        private PV2 PV2Field;
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV1 PV1 {
+            get {
+                return this.PV1Field;
+            }
+            set {
+                this.PV1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public PV2 PV2 {
+            get {
+                return this.PV2Field;
+            }
+            set {
+                this.PV2Field = value;
+            }
+        }
+    }
+}
+#pragma warning restore 1591

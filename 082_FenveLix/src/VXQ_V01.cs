@@ -1,0 +1,58 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="VXQ_V01", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public class VXQ_V01 : WelriFen.DataTypes.AbstractMessage {
+        
+        private QRD QRDField;
+        
+        private QRF QRFField;
+        
+        private SFT[] SFTField;
+        
+        private UAC UACField;
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public QRD QRD {
+            get {
+                return this.QRDField;
+            }
+            set {
+                this.QRDField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public QRF QRF {
+            get {
+                return this.QRFField;
+            }
+            set {
+                this.QRFField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

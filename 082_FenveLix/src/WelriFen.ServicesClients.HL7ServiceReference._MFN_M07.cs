@@ -1,0 +1,70 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MFN_M07", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class MFN_M07 : WelriFen.DataTypes.AbstractMessage {
+        
+        private FenveLix.MFI MFIField;
+        
+        private FenveLix.MF_CLIN_STUDY[] MF_CLIN_STUDYField;
+        
+        private FenveLix.MF_CLIN_STUDY_SCHED[] MF_CLIN_STUDY_SCHEDField;
+        
+        private FenveLix.SFT[] SFTField;
+        
+        private FenveLix.UAC UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.MFI MFI {
+            get {
+                return this.MFIField;
+            }
+            set {
+                this.MFIField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.MF_CLIN_STUDY[] MF_CLIN_STUDY {
+            get {
+                return this.MF_CLIN_STUDYField;
+            }
+            set {
+                this.MF_CLIN_STUDYField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.MF_CLIN_STUDY_SCHED[] MF_CLIN_STUDY_SCHED {
+            get {
+                return this.MF_CLIN_STUDY_SCHEDField;
+            }
+            set {
+                this.MF_CLIN_STUDY_SCHEDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

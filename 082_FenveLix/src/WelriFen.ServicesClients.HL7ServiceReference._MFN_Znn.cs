@@ -1,0 +1,58 @@
+namespace FenveLix {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MFN_Znn", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
+    public partial class MFN_Znn : WelriFen.DataTypes.AbstractMessage {
+        
+        private FenveLix.MFI MFIField;
+        
+        private FenveLix.MF_SITE_DEFINED[] MF_SITE_DEFINEDField;
+        
+        private FenveLix.SFT[] SFTField;
+        
+        private FenveLix.UAC UACField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.MFI MFI {
+            get {
+                return this.MFIField;
+            }
+            set {
+                this.MFIField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.MF_SITE_DEFINED[] MF_SITE_DEFINED {
+            get {
+                return this.MF_SITE_DEFINEDField;
+            }
+            set {
+                this.MF_SITE_DEFINEDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.SFT[] SFT {
+            get {
+                return this.SFTField;
+            }
+            set {
+                this.SFTField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FenveLix.UAC UAC {
+            get {
+                return this.UACField;
+            }
+            set {
+                this.UACField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using TorveNor;
+using TorveNor.ServiceLayer;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Actions.Common;
+using TorveNor.ServiceLayer.Services.Folder;
+using TorveNor.Utilities.Logging;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using TorveNor.Design.Form;
+using System.Linq.Expressions;
+using TorveNor.Security.Cryptography;
+using TorveNor.ServiceLayer.Actions.Common;
+using TorveNor.ServiceLayer.Utilities;
+using TorveNor.ServiceLayer.Services.Accounts;
+using TorveNor.ServiceLayer.Services.Folder;
+using TorveNor.ServiceLayer.Services.Notification;
+namespace Decisions.Tasks.Service.CMDB
+{
+    /// <summary>
+    /// This behavior handles and informs the system how Scanner objects
+    /// should behave.
+    /// </summary>
+    public class ScannerBehavior : AbstractPeripheralItemBehavior
+    {
+        
+        /// <summary>
+        /// Builds the scanner actions: the base actions first, then Edit and Delete, each gated by
+        /// the account's CMDB module rights.
+        /// </summary>
+        public override BaseActionType[] GetFolderActions(TorveNor.ServiceLayer.Services.Folder.Folder folder, BaseActionType[] proposedActions, EntityActionType[] types)
+        {
+            List<BaseActionType> toReturn = new List<BaseActionType>(base.GetFolderActions(folder, proposedActions, types));
+
+            Account acc = UserContextHolder.GetCurrent().GetAccount();
+            SystemUserContext adminUser = new SystemUserContext();
+            // The permission lookup runs as the system user, so it does not depend on the caller's
+            // own rights.
+            FolderPermission userPermissions = FolderService.Instance.GetAccountEffectivePermission(adminUser, folder.FolderID, acc.AccountID);
+            bool canRead = (userPermissions & FolderPermission.Read) == FolderPermission.Read;
+            bool canEdit = CMDBModuleRight.VerifyCanEdit(acc);
+            bool canDelete = CMDBModuleRight.VerifyCanDelete(acc);
+
+            // calculate the permissions for the current user and send back the right edit control
+            if (canRead || canEdit || canDelete)
+            {
+                // get the data
+                Scanner data = folder.GetExtensionData<Scanner>();
+                // The edit form opens with the scanner data loaded from this folder, and
+                // EditScanner receives the returned object.
+                if (canEdit)
+                    toReturn.Add(new EditObjectAction(typeof (Scanner)
+                        , "Edit Scanner" //the name of the action shown/ referencable in server
+                        , "Edits a scanner data" //Description
+                        , null //title
+                        , "Edit Scanner" //text
+                        , data //Current Object passed in
+                        , EditScanner)); //The method to call once data comes back from the client
+                if (canDelete)
+                    toReturn.Add(new ConfirmAction("Delete Scanner", "Delete Scanner", DeleteAsset
+                        , "Delete Scanner", "Are you sure?", "Delete", "Cancel"));
+            }
+            return toReturn.ToArray();
+        }
+        /// <summary>
+        /// Get a friendly name to show users.  
+        /// </summary>
+        /// <param name="f">the folder containing this item</param>
+        /// <returns></returns>
+        public override string GetFolderShortTypeName(Folder f)
+        {
+            return "Scanner";
+        }
+
+        /// <summary>
+        /// What class will the Asset be?
+        /// </summary>
+        /// <returns></returns>
+        public override Type GetFolderExtensionDataType()
+        {
+            return typeof(Scanner);
+        }
+
+        public override string GetFolderEntityDescription(Folder f, string currentDescription, bool forHeader)
+        {
+            // No scanner fields are added; the base description is only closed with the body and
+            // html tags.
+            StringBuilder description = new StringBuilder(base.GetFolderEntityDescription(f, currentDescription, forHeader));
+            Scanner loaded = f.GetExtensionData<Scanner>();
+            description.Append("</body></html>");
+            return description.ToString();
+        }
+
+        /// <summary>
+        /// Saves the folder's name and description, then the scanner data through ScannerService.
+        /// </summary>
+        private void EditScanner(AbstractUserContext usercontext, Object obj)
+        {
+            Scanner saved = (Scanner)obj;
+            Folder f = FolderService.Instance.GetByID(usercontext, saved.EntityId);
+            f.EntityName = saved.Name;
+            f.EntityDescription = saved.Description;
+            FolderService.Instance.Save(usercontext, f);
+
+            ScannerService.Instance.SaveFolderWithData(usercontext, saved.EntityId, saved);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Decisions.ServiceNow
+{
+    using System.Runtime.Serialization;
+    using TorveNor.ServiceLayer;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ServiceNowModuleSettings", Namespace="http://schemas.datacontract.org/2004/07/Decisions.ServiceNow")]
+    public class ServiceNowModuleSettings : TorveNor.ServiceLayer.AbstractModuleSettings
+    {
+    }
+}
