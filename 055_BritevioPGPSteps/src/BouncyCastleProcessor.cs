@@ -321,7 +321,7 @@ namespace Britevio.PGP.Steps
 			}
 			if (privateKey == null)
 			{
-				throw new Exceptions.StepsException("Wrong private key");
+				throw new Exceptions.WrongPrivateKeyStepsException();
 			}
 
 			String fileName = String.Empty;

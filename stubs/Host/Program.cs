@@ -1,0 +1,163 @@
+// Stand-in for the platform's service host, the start of the program:
+//   Host.exe serve                          start the modules and host their services
+//   Host.exe list                           print the registered steps and services
+//   Host.exe run "<step>" name=value ...    run one step (name=@file reads the value from a file)
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using System.Text;
+using Mono.Unix;
+using Mono.Unix.Native;
+using TorveNor.Data.DataTypes;
+using TorveNor.Design.Flow;
+using TorveNor.Design.Flow.Mapping;
+
+namespace TorveNor.Host
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            string command = args.Length > 0 ? args[0] : null;
+            if (command != "serve" && command != "list" && !(command == "run" && args.Length > 1))
+            {
+                Console.Error.WriteLine("usage: Host.exe serve | list | run \"<step>\" name=value|name=@file ...");
+                return 2;
+            }
+
+            ModuleHost host = ModuleHost.Start(AppDomain.CurrentDomain.BaseDirectory);
+            if (command == "list")
+            {
+                Console.WriteLine("Steps:");
+                foreach (FlowStep step in host.Steps)
+                {
+                    Console.WriteLine("  {0}  [{1}]", step.Name, step.Category);
+                }
+                Console.WriteLine("Services:");
+                foreach (RegisteredService service in host.Services)
+                {
+                    Console.WriteLine("  {0}  ({1})", service.Name, service.Contract.FullName);
+                }
+                return 0;
+            }
+            if (command == "run")
+            {
+                return Run(host, args[1], args.Skip(2));
+            }
+            return Serve(host);
+        }
+
+        private static int Serve(ModuleHost host)
+        {
+            foreach (Module module in host.Modules)
+            {
+                Console.WriteLine(module.Refusal == null ? "Module {0}: started" : "Module {0}: refused: {1}", module.Name, module.Refusal);
+            }
+            List<ServiceHost> serviceHosts = new List<ServiceHost>();
+            foreach (RegisteredService service in host.Services)
+            {
+                if (typeof(ServiceLayer.IInitializableService).IsAssignableFrom(service.Implementation))
+                {
+                    ((ServiceLayer.IInitializableService)FlowStep.CreateInstance(service.Implementation)).Initialize();
+                }
+                string address = ServiceClientFactory.BaseUrl + service.Name;
+                ServiceHost serviceHost = new ServiceHost(service.Implementation, new Uri(address));
+                serviceHost.AddServiceEndpoint(service.Contract, ServiceClientFactory.Binding, "");
+                serviceHost.Open();
+                serviceHosts.Add(serviceHost);
+                Console.WriteLine("Hosting {0} at {1}", service.Name, address);
+            }
+
+            UnixSignal[] stopSignals = { new UnixSignal(Signum.SIGINT), new UnixSignal(Signum.SIGTERM) };
+            Console.WriteLine("Serving {0} modules, {1} steps, {2} services. Press Ctrl+C to stop.", host.Modules.Count, host.Steps.Count, host.Services.Count);
+            UnixSignal.WaitAny(stopSignals);
+            foreach (ServiceHost serviceHost in serviceHosts)
+            {
+                serviceHost.Close();
+            }
+            Console.WriteLine("Stopped.");
+            return 0;
+        }
+
+        private static int Run(ModuleHost host, string stepName, IEnumerable<string> arguments)
+        {
+            FlowStep step = host.FindStep(stepName);
+            if (step == null)
+            {
+                Console.Error.WriteLine("No step named \"{0}\".", stepName);
+                return 2;
+            }
+
+            Dictionary<string, object> inputs = new Dictionary<string, object>();
+            foreach (string argument in arguments)
+            {
+                int equals = argument.IndexOf('=');
+                if (equals < 1)
+                {
+                    Console.Error.WriteLine("Inputs are name=value or name=@file, not \"{0}\".", argument);
+                    return 2;
+                }
+                string name = argument.Substring(0, equals);
+                DataDescription input = step.Inputs.FirstOrDefault(i => i.Name == name);
+                inputs[name] = ToInput(input == null ? typeof(string) : input.Type, name, argument.Substring(equals + 1));
+            }
+
+            ResultData result;
+            try
+            {
+                result = step.Run(inputs);
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("Error: {0}: {1}", e.GetType().FullName, e.Message);
+                return 1;
+            }
+
+            Console.WriteLine("Outcome: {0}", result.ExitPointName);
+            foreach (KeyValuePair<string, object> output in result.Data)
+            {
+                Console.WriteLine("{0} = {1}", output.Key, ToOutput(output.Key, output.Value));
+            }
+            return 0;
+        }
+
+        /// <summary>A value from the command line as the input's type; @path reads a file.</summary>
+        private static object ToInput(Type type, string name, string value)
+        {
+            string path = value.StartsWith("@") ? value.Substring(1) : null;
+            if (type == typeof(byte[]))
+            {
+                return path != null ? File.ReadAllBytes(path) : Encoding.UTF8.GetBytes(value);
+            }
+            if (type == typeof(FileData))
+            {
+                return path != null
+                    ? new FileData(Path.GetFileName(path), File.ReadAllBytes(path))
+                    : new FileData(name, Encoding.UTF8.GetBytes(value));
+            }
+            string text = path != null ? File.ReadAllText(path) : value;
+            if (type.IsEnum)
+            {
+                return Enum.Parse(type, text, true);
+            }
+            return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>An output as text; bytes and files are written to a file, whose path is given.</summary>
+        private static string ToOutput(string name, object value)
+        {
+            FileData file = value as FileData;
+            byte[] bytes = file != null ? file.Contents : value as byte[];
+            if (bytes == null)
+            {
+                return Convert.ToString(value, CultureInfo.InvariantCulture);
+            }
+            string path = Path.GetFullPath(file != null && !string.IsNullOrEmpty(file.FileName) ? Path.GetFileName(file.FileName) : name + ".bin");
+            File.WriteAllBytes(path, bytes);
+            return string.Format("{0} bytes written to {1}", bytes.Length, path);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the platform's type TorveNor.Design.Flow.Mapping.OutcomeScenarioData.
+namespace TorveNor.Design.Flow.Mapping
+{
+    /// <summary>One outcome path of a step and the outputs it carries.</summary>
+    public class OutcomeScenarioData
+    {
+        public OutcomeScenarioData(string exitPointName, params DataDescription[] outputData)
+        {
+            ExitPointName = exitPointName;
+            OutputData = outputData ?? new DataDescription[0];
+        }
+
+        public string ExitPointName { get; private set; }
+
+        public DataDescription[] OutputData { get; private set; }
+    }
+}

@@ -1,0 +1,36 @@
+// Stand-in for the platform's type TorveNor.Design.Flow.ResultData.
+using System.Collections.Generic;
+
+namespace TorveNor.Design.Flow
+{
+    /// <summary>What a step ended with: the outcome path it took and its outputs by name.</summary>
+    public class ResultData
+    {
+        public ResultData(string exitPointName)
+        {
+            ExitPointName = exitPointName;
+            Data = new Dictionary<string, object>();
+        }
+
+        public ResultData(string exitPointName, params KeyValuePair<string, object>[] data) : this(exitPointName)
+        {
+            foreach (KeyValuePair<string, object> pair in data ?? new KeyValuePair<string, object>[0])
+            {
+                Data[pair.Key] = pair.Value;
+            }
+        }
+
+        public string ExitPointName { get; private set; }
+
+        public Dictionary<string, object> Data { get; private set; }
+
+        public object this[string name]
+        {
+            get
+            {
+                object value;
+                return Data.TryGetValue(name, out value) ? value : null;
+            }
+        }
+    }
+}
