@@ -109,9 +109,18 @@ namespace TorveNor.Host
                     ((IModuleLicense)FlowStep.CreateInstance(type)).ValidateLicenseData(
                         LicensePolicyRegistry.IsPlatformOnTempLicense, LicensePolicyRegistry.ModuleLicenses);
                 }
-                foreach (Type type in classes.Where(t => typeof(IInitializable).IsAssignableFrom(t)))
+                foreach (Type type in classes.Where(t => typeof(IInitializable).IsAssignableFrom(t) || typeof(IInitializableService).IsAssignableFrom(t)))
                 {
-                    ((IInitializable)FlowStep.CreateInstance(type)).Initialize();
+                    // A class that is both has one Initialize, run once.
+                    object initializer = FlowStep.CreateInstance(type);
+                    if (initializer is IInitializable)
+                    {
+                        ((IInitializable)initializer).Initialize();
+                    }
+                    else
+                    {
+                        ((IInitializableService)initializer).Initialize();
+                    }
                 }
             }
             catch (Exception e)

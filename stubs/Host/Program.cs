@@ -59,10 +59,6 @@ namespace TorveNor.Host
             List<ServiceHost> serviceHosts = new List<ServiceHost>();
             foreach (RegisteredService service in host.Services)
             {
-                if (typeof(ServiceLayer.IInitializableService).IsAssignableFrom(service.Implementation))
-                {
-                    ((ServiceLayer.IInitializableService)FlowStep.CreateInstance(service.Implementation)).Initialize();
-                }
                 string address = ServiceClientFactory.BaseUrl + service.Name;
                 ServiceHost serviceHost = new ServiceHost(service.Implementation, new Uri(address));
                 serviceHost.AddServiceEndpoint(service.Contract, ServiceClientFactory.Binding, "");
