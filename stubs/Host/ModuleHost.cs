@@ -101,15 +101,17 @@ namespace TorveNor.Host
             {
                 types = e.Types.Where(t => t != null).ToArray();
             }
-            Type[] classes = types.Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters).ToArray();
+            // A static class is abstract too: it registers method steps but is never created.
+            Type[] classes = types.Where(t => t.IsClass && !t.ContainsGenericParameters).ToArray();
+            Type[] creatable = classes.Where(t => !t.IsAbstract).ToArray();
             try
             {
-                foreach (Type type in classes.Where(t => typeof(IModuleLicense).IsAssignableFrom(t)))
+                foreach (Type type in creatable.Where(t => typeof(IModuleLicense).IsAssignableFrom(t)))
                 {
                     ((IModuleLicense)FlowStep.CreateInstance(type)).ValidateLicenseData(
                         LicensePolicyRegistry.IsPlatformOnTempLicense, LicensePolicyRegistry.ModuleLicenses);
                 }
-                foreach (Type type in classes.Where(t => typeof(IInitializable).IsAssignableFrom(t) || typeof(IInitializableService).IsAssignableFrom(t)))
+                foreach (Type type in creatable.Where(t => typeof(IInitializable).IsAssignableFrom(t) || typeof(IInitializableService).IsAssignableFrom(t)))
                 {
                     // A class that is both has one Initialize, run once.
                     object initializer = FlowStep.CreateInstance(type);
@@ -132,7 +134,7 @@ namespace TorveNor.Host
             foreach (Type type in classes)
             {
                 AutoRegisterStepAttribute step = type.GetCustomAttribute<AutoRegisterStepAttribute>();
-                if (step != null && typeof(ISyncStep).IsAssignableFrom(type))
+                if (step != null && !type.IsAbstract && typeof(ISyncStep).IsAssignableFrom(type))
                 {
                     Steps.Add(new FlowStep(step.Name, step.Categories, type));
                 }
@@ -145,7 +147,7 @@ namespace TorveNor.Host
                     }
                 }
                 AutoRegisterServiceAttribute service = type.GetCustomAttribute<AutoRegisterServiceAttribute>();
-                if (service != null)
+                if (service != null && !type.IsAbstract)
                 {
                     Services.Add(new RegisteredService { Name = service.Name, Contract = service.Contract ?? type, Implementation = type });
                 }
