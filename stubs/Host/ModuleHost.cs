@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.ServiceModel;
 using TorveNor.Design.Flow;
 using TorveNor.LicensingCore;
 using TorveNor.ServiceLayer;
@@ -82,6 +83,24 @@ namespace TorveNor.Host
                 }
             }
             return host;
+        }
+
+        /// <summary>
+        /// Hosts each registered service over the platform's binding at its base URL + its name.
+        /// </summary>
+        public List<ServiceHost> OpenServices()
+        {
+            List<ServiceHost> serviceHosts = new List<ServiceHost>();
+            foreach (RegisteredService service in Services)
+            {
+                ServiceHost serviceHost = new ServiceHost(service.Implementation, new Uri(ServiceClientFactory.BaseUrl + service.Name));
+                serviceHost.Description.Name = service.Name;
+                serviceHost.AddServiceEndpoint(service.Contract, ServiceClientFactory.Binding, "");
+                serviceHost.Description.Behaviors.Add(new PlatformServiceBehavior());
+                serviceHost.Open();
+                serviceHosts.Add(serviceHost);
+            }
+            return serviceHosts;
         }
 
         public FlowStep FindStep(string name)

@@ -56,15 +56,10 @@ namespace TorveNor.Host
             {
                 Console.WriteLine(module.Refusal == null ? "Module {0}: started" : "Module {0}: refused: {1}", module.Name, module.Refusal);
             }
-            List<ServiceHost> serviceHosts = new List<ServiceHost>();
-            foreach (RegisteredService service in host.Services)
+            List<ServiceHost> serviceHosts = host.OpenServices();
+            foreach (ServiceHost serviceHost in serviceHosts)
             {
-                string address = ServiceClientFactory.BaseUrl + service.Name;
-                ServiceHost serviceHost = new ServiceHost(service.Implementation, new Uri(address));
-                serviceHost.AddServiceEndpoint(service.Contract, ServiceClientFactory.Binding, "");
-                serviceHost.Open();
-                serviceHosts.Add(serviceHost);
-                Console.WriteLine("Hosting {0} at {1}", service.Name, address);
+                Console.WriteLine("Hosting {0} at {1}", serviceHost.Description.Name, serviceHost.BaseAddresses[0]);
             }
 
             UnixSignal[] stopSignals = { new UnixSignal(Signum.SIGINT), new UnixSignal(Signum.SIGTERM) };

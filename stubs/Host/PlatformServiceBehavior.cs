@@ -1,0 +1,105 @@
+// Stand-in for the platform's service plumbing: each call to a hosted service runs for the user
+// context it was given, and an error in it goes back to the caller as a FrameworkFault.
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace TorveNor.Host
+{
+    public class PlatformServiceBehavior : IServiceBehavior, IErrorHandler
+    {
+        /// <summary>The action of the fault that the platform's service contracts declare.</summary>
+        private const string FaultAction = "http://tempuri.org/FrameworkFaultAction";
+
+        public void AddBindingParameters(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection bindingParameters)
+        {
+        }
+
+        public void ApplyDispatchBehavior(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
+        {
+            foreach (ChannelDispatcher channel in serviceHostBase.ChannelDispatchers.OfType<ChannelDispatcher>())
+            {
+                channel.ErrorHandlers.Add(this);
+                foreach (DispatchOperation operation in channel.Endpoints.SelectMany(e => e.DispatchRuntime.Operations))
+                {
+                    operation.Invoker = new UserContextInvoker(operation.Invoker);
+                }
+            }
+        }
+
+        public void Validate(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
+        {
+        }
+
+        public bool HandleError(Exception error)
+        {
+            return false;
+        }
+
+        public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
+        {
+            if (error is FaultException)
+            {
+                return;
+            }
+            FaultException<FrameworkFault> frameworkFault = new FaultException<FrameworkFault>(new FrameworkFault(error.Message), error.Message);
+            fault = Message.CreateMessage(version, frameworkFault.CreateMessageFault(), FaultAction);
+        }
+
+        /// <summary>Registers the call's user context argument for the time of the call.</summary>
+        private class UserContextInvoker : IOperationInvoker
+        {
+            private readonly IOperationInvoker inner;
+
+            public UserContextInvoker(IOperationInvoker inner)
+            {
+                this.inner = inner;
+            }
+
+            public bool IsSynchronous
+            {
+                get { return inner.IsSynchronous; }
+            }
+
+            public object[] AllocateInputs()
+            {
+                return inner.AllocateInputs();
+            }
+
+            public object Invoke(object instance, object[] inputs, out object[] outputs)
+            {
+                AbstractUserContext userContext = inputs.OfType<AbstractUserContext>().FirstOrDefault();
+                if (userContext != null)
+                {
+                    UserContextHolder.Register(userContext);
+                }
+                try
+                {
+                    return inner.Invoke(instance, inputs, out outputs);
+                }
+                finally
+                {
+                    if (userContext != null)
+                    {
+                        UserContextHolder.UnRegister(userContext);
+                    }
+                }
+            }
+
+            public IAsyncResult InvokeBegin(object instance, object[] inputs, AsyncCallback callback, object state)
+            {
+                return inner.InvokeBegin(instance, inputs, callback, state);
+            }
+
+            public object InvokeEnd(object instance, out object[] outputs, IAsyncResult result)
+            {
+                return inner.InvokeEnd(instance, out outputs, result);
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the platform's type TorveNor.SL.WCFCallHelper.
+namespace TorveNor.SL
+{
+    /// <summary>Makes a Silverlight client's service call the way the .NET clients make theirs.</summary>
+    public static class WCFCallHelper
+    {
+        public static object MakeWCFCall(TorveNor.Net.WCFCallInfo callInfo)
+        {
+            return TorveNor.Net.WCFCallHelper.MakeWCFCall(callInfo);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Utilities.AbstractUserContext.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+
+namespace TorveNor.ServiceLayer.Utilities
+{
+    /// <summary>
+    /// Who a call is made for. It travels with each service call; its kinds (session, password,
+    /// guest, system, ...) are found among the loaded assemblies.
+    /// </summary>
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/TorveNor.ServiceLayer.Utilities")]
+    [KnownType("GetKnownTypes")]
+    public abstract class AbstractUserContext
+    {
+        private static Type[] knownTypes;
+
+        private static IEnumerable<Type> GetKnownTypes()
+        {
+            if (knownTypes == null)
+            {
+                knownTypes = AppDomain.CurrentDomain.GetAssemblies()
+                    .Where(a => !a.IsDynamic)
+                    .SelectMany(a =>
+                    {
+                        try { return a.GetTypes(); }
+                        catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+                    })
+                    .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && typeof(AbstractUserContext).IsAssignableFrom(t))
+                    .ToArray();
+            }
+            return knownTypes;
+        }
+
+        /// <summary>The user the context stands for, as text (for logs and audit).</summary>
+        public virtual string GetCurrentUserString()
+        {
+            return GetType().Name;
+        }
+
+        public override string ToString()
+        {
+            return GetCurrentUserString();
+        }
+    }
+}
