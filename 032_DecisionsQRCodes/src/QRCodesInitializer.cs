@@ -1,11 +1,10 @@
 using System;
 using System.Linq;
-using TorveNor.ServiceLayer.LoadOrder;
 using TorveNor.ServiceLayer;
 
 namespace Decisions.QRCodes
 {
-    public class QRCodesInitializer
+    public class QRCodesInitializer : TorveNor.IModuleLicense
     {
         public void ValidateLicenseData(bool isPlatformOnTempLicense, TorveNor.ModuleLicenseDetail[] moduleLicenses)
         {

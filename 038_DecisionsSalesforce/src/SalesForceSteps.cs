@@ -48,8 +48,9 @@ namespace Decisions.Salesforce
             // into the long parameter. A missing key throws.
             dynamic jsonResponse = serializer.Deserialize<object>(responseText);
 
-            // Convert the records into an array of dynamic objects we can use on the steps
-            return new SalesforceQueryResult(jsonResponse["totalSize"], jsonResponse["done"], jsonResponse["records"]);
+            // Convert the records into an array of dynamic objects we can use on the steps. The JSON
+            // array arrives as object[] on .NET and as an ArrayList on Mono, so it is copied to an array.
+            return new SalesforceQueryResult(jsonResponse["totalSize"], jsonResponse["done"], new System.Collections.ArrayList(jsonResponse["records"]).ToArray());
         }
         /// <summary>
         /// Runs a specified query given a SalesForce authenticated OAuth Token.

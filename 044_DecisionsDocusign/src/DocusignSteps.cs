@@ -50,14 +50,15 @@ namespace Decisions.Docusign
 
 		private static DSAPIServiceSoapClient GetDsClient()
 		{
-			// Transport security needs an https endpoint address. A new client is built for every
-			// step call.
-			BasicHttpBinding myBind = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
+			// The address from the settings, else the demo environment; transport security where it
+			// is https. A new client is built for every step call.
+			string address = string.IsNullOrEmpty(DsSettings.ServiceUrl) ? _endPoint : DsSettings.ServiceUrl;
+			BasicHttpBinding myBind = new BasicHttpBinding(address.StartsWith("https:", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
 			// 40 * 4 * 1024 * 1024 = 167,772,160 bytes (160 MB). WCF's default limit of 65,536
 			// bytes would reject responses carrying PDF bytes.
 			myBind.MaxReceivedMessageSize = 40 * 4 * 1024 * 1024;
 
-			var add = new EndpointAddress(_endPoint);
+			var add = new EndpointAddress(address);
 
 			var ret = new DSAPIServiceSoapClient(myBind, add);
 

@@ -7,7 +7,6 @@ using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Flow.Mapping;
-using TorveNor.Design.Flow.Attributes;
 using DDay.iCal;
 using DDay.iCal.Serialization.iCalendar;
 using Rebex.Mail;

@@ -9,7 +9,6 @@ using System.IO;
 using Rebex.Mail;
 using DDay.iCal;
 using DDay.iCal.Serialization.iCalendar;
-using TorveNor.Design.Flow.Attributes;
 
 namespace Decisions.ICal
 {

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using Rebex.Mail;
 using TorveNor.Data.DataTypes;
-using TorveNor.Design.Flow.Attributes;
 
 namespace Decisions.ICal
 {

@@ -42,9 +42,9 @@ namespace Decisions.ServiceNow
         private static Decisions.ServiceNow.SysUserReference.ServiceNowSoapClient GetClientSysUser(string username, string password)
         {
             var binding = ServiceNowActions.runBinding();
-            // Unlike the incident client, this endpoint does not come from the module settings.
-            // Changing the instance URL setting has no effect on the user lookups.
-            var endpoint = new EndpointAddress("https://demo010.service-now.com/sys_user.do?SOAP");
+            // The sys_user table of the instance that the module settings name.
+            var instance = new System.Uri(ModuleSettingsAccessor<ServiceNowModuleSettings>.GetSettings().InstanceURLTask);
+            var endpoint = new EndpointAddress(instance.GetLeftPart(System.UriPartial.Authority) + "/sys_user.do?SOAP");
             Decisions.ServiceNow.SysUserReference.ServiceNowSoapClient client = new Decisions.ServiceNow.SysUserReference.ServiceNowSoapClient(binding, endpoint);
 
             client.ClientCredentials.UserName.UserName = username;
@@ -395,6 +395,7 @@ namespace Decisions.ServiceNow
             Decisions.ServiceNow.SysUserReference.ServiceNowSoapClient clientSysUser = GetClientSysUser(userId, password);
             Decisions.ServiceNow.SysUserReference.getRecords getUserOrganizationGetAll = new Decisions.ServiceNow.SysUserReference.getRecords();
             getUserOrganizationGetAll.active = true;
+            getUserOrganizationGetAll.activeSpecified = true;
             // The ten-slot array is replaced by the call's result and does not cap how many users
             // come back.
             Decisions.ServiceNow.SysUserReference.getRecordsResponseGetRecordsResult[] userList = new Decisions.ServiceNow.SysUserReference.getRecordsResponseGetRecordsResult[10];

@@ -1,6 +1,6 @@
 // Stand-in for the platform's flow engine, as far as it runs one step: a step registered from
-// [AutoRegisterStep] (an ISyncStep class) or from a public method of an
-// [AutoRegisterMethodsOnClass] class.
+// [AutoRegisterStep] (an ISyncStep class, or an IAsyncStep class, which runs on the platform
+// stand-in's FlowEngine) or from a public method of an [AutoRegisterMethodsOnClass] class.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,20 +20,36 @@ namespace TorveNor.Host
 
         private readonly Type stepType;
         private readonly MethodInfo method;
+        private readonly Func<object> create;
+
+        /// <summary>A step that a registered step factory creates (an ISyncStep).</summary>
+        public FlowStep(string name, string[] categories, Func<object> create)
+        {
+            Name = name;
+            Categories = categories;
+            this.create = create;
+            Inputs = InputData(create());
+        }
 
         public FlowStep(string name, string[] categories, Type stepType)
         {
             Name = name;
             Categories = categories;
             this.stepType = stepType;
-            // Steps that name their inputs do it with an InputData list.
-            PropertyInfo inputData = stepType.GetProperty("InputData", typeof(DataDescription[]));
-            Inputs = inputData == null ? new DataDescription[0] : (DataDescription[])inputData.GetValue(CreateInstance(stepType));
+            Inputs = InputData(CreateInstance(stepType));
+        }
+
+        /// <summary>Steps that name their inputs do it with an InputData list.</summary>
+        private static DataDescription[] InputData(object step)
+        {
+            PropertyInfo inputData = step.GetType().GetProperty("InputData", typeof(DataDescription[]));
+            return inputData == null ? new DataDescription[0] : (DataDescription[])inputData.GetValue(step);
         }
 
         public FlowStep(string[] categories, MethodInfo method)
         {
-            Name = method.Name;
+            AutoRegisterMethodAttribute named = method.GetCustomAttribute<AutoRegisterMethodAttribute>();
+            Name = named != null ? named.Name : method.Name;
             Categories = categories;
             this.method = method;
             Inputs = method.GetParameters().Select(p => new DataDescription(p.ParameterType, p.Name)).ToArray();
@@ -58,19 +74,26 @@ namespace TorveNor.Host
         {
             if (method == null)
             {
+                object step = create != null ? create() : CreateInstance(stepType);
+                Dictionary<string, object> stepInputs = Configure(step, inputs);
+                if (!(step is ISyncStep))
+                {
+                    // An asynchronous step (IAsyncStep) runs in a flow of its own on the flow engine.
+                    return TorveNor.Design.Flow.FlowEngine.RunStep(step, stepInputs, Name);
+                }
                 StepStartData startData = new StepStartData();
-                foreach (KeyValuePair<string, object> input in inputs)
+                foreach (KeyValuePair<string, object> input in stepInputs)
                 {
                     startData.Data[input.Key] = input.Value;
                 }
-                return ((ISyncStep)CreateInstance(stepType)).Run(startData);
+                return ((ISyncStep)step).Run(startData);
             }
 
             object[] arguments = Inputs.Select(input =>
             {
                 object value;
                 inputs.TryGetValue(input.Name, out value);
-                return value ?? (input.Type.IsValueType ? Activator.CreateInstance(input.Type) : null);
+                return value ?? (((Type)input.Type).IsValueType ? Activator.CreateInstance(input.Type) : null);
             }).ToArray();
             object target = method.IsStatic ? null : CreateInstance(method.DeclaringType);
             object result;
@@ -86,6 +109,57 @@ namespace TorveNor.Host
             return method.ReturnType == typeof(void)
                 ? new ResultData(DonePath)
                 : new ResultData(DonePath, new KeyValuePair<string, object>(ResultOutput, result));
+        }
+
+        /// <summary>
+        /// A value given for a settable public property of the step that is not one of its inputs
+        /// sets that property (the step's configuration, e.g. a rule set step's TemplateId); the
+        /// other values are the inputs, text converted to the type of the input of that name as
+        /// the configured step declares it.
+        /// </summary>
+        private static Dictionary<string, object> Configure(object step, IDictionary<string, object> inputs)
+        {
+            DataDescription[] declared = InputData(step);
+            foreach (KeyValuePair<string, object> input in inputs)
+            {
+                PropertyInfo property = step.GetType().GetProperty(input.Key, BindingFlags.Instance | BindingFlags.Public);
+                if (property != null && property.CanWrite && property.GetSetMethod() != null && declared.All(d => d.Name != input.Key))
+                {
+                    property.SetValue(step, Convert(input.Value, property.PropertyType));
+                }
+            }
+            declared = InputData(step);
+            Dictionary<string, object> stepInputs = new Dictionary<string, object>();
+            foreach (KeyValuePair<string, object> input in inputs)
+            {
+                PropertyInfo property = step.GetType().GetProperty(input.Key, BindingFlags.Instance | BindingFlags.Public);
+                DataDescription description = declared.FirstOrDefault(d => d.Name == input.Key);
+                if (description != null)
+                {
+                    stepInputs[input.Key] = Convert(input.Value, description.Type);
+                }
+                else if (property == null || !property.CanWrite || property.GetSetMethod() == null)
+                {
+                    stepInputs[input.Key] = input.Value;
+                }
+            }
+            return stepInputs;
+        }
+
+        /// <summary>Text as the type (a number, a yes/no, an enum, a date); other values as they are.</summary>
+        private static object Convert(object value, Type type)
+        {
+            string text = value as string;
+            if (text == null || type == null || type == typeof(string) || type == typeof(object))
+            {
+                return value;
+            }
+            Type target = Nullable.GetUnderlyingType(type) ?? type;
+            if (target.IsEnum)
+            {
+                return Enum.Parse(target, text, true);
+            }
+            return typeof(IConvertible).IsAssignableFrom(target) ? System.Convert.ChangeType(text, target, System.Globalization.CultureInfo.InvariantCulture) : value;
         }
 
         internal static object CreateInstance(Type type)

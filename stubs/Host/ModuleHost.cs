@@ -82,7 +82,81 @@ namespace TorveNor.Host
                     host.Modules.Add(host.StartModule(assembly));
                 }
             }
+            host.AddFactorySteps();
+            host.AddPlatformServices();
             return host;
+        }
+
+        /// <summary>
+        /// The service contract a service class is hosted on when its registration names none: the
+        /// class itself if it is one, else the one service contract interface it implements.
+        /// </summary>
+        private static Type ContractOf(Type type)
+        {
+            if (type.GetCustomAttribute<ServiceContractAttribute>() != null)
+            {
+                return type;
+            }
+            Type[] contracts = type.GetInterfaces().Where(i => i.GetCustomAttribute<ServiceContractAttribute>() != null).ToArray();
+            return contracts.FirstOrDefault(c => !contracts.Any(other => other != c && c.IsAssignableFrom(other))) ?? type;
+        }
+
+        /// <summary>The platform's own services (such as ServiceFetcher), hosted beside the modules' services.</summary>
+        private void AddPlatformServices()
+        {
+            Type[] types;
+            try
+            {
+                types = typeof(ServiceClientFactory).Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                types = e.Types.Where(t => t != null).ToArray();
+            }
+            foreach (Type type in types.Where(t => t.IsClass && !t.IsAbstract))
+            {
+                AutoRegisterServiceAttribute service = type.GetCustomAttribute<AutoRegisterServiceAttribute>();
+                if (service != null)
+                {
+                    Services.Add(new RegisteredService { Name = service.Name, Contract = service.Contract ?? ContractOf(type), Implementation = type });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Registers the steps of the step factories that the started modules registered
+        /// (FlowEditService.RegisterModuleBasedFlowStepFactory), walking each factory's category
+        /// tree; a step is listed under the path of categories it was found at.
+        /// </summary>
+        private void AddFactorySteps()
+        {
+            foreach (BaseFlowEntityFactory factory in Design.Flow.Service.FlowEditService.ModuleBasedFlowStepFactories)
+            {
+                try
+                {
+                    foreach (string root in factory.GetRootCategories(null, null))
+                    {
+                        AddFactorySteps(factory, new[] { root });
+                    }
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("Steps of {0} not listed: {1}", factory.GetType().FullName, e.Message);
+                }
+            }
+        }
+
+        private void AddFactorySteps(BaseFlowEntityFactory factory, string[] nodes)
+        {
+            foreach (FlowStepToolboxInformation step in factory.GetStepsInformation(nodes, null, null) ?? new FlowStepToolboxInformation[0])
+            {
+                string stepId = step.StepId;
+                Steps.Add(new FlowStep(step.Name, nodes, () => factory.CreateStep(nodes, stepId, new StepCreationInfo())));
+            }
+            foreach (string category in factory.GetSubCategories(nodes, null, null) ?? new string[0])
+            {
+                AddFactorySteps(factory, nodes.Concat(new[] { category }).ToArray());
+            }
         }
 
         /// <summary>
@@ -153,14 +227,17 @@ namespace TorveNor.Host
             foreach (Type type in classes)
             {
                 AutoRegisterStepAttribute step = type.GetCustomAttribute<AutoRegisterStepAttribute>();
-                if (step != null && !type.IsAbstract && typeof(ISyncStep).IsAssignableFrom(type))
+                if (step != null && !type.IsAbstract && (typeof(ISyncStep).IsAssignableFrom(type) || typeof(IAsyncStep).IsAssignableFrom(type)))
                 {
                     Steps.Add(new FlowStep(step.Name, step.Categories, type));
                 }
                 AutoRegisterMethodsOnClassAttribute methods = type.GetCustomAttribute<AutoRegisterMethodsOnClassAttribute>();
-                if (methods != null && methods.Register)
+                if (methods != null)
                 {
-                    foreach (MethodInfo method in type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where(m => !m.IsSpecialName))
+                    // Register(false) registers only the methods marked [AutoRegisterMethod].
+                    foreach (MethodInfo method in type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                        .Where(m => !m.IsSpecialName && !m.IsDefined(typeof(ExcludeMethodOnAutoRegisterAttribute))
+                            && (methods.Register || m.IsDefined(typeof(AutoRegisterMethodAttribute)))))
                     {
                         Steps.Add(new FlowStep(methods.Categories, method));
                     }
@@ -168,7 +245,7 @@ namespace TorveNor.Host
                 AutoRegisterServiceAttribute service = type.GetCustomAttribute<AutoRegisterServiceAttribute>();
                 if (service != null && !type.IsAbstract)
                 {
-                    Services.Add(new RegisteredService { Name = service.Name, Contract = service.Contract ?? type, Implementation = type });
+                    Services.Add(new RegisteredService { Name = service.Name, Contract = service.Contract ?? ContractOf(type), Implementation = type });
                 }
             }
             return module;

@@ -25,9 +25,14 @@ namespace TorveNor.Host
             foreach (ChannelDispatcher channel in serviceHostBase.ChannelDispatchers.OfType<ChannelDispatcher>())
             {
                 channel.ErrorHandlers.Add(this);
-                foreach (DispatchOperation operation in channel.Endpoints.SelectMany(e => e.DispatchRuntime.Operations))
+                foreach (EndpointDispatcher endpoint in channel.Endpoints)
                 {
-                    operation.Invoker = new UserContextInvoker(operation.Invoker);
+                    ServiceEndpoint described = serviceDescription.Endpoints.FirstOrDefault(e => e.Contract.Name == endpoint.ContractName && e.Contract.Namespace == endpoint.ContractNamespace);
+                    foreach (DispatchOperation operation in endpoint.DispatchRuntime.Operations)
+                    {
+                        OperationDescription description = described == null ? null : described.Contract.Operations.FirstOrDefault(o => o.Name == operation.Name);
+                        operation.Invoker = new UserContextInvoker(operation.Invoker, description == null ? null : description.SyncMethod);
+                    }
                 }
             }
         }
@@ -51,14 +56,19 @@ namespace TorveNor.Host
             fault = Message.CreateMessage(version, frameworkFault.CreateMessageFault(), FaultAction);
         }
 
-        /// <summary>Registers the call's user context argument for the time of the call.</summary>
+        /// <summary>
+        /// Registers the call's user context argument for the time of the call, and makes the call
+        /// through the aspects of the service (TorveNor.AOP.AspectMethodAttribute).
+        /// </summary>
         private class UserContextInvoker : IOperationInvoker
         {
             private readonly IOperationInvoker inner;
+            private readonly System.Reflection.MethodInfo method;
 
-            public UserContextInvoker(IOperationInvoker inner)
+            public UserContextInvoker(IOperationInvoker inner, System.Reflection.MethodInfo method)
             {
                 this.inner = inner;
+                this.method = method;
             }
 
             public bool IsSynchronous
@@ -80,7 +90,14 @@ namespace TorveNor.Host
                 }
                 try
                 {
-                    return inner.Invoke(instance, inputs, out outputs);
+                    if (method == null)
+                    {
+                        return inner.Invoke(instance, inputs, out outputs);
+                    }
+                    object[] innerOutputs = new object[0];
+                    object result = TorveNor.AOP.AspectMethodAttribute.Invoke(instance, method, inputs, () => inner.Invoke(instance, inputs, out innerOutputs));
+                    outputs = innerOutputs;
+                    return result;
                 }
                 finally
                 {

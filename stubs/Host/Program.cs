@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.ServiceModel;
 using System.Text;
 using Mono.Unix;
@@ -92,7 +93,16 @@ namespace TorveNor.Host
                     return 2;
                 }
                 string name = argument.Substring(0, equals);
-                DataDescription input = step.Inputs.FirstOrDefault(i => i.Name == name);
+                int dot = name.IndexOf('.');
+                DataDescription input = step.Inputs.FirstOrDefault(i => i.Name == (dot > 0 ? name.Substring(0, dot) : name));
+                if (dot > 0 && input != null)
+                {
+                    // input.Member=value sets one member of an input that is an object.
+                    object target;
+                    inputs.TryGetValue(input.Name, out target);
+                    inputs[input.Name] = SetMember(target ?? Activator.CreateInstance(input.Type, true), name.Substring(dot + 1), argument.Substring(equals + 1));
+                    continue;
+                }
                 inputs[name] = ToInput(input == null ? typeof(string) : input.Type, name, argument.Substring(equals + 1));
             }
 
@@ -130,11 +140,60 @@ namespace TorveNor.Host
                     : new FileData(name, Encoding.UTF8.GetBytes(value));
             }
             string text = path != null ? File.ReadAllText(path) : value;
+            if (type.IsArray)
+            {
+                // A list of values, separated by commas.
+                string[] items = text.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                Array array = Array.CreateInstance(type.GetElementType(), items.Length);
+                for (int i = 0; i < items.Length; i++)
+                {
+                    array.SetValue(ToInput(type.GetElementType(), name, items[i].Trim()), i);
+                }
+                return array;
+            }
+            type = Nullable.GetUnderlyingType(type) ?? type;
             if (type.IsEnum)
             {
                 return Enum.Parse(type, text, true);
             }
+            if (type == typeof(TimeSpan))
+            {
+                return TimeSpan.Parse(text, CultureInfo.InvariantCulture);
+            }
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Sets the member at this path (Member or Member.Member...) of an object; returns the object.</summary>
+        private static object SetMember(object target, string path, string value)
+        {
+            int dot = path.IndexOf('.');
+            string name = dot > 0 ? path.Substring(0, dot) : path;
+            PropertyInfo property = target.GetType().GetProperty(name);
+            FieldInfo field = property == null ? target.GetType().GetField(name) : null;
+            if (property == null && field == null)
+            {
+                throw new ArgumentException(string.Format("{0} has no member {1}", target.GetType().Name, name));
+            }
+            Type type = property != null ? property.PropertyType : field.FieldType;
+            object member;
+            if (dot > 0)
+            {
+                object current = property != null ? property.GetValue(target) : field.GetValue(target);
+                member = SetMember(current ?? Activator.CreateInstance(type, true), path.Substring(dot + 1), value);
+            }
+            else
+            {
+                member = ToInput(type, name, value);
+            }
+            if (property != null)
+            {
+                property.SetValue(target, member);
+            }
+            else
+            {
+                field.SetValue(target, member);
+            }
+            return target;
         }
 
         /// <summary>An output as text; bytes and files are written to a file, whose path is given.</summary>
@@ -144,11 +203,38 @@ namespace TorveNor.Host
             byte[] bytes = file != null ? file.Contents : value as byte[];
             if (bytes == null)
             {
-                return Convert.ToString(value, CultureInfo.InvariantCulture);
+                return Describe(value, "");
             }
             string path = Path.GetFullPath(file != null && !string.IsNullOrEmpty(file.FileName) ? Path.GetFileName(file.FileName) : name + ".bin");
             File.WriteAllBytes(path, bytes);
             return string.Format("{0} bytes written to {1}", bytes.Length, path);
+        }
+
+        /// <summary>
+        /// A value as text: a list item by item, an object member by member (those that are set),
+        /// anything else as its own text.
+        /// </summary>
+        private static string Describe(object value, string indent)
+        {
+            if (value == null || value is string || value.GetType().IsPrimitive || value is decimal || value is DateTime || value.GetType().IsEnum)
+            {
+                return Convert.ToString(value, CultureInfo.InvariantCulture);
+            }
+            System.Collections.IEnumerable list = value as System.Collections.IEnumerable;
+            if (list != null)
+            {
+                List<object> items = list.Cast<object>().ToList();
+                return items.Count + " items" + string.Concat(items.Select((item, i) => "\n" + indent + "  [" + i + "] " + Describe(item, indent + "  ")));
+            }
+            var members = value.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.GetIndexParameters().Length == 0)
+                .Select(p => new { p.Name, Value = p.GetValue(value) })
+                .Concat(value.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Select(f => new { f.Name, Value = f.GetValue(value) }))
+                .ToList();
+            if (members.Count == 0)
+            {
+                return Convert.ToString(value, CultureInfo.InvariantCulture);
+            }
+            return "{ " + string.Join(", ", members.Where(m => m.Value != null).Select(m => m.Name + " = " + Describe(m.Value, indent + "  "))) + " }";
         }
     }
 }

@@ -63,6 +63,16 @@ namespace TorveNor
             Write(true, "ERROR", exception, message, args);
         }
 
+        public bool IsDebugEnabled
+        {
+            get { return debug; }
+        }
+
+        public void Exception(Exception exception)
+        {
+            Write(true, "ERROR", exception, null, null);
+        }
+
         public void Fatal(string message, params object[] args)
         {
             Write(true, "FATAL", null, message, args);
@@ -76,6 +86,16 @@ namespace TorveNor
         public void LogDebug(string message)
         {
             Debug(message);
+        }
+
+        public void LogDebug(string message, params object[] args)
+        {
+            Debug(message, args);
+        }
+
+        public void LogError(string message, params object[] args)
+        {
+            Error(message, args);
         }
 
         public void LogDebug(object source, string message, params object[] args)
@@ -103,9 +123,30 @@ namespace TorveNor
             Error(exception, message, args);
         }
 
+        public void LogError(object source, Exception exception)
+        {
+            Error(exception);
+        }
+
+        public void LogError(object source, string message, params object[] args)
+        {
+            Error(message, args);
+        }
+
+        public bool IsErrorEnabled
+        {
+            get { return true; }
+        }
+
+        /// <summary>A file that every line, debug and info too, is added to (a program's own log); null for none.</summary>
+        public static string FilePath { get; set; }
+
+        private static readonly object fileLock = new object();
+
         private void Write(bool shown, string level, Exception exception, string message, object[] args)
         {
-            if (!shown)
+            string file = FilePath;
+            if (!shown && file == null)
             {
                 return;
             }
@@ -120,7 +161,24 @@ namespace TorveNor
                 {
                 }
             }
-            Console.Error.WriteLine("[{0}] {1}: {2}{3}", level, category, text, exception == null ? "" : (text == null ? "" : ": ") + exception);
+            string line = string.Format("[{0}] {1}: {2}{3}", level, category, text, exception == null ? "" : (text == null ? "" : ": ") + exception);
+            if (file != null)
+            {
+                lock (fileLock)
+                {
+                    System.IO.File.AppendAllText(file, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff ") + line + Environment.NewLine);
+                }
+            }
+            if (shown)
+            {
+                Console.Error.WriteLine(line);
+            }
+        }
+
+        /// <summary>Logs an error (added by issue 7).</summary>
+        public void LogError(Exception exception)
+        {
+            LogError(null, exception);
         }
     }
 }

@@ -7,6 +7,7 @@ using Org.BouncyCastle.Bcpg;
 using TorveNor.Data.DataTypes;
 using TorveNor.Design.Flow;
 using TorveNor.Host;
+using FlowStep = TorveNor.Host.FlowStep;
 
 namespace Britevio.PGP.Steps.Tests
 {

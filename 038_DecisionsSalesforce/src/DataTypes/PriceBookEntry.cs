@@ -14,10 +14,10 @@ namespace Decisions.Salesforce.DataTypes
     {
         /// <summary>
         /// The {0} placeholder sits right after the last fixed column, so any extra fields must
-        /// arrive with a leading comma. Id is not selected here even though the row constructor
-        /// reads it.
+        /// arrive with a leading comma.
         /// </summary>
         private const string SELECT_SOQL_FOR_PB_ENTRY = @"select 
+            		Id,
             		IsActive,
  	CreatedById,
  	LastModifiedById,

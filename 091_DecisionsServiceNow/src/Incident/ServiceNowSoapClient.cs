@@ -26,24 +26,24 @@ namespace Decisions.ServiceNow.Incident {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Decisions.ServiceNow.SysUserReference.insertResponse1 Decisions.ServiceNow.Incident.ServiceNowSoap.insert(Decisions.ServiceNow.SysUserReference.insertRequest request) {
+        Decisions.ServiceNow.Incident.insertResponse1 Decisions.ServiceNow.Incident.ServiceNowSoap.insert(Decisions.ServiceNow.Incident.insertRequest request) {
             return base.Channel.insert(request);
         }
         
-        public Decisions.ServiceNow.SysUserReference.insertResponse insert(Decisions.ServiceNow.SysUserReference.insert insert1) {
-            Decisions.ServiceNow.SysUserReference.insertRequest inValue = new Decisions.ServiceNow.SysUserReference.insertRequest();
+        public Decisions.ServiceNow.Incident.insertResponse insert(Decisions.ServiceNow.Incident.insert insert1) {
+            Decisions.ServiceNow.Incident.insertRequest inValue = new Decisions.ServiceNow.Incident.insertRequest();
             inValue.insert = insert1;
-            Decisions.ServiceNow.SysUserReference.insertResponse1 retVal = ((Decisions.ServiceNow.Incident.ServiceNowSoap)(this)).insert(inValue);
+            Decisions.ServiceNow.Incident.insertResponse1 retVal = ((Decisions.ServiceNow.Incident.ServiceNowSoap)(this)).insert(inValue);
             return retVal.insertResponse;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<Decisions.ServiceNow.SysUserReference.insertResponse1> Decisions.ServiceNow.Incident.ServiceNowSoap.insertAsync(Decisions.ServiceNow.SysUserReference.insertRequest request) {
+        System.Threading.Tasks.Task<Decisions.ServiceNow.Incident.insertResponse1> Decisions.ServiceNow.Incident.ServiceNowSoap.insertAsync(Decisions.ServiceNow.Incident.insertRequest request) {
             return base.Channel.insertAsync(request);
         }
         
-        public System.Threading.Tasks.Task<Decisions.ServiceNow.SysUserReference.insertResponse1> insertAsync(Decisions.ServiceNow.SysUserReference.insert insert) {
-            Decisions.ServiceNow.SysUserReference.insertRequest inValue = new Decisions.ServiceNow.SysUserReference.insertRequest();
+        public System.Threading.Tasks.Task<Decisions.ServiceNow.Incident.insertResponse1> insertAsync(Decisions.ServiceNow.Incident.insert insert) {
+            Decisions.ServiceNow.Incident.insertRequest inValue = new Decisions.ServiceNow.Incident.insertRequest();
             inValue.insert = insert;
             return ((Decisions.ServiceNow.Incident.ServiceNowSoap)(this)).insertAsync(inValue);
         }

@@ -23,10 +23,17 @@ namespace TorveNor.Net
 
         private static ModuleBuilder module;
 
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static object MakeWCFCall(WCFCallInfo callInfo)
         {
+            return MakeWCFCall(callInfo, Assembly.GetCallingAssembly());
+        }
+
+        /// <summary>The call, for a client (a generated proxy) whose own copy of the contract is preferred.</summary>
+        internal static object MakeWCFCall(WCFCallInfo callInfo, Assembly caller)
+        {
             WCFCallParameterInfo[] parameters = callInfo.ParameterInfos ?? new WCFCallParameterInfo[0];
-            MethodInfo operation = GetOperation(callInfo, parameters);
+            MethodInfo operation = GetOperation(callInfo, parameters, caller);
             Type factoryType = typeof(ChannelFactory<>).MakeGenericType(operation.DeclaringType);
             ChannelFactory factory = (ChannelFactory)Activator.CreateInstance(factoryType, ServiceClientFactory.Binding, new EndpointAddress(callInfo.ServiceUrl));
             try
@@ -51,26 +58,26 @@ namespace TorveNor.Net
             }
         }
 
-        private static MethodInfo GetOperation(WCFCallInfo callInfo, WCFCallParameterInfo[] parameters)
+        private static MethodInfo GetOperation(WCFCallInfo callInfo, WCFCallParameterInfo[] parameters, Assembly caller)
         {
             string service = callInfo.ServiceUrl.TrimEnd('/');
             service = service.Substring(service.LastIndexOf('/') + 1);
-            string key = service + "|" + callInfo.MethodName + "|" + string.Join(",", parameters.Select(p => p.Type.FullName + " " + p.Name)) + "|" + callInfo.ReturnType;
+            string key = service + "|" + callInfo.MethodName + "|" + string.Join(",", parameters.Select(p => p.Type.FullName + " " + p.Name)) + "|" + callInfo.ReturnType + "|" + caller.FullName;
             lock (operations)
             {
                 MethodInfo operation;
                 if (!operations.TryGetValue(key, out operation))
                 {
-                    operation = EmitOperation(service, callInfo, parameters);
+                    operation = EmitOperation(service, callInfo, parameters, caller);
                     operations[key] = operation;
                 }
                 return operation;
             }
         }
 
-        private static MethodInfo EmitOperation(string service, WCFCallInfo callInfo, WCFCallParameterInfo[] parameters)
+        private static MethodInfo EmitOperation(string service, WCFCallInfo callInfo, WCFCallParameterInfo[] parameters, Assembly caller)
         {
-            MethodInfo declared = FindDeclaredOperation(service, callInfo.MethodName, parameters);
+            MethodInfo declared = FindDeclaredOperation(service, callInfo.MethodName, parameters, caller);
             Type contract = declared == null ? null : declared.DeclaringType;
             ServiceContractAttribute contractAttribute = contract == null ? null : contract.GetCustomAttribute<ServiceContractAttribute>();
             OperationContractAttribute operationAttribute = declared == null ? null : declared.GetCustomAttribute<OperationContractAttribute>();
@@ -125,7 +132,7 @@ namespace TorveNor.Net
         /// The operation in a loaded service contract with this name (or its Begin... form) and
         /// these parameters, from the contract named "I" + the service's name where there is one.
         /// </summary>
-        private static MethodInfo FindDeclaredOperation(string service, string methodName, WCFCallParameterInfo[] parameters)
+        private static MethodInfo FindDeclaredOperation(string service, string methodName, WCFCallParameterInfo[] parameters, Assembly caller)
         {
             string[] names = parameters.Select(p => p.Name).ToArray();
             MethodInfo[] candidates = AppDomain.CurrentDomain.GetAssemblies()
@@ -141,7 +148,7 @@ namespace TorveNor.Net
                     && m.IsDefined(typeof(OperationContractAttribute), false)
                     && m.GetParameters().Select(p => p.Name).Take(names.Length).SequenceEqual(names))
                 .ToArray();
-            return candidates.OrderBy(m => m.DeclaringType.Name == "I" + service ? 0 : 1).ThenBy(m => m.Name == methodName ? 0 : 1).FirstOrDefault();
+            return candidates.OrderBy(m => m.DeclaringType.Name == "I" + service ? 0 : 1).ThenBy(m => m.DeclaringType.Assembly == caller ? 0 : 1).ThenBy(m => m.Name == methodName ? 0 : 1).FirstOrDefault();
         }
 
         private static void CopyAttributes(MemberInfo source, Type attributeType, Action<CustomAttributeBuilder> add)

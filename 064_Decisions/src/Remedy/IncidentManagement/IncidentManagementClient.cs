@@ -178,7 +178,7 @@ namespace Decisions.Remedy.IncidentManagement
                 // A null IncidentToCreate fails while the request is built, before this call. That
                 // failure raises a NullReferenceException, which the FaultException handler does
                 // not catch.
-                var response = CreateIncidentClient.HelpDesk_Submit_Service(remedyIncident);
+                var response = ((HPD_IncidentInterface_Create_WSPortTypePortType)CreateIncidentClient).HelpDesk_Submit_Service(remedyIncident);
                 return response.Incident_Number;
             }
             catch (FaultException ex)
@@ -208,7 +208,7 @@ namespace Decisions.Remedy.IncidentManagement
             incidentRequest.Incident_Number = incidentNumber;
             incidentRequest.Work_Info_Summary = "Notes added from Decisions";
             incidentRequest.Work_Info_Notes = note;
-            IncidentClient.HelpDesk_Modify_Service(incidentRequest);
+            ((HPD_IncidentInterface_WSPortTypePortType)IncidentClient).HelpDesk_Modify_Service(incidentRequest);
         }
 
 
@@ -230,7 +230,7 @@ namespace Decisions.Remedy.IncidentManagement
                 timeZone = CreateAuthInfo.timeZone,
                 userName = CreateAuthInfo.userName
             };
-            IncidentClient.HelpDesk_Modify_Service(remedySource);
+            ((HPD_IncidentInterface_WSPortTypePortType)IncidentClient).HelpDesk_Modify_Service(remedySource);
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace Decisions.Remedy.IncidentManagement
             // Overwrites any resolution text copied from the existing incident.
             incidentRequest.Resolution = note;
 
-            IncidentClient.HelpDesk_Modify_Service(incidentRequest);
+            ((HPD_IncidentInterface_WSPortTypePortType)IncidentClient).HelpDesk_Modify_Service(incidentRequest);
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace Decisions.Remedy.IncidentManagement
             incidentRequest.AuthenticationInfo = this.AuthInfo;
             incidentRequest.Incident_Number = incidentNumber;
 
-            return IncidentClient.HelpDesk_Query_Service(incidentRequest);
+            return ((HPD_IncidentInterface_WSPortTypePortType)IncidentClient).HelpDesk_Query_Service(incidentRequest);
         }
 
         /// <summary>

@@ -1,7 +1,10 @@
 // Stand-in for the platform's type TorveNor.Data.DataTypes.FileData.
+using System.Runtime.Serialization;
+
 namespace TorveNor.Data.DataTypes
 {
     /// <summary>A file passed between steps: its name and its bytes.</summary>
+    [DataContract]
     public class FileData
     {
         public FileData(string fileName, byte[] contents)
@@ -10,8 +13,16 @@ namespace TorveNor.Data.DataTypes
             Contents = contents;
         }
 
+        /// <summary>The file at the path: its name and bytes.</summary>
+        public static FileData ReadFileData(string path)
+        {
+            return new FileData(System.IO.Path.GetFileName(path), System.IO.File.ReadAllBytes(path));
+        }
+
+        [DataMember]
         public string FileName { get; set; }
 
+        [DataMember]
         public byte[] Contents { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using TorveNor.Design.Flow.Mapping;
 namespace TorveNor.Design.Flow
 {
     /// <summary>A flow step that runs to one of its outcomes in a single call.</summary>
-    public interface ISyncStep
+    public interface ISyncStep : IFlowEntity
     {
         OutcomeScenarioData[] OutcomeScenarios { get; }
 

@@ -20,6 +20,14 @@ namespace TorveNor.Design.Flow
             }
         }
 
+        public ResultData(string exitPointName, IDictionary<string, object> data) : this(exitPointName)
+        {
+            foreach (KeyValuePair<string, object> pair in data ?? new Dictionary<string, object>())
+            {
+                Data[pair.Key] = pair.Value;
+            }
+        }
+
         public string ExitPointName { get; private set; }
 
         public Dictionary<string, object> Data { get; private set; }

@@ -4,7 +4,7 @@ using System;
 namespace TorveNor.Design.Properties
 {
     /// <summary>Where a property shows in the designer: its name, categories and order.</summary>
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class, AllowMultiple = false)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class | AttributeTargets.Parameter, AllowMultiple = false)]
     public class PropertyClassificationAttribute : Attribute
     {
         public PropertyClassificationAttribute(string category, int sequenceInCategory = 0)

@@ -33,6 +33,12 @@ namespace TorveNor.ServiceLayer.Utilities
             return knownTypes;
         }
 
+        /// <summary>The account the context stands for (the system account for the system), or null.</summary>
+        public TorveNor.ServiceLayer.Services.Accounts.Account GetAccount()
+        {
+            return TorveNor.ServiceLayer.Services.Accounts.AccountService.Instance.GetAccountForContext(this);
+        }
+
         /// <summary>The user the context stands for, as text (for logs and audit).</summary>
         public virtual string GetCurrentUserString()
         {

@@ -17,9 +17,26 @@ namespace TorveNor.ServiceLayer.Utilities
             get { return contexts ?? (contexts = new List<AbstractUserContext>()); }
         }
 
-        public static void Register(AbstractUserContext userContext)
+        /// <summary>Registers the context; disposing what it returns unregisters it again.</summary>
+        public static System.IDisposable Register(AbstractUserContext userContext)
         {
             Contexts.Add(userContext);
+            return new Registration(userContext);
+        }
+
+        private class Registration : System.IDisposable
+        {
+            private readonly AbstractUserContext userContext;
+
+            public Registration(AbstractUserContext userContext)
+            {
+                this.userContext = userContext;
+            }
+
+            public void Dispose()
+            {
+                UnRegister(userContext);
+            }
         }
 
         public static void UnRegister(AbstractUserContext userContext)

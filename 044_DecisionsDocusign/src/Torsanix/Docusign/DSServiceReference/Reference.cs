@@ -1,4 +1,4 @@
-namespace Torsanix.Docusign.DSServiceReference {
+namespace Decisions.Docusign.DSServiceReference {
     using System;
     using System.Diagnostics;
     using System.Xml.Serialization;

@@ -13,5 +13,13 @@ namespace TorveNor.Design.Flow.Mapping
         public string ExitPointName { get; private set; }
 
         public DataDescription[] OutputData { get; private set; }
+
+        public void AddOutputData(DataDescription outputData)
+        {
+            DataDescription[] all = new DataDescription[OutputData.Length + 1];
+            OutputData.CopyTo(all, 0);
+            all[OutputData.Length] = outputData;
+            OutputData = all;
+        }
     }
 }

@@ -47,6 +47,15 @@ namespace TorveNor.ServiceLayer.Services.ContextData
         }
 
         // A value may be any data contract of the loaded modules, or an array of simple values.
+        private static string ContractName(Type type)
+        {
+            Type element = type.IsArray ? type.GetElementType() : type;
+            DataContractAttribute contract = (DataContractAttribute)Attribute.GetCustomAttribute(element, typeof(DataContractAttribute), false);
+            string name = contract != null && contract.Name != null ? contract.Name : element.Name;
+            string ns = contract != null && contract.Namespace != null ? contract.Namespace : "http://schemas.datacontract.org/2004/07/" + element.Namespace;
+            return (type.IsArray ? "[]" : "") + ns + ":" + name;
+        }
+
         private static IEnumerable<Type> GetKnownTypes()
         {
             if (knownTypes == null)
@@ -61,7 +70,12 @@ namespace TorveNor.ServiceLayer.Services.ContextData
                             try { return a.GetTypes(); }
                             catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
                         })
-                        .Where(t => (t.IsClass || t.IsEnum) && !t.IsAbstract && !t.ContainsGenericParameters && t.IsDefined(typeof(DataContractAttribute), false)))
+                        .Where(t => (t.IsClass || t.IsEnum) && !t.IsAbstract && !t.ContainsGenericParameters && t.IsDefined(typeof(DataContractAttribute), false))
+                        .SelectMany(t => t.IsClass ? new[] { t, t.MakeArrayType() } : new[] { t }))
+                    // Two assemblies can hold the same contract (a server module and its client in
+                    // one process): one type per contract name.
+                    .GroupBy(ContractName)
+                    .Select(g => g.First())
                     .ToArray();
             }
             return knownTypes;

@@ -1,0 +1,14 @@
+// Stand-in for the platform's type TorveNor.Data.DataTypes.Date.
+using System;
+using System.Runtime.Serialization;
+
+namespace TorveNor.Data.DataTypes
+{
+    /// <summary>A calendar date, without a time of day.</summary>
+    [DataContract]
+    public class Date
+    {
+        [DataMember]
+        public DateTime Value { get; set; }
+    }
+}

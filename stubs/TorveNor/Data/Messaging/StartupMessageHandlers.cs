@@ -1,0 +1,51 @@
+// Stand-in for the platform's type TorveNor.Data.Messaging.StartupMessageHandlers.
+using System;
+using System.Linq;
+using TorveNor.Data.ORMapper;
+using TorveNor.Utilities;
+
+namespace TorveNor.Data.Messaging
+{
+    /// <summary>
+    /// Starts the handlers of the flow registrations on the queues that are fetched by their
+    /// handlers (GetMessageWhenHandlerAdded): each such queue is drained once, on a thread job,
+    /// running the registered flow for each message it gives.
+    /// </summary>
+    public class StartupMessageHandlers
+    {
+        private static readonly Log log = new Log("Messaging");
+
+        public void Initialize()
+        {
+            foreach (MessageQueueFlowRegistration registration in new ORM<MessageQueueFlowRegistration>().Fetch())
+            {
+                IMessageQueue queue = MessagingService.GetQueueByName(registration.MessageQueueName);
+                if (queue == null || !queue.GetMessageWhenHandlerAdded())
+                    continue;
+                string handlerId = Guid.NewGuid().ToString();
+                MessageQueueFlowRegistration current = registration;
+                ThreadJobService.AddToQueue(DateTime.Now, new DefaultThreadJob(() => Drain(queue, current, handlerId)), "__MessageHandlers-" + queue.Name);
+            }
+        }
+
+        private static void Drain(IMessageQueue queue, MessageQueueFlowRegistration registration, string handlerId)
+        {
+            RunFlowFromMessageHandler handler = new RunFlowFromMessageHandler(handlerId, registration);
+            MessageQueueMessage message;
+            while ((message = queue.GetMessage(handlerId, MessageFetchType.NothingLocked, false)) != null)
+            {
+                try
+                {
+                    handler.HandleMessage(queue, message);
+                    queue.CompleteMessageLease(handlerId, message.Id);
+                }
+                catch (Exception e)
+                {
+                    log.Error(e, "Flow for message {0} of queue {1} failed", message.Id, queue.Name);
+                    queue.ReleaseMessageLease(handlerId, message.Id);
+                    return;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for the platform's type TorveNor.Design.ConfigurationStorage.ObjectGraphSerializer.
+using TorveNor.Design.ConfigurationStorage.Attributes;
+using TorveNor.Design.ConfigurationStorage.DataGraph;
+
+namespace TorveNor.Design.ConfigurationStorage
+{
+    /// <summary>Writes an object graph to bytes and reads it back, as WritableHelper does.</summary>
+    public static class ObjectGraphSerializer
+    {
+        public static byte[] Serialize(object value)
+        {
+            return WritableHelper.Write(value);
+        }
+
+        public static T Deserialize<T>(byte[] data, ReferenceUpdatePolicy policy)
+        {
+            return WritableHelper.Read<T>(data, policy);
+        }
+    }
+}

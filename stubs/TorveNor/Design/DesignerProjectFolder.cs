@@ -1,0 +1,14 @@
+// Stand-in for the platform's type TorveNor.Design.DesignerProjectFolder.
+using TorveNor.ServiceLayer.Services.Folder;
+
+namespace TorveNor.Design
+{
+    /// <summary>The behaviour of a designer project folder, where flows, rules and the like are designed.</summary>
+    public class DesignerProjectFolder : DefaultFolderBehavior
+    {
+        public override string GetFolderShortTypeName(Folder folder)
+        {
+            return "Designer Project";
+        }
+    }
+}

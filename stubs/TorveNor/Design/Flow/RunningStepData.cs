@@ -1,0 +1,39 @@
+// Stand-in for the platform's type TorveNor.Design.Flow.RunningStepData.
+namespace TorveNor.Design.Flow
+{
+    /// <summary>One run of one step of a flow run.</summary>
+    public class RunningStepData
+    {
+        internal RunningStepData(string flowTrackingId, string stepTrackingId, FlowStep step, StepStartData startData)
+        {
+            FlowTrackingId = flowTrackingId;
+            StepTrackingId = stepTrackingId;
+            Step = step;
+            StartData = startData;
+        }
+
+        public string FlowTrackingId { get; private set; }
+
+        public string StepTrackingId { get; private set; }
+
+        public string StepName
+        {
+            get { return Step.Name; }
+        }
+
+        public StepStartData StartData { get; private set; }
+
+        /// <summary>What the step ended with, once it ended.</summary>
+        public ResultData Result { get; internal set; }
+
+        internal FlowStep Step { get; private set; }
+
+        /// <summary>Whether the step's Start is running now.</summary>
+        internal bool InStart { get; set; }
+
+        public AbstractFlowStep GetFlowStep(bool loadFromStorage)
+        {
+            return Step;
+        }
+    }
+}

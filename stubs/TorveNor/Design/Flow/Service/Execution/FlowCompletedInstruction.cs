@@ -1,0 +1,19 @@
+// Stand-in for the platform's type TorveNor.Design.Flow.Service.Execution.FlowCompletedInstruction.
+using TorveNor.ServiceLayer.Services.ContextData;
+
+namespace TorveNor.Design.Flow.Service.Execution
+{
+    /// <summary>The flow reached an end step: the end's outcome name and the flow's outputs.</summary>
+    public class FlowCompletedInstruction : FlowExecutionStateInstruction
+    {
+        public FlowCompletedInstruction(string outcomeName, DataPair[] resultData)
+        {
+            OutcomeName = outcomeName;
+            ResultData = resultData ?? new DataPair[0];
+        }
+
+        public string OutcomeName { get; private set; }
+
+        public DataPair[] ResultData { get; private set; }
+    }
+}

@@ -1,0 +1,45 @@
+// Stand-in for the platform's type TorveNor.Design.Flow.Service.Execution.FlowExecutionService.
+using System;
+using TorveNor.ServiceLayer.Services.ContextData;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace TorveNor.Design.Flow.Service.Execution
+{
+    /// <summary>Runs stored flows by id on the flow engine (FlowEngine), for the caller's user context.</summary>
+    public class FlowExecutionService
+    {
+        private static readonly FlowExecutionService instance = new FlowExecutionService();
+
+        public static FlowExecutionService Instance
+        {
+            get { return instance; }
+        }
+
+        private static Flow GetFlow(string flowId)
+        {
+            Flow flow = FlowEngine.GetFlow(flowId);
+            if (flow == null)
+            {
+                throw new ArgumentException("No flow with id " + flowId);
+            }
+            return flow;
+        }
+
+        /// <summary>Starts the flow and runs it as far as it goes; tells how it ended or what it waits for.</summary>
+        public FlowExecutionStateInstruction StartFlowWithData(AbstractUserContext userContext, string flowId, DataPair[] data)
+        {
+            return FlowEngine.Start(GetFlow(flowId), new FlowStateData(data ?? new DataPair[0]), false, Guid.NewGuid().ToString()).GetLastInstruction();
+        }
+
+        /// <summary>Runs a flow that must complete at once and gives its outcome and outputs; an error in the flow is thrown.</summary>
+        public FlowCompletedInstruction RunSyncFlowWithData(AbstractUserContext userContext, string flowId, DataPair[] data)
+        {
+            return FlowEngine.StartSyncFlow(GetFlow(flowId), new FlowStateData(data ?? new DataPair[0]));
+        }
+
+        public FlowCompletedInstruction RunSyncFlow(AbstractUserContext userContext, string flowId)
+        {
+            return RunSyncFlowWithData(userContext, flowId, null);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+// Stand-in for the platform's type TorveNor.Design.Properties.SelectStringEditorAttribute.
+using System;
+using TorveNor.ServiceLayer.Services.Contracts;
+
+namespace TorveNor.Design.Properties
+{
+    /// <summary>Edits a string by choosing among the values of another property.</summary>
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
+    public class SelectStringEditorAttribute : Attribute
+    {
+        /// <summary>An editor whose values a subclass gives (GetValues).</summary>
+        public SelectStringEditorAttribute(SelectStringEditorType editorType)
+        {
+            EditorType = editorType;
+        }
+
+        public SelectStringEditorAttribute(string valuesPropertyName)
+        {
+            ValuesPropertyName = valuesPropertyName;
+        }
+
+        public SelectStringEditorAttribute(string valuesPropertyName, SelectStringEditorType editorType) : this(valuesPropertyName)
+        {
+            EditorType = editorType;
+        }
+
+        public SelectStringEditorAttribute(string valuesPropertyName, SelectStringEditorType editorType, bool allowEmpty) : this(valuesPropertyName, editorType)
+        {
+            AllowEmpty = allowEmpty;
+        }
+
+        public string ValuesPropertyName { get; private set; }
+
+        public SelectStringEditorType EditorType { get; private set; }
+
+        public bool AllowEmpty { get; private set; }
+
+        /// <summary>The values to choose among for a member of a target object.</summary>
+        protected virtual string[] GetValues(object target, MemberInformation member)
+        {
+            if (target == null || string.IsNullOrEmpty(ValuesPropertyName))
+                return new string[0];
+            System.Reflection.PropertyInfo property = target.GetType().GetProperty(ValuesPropertyName);
+            return property == null ? new string[0] : property.GetValue(target, null) as string[];
+        }
+    }
+}

@@ -1,0 +1,73 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.AbstractEntity.
+using System.Runtime.Serialization;
+using TorveNor.Data.ORMapper;
+
+namespace TorveNor.ServiceLayer
+{
+    /// <summary>
+    /// The base of stored entities that the platform exchanges with clients: an entity that may
+    /// carry extension data (the stored AbstractEntityExtensionData whose EntityId is this
+    /// entity's id).
+    /// </summary>
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/TorveNor.ServiceLayer")]
+    public abstract class AbstractEntity : BaseORMEntity
+    {
+        private AbstractEntityExtensionData extensionData;
+        private bool extensionDataRead;
+
+        /// <summary>The stored entity (of any entity type) with this id, or null.</summary>
+        public static AbstractEntity GetEntityById(string entityId)
+        {
+            return string.IsNullOrEmpty(entityId) ? null : new DynamicORM().Fetch(typeof(AbstractEntity), entityId) as AbstractEntity;
+        }
+
+        /// <summary>The entity's extension data (read on first use).</summary>
+        public AbstractEntityExtensionData ExtensionData
+        {
+            get
+            {
+                string id = GetEntityKey();
+                if (!extensionDataRead && !string.IsNullOrEmpty(id))
+                {
+                    extensionData = new DynamicORM().Fetch(typeof(AbstractEntityExtensionData), id) as AbstractEntityExtensionData;
+                    extensionDataRead = true;
+                }
+                return extensionData;
+            }
+            set
+            {
+                extensionData = value;
+                extensionDataRead = true;
+            }
+        }
+
+        /// <summary>The entity's extension data if it is a T, else null.</summary>
+        public T GetExtensionData<T>() where T : class
+        {
+            T data = ExtensionData as T;
+            string id = GetEntityKey();
+            if (data != null || string.IsNullOrEmpty(id))
+                return data;
+            return new DynamicORM().Fetch(typeof(T), id) as T;
+        }
+
+        /// <summary>Whether reports show the entity's related objects as its own columns.</summary>
+        public virtual bool FlattenRelatedObjects
+        {
+            get { return true; }
+        }
+
+        /// <summary>The objects a report of this entity shows; the entity itself.</summary>
+        public virtual object[] GetObjectsForReport()
+        {
+            return new object[] { this };
+        }
+
+        /// <summary>The entity's id: the value of its primary key.</summary>
+        internal string GetEntityKey()
+        {
+            object key = ORMEntityKey.Get(this);
+            return key != null ? key.ToString() : null;
+        }
+    }
+}

@@ -1,0 +1,92 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.AbstractEntityExtensionData.
+using System.Runtime.Serialization;
+using TorveNor.Data.ORMapper;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Services.Folder;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace TorveNor.ServiceLayer
+{
+    /// <summary>
+    /// Data that extends an entity (mostly a folder): one row per extended entity, keyed by its id
+    /// (entity_id). Columns: entity_id, extension_id, extension_id_type, entity_type_name.
+    /// </summary>
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/TorveNor.ServiceLayer")]
+    public abstract class AbstractEntityExtensionData : BaseORMEntity
+    {
+        [ORMPrimaryKeyField]
+        private string entityId;
+
+        [ORMField(typeof(KeyFieldConverter))]
+        private string extensionId;
+
+        [ORMField]
+        private string extensionIdType;
+
+        [ORMField]
+        private string entityTypeName;
+
+        /// <summary>The id of the extended entity (for a folder, its FolderID).</summary>
+        [DataMember]
+        public virtual string EntityId
+        {
+            get { return entityId; }
+            set { entityId = value; }
+        }
+
+        [DataMember]
+        public virtual string ExtensionId
+        {
+            get { return extensionId; }
+            set { extensionId = value; }
+        }
+
+        /// <summary>The id of the defined type the data belongs to, if any.</summary>
+        [DataMember]
+        public string ExtensionIdType
+        {
+            get { return extensionIdType; }
+            set { extensionIdType = value; }
+        }
+
+        /// <summary>The full name of the extended entity's type.</summary>
+        [DataMember]
+        public string EntityTypeName
+        {
+            get { return entityTypeName; }
+            set { entityTypeName = value; }
+        }
+
+        /// <summary>Whether a user may pick this data for an entity.</summary>
+        public virtual bool IsUserSettable
+        {
+            get { return true; }
+        }
+
+        /// <summary>The actions on the extended entity; by default those proposed.</summary>
+        public virtual BaseActionType[] GetEntityActions(BaseActionType[] proposedActions, EntityActionType[] types)
+        {
+            return proposedActions;
+        }
+
+        /// <summary>The extended folder.</summary>
+        public Folder GetEntity()
+        {
+            return FolderService.Instance.GetByID(new SystemUserContext(), EntityId);
+        }
+
+        /// <summary>The extended entity, if it is a T.</summary>
+        public T GetEntity<T>() where T : class
+        {
+            return string.IsNullOrEmpty(EntityId) ? null : new DynamicORM().Fetch(typeof(T), EntityId) as T;
+        }
+
+        internal override void OnStoring()
+        {
+            if (string.IsNullOrEmpty(extensionId))
+                extensionId = System.Guid.NewGuid().ToString();
+            if (string.IsNullOrEmpty(entityTypeName))
+                entityTypeName = typeof(Folder).FullName;
+        }
+    }
+}

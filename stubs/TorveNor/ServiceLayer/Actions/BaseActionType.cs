@@ -1,0 +1,60 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Actions.BaseActionType.
+using System;
+using System.Runtime.Serialization;
+
+namespace TorveNor.ServiceLayer.Actions
+{
+    /// <summary>
+    /// An action that a folder, an entity or a behaviour offers to the user: named, ordered and
+    /// shown in a place (DisplayType). Subclasses carry what the action needs and, where the
+    /// platform runs it on the server, the code that runs.
+    /// </summary>
+    [DataContract]
+    public class BaseActionType
+    {
+        public BaseActionType()
+        {
+        }
+
+        public BaseActionType(string name)
+        {
+            Name = name;
+        }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string DisplayName { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public string Category { get; set; }
+
+        [DataMember]
+        public int Order { get; set; }
+
+        [DataMember]
+        public ActionDisplayType DisplayType { get; set; }
+
+        [DataMember]
+        public ActionRefreshScope RefreshScope { get; set; }
+
+        [DataMember]
+        public bool IsDefaultGridAction { get; set; }
+
+        [DataMember]
+        public bool AllowGroupActions { get; set; }
+
+        /// <summary>The type of entity that the action adds, if it adds one.</summary>
+        [IgnoreDataMember]
+        public Type ActionAddsType { get; set; }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Actions.Common.DisplayStringAction.
+using System.Runtime.Serialization;
+
+namespace TorveNor.ServiceLayer.Actions.Common
+{
+    /// <summary>An action that shows a text to the user.</summary>
+    [DataContract]
+    public class DisplayStringAction : BaseActionType
+    {
+        public DisplayStringAction()
+        {
+        }
+
+        public DisplayStringAction(string name, string description, string text)
+            : base(name)
+        {
+            Description = description;
+            Text = text;
+        }
+
+        [DataMember]
+        public string Text { get; set; }
+    }
+}

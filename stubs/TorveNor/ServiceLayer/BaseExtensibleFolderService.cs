@@ -1,0 +1,75 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.BaseExtensibleFolderService.
+using TorveNor.Data.ORMapper;
+using TorveNor.ServiceLayer.Services.Folder;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace TorveNor.ServiceLayer
+{
+    /// <summary>A service whose entities are folders of behaviour B carrying extension data of type T.</summary>
+    public abstract class BaseExtensibleFolderService<T, B> : IExtensibleFolderService<T>, IInitializableService
+        where T : AbstractEntityExtensionData
+        where B : IFolderBehavior
+    {
+        protected DynamicORM orm = new DynamicORM();
+
+        /// <summary>Runs when the platform starts the module.</summary>
+        public virtual void Initialize()
+        {
+        }
+
+        /// <summary>The actions that create a folder of this service under the folder (none unless a service offers some).</summary>
+        public virtual TorveNor.ServiceLayer.Actions.BaseActionType[] GetCreateMethods(Folder folder, AbstractUserContext userContext)
+        {
+            return new TorveNor.ServiceLayer.Actions.BaseActionType[0];
+        }
+
+        public virtual string Create(AbstractUserContext context, string name, string description, string parentFolderID, T data)
+        {
+            string folderId = FolderService.Instance.CreateSubFolder(context, null, name, typeof(B).FullName, parentFolderID);
+            Folder folder = FolderService.Instance.GetByID(context, folderId);
+            if (folder != null && description != null)
+            {
+                folder.EntityDescription = description;
+                FolderService.Instance.Save(context, folder);
+            }
+            if (data != null)
+            {
+                SaveFolderWithData(context, folderId, data);
+            }
+            return folderId;
+        }
+
+        /// <summary>The folder (an entity of the service).</summary>
+        public virtual Folder GetByID(AbstractUserContext context, string folderId)
+        {
+            return FolderService.Instance.GetByID(context, folderId);
+        }
+
+        /// <summary>Stores the folder and its extension data.</summary>
+        public virtual void Save(AbstractUserContext context, Folder folder)
+        {
+            FolderService.Instance.Save(context, folder);
+        }
+
+        public virtual T FetchData(AbstractUserContext context, string folderEntityID)
+        {
+            return orm.Fetch(typeof(T), folderEntityID) as T;
+        }
+
+        public virtual void DeleteFolderWithData(AbstractUserContext context, string folderEntityID)
+        {
+            T data = FetchData(context, folderEntityID);
+            if (data != null)
+            {
+                orm.Delete(data);
+            }
+            FolderService.Instance.Delete(context, folderEntityID);
+        }
+
+        public virtual void SaveFolderWithData(AbstractUserContext context, string folderEntityID, T data)
+        {
+            data.EntityId = folderEntityID;
+            orm.Store(data);
+        }
+    }
+}

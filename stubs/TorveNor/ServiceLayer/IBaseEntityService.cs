@@ -1,0 +1,26 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.IBaseEntityService.
+using System.ServiceModel;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace TorveNor.ServiceLayer
+{
+    /// <summary>Contract of a service that stores one entity type.</summary>
+    [ServiceContract]
+    public interface IBaseEntityService<T> : IAuthenticatedService
+    {
+        [OperationContract]
+        bool Exists(AbstractUserContext userContext, string id);
+
+        [OperationContract]
+        T GetByID(AbstractUserContext userContext, string id);
+
+        [OperationContract]
+        T[] GetAll(AbstractUserContext userContext);
+
+        [OperationContract]
+        void Save(AbstractUserContext userContext, T entity);
+
+        [OperationContract]
+        void Delete(AbstractUserContext userContext, string id);
+    }
+}

@@ -1,0 +1,26 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.Accounts.AccountServiceClient.
+using System;
+using System.ServiceModel;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace TorveNor.ServiceLayer.Services.Accounts
+{
+    /// <summary>Calls the account service at ServiceClientFactory.BaseUrl + "AccountService".</summary>
+    public class AccountServiceClient
+    {
+        public string Url { get; set; }
+
+        public Account GetByUserIdentifier(AbstractUserContext userContext, string userIdentifier, bool throwIfMissing)
+        {
+            ChannelFactory<IAccountService> factory = new ChannelFactory<IAccountService>(ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + "AccountService"));
+            try
+            {
+                return factory.CreateChannel().GetByUserIdentifier(userContext, userIdentifier, throwIfMissing);
+            }
+            finally
+            {
+                factory.Abort();
+            }
+        }
+    }
+}

@@ -1,0 +1,154 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.ConfigurationStorage.ConfigurationStorageService.
+using System;
+using System.Linq;
+using TorveNor.Data.ORMapper;
+using TorveNor.Design.ConfigurationStorage.Attributes;
+using TorveNor.Design.Flow;
+using TorveNor.Design.Flow.StepImplementations;
+using TorveNor.ServiceLayer.Services.Folder;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
+{
+    /// <summary>
+    /// Stores designed elements (flows, rules, truth tables, matrix rules) in folders: each as an
+    /// ElementRegistration whose configuration data is the element written with WritableHelper.
+    /// </summary>
+    public class ConfigurationStorageService
+    {
+        private static readonly ConfigurationStorageService instance = new ConfigurationStorageService();
+
+        public static ConfigurationStorageService Instance
+        {
+            get { return instance; }
+        }
+
+        public ElementRegistration GetByID(AbstractUserContext userContext, string id)
+        {
+            return string.IsNullOrEmpty(id) ? null : new ORM<ElementRegistration>().Fetch(id);
+        }
+
+        /// <summary>
+        /// Stores a registration with its element: the element's behaviour type is taken from the
+        /// element, and a rule's save-aware behaviour is told first.
+        /// </summary>
+        public void SaveWithConfigurationData(AbstractUserContext userContext, ElementRegistration registration, byte[] configurationData)
+        {
+            if (string.IsNullOrEmpty(registration.ComponentRegistrationId))
+            {
+                registration.ComponentRegistrationId = Guid.NewGuid().ToString();
+            }
+            object element = WritableHelper.Read(configurationData);
+            Flow flow = element as Flow;
+            Rule rule = element as Rule;
+            MatrixRule matrix = element as MatrixRule;
+            if (flow != null)
+            {
+                flow.Id = registration.ComponentRegistrationId;
+                flow.GetFlowBehavior().OnFlowSave(flow);
+                registration.BehaviorType = flow.GetFlowBehavior().GetType() == typeof(DefaultFlowBehavior) ? null : flow.GetFlowBehavior().GetType().FullName;
+                configurationData = WritableHelper.Write(flow);
+            }
+            else if (rule != null)
+            {
+                rule.Id = registration.ComponentRegistrationId;
+                ISaveAwareRuleBehavior saveAware = rule.GetRuleBehavior() as ISaveAwareRuleBehavior;
+                if (saveAware != null)
+                {
+                    saveAware.OnSave(registration, rule);
+                }
+                registration.BehaviorType = rule.RuleBehaviorTypeName;
+                configurationData = WritableHelper.Write(rule);
+            }
+            else if (matrix != null)
+            {
+                matrix.MatrixRuleId = registration.ComponentRegistrationId;
+                ISaveAwareMatrixRuleBehavior saveAware = matrix.GetMatrixRuleBehavior() as ISaveAwareMatrixRuleBehavior;
+                if (saveAware != null)
+                {
+                    saveAware.OnSave(registration, matrix);
+                }
+                registration.BehaviorType = matrix.BehaviorTypeName;
+                configurationData = WritableHelper.Write(matrix);
+            }
+            registration.SetData(configurationData);
+            new ORM<ElementRegistration>().Store(registration);
+        }
+
+        /// <summary>Makes a flow (a start step leading to an end step) with a behaviour in a folder; gives its id.</summary>
+        public string CreateFlowFromTemplateAndBehaviorType(AbstractUserContext userContext, string folderId, string name, string templateId, string behaviorType)
+        {
+            Flow flow = new Flow(name);
+            FlowStep start = new FlowStep(new StartStep()) { X = 100, Y = 100 };
+            FlowStep end = new FlowStep(new EndStep()) { X = 300, Y = 100 };
+            flow.AddStep(start);
+            flow.AddStep(end);
+            flow.AddStepConnection(start, StartStep.DONE_OUTCOME, 1, end, 3);
+            flow.SetFlowBehaviorType(FindBehavior(behaviorType));
+            return Save(userContext, folderId, name, ElementType.Flow, WritableHelper.Write(flow));
+        }
+
+        /// <summary>Makes an empty rule with a behaviour in a folder; gives its id.</summary>
+        public string CreateRuleFromTemplateAndBehavior(AbstractUserContext userContext, string folderId, string name, string templateId, string behaviorType)
+        {
+            Rule rule = new Rule { Name = name };
+            rule.SetRuleBehaviorType(FindBehavior(behaviorType));
+            return Save(userContext, folderId, name, ElementType.Rule, WritableHelper.Write(rule));
+        }
+
+        /// <summary>Makes an empty truth table (a rule with rows) with a behaviour in a folder; gives its id.</summary>
+        public string CreateTruthTableFromTemplateAndBehavior(AbstractUserContext userContext, string folderId, string name, string templateId, string behaviorType)
+        {
+            Rule rule = new Rule { Name = name, IsTruthTable = true };
+            rule.SetRuleBehaviorType(FindBehavior(behaviorType));
+            return Save(userContext, folderId, name, ElementType.TruthTable, WritableHelper.Write(rule), ElementType.Rule);
+        }
+
+        /// <summary>Makes an empty matrix rule with a behaviour in a folder; gives its id.</summary>
+        public string CreateMatrixRuleWithBehavior(AbstractUserContext userContext, string folderId, string name, string behaviorType)
+        {
+            MatrixRule rule = new MatrixRule { RuleName = name };
+            rule.SetBehaviorType(FindBehavior(behaviorType));
+            return Save(userContext, folderId, name, ElementType.MatrixRule, WritableHelper.Write(rule));
+        }
+
+        /// <summary>The folder that keeps the history (runs, tests) of an element, made when asked for.</summary>
+        public string GetHistoryFolder(AbstractUserContext userContext, string elementId, bool create)
+        {
+            string folderId = elementId + ".history";
+            if (create && !FolderService.Instance.Exists(userContext, folderId))
+            {
+                ElementRegistration registration = GetByID(userContext, elementId);
+                FolderService.Instance.CreateSubFolder(userContext, folderId, "History", null, registration == null ? null : registration.EntityFolderID);
+            }
+            return folderId;
+        }
+
+        private string Save(AbstractUserContext userContext, string folderId, string name, ElementType kind, byte[] data, params ElementType[] alsoKinds)
+        {
+            ElementRegistration registration = new ElementRegistration
+            {
+                ComponentRegistrationId = Guid.NewGuid().ToString(),
+                EntityFolderID = folderId,
+                Name = name,
+                ElementAttribute = new[] { kind }.Concat(alsoKinds).ToArray()
+            };
+            SaveWithConfigurationData(userContext, registration, data);
+            return registration.ComponentRegistrationId;
+        }
+
+        private static Type FindBehavior(string behaviorType)
+        {
+            if (string.IsNullOrEmpty(behaviorType))
+            {
+                return null;
+            }
+            Type type = TorveNor.Utilities.TypeUtilities.FindTypeByFullName(behaviorType, true);
+            if (type == null)
+            {
+                throw new InvalidOperationException("Could not find behavior type " + behaviorType);
+            }
+            return type;
+        }
+    }
+}

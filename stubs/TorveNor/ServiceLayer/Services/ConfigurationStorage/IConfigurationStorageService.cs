@@ -1,0 +1,16 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.ConfigurationStorage.IConfigurationStorageService.
+using System.ServiceModel;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
+{
+    /// <summary>The stored configuration (flows, rules) as the server's service hands it out.</summary>
+    [ServiceContract]
+    public interface IConfigurationStorageService
+    {
+        /// <summary>The element's stored data, or null when there is no such element.</summary>
+        [OperationContract]
+        [FaultContract(typeof(FrameworkFault))]
+        byte[] GetConfigurationData(AbstractUserContext userContext, string id);
+    }
+}

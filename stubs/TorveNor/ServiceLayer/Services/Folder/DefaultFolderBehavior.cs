@@ -1,0 +1,192 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.Folder.DefaultFolderBehavior.
+using System;
+using TorveNor.Data.ORMapper;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Services.ContextData;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace TorveNor.ServiceLayer.Services.Folder
+{
+    /// <summary>The base of the platform's folder behaviours; each member gives the platform's default, which a behaviour overrides.</summary>
+    public class DefaultFolderBehavior : IFolderBehavior
+    {
+        public virtual FolderPermissionBehavior PermissionBehavior
+        {
+            get { return FolderPermissionBehavior.InheritParent; }
+        }
+
+        public virtual string GetFolderShortTypeName(Folder folder)
+        {
+            return "Folder";
+        }
+
+        public virtual string GetFolderEntityName(Folder folder, string currentName)
+        {
+            return currentName;
+        }
+
+        public virtual string GetFolderEntityDescription(Folder folder, string currentDescription, bool forHeader)
+        {
+            return currentDescription;
+        }
+
+        /// <summary>The type of extension data the folders carry, if any.</summary>
+        public virtual Type GetFolderExtensionDataType()
+        {
+            return null;
+        }
+
+        public virtual BaseActionType[] GetFolderActions(Folder folder, BaseActionType[] proposedActions, EntityActionType[] types)
+        {
+            return proposedActions ?? new BaseActionType[0];
+        }
+
+        public virtual BaseActionType[] GetEditActions(AbstractUserContext userContext, IORMEntity entity)
+        {
+            return new BaseActionType[0];
+        }
+
+        public virtual ViewPageData[] GetViewPages(Folder folder)
+        {
+            return new ViewPageData[0];
+        }
+
+        public virtual string GetDefaultPageName(Folder folder)
+        {
+            return null;
+        }
+
+        public virtual DataPair[] GetAdditionalFolderViewData(Folder folder)
+        {
+            return new DataPair[0];
+        }
+
+        public virtual bool IsAdditionalFolderViewDataReadOnly(Folder folder, FolderPermission currentUserPermissions)
+        {
+            return (currentUserPermissions & FolderPermission.Write) != FolderPermission.Write;
+        }
+
+        /// <summary>Stores data that a client sends with the folder's view.</summary>
+        public virtual void CommitAdditionalFolderData(Folder folder, DataPair[] data)
+        {
+        }
+
+        public virtual bool CanAddEntity(AbstractFolderEntity folderEntity)
+        {
+            return true;
+        }
+
+        public virtual bool CanRemoveEntity(AbstractFolderEntity folderEntity)
+        {
+            return true;
+        }
+
+        /// <summary>Runs after an entity in a folder of this behaviour is stored.</summary>
+        public virtual void AfterSave(AbstractFolderEntity folderEntity)
+        {
+        }
+
+        /// <summary>Runs after an entity in a folder of this behaviour is deleted.</summary>
+        public virtual void AfterDelete(AbstractFolderEntity folderEntity)
+        {
+        }
+
+        public virtual bool CanBeUnset()
+        {
+            return true;
+        }
+
+        public virtual bool CanBeSetByUser()
+        {
+            return true;
+        }
+
+        public virtual bool CanChangeNameAndDescription()
+        {
+            return true;
+        }
+
+        public virtual bool? CanBeRootFolder()
+        {
+            return null;
+        }
+
+        public virtual bool? ShowBrowseView()
+        {
+            return null;
+        }
+
+        public virtual bool? ShowInTreeView()
+        {
+            return null;
+        }
+
+        public virtual bool? GetSendEventsOnFolderSave()
+        {
+            return null;
+        }
+
+        public virtual bool? GetSendEventsOnFolderOwnedDataSave()
+        {
+            return null;
+        }
+
+        /// <summary>Runs once a folder has been given this behaviour.</summary>
+        public virtual void AfterBehaviorAssigned(Folder folder)
+        {
+        }
+
+        /// <summary>Runs when a folder is given this behaviour (made with it, or set to it).</summary>
+        public virtual void OnBehaviorAssigned(Folder folder)
+        {
+        }
+
+        /// <summary>The image the portal shows for folders of this behaviour; none by default.</summary>
+        public virtual TorveNor.ServiceLayer.Services.Image.ImageInfo GetIcon()
+        {
+            return null;
+        }
+
+        /// <summary>Runs while a folder's state changes, before it is stored.</summary>
+        public virtual void OnStateChange(Folder folder, string oldState, string newState)
+        {
+        }
+
+        /// <summary>Runs once a folder's new state is stored.</summary>
+        public virtual void OnStateChangeCompleted(Folder folder, string newState)
+        {
+        }
+
+        /// <summary>Whether the platform records each state change of the folders.</summary>
+        public virtual bool RecordStateChange
+        {
+            get { return false; }
+        }
+
+        public virtual bool CanBeRecent
+        {
+            get { return true; }
+        }
+
+        public virtual bool CanBeFavorites
+        {
+            get { return true; }
+        }
+
+        /// <summary>Whether the folders hold data structures (defined types).</summary>
+        public virtual bool ContainsStructures()
+        {
+            return false;
+        }
+
+        protected virtual string GetDefaultCacheConfigurationName()
+        {
+            return null;
+        }
+
+        public virtual IORMEntity[] ProcessExportEntities(string folderId, IORMEntity[] entities)
+        {
+            return entities;
+        }
+    }
+}

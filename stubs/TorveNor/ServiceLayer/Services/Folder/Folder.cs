@@ -1,0 +1,191 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.Folder.Folder.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using TorveNor.Data.ORMapper;
+
+namespace TorveNor.ServiceLayer.Services.Folder
+{
+    /// <summary>
+    /// A folder of the platform's tree (table entity_folder): its id (folder_id), its parent
+    /// (entity_folder_id), name, behaviour type, path and state. Its extension data is the stored
+    /// <see cref="AbstractEntityExtensionData"/> whose EntityId is the folder's id.
+    /// </summary>
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/TorveNor.ServiceLayer.Services.Folder")]
+    [ORMEntity("entity_folder")]
+    public class Folder : AbstractFolderEntity
+    {
+        [ORMPrimaryKeyField]
+        private string folderID;
+
+        [ORMField]
+        private string folderBehaviorType;
+
+        [ORMField(typeof(TextFieldConverter))]
+        private string fullPath;
+
+        [ORMField]
+        private bool permissionInheritanceDisabled;
+
+        [ORMField]
+        private int folderOrder;
+
+        public Folder()
+        {
+        }
+
+        public Folder(string name, string parentFolderID)
+        {
+            EntityName = name;
+            EntityFolderID = parentFolderID;
+        }
+
+        [DataMember]
+        public string FolderID
+        {
+            get { return folderID; }
+            set { folderID = value; }
+        }
+
+        /// <summary>The full name of the folder behaviour's type.</summary>
+        [DataMember]
+        public string FolderBehaviorType
+        {
+            get { return folderBehaviorType; }
+            set { folderBehaviorType = value; }
+        }
+
+        /// <summary>The names of the folder and its parents, from the root, joined by '/'.</summary>
+        [DataMember]
+        /// <summary>The short type name its behaviour gives (added by issue 7).</summary>
+        public string FolderTypeName
+        {
+            get
+            {
+                IFolderBehavior behavior = GetFolderBehavior();
+                return behavior == null ? null : behavior.GetFolderShortTypeName(this);
+            }
+        }
+
+        /// <summary>Whether the folder takes its permissions from its parent (added by issue 7).</summary>
+        public bool InheritPermissions
+        {
+            get { return !new TorveNor.Data.ORMapper.ORM<FolderPermissionEntry>().Fetch(new TorveNor.Data.ORMapper.FieldWhereCondition("folder_id", TorveNor.Data.ORMapper.QueryMatchType.Equals, FolderID)).Any(); }
+        }
+
+        public string FullPath
+        {
+            get { return fullPath; }
+            set { fullPath = value; }
+        }
+
+        /// <summary>Whether the folder does not take the permissions of the folders above it.</summary>
+        public bool PermissionInheritanceDisabled
+        {
+            get { return permissionInheritanceDisabled; }
+            set { permissionInheritanceDisabled = value; }
+        }
+
+        /// <summary>The folder's place among its sibling folders.</summary>
+        [DataMember]
+        public int FolderOrder
+        {
+            get { return folderOrder; }
+            set { folderOrder = value; }
+        }
+
+        public string FolderDisplayName
+        {
+            get { return EntityName; }
+        }
+
+        /// <summary>An instance of the folder's behaviour type, if it is loaded.</summary>
+        public IFolderBehavior GetFolderBehavior()
+        {
+            Type type = FindType(folderBehaviorType);
+            if (type == null || type.IsAbstract)
+                return null;
+            return Activator.CreateInstance(type, true) as IFolderBehavior;
+        }
+
+        /// <summary>The stored entities of type T that are in the folder with this id.</summary>
+        public static T[] GetEntitiesInFolder<T>(string folderId)
+        {
+            return new DynamicORM().Fetch(typeof(T), new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderId)).OfType<T>().ToArray();
+        }
+
+        /// <summary>The stored entities of type T that are in this folder.</summary>
+        public T[] GetEntitiesOfType<T>()
+        {
+            return GetFolderEntities(typeof(T)).OfType<T>().ToArray();
+        }
+
+        /// <summary>The stored entities of a type that are in this folder (an array of that type).</summary>
+        public object[] GetEntitiesOfType(Type type)
+        {
+            return GetFolderEntities(type);
+        }
+
+        public T[] GetFolderEntities<T>()
+        {
+            return GetEntitiesOfType<T>();
+        }
+
+        /// <summary>The stored entities of a type that are in this folder (an array of that type).</summary>
+        public object[] GetFolderEntities(Type type)
+        {
+            return new DynamicORM().Fetch(type, new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderID));
+        }
+
+        /// <summary>The folder's sub-folders.</summary>
+        public Folder[] GetSubFolder()
+        {
+            return GetSubFolders();
+        }
+
+        /// <summary>The folder's sub-folders.</summary>
+        public Folder[] GetSubFolders()
+        {
+            return new ORM<Folder>().Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderID));
+        }
+
+        internal override void OnStoring()
+        {
+            if (string.IsNullOrEmpty(folderID))
+                folderID = Guid.NewGuid().ToString();
+            Folder parent = string.IsNullOrEmpty(EntityFolderID) ? null : new ORM<Folder>().Fetch(EntityFolderID);
+            fullPath = parent != null && !string.IsNullOrEmpty(parent.FullPath) ? parent.FullPath + "/" + EntityName : EntityName;
+            base.OnStoring();
+        }
+
+        internal static Type FindType(string fullName)
+        {
+            if (string.IsNullOrEmpty(fullName))
+                return null;
+            Type type = Type.GetType(fullName, false);
+            if (type != null)
+                return type;
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                try
+                {
+                    type = assembly.GetType(fullName, false);
+                }
+                catch (Exception)
+                {
+                    type = null;
+                }
+                if (type != null)
+                    return type;
+            }
+            return null;
+        }
+
+        public override string ToString()
+        {
+            return EntityName ?? folderID;
+        }
+    }
+}

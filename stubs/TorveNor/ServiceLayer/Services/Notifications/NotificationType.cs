@@ -1,0 +1,28 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.Notifications.NotificationType.
+using System.Runtime.Serialization;
+using TorveNor.Data.ORMapper;
+
+namespace TorveNor.ServiceLayer.Services.Notifications
+{
+    /// <summary>
+    /// A kind of notification that the administrators set up (table notification_type): its name
+    /// and the e-mail addresses of its subscribers, to whom each queued notification of the kind
+    /// is sent.
+    /// </summary>
+    [DataContract]
+    [ORMEntity("notification_type")]
+    public class NotificationType : BaseORMEntity
+    {
+        [ORMPrimaryKeyField]
+        [DataMember]
+        public string NotificationTypeID { get; set; }
+
+        [ORMField]
+        [DataMember]
+        public string TypeName { get; set; }
+
+        [ORMField(typeof(StringArrayFieldConverter))]
+        [DataMember]
+        public string[] SubscriberEmails { get; set; }
+    }
+}

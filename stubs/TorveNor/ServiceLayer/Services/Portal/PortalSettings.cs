@@ -1,0 +1,23 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.Portal.PortalSettings.
+using System.Runtime.Serialization;
+using TorveNor.Data.ORMapper;
+
+namespace TorveNor.ServiceLayer.Services.Portal
+{
+    /// <summary>The portal's settings (module settings, table portal_settings).</summary>
+    [DataContract]
+    [ORMEntity("portal_settings")]
+    public class PortalSettings : AbstractModuleSettings
+    {
+        [ORMField]
+        private string defaultEmailAddress = "noreply@localhost";
+
+        /// <summary>The address the platform's own e-mail is sent from.</summary>
+        [DataMember]
+        public string DefaultEmailAddress
+        {
+            get { return defaultEmailAddress; }
+            set { defaultEmailAddress = value; }
+        }
+    }
+}

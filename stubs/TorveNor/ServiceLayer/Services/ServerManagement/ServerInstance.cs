@@ -1,0 +1,58 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.ServerManagement.ServerInstance.
+using System.Runtime.Serialization;
+using TorveNor.Data.ORMapper;
+
+namespace TorveNor.ServiceLayer.Services.ServerManagement
+{
+    /// <summary>
+    /// The assignment of an instance to a server that runs it (table server_instance), with the
+    /// instance's state there. A server is named by its address (host, or host:port), where its
+    /// instances are reached.
+    /// </summary>
+    [DataContract]
+    [ORMEntity("server_instance")]
+    public class ServerInstance : BaseORMEntity
+    {
+        [ORMPrimaryKeyField]
+        [DataMember]
+        public string ServerInstanceID { get; set; }
+
+        [ORMField]
+        [DataMember]
+        public string ServerName { get; set; }
+
+        [ORMField]
+        [DataMember]
+        public string InstanceID { get; set; }
+
+        [ORMField]
+        [DataMember]
+        public InstanceStatus Status { get; set; }
+
+        [ORMField]
+        [DataMember]
+        public string StatusComment { get; set; }
+
+        /// <summary>The server the instance is assigned to (its name).</summary>
+        public string Server
+        {
+            get { return ServerName; }
+        }
+
+        /// <summary>The assigned instance, or null when it no longer exists.</summary>
+        public Instance Instance
+        {
+            get { return string.IsNullOrEmpty(InstanceID) ? null : new ORM<Instance>().Fetch(InstanceID); }
+        }
+
+        public void SetStatus(InstanceStatus status, bool store, string comment)
+        {
+            Status = status;
+            StatusComment = comment;
+            if (store)
+            {
+                new ORM<ServerInstance>().Store(this);
+            }
+        }
+    }
+}

@@ -1,0 +1,67 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.ServiceManagement.ServiceFetcher.
+using System;
+using System.ServiceModel;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace TorveNor.ServiceLayer.Services.ServiceManagement
+{
+    /// <summary>
+    /// The platform's service that each instance hosts beside the modules' services: it describes
+    /// the binding the instance's services are hosted on (ServiceClientFactory.Binding).
+    /// </summary>
+    [AutoRegisterService("ServiceFetcher", typeof(IServiceFetcher))]
+    public class ServiceFetcher : IServiceFetcher
+    {
+        public BindingDefinition GetBindingDefinition(BindingType bindingType)
+        {
+            BasicHttpBinding binding = ServiceClientFactory.Binding as BasicHttpBinding;
+            if (bindingType != BindingType.BasicHttp || binding == null)
+            {
+                throw new NotSupportedException(string.Format("This instance hosts no {0} endpoint.", bindingType));
+            }
+            return new BasicHttpBindingDefinition
+            {
+                SecurityMode = (BasicHttpSecurityType)Enum.Parse(typeof(BasicHttpSecurityType), binding.Security.Mode.ToString()),
+                MaxReceivedMessageSize = binding.MaxReceivedMessageSize,
+                MaxArrayLength = binding.ReaderQuotas.MaxArrayLength,
+                ReceiveTimeout = binding.ReceiveTimeout
+            };
+        }
+
+        /// <summary>
+        /// The services of the loaded modules: each class that [AutoRegisterService] registers,
+        /// with its contract (added by issue 7).
+        /// </summary>
+        public InstalledService[] GetAllServices()
+        {
+            System.Collections.Generic.List<InstalledService> services = new System.Collections.Generic.List<InstalledService>();
+            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (assembly.IsDynamic)
+                    continue;
+                Type[] types;
+                try
+                {
+                    types = assembly.GetTypes();
+                }
+                catch (System.Reflection.ReflectionTypeLoadException e)
+                {
+                    types = Array.FindAll(e.Types, t => t != null);
+                }
+                foreach (Type type in types)
+                {
+                    AutoRegisterServiceAttribute attribute = (AutoRegisterServiceAttribute)Attribute.GetCustomAttribute(type, typeof(AutoRegisterServiceAttribute));
+                    if (attribute == null || type.IsAbstract)
+                        continue;
+                    services.Add(new InstalledService
+                    {
+                        ServiceName = attribute.Name,
+                        ContractName = (attribute.Contract ?? type).FullName,
+                        InstanceTypeName = type.AssemblyQualifiedName
+                    });
+                }
+            }
+            return services.ToArray();
+        }
+    }
+}

@@ -1,0 +1,79 @@
+// Stand-in for the platform's type TorveNor.Utilities.Data.DataUtilities.
+using System.Linq;
+using System.Reflection;
+using TorveNor.ServiceLayer.Services.ContextData;
+
+namespace TorveNor.Utilities.Data
+{
+    public static class DataUtilities
+    {
+        /// <summary>The fields and properties of a type and its base types, most derived first.</summary>
+        public static DataMemberAccessor[] GetDataMemberAccessorsForClass(System.Type type)
+        {
+            return DataMemberAccessor.ForClass(type);
+        }
+
+        /// <summary>As GetDataMemberAccessorsForClass(type); the flags of the platform's filters are not used.</summary>
+        public static DataMemberAccessor[] GetDataMemberAccessorsForClass(System.Type type, bool onlyWritable, bool onlyDataMembers, bool includeStatic)
+        {
+            return DataMemberAccessor.ForClass(type);
+        }
+
+        /// <summary>The field or property of that name of a type (or its base types), or null.</summary>
+        public static DataMemberAccessor GetDataMemberAccessor(System.Type type, string memberName)
+        {
+            try
+            {
+                return new DataMemberAccessor(type, memberName);
+            }
+            catch (System.ArgumentException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>The description of that name among the descriptions, or null.</summary>
+        public static TorveNor.Design.Flow.Mapping.DataDescription GetDataDescription(TorveNor.Design.Flow.Mapping.DataDescription[] descriptions, string name, TorveNor.Design.Flow.Mapping.DataDescriptionType type)
+        {
+            return descriptions.FirstOrDefault(d => d.Name == name);
+        }
+
+        /// <summary>
+        /// The value at a data path among the pairs: a pair's name, then, after each '.', a
+        /// property of the value before it ("Order.Customer.Name"). False when the path leads
+        /// nowhere.
+        /// </summary>
+        public static bool TryGetValue(DataPair[] data, string path, out object value)
+        {
+            value = null;
+            if (data == null || path == null)
+            {
+                return false;
+            }
+            DataPair pair = data.FirstOrDefault(p => p.Name == path);
+            if (pair != null)
+            {
+                value = pair.OutputValue;
+                return true;
+            }
+            string[] names = path.Split('.');
+            pair = data.FirstOrDefault(p => p.Name == names[0]);
+            if (pair == null)
+            {
+                return false;
+            }
+            value = pair.OutputValue;
+            foreach (string name in names.Skip(1))
+            {
+                PropertyInfo property = value == null ? null : value.GetType().GetProperty(name);
+                if (property == null)
+                {
+                    value = null;
+                    return false;
+                }
+                value = property.GetValue(value);
+            }
+            return true;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+// Stand-in for the platform's type TorveNor.ValidationIssue.
+namespace TorveNor
+{
+    /// <summary>One thing wrong with an object: a message, its detail, how serious, and which property.</summary>
+    public class ValidationIssue
+    {
+        public ValidationIssue(object source, string message)
+            : this(source, message, null, BreakLevel.Fatal, null)
+        {
+        }
+
+        public ValidationIssue(object source, string message, string detail, BreakLevel breakLevel, string propertyName)
+        {
+            Source = source;
+            Message = message;
+            Detail = detail;
+            BreakLevel = breakLevel;
+            PropertyName = propertyName;
+        }
+
+        public object Source { get; private set; }
+
+        public string Message { get; private set; }
+
+        public string Detail { get; private set; }
+
+        public BreakLevel BreakLevel { get; private set; }
+
+        public string PropertyName { get; private set; }
+
+        public override string ToString()
+        {
+            return BreakLevel + ": " + Message;
+        }
+    }
+}
