@@ -88,16 +88,6 @@ namespace TorveNor
             Debug(message);
         }
 
-        public void LogDebug(string message, params object[] args)
-        {
-            Debug(message, args);
-        }
-
-        public void LogError(string message, params object[] args)
-        {
-            Error(message, args);
-        }
-
         public void LogDebug(object source, string message, params object[] args)
         {
             Debug(message, args);
@@ -178,7 +168,7 @@ namespace TorveNor
         /// <summary>Logs an error (added by issue 7).</summary>
         public void LogError(Exception exception)
         {
-            LogError(null, exception);
+            LogError((object)null, exception);
         }
     }
 }

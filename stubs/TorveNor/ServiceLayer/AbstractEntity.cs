@@ -51,6 +51,24 @@ namespace TorveNor.ServiceLayer
             return new DynamicORM().Fetch(typeof(T), id) as T;
         }
 
+        /// <summary>The actions the entity offers; none unless a subclass adds them.</summary>
+        public virtual TorveNor.ServiceLayer.Actions.BaseActionType[] GetActions(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] types)
+        {
+            return new TorveNor.ServiceLayer.Actions.BaseActionType[0];
+        }
+
+        /// <summary>A short name of the entity for lists.</summary>
+        public virtual string GetEntityShortName()
+        {
+            return ToString();
+        }
+
+        /// <summary>A description of the entity for lists.</summary>
+        public virtual string GetEntityDescription()
+        {
+            return null;
+        }
+
         /// <summary>Whether reports show the entity's related objects as its own columns.</summary>
         public virtual bool FlattenRelatedObjects
         {

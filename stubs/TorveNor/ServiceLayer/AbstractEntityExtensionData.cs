@@ -1,4 +1,5 @@
 // Stand-in for the platform's type TorveNor.ServiceLayer.AbstractEntityExtensionData.
+using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Actions;
@@ -69,10 +70,13 @@ namespace TorveNor.ServiceLayer
             return proposedActions;
         }
 
-        /// <summary>The extended folder.</summary>
-        public Folder GetEntity()
+        /// <summary>The extended entity: the folder, or the entity of EntityTypeName (a comment, ...; issue 7).</summary>
+        public AbstractFolderEntity GetEntity()
         {
-            return FolderService.Instance.GetByID(new SystemUserContext(), EntityId);
+            if (string.IsNullOrEmpty(EntityTypeName) || EntityTypeName == typeof(Folder).FullName)
+                return FolderService.Instance.GetByID(new SystemUserContext(), EntityId);
+            System.Type type = System.AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(EntityTypeName, false)).FirstOrDefault(t => t != null);
+            return type == null ? null : new DynamicORM().Fetch(type, EntityId) as AbstractFolderEntity;
         }
 
         /// <summary>The extended entity, if it is a T.</summary>

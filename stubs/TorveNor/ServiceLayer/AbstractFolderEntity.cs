@@ -118,7 +118,7 @@ namespace TorveNor.ServiceLayer
         }
 
         /// <summary>The actions the entity offers; none unless a subclass adds them.</summary>
-        public virtual BaseActionType[] GetActions(AbstractUserContext userContext, EntityActionType[] types)
+        public override BaseActionType[] GetActions(AbstractUserContext userContext, EntityActionType[] types)
         {
             return new BaseActionType[0];
         }
@@ -129,12 +129,12 @@ namespace TorveNor.ServiceLayer
             return GetActions(userContext, types);
         }
 
-        public virtual string GetEntityShortName()
+        public override string GetEntityShortName()
         {
             return EntityName;
         }
 
-        public virtual string GetEntityDescription()
+        public override string GetEntityDescription()
         {
             return EntityDescription;
         }
@@ -201,6 +201,9 @@ namespace TorveNor.ServiceLayer
                 ModifiedBy = modifiedBy
             };
             new ORM<EntityHeaderData>().Store(header);
+            DefaultFolderBehavior behavior = BehaviorOfFolder();
+            if (behavior != null)
+                behavior.AfterSave(this);
         }
 
         internal override void OnDeleted()
@@ -208,6 +211,18 @@ namespace TorveNor.ServiceLayer
             string id = GetEntityKey();
             if (!string.IsNullOrEmpty(id))
                 new ORM<EntityHeaderData>().Delete(id);
+            DefaultFolderBehavior behavior = BehaviorOfFolder();
+            if (behavior != null)
+                behavior.AfterDelete(this);
+        }
+
+        /// <summary>The behaviour of the folder the entity is in (not for folders themselves), which hears of its stores and deletes.</summary>
+        private DefaultFolderBehavior BehaviorOfFolder()
+        {
+            if (this is Folder || string.IsNullOrEmpty(EntityFolderID))
+                return null;
+            Folder folder = new ORM<Folder>().Fetch(EntityFolderID);
+            return folder != null ? folder.GetFolderBehavior() as DefaultFolderBehavior : null;
         }
 
         public override string ToString()

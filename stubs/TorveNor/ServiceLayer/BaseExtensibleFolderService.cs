@@ -45,6 +45,22 @@ namespace TorveNor.ServiceLayer
             return FolderService.Instance.GetByID(context, folderId);
         }
 
+        public virtual bool Exists(AbstractUserContext context, string folderId)
+        {
+            return FolderService.Instance.Exists(context, folderId);
+        }
+
+        /// <summary>The folders of the service's behaviour.</summary>
+        public virtual Folder[] GetAll(AbstractUserContext context)
+        {
+            return new ORM<Folder>().Fetch(new FieldWhereCondition("folder_behavior_type", QueryMatchType.Equals, typeof(B).FullName));
+        }
+
+        public virtual void Delete(AbstractUserContext context, string folderId)
+        {
+            DeleteFolderWithData(context, folderId);
+        }
+
         /// <summary>Stores the folder and its extension data.</summary>
         public virtual void Save(AbstractUserContext context, Folder folder)
         {

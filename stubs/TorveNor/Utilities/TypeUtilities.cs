@@ -11,7 +11,7 @@ namespace TorveNor.Utilities
     {
         private static readonly ConcurrentDictionary<string, Type> registered = new ConcurrentDictionary<string, Type>();
 
-        /// <summary>The type with this full name, or null where none is loaded; the last loaded wins.</summary>
+        /// <summary>The type with this full name, or null where none is loaded.</summary>
         public static Type FindTypeByFullName(string fullName, bool useCache)
         {
             if (string.IsNullOrEmpty(fullName))
@@ -23,7 +23,9 @@ namespace TorveNor.Utilities
             {
                 return type;
             }
-            foreach (Assembly assembly in Enumerable.Reverse(AppDomain.CurrentDomain.GetAssemblies()))
+            // Where two assemblies hold the name (a module and a client of it, in one process), the
+            // one named for the type's namespace wins; else the one loaded last.
+            foreach (Assembly assembly in Enumerable.Reverse(AppDomain.CurrentDomain.GetAssemblies()).OrderBy(a => fullName.StartsWith(a.GetName().Name + ".", StringComparison.Ordinal) ? 0 : 1))
             {
                 type = assembly.GetType(fullName, false);
                 if (type != null)
@@ -45,7 +47,7 @@ namespace TorveNor.Utilities
         {
             return AppDomain.CurrentDomain.GetAssemblies()
                 .SelectMany(GetTypes)
-                .Where(t => t.IsPublic && t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && baseType.IsAssignableFrom(t))
+                .Where(t => t.IsPublic && t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && IsAssignable(baseType, t))
                 .OrderBy(t => t == baseType ? 0 : 1)
                 .ToArray();
         }
@@ -78,6 +80,23 @@ namespace TorveNor.Utilities
             return type.IsValueType ? Activator.CreateInstance(type) : null;
         }
 
+        /// <summary>Whether a type derives from (or implements) another; a type that cannot be loaded does not.</summary>
+        private static bool IsAssignable(Type baseType, Type type)
+        {
+            try
+            {
+                return baseType.IsAssignableFrom(type);
+            }
+            catch (TypeLoadException)
+            {
+                return false;
+            }
+            catch (System.IO.FileNotFoundException)
+            {
+                return false;
+            }
+        }
+
         private static Type[] GetTypes(Assembly assembly)
         {
             try
@@ -87,6 +106,10 @@ namespace TorveNor.Utilities
             catch (ReflectionTypeLoadException e)
             {
                 return e.Types.Where(t => t != null).ToArray();
+            }
+            catch (System.IO.FileNotFoundException)
+            {
+                return new Type[0];
             }
         }
 

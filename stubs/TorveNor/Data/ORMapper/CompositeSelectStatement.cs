@@ -20,6 +20,11 @@ namespace TorveNor.Data.ORMapper
         /// <summary>A column of a table, optionally given another name in the result.</summary>
         public class FieldDefinition
         {
+            public FieldDefinition()
+            {
+                Visible = true;
+            }
+
             public FieldDefinition(string fieldName)
             {
                 FieldName = fieldName;
@@ -42,6 +47,20 @@ namespace TorveNor.Data.ORMapper
             public string Alias { get; set; }
 
             public bool Visible { get; set; }
+
+            /// <summary>The column's name (FieldName; added by issue 7).</summary>
+            public string Name
+            {
+                get { return FieldName; }
+                set { FieldName = value; }
+            }
+
+            /// <summary>Whether the column is shown (Visible; added by issue 7).</summary>
+            public bool Display
+            {
+                get { return Visible; }
+                set { Visible = value; }
+            }
         }
 
         public class FieldDefinitionCollection : List<FieldDefinition>
@@ -51,9 +70,28 @@ namespace TorveNor.Data.ORMapper
         /// <summary>A table (or view) of the select and the columns taken from it.</summary>
         public class TableDefinition
         {
+            public TableDefinition()
+                : this(null, null)
+            {
+            }
+
             public TableDefinition(string tableName)
                 : this(tableName, null)
             {
+            }
+
+            /// <summary>The table's name (TableName; added by issue 7).</summary>
+            public string Name
+            {
+                get { return TableName; }
+                set { TableName = value; }
+            }
+
+            /// <summary>The table's alias (Alias; added by issue 7).</summary>
+            public string AliasName
+            {
+                get { return Alias; }
+                set { Alias = value; }
             }
 
             public TableDefinition(string tableName, string alias)
@@ -145,6 +183,30 @@ namespace TorveNor.Data.ORMapper
         public TableDefinition PrimaryTable { get; set; }
 
         public List<JoinDefinition> JoinList { get; set; }
+
+        /// <summary>Whether one of the select's tables has the column (added by issue 7).</summary>
+        public bool TablesExistWithField(string fieldName)
+        {
+            List<TableDefinition> tables = new List<TableDefinition>();
+            if (PrimaryTable != null)
+                tables.Add(PrimaryTable);
+            tables.AddRange(JoinList.Where(j => j.Table != null).Select(j => j.Table));
+            DynamicORM orm = new DynamicORM();
+            foreach (TableDefinition table in tables.Where(t => !string.IsNullOrEmpty(t.TableName)))
+            {
+                try
+                {
+                    System.Data.DataSet schema = orm.RunQuery(new SqlStatementQuery("SELECT * FROM " + SqlBuildContext.QuoteName(table.TableName) + " LIMIT 0"));
+                    if (schema.Tables.Count > 0 && schema.Tables[0].Columns.Contains(fieldName))
+                        return true;
+                }
+                catch (Exception)
+                {
+                    // A table that does not exist has no column.
+                }
+            }
+            return false;
+        }
 
         /// <summary>Conditions that must all hold, beside the where sets.</summary>
         public AndWhereSet WhereConditions { get; set; }

@@ -120,6 +120,18 @@ namespace TorveNor.Data.ORMapper
             return ToArray(type, FetchObjects(type, whereConditions, maxCount));
         }
 
+        /// <summary>(Added by issue 7.)</summary>
+        public IORMEntity[] Fetch(Type type, WhereCondition whereCondition, bool useCache, bool includeDeleted)
+        {
+            return Fetch(type, new[] { whereCondition });
+        }
+
+        /// <summary>The entities of a type that meet a set of conditions (added by issue 7).</summary>
+        public IORMEntity[] Fetch(Type type, AbstractWhereSet whereSet)
+        {
+            return Fetch(type, new SimpleSelectStatement(GetTableName(type), new AbstractWhereSet[] { whereSet }));
+        }
+
         /// <summary>The entities of a type that a select of their table gives.</summary>
         public IORMEntity[] Fetch(Type type, SelectStatement statement)
         {
@@ -382,6 +394,7 @@ namespace TorveNor.Data.ORMapper
                     continue;
                 column.SetValue(entity, column.FromDatabase(value));
             }
+            SetOwnerKeys(info, entity);
             BaseORMEntity baseEntity = entity as BaseORMEntity;
             if (baseEntity != null)
                 baseEntity.OnReadOrStored();
@@ -426,6 +439,7 @@ namespace TorveNor.Data.ORMapper
                 }
                 return;
             }
+            StoreNewRelatedEntities(info, entity);
             SqlBuildContext context = new SqlBuildContext(info);
             List<string> names = new List<string>();
             List<string> values = new List<string>();
@@ -449,12 +463,67 @@ namespace TorveNor.Data.ORMapper
             {
                 driver.ExecuteNonQuery(sql, context.Parameters);
             }
+            StoreOneToManyItems(info, entity);
             if (hooks != null)
                 hooks.AfterSave();
             if (baseEntity != null)
             {
                 baseEntity.OnReadOrStored();
                 baseEntity.OnStored();
+            }
+        }
+
+        /// <summary>A related entity that was set but never stored is stored first, so its key can be written.</summary>
+        private static void StoreNewRelatedEntities(ORMTypeInfo info, object entity)
+        {
+            foreach (ORMColumnInfo column in info.Columns.Where(c => c.IsRelationship))
+            {
+                IORMRelationshipField relationship = ((FieldInfo)column.Member).GetValue(entity) as IORMRelationshipField;
+                object related = relationship != null ? relationship.LoadedValue : null;
+                if (related == null)
+                    continue;
+                object key = ORMEntityKey.Get(related);
+                if (key == null || (key is string && ((string)key).Length == 0))
+                    StoreEntity(related);
+            }
+        }
+
+        /// <summary>The items of one-to-many fields that were fetched or set are stored with the owner's key.</summary>
+        private static void StoreOneToManyItems(ORMTypeInfo info, object entity)
+        {
+            if (info.OneToManyFields.Count == 0)
+                return;
+            object ownerKey = ORMEntityKey.Get(entity);
+            foreach (FieldInfo field in info.OneToManyFields)
+            {
+                IORMOneToManyField relationship = field.GetValue(entity) as IORMOneToManyField;
+                if (relationship == null)
+                    continue;
+                relationship.OwnerKey = ownerKey != null ? ownerKey.ToString() : null;
+                object[] items = relationship.LoadedItems;
+                if (items == null)
+                    continue;
+                foreach (object item in items.Where(i => i != null))
+                {
+                    ORMColumnInfo ownerColumn = ORMTypeInfo.Get(item.GetType()).FindColumn(relationship.ColumnName);
+                    if (ownerColumn != null)
+                        ownerColumn.SetValue(item, ORMTypeInfo.DefaultFromDatabase(relationship.OwnerKey, ownerColumn.MemberType));
+                    StoreEntity(item);
+                }
+            }
+        }
+
+        /// <summary>Gives one-to-many fields the owner's key, so that they fetch their items on use.</summary>
+        private static void SetOwnerKeys(ORMTypeInfo info, object entity)
+        {
+            if (info.OneToManyFields.Count == 0)
+                return;
+            object ownerKey = ORMEntityKey.Get(entity);
+            foreach (FieldInfo field in info.OneToManyFields)
+            {
+                IORMOneToManyField relationship = field.GetValue(entity) as IORMOneToManyField;
+                if (relationship != null)
+                    relationship.OwnerKey = ownerKey != null ? ownerKey.ToString() : null;
             }
         }
 
@@ -496,11 +565,27 @@ namespace TorveNor.Data.ORMapper
             }
             if (conditions.Count > 0)
                 driver.ExecuteNonQuery("DELETE FROM " + SqlBuildContext.QuoteName(info.TableName) + " WHERE " + string.Join(" AND ", conditions), context.Parameters);
+            DeleteCascadedItems(info, entity);
             if (hooks != null)
                 hooks.AfterDelete();
             BaseORMEntity baseEntity = entity as BaseORMEntity;
             if (baseEntity != null)
                 baseEntity.OnDeleted();
+        }
+
+        /// <summary>The items of one-to-many fields that cascade deletes go with their owner.</summary>
+        private static void DeleteCascadedItems(ORMTypeInfo info, object entity)
+        {
+            SetOwnerKeys(info, entity);
+            foreach (FieldInfo field in info.OneToManyFields)
+            {
+                IORMOneToManyField relationship = field.GetValue(entity) as IORMOneToManyField;
+                if (relationship == null || !relationship.CascadeDelete || string.IsNullOrEmpty(relationship.OwnerKey))
+                    continue;
+                Type itemType = field.FieldType.GetGenericArguments()[0];
+                foreach (object item in FetchObjects(itemType, new WhereCondition[] { new FieldWhereCondition(relationship.ColumnName, QueryMatchType.Equals, relationship.OwnerKey) }, 0))
+                    DeleteEntity(item);
+            }
         }
 
         internal static IORMEntity[] ToArray(Type type, List<object> entities)

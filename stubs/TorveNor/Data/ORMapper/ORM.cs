@@ -84,6 +84,18 @@ namespace TorveNor.Data.ORMapper
             return Typed(FetchObjects(typeof(T), whereConditions, maxCount));
         }
 
+        /// <summary>(Added by issue 7.)</summary>
+        public T[] Fetch(WhereCondition whereCondition, bool useCache, bool includeDeleted)
+        {
+            return Fetch(new[] { whereCondition });
+        }
+
+        /// <summary>(Added by issue 7.)</summary>
+        public T[] Fetch(SelectStatement statement, bool useCache, bool includeDeleted)
+        {
+            return Fetch(statement);
+        }
+
         /// <summary>The entities that a select of the type's table gives.</summary>
         public T[] Fetch(SelectStatement statement)
         {

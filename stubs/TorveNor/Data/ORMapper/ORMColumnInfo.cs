@@ -21,6 +21,19 @@ namespace TorveNor.Data.ORMapper
             Index = (ORMFieldIndexAttribute)System.Attribute.GetCustomAttribute(member, typeof(ORMFieldIndexAttribute), true);
         }
 
+        /// <summary>A column for an ORMRelationship field: it holds the referred entity's key.</summary>
+        internal ORMColumnInfo(FieldInfo relationshipField, string columnName)
+        {
+            Member = relationshipField;
+            Attribute = new ORMFieldAttribute(columnName);
+            Name = columnName;
+            MemberType = typeof(string);
+            IsRelationship = true;
+        }
+
+        /// <summary>Whether the column holds the key of an ORMRelationship field.</summary>
+        internal bool IsRelationship { get; private set; }
+
         internal MemberInfo Member { get; private set; }
 
         internal ORMFieldAttribute Attribute { get; private set; }
@@ -69,6 +82,20 @@ namespace TorveNor.Data.ORMapper
 
         internal object GetValue(object entity)
         {
+            if (IsRelationship)
+            {
+                IORMRelationshipField relationship = ((FieldInfo)Member).GetValue(entity) as IORMRelationshipField;
+                if (relationship == null)
+                    return null;
+                object loaded = relationship.LoadedValue;
+                if (loaded != null)
+                {
+                    object key = ORMEntityKey.Get(loaded);
+                    if (key != null)
+                        relationship.Key = key.ToString();
+                }
+                return relationship.Key;
+            }
             FieldInfo field = Member as FieldInfo;
             if (field != null)
                 return field.GetValue(entity);
@@ -78,6 +105,18 @@ namespace TorveNor.Data.ORMapper
 
         internal void SetValue(object entity, object value)
         {
+            if (IsRelationship)
+            {
+                FieldInfo relationshipField = (FieldInfo)Member;
+                IORMRelationshipField relationship = relationshipField.GetValue(entity) as IORMRelationshipField;
+                if (relationship == null)
+                {
+                    relationship = (IORMRelationshipField)Activator.CreateInstance(relationshipField.FieldType, Name, ORMRelationshipType.ForeignKey, false);
+                    relationshipField.SetValue(entity, relationship);
+                }
+                relationship.Key = value as string;
+                return;
+            }
             FieldInfo field = Member as FieldInfo;
             if (field != null)
             {

@@ -5,8 +5,13 @@ using System.Linq;
 namespace TorveNor.Data.ORMapper
 {
     /// <summary>An entity's list of other entities that refer back to it through a key column of their table (named by ColumnName).</summary>
-    public class ORMOneToManyRelationship<T> where T : class
+    public class ORMOneToManyRelationship<T> : IORMOneToManyField where T : class
     {
+        object[] IORMOneToManyField.LoadedItems
+        {
+            get { return items; }
+        }
+
         private T[] items;
 
         public ORMOneToManyRelationship(string columnName, bool cascadeDelete)

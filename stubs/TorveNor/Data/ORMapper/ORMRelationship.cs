@@ -5,8 +5,13 @@ using System;
 namespace TorveNor.Data.ORMapper
 {
     /// <summary>An entity's reference to one other entity, held as the other's key in a column of the entity's table (named by ColumnName) and fetched on first use.</summary>
-    public class ORMRelationship<T> where T : class
+    public class ORMRelationship<T> : IORMRelationshipField where T : class
     {
+        object IORMRelationshipField.LoadedValue
+        {
+            get { return Fetched ? value : null; }
+        }
+
         private T value;
 
         public ORMRelationship(string columnName)

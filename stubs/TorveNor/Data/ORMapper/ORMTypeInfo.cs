@@ -25,7 +25,10 @@ namespace TorveNor.Data.ORMapper
         private static Type[] entityTypes = new Type[0];
         private static readonly Dictionary<Assembly, Type[]> entityTypesByAssembly = new Dictionary<Assembly, Type[]>();
 
-        private ORMTypeInfo(Type type)
+        [ThreadStatic]
+        private static HashSet<Type> building;
+
+        private ORMTypeInfo(Type type, bool withRelationships)
         {
             Type = type;
             ORMEntityAttribute own = (ORMEntityAttribute)type.GetCustomAttributes(typeof(ORMEntityAttribute), false).FirstOrDefault();
@@ -48,6 +51,50 @@ namespace TorveNor.Data.ORMapper
                 }
             }
             Key = Columns.FirstOrDefault(c => c.IsKey);
+            OneToManyFields = new List<FieldInfo>();
+            if (withRelationships)
+                AddRelationships(type, names);
+        }
+
+        /// <summary>The ORMOneToManyRelationship fields of the type.</summary>
+        internal List<FieldInfo> OneToManyFields { get; private set; }
+
+        /// <summary>
+        /// ORMRelationship fields become columns named by their ColumnName (read from a new
+        /// instance, as the entity's own code makes them); ORMOneToManyRelationship fields are kept
+        /// to give them the owner's key.
+        /// </summary>
+        private void AddRelationships(Type type, HashSet<string> names)
+        {
+            List<FieldInfo> relationshipFields = new List<FieldInfo>();
+            for (Type level = type; level != null && level != typeof(object); level = level.BaseType)
+            {
+                foreach (FieldInfo field in level.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (typeof(IORMRelationshipField).IsAssignableFrom(field.FieldType))
+                        relationshipFields.Add(field);
+                    else if (typeof(IORMOneToManyField).IsAssignableFrom(field.FieldType))
+                        OneToManyFields.Add(field);
+                }
+            }
+            if (relationshipFields.Count == 0 || type.IsAbstract || type.ContainsGenericParameters)
+                return;
+            object prototype;
+            try
+            {
+                prototype = CreateInstance();
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            foreach (FieldInfo field in relationshipFields)
+            {
+                IORMRelationshipField relationship = field.GetValue(prototype) as IORMRelationshipField;
+                if (relationship == null || string.IsNullOrEmpty(relationship.ColumnName) || !names.Add(relationship.ColumnName))
+                    continue;
+                Columns.Add(new ORMColumnInfo(field, relationship.ColumnName));
+            }
         }
 
         internal Type Type { get; private set; }
@@ -60,7 +107,24 @@ namespace TorveNor.Data.ORMapper
 
         internal static ORMTypeInfo Get(Type type)
         {
-            return infos.GetOrAdd(type, t => new ORMTypeInfo(t));
+            ORMTypeInfo info;
+            if (infos.TryGetValue(type, out info))
+                return info;
+            if (building == null)
+                building = new HashSet<Type>();
+            // The constructor of an entity made to read its relationships may use the ORM itself.
+            if (building.Contains(type))
+                return new ORMTypeInfo(type, false);
+            building.Add(type);
+            try
+            {
+                info = new ORMTypeInfo(type, true);
+            }
+            finally
+            {
+                building.Remove(type);
+            }
+            return infos.GetOrAdd(type, info);
         }
 
         internal ORMColumnInfo FindColumn(string name)

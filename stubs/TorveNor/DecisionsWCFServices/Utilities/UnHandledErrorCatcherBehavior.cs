@@ -36,7 +36,7 @@ namespace DecisionsWCFServices.Utilities
 
         public bool HandleError(Exception error)
         {
-            log.LogError(null, error, "Unhandled error in service call");
+            log.Error(error, "Unhandled error in service call");
             return false;
         }
 

@@ -71,9 +71,15 @@ namespace TorveNor.Design.Flow
         [WritableValue]
         public bool IsTruthTable { get; set; }
 
-        /// <summary>The type the rule answers in; none means bool.</summary>
         [WritableValue]
-        public DecisionsType OverrideOutputType { get; set; }
+        private DecisionsType overrideOutputType = new DecisionsNativeType(typeof(bool));
+
+        /// <summary>The type the rule answers in (bool unless set).</summary>
+        public DecisionsType OverrideOutputType
+        {
+            get { return overrideOutputType; }
+            set { overrideOutputType = value; }
+        }
 
         public FlowInputDataDescription[] Input
         {

@@ -8,5 +8,10 @@ namespace TorveNor.Design.Report
         public IReportFilter[] Filters { get; set; }
 
         public ReportColumn[] Columns { get; set; }
+
+        public bool HasDataSourcesOrFilters()
+        {
+            return Filters != null && Filters.Length > 0;
+        }
     }
 }

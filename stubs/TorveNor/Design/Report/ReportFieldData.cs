@@ -23,6 +23,12 @@ namespace TorveNor.Design.Report
 
         public string FieldName { get; private set; }
 
+        /// <summary>The column's name (its field name).</summary>
+        public string Name
+        {
+            get { return FieldName; }
+        }
+
         public string DisplayName { get; private set; }
 
         public Type DataType { get; private set; }

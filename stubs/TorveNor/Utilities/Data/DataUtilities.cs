@@ -32,6 +32,16 @@ namespace TorveNor.Utilities.Data
             }
         }
 
+        /// <summary>The descriptions of a type's members: for Fields, its public readable fields and properties.</summary>
+        public static TorveNor.Design.Flow.Mapping.DataDescription[] GetDataDescriptionsForType(TorveNor.Design.Flow.Mapping.DecisionsType type, TorveNor.Design.Flow.Mapping.DataDescriptionType descriptionType)
+        {
+            System.Type native = type.GetNativeType();
+            return native.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.GetIndexParameters().Length == 0)
+                .Select(p => new TorveNor.Design.Flow.Mapping.DataDescription(p.PropertyType, p.Name))
+                .Concat(native.GetFields(BindingFlags.Public | BindingFlags.Instance).Select(f => new TorveNor.Design.Flow.Mapping.DataDescription(f.FieldType, f.Name)))
+                .ToArray();
+        }
+
         /// <summary>The description of that name among the descriptions, or null.</summary>
         public static TorveNor.Design.Flow.Mapping.DataDescription GetDataDescription(TorveNor.Design.Flow.Mapping.DataDescription[] descriptions, string name, TorveNor.Design.Flow.Mapping.DataDescriptionType type)
         {

@@ -38,6 +38,12 @@ namespace TorveNor.Design.Flow.Mapping
 
         public string Name { get; private set; }
 
+        /// <summary>The full name of the described type.</summary>
+        public string FullTypeName
+        {
+            get { return Type == null ? null : Type.GetNativeType().FullName; }
+        }
+
         /// <summary>The name the designer shows, where it differs from Name.</summary>
         public string DisplayName { get; set; }
 

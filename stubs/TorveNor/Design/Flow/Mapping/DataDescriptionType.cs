@@ -8,6 +8,8 @@ namespace TorveNor.Design.Flow.Mapping
         Out,
         Dynamic,
         Group,
-        Gettable
+        Gettable,
+        /// <summary>The public fields and properties of a type.</summary>
+        Fields
     }
 }

@@ -13,7 +13,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts
     /// </summary>
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/TorveNor.ServiceLayer.Services.Accounts")]
     [ORMEntity("account")]
-    public class Account : AbstractFolderEntity
+    public class Account : User
     {
         [ORMPrimaryKeyField]
         private string accountID;

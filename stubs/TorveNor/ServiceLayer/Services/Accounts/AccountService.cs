@@ -86,10 +86,12 @@ namespace TorveNor.ServiceLayer.Services.Accounts
             return orm.Fetch(new FieldWhereCondition("email_address", QueryMatchType.Equals, emailAddress.Trim())).FirstOrDefault();
         }
 
-        /// <summary>The account with this id, else the one with this e-mail address.</summary>
+        /// <summary>The account with this id, else the one with this user identifier, else the one with this e-mail address.</summary>
         public Account GetByUserIdentifier(AbstractUserContext userContext, string userIdentifier, bool throwIfMissing)
         {
-            Account account = GetByID(userContext, userIdentifier) ?? GetByEmail(userContext, userIdentifier);
+            Account account = GetByID(userContext, userIdentifier)
+                ?? (string.IsNullOrEmpty(userIdentifier) ? null : orm.Fetch(new FieldWhereCondition("user_identifier", QueryMatchType.Equals, userIdentifier)).FirstOrDefault())
+                ?? GetByEmail(userContext, userIdentifier);
             if (account == null && throwIfMissing)
                 throw new InvalidOperationException("No account '" + userIdentifier + "'.");
             return account;

@@ -1,4 +1,5 @@
 // Stand-in for the platform's type TorveNor.ServiceLayer.Services.Assignments.AssignmentRoleType.
+using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Data.ORMapper;
 
@@ -13,5 +14,20 @@ namespace TorveNor.ServiceLayer.Services.Assignments
 
         [DataMember]
         public string AssignmentRoleTypeId { get { return assignmentRoleTypeId; } set { assignmentRoleTypeId = value; } }
+
+        [ORMField(typeof(StringArrayFieldConverter))]
+        private string[] assignedAccountIds;
+
+        /// <summary>The accounts that have the role (kept by their ids).</summary>
+        public TorveNor.ServiceLayer.Services.Accounts.Account[] AssignedAccounts
+        {
+            get
+            {
+                return (assignedAccountIds ?? new string[0])
+                    .Select(id => TorveNor.ServiceLayer.Services.Accounts.AccountService.Instance.GetByID(null, id))
+                    .Where(a => a != null).ToArray();
+            }
+            set { assignedAccountIds = (value ?? new TorveNor.ServiceLayer.Services.Accounts.Account[0]).Where(a => a != null).Select(a => a.AccountID).ToArray(); }
+        }
     }
 }

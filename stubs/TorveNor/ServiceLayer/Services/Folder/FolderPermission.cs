@@ -43,6 +43,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
         [EnumMember] Publish = 8192,
         [EnumMember] Administer = 16384,
         [EnumMember] Admin = 16384,
+        [EnumMember] Admin_View = 16384,
         [EnumMember] CreateAdministrator = 16384,
         [EnumMember] UseSpan = 32768,
         [EnumMember] All = 65535,

@@ -5,7 +5,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
 {
     /// <summary>The base contract of a service whose entities are folders.</summary>
     [ServiceContract]
-    public interface IFolderService : IAuthenticatedService
+    public interface IFolderService : IBaseEntityService<Folder>
     {
     }
 }

@@ -1,8 +1,8 @@
-// Stand-in for the platform's type TorveNor.ServiceLayer.Services.EntityIDService.
+// Stand-in for the platform's type TorveNor.ServiceLayer.EntityIDService.
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Utilities;
 
-namespace TorveNor.ServiceLayer.Services
+namespace TorveNor.ServiceLayer
 {
     /// <summary>Gives numbered ids (a prefix and a counter per prefix, padded).</summary>
     public class EntityIDService

@@ -1,7 +1,7 @@
-// Stand-in for the platform's type TorveNor.ServiceLayer.Services.EntityIDCounter.
+// Stand-in for the platform's type TorveNor.ServiceLayer.EntityIDCounter.
 using TorveNor.Data.ORMapper;
 
-namespace TorveNor.ServiceLayer.Services
+namespace TorveNor.ServiceLayer
 {
     /// <summary>The last number EntityIDService gave for a prefix.</summary>
     public class EntityIDCounter : BaseORMEntity

@@ -1,0 +1,18 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.ContextData.DataPairExtensions.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace TorveNor.ServiceLayer.Services.ContextData
+{
+    /// <summary>Turns named values into data pairs.</summary>
+    public static class DataPairExtensions
+    {
+        public static DataPair[] ToDataPairArray(this IDictionary<string, object> values)
+        {
+            List<DataPair> pairs = new List<DataPair>();
+            foreach (KeyValuePair<string, object> value in values ?? new Dictionary<string, object>())
+                pairs.Add(new DataPair(value.Key, value.Value));
+            return pairs.ToArray();
+        }
+    }
+}
