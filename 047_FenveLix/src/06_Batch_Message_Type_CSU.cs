@@ -10,9 +10,9 @@ namespace FenveLix
     using TorveNor.Design.Flow.CoreSteps;
     using TorveNor.Design.Flow.Mapping;
     using TorveNor.Design.Flow.Service;
-    using TorveNor.Design.Form;
-    using TorveNor.Design.Form.Attributes;
-    using TorveNor.Design.Form.Validations;
+    using TorveNor.Design;
+    using TorveNor.Design;
+    using TorveNor.Design;
     using TorveNor.Design.Properties;
     using TorveNor.Design.Properties.Attributes;
     using TorveNor.ServiceLayer;
@@ -21,17 +21,17 @@ namespace FenveLix
     using System.Runtime.CompilerServices;
     using System.Runtime.Serialization;
     using WelriFen.DataTypes;
-    using WelriFen.Segment;
-    using WelriFen.DataTypes.CodeValueList;
-    using WelriFen.HL7V2_3;
-    using WelriFen.HL7V2_31;
-    using WelriFen.HL7V2_4;
-    using WelriFen.HL7V2_5;
-    using WelriFen.HL7V2_5_1;
-    using WelriFen.HL7V2_6;
-    using WelriFen.HL7V2_7;
-    using WelriFen.HL7V2_8;
-    using WelriFen.HL7V2_8_1;
+    using FenveLix;
+    using WelriFen.DataTypes;
+    using FenveLix;
+    using FenveLix;
+    using FenveLix;
+    using FenveLix;
+    using FenveLix;
+    using FenveLix;
+    using FenveLix;
+    using FenveLix;
+    using FenveLix;
 
     [DataContractAttribute()]
     public partial class CSU_C10 : AbstractMessage

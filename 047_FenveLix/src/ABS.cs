@@ -7,11 +7,11 @@ using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Flow.Mapping;
-using TorveNor.Design.Flow.Service.Documentation;
+using TorveNor.Design.Flow.Service;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
-using WelriFen.ServiceLayer;
+using FenveLix;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 
@@ -29,13 +29,13 @@ namespace FenveLix
 			///    Definition: Discharge Care Provider contains the attestor&#039;s name (optional repetitions), identification number (mandatory)
 			///</summary> 
 			[PropertyClassification(@"1 Discharge Care Provider",1)]
-			[HL7Field(HL7Version.v24,1,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v25,1,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v251,1,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v26,1,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v27,1,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v28,1,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v281,1,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
+			[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.False, @"XCN")]
 			[PhysicianID]
 			[DataMember]
 			public XCN DischargeCareProvider{get;set;}
@@ -44,13 +44,13 @@ namespace FenveLix
 			///    Definition: Transfer Medical Service Code contains the transfer medical service code (mandatory)
 			///</summary> 
 			[PropertyClassificationAttribute(@"2 Transfer Medical Service Code",2)]
-			[HL7Field(HL7Version.v24,2,HL7Repeat.False,HL7Required.False,@"CE_0069",new string[]{})]
-			[HL7Field(HL7Version.v25,2,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v251,2,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v26,2,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v27,2,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v28,2,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v281,2,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
+			[HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.False, @"CE_0069")]
+			[HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.False, @"CWE")]
 			[HospitalService]
 			[DataMember]
 			public CWE TransferMedicalServiceCode{get;set;}
@@ -59,13 +59,13 @@ namespace FenveLix
 			///    Definition: Severity of Illness Code contains the severity of illness code (mandatory)
 			///</summary> 
 			[PropertyClassificationAttribute(@"3 Severity of Illness Code",3)]
-			[HL7Field(HL7Version.v24,3,HL7Repeat.False,HL7Required.False,@"CE_0421",new string[]{})]
-			[HL7Field(HL7Version.v25,3,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v251,3,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v26,3,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v27,3,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v28,3,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v281,3,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
+			[HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.False, @"CE_0421")]
+			[HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, @"CWE")]
 			[SeverityofIllnessCode]
 			[DataMember]
 			public CWE SeverityofIllnessCode{get;set;}
@@ -74,13 +74,13 @@ namespace FenveLix
 			///    Definition: Date/Time of Attestation contains the Date and time the attestor attested to the case abstract (optional)
 			///</summary> 
 			[PropertyClassificationAttribute(@"4 Date/Time of Attestation",4)]
-			[HL7Field(HL7Version.v24,4,HL7Repeat.False,HL7Required.False,@"TS",new string[]{})]
-			[HL7Field(HL7Version.v25,4,HL7Repeat.False,HL7Required.False,@"TS",new string[]{})]
-			[HL7Field(HL7Version.v251,4,HL7Repeat.False,HL7Required.False,@"TS",new string[]{})]
-			[HL7Field(HL7Version.v26,4,HL7Repeat.False,HL7Required.False,@"DTM",new string[]{})]
-			[HL7Field(HL7Version.v27,4,HL7Repeat.False,HL7Required.False,@"DTM",new string[]{})]
-			[HL7Field(HL7Version.v28,4,HL7Repeat.False,HL7Required.False,@"DTM",new string[]{})]
-			[HL7Field(HL7Version.v281,4,HL7Repeat.False,HL7Required.False,@"DTM",new string[]{})]
+			[HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.False, @"TS")]
+			[HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.False, @"TS")]
+			[HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.False, @"TS")]
+			[HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.False, @"DTM")]
+			[HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.False, @"DTM")]
+			[HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, @"DTM")]
+			[HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, @"DTM")]
 			[DataMember]
 			public DTM DateTimeofAttestation{get;set;}
 		
@@ -88,13 +88,13 @@ namespace FenveLix
 			///    Definition: Attested By contains the attestor&#039;s name (optional repetitions), identification number (mandatory)
 			///</summary> 
 			[PropertyClassificationAttribute(@"5 Attested By",5)]
-			[HL7Field(HL7Version.v24,5,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v25,5,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v251,5,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v26,5,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v27,5,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v28,5,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v281,5,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
+			[HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, @"XCN")]
 			[DataMember]
 			public XCN AttestedBy{get;set;}
 		
@@ -102,13 +102,13 @@ namespace FenveLix
 			///    Definition: Triage Code contains the triage code (optional)
 			///</summary> 
 			[PropertyClassificationAttribute(@"6 Triage Code",6)]
-			[HL7Field(HL7Version.v24,6,HL7Repeat.False,HL7Required.False,@"CE_0422",new string[]{})]
-			[HL7Field(HL7Version.v25,6,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v251,6,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v26,6,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v27,6,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v28,6,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v281,6,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
+			[HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.False, @"CE_0422")]
+			[HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, @"CWE")]
 			[TriageCode]
 			[DataMember]
 			public CWE TriageCode{get;set;}
@@ -117,13 +117,13 @@ namespace FenveLix
 			///    Definition: Abstract Completion Date/Time contains the date and time the abstracter last abstracted information (mandatory)
 			///</summary> 
 			[PropertyClassificationAttribute(@"7 Abstract Completion Date/Time",7)]
-			[HL7Field(HL7Version.v24,7,HL7Repeat.False,HL7Required.False,@"TS",new string[]{})]
-			[HL7Field(HL7Version.v25,7,HL7Repeat.False,HL7Required.False,@"TS",new string[]{})]
-			[HL7Field(HL7Version.v251,7,HL7Repeat.False,HL7Required.False,@"TS",new string[]{})]
-			[HL7Field(HL7Version.v26,7,HL7Repeat.False,HL7Required.False,@"DTM",new string[]{})]
-			[HL7Field(HL7Version.v27,7,HL7Repeat.False,HL7Required.False,@"DTM",new string[]{})]
-			[HL7Field(HL7Version.v28,7,HL7Repeat.False,HL7Required.False,@"DTM",new string[]{})]
-			[HL7Field(HL7Version.v281,7,HL7Repeat.False,HL7Required.False,@"DTM",new string[]{})]
+			[HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.False, @"TS")]
+			[HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, @"TS")]
+			[HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, @"TS")]
+			[HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, @"DTM")]
+			[HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, @"DTM")]
+			[HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, @"DTM")]
+			[HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, @"DTM")]
 			[DataMember]
 			public DTM AbstractCompletionDateTime{get;set;}
 		
@@ -131,13 +131,13 @@ namespace FenveLix
 			///    Definition: Abstracted By contains the abstractor&#039;s name (optional repetitions), identification number (mandatory)
 			///</summary> 
 			[PropertyClassificationAttribute(@"8 Abstracted By",8)]
-			[HL7Field(HL7Version.v24,8,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v25,8,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v251,8,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v26,8,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v27,8,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v28,8,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
-			[HL7Field(HL7Version.v281,8,HL7Repeat.False,HL7Required.False,@"XCN",new string[]{})]
+			[HL7Field(HL7Version.v24, 8, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.False, @"XCN")]
+			[HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.False, @"XCN")]
 			[DataMember]
 			public XCN AbstractedBy{get;set;}
 		
@@ -145,13 +145,13 @@ namespace FenveLix
 			///    Definition: Case Category Code contains the case category code (mandatory)
 			///</summary> 
 			[PropertyClassificationAttribute(@"9 Case Category Code",9)]
-			[HL7Field(HL7Version.v24,9,HL7Repeat.False,HL7Required.False,@"CE_0423",new string[]{})]
-			[HL7Field(HL7Version.v25,9,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v251,9,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v26,9,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v27,9,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v28,9,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v281,9,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
+			[HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.False, @"CE_0423")]
+			[HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.False, @"CWE")]
 			[CaseCategoryCode]
 			[DataMember]
 			public CWE CaseCategoryCode{get;set;}
@@ -160,13 +160,13 @@ namespace FenveLix
 			///    Definition: Caesarian Section indicates caesarian section birth (mandatory)
 			///</summary> 
 			[PropertyClassificationAttribute(@"10 Caesarian Section Indicator",10)]
-			[HL7Field(HL7Version.v24,10,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v25,10,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v251,10,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v26,10,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v27,10,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v28,10,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v281,10,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
+			[HL7Field(HL7Version.v24, 10, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, @"ID")]
 			[YesnoIndicator]
 			[DataMember]
 			public String CaesarianSectionIndicator{get;set;}
@@ -175,13 +175,13 @@ namespace FenveLix
 			///    Definition: Gestation Category Code reports the gestation category code (mandatory)
 			///</summary> 
 			[PropertyClassificationAttribute(@"11 Gestation Category Code",11)]
-			[HL7Field(HL7Version.v24,11,HL7Repeat.False,HL7Required.False,@"CE_0424",new string[]{})]
-			[HL7Field(HL7Version.v25,11,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v251,11,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v26,11,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v27,11,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v28,11,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v281,11,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
+			[HL7Field(HL7Version.v24, 11, HL7Repeat.False, HL7Required.False, @"CE_0424")]
+			[HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, @"CWE")]
 			[GestationCategoryCode]
 			[DataMember]
 			public CWE GestationCategoryCode{get;set;}
@@ -190,13 +190,13 @@ namespace FenveLix
 			///    Definition: Gestation Period - Weeks reports the gestation period in weeks (mandatory)
 			///</summary> 
 			[PropertyClassificationAttribute(@"12 Gestation Period - Weeks",12)]
-			[HL7Field(HL7Version.v24,12,HL7Repeat.False,HL7Required.False,@"NM",new string[]{})]
-			[HL7Field(HL7Version.v25,12,HL7Repeat.False,HL7Required.False,@"NM",new string[]{})]
-			[HL7Field(HL7Version.v251,12,HL7Repeat.False,HL7Required.False,@"NM",new string[]{})]
-			[HL7Field(HL7Version.v26,12,HL7Repeat.False,HL7Required.False,@"NM",new string[]{})]
-			[HL7Field(HL7Version.v27,12,HL7Repeat.False,HL7Required.False,@"NM",new string[]{})]
-			[HL7Field(HL7Version.v28,12,HL7Repeat.False,HL7Required.False,@"NM",new string[]{})]
-			[HL7Field(HL7Version.v281,12,HL7Repeat.False,HL7Required.False,@"NM",new string[]{})]
+			[HL7Field(HL7Version.v24, 12, HL7Repeat.False, HL7Required.False, @"NM")]
+			[HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.False, @"NM")]
+			[HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.False, @"NM")]
+			[HL7Field(HL7Version.v26, 12, HL7Repeat.False, HL7Required.False, @"NM")]
+			[HL7Field(HL7Version.v27, 12, HL7Repeat.False, HL7Required.False, @"NM")]
+			[HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.False, @"NM")]
+			[HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.False, @"NM")]
 			[DataMember]
 			public NM GestationPeriodWeeks{get;set;}
 		
@@ -204,13 +204,13 @@ namespace FenveLix
 			///    Definition: Newborn Code indicates whether newborn was bought into hospital (mandatory)
 			///</summary> 
 			[PropertyClassificationAttribute(@"13 Newborn Code",13)]
-			[HL7Field(HL7Version.v24,13,HL7Repeat.False,HL7Required.False,@"CE_0425",new string[]{})]
-			[HL7Field(HL7Version.v25,13,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v251,13,HL7Repeat.False,HL7Required.False,@"CE",new string[]{})]
-			[HL7Field(HL7Version.v26,13,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v27,13,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v28,13,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
-			[HL7Field(HL7Version.v281,13,HL7Repeat.False,HL7Required.False,@"CWE",new string[]{})]
+			[HL7Field(HL7Version.v24, 13, HL7Repeat.False, HL7Required.False, @"CE_0425")]
+			[HL7Field(HL7Version.v25, 13, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v251, 13, HL7Repeat.False, HL7Required.False, @"CE")]
+			[HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v27, 13, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.False, @"CWE")]
+			[HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.False, @"CWE")]
 			[NewbornCode]
 			[DataMember]
 			public CWE NewbornCode{get;set;}
@@ -219,13 +219,13 @@ namespace FenveLix
 			///    Definition: Stillborn Indicator  indicates whether infant was stillborn (mandatory)
 			///</summary> 
 			[PropertyClassificationAttribute(@"14 Stillborn Indicator",14)]
-			[HL7Field(HL7Version.v24,14,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v25,14,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v251,14,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v26,14,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v27,14,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v28,14,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
-			[HL7Field(HL7Version.v281,14,HL7Repeat.False,HL7Required.False,@"ID",new string[]{})]
+			[HL7Field(HL7Version.v24, 14, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v25, 14, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v251, 14, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v26, 14, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v27, 14, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v28, 14, HL7Repeat.False, HL7Required.False, @"ID")]
+			[HL7Field(HL7Version.v281, 14, HL7Repeat.False, HL7Required.False, @"ID")]
 			[YesnoIndicator]
 			[DataMember]
 			public String StillbornIndicator{get;set;}

@@ -48,10 +48,10 @@ namespace FenveLix
             // Non-short-circuit OR: if RXA is required for the version, or the text starts with
             // RXA, the answer is final. True only when the text starts with RXA, so a required RXA
             // blocks the later checks.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("RXA", options.Version) | availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXA", options.Version) | availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase);
             // Reached only when RXA is optional and absent for this version, so RXR may then open
             // the group.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("RXR", options.Version) | availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXR", options.Version) | availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
 			return false;
 		}
         

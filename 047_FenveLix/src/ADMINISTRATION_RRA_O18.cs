@@ -57,10 +57,10 @@ namespace FenveLix
         {
             // If RXA is required or present, this returns the RXA-prefix test, so RXR is
             // considered only when RXA is optional for the version.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("RXA", options.Version) | availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXA", options.Version) | availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase);
             // Single-bar OR evaluates both sides; the result is true only when the text actually
             // starts with RXR.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("RXR", options.Version) | availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXR", options.Version) | availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
 			return false;
 		}
         

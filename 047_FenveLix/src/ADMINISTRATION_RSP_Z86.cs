@@ -72,12 +72,12 @@ namespace FenveLix
         {
             // A required or present RXA ends the test here. The group opens only on RXA in that
             // case, even if the text starts with RXR or RXC.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("RXA", options.Version) | availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXA", options.Version) | availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXA", StringComparison.OrdinalIgnoreCase);
             // Checked only when RXA is optional for the version. Each later line likewise falls
             // through only for optional, absent segments.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("RXR", options.Version) | availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXR", options.Version) | availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
             // Text that starts with none of the three codes reaches the final false.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("RXC", options.Version) | availableData.StartsWith("RXC", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXC", options.Version) | availableData.StartsWith("RXC", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("RXC", StringComparison.OrdinalIgnoreCase);
 			return false;
 		}
         

@@ -37,24 +37,24 @@ public class ADR_A19 : AbstractMessage
         /// </summary>
         [DataMember]
 		[PropertyClassification("MSA", 2)]
-		[HL7Field(version : HL7Version.v23, position : 2, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "MSA")]
-		[HL7Field(version : HL7Version.v231, position : 2, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "MSA")]
-		[HL7Field(version : HL7Version.v24, position : 2, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "MSA")]
-		[HL7Field(version : HL7Version.v25, position : 3, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "MSA")]
-		[HL7Field(version : HL7Version.v251, position : 3, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "MSA")]
-		[HL7Field(version : HL7Version.v26, position : 4, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "MSA")]
+		[HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "MSA")]
 		public MSA MSA
 		{
 			get; set;
 		}
         [DataMember]
 		[PropertyClassification("ERR", 4)]
-		[HL7Field(version : HL7Version.v23, position : 4, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "ERR")]
-		[HL7Field(version : HL7Version.v231, position : 4, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "ERR")]
-		[HL7Field(version : HL7Version.v24, position : 4, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "ERR")]
-		[HL7Field(version : HL7Version.v25, position : 4, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "ERR")]
-		[HL7Field(version : HL7Version.v251, position : 4, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "ERR")]
-		[HL7Field(version : HL7Version.v26, position : 5, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "ERR")]
+		[HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "ERR")]
 		public ERR ERR
 		{
 			get; set;
@@ -65,24 +65,24 @@ public class ADR_A19 : AbstractMessage
         /// </summary>
         [DataMember]
 		[PropertyClassification("QRD", 6)]
-		[HL7Field(version : HL7Version.v23, position : 6, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "QRD")]
-		[HL7Field(version : HL7Version.v231, position : 9, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "QRD")]
-		[HL7Field(version : HL7Version.v24, position : 9, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "QRD")]
-		[HL7Field(version : HL7Version.v25, position : 6, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "QRD")]
-		[HL7Field(version : HL7Version.v251, position : 6, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "QRD")]
-		[HL7Field(version : HL7Version.v26, position : 7, repeat : HL7Repeat.False, required : HL7Required.True, segmentPropertyName : "QRD")]
+		[HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.True, "QRD")]
+		[HL7Field(HL7Version.v231, 9, HL7Repeat.False, HL7Required.True, "QRD")]
+		[HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.True, "QRD")]
+		[HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "QRD")]
+		[HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "QRD")]
+		[HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "QRD")]
 		public QRD QRD
 		{
 			get; set;
 		}
         [DataMember]
 		[PropertyClassification("QRF", 8)]
-		[HL7Field(version : HL7Version.v23, position : 8, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "QRF")]
-		[HL7Field(version : HL7Version.v231, position : 11, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "QRF")]
-		[HL7Field(version : HL7Version.v24, position : 11, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "QRF")]
-		[HL7Field(version : HL7Version.v25, position : 7, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "QRF")]
-		[HL7Field(version : HL7Version.v251, position : 7, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "QRF")]
-		[HL7Field(version : HL7Version.v26, position : 8, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "QRF")]
+		[HL7Field(HL7Version.v23, 8, HL7Repeat.False, HL7Required.False, "QRF")]
+		[HL7Field(HL7Version.v231, 11, HL7Repeat.False, HL7Required.False, "QRF")]
+		[HL7Field(HL7Version.v24, 11, HL7Repeat.False, HL7Required.False, "QRF")]
+		[HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, "QRF")]
+		[HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "QRF")]
+		[HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.False, "QRF")]
 		public QRF QRF
 		{
 			get; set;
@@ -93,21 +93,21 @@ public class ADR_A19 : AbstractMessage
         /// </summary>
         [DataMember]
 		[PropertyClassification("QUERY_RESPONSE", 10)]
-		[HL7Field(version : HL7Version.v23, position : 10, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "QUERY_RESPONSE_ADR_A19")]
-		[HL7Field(version : HL7Version.v231, position : 13, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "QUERY_RESPONSE_ADR_A19")]
-		[HL7Field(version : HL7Version.v24, position : 13, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "QUERY_RESPONSE_ADR_A19")]
-		[HL7Field(version : HL7Version.v25, position : 8, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "QUERY_RESPONSE_ADR_A19")]
-		[HL7Field(version : HL7Version.v251, position : 8, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "QUERY_RESPONSE_ADR_A19")]
-		[HL7Field(version : HL7Version.v26, position : 9, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "QUERY_RESPONSE_ADR_A19")]
+		[HL7Field(HL7Version.v23, 10, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_ADR_A19")]
+		[HL7Field(HL7Version.v231, 13, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_ADR_A19")]
+		[HL7Field(HL7Version.v24, 13, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_ADR_A19")]
+		[HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_ADR_A19")]
+		[HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_ADR_A19")]
+		[HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_ADR_A19")]
 		public QUERY_RESPONSE_ADR_A19[] QUERY_RESPONSE
 		{
 			get; set;
 		}
         [DataMember]
 		[PropertyClassification("GT1", 62)]
-		[HL7Field(version : HL7Version.v23, position : 62, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "GT1")]
-		[HL7Field(version : HL7Version.v231, position : 65, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "GT1")]
-		[HL7Field(version : HL7Version.v24, position : 75, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "GT1")]
+		[HL7Field(HL7Version.v23, 62, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v231, 65, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v24, 75, HL7Repeat.True, HL7Required.False, "GT1")]
 		public GT1[] GT1
 		{
 			get; set;
@@ -118,48 +118,48 @@ public class ADR_A19 : AbstractMessage
         /// </summary>
         [DataMember]
 		[PropertyClassification("INSURANCE", 65)]
-		[HL7Field(version : HL7Version.v23, position : 65, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "INSURANCE_ADR_A19")]
-		[HL7Field(version : HL7Version.v231, position : 68, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "INSURANCE_ADR_A19")]
-		[HL7Field(version : HL7Version.v24, position : 78, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "INSURANCE_ADR_A19")]
+		[HL7Field(HL7Version.v23, 65, HL7Repeat.True, HL7Required.False, "INSURANCE_ADR_A19")]
+		[HL7Field(HL7Version.v231, 68, HL7Repeat.False, HL7Required.False, "INSURANCE_ADR_A19")]
+		[HL7Field(HL7Version.v24, 78, HL7Repeat.True, HL7Required.False, "INSURANCE_ADR_A19")]
 		public INSURANCE_ADR_A19[] INSURANCE
 		{
 			get; set;
 		}
         [DataMember]
 		[PropertyClassification("ACC", 77)]
-		[HL7Field(version : HL7Version.v23, position : 77, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "ACC")]
-		[HL7Field(version : HL7Version.v231, position : 82, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "ACC")]
-		[HL7Field(version : HL7Version.v24, position : 97, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "ACC")]
+		[HL7Field(HL7Version.v23, 77, HL7Repeat.False, HL7Required.False, "ACC")]
+		[HL7Field(HL7Version.v231, 82, HL7Repeat.False, HL7Required.False, "ACC")]
+		[HL7Field(HL7Version.v24, 97, HL7Repeat.False, HL7Required.False, "ACC")]
 		public ACC ACC
 		{
 			get; set;
 		}
         [DataMember]
 		[PropertyClassification("UB1", 80)]
-		[HL7Field(version : HL7Version.v23, position : 80, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "UB1")]
-		[HL7Field(version : HL7Version.v231, position : 85, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "UB1")]
-		[HL7Field(version : HL7Version.v24, position : 100, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "UB1")]
+		[HL7Field(HL7Version.v23, 80, HL7Repeat.False, HL7Required.False, "UB1")]
+		[HL7Field(HL7Version.v231, 85, HL7Repeat.False, HL7Required.False, "UB1")]
+		[HL7Field(HL7Version.v24, 100, HL7Repeat.False, HL7Required.False, "UB1")]
 		public UB1 UB1
 		{
 			get; set;
 		}
         [DataMember]
 		[PropertyClassification("UB2", 83)]
-		[HL7Field(version : HL7Version.v23, position : 83, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "UB2")]
-		[HL7Field(version : HL7Version.v231, position : 88, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "UB2")]
-		[HL7Field(version : HL7Version.v24, position : 103, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "UB2")]
+		[HL7Field(HL7Version.v23, 83, HL7Repeat.False, HL7Required.False, "UB2")]
+		[HL7Field(HL7Version.v231, 88, HL7Repeat.False, HL7Required.False, "UB2")]
+		[HL7Field(HL7Version.v24, 103, HL7Repeat.False, HL7Required.False, "UB2")]
 		public UB2 UB2
 		{
 			get; set;
 		}
         [DataMember]
 		[PropertyClassification("DSC", 87)]
-		[HL7Field(version : HL7Version.v23, position : 87, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "DSC")]
-		[HL7Field(version : HL7Version.v231, position : 92, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "DSC")]
-		[HL7Field(version : HL7Version.v24, position : 107, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "DSC")]
-		[HL7Field(version : HL7Version.v25, position : 37, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "DSC")]
-		[HL7Field(version : HL7Version.v251, position : 37, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "DSC")]
-		[HL7Field(version : HL7Version.v26, position : 40, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "DSC")]
+		[HL7Field(HL7Version.v23, 87, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v231, 92, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v24, 107, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v25, 37, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v251, 37, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v26, 40, HL7Repeat.False, HL7Required.False, "DSC")]
 		public DSC DSC
 		{
 			get; set;
@@ -169,11 +169,11 @@ public class ADR_A19 : AbstractMessage
         /// </summary>
         [DataMember]
 		[PropertyClassification("QAK", 7)]
-		[HL7Field(version : HL7Version.v231, position : 7, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "QAK")]
-		[HL7Field(version : HL7Version.v24, position : 7, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "QAK")]
-		[HL7Field(version : HL7Version.v25, position : 5, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "QAK")]
-		[HL7Field(version : HL7Version.v251, position : 5, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "QAK")]
-		[HL7Field(version : HL7Version.v26, position : 6, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "QAK")]
+		[HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.False, "QAK")]
+		[HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.False, "QAK")]
+		[HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.False, "QAK")]
+		[HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "QAK")]
+		[HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "QAK")]
 		public QAK QAK
 		{
 			get; set;
@@ -183,9 +183,9 @@ public class ADR_A19 : AbstractMessage
         /// </summary>
         [DataMember]
 		[PropertyClassification("SFT", 2)]
-		[HL7Field(version : HL7Version.v25, position : 2, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "SFT")]
-		[HL7Field(version : HL7Version.v251, position : 2, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "SFT")]
-		[HL7Field(version : HL7Version.v26, position : 2, repeat : HL7Repeat.True, required : HL7Required.False, segmentPropertyName : "SFT")]
+		[HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		public SFT[] SFT
 		{
 			get; set;
@@ -196,7 +196,7 @@ public class ADR_A19 : AbstractMessage
         /// </summary>
         [DataMember]
 		[PropertyClassification("UAC", 3)]
-		[HL7Field(version : HL7Version.v26, position : 3, repeat : HL7Repeat.False, required : HL7Required.False, segmentPropertyName : "UAC")]
+		[HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 		public UAC UAC
 		{
 			get; set;

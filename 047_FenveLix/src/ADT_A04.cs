@@ -1,7 +1,7 @@
 namespace FenveLix
 {
     using WelriFen.DataTypes;
-    using WelriFen.Segment;
+    using FenveLix;
     using TorveNor.ServiceLayer.Utilities;
     using System.Runtime.Serialization;
     using System.Collections.Generic;

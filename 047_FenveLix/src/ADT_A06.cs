@@ -32,7 +32,7 @@ namespace FenveLix
             // header exists. The values ADT and A06 identify this trigger event in outbound text.
             if (this.MSH != null)
             {
-                this.MSH.MessageType = new DataTypes.MSG()
+                this.MSH.MessageType = new FenveLix.MSG()
                 {
                     MessageCode = "ADT",TriggerEvent = "A06",
                 };
@@ -48,15 +48,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("EVN", 2)]
-        [HL7Field(Version=HL7Version.v23, Field = 2, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="EVN")]
-        [HL7Field(Version=HL7Version.v231, Field = 2, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="EVN")]
-        [HL7Field(Version=HL7Version.v24, Field = 2, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="EVN")]
-        [HL7Field(Version=HL7Version.v25, Field = 3, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="EVN")]
-        [HL7Field(Version=HL7Version.v251, Field = 3, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="EVN")]
-        [HL7Field(Version=HL7Version.v26, Field = 4, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="EVN")]
-        [HL7Field(Version=HL7Version.v27, Field = 4, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="EVN")]
-        [HL7Field(Version=HL7Version.v28, Field = 4, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="EVN")]
-        [HL7Field(Version=HL7Version.v281, Field = 4, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="EVN")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "EVN")]
         public EVN EVN { get; set; }
         
         /// <summary>
@@ -68,15 +68,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("PID", 3)]
-        [HL7Field(Version=HL7Version.v23, Field = 3, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PID")]
-        [HL7Field(Version=HL7Version.v231, Field = 3, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PID")]
-        [HL7Field(Version=HL7Version.v24, Field = 3, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PID")]
-        [HL7Field(Version=HL7Version.v25, Field = 4, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PID")]
-        [HL7Field(Version=HL7Version.v251, Field = 4, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PID")]
-        [HL7Field(Version=HL7Version.v26, Field = 5, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PID")]
-        [HL7Field(Version=HL7Version.v27, Field = 5, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PID")]
-        [HL7Field(Version=HL7Version.v28, Field = 5, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PID")]
-        [HL7Field(Version=HL7Version.v281, Field = 5, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PID")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID { get; set; }
         
         /// <summary>
@@ -88,15 +88,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("PD1", 5)]
-        [HL7Field(Version=HL7Version.v23, Field = 5, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PD1")]
-        [HL7Field(Version=HL7Version.v231, Field = 5, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PD1")]
-        [HL7Field(Version=HL7Version.v24, Field = 5, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PD1")]
-        [HL7Field(Version=HL7Version.v25, Field = 5, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PD1")]
-        [HL7Field(Version=HL7Version.v251, Field = 5, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PD1")]
-        [HL7Field(Version=HL7Version.v26, Field = 6, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PD1")]
-        [HL7Field(Version=HL7Version.v27, Field = 6, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PD1")]
-        [HL7Field(Version=HL7Version.v28, Field = 6, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PD1")]
-        [HL7Field(Version=HL7Version.v281, Field = 6, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PD1")]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "PD1")]
         public PD1 PD1 { get; set; }
         
         /// <summary>
@@ -108,15 +108,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("MRG", 8)]
-        [HL7Field(Version=HL7Version.v23, Field = 8, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="MRG")]
-        [HL7Field(Version=HL7Version.v231, Field = 8, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="MRG")]
-        [HL7Field(Version=HL7Version.v24, Field = 13, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="MRG")]
-        [HL7Field(Version=HL7Version.v25, Field = 7, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="MRG")]
-        [HL7Field(Version=HL7Version.v251, Field = 7, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="MRG")]
-        [HL7Field(Version=HL7Version.v26, Field = 9, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="MRG")]
-        [HL7Field(Version=HL7Version.v27, Field = 9, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="MRG")]
-        [HL7Field(Version=HL7Version.v28, Field = 9, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="MRG")]
-        [HL7Field(Version=HL7Version.v281, Field = 9, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="MRG")]
+        [HL7Field(HL7Version.v23, 8, HL7Repeat.False, HL7Required.False, "MRG")]
+        [HL7Field(HL7Version.v231, 8, HL7Repeat.False, HL7Required.False, "MRG")]
+        [HL7Field(HL7Version.v24, 13, HL7Repeat.False, HL7Required.False, "MRG")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, "MRG")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "MRG")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.False, "MRG")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.False, "MRG")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.False, "MRG")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.False, "MRG")]
         public MRG MRG { get; set; }
         
         /// <summary>
@@ -128,15 +128,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("NK1", 12)]
-        [HL7Field(Version=HL7Version.v23, Field = 12, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="NK1")]
-        [HL7Field(Version=HL7Version.v231, Field = 12, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="NK1")]
-        [HL7Field(Version=HL7Version.v24, Field = 17, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="NK1")]
-        [HL7Field(Version=HL7Version.v25, Field = 8, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="NK1")]
-        [HL7Field(Version=HL7Version.v251, Field = 8, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="NK1")]
-        [HL7Field(Version=HL7Version.v26, Field = 10, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="NK1")]
-        [HL7Field(Version=HL7Version.v27, Field = 10, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="NK1")]
-        [HL7Field(Version=HL7Version.v28, Field = 10, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="NK1")]
-        [HL7Field(Version=HL7Version.v281, Field = 10, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="NK1")]
+        [HL7Field(HL7Version.v23, 12, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v231, 12, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v24, 17, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.False, "NK1")]
         public NK1[] NK1 { get; set; }
         
         /// <summary>
@@ -148,15 +148,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("PV1", 15)]
-        [HL7Field(Version=HL7Version.v23, Field = 15, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PV1")]
-        [HL7Field(Version=HL7Version.v231, Field = 15, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PV1")]
-        [HL7Field(Version=HL7Version.v24, Field = 20, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PV1")]
-        [HL7Field(Version=HL7Version.v25, Field = 9, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PV1")]
-        [HL7Field(Version=HL7Version.v251, Field = 9, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PV1")]
-        [HL7Field(Version=HL7Version.v26, Field = 11, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PV1")]
-        [HL7Field(Version=HL7Version.v27, Field = 11, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PV1")]
-        [HL7Field(Version=HL7Version.v28, Field = 11, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PV1")]
-        [HL7Field(Version=HL7Version.v281, Field = 11, Repeat=HL7Repeat.False, Required=HL7Required.True, FieldName="PV1")]
+        [HL7Field(HL7Version.v23, 15, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v231, 15, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v24, 20, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.True, "PV1")]
         public PV1 PV1 { get; set; }
         
         /// <summary>
@@ -168,15 +168,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("PV2", 17)]
-        [HL7Field(Version=HL7Version.v23, Field = 17, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PV2")]
-        [HL7Field(Version=HL7Version.v231, Field = 17, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PV2")]
-        [HL7Field(Version=HL7Version.v24, Field = 22, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PV2")]
-        [HL7Field(Version=HL7Version.v25, Field = 10, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PV2")]
-        [HL7Field(Version=HL7Version.v251, Field = 10, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PV2")]
-        [HL7Field(Version=HL7Version.v26, Field = 12, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PV2")]
-        [HL7Field(Version=HL7Version.v27, Field = 12, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PV2")]
-        [HL7Field(Version=HL7Version.v28, Field = 12, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PV2")]
-        [HL7Field(Version=HL7Version.v281, Field = 12, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PV2")]
+        [HL7Field(HL7Version.v23, 17, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v231, 17, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v24, 22, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v26, 12, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v27, 12, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.False, "PV2")]
         public PV2 PV2 { get; set; }
         
         /// <summary>
@@ -188,15 +188,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("DB1", 21)]
-        [HL7Field(Version=HL7Version.v23, Field = 21, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DB1")]
-        [HL7Field(Version=HL7Version.v231, Field = 21, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DB1")]
-        [HL7Field(Version=HL7Version.v24, Field = 31, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DB1")]
-        [HL7Field(Version=HL7Version.v25, Field = 12, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DB1")]
-        [HL7Field(Version=HL7Version.v251, Field = 12, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DB1")]
-        [HL7Field(Version=HL7Version.v26, Field = 15, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DB1")]
-        [HL7Field(Version=HL7Version.v27, Field = 15, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DB1")]
-        [HL7Field(Version=HL7Version.v28, Field = 15, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DB1")]
-        [HL7Field(Version=HL7Version.v281, Field = 15, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DB1")]
+        [HL7Field(HL7Version.v23, 21, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v231, 21, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v24, 31, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v25, 12, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v251, 12, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v26, 15, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v27, 15, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v28, 15, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v281, 15, HL7Repeat.True, HL7Required.False, "DB1")]
         public DB1[] DB1 { get; set; }
         
         /// <summary>
@@ -208,16 +208,16 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("DRG", 25)]
-        [HL7Field(Version=HL7Version.v23, Field = 25, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="DRG")]
-        [HL7Field(Version=HL7Version.v23, Field = 43, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="DRG")]
-        [HL7Field(Version=HL7Version.v231, Field = 40, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="DRG")]
-        [HL7Field(Version=HL7Version.v24, Field = 50, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="DRG")]
-        [HL7Field(Version=HL7Version.v25, Field = 16, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="DRG")]
-        [HL7Field(Version=HL7Version.v251, Field = 16, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="DRG")]
-        [HL7Field(Version=HL7Version.v26, Field = 19, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="DRG")]
-        [HL7Field(Version=HL7Version.v27, Field = 19, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="DRG")]
-        [HL7Field(Version=HL7Version.v28, Field = 19, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="DRG")]
-        [HL7Field(Version=HL7Version.v281, Field = 19, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="DRG")]
+        [HL7Field(HL7Version.v23, 25, HL7Repeat.False, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v23, 43, HL7Repeat.False, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v231, 40, HL7Repeat.False, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v24, 50, HL7Repeat.False, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v25, 16, HL7Repeat.False, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v251, 16, HL7Repeat.False, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v26, 19, HL7Repeat.False, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v27, 19, HL7Repeat.False, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v28, 19, HL7Repeat.False, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v281, 19, HL7Repeat.False, HL7Required.False, "DRG")]
         public DRG DRG { get; set; }
         
         /// <summary>
@@ -229,15 +229,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("OBX", 29)]
-        [HL7Field(Version=HL7Version.v23, Field = 29, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="OBX")]
-        [HL7Field(Version=HL7Version.v231, Field = 26, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="OBX")]
-        [HL7Field(Version=HL7Version.v24, Field = 36, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="OBX")]
-        [HL7Field(Version=HL7Version.v25, Field = 13, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="OBX")]
-        [HL7Field(Version=HL7Version.v251, Field = 13, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="OBX")]
-        [HL7Field(Version=HL7Version.v26, Field = 16, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="OBX")]
-        [HL7Field(Version=HL7Version.v27, Field = 16, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="OBX")]
-        [HL7Field(Version=HL7Version.v28, Field = 16, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="OBX")]
-        [HL7Field(Version=HL7Version.v281, Field = 16, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="OBX")]
+        [HL7Field(HL7Version.v23, 29, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v231, 26, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v24, 36, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v25, 13, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v26, 16, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v27, 16, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v28, 16, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v281, 16, HL7Repeat.True, HL7Required.False, "OBX")]
         public OBX[] OBX { get; set; }
         
         /// <summary>
@@ -249,15 +249,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("AL1", 34)]
-        [HL7Field(Version=HL7Version.v23, Field = 34, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="AL1")]
-        [HL7Field(Version=HL7Version.v231, Field = 31, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="AL1")]
-        [HL7Field(Version=HL7Version.v24, Field = 41, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="AL1")]
-        [HL7Field(Version=HL7Version.v25, Field = 14, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="AL1")]
-        [HL7Field(Version=HL7Version.v251, Field = 14, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="AL1")]
-        [HL7Field(Version=HL7Version.v26, Field = 17, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="AL1")]
-        [HL7Field(Version=HL7Version.v27, Field = 17, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="AL1")]
-        [HL7Field(Version=HL7Version.v28, Field = 17, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="AL1")]
-        [HL7Field(Version=HL7Version.v281, Field = 17, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="AL1")]
+        [HL7Field(HL7Version.v23, 34, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v231, 31, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v24, 41, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v25, 14, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v251, 14, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v26, 17, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v28, 17, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v281, 17, HL7Repeat.True, HL7Required.False, "AL1")]
         public AL1[] AL1 { get; set; }
         
         /// <summary>
@@ -269,15 +269,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("DG1", 39)]
-        [HL7Field(Version=HL7Version.v23, Field = 39, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DG1")]
-        [HL7Field(Version=HL7Version.v231, Field = 36, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DG1")]
-        [HL7Field(Version=HL7Version.v24, Field = 46, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DG1")]
-        [HL7Field(Version=HL7Version.v25, Field = 15, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DG1")]
-        [HL7Field(Version=HL7Version.v251, Field = 15, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DG1")]
-        [HL7Field(Version=HL7Version.v26, Field = 18, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DG1")]
-        [HL7Field(Version=HL7Version.v27, Field = 18, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DG1")]
-        [HL7Field(Version=HL7Version.v28, Field = 18, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DG1")]
-        [HL7Field(Version=HL7Version.v281, Field = 18, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="DG1")]
+        [HL7Field(HL7Version.v23, 39, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v231, 36, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v24, 46, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v25, 15, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v251, 15, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v26, 18, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v27, 18, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v28, 18, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v281, 18, HL7Repeat.True, HL7Required.False, "DG1")]
         public DG1[] DG1 { get; set; }
         
         /// <summary>
@@ -288,15 +288,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("PROCEDURE", 45)]
-        [HL7Field(Version=HL7Version.v23, Field = 45, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PROCEDURE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v231, Field = 42, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="PROCEDURE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v24, Field = 52, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="PROCEDURE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v25, Field = 17, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="PROCEDURE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v251, Field = 17, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="PROCEDURE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v26, Field = 20, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="PROCEDURE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v27, Field = 20, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="PROCEDURE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v28, Field = 20, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="PROCEDURE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v281, Field = 20, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="PROCEDURE_ADT_A06")]
+        [HL7Field(HL7Version.v23, 45, HL7Repeat.False, HL7Required.False, "PROCEDURE_ADT_A06")]
+        [HL7Field(HL7Version.v231, 42, HL7Repeat.False, HL7Required.False, "PROCEDURE_ADT_A06")]
+        [HL7Field(HL7Version.v24, 52, HL7Repeat.True, HL7Required.False, "PROCEDURE_ADT_A06")]
+        [HL7Field(HL7Version.v25, 17, HL7Repeat.True, HL7Required.False, "PROCEDURE_ADT_A06")]
+        [HL7Field(HL7Version.v251, 17, HL7Repeat.True, HL7Required.False, "PROCEDURE_ADT_A06")]
+        [HL7Field(HL7Version.v26, 20, HL7Repeat.True, HL7Required.False, "PROCEDURE_ADT_A06")]
+        [HL7Field(HL7Version.v27, 20, HL7Repeat.True, HL7Required.False, "PROCEDURE_ADT_A06")]
+        [HL7Field(HL7Version.v28, 20, HL7Repeat.True, HL7Required.False, "PROCEDURE_ADT_A06")]
+        [HL7Field(HL7Version.v281, 20, HL7Repeat.True, HL7Required.False, "PROCEDURE_ADT_A06")]
         public PROCEDURE_ADT_A06[] PROCEDURE { get; set; }
         
         /// <summary>
@@ -308,15 +308,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("GT1", 57)]
-        [HL7Field(Version=HL7Version.v23, Field = 57, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="GT1")]
-        [HL7Field(Version=HL7Version.v231, Field = 54, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="GT1")]
-        [HL7Field(Version=HL7Version.v24, Field = 64, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="GT1")]
-        [HL7Field(Version=HL7Version.v25, Field = 21, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="GT1")]
-        [HL7Field(Version=HL7Version.v251, Field = 21, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="GT1")]
-        [HL7Field(Version=HL7Version.v26, Field = 24, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="GT1")]
-        [HL7Field(Version=HL7Version.v27, Field = 24, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="GT1")]
-        [HL7Field(Version=HL7Version.v28, Field = 24, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="GT1")]
-        [HL7Field(Version=HL7Version.v281, Field = 24, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="GT1")]
+        [HL7Field(HL7Version.v23, 57, HL7Repeat.True, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v231, 54, HL7Repeat.True, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v24, 64, HL7Repeat.True, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v25, 21, HL7Repeat.True, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v251, 21, HL7Repeat.True, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v26, 24, HL7Repeat.True, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v27, 24, HL7Repeat.True, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v28, 24, HL7Repeat.True, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v281, 24, HL7Repeat.True, HL7Required.False, "GT1")]
         public GT1[] GT1 { get; set; }
         
         /// <summary>
@@ -327,15 +327,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("INSURANCE", 60)]
-        [HL7Field(Version=HL7Version.v23, Field = 60, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="INSURANCE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v231, Field = 57, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="INSURANCE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v24, Field = 67, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="INSURANCE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v25, Field = 22, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="INSURANCE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v251, Field = 22, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="INSURANCE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v26, Field = 25, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="INSURANCE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v27, Field = 25, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="INSURANCE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v28, Field = 25, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="INSURANCE_ADT_A06")]
-        [HL7Field(Version=HL7Version.v281, Field = 25, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="INSURANCE_ADT_A06")]
+        [HL7Field(HL7Version.v23, 60, HL7Repeat.True, HL7Required.False, "INSURANCE_ADT_A06")]
+        [HL7Field(HL7Version.v231, 57, HL7Repeat.True, HL7Required.False, "INSURANCE_ADT_A06")]
+        [HL7Field(HL7Version.v24, 67, HL7Repeat.False, HL7Required.False, "INSURANCE_ADT_A06")]
+        [HL7Field(HL7Version.v25, 22, HL7Repeat.True, HL7Required.False, "INSURANCE_ADT_A06")]
+        [HL7Field(HL7Version.v251, 22, HL7Repeat.True, HL7Required.False, "INSURANCE_ADT_A06")]
+        [HL7Field(HL7Version.v26, 25, HL7Repeat.True, HL7Required.False, "INSURANCE_ADT_A06")]
+        [HL7Field(HL7Version.v27, 25, HL7Repeat.True, HL7Required.False, "INSURANCE_ADT_A06")]
+        [HL7Field(HL7Version.v28, 25, HL7Repeat.True, HL7Required.False, "INSURANCE_ADT_A06")]
+        [HL7Field(HL7Version.v281, 25, HL7Repeat.True, HL7Required.False, "INSURANCE_ADT_A06")]
         public INSURANCE_ADT_A06[] INSURANCE { get; set; }
         
         /// <summary>
@@ -347,15 +347,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("ACC", 72)]
-        [HL7Field(Version=HL7Version.v23, Field = 72, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="ACC")]
-        [HL7Field(Version=HL7Version.v231, Field = 71, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="ACC")]
-        [HL7Field(Version=HL7Version.v24, Field = 86, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="ACC")]
-        [HL7Field(Version=HL7Version.v25, Field = 28, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="ACC")]
-        [HL7Field(Version=HL7Version.v251, Field = 28, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="ACC")]
-        [HL7Field(Version=HL7Version.v26, Field = 31, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="ACC")]
-        [HL7Field(Version=HL7Version.v27, Field = 31, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="ACC")]
-        [HL7Field(Version=HL7Version.v28, Field = 31, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="ACC")]
-        [HL7Field(Version=HL7Version.v281, Field = 31, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="ACC")]
+        [HL7Field(HL7Version.v23, 72, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v231, 71, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v24, 86, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v25, 28, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v251, 28, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v26, 31, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v27, 31, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v28, 31, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v281, 31, HL7Repeat.False, HL7Required.False, "ACC")]
         public ACC ACC { get; set; }
         
         /// <summary>
@@ -367,15 +367,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("UB1", 75)]
-        [HL7Field(Version=HL7Version.v23, Field = 75, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB1")]
-        [HL7Field(Version=HL7Version.v231, Field = 74, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB1")]
-        [HL7Field(Version=HL7Version.v24, Field = 89, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB1")]
-        [HL7Field(Version=HL7Version.v25, Field = 29, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB1")]
-        [HL7Field(Version=HL7Version.v251, Field = 29, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB1")]
-        [HL7Field(Version=HL7Version.v26, Field = 32, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB1")]
-        [HL7Field(Version=HL7Version.v27, Field = 32, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB1")]
-        [HL7Field(Version=HL7Version.v28, Field = 32, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB1")]
-        [HL7Field(Version=HL7Version.v281, Field = 32, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB1")]
+        [HL7Field(HL7Version.v23, 75, HL7Repeat.False, HL7Required.False, "UB1")]
+        [HL7Field(HL7Version.v231, 74, HL7Repeat.False, HL7Required.False, "UB1")]
+        [HL7Field(HL7Version.v24, 89, HL7Repeat.False, HL7Required.False, "UB1")]
+        [HL7Field(HL7Version.v25, 29, HL7Repeat.False, HL7Required.False, "UB1")]
+        [HL7Field(HL7Version.v251, 29, HL7Repeat.False, HL7Required.False, "UB1")]
+        [HL7Field(HL7Version.v26, 32, HL7Repeat.False, HL7Required.False, "UB1")]
+        [HL7Field(HL7Version.v27, 32, HL7Repeat.False, HL7Required.False, "UB1")]
+        [HL7Field(HL7Version.v28, 32, HL7Repeat.False, HL7Required.False, "UB1")]
+        [HL7Field(HL7Version.v281, 32, HL7Repeat.False, HL7Required.False, "UB1")]
         public UB1 UB1 { get; set; }
         
         /// <summary>
@@ -387,15 +387,15 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("UB2", 78)]
-        [HL7Field(Version=HL7Version.v23, Field = 78, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB2")]
-        [HL7Field(Version=HL7Version.v231, Field = 77, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB2")]
-        [HL7Field(Version=HL7Version.v24, Field = 92, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB2")]
-        [HL7Field(Version=HL7Version.v25, Field = 30, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB2")]
-        [HL7Field(Version=HL7Version.v251, Field = 30, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB2")]
-        [HL7Field(Version=HL7Version.v26, Field = 33, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB2")]
-        [HL7Field(Version=HL7Version.v27, Field = 33, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB2")]
-        [HL7Field(Version=HL7Version.v28, Field = 33, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB2")]
-        [HL7Field(Version=HL7Version.v281, Field = 33, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UB2")]
+        [HL7Field(HL7Version.v23, 78, HL7Repeat.False, HL7Required.False, "UB2")]
+        [HL7Field(HL7Version.v231, 77, HL7Repeat.False, HL7Required.False, "UB2")]
+        [HL7Field(HL7Version.v24, 92, HL7Repeat.False, HL7Required.False, "UB2")]
+        [HL7Field(HL7Version.v25, 30, HL7Repeat.False, HL7Required.False, "UB2")]
+        [HL7Field(HL7Version.v251, 30, HL7Repeat.False, HL7Required.False, "UB2")]
+        [HL7Field(HL7Version.v26, 33, HL7Repeat.False, HL7Required.False, "UB2")]
+        [HL7Field(HL7Version.v27, 33, HL7Repeat.False, HL7Required.False, "UB2")]
+        [HL7Field(HL7Version.v28, 33, HL7Repeat.False, HL7Required.False, "UB2")]
+        [HL7Field(HL7Version.v281, 33, HL7Repeat.False, HL7Required.False, "UB2")]
         public UB2 UB2 { get; set; }
         
         /// <summary>
@@ -407,20 +407,20 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("ROL", 9)]
-        [HL7Field(Version=HL7Version.v24, Field = 9, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v24, Field = 26, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v25, Field = 6, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v25, Field = 11, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v251, Field = 6, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v251, Field = 11, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v26, Field = 8, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v26, Field = 14, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v27, Field = 8, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v27, Field = 14, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v28, Field = 8, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v28, Field = 14, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v281, Field = 8, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
-        [HL7Field(Version=HL7Version.v281, Field = 14, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ROL")]
+        [HL7Field(HL7Version.v24, 9, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v24, 26, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v25, 11, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v251, 11, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v28, 14, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v281, 14, HL7Repeat.True, HL7Required.False, "ROL")]
         public ROL[] ROL { get; set; }
         
         /// <summary>
@@ -432,12 +432,12 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("SFT", 2)]
-        [HL7Field(Version=HL7Version.v25, Field = 2, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="SFT")]
-        [HL7Field(Version=HL7Version.v251, Field = 2, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="SFT")]
-        [HL7Field(Version=HL7Version.v26, Field = 2, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="SFT")]
-        [HL7Field(Version=HL7Version.v27, Field = 2, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="SFT")]
-        [HL7Field(Version=HL7Version.v28, Field = 2, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="SFT")]
-        [HL7Field(Version=HL7Version.v281, Field = 2, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="SFT")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         public SFT[] SFT { get; set; }
         
         /// <summary>
@@ -449,10 +449,10 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("UAC", 3)]
-        [HL7Field(Version=HL7Version.v26, Field = 3, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UAC")]
-        [HL7Field(Version=HL7Version.v27, Field = 3, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UAC")]
-        [HL7Field(Version=HL7Version.v28, Field = 3, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UAC")]
-        [HL7Field(Version=HL7Version.v281, Field = 3, Repeat=HL7Repeat.False, Required=HL7Required.False, FieldName="UAC")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         public UAC UAC { get; set; }
         
         /// <summary>
@@ -464,14 +464,14 @@ namespace FenveLix
         /// </remarks>
         [DataMember]
         [PropertyClassification("ARV", 7)]
-        [HL7Field(Version=HL7Version.v26, Field = 7, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ARV")]
-        [HL7Field(Version=HL7Version.v26, Field = 13, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ARV")]
-        [HL7Field(Version=HL7Version.v27, Field = 7, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ARV")]
-        [HL7Field(Version=HL7Version.v27, Field = 13, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ARV")]
-        [HL7Field(Version=HL7Version.v28, Field = 7, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ARV")]
-        [HL7Field(Version=HL7Version.v28, Field = 13, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ARV")]
-        [HL7Field(Version=HL7Version.v281, Field = 7, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ARV")]
-        [HL7Field(Version=HL7Version.v281, Field = 13, Repeat=HL7Repeat.True, Required=HL7Required.False, FieldName="ARV")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v26, 13, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v27, 13, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v28, 13, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v281, 13, HL7Repeat.True, HL7Required.False, "ARV")]
         public ARV[] ARV { get; set; }
         
         /// <summary>

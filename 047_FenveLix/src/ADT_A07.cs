@@ -1,12 +1,12 @@
 using WelriFen.DataTypes;
-using WelriFen.Segment.v231;
+using FenveLix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
 using TorveNor.Design.Properties;
-using WelriFen.Segment.Group.v23.ADT_A07;
+using FenveLix;
 
 namespace FenveLix
 {

@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.Enum;
+using FenveLix;
 
 namespace FenveLix
 {

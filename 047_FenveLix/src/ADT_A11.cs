@@ -4,9 +4,9 @@ using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using WelriFen.Elements;
-using WelriFen.Segments;
-using WelriFen.Enum;
+using FenveLix;
+using FenveLix;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -216,21 +216,21 @@ namespace FenveLix
             if (HL7Version.v23 == options.Version)
             { /*MSH, EVN, PID, PD1, PV1, PV2, {DB1 }, {ARV }, { OBX}, { DG1} */
               //consume EVN 1..1
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EVN>(availableData, options, "EVN");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PID>(availableData, options, "PID");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 //consume PD1 0..0
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PD1>(availableData, options, "PD1");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
                 //consume PV1 1..1
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV1>(availableData, options, "PV1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 //consume PV2 0..0
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV2>(availableData, options, "PV2");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
                 //consume { DB1 } 0..0
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.OBX>(availableData, options, "OBX");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume { DG1 } 0..0
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
 
             }
 
@@ -239,176 +239,176 @@ namespace FenveLix
             if (HL7Version.v231 == options.Version)
             { /*MSH, EVN, PID, [PD1], PV1, [PV2], {ROL}, {DB1 }, {ARV }, { OBX}, { DG1} */
               //consume EVN 1..1
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EVN>(availableData, options, "EVN");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PID>(availableData, options, "PID");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 //consume PD1 0..0
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PD1>(availableData, options, "PD1");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
                 //consume PV1 1..1
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV1>(availableData, options, "PV1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 //consume PV2 0..0
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV2>(availableData, options, "PV2");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
                 //consume { DB1 } 0..0
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.OBX>(availableData, options, "OBX");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume { DG1 } 0..0
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
             }
             if (HL7Version.v24 == options.Version)
             { /*MSH, [EVN], PID, [PD1], PV1, [PV2], {DB1 }, {ARV }, { OBX}, { DG1}*/
               //consume EVN 1..1
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EVN>(availableData, options, "EVN");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PID>(availableData, options, "PID");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 //consume PD1 0..0
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PD1>(availableData, options, "PD1");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
                 //consume PV1 1..1
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV1>(availableData, options, "PV1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 //consume PV2 0..0
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV2>(availableData, options, "PV2");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
                 //consume { DB1 } 0..0
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.OBX>(availableData, options, "OBX");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume { DG1 } 0..0
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
             }
             // From 2.5 on, SFT joins the sequence. It is popped last, after DG1, so the stack must
             // offer it in that position to be taken here.
             if (HL7Version.v25 == options.Version)
             { /*MSH, [EVN], PID, [PD1], PV1, [PV2], {DB1 }, {ARV }, { OBX}, { DG1}*/
               //consume EVN 1..1
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EVN>(availableData, options, "EVN");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PID>(availableData, options, "PID");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 //consume PD1 0..0
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PD1>(availableData, options, "PD1");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
                 //consume PV1 1..1
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV1>(availableData, options, "PV1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 //consume PV2 0..0
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV2>(availableData, options, "PV2");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
                 //consume { DB1 } 0..0
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.OBX>(availableData, options, "OBX");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume { DG1 } 0..0
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
                 //consume { SFT } 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             { /*MSH, [EVN], PID, [PD1], PV1, [PV2], {DB1 }, {ARV }, { OBX}, { DG1}*/
               //consume EVN 1..1
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EVN>(availableData, options, "EVN");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PID>(availableData, options, "PID");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 //consume PD1 0..0
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PD1>(availableData, options, "PD1");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
                 //consume PV1 1..1
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV1>(availableData, options, "PV1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 //consume PV2 0..0
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV2>(availableData, options, "PV2");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
                 //consume { DB1 } 0..0
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.OBX>(availableData, options, "OBX");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume { DG1 } 0..0
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
                 //consume { SFT } 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             // 2.6 is the last version that pops DG1 and the first that pops UAC. UAC is a single
             // segment, so it uses the non-array pop.
             if (HL7Version.v26 == options.Version)
             { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, { DG1}, [SFT], [UAC]*/
               //consume EVN 1..1
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EVN>(availableData, options, "EVN");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PID>(availableData, options, "PID");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 //consume PD1 0..0
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PD1>(availableData, options, "PD1");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
                 //consume PV1 1..1
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV1>(availableData, options, "PV1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 //consume PV2 0..0
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV2>(availableData, options, "PV2");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
                 //consume { DB1 } 0..0
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.OBX>(availableData, options, "OBX");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume { DG1 } 0..0
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
                 //consume { SFT } 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 //consume UAC 0..0
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             // From 2.7 on, DG1 is not popped at all. Its HL7Field attributes also stop at 2.6, so
             // any DG1 text falls through to the Z-segment step.
             if (HL7Version.v27 == options.Version)
             { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, {SFT }, [UAC]*/
               //consume EVN 1..1
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EVN>(availableData, options, "EVN");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PID>(availableData, options, "PID");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 //consume PD1 0..0
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PD1>(availableData, options, "PD1");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
                 //consume PV1 1..1
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV1>(availableData, options, "PV1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 //consume PV2 0..0
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV2>(availableData, options, "PV2");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
                 //consume { DB1 } 0..0
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.OBX>(availableData, options, "OBX");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume {SFT } 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 //consume UAC 0..0
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             // 2.8 and 2.8.1 repeat the 2.7 sequence exactly. A change to one of these three blocks
             // should be made in all of them.
             if (HL7Version.v28 == options.Version)
             { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, {SFT}, [UAC]*/
               //consume EVN 1..1
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EVN>(availableData, options, "EVN");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PID>(availableData, options, "PID");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 //consume PD1 0..0
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PD1>(availableData, options, "PD1");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
                 //consume PV1 1..1
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV1>(availableData, options, "PV1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 //consume PV2 0..0
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV2>(availableData, options, "PV2");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
                 //consume {DB1 } 0..0
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.OBX>(availableData, options, "OBX");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume {SFT} 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 //consume UAC 0..0
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, {SFT}, [UAC]*/
               //consume EVN 1..1
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EVN>(availableData, options, "EVN");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PID>(availableData, options, "PID");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 //consume PD1 0..0
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PD1>(availableData, options, "PD1");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
                 //consume PV1 1..1
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV1>(availableData, options, "PV1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 //consume PV2 0..0
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV2>(availableData, options, "PV2");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
                 //consume {DB1 } 0..0
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.OBX>(availableData, options, "OBX");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume {SFT} 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 //consume UAC 0..0
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System;
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 using TorveNor.Design.Properties;
 using System.Linq;
 
@@ -29,7 +29,7 @@ namespace FenveLix
         {
 			if (this.MSH != null)
 			{ 
-				this.MSH.MessageType = new Segment.MSG() { MessageCode = "ADT", TriggerEvent = "A22" };
+				this.MSH.MessageType = new FenveLix.MSG() { MessageCode = "ADT", TriggerEvent = "A22" };
 			}
         }
         

@@ -7,17 +7,17 @@ namespace FenveLix {
 	using TorveNor;
 	using TorveNor.Data;
 	using TorveNor.Utilities;
-	using TorveNor.Decisions;
+	using TorveNor;
 	using TorveNor.Design.Flow;
 	using TorveNor.Design.Flow.Mapping;
-	using TorveNor.Design.Flow.CoreSteps.Switch;
+	using TorveNor.Design.Flow.CoreSteps;
 	using TorveNor.Design.ConfigurationStorage.Attributes;
-	using TorveNor.ServiceLayer.Actions.ScheduledActions;
+	using TorveNor.ServiceLayer.Actions;
 	using WelriFen.DataTypes;
-	using WelriFen.Segment;
-	using WelriFen.Segment.Batch;
-	using WelriFen.Segment.File;
-	using WelriFen.Segment.Query;
+	using FenveLix;
+	using FenveLix;
+	using FenveLix;
+	using FenveLix;
 
     /// <summary>
     /// This is the A24 link-patient message. Each property below carries one HL7Field attribute per
@@ -52,15 +52,15 @@ namespace FenveLix {
         /// </summary>
         [DataMember()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("EVN", 2)]
-        [HL7Field(WelriFen.HL7Version.v23, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "EVN")]
-        [HL7Field(WelriFen.HL7Version.v231, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "EVN")]
-        [HL7Field(WelriFen.HL7Version.v24, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "EVN")]
-        [HL7Field(WelriFen.HL7Version.v25, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "EVN")]
-        [HL7Field(WelriFen.HL7Version.v251, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "EVN")]
-        [HL7Field(WelriFen.HL7Version.v26, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "EVN")]
-        [HL7Field(WelriFen.HL7Version.v27, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "EVN")]
-        [HL7Field(WelriFen.HL7Version.v28, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "EVN")]
-        [HL7Field(WelriFen.HL7Version.v281, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "EVN")]
         public EVN EVN {
             // EVN is required for every listed version, at position 2 before v25, 3 in v25 and
             // v251, and 4 from v26 onward.
@@ -73,24 +73,24 @@ namespace FenveLix {
         /// </summary>
         [DataMember()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("PID", 3)]
-        [HL7Field(WelriFen.HL7Version.v23, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v23, 15, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v231, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v231, 15, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v24, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v24, 15, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v25, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v25, 8, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v251, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v251, 8, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v26, 5, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v26, 9, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v27, 5, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v27, 9, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v28, 5, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v28, 9, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v281, 5, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v281, 9, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v23, 15, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 15, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v24, 15, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID {
             // PID is required in every version. Each version lists two positions for it, and the
             // two differ by 12 before v25 and by 4 from v25 onward.
@@ -103,24 +103,24 @@ namespace FenveLix {
         /// </summary>
         [DataMember()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("PD1", 5)]
-        [HL7Field(WelriFen.HL7Version.v23, 5, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v23, 17, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v231, 5, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v231, 17, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v24, 5, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v24, 17, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v25, 5, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v25, 9, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v251, 5, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v251, 9, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v26, 6, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v26, 10, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v27, 6, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v27, 10, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v28, 6, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v28, 10, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v281, 6, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
-        [HL7Field(WelriFen.HL7Version.v281, 10, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v23, 17, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v231, 17, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v24, 17, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, "PD1")]
         public PD1 PD1 {
             // PD1 is optional, so a message without it parses with this property left null.
             get;
@@ -132,24 +132,24 @@ namespace FenveLix {
         /// </summary>
         [DataMember()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("PV1", 8)]
-        [HL7Field(WelriFen.HL7Version.v23, 8, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v23, 20, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v231, 8, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v231, 20, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v24, 8, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v24, 20, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v25, 6, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v25, 10, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v251, 6, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v251, 10, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v26, 7, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v26, 11, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v27, 7, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v27, 11, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v28, 7, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v28, 11, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v281, 7, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v281, 11, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v23, 8, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v23, 20, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v231, 8, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v231, 20, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v24, 8, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v24, 20, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, "PV1")]
         public PV1 PV1 {
             // PV1 is optional and, like PD1, is a single segment rather than an array.
             get;
@@ -162,24 +162,24 @@ namespace FenveLix {
         /// </summary>
         [DataMember()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("DB1", 12)]
-        [HL7Field(WelriFen.HL7Version.v23, 12, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v23, 24, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v231, 12, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v231, 24, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v24, 12, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v24, 24, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v25, 7, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v25, 11, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v251, 7, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v251, 11, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v26, 8, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v26, 12, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v27, 8, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v27, 12, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v28, 8, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v28, 12, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v281, 8, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
-        [HL7Field(WelriFen.HL7Version.v281, 12, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v23, 12, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v23, 24, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v231, 12, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v231, 24, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v24, 12, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v24, 24, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v25, 11, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v251, 11, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v26, 12, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "DB1")]
         public DB1[] DB1 {
             // A null array and an empty array produce the same output from GetER7: no DB1 lines.
             get;
@@ -191,12 +191,12 @@ namespace FenveLix {
         /// </summary>
         [DataMember()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("SFT", 2)]
-        [HL7Field(WelriFen.HL7Version.v25, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-        [HL7Field(WelriFen.HL7Version.v251, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-        [HL7Field(WelriFen.HL7Version.v26, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-        [HL7Field(WelriFen.HL7Version.v27, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-        [HL7Field(WelriFen.HL7Version.v28, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-        [HL7Field(WelriFen.HL7Version.v281, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         public SFT[] SFT {
             // SFT exists only from v25 onward. Under older versions it is never parsed, so it
             // stays null unless it is set in code.
@@ -209,10 +209,10 @@ namespace FenveLix {
         /// </summary>
         [DataMember()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("UAC", 3)]
-        [HL7Field(WelriFen.HL7Version.v26, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
-        [HL7Field(WelriFen.HL7Version.v27, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
-        [HL7Field(WelriFen.HL7Version.v28, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
-        [HL7Field(WelriFen.HL7Version.v281, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         public UAC UAC {
             // UAC is parsed only for v26 and later, and at most one instance is read.
             get;
@@ -232,7 +232,7 @@ namespace FenveLix {
 			// not else-ifs, but the versions cannot be equal to each other. When the version
 			// matches none of them, nothing is popped here and the whole stack goes on to the
 			// Z-segment step.
-			if((WelriFen.HL7Version.v23 == options.Version)) {
+			if((FenveLix.HL7Version.v23 == options.Version)) {
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -248,7 +248,7 @@ namespace FenveLix {
                 // "non-required" instance variable <DB1> of type <DB1>
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
             }
-			if((WelriFen.HL7Version.v231 == options.Version)) {
+			if((FenveLix.HL7Version.v231 == options.Version)) {
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -264,7 +264,7 @@ namespace FenveLix {
                 // "non-required" instance variable <DB1> of type <DB1>
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
             }
-			if((WelriFen.HL7Version.v24 == options.Version)) {
+			if((FenveLix.HL7Version.v24 == options.Version)) {
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -280,26 +280,7 @@ namespace FenveLix {
                 // "non-required" instance variable <DB1> of type <DB1>
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
             }
-			if((WelriFen.HL7Version.v25 == options.Version)) {
-                // required instance variable <EVN> of type <EVN>
-                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                
-                // required instance variable <PID> of type <PID>
-                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                
-                // "non-required" instance variable <PD1> of type <PD1>
-                this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-                
-                // "non-required" instance variable <PV1> of type <PV1>
-                this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                
-                // "non-required" instance variable <DB1> of type <DB1>
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                
-                // "non-required" instance variable <SFT> of type <SFT>
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            }
-			if((WelriFen.HL7Version.v251 == options.Version)) {
+			if((FenveLix.HL7Version.v25 == options.Version)) {
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -318,7 +299,7 @@ namespace FenveLix {
                 // "non-required" instance variable <SFT> of type <SFT>
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
-			if((WelriFen.HL7Version.v26 == options.Version)) {
+			if((FenveLix.HL7Version.v251 == options.Version)) {
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -336,11 +317,8 @@ namespace FenveLix {
                 
                 // "non-required" instance variable <SFT> of type <SFT>
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                
-                // "non-required" instance variable <UAC> of type <UAC>
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
-			if((WelriFen.HL7Version.v27 == options.Version)) {
+			if((FenveLix.HL7Version.v26 == options.Version)) {
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -362,7 +340,7 @@ namespace FenveLix {
                 // "non-required" instance variable <UAC> of type <UAC>
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
-			if((WelriFen.HL7Version.v28 == options.Version)) {
+			if((FenveLix.HL7Version.v27 == options.Version)) {
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -384,7 +362,29 @@ namespace FenveLix {
                 // "non-required" instance variable <UAC> of type <UAC>
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
-			if((WelriFen.HL7Version.v281 == options.Version)) {
+			if((FenveLix.HL7Version.v28 == options.Version)) {
+                // required instance variable <EVN> of type <EVN>
+                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                
+                // required instance variable <PID> of type <PID>
+                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                
+                // "non-required" instance variable <PD1> of type <PD1>
+                this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+                
+                // "non-required" instance variable <PV1> of type <PV1>
+                this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+                
+                // "non-required" instance variable <DB1> of type <DB1>
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+                
+                // "non-required" instance variable <SFT> of type <SFT>
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                
+                // "non-required" instance variable <UAC> of type <UAC>
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            }
+			if((FenveLix.HL7Version.v281 == options.Version)) {
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -435,8 +435,8 @@ namespace FenveLix {
         /// first. Versions v23 to v24 stop at DB1, v25 and v251 add SFT, and v26 and later add UAC
         /// as well. Any other version returns an empty array, not null.
         /// </summary>
-        public override string[] GetSegmentListForVersion(WelriFen.HL7Version version) {
-			if((WelriFen.HL7Version.v23 == version)) {
+        public override string[] GetSegmentListForVersion(FenveLix.HL7Version version) {
+			if((FenveLix.HL7Version.v23 == version)) {
 				return new string[] 
 				{
 					"MSH",
@@ -448,7 +448,7 @@ namespace FenveLix {
 				};
 			}
 			else{
-				if((WelriFen.HL7Version.v231 == version)) {
+				if((FenveLix.HL7Version.v231 == version)) {
 					return new string[] 
 					{
 						"MSH",
@@ -460,7 +460,7 @@ namespace FenveLix {
 					};
 				}
 				else{
-					if((WelriFen.HL7Version.v24 == version)) {
+					if((FenveLix.HL7Version.v24 == version)) {
 						return new string[] 
 						{
 							"MSH",
@@ -472,7 +472,7 @@ namespace FenveLix {
 						};
 					}
 					else{
-						if((WelriFen.HL7Version.v25 == version)) {
+						if((FenveLix.HL7Version.v25 == version)) {
 							return new string[] 
 							{
 								"MSH",
@@ -485,7 +485,7 @@ namespace FenveLix {
 							};
 						}
 						else{
-							if((WelriFen.HL7Version.v251 == version)) {
+							if((FenveLix.HL7Version.v251 == version)) {
 								return new string[] 
 								{
 									"MSH",
@@ -498,7 +498,7 @@ namespace FenveLix {
 								};
 							}
 							else{
-								if((WelriFen.HL7Version.v26 == version)) {
+								if((FenveLix.HL7Version.v26 == version)) {
 									return new string[] 
 									{
 										"MSH",
@@ -512,7 +512,7 @@ namespace FenveLix {
 									};
 								}
 								else{
-									if((WelriFen.HL7Version.v27 == version)) {
+									if((FenveLix.HL7Version.v27 == version)) {
 										return new string[] 
 										{
 											"MSH",
@@ -526,7 +526,7 @@ namespace FenveLix {
 										};
 									}
 									else{
-										if((WelriFen.HL7Version.v28 == version)) {
+										if((FenveLix.HL7Version.v28 == version)) {
 											return new string[] 
 											{
 												"MSH",
@@ -540,7 +540,7 @@ namespace FenveLix {
 											};
 										}
 										else{
-											if((WelriFen.HL7Version.v281 == version)) {
+											if((FenveLix.HL7Version.v281 == version)) {
 												return new string[] 
 												{
 													"MSH",

@@ -2,16 +2,16 @@ using System;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using TorveNor.Data.DataTypes;
-using FormAttribute = TorveNor.Design.Form.FormAttribute;
-using CategoryAttribute = TorveNor.Design.Properties.CategoryAttribute;
+using FormAttribute = TorveNor.Design;
+using CategoryAttribute = TorveNor.Design.Properties;
 using PropertyClassificationAttribute = TorveNor.Design.Properties.PropertyClassificationAttribute;
 
 using System.Collections.Generic;
-using WelriFen.DataType;
-using WelriFen.Segments;
+using WelriFen.DataTypes;
 using FenveLix;
-using WelriFen.Exceptions;
-using WelriFen.Utils;
+using FenveLix;
+using FenveLix;
+using FenveLix;
 
 namespace FenveLix
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using WelriFen.Util;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -61,7 +61,7 @@ namespace FenveLix
 		///	</version>
 		/// </attribute>
 		[DataMember]
-		[PropertyClassification( categoryName:"EVN", categoryOrder:2)]
+		[PropertyClassification("EVN", 2)]
 		[HL7Field( HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "EVN" )]
 		[HL7Field( HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "EVN" )]
 		[HL7Field( HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "EVN" )]
@@ -201,7 +201,7 @@ namespace FenveLix
 		///	</version>
 		/// </attribute>
 		[DataMember]
-		[PropertyClassification( categoryName:"PATIENT", categoryOrder:3)]
+		[PropertyClassification("PATIENT", 3)]
 		[HL7Field( HL7Version.v23, 3, HL7Repeat.True, HL7Required.False, "PATIENT_ADT_A44" )]
 		[HL7Field( HL7Version.v231, 3, HL7Repeat.True, HL7Required.True, "PATIENT_ADT_A44" )]
 		[HL7Field( HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, "PATIENT_ADT_A44" )]
@@ -247,7 +247,7 @@ namespace FenveLix
 		///	</version>
 		/// </attribute>
 		[DataMember]
-		[PropertyClassification( categoryName:"SFT", categoryOrder:2)]
+		[PropertyClassification("SFT", 2)]
 		[HL7Field( HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT" )]
 		[HL7Field( HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT" )]
 		[HL7Field( HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT" )]
@@ -282,7 +282,7 @@ namespace FenveLix
 		///	</version>
 		/// </attribute>
 		[DataMember]
-		[PropertyClassification( categoryName:"UAC", categoryOrder:3)]
+		[PropertyClassification("UAC", 3)]
 		[HL7Field( HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC" )]
 		[HL7Field( HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC" )]
 		[HL7Field( HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC" )]

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.Group;
-using WelriFen.Segment;
+using FenveLix;
+using FenveLix;
 using TorveNor.Design.Properties;
 
 namespace FenveLix {

@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Flow;
-using WelriFen.Segment;
+using FenveLix;
 using WelriFen.DataTypes;
 
 

@@ -64,13 +64,13 @@ namespace FenveLix
         {
             // Required IAM (2.7 and later) makes IAM the only accepted opener. Otherwise an IAM
             // prefix still returns true here.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("IAM", options.Version) | availableData.StartsWith("IAM", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("IAM", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("IAM", options.Version) | availableData.StartsWith("IAM", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("IAM", StringComparison.OrdinalIgnoreCase);
             // Reached only when IAM is optional for the version and the text does not start with
             // IAM.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("NTE", options.Version) | availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NTE", options.Version) | availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
             // Last candidate; if IAR is neither required nor present, the method falls through to
             // false.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("IAR", options.Version) | availableData.StartsWith("IAR", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("IAR", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("IAR", options.Version) | availableData.StartsWith("IAR", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("IAR", StringComparison.OrdinalIgnoreCase);
 			return false;
 		}
         

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.Enumerations;
+using FenveLix;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.Utilities.Reflection;
+using TorveNor.Utilities;
 namespace FenveLix
 {
 	/// <summary>

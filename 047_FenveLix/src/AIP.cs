@@ -63,7 +63,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v27, 3, HL7Repeat.True, HL7Required.False, "XCN")]
         [HL7FieldAttribute(HL7Version.v28, 3, HL7Repeat.True, HL7Required.False, "XCN")]
         [HL7FieldAttribute(HL7Version.v281, 3, HL7Repeat.True, HL7Required.False, "XCN")]
-        public DataTypes.XCN[] PersonnelResourceID { get; set; }
+        public FenveLix.XCN[] PersonnelResourceID { get; set; }
 
         /// <summary>
         /// The field is required for v23 to v24 and optional from v25 onward. From v26 onward the
@@ -81,7 +81,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7FieldAttribute(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "CWE")]
         [Stafftype]
-        public DataTypes.CWE ResourceRole { get; set; }
+        public FenveLix.CWE ResourceRole { get; set; }
 
         /// <summary>
         /// This field repeats only in v23, the reverse of field 3.
@@ -97,7 +97,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7FieldAttribute(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7FieldAttribute(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "CWE")]
-        public DataTypes.CWE[] ResourceGroup { get; set; }
+        public FenveLix.CWE[] ResourceGroup { get; set; }
 
         /// <summary>
         /// The declared type is TS up to v251 and DTM from v26 onward. Only one property holds it
@@ -144,7 +144,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v27, 8, HL7Repeat.False, HL7Required.False, "CNE")]
         [HL7FieldAttribute(HL7Version.v28, 8, HL7Repeat.False, HL7Required.False, "CNE")]
         [HL7FieldAttribute(HL7Version.v281, 8, HL7Repeat.False, HL7Required.False, "CNE")]
-        public DataTypes.CNE StartDateTimeOffsetUnits { get; set; }
+        public FenveLix.CNE StartDateTimeOffsetUnits { get; set; }
 
         [DataMember]
         [PropertyClassification("9 Duration", 9)]
@@ -170,7 +170,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v27, 10, HL7Repeat.False, HL7Required.False, "CNE")]
         [HL7FieldAttribute(HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, "CNE")]
         [HL7FieldAttribute(HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, "CNE")]
-        public DataTypes.CNE DurationUnits { get; set; }
+        public FenveLix.CNE DurationUnits { get; set; }
 
         /// <summary>
         /// The declared type is IS up to v26 and CWE from v27 onward, one version later than the
@@ -188,7 +188,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7FieldAttribute(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, "CWE")]
         [AllowSubstitutionCodes]
-        public DataTypes.CWE AllowSubstitutionCode { get; set; }
+        public FenveLix.CWE AllowSubstitutionCode { get; set; }
 
         /// <summary>
         /// The declared type is the table-bound "CE_0278" for v23 to v24, plain CE for v25 to v251,
@@ -206,7 +206,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v28, 12, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7FieldAttribute(HL7Version.v281, 12, HL7Repeat.False, HL7Required.False, "CWE")]
         [Fillerstatuscodes]
-        public DataTypes.CWE FillerStatusCode { get; set; }
+        public FenveLix.CWE FillerStatusCode { get; set; }
 
         /// <summary>
         /// Every AdditionalValue property declares attribute position 1. None of them is read in
@@ -470,28 +470,28 @@ namespace FenveLix
             // Field 3 is parsed as an array for every version, including v23, where the attribute
             // marks it as non-repeating. The property type does not change with the message
             // version.
-            this.PersonnelResourceID = DataTypes.AbstractSegment.ParseTextAtPositionIntoDataArray<DataTypes.XCN>(segmentDataArray, 3, options, "AIP.3");
+            this.PersonnelResourceID = DataTypes.AbstractSegment.ParseTextAtPositionIntoDataArray<FenveLix.XCN>(segmentDataArray, 3, options, "AIP.3");
             // The result is cast to CWE for every version, including those whose attribute names
             // CE. The cast requires the parse call to return a CWE, or null, when typeof(CWE) is
             // requested.
-            this.ResourceRole = (DataTypes.CWE)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 4, options, typeof(DataTypes.CWE), "AIP.4");
+            this.ResourceRole = (FenveLix.CWE)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 4, options, typeof(FenveLix.CWE), "AIP.4");
             // Field 5 is also parsed as an array even though only v23 marks it as repeating.
             // Keeping the array type lets one property hold a repeating v23 value and a single
             // value from later versions.
-            this.ResourceGroup = DataTypes.AbstractSegment.ParseTextAtPositionIntoDataArray<DataTypes.CWE>(segmentDataArray, 5, options, "AIP.5");
+            this.ResourceGroup = DataTypes.AbstractSegment.ParseTextAtPositionIntoDataArray<FenveLix.CWE>(segmentDataArray, 5, options, "AIP.5");
             // DTM is used for all versions, including those whose attribute lists TS. The declared
             // type code in the attribute and the runtime type are separate values and can differ.
             this.StartDateTime = (DataTypes.DTM)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 6, options, typeof(DataTypes.DTM), "AIP.6");
             this.StartDateTimeOffset = (DataTypes.NM)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 7, options, typeof(DataTypes.NM), "AIP.7");
             // CNE is used for fields 8 and 10 in all versions, including those listed as CE in the
             // attributes.
-            this.StartDateTimeOffsetUnits = (DataTypes.CNE)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 8, options, typeof(DataTypes.CNE), "AIP.8");
+            this.StartDateTimeOffsetUnits = (FenveLix.CNE)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 8, options, typeof(FenveLix.CNE), "AIP.8");
             this.Duration = (DataTypes.NM)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 9, options, typeof(DataTypes.NM), "AIP.9");
-            this.DurationUnits = (DataTypes.CNE)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 10, options, typeof(DataTypes.CNE), "AIP.10");
-            this.AllowSubstitutionCode = (DataTypes.CWE)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 11, options, typeof(DataTypes.CWE), "AIP.11");
+            this.DurationUnits = (FenveLix.CNE)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 10, options, typeof(FenveLix.CNE), "AIP.10");
+            this.AllowSubstitutionCode = (FenveLix.CWE)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 11, options, typeof(FenveLix.CWE), "AIP.11");
             // Field 12 is parsed as a plain CWE for all versions, including the v23 to v24 entries
             // that name "CE_0278".
-            this.FillerStatusCode = (DataTypes.CWE)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 12, options, typeof(DataTypes.CWE), "AIP.12");
+            this.FillerStatusCode = (FenveLix.CWE)DataTypes.AbstractSegment.ParseTextAtPositionIntoData(segmentDataArray, 12, options, typeof(FenveLix.CWE), "AIP.12");
 
         }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.Tables;
+using FenveLix;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Properties;
 

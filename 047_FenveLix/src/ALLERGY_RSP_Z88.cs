@@ -59,13 +59,13 @@ namespace FenveLix
         {
             // Required or present AL1 settles the answer, so a required AL1 stops a leading VISIT
             // from opening this group.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("AL1", options.Version) | availableData.StartsWith("AL1", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("AL1", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("AL1", options.Version) | availableData.StartsWith("AL1", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("AL1", StringComparison.OrdinalIgnoreCase);
             // A throwaway instance, used only to ask the nested group whether it can start at this
             // text.
             VISIT_RSP_Z88 VISITCanConsumeTestInstance = new VISIT_RSP_Z88();
             // CanConsume may be called twice here; the second result is the same as the first for
             // the same text and options.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("VISIT", options.Version) | VISITCanConsumeTestInstance.CanConsume(availableData, options)) return VISITCanConsumeTestInstance.CanConsume(availableData, options);
+            if (IsRequired("VISIT", options.Version) | VISITCanConsumeTestInstance.CanConsume(availableData, options)) return VISITCanConsumeTestInstance.CanConsume(availableData, options);
 			return false;
 		}
         

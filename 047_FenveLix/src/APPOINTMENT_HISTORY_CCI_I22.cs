@@ -49,11 +49,11 @@ namespace FenveLix
         {
             // With SCH required for the listed versions, this line decides every case: the text
             // must start with SCH.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("SCH", options.Version) | availableData.StartsWith("SCH", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("SCH", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("SCH", options.Version) | availableData.StartsWith("SCH", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("SCH", StringComparison.OrdinalIgnoreCase);
             // Only reached for versions where SCH is optional; it is used just to probe the nested
             // group.
             RESOURCES_CCI_I22 RESOURCESCanConsumeTestInstance = new RESOURCES_CCI_I22();
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("RESOURCES", options.Version) | RESOURCESCanConsumeTestInstance.CanConsume(availableData, options)) return RESOURCESCanConsumeTestInstance.CanConsume(availableData, options);
+            if (IsRequired("RESOURCES", options.Version) | RESOURCESCanConsumeTestInstance.CanConsume(availableData, options)) return RESOURCESCanConsumeTestInstance.CanConsume(availableData, options);
 			return false;
 		}
         

@@ -50,10 +50,10 @@ namespace FenveLix
         {
             // SCH is required in every listed version, so in practice only text starting with SCH
             // is accepted.
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("SCH", options.Version) | availableData.StartsWith("SCH", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("SCH", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("SCH", options.Version) | availableData.StartsWith("SCH", StringComparison.OrdinalIgnoreCase)) return availableData.StartsWith("SCH", StringComparison.OrdinalIgnoreCase);
             // Used only to test the nested group's start; it never holds parsed data.
             RESOURCES_CCM_I21 RESOURCESCanConsumeTestInstance = new RESOURCES_CCM_I21();
-            if (DataTypes.AbstractHL7ParseableEntity.IsRequired("RESOURCES", options.Version) | RESOURCESCanConsumeTestInstance.CanConsume(availableData, options)) return RESOURCESCanConsumeTestInstance.CanConsume(availableData, options);
+            if (IsRequired("RESOURCES", options.Version) | RESOURCESCanConsumeTestInstance.CanConsume(availableData, options)) return RESOURCESCanConsumeTestInstance.CanConsume(availableData, options);
 			return false;
 		}
         

@@ -27,15 +27,15 @@ namespace FenveLix {
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("7 AUT", 7)]
-		[HL7Field(HL7.HL7Version.v23, 7, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v231, 7, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v24, 7, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v251, 6, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v26, 7, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v27, 7, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v28, 7, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v281, 7, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v25, 6, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v23, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "AUT")]
 		public AUT AUT { get; set; }
 
 		/// <summary>
@@ -44,15 +44,15 @@ namespace FenveLix {
 		/// </summary>
 		[DataMember]
 		[PropertyClassificationAttribute("9 CTD", 9)]
-		[HL7Field(HL7.HL7Version.v23, 9, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v231, 9, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v24, 9, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v251, 7, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v26, 8, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v27, 8, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v28, 8, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v281, 8, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v25, 7, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v23, 9, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v231, 9, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v24, 9, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "CTD")]
 		public CTD[] CTD { get; set; }
 
 

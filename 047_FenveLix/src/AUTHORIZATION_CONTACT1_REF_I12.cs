@@ -26,15 +26,15 @@ namespace FenveLix {
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("6 AUT", 6)]
-		[HL7Field(HL7.HL7Version.v23, 6, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v231, 6, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v24, 6, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v25, 5, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v251, 5, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v26, 6, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v27, 6, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v28, 6, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
-		[HL7Field(HL7.HL7Version.v281, 6, HL7.HL7Repeat.False, HL7.HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "AUT")]
 		public AUT AUT { get; set; }
 
 		/// <summary>
@@ -43,15 +43,15 @@ namespace FenveLix {
 		/// </summary>
 		[DataMember]
 		[PropertyClassificationAttribute("8 CTD", 8)]
-		[HL7Field(HL7.HL7Version.v23, 8, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v231, 8, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v24, 8, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v25, 6, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v251, 6, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v26, 7, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v27, 7, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v28, 7, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
-		[HL7Field(HL7.HL7Version.v281, 7, HL7.HL7Repeat.True, HL7.HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v231, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v24, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+		[HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "CTD")]
 		public CTD[] CTD { get; set; }
 
 

@@ -6,8 +6,8 @@ using TorveNor;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using WelriFen.DataTypes;
-using WelriFen.FunctionalGroups;
-using WelriFen.Segments;
+using FenveLix;
+using FenveLix;
 
 
 namespace FenveLix

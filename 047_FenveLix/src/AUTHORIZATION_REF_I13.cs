@@ -36,7 +36,7 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [TorveNor.Design.Properties.PropertyClassification("6 AUT", 6)]
-        [HL7Field(HL7Version.v23, seq: 6, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.True, "AUT")]
         public AUT AUT { get; set; }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [TorveNor.Design.Properties.PropertyClassification("8 CTD", 8)]
-        [HL7Field(HL7Version.v23, seq: 8, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
+        [HL7Field(HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "CTD")]
         public CTD[] CTD { get; set; }
 
 		/// <summary>

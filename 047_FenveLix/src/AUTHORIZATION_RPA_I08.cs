@@ -37,15 +37,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [TorveNor.Design.Properties.PropertyClassification("7 AUT", 7)]
-        [HL7Field(HL7Version.v23, seq: 7, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v231, seq: 7, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v24, seq: 7, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v251, seq: 6, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v26, seq: 7, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v27, seq: 7, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v28, seq: 7, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v281, seq: 7, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v25, seq: 6, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
+        [HL7Field(HL7Version.v23, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "AUT")]
         public AUT AUT { get; set; }
 
         /// <summary>
@@ -54,15 +54,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [TorveNor.Design.Properties.PropertyClassification("9 CTD", 9)]
-        [HL7Field(HL7Version.v23, seq: 9, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v231, seq: 9, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v24, seq: 9, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v251, seq: 7, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v26, seq: 8, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v27, seq: 8, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v28, seq: 8, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v281, seq: 8, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v25, seq: 7, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
+        [HL7Field(HL7Version.v23, 9, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v231, 9, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v24, 9, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "CTD")]
         public CTD[] CTD { get; set; }
 
 		/// <summary>

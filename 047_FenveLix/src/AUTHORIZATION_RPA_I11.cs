@@ -35,7 +35,7 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [TorveNor.Design.Properties.PropertyClassification("7 AUT", 7)]
-        [HL7Field(HL7Version.v23, seq: 7, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
+        [HL7Field(HL7Version.v23, 7, HL7Repeat.False, HL7Required.True, "AUT")]
         public AUT AUT { get; set; }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [TorveNor.Design.Properties.PropertyClassification("9 CTD", 9)]
-        [HL7Field(HL7Version.v23, seq: 9, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
+        [HL7Field(HL7Version.v23, 9, HL7Repeat.True, HL7Required.False, "CTD")]
         public CTD[] CTD { get; set; }
 
 		/// <summary>

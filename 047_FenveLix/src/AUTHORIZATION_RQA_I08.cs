@@ -36,15 +36,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [TorveNor.Design.Properties.PropertyClassification("6 AUT", 6)]
-        [HL7Field(HL7Version.v23, seq: 6, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v231, seq: 6, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v24, seq: 6, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v25, seq: 5, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v251, seq: 5, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v26, seq: 6, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v27, seq: 6, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v28, seq: 6, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
-        [HL7Field(HL7Version.v281, seq: 6, repeating: HL7Repeat.False, required: HL7Required.True, name: "AUT")]
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "AUT")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "AUT")]
         public AUT AUT { get; set; }
 
         /// <summary>
@@ -53,15 +53,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [TorveNor.Design.Properties.PropertyClassification("8 CTD", 8)]
-        [HL7Field(HL7Version.v23, seq: 8, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v231, seq: 8, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v24, seq: 8, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v25, seq: 6, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v251, seq: 6, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v26, seq: 7, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v27, seq: 7, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v28, seq: 7, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
-        [HL7Field(HL7Version.v281, seq: 7, repeating: HL7Repeat.True, required: HL7Required.False, name: "CTD")]
+        [HL7Field(HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v231, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v24, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "CTD")]
         public CTD[] CTD { get; set; }
 
 		/// <summary>

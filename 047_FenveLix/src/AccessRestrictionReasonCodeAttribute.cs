@@ -1,7 +1,7 @@
 using TorveNor;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Properties;
-using HL7Definitions;
+using FenveLix;
 using System.Collections.Generic;
 
 namespace FenveLix

@@ -3,12 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using TorveNor.Design.Flow;
-using TorveNor.Design.ConfigurationStorage.UI.Validation;
-using TorveNor.Design.ConfigurationStorage.UI;
+using TorveNor.Design.ConfigurationStorage;
+using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Data.ORMapper.PropertyTypes;
+using TorveNor.Data.ORMapper;
 using TorveNor.Design.Properties;
 using TorveNor;
 

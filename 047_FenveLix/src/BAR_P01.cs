@@ -5,7 +5,7 @@ namespace FenveLix {
     using System.Linq;
     using System.Runtime.Serialization;
     using System.Collections.Generic;
-    using DataTypes;
+    using WelriFen.DataTypes;
 
     /// <summary>
     ///     Represents an HL7 BAR_P01 message structure.

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using FenveLix;
-using WelriFen.Segment;
+using FenveLix;
 
 namespace FenveLix
 {

@@ -1,11 +1,11 @@
 using System;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.Primitives;
+using WelriFen.DataTypes;
 using System.Collections.Generic;
-using DateTime = WelriFen.DataTypes.Primitives.NonInclusiveDateTime;
-using Date = WelriFen.DataTypes.Primitives.NonInclusiveDate;
-using Length = WelriFen.DataTypes.Primitives.NonInclusiveLength;
+using DateTime = System.DateTime;
+using Date = System.DateTime;
+using Length = System.Int32;
 using TorveNor.Design.Properties;
 namespace FenveLix
 {

@@ -10,7 +10,7 @@ using System;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using WelriFen.DataSource.HL7Terminology;
+using FenveLix;
 
 namespace FenveLix
 {

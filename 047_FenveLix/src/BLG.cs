@@ -2,10 +2,10 @@ namespace FenveLix
 {
  
 using WelriFen.DataTypes;
-using WelriFen.Fields;
+using FenveLix;
 using TorveNor.Design.Properties;
-using ChargeType = WelriFen.Fields.ChargeType;
-using ChargeTypeReason = WelriFen.Fields.ChargeTypeReason;
+using FenveLix;
+using FenveLix;
 using System.Collections.Generic;
 using System;
 using System.Linq;

@@ -6,7 +6,7 @@ using WelriFen.DataTypes;
 using System.Xml.Serialization;
 using TorveNor;
 using System.Runtime.Serialization;
-using FenveLix.Enumerations;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -25,12 +25,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("1 Set ID - BPO", 1)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, dataType: "SI")]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, dataType: "SI")]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, dataType: "SI")]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, dataType: "SI")]
-        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, dataType: "SI")]
-        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, dataType: "SI")]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "SI")]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "SI")]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "SI")]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "SI")]
+        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "SI")]
+        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "SI")]
         public string SetIDBPO { get; set; }
 
         /// <summary>
@@ -38,12 +38,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("2 BP Universal Service Identifier", 2)]
-        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, dataType: "CWE")]
-        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, dataType: "CWE")]
-        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, dataType: "CWE")]
-        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, dataType: "CWE")]
-        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, dataType: "CWE")]
-        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, dataType: "CWE")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "CWE")]
         [notableforCE]
         public CWE BPUniversalServiceIdentifier { get; set; }
 
@@ -52,12 +52,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("3 BP  Processing Requirements", 3)]
-        [HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v26, 3, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v27, 3, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v28, 3, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v281, 3, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.True, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.True, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.True, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.True, HL7Required.False, "CWE")]
         [BloodProductProcessingRequirements]
         public CWE[] BPProcessingRequirements { get; set; }
 
@@ -66,12 +66,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("4 BP Quantity", 4)]
-        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, dataType: "NM")]
-        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, dataType: "NM")]
-        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, dataType: "NM")]
-        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, dataType: "NM")]
-        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, dataType: "NM")]
-        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, dataType: "NM")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "NM")]
         public NM BPQuantity { get; set; }
 
         /// <summary>
@@ -79,12 +79,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("5 BP Amount", 5)]
-        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.False, dataType: "NM")]
-        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, dataType: "NM")]
-        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, dataType: "NM")]
-        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, dataType: "NM")]
-        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, dataType: "NM")]
-        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, dataType: "NM")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.False, "NM")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "NM")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "NM")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "NM")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "NM")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "NM")]
         public NM BPAmount { get; set; }
 
         /// <summary>
@@ -92,12 +92,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("6 BP Units", 6)]
-        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, dataType: "CE")]
-        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, dataType: "CE")]
-        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, dataType: "CWE")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, "CE")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, "CE")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "CWE")]
         [notableforCE]
         public CWE BPUnits { get; set; }
 
@@ -106,12 +106,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("7 BP Intended Use Date/Time", 7)]
-        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, dataType: "TS")]
-        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, dataType: "TS")]
-        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, dataType: "DTM")]
-        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, dataType: "DTM")]
-        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, dataType: "DTM")]
-        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, dataType: "DTM")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, "TS")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "TS")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, "DTM")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "DTM")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "DTM")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "DTM")]
         public DTM BPIntendedUseDateTime { get; set; }
 
         /// <summary>
@@ -119,12 +119,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("8 BP Intended Dispense From Location", 8)]
-        [HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.False, dataType: "PL")]
-        [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.False, dataType: "PL")]
-        [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.False, dataType: "PL")]
-        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.False, dataType: "PL")]
-        [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.False, dataType: "PL")]
-        [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.False, dataType: "PL")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.False, "PL")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.False, "PL")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.False, "PL")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.False, "PL")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.False, "PL")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.False, "PL")]
         public PL BPIntendedDispenseFromLocation { get; set; }
 
         /// <summary>
@@ -132,12 +132,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("9 BP Intended Dispense From Address", 9)]
-        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
-        [HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
-        [HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
-        [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
-        [HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
-        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
+        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.False, "XAD")]
+        [HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.False, "XAD")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.False, "XAD")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.False, "XAD")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.False, "XAD")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.False, "XAD")]
         public XAD BPIntendedDispenseFromAddress { get; set; }
 
         /// <summary>
@@ -145,12 +145,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("10 BP Requested Dispense Date/Time", 10)]
-        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.False, dataType: "TS")]
-        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.False, dataType: "TS")]
-        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.False, dataType: "DTM")]
-        [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.False, dataType: "DTM")]
-        [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, dataType: "DTM")]
-        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, dataType: "DTM")]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.False, "TS")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.False, "TS")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.False, "DTM")]
+        [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.False, "DTM")]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, "DTM")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, "DTM")]
         public DTM BPRequestedDispenseDateTime { get; set; }
 
         /// <summary>
@@ -158,12 +158,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("11 BP Requested Dispense To Location", 11)]
-        [HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.False, dataType: "PL")]
-        [HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.False, dataType: "PL")]
-        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.False, dataType: "PL")]
-        [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.False, dataType: "PL")]
-        [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, dataType: "PL")]
-        [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, dataType: "PL")]
+        [HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.False, "PL")]
+        [HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.False, "PL")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.False, "PL")]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.False, "PL")]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, "PL")]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, "PL")]
         public PL BPRequestedDispenseToLocation { get; set; }
 
         /// <summary>
@@ -171,12 +171,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("12 BP Requested Dispense To Address", 12)]
-        [HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
-        [HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
-        [HL7Field(HL7Version.v26, 12, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
-        [HL7Field(HL7Version.v27, 12, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
-        [HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
-        [HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.False, dataType: "XAD")]
+        [HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.False, "XAD")]
+        [HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.False, "XAD")]
+        [HL7Field(HL7Version.v26, 12, HL7Repeat.False, HL7Required.False, "XAD")]
+        [HL7Field(HL7Version.v27, 12, HL7Repeat.False, HL7Required.False, "XAD")]
+        [HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.False, "XAD")]
+        [HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.False, "XAD")]
         public XAD BPRequestedDispenseToAddress { get; set; }
 
         /// <summary>
@@ -184,12 +184,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("13 BP Indication for Use", 13)]
-        [HL7Field(HL7Version.v25, 13, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v26, 13, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v27, 13, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v28, 13, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
-        [HL7Field(HL7Version.v281, 13, HL7Repeat.True, HL7Required.False, dataType: "CWE")]
+        [HL7Field(HL7Version.v25, 13, HL7Repeat.True, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v26, 13, HL7Repeat.True, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v27, 13, HL7Repeat.True, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v28, 13, HL7Repeat.True, HL7Required.False, "CWE")]
+        [HL7Field(HL7Version.v281, 13, HL7Repeat.True, HL7Required.False, "CWE")]
         [IndicationforUse]
         public CWE[] BPIndicationforUse { get; set; }
 
@@ -198,12 +198,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("14 BP Informed Consent Indicator", 14)]
-        [HL7Field(HL7Version.v25, 14, HL7Repeat.False, HL7Required.False, dataType: "ID")]
-        [HL7Field(HL7Version.v251, 14, HL7Repeat.False, HL7Required.False, dataType: "ID")]
-        [HL7Field(HL7Version.v26, 14, HL7Repeat.False, HL7Required.False, dataType: "ID")]
-        [HL7Field(HL7Version.v27, 14, HL7Repeat.False, HL7Required.False, dataType: "ID")]
-        [HL7Field(HL7Version.v28, 14, HL7Repeat.False, HL7Required.False, dataType: "ID")]
-        [HL7Field(HL7Version.v281, 14, HL7Repeat.False, HL7Required.False, dataType: "ID")]
+        [HL7Field(HL7Version.v25, 14, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v251, 14, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v26, 14, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v27, 14, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v28, 14, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v281, 14, HL7Repeat.False, HL7Required.False, "ID")]
         [YesnoIndicator]
         public string BPInformedConsentIndicator { get; set; }
 
@@ -212,13 +212,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue1", 15)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue1 { get; set; }
 
         /// <summary>
@@ -226,13 +226,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue2", 16)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue2 { get; set; }
 
         /// <summary>
@@ -240,13 +240,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue3", 17)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue3 { get; set; }
 
         /// <summary>
@@ -254,13 +254,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue4", 18)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue4 { get; set; }
 
         /// <summary>
@@ -268,13 +268,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue5", 19)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue5 { get; set; }
 
         /// <summary>
@@ -282,13 +282,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue6", 20)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue6 { get; set; }
 
         /// <summary>
@@ -296,13 +296,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue7", 21)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue7 { get; set; }
 
         /// <summary>
@@ -310,13 +310,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue8", 22)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue8 { get; set; }
 
         /// <summary>
@@ -324,13 +324,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue9", 23)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue9 { get; set; }
 
         /// <summary>
@@ -338,13 +338,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue10", 24)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue10 { get; set; }
 
         /// <summary>
@@ -352,13 +352,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue11", 25)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue11 { get; set; }
 
         /// <summary>
@@ -366,13 +366,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue12", 26)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue12 { get; set; }
 
         /// <summary>
@@ -380,13 +380,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue13", 27)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue13 { get; set; }
 
         /// <summary>
@@ -394,13 +394,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue14", 28)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue14 { get; set; }
 
         /// <summary>
@@ -408,13 +408,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue15", 29)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue15 { get; set; }
 
         /// <summary>
@@ -422,13 +422,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue16", 30)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue16 { get; set; }
 
         /// <summary>
@@ -436,13 +436,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue17", 31)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue17 { get; set; }
 
         /// <summary>
@@ -450,13 +450,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue18", 32)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue18 { get; set; }
 
         /// <summary>
@@ -464,13 +464,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue19", 33)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue19 { get; set; }
 
         /// <summary>
@@ -478,13 +478,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AdditionalValue20", 34)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, dataType: null)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue20 { get; set; }
 
         /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.Serialization;
-using System.Data.Linq;
+using System;
 using WelriFen.DataTypes;
 using WelriFen;
 using TorveNor;
@@ -12,7 +12,7 @@ using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Services.Context;
+using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Utilities;
 
 /*

@@ -1,5 +1,5 @@
 using TorveNor;
-using TorveNor.Design.Flow.TypeConverters;
+using TorveNor.Design.Flow;
 using System.Collections.Generic;
 
 namespace FenveLix

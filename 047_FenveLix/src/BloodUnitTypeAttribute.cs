@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using TorveNor;
-using TorveNor.Design.Flow.CoreSteps.Validation;
+using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Utilities;
 
 namespace FenveLix

@@ -40,11 +40,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("SFT", 2),
 		
-		HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(SFT) ),
+		HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT"),
 		
-		HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(SFT) ),
+		HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT"),
 		
-		HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(SFT) ),
+		HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT"),
 		
         ]
         public SFT[] SFT { get; set; }
@@ -54,11 +54,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("UAC", 3),
 		
-		HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, HL7EntityClass = typeof(UAC) ),
+		HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC"),
 		
-		HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, HL7EntityClass = typeof(UAC) ),
+		HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC"),
 		
-		HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, HL7EntityClass = typeof(UAC) ),
+		HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC"),
 		
         ]
         public UAC UAC { get; set; }
@@ -71,11 +71,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("MSA", 4),
 		
-		HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, HL7EntityClass = typeof(MSA) ),
+		HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "MSA"),
 		
-		HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, HL7EntityClass = typeof(MSA) ),
+		HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "MSA"),
 		
-		HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, HL7EntityClass = typeof(MSA) ),
+		HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "MSA"),
 		
         ]
         public MSA MSA { get; set; }
@@ -85,11 +85,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("ERR", 5),
 		
-		HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(ERR) ),
+		HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, "ERR"),
 		
-		HL7Field(HL7Version.v28, 5, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(ERR) ),
+		HL7Field(HL7Version.v28, 5, HL7Repeat.True, HL7Required.False, "ERR"),
 		
-		HL7Field(HL7Version.v281, 5, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(ERR) ),
+		HL7Field(HL7Version.v281, 5, HL7Repeat.True, HL7Required.False, "ERR"),
 		
         ]
         public ERR[] ERR { get; set; }
@@ -102,11 +102,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("PID", 6),
 		
-		HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, HL7EntityClass = typeof(PID) ),
+		HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PID"),
 		
-		HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, HL7EntityClass = typeof(PID) ),
+		HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PID"),
 		
-		HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, HL7EntityClass = typeof(PID) ),
+		HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PID"),
 		
         ]
         public PID PID { get; set; }
@@ -116,11 +116,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("PD1", 7),
 		
-		HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, HL7EntityClass = typeof(PD1) ),
+		HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "PD1"),
 		
-		HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, HL7EntityClass = typeof(PD1) ),
+		HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "PD1"),
 		
-		HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, HL7EntityClass = typeof(PD1) ),
+		HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "PD1"),
 		
         ]
         public PD1 PD1 { get; set; }
@@ -130,11 +130,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("NK1", 8),
 		
-		HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(NK1) ),
+		HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "NK1"),
 		
-		HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(NK1) ),
+		HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "NK1"),
 		
-		HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(NK1) ),
+		HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "NK1"),
 		
         ]
         public NK1[] NK1 { get; set; }
@@ -145,14 +145,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("INSURANCE", 9),
 		
-		HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, 
-			HL7EntityClass = typeof(INSURANCE_CCI_I22)),
+		HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "INSURANCE_CCI_I22"),
 		
-		HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(INSURANCE_CCI_I22)),
+		HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "INSURANCE_CCI_I22"),
 		
-		HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(INSURANCE_CCI_I22)),
+		HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "INSURANCE_CCI_I22"),
 		
         ]
         public INSURANCE_CCI_I22[] INSURANCE { get; set; }
@@ -163,14 +160,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("APPOINTMENT_HISTORY", 14),
 		
-		HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, 
-			HL7EntityClass = typeof(APPOINTMENT_HISTORY_CCI_I22)),
+		HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, "APPOINTMENT_HISTORY_CCI_I22"),
 		
-		HL7Field(HL7Version.v28, 14, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(APPOINTMENT_HISTORY_CCI_I22)),
+		HL7Field(HL7Version.v28, 14, HL7Repeat.True, HL7Required.False, "APPOINTMENT_HISTORY_CCI_I22"),
 		
-		HL7Field(HL7Version.v281, 14, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(APPOINTMENT_HISTORY_CCI_I22)),
+		HL7Field(HL7Version.v281, 14, HL7Repeat.True, HL7Required.False, "APPOINTMENT_HISTORY_CCI_I22"),
 		
         ]
         public APPOINTMENT_HISTORY_CCI_I22[] APPOINTMENT_HISTORY { get; set; }
@@ -181,14 +175,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("CLINICAL_HISTORY", 34),
 		
-		HL7Field(HL7Version.v27, 34, HL7Repeat.True, HL7Required.False, 
-			HL7EntityClass = typeof(CLINICAL_HISTORY_CCI_I22)),
+		HL7Field(HL7Version.v27, 34, HL7Repeat.True, HL7Required.False, "CLINICAL_HISTORY_CCI_I22"),
 		
-		HL7Field(HL7Version.v28, 37, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(CLINICAL_HISTORY_CCI_I22)),
+		HL7Field(HL7Version.v28, 37, HL7Repeat.True, HL7Required.False, "CLINICAL_HISTORY_CCI_I22"),
 		
-		HL7Field(HL7Version.v281, 37, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(CLINICAL_HISTORY_CCI_I22)),
+		HL7Field(HL7Version.v281, 37, HL7Repeat.True, HL7Required.False, "CLINICAL_HISTORY_CCI_I22"),
 		
         ]
         public CLINICAL_HISTORY_CCI_I22[] CLINICAL_HISTORY { get; set; }
@@ -199,14 +190,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("PATIENT_VISITS", 78),
 		
-		HL7Field(HL7Version.v27, 78, HL7Repeat.True, HL7Required.True, 
-			HL7EntityClass = typeof(PATIENT_VISITS_CCI_I22)),
+		HL7Field(HL7Version.v27, 78, HL7Repeat.True, HL7Required.True, "PATIENT_VISITS_CCI_I22"),
 		
-		HL7Field(HL7Version.v28, 84, HL7Repeat.True, HL7Required.True,
-			HL7EntityClass = typeof(PATIENT_VISITS_CCI_I22)),
+		HL7Field(HL7Version.v28, 84, HL7Repeat.True, HL7Required.True, "PATIENT_VISITS_CCI_I22"),
 		
-		HL7Field(HL7Version.v281, 84, HL7Repeat.True, HL7Required.True,
-			HL7EntityClass = typeof(PATIENT_VISITS_CCI_I22)),
+		HL7Field(HL7Version.v281, 84, HL7Repeat.True, HL7Required.True, "PATIENT_VISITS_CCI_I22"),
 		
         ]
         public PATIENT_VISITS_CCI_I22[] PATIENT_VISITS { get; set; }
@@ -217,14 +205,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("MEDICATION_HISTORY", 82),
 		
-		HL7Field(HL7Version.v27, 82, HL7Repeat.True, HL7Required.False, 
-			HL7EntityClass = typeof(MEDICATION_HISTORY_CCI_I22)),
+		HL7Field(HL7Version.v27, 82, HL7Repeat.True, HL7Required.False, "MEDICATION_HISTORY_CCI_I22"),
 		
-		HL7Field(HL7Version.v28, 88, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(MEDICATION_HISTORY_CCI_I22)),
+		HL7Field(HL7Version.v28, 88, HL7Repeat.True, HL7Required.False, "MEDICATION_HISTORY_CCI_I22"),
 		
-		HL7Field(HL7Version.v281, 88, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(MEDICATION_HISTORY_CCI_I22)),
+		HL7Field(HL7Version.v281, 88, HL7Repeat.True, HL7Required.False, "MEDICATION_HISTORY_CCI_I22"),
 		
         ]
         public MEDICATION_HISTORY_CCI_I22[] MEDICATION_HISTORY { get; set; }
@@ -235,14 +220,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("PROBLEM", 103),
 		
-		HL7Field(HL7Version.v27, 103, HL7Repeat.True, HL7Required.False, 
-			HL7EntityClass = typeof(PROBLEM_CCI_I22)),
+		HL7Field(HL7Version.v27, 103, HL7Repeat.True, HL7Required.False, "PROBLEM_CCI_I22"),
 		
-		HL7Field(HL7Version.v28, 118, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(PROBLEM_CCI_I22)),
+		HL7Field(HL7Version.v28, 118, HL7Repeat.True, HL7Required.False, "PROBLEM_CCI_I22"),
 		
-		HL7Field(HL7Version.v281, 118, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(PROBLEM_CCI_I22)),
+		HL7Field(HL7Version.v281, 118, HL7Repeat.True, HL7Required.False, "PROBLEM_CCI_I22"),
 		
         ]
         public PROBLEM_CCI_I22[] PROBLEM { get; set; }
@@ -253,14 +235,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("GOAL", 118),
 		
-		HL7Field(HL7Version.v27, 118, HL7Repeat.True, HL7Required.False, 
-			HL7EntityClass = typeof(GOAL_CCI_I22)),
+		HL7Field(HL7Version.v27, 118, HL7Repeat.True, HL7Required.False, "GOAL_CCI_I22"),
 		
-		HL7Field(HL7Version.v28, 136, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(GOAL_CCI_I22)),
+		HL7Field(HL7Version.v28, 136, HL7Repeat.True, HL7Required.False, "GOAL_CCI_I22"),
 		
-		HL7Field(HL7Version.v281, 136, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(GOAL_CCI_I22)),
+		HL7Field(HL7Version.v281, 136, HL7Repeat.True, HL7Required.False, "GOAL_CCI_I22"),
 		
         ]
         public GOAL_CCI_I22[] GOAL { get; set; }
@@ -271,14 +250,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("PATHWAY", 133),
 		
-		HL7Field(HL7Version.v27, 133, HL7Repeat.True, HL7Required.False, 
-			HL7EntityClass = typeof(PATHWAY_CCI_I22)),
+		HL7Field(HL7Version.v27, 133, HL7Repeat.True, HL7Required.False, "PATHWAY_CCI_I22"),
 		
-		HL7Field(HL7Version.v28, 154, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(PATHWAY_CCI_I22)),
+		HL7Field(HL7Version.v28, 154, HL7Repeat.True, HL7Required.False, "PATHWAY_CCI_I22"),
 		
-		HL7Field(HL7Version.v281, 154, HL7Repeat.True, HL7Required.False,
-			HL7EntityClass = typeof(PATHWAY_CCI_I22)),
+		HL7Field(HL7Version.v281, 154, HL7Repeat.True, HL7Required.False, "PATHWAY_CCI_I22"),
 		
         ]
         public PATHWAY_CCI_I22[] PATHWAY { get; set; }
@@ -288,11 +264,11 @@ namespace FenveLix
         DataMember,
         PropertyClassification("REL", 148),
 		
-		HL7Field(HL7Version.v27, 148, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(REL) ),
+		HL7Field(HL7Version.v27, 148, HL7Repeat.True, HL7Required.False, "REL"),
 		
-		HL7Field(HL7Version.v28, 172, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(REL) ),
+		HL7Field(HL7Version.v28, 172, HL7Repeat.True, HL7Required.False, "REL"),
 		
-		HL7Field(HL7Version.v281, 172, HL7Repeat.True, HL7Required.False, HL7EntityClass = typeof(REL) ),
+		HL7Field(HL7Version.v281, 172, HL7Repeat.True, HL7Required.False, "REL"),
 		
         ]
         public REL[] REL { get; set; }

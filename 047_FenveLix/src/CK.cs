@@ -28,7 +28,7 @@ namespace FenveLix
         [PropertyClassification("2 check digit", 2)]
         [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "ST")]
         [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "NM")]
-        public DataTypes.NM checkdigit { get; set; }
+        public WelriFen.DataTypes.NM checkdigit { get; set; }
 
         [DataMember]
         [PropertyClassification("3 code identifying the check digit scheme employed", 3)]

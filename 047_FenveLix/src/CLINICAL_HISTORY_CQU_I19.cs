@@ -1,12 +1,12 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.v26;
+using WelriFen.DataTypes;
 using System.Collections.Generic;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
-using WelriFen.DataTypes.v27;
-using WelriFen.DataTypes.vXXX;
-using WelriFen.DataTypes.v28;
-using WelriFen.DataTypes.v281;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 
 namespace FenveLix
 {

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 
 using WelriFen.DataTypes;
-using WelriFen.Type;
+using FenveLix;
 using TorveNor.Design.Properties;
 
 using System.Runtime.Serialization;

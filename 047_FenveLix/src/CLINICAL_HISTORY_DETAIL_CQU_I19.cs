@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 
 
 namespace FenveLix

@@ -16,12 +16,12 @@ namespace FenveLix
         private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
 
         [PropertyClassification("12 TQ1", 12)]
-        [HL7Field(version: HL7Version.v27, position: 12, repeat: HL7Repeat.False, required: HL7Required.True, segmentName: "TQ1")]
+        [HL7Field(HL7Version.v27, 12, HL7Repeat.False, HL7Required.True, "TQ1")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public TQ1 TQ1 { get; set; }
 
         [PropertyClassification("13 TQ2", 13)]
-        [HL7Field(version: HL7Version.v27, position: 13, repeat: HL7Repeat.True, required: HL7Required.False, segmentName: "TQ2")]
+        [HL7Field(HL7Version.v27, 13, HL7Repeat.True, HL7Required.False, "TQ2")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public TQ2[] TQ2 { get; set; }
 

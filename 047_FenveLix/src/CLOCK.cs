@@ -17,22 +17,22 @@ namespace FenveLix
         private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
 
         [PropertyClassification("5 NCK", 5)]
-        [HL7Field(version: HL7Version.v251, position: 5, repeat: HL7Repeat.False, required: HL7Required.True, segmentName: "NCK")]
-        [HL7Field(version: HL7Version.v27, position: 6, repeat: HL7Repeat.False, required: HL7Required.True, segmentName: "NCK")]
-        [HL7Field(version: HL7Version.v26, position: 6, repeat: HL7Repeat.False, required: HL7Required.True, segmentName: "NCK")]
-        [HL7Field(version: HL7Version.v24, position: 4, repeat: HL7Repeat.False, required: HL7Required.True, segmentName: "NCK")]
-        [HL7Field(version: HL7Version.v231, position: 5, repeat: HL7Repeat.False, required: HL7Required.True, segmentName: "NCK")]
-        [HL7Field(version: HL7Version.v25, position: 5, repeat: HL7Repeat.False, required: HL7Required.True, segmentName: "NCK")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "NCK")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "NCK")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "NCK")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "NCK")]
+        [HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, "NCK")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "NCK")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public NCK NCK { get; set; }
 
         [PropertyClassification("6 NTE", 6)]
-        [HL7Field(version: HL7Version.v251, position: 6, repeat: HL7Repeat.True, required: HL7Required.False, segmentName: "NTE")]
-        [HL7Field(version: HL7Version.v27, position: 7, repeat: HL7Repeat.True, required: HL7Required.False, segmentName: "NTE")]
-        [HL7Field(version: HL7Version.v26, position: 7, repeat: HL7Repeat.True, required: HL7Required.False, segmentName: "NTE")]
-        [HL7Field(version: HL7Version.v24, position: 7, repeat: HL7Repeat.True, required: HL7Required.False, segmentName: "NTE")]
-        [HL7Field(version: HL7Version.v231, position: 6, repeat: HL7Repeat.True, required: HL7Required.False, segmentName: "NTE")]
-        [HL7Field(version: HL7Version.v25, position: 6, repeat: HL7Repeat.True, required: HL7Required.False, segmentName: "NTE")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v24, 7, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v231, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "NTE")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public NTE[] NTE { get; set; }
 
@@ -41,11 +41,11 @@ namespace FenveLix
         /// is treated as not required there.
         /// </summary>
         [PropertyClassification("11 APP_STATS", 11)]
-        [HL7Field(version: HL7Version.v251, position: 8, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "APP_STATS")]
-        [HL7Field(version: HL7Version.v27, position: 9, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "APP_STATS")]
-        [HL7Field(version: HL7Version.v26, position: 9, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "APP_STATS")]
-        [HL7Field(version: HL7Version.v24, position: 11, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "APP_STATS")]
-        [HL7Field(version: HL7Version.v25, position: 8, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "APP_STATS")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.False, "APP_STATS")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.False, "APP_STATS")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.False, "APP_STATS")]
+        [HL7Field(HL7Version.v24, 11, HL7Repeat.False, HL7Required.False, "APP_STATS")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.False, "APP_STATS")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public APP_STATS APP_STATS { get; set; }
 

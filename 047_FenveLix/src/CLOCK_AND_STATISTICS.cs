@@ -16,26 +16,26 @@ namespace FenveLix
         private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
 
         [PropertyClassification("10 NCK", 10)]
-        [HL7Field(version: HL7Version.v251, position: 8, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NCK")]
-        [HL7Field(version: HL7Version.v26, position: 9, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NCK")]
-        [HL7Field(version: HL7Version.v24, position: 10, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NCK")]
-        [HL7Field(version: HL7Version.v25, position: 8, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NCK")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.False, "NCK")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.False, "NCK")]
+        [HL7Field(HL7Version.v24, 10, HL7Repeat.False, HL7Required.False, "NCK")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.False, "NCK")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public NCK NCK { get; set; }
 
         [PropertyClassification("13 NST", 13)]
-        [HL7Field(version: HL7Version.v251, position: 9, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NST")]
-        [HL7Field(version: HL7Version.v26, position: 10, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NST")]
-        [HL7Field(version: HL7Version.v24, position: 13, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NST")]
-        [HL7Field(version: HL7Version.v25, position: 9, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NST")]
+        [HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.False, "NST")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.False, "NST")]
+        [HL7Field(HL7Version.v24, 13, HL7Repeat.False, HL7Required.False, "NST")]
+        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.False, "NST")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public NST NST { get; set; }
 
         [PropertyClassification("16 NSC", 16)]
-        [HL7Field(version: HL7Version.v251, position: 10, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NSC")]
-        [HL7Field(version: HL7Version.v26, position: 11, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NSC")]
-        [HL7Field(version: HL7Version.v24, position: 16, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NSC")]
-        [HL7Field(version: HL7Version.v25, position: 10, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "NSC")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.False, "NSC")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.False, "NSC")]
+        [HL7Field(HL7Version.v24, 16, HL7Repeat.False, HL7Required.False, "NSC")]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.False, "NSC")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public NSC NSC { get; set; }
 

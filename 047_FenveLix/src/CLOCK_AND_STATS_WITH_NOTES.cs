@@ -16,22 +16,22 @@ namespace FenveLix
         private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
 
         [PropertyClassification("4 CLOCK", 4)]
-        [HL7Field(version: HL7Version.v251, position: 4, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "CLOCK")]
-        [HL7Field(version: HL7Version.v27, position: 5, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "CLOCK")]
-        [HL7Field(version: HL7Version.v26, position: 5, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "CLOCK")]
-        [HL7Field(version: HL7Version.v24, position: 3, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "CLOCK")]
-        [HL7Field(version: HL7Version.v231, position: 4, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "CLOCK")]
-        [HL7Field(version: HL7Version.v25, position: 4, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "CLOCK")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.False, "CLOCK")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "CLOCK")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "CLOCK")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.False, "CLOCK")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.False, "CLOCK")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.False, "CLOCK")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public CLOCK CLOCK { get; set; }
 
         [PropertyClassification("8 APP_STATS", 8)]
-        [HL7Field(version: HL7Version.v231, position: 8, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "APP_STATS")]
+        [HL7Field(HL7Version.v231, 8, HL7Repeat.False, HL7Required.False, "APP_STATS")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public APP_STATS APP_STATS { get; set; }
 
         [PropertyClassification("12 APP_STATUS", 12)]
-        [HL7Field(version: HL7Version.v231, position: 12, repeat: HL7Repeat.False, required: HL7Required.False, segmentName: "APP_STATUS")]
+        [HL7Field(HL7Version.v231, 12, HL7Repeat.False, HL7Required.False, "APP_STATUS")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public APP_STATUS APP_STATUS { get; set; }
 

@@ -11,7 +11,7 @@ namespace FenveLix
 	/// System.Runtime.Serialization.
 	/// </summary>
 	[DataContract]
-	public class CM0 : HL7.DataTypes.AbstractSegment
+	public class CM0 : WelriFen.DataTypes.AbstractSegment
 	{
 		#region HL7Fields
 		/// <summary>
@@ -47,7 +47,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,2,HL7Repeat.False,HL7Required.True,"EI")]
 		[HL7Field(HL7Version.v28,2,HL7Repeat.False,HL7Required.True,"EI")]
 		[HL7Field(HL7Version.v281,2,HL7Repeat.False,HL7Required.True,"EI")]
-		public HL7.DataTypes.EI SponsorStudyID { get; set; }
+		public FenveLix.EI SponsorStudyID { get; set; }
 		
 		/// <summary>
 		/// The property type is EI in all versions, although the v23 metadata says "CE". The v23
@@ -64,7 +64,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,3,HL7Repeat.True,HL7Required.False,"EI")]
 		[HL7Field(HL7Version.v28,3,HL7Repeat.True,HL7Required.False,"EI")]
 		[HL7Field(HL7Version.v281,3,HL7Repeat.True,HL7Required.False,"EI")]
-		public HL7.DataTypes.EI[] AlternateStudyID { get; set; }
+		public FenveLix.EI[] AlternateStudyID { get; set; }
 		
 		/// <summary>
 		/// Title of Study is required in every version. It is kept as a raw string, so it is
@@ -98,7 +98,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,5,HL7Repeat.True,HL7Required.False,"XCN")]
 		[HL7Field(HL7Version.v28,5,HL7Repeat.True,HL7Required.False,"XCN")]
 		[HL7Field(HL7Version.v281,5,HL7Repeat.True,HL7Required.False,"XCN")]
-		public HL7.DataTypes.XCN[] ChairmanofStudy { get; set; }
+		public FenveLix.XCN[] ChairmanofStudy { get; set; }
 		
 		/// <summary>
 		/// The DT value is kept in its HL7 data type. It is written back through the segment-part
@@ -115,7 +115,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,6,HL7Repeat.False,HL7Required.False,"DT")]
 		[HL7Field(HL7Version.v28,6,HL7Repeat.False,HL7Required.False,"DT")]
 		[HL7Field(HL7Version.v281,6,HL7Repeat.False,HL7Required.False,"DT")]
-		public HL7.DataTypes.DT LastIRBApprovalDate { get; set; }
+		public WelriFen.DataTypes.DT LastIRBApprovalDate { get; set; }
 		
 		/// <summary>
 		/// Total Accrual to Date is held as an HL7 NM value, not a .NET number. The text
@@ -132,7 +132,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,7,HL7Repeat.False,HL7Required.False,"NM")]
 		[HL7Field(HL7Version.v28,7,HL7Repeat.False,HL7Required.False,"NM")]
 		[HL7Field(HL7Version.v281,7,HL7Repeat.False,HL7Required.False,"NM")]
-		public HL7.DataTypes.NM TotalAccrualtoDate { get; set; }
+		public WelriFen.DataTypes.NM TotalAccrualtoDate { get; set; }
 		
 		[DataMember]
 		[PropertyClassificationAttribute("8 Last Accrual Date", 8)]
@@ -145,7 +145,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,8,HL7Repeat.False,HL7Required.False,"DT")]
 		[HL7Field(HL7Version.v28,8,HL7Repeat.False,HL7Required.False,"DT")]
 		[HL7Field(HL7Version.v281,8,HL7Repeat.False,HL7Required.False,"DT")]
-		public HL7.DataTypes.DT LastAccrualDate { get; set; }
+		public WelriFen.DataTypes.DT LastAccrualDate { get; set; }
 		
 		/// <summary>
 		/// Contact for Study repeats from v231 onward and is single in v23, with the same array
@@ -162,7 +162,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,9,HL7Repeat.True,HL7Required.False,"XCN")]
 		[HL7Field(HL7Version.v28,9,HL7Repeat.True,HL7Required.False,"XCN")]
 		[HL7Field(HL7Version.v281,9,HL7Repeat.True,HL7Required.False,"XCN")]
-		public HL7.DataTypes.XCN[] ContactforStudy { get; set; }
+		public FenveLix.XCN[] ContactforStudy { get; set; }
 		
 		[DataMember]
 		[PropertyClassificationAttribute("10 Contact's Telephone Number", 10)]
@@ -175,7 +175,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,10,HL7Repeat.False,HL7Required.False,"XTN")]
 		[HL7Field(HL7Version.v28,10,HL7Repeat.False,HL7Required.False,"XTN")]
 		[HL7Field(HL7Version.v281,10,HL7Repeat.False,HL7Required.False,"XTN")]
-		public HL7.DataTypes.XTN ContactsTelephoneNumber { get; set; }
+		public FenveLix.XTN ContactsTelephoneNumber { get; set; }
 		
 		/// <summary>
 		/// Contact's Address repeats from v231 onward and is single in v23.
@@ -191,7 +191,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,11,HL7Repeat.True,HL7Required.False,"XAD")]
 		[HL7Field(HL7Version.v28,11,HL7Repeat.True,HL7Required.False,"XAD")]
 		[HL7Field(HL7Version.v281,11,HL7Repeat.True,HL7Required.False,"XAD")]
-		public HL7.DataTypes.XAD[] ContactsAddress { get; set; }
+		public FenveLix.XAD[] ContactsAddress { get; set; }
 		
 		/// <summary>
 		/// AdditionalValue1 through AdditionalValue20 all declare position 1 and a null data type.
@@ -425,7 +425,7 @@ namespace FenveLix
 		/// options. It sets all eleven standard fields from their positions. Any problem found in
 		/// the field count is recorded in parserErrors instead of being thrown.
 		/// </summary>
-		internal override void ConsumeTextSegment(string segmentTextData, HL7.HL7ParserOptions options)
+		internal override void ConsumeTextSegment(string segmentTextData, WelriFen.HL7ParserOptions options)
 		{
 			// Splitting on the field separator puts the segment name "CM0" at index 0, so field
 			// CM0.n sits at index n. The position numbers passed below depend on this, and so do
@@ -448,28 +448,28 @@ namespace FenveLix
 			// fills whatever fields are present. Each position is read by index, and the last
 			// argument names the field ("CM0.n") for messages from the parse helpers.
 			CM0SetID = (string) ParseTextAtPositionIntoData(dataFields, 1, options, typeof(string), "CM0.1");
-			SponsorStudyID = (HL7.DataTypes.EI) ParseTextAtPositionIntoData(dataFields, 2, options, typeof(HL7.DataTypes.EI), "CM0.2");
+			SponsorStudyID = (FenveLix.EI) ParseTextAtPositionIntoData(dataFields, 2, options, typeof(FenveLix.EI), "CM0.2");
 			// Alternate Study ID can repeat, so it is parsed into an array. For v23 the HL7Field
 			// metadata declares it as "CE", but the property and this call always use EI for every
 			// version.
-			AlternateStudyID = ParseTextAtPositionIntoDataArray<HL7.DataTypes.EI>(dataFields, 3, options, "CM0.3");
+			AlternateStudyID = ParseTextAtPositionIntoDataArray<FenveLix.EI>(dataFields, 3, options, "CM0.3");
 			TitleofStudy = (string) ParseTextAtPositionIntoData(dataFields, 4, options, typeof(string), "CM0.4");
 			// Chairman of Study is declared non-repeating for v23 but repeating from v231 on. It
 			// is always parsed as an array, so a v23 message yields an array with at most the one
 			// value the sender wrote.
-			ChairmanofStudy = ParseTextAtPositionIntoDataArray<HL7.DataTypes.XCN>(dataFields, 5, options, "CM0.5");
-			LastIRBApprovalDate = (HL7.DataTypes.DT) ParseTextAtPositionIntoData(dataFields, 6, options, typeof(HL7.DataTypes.DT), "CM0.6");
-			TotalAccrualtoDate = (HL7.DataTypes.NM) ParseTextAtPositionIntoData(dataFields, 7, options, typeof(HL7.DataTypes.NM), "CM0.7");
-			LastAccrualDate = (HL7.DataTypes.DT) ParseTextAtPositionIntoData(dataFields, 8, options, typeof(HL7.DataTypes.DT), "CM0.8");
+			ChairmanofStudy = ParseTextAtPositionIntoDataArray<FenveLix.XCN>(dataFields, 5, options, "CM0.5");
+			LastIRBApprovalDate = (WelriFen.DataTypes.DT) ParseTextAtPositionIntoData(dataFields, 6, options, typeof(WelriFen.DataTypes.DT), "CM0.6");
+			TotalAccrualtoDate = (WelriFen.DataTypes.NM) ParseTextAtPositionIntoData(dataFields, 7, options, typeof(WelriFen.DataTypes.NM), "CM0.7");
+			LastAccrualDate = (WelriFen.DataTypes.DT) ParseTextAtPositionIntoData(dataFields, 8, options, typeof(WelriFen.DataTypes.DT), "CM0.8");
 			// Contact for Study follows the same pattern as Chairman of Study. It is non-repeating
 			// in v23 and repeating in later versions, and it is always held as an XCN array.
-			ContactforStudy = ParseTextAtPositionIntoDataArray<HL7.DataTypes.XCN>(dataFields, 9, options, "CM0.9");
+			ContactforStudy = ParseTextAtPositionIntoDataArray<FenveLix.XCN>(dataFields, 9, options, "CM0.9");
 			// The contact's telephone number is a single XTN in every version. Unlike the contact
 			// and address fields, it is not parsed as an array.
-			ContactsTelephoneNumber = (HL7.DataTypes.XTN) ParseTextAtPositionIntoData(dataFields, 10, options, typeof(HL7.DataTypes.XTN), "CM0.10");
+			ContactsTelephoneNumber = (FenveLix.XTN) ParseTextAtPositionIntoData(dataFields, 10, options, typeof(FenveLix.XTN), "CM0.10");
 			// Contact's Address is the last field this parser reads. Any text past index 11 is not
 			// assigned to any property, including the AdditionalValue properties.
-			ContactsAddress = ParseTextAtPositionIntoDataArray<HL7.DataTypes.XAD>(dataFields, 11, options, "CM0.11");
+			ContactsAddress = ParseTextAtPositionIntoDataArray<FenveLix.XAD>(dataFields, 11, options, "CM0.11");
 		}
 		#endregion
 		#region GetER7 
@@ -478,7 +478,7 @@ namespace FenveLix
 		/// fields. Repeating and composite fields are formatted by the base-class helpers, with the
 		/// same options the caller passes.
 		/// </summary>
-		public override string GetER7(HL7.HL7ParserOptions options)
+		public override string GetER7(WelriFen.HL7ParserOptions options)
 		{
 			// The output list mirrors the split layout used by the parser. Index 0 holds the
 			// segment name and index n holds CM0.n, so joining with the same separator gives back

@@ -17,8 +17,8 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(1, "1 OBX3 observation identifier of parent result")]
-        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "CE")]
-        public WelriFen.DataTypes.CE OBX3observationidentifierofparentresult
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "CE")]
+        public FenveLix.CE OBX3observationidentifierofparentresult
         {
             get;
             set;
@@ -26,7 +26,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(2, "2 OBX4 subID of parent result")]
-        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "ST")]
         public string OBX4subIDofparentresult
         {
             get;
@@ -35,7 +35,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(3, "3 part of OBX5 observation result from parent")]
-        [HL7Field(version: HL7Version.v23, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "TX")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "TX")]
         public string partofOBX5observationresultfromparent
         {
             get;

@@ -17,7 +17,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(1, "1 policy type")]
-        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "IS")]
         [PolicyType]
         public String policytype
         {
@@ -27,7 +27,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(2, "2 amount class")]
-        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "IS")]
         [AmountClass]
         public String amountclass
         {
@@ -37,7 +37,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(3, "3 amount")]
-        [HL7Field(version: HL7Version.v23, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "NM")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "NM")]
         public WelriFen.DataTypes.NM amount
         {
             get;

@@ -16,8 +16,8 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(1, "1 Low Value")]
-        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "CE")]
-        public WelriFen.DataTypes.CE LowValue
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "CE")]
+        public FenveLix.CE LowValue
         {
             get;
             set;
@@ -25,8 +25,8 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(2, "2 High Value")]
-        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "CE")]
-        public WelriFen.DataTypes.CE HighValue
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "CE")]
+        public FenveLix.CE HighValue
         {
             get;
             set;

@@ -17,7 +17,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(1, "1 reference range")]
-        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "CM")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "CM")]
         public WelriFen.DataTypes.CM referencerange
         {
             get;
@@ -26,7 +26,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(2, "2 sex")]
-        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "IS")]
         public String sex
         {
             get;
@@ -35,7 +35,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(3, "3 age range")]
-        [HL7Field(version: HL7Version.v23, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "CM")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "CM")]
         public WelriFen.DataTypes.CM agerange
         {
             get;
@@ -44,7 +44,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(4, "4 age gestation")]
-        [HL7Field(version: HL7Version.v23, position: 4, required: HL7Required.True, repeats: HL7Repeat.False, type: "CM")]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "CM")]
         public WelriFen.DataTypes.CM agegestation
         {
             get;
@@ -53,7 +53,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(5, "5 species")]
-        [HL7Field(version: HL7Version.v23, position: 5, required: HL7Required.True, repeats: HL7Repeat.False, type: "TX")]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.True, "TX")]
         public String species
         {
             get;
@@ -62,7 +62,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(6, "6 racesubspecies")]
-        [HL7Field(version: HL7Version.v23, position: 6, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.True, "ST")]
         public String racesubspecies
         {
             get;
@@ -71,7 +71,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(7, "7 conditions")]
-        [HL7Field(version: HL7Version.v23, position: 7, required: HL7Required.True, repeats: HL7Repeat.False, type: "TX")]
+        [HL7Field(HL7Version.v23, 7, HL7Repeat.False, HL7Required.True, "TX")]
         public String conditions
         {
             get;

@@ -17,7 +17,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(1, "1 repeat pattern")]
-        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "IS")]
         public String repeatpattern
         {
             get;
@@ -26,7 +26,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(2, "2 explicit time interval")]
-        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "ST")]
         public string explicittimeinterval
         {
             get;

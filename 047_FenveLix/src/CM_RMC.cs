@@ -17,7 +17,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(1, "1 room type")]
-        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "IS")]
         [RoomType]
         public String roomtype
         {
@@ -27,7 +27,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(2, "2 amount type")]
-        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "IS")]
         public String amounttype
         {
             get;
@@ -36,7 +36,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(3, "3 coverage amount")]
-        [HL7Field(version: HL7Version.v23, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "NM")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "NM")]
         [AmountClass]
         public WelriFen.DataTypes.NM coverageamount
         {

@@ -16,7 +16,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(1, "1 specialty name")]
-        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "ST")]
         public String specialtyname
         {
             get;
@@ -25,7 +25,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(2, "2 governing board")]
-        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "ST")]
         public String governingboard
         {
             get;
@@ -34,7 +34,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(3, "3 eligible or certified")]
-        [HL7Field(version: HL7Version.v23, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "ID")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "ID")]
         public String eligibleorcertified
         {
             get;
@@ -43,7 +43,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(4, "4 date of certification")]
-        [HL7Field(version: HL7Version.v23, position: 4, required: HL7Required.True, repeats: HL7Repeat.False, type: "DT")]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "DT")]
         public WelriFen.DataTypes.DT dateofcertification
         {
             get;

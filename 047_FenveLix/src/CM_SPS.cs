@@ -17,8 +17,8 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(1, "1 specimen source name or code")]
-        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "CE")]
-        public WelriFen.DataTypes.CE specimensourcenameorcode
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "CE")]
+        public FenveLix.CE specimensourcenameorcode
         {
             get;
             set;
@@ -26,7 +26,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(2, "2 additives")]
-        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "TX")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "TX")]
         public string additives
         {
             get;
@@ -35,7 +35,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(3, "3 freetext")]
-        [HL7Field(version: HL7Version.v23, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "TX")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "TX")]
         public string freetext
         {
             get;
@@ -44,8 +44,8 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(4, "4 body site")]
-        [HL7Field(version: HL7Version.v23, position: 4, required: HL7Required.True, repeats: HL7Repeat.False, type: "CE")]
-        public WelriFen.DataTypes.CE bodysite
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "CE")]
+        public FenveLix.CE bodysite
         {
             get;
             set;
@@ -53,8 +53,8 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(5, "5 site modifier")]
-        [HL7Field(version: HL7Version.v23, position: 5, required: HL7Required.True, repeats: HL7Repeat.False, type: "CE")]
-        public WelriFen.DataTypes.CE sitemodifier
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.True, "CE")]
+        public FenveLix.CE sitemodifier
         {
             get;
             set;
@@ -62,8 +62,8 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(6, "6 collection modifier method code")]
-        [HL7Field(version: HL7Version.v23, position: 6, required: HL7Required.True, repeats: HL7Repeat.False, type: "CE")]
-        public WelriFen.DataTypes.CE collectionmodifiermethodcode
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.True, "CE")]
+        public FenveLix.CE collectionmodifiermethodcode
         {
             get;
             set;

@@ -16,7 +16,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(1, "1 value code")]
-        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "IS")]
         public String valuecode
         {
             get;
@@ -25,7 +25,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(2, "2 value amount")]
-        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "NM")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "NM")]
         public WelriFen.DataTypes.NM valueamount
         {
             get;

@@ -16,7 +16,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(1, "1 first data code value")]
-        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "ST")]
         public String firstdatacodevalue
         {
             get;
@@ -25,7 +25,7 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(2, "2 Last data code calue")]
-        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "ST")]
         public String Lastdatacodecalue
         {
             get;

@@ -17,9 +17,9 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(1, "1 ID number")]
-        [HL7Field(version: HL7Version.v23, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v231, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v24, position: 1, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "ST")]
         public string IDnumber
         {
             get;
@@ -28,10 +28,10 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(2, "2 family name")]
-        [HL7Field(version: HL7Version.v23, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v231, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v24, position: 2, required: HL7Required.True, repeats: HL7Repeat.False, type: "FN")]
-        public WelriFen.DataTypes.FN familyname
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "FN")]
+        public FenveLix.FN familyname
         {
             get;
             set;
@@ -39,9 +39,9 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(3, "3 given name")]
-        [HL7Field(version: HL7Version.v23, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v231, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v24, position: 3, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "ST")]
         public string givenname
         {
             get;
@@ -50,9 +50,9 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(4, "4 Middle Name Or Initial")]
-        [HL7Field(version: HL7Version.v23, position: 4, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v231, position: 4, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v24, position: 4, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "ST")]
         public string MiddleNameOrInitial
         {
             get;
@@ -61,9 +61,9 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(5, "5 suffix eg JR or III")]
-        [HL7Field(version: HL7Version.v23, position: 5, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v231, position: 5, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v24, position: 5, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, "ST")]
         public string suffixegJRorIII
         {
             get;
@@ -72,9 +72,9 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(6, "6 prefix eg DR")]
-        [HL7Field(version: HL7Version.v23, position: 6, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v231, position: 6, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v24, position: 6, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.True, "ST")]
         public string prefixegDR
         {
             get;
@@ -83,9 +83,9 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(7, "7 degree eg MD")]
-        [HL7Field(version: HL7Version.v23, position: 7, required: HL7Required.True, repeats: HL7Repeat.False, type: "ST")]
-        [HL7Field(version: HL7Version.v24, position: 7, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
-        [HL7Field(version: HL7Version.v231, position: 7, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        [HL7Field(HL7Version.v23, 7, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.True, "IS")]
         public string degreeegMD
         {
             get;
@@ -94,9 +94,9 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(8, "8 source table")]
-        [HL7Field(version: HL7Version.v23, position: 8, required: HL7Required.True, repeats: HL7Repeat.False, type: "ID")]
-        [HL7Field(version: HL7Version.v231, position: 8, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
-        [HL7Field(version: HL7Version.v24, position: 8, required: HL7Required.True, repeats: HL7Repeat.False, type: "IS")]
+        [HL7Field(HL7Version.v23, 8, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v231, 8, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v24, 8, HL7Repeat.False, HL7Required.True, "IS")]
         public string sourcetable
         {
             get;
@@ -105,10 +105,10 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(9, "9 assigning authority")]
-        [HL7Field(version: HL7Version.v23, position: 9, required: HL7Required.True, repeats: HL7Repeat.False, type: "HD")]
-        [HL7Field(version: HL7Version.v231, position: 9, required: HL7Required.True, repeats: HL7Repeat.False, type: "HD")]
-        [HL7Field(version: HL7Version.v24, position: 9, required: HL7Required.True, repeats: HL7Repeat.False, type: "HD")]
-        public WelriFen.DataTypes.HD assigningauthority
+        [HL7Field(HL7Version.v23, 9, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v231, 9, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.True, "HD")]
+        public FenveLix.HD assigningauthority
         {
             get;
             set;

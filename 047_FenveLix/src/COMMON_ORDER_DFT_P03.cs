@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using TorveNor.Design.Form;
-using TorveNor.Design.Form.Attributes;
+using TorveNor.Design;
+using TorveNor.Design;
 using TorveNor.Design.Properties;
 
 namespace FenveLix

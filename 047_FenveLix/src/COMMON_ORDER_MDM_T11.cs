@@ -25,12 +25,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("7 ORC", 7)]
-        [HL7Field(version: HL7Version.v25, position: 7, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v251, position: 7, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v26, position: 8, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v27, position: 8, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v28, position: 8, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v281, position: 8, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "ORC")]
         public ORC ORC { get; set; }
 
         /// <summary>
@@ -39,32 +39,32 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("8 TIMING", 8)]
-        [HL7Field(version: HL7Version.v25, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, segment: "TIMING_MDM_T01")]
-        [HL7Field(version: HL7Version.v251, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, segment: "TIMING_MDM_T01")]
-        [HL7Field(version: HL7Version.v26, position: 9, repeat: HL7Repeat.True, required: HL7Required.False, segment: "TIMING_MDM_T01")]
-        [HL7Field(version: HL7Version.v27, position: 9, repeat: HL7Repeat.True, required: HL7Required.False, segment: "TIMING_MDM_T01")]
-        [HL7Field(version: HL7Version.v28, position: 9, repeat: HL7Repeat.True, required: HL7Required.False, segment: "TIMING_MDM_T01")]
-        [HL7Field(version: HL7Version.v281, position: 9, repeat: HL7Repeat.True, required: HL7Required.False, segment: "TIMING_MDM_T01")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T01")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T01")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T01")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T01")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T01")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "TIMING_MDM_T01")]
         public TIMING_MDM_T01[] TIMING { get; set; }
 
         [DataMember]
         [PropertyClassification("12 OBR", 12)]
-        [HL7Field(version: HL7Version.v25, position: 12, repeat: HL7Repeat.False, required: HL7Required.True, segment: "OBR")]
-        [HL7Field(version: HL7Version.v251, position: 12, repeat: HL7Repeat.False, required: HL7Required.True, segment: "OBR")]
-        [HL7Field(version: HL7Version.v26, position: 13, repeat: HL7Repeat.False, required: HL7Required.True, segment: "OBR")]
-        [HL7Field(version: HL7Version.v27, position: 13, repeat: HL7Repeat.False, required: HL7Required.True, segment: "OBR")]
-        [HL7Field(version: HL7Version.v28, position: 13, repeat: HL7Repeat.False, required: HL7Required.True, segment: "OBR")]
-        [HL7Field(version: HL7Version.v281, position: 13, repeat: HL7Repeat.False, required: HL7Required.True, segment: "OBR")]
+        [HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.True, "OBR")]
+        [HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.True, "OBR")]
+        [HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.True, "OBR")]
+        [HL7Field(HL7Version.v27, 13, HL7Repeat.False, HL7Required.True, "OBR")]
+        [HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.True, "OBR")]
+        [HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.True, "OBR")]
         public OBR OBR { get; set; }
 
         [DataMember]
         [PropertyClassification("13 NTE", 13)]
-        [HL7Field(version: HL7Version.v25, position: 13, repeat: HL7Repeat.True, required: HL7Required.False, segment: "NTE")]
-        [HL7Field(version: HL7Version.v251, position: 13, repeat: HL7Repeat.True, required: HL7Required.False, segment: "NTE")]
-        [HL7Field(version: HL7Version.v26, position: 14, repeat: HL7Repeat.True, required: HL7Required.False, segment: "NTE")]
-        [HL7Field(version: HL7Version.v27, position: 14, repeat: HL7Repeat.True, required: HL7Required.False, segment: "NTE")]
-        [HL7Field(version: HL7Version.v28, position: 14, repeat: HL7Repeat.True, required: HL7Required.False, segment: "NTE")]
-        [HL7Field(version: HL7Version.v281, position: 14, repeat: HL7Repeat.True, required: HL7Required.False, segment: "NTE")]
+        [HL7Field(HL7Version.v25, 13, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v28, 14, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 14, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
         /// <summary>

@@ -25,12 +25,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("19 ORC", 19)]
-        [HL7Field(version: HL7Version.v25, position: 19, repeat: HL7Repeat.False, required: HL7Required.False, segment: "ORC")]
-        [HL7Field(version: HL7Version.v251, position: 19, repeat: HL7Repeat.False, required: HL7Required.False, segment: "ORC")]
-        [HL7Field(version: HL7Version.v26, position: 18, repeat: HL7Repeat.False, required: HL7Required.False, segment: "ORC")]
-        [HL7Field(version: HL7Version.v27, position: 23, repeat: HL7Repeat.False, required: HL7Required.False, segment: "ORC")]
-        [HL7Field(version: HL7Version.v28, position: 26, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v281, position: 26, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
+        [HL7Field(HL7Version.v25, 19, HL7Repeat.False, HL7Required.False, "ORC")]
+        [HL7Field(HL7Version.v251, 19, HL7Repeat.False, HL7Required.False, "ORC")]
+        [HL7Field(HL7Version.v26, 18, HL7Repeat.False, HL7Required.False, "ORC")]
+        [HL7Field(HL7Version.v27, 23, HL7Repeat.False, HL7Required.False, "ORC")]
+        [HL7Field(HL7Version.v28, 26, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v281, 26, HL7Repeat.False, HL7Required.True, "ORC")]
         public ORC ORC { get; set; }
 
         /// <summary>
@@ -39,9 +39,9 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("8 PRT", 8)]
-        [HL7Field(version: HL7Version.v27, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, segment: "PRT")]
-        [HL7Field(version: HL7Version.v28, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, segment: "PRT")]
-        [HL7Field(version: HL7Version.v281, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, segment: "PRT")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "PRT")]
         public PRT[] PRT { get; set; }
 
         /// <summary>
@@ -49,8 +49,8 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("28 ORDER_DOCUMENT", 28)]
-        [HL7Field(version: HL7Version.v28, position: 28, repeat: HL7Repeat.True, required: HL7Required.False, segment: "ORDER_DOCUMENT_OUL_R24")]
-        [HL7Field(version: HL7Version.v281, position: 28, repeat: HL7Repeat.True, required: HL7Required.False, segment: "ORDER_DOCUMENT_OUL_R24")]
+        [HL7Field(HL7Version.v28, 28, HL7Repeat.True, HL7Required.False, "ORDER_DOCUMENT_OUL_R24")]
+        [HL7Field(HL7Version.v281, 28, HL7Repeat.True, HL7Required.False, "ORDER_DOCUMENT_OUL_R24")]
         public ORDER_DOCUMENT_OUL_R24[] ORDER_DOCUMENT { get; set; }
 
         /// <summary>

@@ -24,13 +24,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("32 ORC", 32)]
-        [HL7Field(version: HL7Version.v24, position: 32, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v25, position: 20, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v251, position: 20, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v26, position: 21, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v27, position: 21, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v28, position: 21, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
-        [HL7Field(version: HL7Version.v281, position: 21, repeat: HL7Repeat.False, required: HL7Required.True, segment: "ORC")]
+        [HL7Field(HL7Version.v24, 32, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v25, 20, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v251, 20, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v26, 21, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v27, 21, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v28, 21, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v281, 21, HL7Repeat.False, HL7Required.True, "ORC")]
         public ORC ORC { get; set; }
 
         /// <summary>
@@ -39,13 +39,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("33 ORDER_DETAIL", 33)]
-        [HL7Field(version: HL7Version.v24, position: 33, repeat: HL7Repeat.False, required: HL7Required.False, segment: "ORDER_DETAIL_RSP_Z82")]
-        [HL7Field(version: HL7Version.v25, position: 25, repeat: HL7Repeat.False, required: HL7Required.False, segment: "ORDER_DETAIL_RSP_Z82")]
-        [HL7Field(version: HL7Version.v251, position: 25, repeat: HL7Repeat.True, required: HL7Required.False, segment: "ORDER_DETAIL_RSP_Z82")]
-        [HL7Field(version: HL7Version.v26, position: 26, repeat: HL7Repeat.True, required: HL7Required.False, segment: "ORDER_DETAIL_RSP_Z82")]
-        [HL7Field(version: HL7Version.v27, position: 26, repeat: HL7Repeat.True, required: HL7Required.False, segment: "ORDER_DETAIL_RSP_Z82")]
-        [HL7Field(version: HL7Version.v28, position: 26, repeat: HL7Repeat.True, required: HL7Required.False, segment: "ORDER_DETAIL_RSP_Z82")]
-        [HL7Field(version: HL7Version.v281, position: 26, repeat: HL7Repeat.True, required: HL7Required.False, segment: "ORDER_DETAIL_RSP_Z82")]
+        [HL7Field(HL7Version.v24, 33, HL7Repeat.False, HL7Required.False, "ORDER_DETAIL_RSP_Z82")]
+        [HL7Field(HL7Version.v25, 25, HL7Repeat.False, HL7Required.False, "ORDER_DETAIL_RSP_Z82")]
+        [HL7Field(HL7Version.v251, 25, HL7Repeat.True, HL7Required.False, "ORDER_DETAIL_RSP_Z82")]
+        [HL7Field(HL7Version.v26, 26, HL7Repeat.True, HL7Required.False, "ORDER_DETAIL_RSP_Z82")]
+        [HL7Field(HL7Version.v27, 26, HL7Repeat.True, HL7Required.False, "ORDER_DETAIL_RSP_Z82")]
+        [HL7Field(HL7Version.v28, 26, HL7Repeat.True, HL7Required.False, "ORDER_DETAIL_RSP_Z82")]
+        [HL7Field(HL7Version.v281, 26, HL7Repeat.True, HL7Required.False, "ORDER_DETAIL_RSP_Z82")]
         public ORDER_DETAIL_RSP_Z82[] ORDER_DETAIL { get; set; }
 
         /// <summary>
@@ -54,13 +54,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("54 ENCODED_ORDER", 54)]
-        [HL7Field(version: HL7Version.v24, position: 54, repeat: HL7Repeat.True, required: HL7Required.False, segment: "ENCODED_ORDER_RSP_Z82")]
-        [HL7Field(version: HL7Version.v25, position: 34, repeat: HL7Repeat.False, required: HL7Required.False, segment: "ENCODED_ORDER_RSP_Z82")]
-        [HL7Field(version: HL7Version.v251, position: 34, repeat: HL7Repeat.False, required: HL7Required.False, segment: "ENCODED_ORDER_RSP_Z82")]
-        [HL7Field(version: HL7Version.v26, position: 35, repeat: HL7Repeat.False, required: HL7Required.False, segment: "ENCODED_ORDER_RSP_Z82")]
-        [HL7Field(version: HL7Version.v27, position: 35, repeat: HL7Repeat.True, required: HL7Required.False, segment: "ENCODED_ORDER_RSP_Z82")]
-        [HL7Field(version: HL7Version.v28, position: 35, repeat: HL7Repeat.True, required: HL7Required.False, segment: "ENCODED_ORDER_RSP_Z82")]
-        [HL7Field(version: HL7Version.v281, position: 35, repeat: HL7Repeat.True, required: HL7Required.False, segment: "ENCODED_ORDER_RSP_Z82")]
+        [HL7Field(HL7Version.v24, 54, HL7Repeat.True, HL7Required.False, "ENCODED_ORDER_RSP_Z82")]
+        [HL7Field(HL7Version.v25, 34, HL7Repeat.False, HL7Required.False, "ENCODED_ORDER_RSP_Z82")]
+        [HL7Field(HL7Version.v251, 34, HL7Repeat.False, HL7Required.False, "ENCODED_ORDER_RSP_Z82")]
+        [HL7Field(HL7Version.v26, 35, HL7Repeat.False, HL7Required.False, "ENCODED_ORDER_RSP_Z82")]
+        [HL7Field(HL7Version.v27, 35, HL7Repeat.True, HL7Required.False, "ENCODED_ORDER_RSP_Z82")]
+        [HL7Field(HL7Version.v28, 35, HL7Repeat.True, HL7Required.False, "ENCODED_ORDER_RSP_Z82")]
+        [HL7Field(HL7Version.v281, 35, HL7Repeat.True, HL7Required.False, "ENCODED_ORDER_RSP_Z82")]
         public ENCODED_ORDER_RSP_Z82[] ENCODED_ORDER { get; set; }
 
         /// <summary>
@@ -69,13 +69,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("65 RXD", 65)]
-        [HL7Field(version: HL7Version.v24, position: 65, repeat: HL7Repeat.False, required: HL7Required.True, segment: "RXD")]
-        [HL7Field(version: HL7Version.v25, position: 43, repeat: HL7Repeat.False, required: HL7Required.True, segment: "RXD")]
-        [HL7Field(version: HL7Version.v251, position: 43, repeat: HL7Repeat.False, required: HL7Required.True, segment: "RXD")]
-        [HL7Field(version: HL7Version.v26, position: 44, repeat: HL7Repeat.False, required: HL7Required.True, segment: "RXD")]
-        [HL7Field(version: HL7Version.v27, position: 44, repeat: HL7Repeat.False, required: HL7Required.True, segment: "RXD")]
-        [HL7Field(version: HL7Version.v28, position: 44, repeat: HL7Repeat.False, required: HL7Required.True, segment: "RXD")]
-        [HL7Field(version: HL7Version.v281, position: 44, repeat: HL7Repeat.False, required: HL7Required.True, segment: "RXD")]
+        [HL7Field(HL7Version.v24, 65, HL7Repeat.False, HL7Required.True, "RXD")]
+        [HL7Field(HL7Version.v25, 43, HL7Repeat.False, HL7Required.True, "RXD")]
+        [HL7Field(HL7Version.v251, 43, HL7Repeat.False, HL7Required.True, "RXD")]
+        [HL7Field(HL7Version.v26, 44, HL7Repeat.False, HL7Required.True, "RXD")]
+        [HL7Field(HL7Version.v27, 44, HL7Repeat.False, HL7Required.True, "RXD")]
+        [HL7Field(HL7Version.v28, 44, HL7Repeat.False, HL7Required.True, "RXD")]
+        [HL7Field(HL7Version.v281, 44, HL7Repeat.False, HL7Required.True, "RXD")]
         public RXD RXD { get; set; }
 
         /// <summary>
@@ -83,13 +83,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("41 RXR", 41)]
-        [HL7Field(version: HL7Version.v24, position: 41, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXR")]
-        [HL7Field(version: HL7Version.v25, position: 28, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXR")]
-        [HL7Field(version: HL7Version.v251, position: 28, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXR")]
-        [HL7Field(version: HL7Version.v26, position: 29, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXR")]
-        [HL7Field(version: HL7Version.v27, position: 29, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXR")]
-        [HL7Field(version: HL7Version.v28, position: 29, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXR")]
-        [HL7Field(version: HL7Version.v281, position: 29, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXR")]
+        [HL7Field(HL7Version.v24, 41, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v25, 28, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v251, 28, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v26, 29, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v27, 29, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v28, 29, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v281, 29, HL7Repeat.True, HL7Required.True, "RXR")]
         public RXR[] RXR { get; set; }
 
         /// <summary>
@@ -97,13 +97,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("45 RXC", 45)]
-        [HL7Field(version: HL7Version.v24, position: 45, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXC")]
-        [HL7Field(version: HL7Version.v25, position: 30, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXC")]
-        [HL7Field(version: HL7Version.v251, position: 30, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXC")]
-        [HL7Field(version: HL7Version.v26, position: 31, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXC")]
-        [HL7Field(version: HL7Version.v27, position: 31, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXC")]
-        [HL7Field(version: HL7Version.v28, position: 31, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXC")]
-        [HL7Field(version: HL7Version.v281, position: 31, repeat: HL7Repeat.True, required: HL7Required.True, segment: "RXC")]
+        [HL7Field(HL7Version.v24, 45, HL7Repeat.True, HL7Required.True, "RXC")]
+        [HL7Field(HL7Version.v25, 30, HL7Repeat.True, HL7Required.True, "RXC")]
+        [HL7Field(HL7Version.v251, 30, HL7Repeat.True, HL7Required.True, "RXC")]
+        [HL7Field(HL7Version.v26, 31, HL7Repeat.True, HL7Required.True, "RXC")]
+        [HL7Field(HL7Version.v27, 31, HL7Repeat.True, HL7Required.True, "RXC")]
+        [HL7Field(HL7Version.v28, 31, HL7Repeat.True, HL7Required.True, "RXC")]
+        [HL7Field(HL7Version.v281, 31, HL7Repeat.True, HL7Required.True, "RXC")]
         public RXC[] RXC { get; set; }
 
         /// <summary>
@@ -112,13 +112,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("74 OBSERVATION", 74)]
-        [HL7Field(version: HL7Version.v24, position: 74, repeat: HL7Repeat.True, required: HL7Required.False, segment: "OBSERVATION_RSP_Z82")]
-        [HL7Field(version: HL7Version.v25, position: 46, repeat: HL7Repeat.True, required: HL7Required.True, segment: "OBSERVATION_RSP_Z82")]
-        [HL7Field(version: HL7Version.v251, position: 46, repeat: HL7Repeat.True, required: HL7Required.True, segment: "OBSERVATION_RSP_Z82")]
-        [HL7Field(version: HL7Version.v26, position: 47, repeat: HL7Repeat.True, required: HL7Required.True, segment: "OBSERVATION_RSP_Z82")]
-        [HL7Field(version: HL7Version.v27, position: 47, repeat: HL7Repeat.True, required: HL7Required.True, segment: "OBSERVATION_RSP_Z82")]
-        [HL7Field(version: HL7Version.v28, position: 47, repeat: HL7Repeat.True, required: HL7Required.True, segment: "OBSERVATION_RSP_Z82")]
-        [HL7Field(version: HL7Version.v281, position: 47, repeat: HL7Repeat.True, required: HL7Required.True, segment: "OBSERVATION_RSP_Z82")]
+        [HL7Field(HL7Version.v24, 74, HL7Repeat.True, HL7Required.False, "OBSERVATION_RSP_Z82")]
+        [HL7Field(HL7Version.v25, 46, HL7Repeat.True, HL7Required.True, "OBSERVATION_RSP_Z82")]
+        [HL7Field(HL7Version.v251, 46, HL7Repeat.True, HL7Required.True, "OBSERVATION_RSP_Z82")]
+        [HL7Field(HL7Version.v26, 47, HL7Repeat.True, HL7Required.True, "OBSERVATION_RSP_Z82")]
+        [HL7Field(HL7Version.v27, 47, HL7Repeat.True, HL7Required.True, "OBSERVATION_RSP_Z82")]
+        [HL7Field(HL7Version.v28, 47, HL7Repeat.True, HL7Required.True, "OBSERVATION_RSP_Z82")]
+        [HL7Field(HL7Version.v281, 47, HL7Repeat.True, HL7Required.True, "OBSERVATION_RSP_Z82")]
         public OBSERVATION_RSP_Z82[] OBSERVATION { get; set; }
 
         /// <summary>

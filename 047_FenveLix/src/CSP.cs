@@ -29,7 +29,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "CWE")]
 		[HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "CWE")]
 		[HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "CWE")]
-		public WelriFen.DataTypes.CWE StudyPhaseIdentifier { get; set; }
+		public FenveLix.CWE StudyPhaseIdentifier { get; set; }
 
 				/// <summary>
 		/// CSP.2: Date/time Study Phase Began - Used to designate when the patient starts the study phase., DTM
@@ -78,7 +78,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "CWE")]
 		[HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "CWE")]
 		[notableforCE]
-		public WelriFen.DataTypes.CWE StudyPhaseEvaluability { get; set; }
+		public FenveLix.CWE StudyPhaseEvaluability { get; set; }
 
 		/// <summary>
 		/// The AdditionalValue properties continue the display order at 5 to 24, after the four
@@ -334,12 +334,12 @@ namespace FenveLix
 			// carries on after an error above, so the fields are filled from whatever data is
 			// present. Each cast must match the type passed as typeof in the same call; a mismatch
 			// would throw at run time.
-			StudyPhaseIdentifier = (WelriFen.DataTypes.CWE)ParseTextAtPositionIntoData(allData, 1, options, typeof(WelriFen.DataTypes.CWE), "CSP.1");
+			StudyPhaseIdentifier = (FenveLix.CWE)ParseTextAtPositionIntoData(allData, 1, options, typeof(FenveLix.CWE), "CSP.1");
 			DatetimeStudyPhaseBegan = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(allData, 2, options, typeof(WelriFen.DataTypes.DTM), "CSP.2");
 			DatetimeStudyPhaseEnded = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(allData, 3, options, typeof(WelriFen.DataTypes.DTM), "CSP.3");
 			// Only fields 1 to 4 are read here. Any further entries in allData are not assigned to
 			// any property.
-			StudyPhaseEvaluability = (WelriFen.DataTypes.CWE)ParseTextAtPositionIntoData(allData, 4, options, typeof(WelriFen.DataTypes.CWE), "CSP.4");
+			StudyPhaseEvaluability = (FenveLix.CWE)ParseTextAtPositionIntoData(allData, 4, options, typeof(FenveLix.CWE), "CSP.4");
 		}
 
 		/// <summary>

@@ -29,15 +29,15 @@ namespace FenveLix
 			[DataMember]
 	        [PropertyClassification( "1 Contact Role", 1)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.True, dataType = "CE_0131"),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "CE_0131"),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.True, required = HL7Required.True, dataType = "CE_0131"),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.True, required = HL7Required.True, dataType = "CE"),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.True, required = HL7Required.True, dataType = "CE"),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.True, required = HL7Required.True, dataType = "CWE"),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.True, required = HL7Required.True, dataType = "CWE"),
-			  HL7Field(version = HL7Version.v28, priority = 1, repeat = HL7Repeat.True, required = HL7Required.True, dataType = "CWE"),
-			  HL7Field(version = HL7Version.v281, priority = 1, repeat = HL7Repeat.True, required = HL7Required.True, dataType = "CWE")
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "CE_0131"),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.True, HL7Required.False, "CE_0131"),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.True, HL7Required.True, "CE_0131"),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.True, HL7Required.True, "CE"),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.True, HL7Required.True, "CE"),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.True, HL7Required.True, "CWE"),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.True, HL7Required.True, "CWE"),
+			  HL7Field(HL7Version.v28, 1, HL7Repeat.True, HL7Required.True, "CWE"),
+			  HL7Field(HL7Version.v281, 1, HL7Repeat.True, HL7Required.True, "CWE")
 			]
 			[ContactRole]
 			public CWE[] ContactRole { get; set; }
@@ -49,15 +49,15 @@ namespace FenveLix
 			[DataMember]
 	        [PropertyClassification( "2 Contact Name", 2)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 2, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XPN"),
-			  HL7Field(version = HL7Version.v231, priority = 2, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XPN"),
-			  HL7Field(version = HL7Version.v24, priority = 2, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XPN"),
-			  HL7Field(version = HL7Version.v25, priority = 2, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XPN"),
-			  HL7Field(version = HL7Version.v251, priority = 2, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XPN"),
-			  HL7Field(version = HL7Version.v26, priority = 2, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XPN"),
-			  HL7Field(version = HL7Version.v27, priority = 2, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XPN"),
-			  HL7Field(version = HL7Version.v28, priority = 2, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XPN"),
-			  HL7Field(version = HL7Version.v281, priority = 2, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XPN")
+			  HL7Field(HL7Version.v23, 2, HL7Repeat.True, HL7Required.False, "XPN"),
+			  HL7Field(HL7Version.v231, 2, HL7Repeat.True, HL7Required.False, "XPN"),
+			  HL7Field(HL7Version.v24, 2, HL7Repeat.True, HL7Required.False, "XPN"),
+			  HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "XPN"),
+			  HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "XPN"),
+			  HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "XPN"),
+			  HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "XPN"),
+			  HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "XPN"),
+			  HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "XPN")
 			]
 			public XPN[] ContactName { get; set; }
 
@@ -68,15 +68,15 @@ namespace FenveLix
 			[DataMember]
 	        [PropertyClassification( "3 Contact Address", 3)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 3, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XAD"),
-			  HL7Field(version = HL7Version.v231, priority = 3, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XAD"),
-			  HL7Field(version = HL7Version.v24, priority = 3, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XAD"),
-			  HL7Field(version = HL7Version.v25, priority = 3, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XAD"),
-			  HL7Field(version = HL7Version.v251, priority = 3, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XAD"),
-			  HL7Field(version = HL7Version.v26, priority = 3, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XAD"),
-			  HL7Field(version = HL7Version.v27, priority = 3, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XAD"),
-			  HL7Field(version = HL7Version.v28, priority = 3, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XAD"),
-			  HL7Field(version = HL7Version.v281, priority = 3, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XAD")
+			  HL7Field(HL7Version.v23, 3, HL7Repeat.True, HL7Required.False, "XAD"),
+			  HL7Field(HL7Version.v231, 3, HL7Repeat.True, HL7Required.False, "XAD"),
+			  HL7Field(HL7Version.v24, 3, HL7Repeat.True, HL7Required.False, "XAD"),
+			  HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "XAD"),
+			  HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "XAD"),
+			  HL7Field(HL7Version.v26, 3, HL7Repeat.True, HL7Required.False, "XAD"),
+			  HL7Field(HL7Version.v27, 3, HL7Repeat.True, HL7Required.False, "XAD"),
+			  HL7Field(HL7Version.v28, 3, HL7Repeat.True, HL7Required.False, "XAD"),
+			  HL7Field(HL7Version.v281, 3, HL7Repeat.True, HL7Required.False, "XAD")
 			]
 			public XAD[] ContactAddress { get; set; }
 
@@ -87,15 +87,15 @@ namespace FenveLix
 			[DataMember]
 	        [PropertyClassification( "4 Contact Location", 4)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 4, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "PL"),
-			  HL7Field(version = HL7Version.v231, priority = 4, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "PL"),
-			  HL7Field(version = HL7Version.v24, priority = 4, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "PL"),
-			  HL7Field(version = HL7Version.v25, priority = 4, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "PL"),
-			  HL7Field(version = HL7Version.v251, priority = 4, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "PL"),
-			  HL7Field(version = HL7Version.v26, priority = 4, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "PL"),
-			  HL7Field(version = HL7Version.v27, priority = 4, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "PL"),
-			  HL7Field(version = HL7Version.v28, priority = 4, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "PL"),
-			  HL7Field(version = HL7Version.v281, priority = 4, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "PL")
+			  HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "PL"),
+			  HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.False, "PL"),
+			  HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.False, "PL"),
+			  HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.False, "PL"),
+			  HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.False, "PL"),
+			  HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.False, "PL"),
+			  HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.False, "PL"),
+			  HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "PL"),
+			  HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "PL")
 			]
 			public PL ContactLocation { get; set; }
 
@@ -106,15 +106,15 @@ namespace FenveLix
 			[DataMember]
 	        [PropertyClassification( "5 Contact Communication Information", 5)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 5, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XTN"),
-			  HL7Field(version = HL7Version.v231, priority = 5, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XTN"),
-			  HL7Field(version = HL7Version.v24, priority = 5, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XTN"),
-			  HL7Field(version = HL7Version.v25, priority = 5, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XTN"),
-			  HL7Field(version = HL7Version.v251, priority = 5, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XTN"),
-			  HL7Field(version = HL7Version.v26, priority = 5, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XTN"),
-			  HL7Field(version = HL7Version.v27, priority = 5, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XTN"),
-			  HL7Field(version = HL7Version.v28, priority = 5, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XTN"),
-			  HL7Field(version = HL7Version.v281, priority = 5, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "XTN")
+			  HL7Field(HL7Version.v23, 5, HL7Repeat.True, HL7Required.False, "XTN"),
+			  HL7Field(HL7Version.v231, 5, HL7Repeat.True, HL7Required.False, "XTN"),
+			  HL7Field(HL7Version.v24, 5, HL7Repeat.True, HL7Required.False, "XTN"),
+			  HL7Field(HL7Version.v25, 5, HL7Repeat.True, HL7Required.False, "XTN"),
+			  HL7Field(HL7Version.v251, 5, HL7Repeat.True, HL7Required.False, "XTN"),
+			  HL7Field(HL7Version.v26, 5, HL7Repeat.True, HL7Required.False, "XTN"),
+			  HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, "XTN"),
+			  HL7Field(HL7Version.v28, 5, HL7Repeat.True, HL7Required.False, "XTN"),
+			  HL7Field(HL7Version.v281, 5, HL7Repeat.True, HL7Required.False, "XTN")
 			]
 			public XTN[] ContactCommunicationInformation { get; set; }
 
@@ -125,15 +125,15 @@ namespace FenveLix
 			[DataMember]
 	        [PropertyClassification( "6 Preferred Method of Contact", 6)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 6, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "CE_0185"),
-			  HL7Field(version = HL7Version.v231, priority = 6, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "CE_0185"),
-			  HL7Field(version = HL7Version.v24, priority = 6, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "CE_0185"),
-			  HL7Field(version = HL7Version.v25, priority = 6, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "CE"),
-			  HL7Field(version = HL7Version.v251, priority = 6, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "CE"),
-			  HL7Field(version = HL7Version.v26, priority = 6, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "CWE"),
-			  HL7Field(version = HL7Version.v27, priority = 6, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "CWE"),
-			  HL7Field(version = HL7Version.v28, priority = 6, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "CWE"),
-			  HL7Field(version = HL7Version.v281, priority = 6, repeat = HL7Repeat.False, required = HL7Required.False, dataType = "CWE")
+			  HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.False, "CE_0185"),
+			  HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.False, "CE_0185"),
+			  HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.False, "CE_0185"),
+			  HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, "CE"),
+			  HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, "CE"),
+			  HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "CWE"),
+			  HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "CWE"),
+			  HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "CWE"),
+			  HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "CWE")
 			]
 			[PreferredMethodofContact]
 			public CWE PreferredMethodofContact { get; set; }
@@ -145,15 +145,15 @@ namespace FenveLix
 			[DataMember]
 	        [PropertyClassification( "7 Contact Identifiers", 7)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 7, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "CM_PI"),
-			  HL7Field(version = HL7Version.v231, priority = 7, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "PI"),
-			  HL7Field(version = HL7Version.v24, priority = 7, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "PI"),
-			  HL7Field(version = HL7Version.v25, priority = 7, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "PLN"),
-			  HL7Field(version = HL7Version.v251, priority = 7, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "PLN"),
-			  HL7Field(version = HL7Version.v26, priority = 7, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "PLN"),
-			  HL7Field(version = HL7Version.v27, priority = 7, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "PLN"),
-			  HL7Field(version = HL7Version.v28, priority = 7, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "PLN"),
-			  HL7Field(version = HL7Version.v281, priority = 7, repeat = HL7Repeat.True, required = HL7Required.False, dataType = "PLN")
+			  HL7Field(HL7Version.v23, 7, HL7Repeat.True, HL7Required.False, "CM_PI"),
+			  HL7Field(HL7Version.v231, 7, HL7Repeat.True, HL7Required.False, "PI"),
+			  HL7Field(HL7Version.v24, 7, HL7Repeat.True, HL7Required.False, "PI"),
+			  HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "PLN"),
+			  HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "PLN"),
+			  HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "PLN"),
+			  HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "PLN"),
+			  HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "PLN"),
+			  HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "PLN")
 			]
 			[PractitionerIDNumberType]
 			public PLN[] ContactIdentifiers { get; set; }
@@ -171,26 +171,26 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue1", 8)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue1 { get; set; }
 
 			[DataMember]
 			[PropertyClassification("AdditionalValue2", 9)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue2 { get; set; }
 
@@ -198,13 +198,13 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue3", 10)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue3 { get; set; }
 
@@ -212,13 +212,13 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue4", 11)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue4 { get; set; }
 
@@ -226,39 +226,39 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue5", 12)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue5 { get; set; }
 
 			[DataMember]
 			[PropertyClassification("AdditionalValue6", 13)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue6 { get; set; }
 
 			[DataMember]
 			[PropertyClassification("AdditionalValue7", 14)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue7 { get; set; }
 
@@ -266,13 +266,13 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue8", 15)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue8 { get; set; }
 
@@ -280,13 +280,13 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue9", 16)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue9 { get; set; }
 
@@ -294,39 +294,39 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue10", 17)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue10 { get; set; }
 
 			[DataMember]
 			[PropertyClassification("AdditionalValue11", 18)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue11 { get; set; }
 
 			[DataMember]
 			[PropertyClassification("AdditionalValue12", 19)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue12 { get; set; }
 
@@ -334,13 +334,13 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue13", 20)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue13 { get; set; }
 
@@ -348,13 +348,13 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue14", 21)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue14 { get; set; }
 
@@ -362,26 +362,26 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue15", 22)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue15 { get; set; }
 
 			[DataMember]
 			[PropertyClassification("AdditionalValue16", 23)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue16 { get; set; }
 
@@ -389,26 +389,26 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue17", 24)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue17 { get; set; }
 
 			[DataMember]
 			[PropertyClassification("AdditionalValue18", 25)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue18 { get; set; }
 
@@ -416,26 +416,26 @@ namespace FenveLix
 			[DataMember]
 			[PropertyClassification("AdditionalValue19", 26)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue19 { get; set; }
 
 			[DataMember]
 			[PropertyClassification("AdditionalValue20", 27)]
 			[
-			  HL7Field(version = HL7Version.v23, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v231, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v24, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v25, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v251, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v26, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False),
-			  HL7Field(version = HL7Version.v27, priority = 1, repeat = HL7Repeat.False, required = HL7Required.False)
+			  HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False),
+			  HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)
 			]
 			public String AdditionalValue20 { get; set; }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using TorveNor;
 using TorveNor.Design.Properties;
 using System.ComponentModel;
-using WelriFen.Verification;
+using FenveLix;
 
 namespace FenveLix
 {

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TorveNor;
-using TorveNor.Design.DisplayAttributes;
-using WelriFen.Global;
-using FenveLix.Segments;
+using TorveNor.Design;
+using FenveLix;
+using FenveLix;
 
 namespace FenveLix
 {

@@ -1,12 +1,12 @@
-using WelriFen.Tables;
+using FenveLix;
 using TorveNor;
 using TorveNor.Design.Flow;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Services.OrganizationManagement;
-using TorveNor.ServiceLayer.Services.RulesAdmin;
-using NHapi.Base.Parser;
+using TorveNor.ServiceLayer.Services;
+using TorveNor.ServiceLayer.Services;
+using WelriFen.Parser;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

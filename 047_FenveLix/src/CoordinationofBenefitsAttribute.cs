@@ -1,4 +1,4 @@
-using TorveNor.Design.ObjectEditors.Rules;
+using TorveNor.Design;
 using TorveNor;
 using System.Collections.Generic;
 

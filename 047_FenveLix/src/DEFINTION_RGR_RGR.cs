@@ -1,4 +1,4 @@
-using Decisions.Soup.Data;
+using FenveLix;
 using WelriFen;
 using WelriFen.DataTypes;
 using TorveNor;
@@ -11,7 +11,7 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Utilities.Data.ORMapper;
+using TorveNor.Utilities.Data;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
@@ -37,7 +37,7 @@ namespace FenveLix {
         [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "QRD")]
         [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "QRD")]
         [HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "QRD")]
-        public WelriFen.QRD QRD {get;set;}
+        public FenveLix.QRD QRD {get;set;}
         /// <summary>
         /// Optional in every listed version, so an absent QRF is skipped without error.
         /// </summary>
@@ -49,7 +49,7 @@ namespace FenveLix {
         [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "QRF")]
         [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.False, "QRF")]
         [HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.False, "QRF")]
-        public WelriFen.QRF QRF {get;set;}
+        public FenveLix.QRF QRF {get;set;}
         /// <summary>
         /// Repeats only in v24, v25 and v251 but is always held as an array.
         /// </summary>

@@ -31,7 +31,7 @@ namespace FenveLix
         { 
             if (this.MSH != null)
             {
-                this.MSH.MessageType = new WelriFen.DataTypes. MSG(){
+                this.MSH.MessageType = new FenveLix.MSG(){
                     MessageCode = "DFT"
                     , TriggerEvent = "P11"
                 };
@@ -51,7 +51,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "EVN")]
 		[ HL7FieldAttribute ( HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "EVN")]
 		[ HL7FieldAttribute ( HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "EVN")]
-        public WelriFen.Segment.EVN EVN { get; set; }         
+        public FenveLix.EVN EVN { get; set; }         
         
         [ DataMember ]
         [ PropertyClassificationAttribute( "PID", 3 ) ]
@@ -62,7 +62,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "PID")]
 		[ HL7FieldAttribute ( HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "PID")]
 		[ HL7FieldAttribute ( HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "PID")]
-        public WelriFen.Segment.PID PID { get; set; }         
+        public FenveLix.PID PID { get; set; }         
         
         [ DataMember ]
         [ PropertyClassificationAttribute( "PD1", 5 ) ]
@@ -73,7 +73,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "PD1")]
 		[ HL7FieldAttribute ( HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "PD1")]
 		[ HL7FieldAttribute ( HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "PD1")]
-        public WelriFen.Segment.PD1 PD1 { get; set; }         
+        public FenveLix.PD1 PD1 { get; set; }         
         
         /// <summary>
         /// ROL has two positions per version because it appears at two places in the message
@@ -95,7 +95,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "ROL")]
 		[ HL7FieldAttribute ( HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "ROL")]
 		[ HL7FieldAttribute ( HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "ROL")]
-        public WelriFen.Segment.ROL[] ROL { get; set; }         
+        public FenveLix.ROL[] ROL { get; set; }         
         
         [ DataMember ]
         [ PropertyClassificationAttribute( "PV1", 13 ) ]
@@ -106,7 +106,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 8, HL7Repeat.False, HL7Required.False, "PV1")]
 		[ HL7FieldAttribute ( HL7Version.v28, 9, HL7Repeat.False, HL7Required.False, "PV1")]
 		[ HL7FieldAttribute ( HL7Version.v281, 9, HL7Repeat.False, HL7Required.False, "PV1")]
-        public WelriFen.Segment.PV1 PV1 { get; set; }         
+        public FenveLix.PV1 PV1 { get; set; }         
         
         [ DataMember ]
         [ PropertyClassificationAttribute( "PV2", 16 ) ]
@@ -117,7 +117,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 9, HL7Repeat.False, HL7Required.False, "PV2")]
 		[ HL7FieldAttribute ( HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, "PV2")]
 		[ HL7FieldAttribute ( HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, "PV2")]
-        public WelriFen.Segment.PV2 PV2 { get; set; }         
+        public FenveLix.PV2 PV2 { get; set; }         
         
         [ DataMember ]
         [ PropertyClassificationAttribute( "DB1", 25 ) ]
@@ -128,7 +128,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, "DB1")]
 		[ HL7FieldAttribute ( HL7Version.v28, 13, HL7Repeat.True, HL7Required.False, "DB1")]
 		[ HL7FieldAttribute ( HL7Version.v281, 13, HL7Repeat.True, HL7Required.False, "DB1")]
-        public WelriFen.Segment.DB1[] DB1 { get; set; }         
+        public FenveLix.DB1[] DB1 { get; set; }         
         
         /// <summary>
         /// In the v24 attribute this group is marked as not repeating, yet the v24 parse reads it
@@ -166,7 +166,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 27, HL7Repeat.True, HL7Required.False, "DG1")]
 		[ HL7FieldAttribute ( HL7Version.v28, 29, HL7Repeat.True, HL7Required.False, "DG1")]
 		[ HL7FieldAttribute ( HL7Version.v281, 29, HL7Repeat.True, HL7Required.False, "DG1")]
-        public WelriFen.Segment.DG1[] DG1 { get; set; }         
+        public FenveLix.DG1[] DG1 { get; set; }         
         
         [ DataMember ]
         [ PropertyClassificationAttribute( "DRG", 128 ) ]
@@ -178,7 +178,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 28, HL7Repeat.False, HL7Required.False, "DRG")]
 		[ HL7FieldAttribute ( HL7Version.v28, 30, HL7Repeat.False, HL7Required.False, "DRG")]
 		[ HL7FieldAttribute ( HL7Version.v281, 30, HL7Repeat.False, HL7Required.False, "DRG")]
-        public WelriFen.Segment.DRG DRG { get; set; }         
+        public FenveLix.DRG DRG { get; set; }         
         
         [ DataMember ]
         [ PropertyClassificationAttribute( "GT1", 132 ) ]
@@ -190,7 +190,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 29, HL7Repeat.True, HL7Required.False, "GT1")]
 		[ HL7FieldAttribute ( HL7Version.v28, 31, HL7Repeat.True, HL7Required.False, "GT1")]
 		[ HL7FieldAttribute ( HL7Version.v281, 31, HL7Repeat.True, HL7Required.False, "GT1")]
-        public WelriFen.Segment.GT1[] GT1 { get; set; }         
+        public FenveLix.GT1[] GT1 { get; set; }         
         
         [ DataMember ]
         [ PropertyClassificationAttribute( "INSURANCE", 135 ) ]
@@ -219,7 +219,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 36, HL7Repeat.False, HL7Required.False, "ACC")]
 		[ HL7FieldAttribute ( HL7Version.v28, 39, HL7Repeat.False, HL7Required.False, "ACC")]
 		[ HL7FieldAttribute ( HL7Version.v281, 39, HL7Repeat.False, HL7Required.False, "ACC")]
-        public WelriFen.Segment.ACC ACC { get; set; }         
+        public FenveLix.ACC ACC { get; set; }         
         
         /// <summary>
         /// Whether FINANCIAL is required depends on the version. The v25 and v281 attributes mark
@@ -271,7 +271,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[ HL7FieldAttribute ( HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[ HL7FieldAttribute ( HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
-        public WelriFen.Segment.SFT[] SFT { get; set; }         
+        public FenveLix.SFT[] SFT { get; set; }         
         
         [ DataMember ]
         [ PropertyClassificationAttribute( "UAC", 3 ) ]
@@ -279,7 +279,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 		[ HL7FieldAttribute ( HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 		[ HL7FieldAttribute ( HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
-        public WelriFen.Segment.UAC UAC { get; set; }         
+        public FenveLix.UAC UAC { get; set; }         
         
         /// <summary>
         /// PRT exists only from v28 on, and at two positions there.
@@ -290,7 +290,7 @@ namespace FenveLix
 		[ HL7FieldAttribute ( HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "PRT")]
 		[ HL7FieldAttribute ( HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "PRT")]
 		[ HL7FieldAttribute ( HL7Version.v281, 11, HL7Repeat.True, HL7Required.False, "PRT")]
-        public WelriFen.Segment.PRT[] PRT { get; set; }         
+        public FenveLix.PRT[] PRT { get; set; }         
         
         /// <summary>
         /// Reads this message's segments and groups from the stack in one fixed order per version.
@@ -305,30 +305,30 @@ namespace FenveLix
             // data left over goes to the Z-segment step below.
             if (HL7Version.v24 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<Segment.EVN>( availableData, options, "EVN" );
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
-                this.PID = this.PopSegmentParseAndCheckRequired<Segment.PID>( availableData, options, "PID" );
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
 
-                this.PD1 = this.PopSegmentParseAndCheckRequired<Segment.PD1>( availableData, options, "PD1" );
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>( availableData, options, "PD1" );
 
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<Segment.ROL>(availableData, options, "ROL");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
 
-                this.PV1 = this.PopSegmentParseAndCheckRequired<Segment.PV1>( availableData, options, "PV1" );
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>( availableData, options, "PV1" );
 
-                this.PV2 = this.PopSegmentParseAndCheckRequired<Segment.PV2>( availableData, options, "PV2" );
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>( availableData, options, "PV2" );
 
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
 
 
                 // Groups are read after DB1 and before DG1. Reading DG1 first would make it see
                 // order-group segments on top of the stack.
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_DFT_P11>(availableData, options, "COMMON_ORDER");
 
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
 
-                this.DRG = this.PopSegmentParseAndCheckRequired<Segment.DRG>( availableData, options, "DRG" );
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>( availableData, options, "DRG" );
 
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
 
 
                 // Insurance groups must be read after GT1 and before ACC, the same order GetER7
@@ -336,7 +336,7 @@ namespace FenveLix
                 // properties.
                 INSURANCE = this.ProcessGroupArray<INSURANCE_DFT_P11>(availableData, options, "INSURANCE");
 
-                this.ACC = this.PopSegmentParseAndCheckRequired<Segment.ACC>( availableData, options, "ACC" );
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 // The two groups that follow this one are read only for v24, and each as a single
                 // group rather than an array.
@@ -355,234 +355,234 @@ namespace FenveLix
             // unless the matching attribute positions are changed as well.
             if (HL7Version.v25 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<Segment.EVN>( availableData, options, "EVN" );
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
-                this.PID = this.PopSegmentParseAndCheckRequired<Segment.PID>( availableData, options, "PID" );
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
 
-                this.PD1 = this.PopSegmentParseAndCheckRequired<Segment.PD1>( availableData, options, "PD1" );
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>( availableData, options, "PD1" );
 
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<Segment.ROL>(availableData, options, "ROL");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
 
-                this.PV1 = this.PopSegmentParseAndCheckRequired<Segment.PV1>( availableData, options, "PV1" );
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>( availableData, options, "PV1" );
 
-                this.PV2 = this.PopSegmentParseAndCheckRequired<Segment.PV2>( availableData, options, "PV2" );
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>( availableData, options, "PV2" );
 
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
 
 
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_DFT_P11>(availableData, options, "COMMON_ORDER");
 
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
 
-                this.DRG = this.PopSegmentParseAndCheckRequired<Segment.DRG>( availableData, options, "DRG" );
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>( availableData, options, "DRG" );
 
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
 
 
                 INSURANCE = this.ProcessGroupArray<INSURANCE_DFT_P11>(availableData, options, "INSURANCE");
 
-                this.ACC = this.PopSegmentParseAndCheckRequired<Segment.ACC>( availableData, options, "ACC" );
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
 
 
                 // SFT is the last segment read for v25 and v251. UAC starts at v26 and PRT at v28.
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
         
             if (HL7Version.v251 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<Segment.EVN>( availableData, options, "EVN" );
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
-                this.PID = this.PopSegmentParseAndCheckRequired<Segment.PID>( availableData, options, "PID" );
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
 
-                this.PD1 = this.PopSegmentParseAndCheckRequired<Segment.PD1>( availableData, options, "PD1" );
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>( availableData, options, "PD1" );
 
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<Segment.ROL>(availableData, options, "ROL");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
 
-                this.PV1 = this.PopSegmentParseAndCheckRequired<Segment.PV1>( availableData, options, "PV1" );
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>( availableData, options, "PV1" );
 
-                this.PV2 = this.PopSegmentParseAndCheckRequired<Segment.PV2>( availableData, options, "PV2" );
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>( availableData, options, "PV2" );
 
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
 
 
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_DFT_P11>(availableData, options, "COMMON_ORDER");
 
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
 
-                this.DRG = this.PopSegmentParseAndCheckRequired<Segment.DRG>( availableData, options, "DRG" );
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>( availableData, options, "DRG" );
 
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
 
 
                 INSURANCE = this.ProcessGroupArray<INSURANCE_DFT_P11>(availableData, options, "INSURANCE");
 
-                this.ACC = this.PopSegmentParseAndCheckRequired<Segment.ACC>( availableData, options, "ACC" );
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
 
 
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
         
             // This is the same sequence as v25 and v251, with UAC read after SFT.
             if (HL7Version.v26 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<Segment.EVN>( availableData, options, "EVN" );
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
-                this.PID = this.PopSegmentParseAndCheckRequired<Segment.PID>( availableData, options, "PID" );
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
 
-                this.PD1 = this.PopSegmentParseAndCheckRequired<Segment.PD1>( availableData, options, "PD1" );
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>( availableData, options, "PD1" );
 
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<Segment.ROL>(availableData, options, "ROL");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
 
-                this.PV1 = this.PopSegmentParseAndCheckRequired<Segment.PV1>( availableData, options, "PV1" );
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>( availableData, options, "PV1" );
 
-                this.PV2 = this.PopSegmentParseAndCheckRequired<Segment.PV2>( availableData, options, "PV2" );
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>( availableData, options, "PV2" );
 
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
 
 
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_DFT_P11>(availableData, options, "COMMON_ORDER");
 
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
 
-                this.DRG = this.PopSegmentParseAndCheckRequired<Segment.DRG>( availableData, options, "DRG" );
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>( availableData, options, "DRG" );
 
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
 
 
                 INSURANCE = this.ProcessGroupArray<INSURANCE_DFT_P11>(availableData, options, "INSURANCE");
 
-                this.ACC = this.PopSegmentParseAndCheckRequired<Segment.ACC>( availableData, options, "ACC" );
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
 
 
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 
-                this.UAC = this.PopSegmentParseAndCheckRequired<Segment.UAC>( availableData, options, "UAC" );
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
             }
         
             if (HL7Version.v27 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<Segment.EVN>( availableData, options, "EVN" );
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
-                this.PID = this.PopSegmentParseAndCheckRequired<Segment.PID>( availableData, options, "PID" );
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
 
-                this.PD1 = this.PopSegmentParseAndCheckRequired<Segment.PD1>( availableData, options, "PD1" );
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>( availableData, options, "PD1" );
 
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<Segment.ROL>(availableData, options, "ROL");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
 
-                this.PV1 = this.PopSegmentParseAndCheckRequired<Segment.PV1>( availableData, options, "PV1" );
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>( availableData, options, "PV1" );
 
-                this.PV2 = this.PopSegmentParseAndCheckRequired<Segment.PV2>( availableData, options, "PV2" );
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>( availableData, options, "PV2" );
 
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
 
 
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_DFT_P11>(availableData, options, "COMMON_ORDER");
 
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
 
-                this.DRG = this.PopSegmentParseAndCheckRequired<Segment.DRG>( availableData, options, "DRG" );
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>( availableData, options, "DRG" );
 
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
 
 
                 INSURANCE = this.ProcessGroupArray<INSURANCE_DFT_P11>(availableData, options, "INSURANCE");
 
-                this.ACC = this.PopSegmentParseAndCheckRequired<Segment.ACC>( availableData, options, "ACC" );
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
 
 
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 
-                this.UAC = this.PopSegmentParseAndCheckRequired<Segment.UAC>( availableData, options, "UAC" );
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
             }
         
             // This is the same sequence as v26 and v27, with PRT read after UAC. Both ROL and PRT
             // have two positions in the v28 attributes, but only one array is read for each.
             if (HL7Version.v28 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<Segment.EVN>( availableData, options, "EVN" );
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
-                this.PID = this.PopSegmentParseAndCheckRequired<Segment.PID>( availableData, options, "PID" );
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
 
-                this.PD1 = this.PopSegmentParseAndCheckRequired<Segment.PD1>( availableData, options, "PD1" );
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>( availableData, options, "PD1" );
 
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<Segment.ROL>(availableData, options, "ROL");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
 
-                this.PV1 = this.PopSegmentParseAndCheckRequired<Segment.PV1>( availableData, options, "PV1" );
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>( availableData, options, "PV1" );
 
-                this.PV2 = this.PopSegmentParseAndCheckRequired<Segment.PV2>( availableData, options, "PV2" );
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>( availableData, options, "PV2" );
 
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
 
 
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_DFT_P11>(availableData, options, "COMMON_ORDER");
 
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
 
-                this.DRG = this.PopSegmentParseAndCheckRequired<Segment.DRG>( availableData, options, "DRG" );
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>( availableData, options, "DRG" );
 
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
 
 
                 INSURANCE = this.ProcessGroupArray<INSURANCE_DFT_P11>(availableData, options, "INSURANCE");
 
-                this.ACC = this.PopSegmentParseAndCheckRequired<Segment.ACC>( availableData, options, "ACC" );
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
 
 
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 
-                this.UAC = this.PopSegmentParseAndCheckRequired<Segment.UAC>( availableData, options, "UAC" );
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
 
-                this.PRT = this.PopSegmentParseAndCheckRequiredArray<Segment.PRT>(availableData, options, "PRT");
+                this.PRT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.PRT>(availableData, options, "PRT");
             }
         
             if (HL7Version.v281 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<Segment.EVN>( availableData, options, "EVN" );
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
-                this.PID = this.PopSegmentParseAndCheckRequired<Segment.PID>( availableData, options, "PID" );
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
 
-                this.PD1 = this.PopSegmentParseAndCheckRequired<Segment.PD1>( availableData, options, "PD1" );
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>( availableData, options, "PD1" );
 
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<Segment.ROL>(availableData, options, "ROL");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
 
-                this.PV1 = this.PopSegmentParseAndCheckRequired<Segment.PV1>( availableData, options, "PV1" );
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>( availableData, options, "PV1" );
 
-                this.PV2 = this.PopSegmentParseAndCheckRequired<Segment.PV2>( availableData, options, "PV2" );
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>( availableData, options, "PV2" );
 
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DB1>(availableData, options, "DB1");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
 
 
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_DFT_P11>(availableData, options, "COMMON_ORDER");
 
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
 
-                this.DRG = this.PopSegmentParseAndCheckRequired<Segment.DRG>( availableData, options, "DRG" );
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>( availableData, options, "DRG" );
 
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
 
 
                 INSURANCE = this.ProcessGroupArray<INSURANCE_DFT_P11>(availableData, options, "INSURANCE");
 
-                this.ACC = this.PopSegmentParseAndCheckRequired<Segment.ACC>( availableData, options, "ACC" );
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
 
 
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 
-                this.UAC = this.PopSegmentParseAndCheckRequired<Segment.UAC>( availableData, options, "UAC" );
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
 
-                this.PRT = this.PopSegmentParseAndCheckRequiredArray<Segment.PRT>(availableData, options, "PRT");
+                this.PRT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.PRT>(availableData, options, "PRT");
             }
         
             // Z segments are read only when something is left after all the standard segments. A

@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.Helpers;
+using FenveLix;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
@@ -677,24 +677,24 @@ namespace FenveLix
 			this.DiagnosisCodingMethod = (System.String)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 2, options, typeof(System.String), "DG1.2");
 			// Diagnosis Code becomes required from v26 on and is typed CE_0051 or CE in older
 			// versions. It is always parsed as CWE, whatever version the message uses.
-			this.DiagnosisCode = (WelriFen.DataTypes.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 3, options, typeof(WelriFen.DataTypes.CWE), "DG1.3");
+			this.DiagnosisCode = (FenveLix.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 3, options, typeof(FenveLix.CWE), "DG1.3");
 			this.DiagnosisDescription = (System.String)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 4, options, typeof(System.String), "DG1.4");
 			// The type is TS up to v251 and DTM after that. It is always parsed into DTM.
 			this.DiagnosisDateTime = (WelriFen.DataTypes.DTM)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 5, options, typeof(WelriFen.DataTypes.DTM), "DG1.5");
 			// The type is IS through v26 and CWE after that. The field is always parsed as CWE, so
 			// an IS value lands in the CWE's components as text.
-			this.DiagnosisType = (WelriFen.DataTypes.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 6, options, typeof(WelriFen.DataTypes.CWE), "DG1.6");
+			this.DiagnosisType = (FenveLix.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 6, options, typeof(FenveLix.CWE), "DG1.6");
 			// This field is typed CE_0118 or CE in older versions and CNE from v26. It is always
 			// parsed as CNE.
-			this.MajorDiagnosticCategory = (WelriFen.DataTypes.CNE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 7, options, typeof(WelriFen.DataTypes.CNE), "DG1.7");
+			this.MajorDiagnosticCategory = (FenveLix.CNE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 7, options, typeof(FenveLix.CNE), "DG1.7");
 			// This field follows the same type rules as field 7: CE_0055 or CE in older versions,
 			// always parsed as CNE.
-			this.DiagnosticRelatedGroup = (WelriFen.DataTypes.CNE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 8, options, typeof(WelriFen.DataTypes.CNE), "DG1.8");
+			this.DiagnosticRelatedGroup = (FenveLix.CNE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 8, options, typeof(FenveLix.CNE), "DG1.8");
 			this.DRGApprovalIndicator = (System.String)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 9, options, typeof(System.String), "DG1.9");
-			this.DRGGrouperReviewCode = (WelriFen.DataTypes.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 10, options, typeof(WelriFen.DataTypes.CWE), "DG1.10");
-			this.OutlierType = (WelriFen.DataTypes.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 11, options, typeof(WelriFen.DataTypes.CWE), "DG1.11");
+			this.DRGGrouperReviewCode = (FenveLix.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 10, options, typeof(FenveLix.CWE), "DG1.10");
+			this.OutlierType = (FenveLix.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 11, options, typeof(FenveLix.CWE), "DG1.11");
 			this.OutlierDays = (WelriFen.DataTypes.NM)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 12, options, typeof(WelriFen.DataTypes.NM), "DG1.12");
-			this.OutlierCost = (WelriFen.DataTypes.CP)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 13, options, typeof(WelriFen.DataTypes.CP), "DG1.13");
+			this.OutlierCost = (FenveLix.CP)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 13, options, typeof(FenveLix.CP), "DG1.13");
 			this.GrouperVersionAndType = (System.String)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 14, options, typeof(System.String), "DG1.14");
 			// The type is NM in v23 and from v27 on, and ID from v231 to v26. It is always parsed
 			// as NM, so ID-style text in this field depends on how NM handles non-numeric input.
@@ -702,24 +702,24 @@ namespace FenveLix
 			// This is the only repeating field, so it uses the array parser. The field text is
 			// split on repetitions into XCN values. The literal string passed is the field label
 			// used in parser messages.
-			this.DiagnosingClinician = AbstractSegment.ParseTextAtPositionIntoDataArray<WelriFen.DataTypes.XCN>(parts, 16, options, "DG1.16");
+			this.DiagnosingClinician = AbstractSegment.ParseTextAtPositionIntoDataArray<FenveLix.XCN>(parts, 16, options, "DG1.16");
 			// The type is IS through v26 and CWE after that. It is always parsed as CWE.
-			this.DiagnosisClassification = (WelriFen.DataTypes.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 17, options, typeof(WelriFen.DataTypes.CWE), "DG1.17");
+			this.DiagnosisClassification = (FenveLix.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 17, options, typeof(FenveLix.CWE), "DG1.17");
 			this.ConfidentialIndicator = (System.String)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 18, options, typeof(System.String), "DG1.18");
 			this.AttestationDateTime = (WelriFen.DataTypes.DTM)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 19, options, typeof(WelriFen.DataTypes.DTM), "DG1.19");
 			// Fields 20 and 21 exist only from v25, and fields 22 to 26 only from v26, according
 			// to the attributes. Older messages normally end before these positions, so these
 			// reads fall on indexes past the end of parts.
-			this.DiagnosisIdentifier = (WelriFen.DataTypes.EI)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 20, options, typeof(WelriFen.DataTypes.EI), "DG1.20");
+			this.DiagnosisIdentifier = (FenveLix.EI)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 20, options, typeof(FenveLix.EI), "DG1.20");
 			this.DiagnosisActionCode = (System.String)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 21, options, typeof(System.String), "DG1.21");
-			this.ParentDiagnosis = (WelriFen.DataTypes.EI)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 22, options, typeof(WelriFen.DataTypes.EI), "DG1.22");
-			this.DRGCCLValueCode = (WelriFen.DataTypes.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 23, options, typeof(WelriFen.DataTypes.CWE), "DG1.23");
+			this.ParentDiagnosis = (FenveLix.EI)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 22, options, typeof(FenveLix.EI), "DG1.22");
+			this.DRGCCLValueCode = (FenveLix.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 23, options, typeof(FenveLix.CWE), "DG1.23");
 			this.DRGGroupingUsage = (System.String)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 24, options, typeof(System.String), "DG1.24");
 			// The type is IS in v26 and CWE after that. It is always parsed as CWE.
-			this.DRGDiagnosisDeterminationStatus = (WelriFen.DataTypes.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 25, options, typeof(WelriFen.DataTypes.CWE), "DG1.25");
+			this.DRGDiagnosisDeterminationStatus = (FenveLix.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 25, options, typeof(FenveLix.CWE), "DG1.25");
 			// This is the highest position read. The AdditionalValue properties are never filled
 			// by this method.
-			this.PresentOnAdmissionPOAIndicator = (WelriFen.DataTypes.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 26, options, typeof(WelriFen.DataTypes.CWE), "DG1.26");
+			this.PresentOnAdmissionPOAIndicator = (FenveLix.CWE)WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(parts, 26, options, typeof(FenveLix.CWE), "DG1.26");
 		}
 
 		/// <summary>

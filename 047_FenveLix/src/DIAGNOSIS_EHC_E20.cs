@@ -1,4 +1,4 @@
-using Decisions.Soup.Data;
+using FenveLix;
 using WelriFen;
 using WelriFen.DataTypes;
 using TorveNor;
@@ -11,7 +11,7 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Utilities.Data.ORMapper;
+using TorveNor.Utilities.Data;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
@@ -33,7 +33,7 @@ namespace FenveLix {
         [HL7Field(HL7Version.v27, 18, HL7Repeat.False, HL7Required.True, "DG1")]
         [HL7Field(HL7Version.v28, 19, HL7Repeat.False, HL7Required.True, "DG1")]
         [HL7Field(HL7Version.v281, 19, HL7Repeat.False, HL7Required.True, "DG1")]
-        public WelriFen.DG1 DG1 {get;set;}
+        public FenveLix.DG1 DG1 {get;set;}
         /// <summary>
         /// Optional and repeating in every listed version, so zero NTE segments is valid.
         /// </summary>
@@ -43,7 +43,7 @@ namespace FenveLix {
         [HL7Field(HL7Version.v27, 19, HL7Repeat.True, HL7Required.False, "NTE")]
         [HL7Field(HL7Version.v28, 20, HL7Repeat.True, HL7Required.False, "NTE")]
         [HL7Field(HL7Version.v281, 20, HL7Repeat.True, HL7Required.False, "NTE")]
-        public WelriFen.NTE[] NTE { get; set; }
+        public FenveLix.NTE[] NTE { get; set; }
         
         
 

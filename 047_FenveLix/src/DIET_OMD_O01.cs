@@ -1,4 +1,4 @@
-using Decisions.Soup.Data;
+using FenveLix;
 using WelriFen;
 using WelriFen.DataTypes;
 using TorveNor;
@@ -11,7 +11,7 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Utilities.Data.ORMapper;
+using TorveNor.Utilities.Data;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
@@ -32,12 +32,12 @@ namespace FenveLix {
         [PropertyClassification("51 ODS", 51)]
         [HL7Field(HL7Version.v23, 51, HL7Repeat.True, HL7Required.True, "ODS")]
         [HL7Field(HL7Version.v231, 47, HL7Repeat.True, HL7Required.True, "ODS")]
-        public WelriFen.ODS[] ODS { get; set; }
+        public FenveLix.ODS[] ODS { get; set; }
         [DataMember]
         [PropertyClassification("4 NTE", 4)]
         [HL7Field(HL7Version.v23, 4, HL7Repeat.True, HL7Required.False, "NTE")]
         [HL7Field(HL7Version.v231, 4, HL7Repeat.True, HL7Required.False, "NTE")]
-        public WelriFen.NTE[] NTE { get; set; }
+        public FenveLix.NTE[] NTE { get; set; }
         /// <summary>
         /// Required only in v231; in v23 the group may have no OBSERVATION at all.
         /// </summary>

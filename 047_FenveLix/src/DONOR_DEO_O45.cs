@@ -21,26 +21,26 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification("5 PID", 5)]
-        [HL7Field(segmentOrder: 5, repeats: HL7Repeat.False, isRequired: HL7Required.True, name: "PID", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 73, repeats: HL7Repeat.False, isRequired: HL7Required.True, name: "PID", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 73, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID { get; set; }
 
         [DataMember]
         [PropertyClassification("6 OBX", 6)]
-        [HL7Field(segmentOrder: 6, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "OBX", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 74, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "OBX", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v281, 74, HL7Repeat.True, HL7Required.False, "OBX")]
         public OBX[] OBX { get; set; }
 
         [DataMember]
         [PropertyClassification("7 ARV", 7)]
-        [HL7Field(segmentOrder: 7, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "ARV", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 75, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "ARV", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v281, 75, HL7Repeat.True, HL7Required.False, "ARV")]
         public ARV[] ARV { get; set; }
 
         [DataMember]
         [PropertyClassification("8 NTE", 8)]
-        [HL7Field(segmentOrder: 8, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "NTE", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 76, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "NTE", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 76, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
         
         /// <summary>
@@ -49,8 +49,8 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("9 DONOR_REGISTRATION", 9)]
-        [HL7Field(segmentOrder: 9, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "DONOR_REGISTRATION_DEO_O45", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 77, repeats: HL7Repeat.False, isRequired: HL7Required.False, name: "DONOR_REGISTRATION_DEO_O45", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "DONOR_REGISTRATION_DEO_O45")]
+        [HL7Field(HL7Version.v281, 77, HL7Repeat.False, HL7Required.False, "DONOR_REGISTRATION_DEO_O45")]
         public DONOR_REGISTRATION_DEO_O45[] DONOR_REGISTRATION { get; set; }
 
         /// <summary>

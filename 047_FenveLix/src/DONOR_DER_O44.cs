@@ -21,44 +21,44 @@ namespace FenveLix
 
         [PropertyClassification("5 PID", 5)]
         [DataMember]
-        [HL7Field(segmentOrder: 5, repeats: HL7Repeat.False, isRequired: HL7Required.True, name: "PID", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 53, repeats: HL7Repeat.False, isRequired: HL7Required.True, name: "PID", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 53, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID { get; set; }
 
         [PropertyClassification("6 PD1", 6)]
         [DataMember]
-        [HL7Field(segmentOrder: 6, repeats: HL7Repeat.False, isRequired: HL7Required.False, name: "PD1", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 54, repeats: HL7Repeat.False, isRequired: HL7Required.False, name: "PD1", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v281, 54, HL7Repeat.False, HL7Required.False, "PD1")]
         public PD1 PD1 { get; set; }
 
         [PropertyClassification("7 OBX", 7)]
         [DataMember]
-        [HL7Field(segmentOrder: 7, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "OBX", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 55, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "OBX", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v281, 55, HL7Repeat.True, HL7Required.False, "OBX")]
         public OBX[] OBX { get; set; }
 
         [PropertyClassification("8 NTE", 8)]
         [DataMember]
-        [HL7Field(segmentOrder: 8, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "NTE", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 56, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "NTE", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 56, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
         
         [PropertyClassification("9 AL1", 9)]
         [DataMember]
-        [HL7Field(segmentOrder: 9, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "AL1", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 57, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "AL1", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v281, 57, HL7Repeat.True, HL7Required.False, "AL1")]
         public AL1[] AL1 { get; set; }
         
         [PropertyClassification("10 ARV", 10)]
         [DataMember]
-        [HL7Field(segmentOrder: 10, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "ARV", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 58, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "ARV", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v281, 58, HL7Repeat.True, HL7Required.False, "ARV")]
         public ARV[] ARV { get; set; }
 
         [PropertyClassification("11 DONOR_REGISTRATION", 11)]
         [DataMember]
-        [HL7Field(segmentOrder: 11, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "DONOR_REGISTRATION_DER_O44", version: HL7Version.v28)]
-        [HL7Field(segmentOrder: 59, repeats: HL7Repeat.True, isRequired: HL7Required.False, name: "DONOR_REGISTRATION_DER_O44", version: HL7Version.v281)]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "DONOR_REGISTRATION_DER_O44")]
+        [HL7Field(HL7Version.v281, 59, HL7Repeat.True, HL7Required.False, "DONOR_REGISTRATION_DER_O44")]
         public DONOR_REGISTRATION_DER_O44[] DONOR_REGISTRATION { get; set; }
 
         /// <summary>

@@ -22,44 +22,44 @@ namespace FenveLix
 
         [PropertyClassification("5 PID", 5)]
         [DataMember]
-        [HL7Field(name: "PID", version: HL7Version.v28, segmentOrder: 5, repeats: HL7Repeat.False, isRequired: HL7Required.True)]
-        [HL7Field(name: "PID", version: HL7Version.v281, segmentOrder: 133, repeats: HL7Repeat.False, isRequired: HL7Required.True)]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 133, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID { get; set; }
 
         [PropertyClassification("6 PD1", 6)]
         [DataMember]
-        [HL7Field(name: "PD1", version: HL7Version.v28, segmentOrder: 6, repeats: HL7Repeat.False, isRequired: HL7Required.False)]
-        [HL7Field(name: "PD1", version: HL7Version.v281, segmentOrder: 134, repeats: HL7Repeat.False, isRequired: HL7Required.False)]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v281, 134, HL7Repeat.False, HL7Required.False, "PD1")]
         public PD1 PD1 { get; set; }
 
         [PropertyClassification("7 OBX", 7)]
         [DataMember]
-        [HL7Field(name: "OBX", version: HL7Version.v28, segmentOrder: 7, repeats: HL7Repeat.True, isRequired: HL7Required.False)]
-        [HL7Field(name: "OBX", version: HL7Version.v281, segmentOrder: 135, repeats: HL7Repeat.True, isRequired: HL7Required.False)]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v281, 135, HL7Repeat.True, HL7Required.False, "OBX")]
         public OBX[] OBX { get; set; }
         
         [PropertyClassification("8 NTE", 8)]
         [DataMember]
-        [HL7Field(name: "NTE", version: HL7Version.v28, segmentOrder: 8, repeats: HL7Repeat.True, isRequired: HL7Required.False)]
-        [HL7Field(name: "NTE", version: HL7Version.v281, segmentOrder: 136, repeats: HL7Repeat.True, isRequired: HL7Required.False)]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 136, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
         
         [PropertyClassification("9 AL1", 9)]
         [DataMember]
-        [HL7Field(name: "AL1", version: HL7Version.v28, segmentOrder: 9, repeats: HL7Repeat.True, isRequired: HL7Required.False)]
-        [HL7Field(name: "AL1", version: HL7Version.v281, segmentOrder: 137, repeats: HL7Repeat.True, isRequired: HL7Required.False)]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v281, 137, HL7Repeat.True, HL7Required.False, "AL1")]
         public AL1[] AL1 { get; set; }
         
         [PropertyClassification("10 ARV", 10)]
         [DataMember]
-        [HL7Field(name: "ARV", version: HL7Version.v28, segmentOrder: 10, repeats: HL7Repeat.True, isRequired: HL7Required.False)]
-        [HL7Field(name: "ARV", version: HL7Version.v281, segmentOrder: 138, repeats: HL7Repeat.True, isRequired: HL7Required.False)]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v281, 138, HL7Repeat.True, HL7Required.False, "ARV")]
         public ARV[] ARV { get; set; }
 
         [PropertyClassification("11 DONOR_REGISTRATION", 11)]
         [DataMember]
-        [HL7Field(name: "DONOR_REGISTRATION_DPR_O48", version: HL7Version.v28, segmentOrder: 11, repeats: HL7Repeat.True, isRequired: HL7Required.False)]
-        [HL7Field(name: "DONOR_REGISTRATION_DPR_O48", version: HL7Version.v281, segmentOrder: 139, repeats: HL7Repeat.True, isRequired: HL7Required.False)]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "DONOR_REGISTRATION_DPR_O48")]
+        [HL7Field(HL7Version.v281, 139, HL7Repeat.True, HL7Required.False, "DONOR_REGISTRATION_DPR_O48")]
         public DONOR_REGISTRATION_DPR_O48[] DONOR_REGISTRATION { get; set; }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace FenveLix
     /// rebuilds the text in the same order.
     /// </summary>
     [DataContract]
-    public class DONOR_DRC_O47 : HL7.DataTypes.AbstractGroup
+    public class DONOR_DRC_O47 : WelriFen.DataTypes.AbstractGroup
     {
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace FenveLix
         static DONOR_DRC_O47()
         {
             SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<String, Boolean>();
-            HL7.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(DONOR_DRC_O47));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(DONOR_DRC_O47));
         }
 
         protected override Dictionary<String, Boolean> MAP_OF_SEGMENT_TO_REQUIRED

@@ -16,7 +16,7 @@ namespace FenveLix
     /// two versions are numbered separately.
     /// </summary>
     [DataContract]
-    public class DONOR_DRG_O43 : HL7.DataTypes.AbstractGroup
+    public class DONOR_DRG_O43 : WelriFen.DataTypes.AbstractGroup
     {
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace FenveLix
         static DONOR_DRG_O43()
         {
             SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<String, Boolean>();
-            HL7.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(DONOR_DRG_O43));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(DONOR_DRG_O43));
         }
 
         protected override Dictionary<String, Boolean> MAP_OF_SEGMENT_TO_REQUIRED

@@ -15,7 +15,7 @@ namespace FenveLix
     /// the attributes shown.
     /// </summary>
     [DataContract]
-    public class DONOR_OBSERVATION_DEO_O45 : HL7.DataTypes.AbstractGroup
+    public class DONOR_OBSERVATION_DEO_O45 : WelriFen.DataTypes.AbstractGroup
     {
 
         private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
@@ -67,7 +67,7 @@ namespace FenveLix
         static DONOR_OBSERVATION_DEO_O45()
         {
             SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<String, Boolean>();
-            HL7.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(DONOR_OBSERVATION_DEO_O45));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(DONOR_OBSERVATION_DEO_O45));
         }
 
         protected override Dictionary<String, Boolean> MAP_OF_SEGMENT_TO_REQUIRED

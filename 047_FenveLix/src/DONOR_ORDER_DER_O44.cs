@@ -14,7 +14,7 @@ namespace FenveLix
     /// Order group holding a required OBR followed by optional repeating NTE lines.
     /// </summary>
     [DataContract]
-    public class DONOR_ORDER_DER_O44 : HL7.DataTypes.AbstractGroup
+    public class DONOR_ORDER_DER_O44 : WelriFen.DataTypes.AbstractGroup
     {
 
         private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
@@ -66,7 +66,7 @@ namespace FenveLix
         static DONOR_ORDER_DER_O44()
         {
             SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<String, Boolean>();
-            HL7.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(DONOR_ORDER_DER_O44));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(DONOR_ORDER_DER_O44));
         }
 
         protected override Dictionary<String, Boolean> MAP_OF_SEGMENT_TO_REQUIRED

@@ -263,7 +263,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 16, HL7Repeat.False, HL7Required.False, "MO" )]
 		[HL7Field( HL7Version.v28, 16, HL7Repeat.False, HL7Required.False, "MO" )]
 		[HL7Field( HL7Version.v281, 16, HL7Repeat.False, HL7Required.False, "MO" )]
-		public WelriFen.DataTypes.MO MonetaryAmount { get; set; }
+		public FenveLix.MO MonetaryAmount { get; set; }
 
 		/// <summary>
 		/// Field 17 is IS in v2.6 and CWE from v2.7. It is always held as CWE.
@@ -315,7 +315,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 21, HL7Repeat.False, HL7Required.False, "MO" )]
 		[HL7Field( HL7Version.v28, 21, HL7Repeat.False, HL7Required.False, "MO" )]
 		[HL7Field( HL7Version.v281, 21, HL7Repeat.False, HL7Required.False, "MO" )]
-		public WelriFen.DataTypes.MO RelativeDiscountSurcharge { get; set; }
+		public FenveLix.MO RelativeDiscountSurcharge { get; set; }
 
 		[DataMember]
 		[PropertyClassification( "22 Basic Charge", 22 )]
@@ -323,7 +323,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 22, HL7Repeat.False, HL7Required.False, "MO" )]
 		[HL7Field( HL7Version.v28, 22, HL7Repeat.False, HL7Required.False, "MO" )]
 		[HL7Field( HL7Version.v281, 22, HL7Repeat.False, HL7Required.False, "MO" )]
-		public WelriFen.DataTypes.MO BasicCharge { get; set; }
+		public FenveLix.MO BasicCharge { get; set; }
 
 		[DataMember]
 		[PropertyClassification( "23 Total Charge", 23 )]
@@ -331,7 +331,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 23, HL7Repeat.False, HL7Required.False, "MO" )]
 		[HL7Field( HL7Version.v28, 23, HL7Repeat.False, HL7Required.False, "MO" )]
 		[HL7Field( HL7Version.v281, 23, HL7Repeat.False, HL7Required.False, "MO" )]
-		public WelriFen.DataTypes.MO TotalCharge { get; set; }
+		public FenveLix.MO TotalCharge { get; set; }
 
 		[DataMember]
 		[PropertyClassification( "24 Discount/Surcharge", 24 )]
@@ -339,7 +339,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 24, HL7Repeat.False, HL7Required.False, "MO" )]
 		[HL7Field( HL7Version.v28, 24, HL7Repeat.False, HL7Required.False, "MO" )]
 		[HL7Field( HL7Version.v281, 24, HL7Repeat.False, HL7Required.False, "MO" )]
-		public WelriFen.DataTypes.MO DiscountSurcharge { get; set; }
+		public FenveLix.MO DiscountSurcharge { get; set; }
 
 		[DataMember]
 		[PropertyClassification( "25 Calculated Days", 25 )]
@@ -690,15 +690,15 @@ namespace FenveLix
 			GrouperStatus = (CWE)ParseTextAtPositionIntoData(dataFields, 13, options, typeof(CWE), "DRG.13");
 			PCCLValueCode = (CWE)ParseTextAtPositionIntoData(dataFields, 14, options, typeof(CWE), "DRG.14");
 			EffectiveWeight = (WelriFen.DataTypes.NM)ParseTextAtPositionIntoData(dataFields, 15, options, typeof(WelriFen.DataTypes.NM), "DRG.15");
-			MonetaryAmount = (WelriFen.DataTypes.MO)ParseTextAtPositionIntoData(dataFields, 16, options, typeof(WelriFen.DataTypes.MO), "DRG.16");
+			MonetaryAmount = (FenveLix.MO)ParseTextAtPositionIntoData(dataFields, 16, options, typeof(FenveLix.MO), "DRG.16");
 			StatusPatient = (CWE)ParseTextAtPositionIntoData(dataFields, 17, options, typeof(CWE), "DRG.17");
 			GrouperSoftwareName = (string)ParseTextAtPositionIntoData(dataFields, 18, options, typeof(string), "DRG.18");
 			GrouperSoftwareVersion = (string)ParseTextAtPositionIntoData(dataFields, 19, options, typeof(string), "DRG.19");
 			StatusFinancialCalculation = (CWE)ParseTextAtPositionIntoData(dataFields, 20, options, typeof(CWE), "DRG.20");
-			RelativeDiscountSurcharge = (WelriFen.DataTypes.MO)ParseTextAtPositionIntoData(dataFields, 21, options, typeof(WelriFen.DataTypes.MO), "DRG.21");
-			BasicCharge = (WelriFen.DataTypes.MO)ParseTextAtPositionIntoData(dataFields, 22, options, typeof(WelriFen.DataTypes.MO), "DRG.22");
-			TotalCharge = (WelriFen.DataTypes.MO)ParseTextAtPositionIntoData(dataFields, 23, options, typeof(WelriFen.DataTypes.MO), "DRG.23");
-			DiscountSurcharge = (WelriFen.DataTypes.MO)ParseTextAtPositionIntoData(dataFields, 24, options, typeof(WelriFen.DataTypes.MO), "DRG.24");
+			RelativeDiscountSurcharge = (FenveLix.MO)ParseTextAtPositionIntoData(dataFields, 21, options, typeof(FenveLix.MO), "DRG.21");
+			BasicCharge = (FenveLix.MO)ParseTextAtPositionIntoData(dataFields, 22, options, typeof(FenveLix.MO), "DRG.22");
+			TotalCharge = (FenveLix.MO)ParseTextAtPositionIntoData(dataFields, 23, options, typeof(FenveLix.MO), "DRG.23");
+			DiscountSurcharge = (FenveLix.MO)ParseTextAtPositionIntoData(dataFields, 24, options, typeof(FenveLix.MO), "DRG.24");
 			CalculatedDays = (WelriFen.DataTypes.NM)ParseTextAtPositionIntoData(dataFields, 25, options, typeof(WelriFen.DataTypes.NM), "DRG.25");
 			StatusGender = (CWE)ParseTextAtPositionIntoData(dataFields, 26, options, typeof(CWE), "DRG.26");
 			StatusAge = (CWE)ParseTextAtPositionIntoData(dataFields, 27, options, typeof(CWE), "DRG.27");

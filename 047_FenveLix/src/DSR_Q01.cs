@@ -43,7 +43,7 @@ namespace FenveLix {
 			if (this.MSH != null) {
 				// Stamps the header as DSR^Q01 so a new message serialises with the right type
 				// without the caller setting it.
-				this.MSH.MessageType = ( WelriFen.DataTypes.MSG ) new WelriFen.DataTypes.MSG() {MessageCode = "DSR", TriggerEvent = "Q01"};
+				this.MSH.MessageType = ( FenveLix.MSG ) new FenveLix.MSG() {MessageCode = "DSR", TriggerEvent = "Q01"};
 			}
 		}
 
@@ -166,73 +166,73 @@ namespace FenveLix {
 		        // have no SFT or UAC.
 		        if (HL7Version.v23 == options.Version) {
 
-                    this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                    this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                    this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
-                    this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                    this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
+                    this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                    this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                    this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                    this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                    this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
                     // DSP repeats, so the array form takes every consecutive DSP at the top of the
                     // stack, not only one.
-                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.DSP>(availableData, options, "DSP");
-                    this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
+                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                    this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
                 }
 		        if (HL7Version.v231 == options.Version) {
 
-                    this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                    this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                    this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
-                    this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                    this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
-                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.DSP>(availableData, options, "DSP");
-                    this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
+                    this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                    this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                    this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                    this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                    this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                    this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
                 }
 		        if (HL7Version.v24 == options.Version) {
 
-                    this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                    this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                    this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
-                    this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                    this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
-                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.DSP>(availableData, options, "DSP");
-                    this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
+                    this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                    this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                    this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                    this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                    this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                    this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
                 }
 		        // Version 2.5 and later add repeating SFT. Here it is read after DSC, which does
 		        // not follow the attribute positions (SFT at 2, ahead of MSA); reordering these
 		        // calls changes what parses.
 		        if (HL7Version.v25 == options.Version) {
 
-                    this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                    this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                    this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
-                    this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                    this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
-                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.DSP>(availableData, options, "DSP");
-                    this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
-                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
+                    this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                    this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                    this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                    this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                    this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                    this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 }
 		        if (HL7Version.v251 == options.Version) {
 
-                    this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                    this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                    this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
-                    this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                    this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
-                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.DSP>(availableData, options, "DSP");
-                    this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
-                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
+                    this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                    this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                    this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                    this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                    this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                    this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 }
 		        // Only 2.6 adds UAC, read last after SFT.
 		        if (HL7Version.v26 == options.Version) {
 
-                    this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                    this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                    this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
-                    this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                    this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
-                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.DSP>(availableData, options, "DSP");
-                    this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
-                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-                    this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
+                    this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                    this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                    this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                    this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                    this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+                    this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                    this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                    this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 }
 						// Anything left after the standard segments is treated as site-defined Z
 						// segments; a null or empty stack skips this.

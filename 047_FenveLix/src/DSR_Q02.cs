@@ -35,7 +35,7 @@ namespace FenveLix {
 			// Sets the type only when the base constructor has made a header.
 			if (this.MSH != null) {
 				// Stamps the header as DSR^Q02.
-				this.MSH.MessageType = ( WelriFen.DataTypes.MSG ) new WelriFen.DataTypes.MSG() {MessageCode = "DSR", TriggerEvent = "Q02"};
+				this.MSH.MessageType = ( FenveLix.MSG ) new FenveLix.MSG() {MessageCode = "DSR", TriggerEvent = "Q02"};
 			}
 		}
 
@@ -71,9 +71,9 @@ namespace FenveLix {
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options) {
 		        if (HL7Version.v23 == options.Version) {
 
-                    this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                    this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                    this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
+                    this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                    this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                    this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
                 }
 						// Leftover segments are taken as Z segments; a null or empty stack skips
 						// this.

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using WelriFen.Validation;
+using FenveLix;
 
 //HL7 ECD message segment definition
 

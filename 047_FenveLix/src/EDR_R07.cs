@@ -21,7 +21,7 @@ namespace FenveLix
 			// base constructor has already created an MSH.
 			if (this.MSH != null)
 			{
-				this.MSH.MessageType = new WelriFen.DataTypes.MSG(){ MessageCode = "EDR", TriggerEvent = "R07"};
+				this.MSH.MessageType = new FenveLix.MSG(){ MessageCode = "EDR", TriggerEvent = "R07"};
 			}
 		}
 		[DataMemberAttribute()]

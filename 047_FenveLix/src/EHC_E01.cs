@@ -15,7 +15,7 @@ namespace FenveLix
 		{
 			if (this.MSH != null)
 			{
-				this.MSH.MessageType = new WelriFen.DataTypes.MSG(){ MessageCode = "EHC", TriggerEvent = "E01"};
+				this.MSH.MessageType = new FenveLix.MSG(){ MessageCode = "EHC", TriggerEvent = "E01"};
 			}
 		}
 		[DataMemberAttribute()]

@@ -44,7 +44,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
-		public WelriFen.DataTypes.SFT[] SFT {get; set;}
+		public FenveLix.SFT[] SFT {get; set;}
 		
 		[DataMember]
 		[PropertyClassification(@"UAC", 3)]
@@ -52,7 +52,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 3, HL7Repeat.True, HL7Required.False, "UAC")]
 		[HL7Field(HL7Version.v28, 3, HL7Repeat.True, HL7Required.False, "UAC")]
 		[HL7Field(HL7Version.v281, 3, HL7Repeat.True, HL7Required.False, "UAC")]
-		public WelriFen.DataTypes.UAC[] UAC {get; set;}
+		public FenveLix.UAC[] UAC {get; set;}
 		
 		/// <summary>
 		/// The position moves from 5 in 2.6 and 2.7 to 6 in 2.8 and 2.8.1, so the positions for one
@@ -64,7 +64,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "IVC")]
 		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "IVC")]
 		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "IVC")]
-		public WelriFen.DataTypes.IVC IVC {get; set;}
+		public FenveLix.IVC IVC {get; set;}
 		
 		/// <summary>
 		/// Required like IVC; position 6 in 2.6 and 2.7, 7 in 2.8 and 2.8.1.
@@ -75,7 +75,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PYE")]
 		[HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "PYE")]
 		[HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "PYE")]
-		public WelriFen.DataTypes.PYE PYE {get; set;}
+		public FenveLix.PYE PYE {get; set;}
 		
 		[DataMember]
 		[PropertyClassification(@"CTD", 7)]
@@ -83,7 +83,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "CTD")]
 		[HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "CTD")]
 		[HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "CTD")]
-		public WelriFen.DataTypes.CTD[] CTD {get; set;}
+		public FenveLix.CTD[] CTD {get; set;}
 		
 		[DataMember]
 		[PropertyClassification(@"NTE", 8)]
@@ -91,7 +91,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "NTE")]
-		public WelriFen.DataTypes.NTE[] NTE {get; set;}
+		public FenveLix.NTE[] NTE {get; set;}
 		
 		/// <summary>
 		/// Repeating group, not a single segment; the group type decides which of PSS, BRANEREX and PSL
@@ -103,7 +103,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "PRODUCT_SERVICE_SECTION_EHC_E02")]
 		[HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.False, "PRODUCT_SERVICE_SECTION_EHC_E02")]
 		[HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.False, "PRODUCT_SERVICE_SECTION_EHC_E02")]
-		public WelriFen.DataTypes.PRODUCT_SERVICE_SECTION_EHC_E02[] PRODUCT_SERVICE_SECTION {get; set;}
+		public FenveLix.PRODUCT_SERVICE_SECTION_EHC_E02[] PRODUCT_SERVICE_SECTION {get; set;}
 		
 		/// <summary>
 		/// Segments are popped from the stack in the fixed order below, so reordering these calls
@@ -113,44 +113,44 @@ namespace FenveLix
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
 		{
 			if (HL7Version.v26 == options.Version) {
-				this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequiredArray<FenveLix.UAC>(availableData, options, "UAC");
 				// Single required segments; repeating ones use the Array variant and may come back
 				// empty or null when absent.
-				this.IVC = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.IVC>(availableData, options, "IVC");
-				this.PYE = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.PYE>(availableData, options, "PYE");
-				this.CTD = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.CTD>(availableData, options, "CTD");
-				this.NTE = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
+				this.IVC = PopSegmentParseAndCheckRequired<FenveLix.IVC>(availableData, options, "IVC");
+				this.PYE = PopSegmentParseAndCheckRequired<FenveLix.PYE>(availableData, options, "PYE");
+				this.CTD = PopSegmentParseAndCheckRequiredArray<FenveLix.CTD>(availableData, options, "CTD");
+				this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 			// The group runs last so that it only sees what is left after the header segments have
 			// been taken.
-			PRODUCT_SERVICE_SECTION = ProcessGroupArray<WelriFen.DataTypes.PRODUCT_SERVICE_SECTION_EHC_E02>(availableData, options, "PRODUCT_SERVICE_SECTION");
+			PRODUCT_SERVICE_SECTION = ProcessGroupArray<FenveLix.PRODUCT_SERVICE_SECTION_EHC_E02>(availableData, options, "PRODUCT_SERVICE_SECTION");
 			}
 			if (HL7Version.v27 == options.Version) {
-				this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
-				this.IVC = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.IVC>(availableData, options, "IVC");
-				this.PYE = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.PYE>(availableData, options, "PYE");
-				this.CTD = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.CTD>(availableData, options, "CTD");
-				this.NTE = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-			PRODUCT_SERVICE_SECTION = ProcessGroupArray<WelriFen.DataTypes.PRODUCT_SERVICE_SECTION_EHC_E02>(availableData, options, "PRODUCT_SERVICE_SECTION");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequiredArray<FenveLix.UAC>(availableData, options, "UAC");
+				this.IVC = PopSegmentParseAndCheckRequired<FenveLix.IVC>(availableData, options, "IVC");
+				this.PYE = PopSegmentParseAndCheckRequired<FenveLix.PYE>(availableData, options, "PYE");
+				this.CTD = PopSegmentParseAndCheckRequiredArray<FenveLix.CTD>(availableData, options, "CTD");
+				this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			PRODUCT_SERVICE_SECTION = ProcessGroupArray<FenveLix.PRODUCT_SERVICE_SECTION_EHC_E02>(availableData, options, "PRODUCT_SERVICE_SECTION");
 			}
 			if (HL7Version.v28 == options.Version) {
-				this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
-				this.IVC = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.IVC>(availableData, options, "IVC");
-				this.PYE = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.PYE>(availableData, options, "PYE");
-				this.CTD = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.CTD>(availableData, options, "CTD");
-				this.NTE = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-			PRODUCT_SERVICE_SECTION = ProcessGroupArray<WelriFen.DataTypes.PRODUCT_SERVICE_SECTION_EHC_E02>(availableData, options, "PRODUCT_SERVICE_SECTION");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequiredArray<FenveLix.UAC>(availableData, options, "UAC");
+				this.IVC = PopSegmentParseAndCheckRequired<FenveLix.IVC>(availableData, options, "IVC");
+				this.PYE = PopSegmentParseAndCheckRequired<FenveLix.PYE>(availableData, options, "PYE");
+				this.CTD = PopSegmentParseAndCheckRequiredArray<FenveLix.CTD>(availableData, options, "CTD");
+				this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			PRODUCT_SERVICE_SECTION = ProcessGroupArray<FenveLix.PRODUCT_SERVICE_SECTION_EHC_E02>(availableData, options, "PRODUCT_SERVICE_SECTION");
 			}
 			if (HL7Version.v281 == options.Version) {
-				this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
-				this.IVC = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.IVC>(availableData, options, "IVC");
-				this.PYE = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.PYE>(availableData, options, "PYE");
-				this.CTD = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.CTD>(availableData, options, "CTD");
-				this.NTE = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-			PRODUCT_SERVICE_SECTION = ProcessGroupArray<WelriFen.DataTypes.PRODUCT_SERVICE_SECTION_EHC_E02>(availableData, options, "PRODUCT_SERVICE_SECTION");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequiredArray<FenveLix.UAC>(availableData, options, "UAC");
+				this.IVC = PopSegmentParseAndCheckRequired<FenveLix.IVC>(availableData, options, "IVC");
+				this.PYE = PopSegmentParseAndCheckRequired<FenveLix.PYE>(availableData, options, "PYE");
+				this.CTD = PopSegmentParseAndCheckRequiredArray<FenveLix.CTD>(availableData, options, "CTD");
+				this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			PRODUCT_SERVICE_SECTION = ProcessGroupArray<FenveLix.PRODUCT_SERVICE_SECTION_EHC_E02>(availableData, options, "PRODUCT_SERVICE_SECTION");
 			}
 			// Anything still on the stack after the known segments is treated as Z segments; a
 			// null or empty stack skips this step.

@@ -41,7 +41,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
-		public WelriFen.DataTypes.SFT[] SFT {get; set;}
+		public FenveLix.SFT[] SFT {get; set;}
 		
 		[DataMember]
 		[PropertyClassification(@"UAC", 3)]
@@ -49,7 +49,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 3, HL7Repeat.True, HL7Required.False, "UAC")]
 		[HL7Field(HL7Version.v28, 3, HL7Repeat.True, HL7Required.False, "UAC")]
 		[HL7Field(HL7Version.v281, 3, HL7Repeat.True, HL7Required.False, "UAC")]
-		public WelriFen.DataTypes.UAC[] UAC {get; set;}
+		public FenveLix.UAC[] UAC {get; set;}
 		
 		/// <summary>
 		/// Only required segment; position 5 in 2.6 and 2.7, 6 in 2.8 and 2.8.1.
@@ -60,7 +60,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "IVC")]
 		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "IVC")]
 		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "IVC")]
-		public WelriFen.DataTypes.IVC IVC {get; set;}
+		public FenveLix.IVC IVC {get; set;}
 		
 		/// <summary>
 		/// Position 6 in 2.6 and 2.7 but 7 in 2.8 and 2.8.1.
@@ -71,7 +71,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "NTE")]
-		public WelriFen.DataTypes.NTE[] NTE {get; set;}
+		public FenveLix.NTE[] NTE {get; set;}
 		
 		[DataMember]
 		[PropertyClassification(@"PRODUCT_SERVICE_SECTION", 7)]
@@ -79,7 +79,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "PRODUCT_SERVICE_SECTION_EHC_E04")]
 		[HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "PRODUCT_SERVICE_SECTION_EHC_E04")]
 		[HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "PRODUCT_SERVICE_SECTION_EHC_E04")]
-		public WelriFen.DataTypes.PRODUCT_SERVICE_SECTION_EHC_E04[] PRODUCT_SERVICE_SECTION {get; set;}
+		public FenveLix.PRODUCT_SERVICE_SECTION_EHC_E04[] PRODUCT_SERVICE_SECTION {get; set;}
 		
 		/// <summary>
 		/// Pop order must match the segment order of the text; an unlisted version reads no
@@ -88,33 +88,33 @@ namespace FenveLix
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
 		{
 			if (HL7Version.v26 == options.Version) {
-				this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
-				this.IVC = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.IVC>(availableData, options, "IVC");
-				this.NTE = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequiredArray<FenveLix.UAC>(availableData, options, "UAC");
+				this.IVC = PopSegmentParseAndCheckRequired<FenveLix.IVC>(availableData, options, "IVC");
+				this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 			// The group reads only after IVC and NTE have been taken off the stack.
-			PRODUCT_SERVICE_SECTION = ProcessGroupArray<WelriFen.DataTypes.PRODUCT_SERVICE_SECTION_EHC_E04>(availableData, options, "PRODUCT_SERVICE_SECTION");
+			PRODUCT_SERVICE_SECTION = ProcessGroupArray<FenveLix.PRODUCT_SERVICE_SECTION_EHC_E04>(availableData, options, "PRODUCT_SERVICE_SECTION");
 			}
 			if (HL7Version.v27 == options.Version) {
-				this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
-				this.IVC = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.IVC>(availableData, options, "IVC");
-				this.NTE = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-			PRODUCT_SERVICE_SECTION = ProcessGroupArray<WelriFen.DataTypes.PRODUCT_SERVICE_SECTION_EHC_E04>(availableData, options, "PRODUCT_SERVICE_SECTION");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequiredArray<FenveLix.UAC>(availableData, options, "UAC");
+				this.IVC = PopSegmentParseAndCheckRequired<FenveLix.IVC>(availableData, options, "IVC");
+				this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			PRODUCT_SERVICE_SECTION = ProcessGroupArray<FenveLix.PRODUCT_SERVICE_SECTION_EHC_E04>(availableData, options, "PRODUCT_SERVICE_SECTION");
 			}
 			if (HL7Version.v28 == options.Version) {
-				this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
-				this.IVC = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.IVC>(availableData, options, "IVC");
-				this.NTE = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-			PRODUCT_SERVICE_SECTION = ProcessGroupArray<WelriFen.DataTypes.PRODUCT_SERVICE_SECTION_EHC_E04>(availableData, options, "PRODUCT_SERVICE_SECTION");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequiredArray<FenveLix.UAC>(availableData, options, "UAC");
+				this.IVC = PopSegmentParseAndCheckRequired<FenveLix.IVC>(availableData, options, "IVC");
+				this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			PRODUCT_SERVICE_SECTION = ProcessGroupArray<FenveLix.PRODUCT_SERVICE_SECTION_EHC_E04>(availableData, options, "PRODUCT_SERVICE_SECTION");
 			}
 			if (HL7Version.v281 == options.Version) {
-				this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
-				this.IVC = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.IVC>(availableData, options, "IVC");
-				this.NTE = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-			PRODUCT_SERVICE_SECTION = ProcessGroupArray<WelriFen.DataTypes.PRODUCT_SERVICE_SECTION_EHC_E04>(availableData, options, "PRODUCT_SERVICE_SECTION");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequiredArray<FenveLix.UAC>(availableData, options, "UAC");
+				this.IVC = PopSegmentParseAndCheckRequired<FenveLix.IVC>(availableData, options, "IVC");
+				this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			PRODUCT_SERVICE_SECTION = ProcessGroupArray<FenveLix.PRODUCT_SERVICE_SECTION_EHC_E04>(availableData, options, "PRODUCT_SERVICE_SECTION");
 			}
 			// Leftover segments are taken as Z segments; a null or empty stack skips this.
 			if(availableData != null && availableData.Count > 0) {

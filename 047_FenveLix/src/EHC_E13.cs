@@ -44,7 +44,7 @@ namespace FenveLix
             {
                 // Stamps EHC^E13 so a new instance writes the right message type without the
                 // caller setting it. Any MSG the base constructor put there is replaced.
-                base.MSH.MessageType = new HL7.DataTypes.MSG()
+                base.MSH.MessageType = new FenveLix.MSG()
                 {
                     MessageCode = "EHC",
                     TriggerEvent = "E13"

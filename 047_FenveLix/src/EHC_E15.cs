@@ -50,7 +50,7 @@ namespace FenveLix
             if (base.MSH != null) 
             {
                 // Stamps EHC^E15, replacing any MSG already assigned.
-                base.MSH.MessageType = new HL7.DataTypes.MSG()
+                base.MSH.MessageType = new FenveLix.MSG()
                 {
                     MessageCode = "EHC",
                     TriggerEvent = "E15"

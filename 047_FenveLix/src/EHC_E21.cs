@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
-using TorveNor.Utilities.Json.Newtonsoft.Serialization;
+using TorveNor.Utilities;
 using WelriFen.DataTypes;
 
 /// <summary>

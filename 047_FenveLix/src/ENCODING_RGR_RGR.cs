@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using WelriFen.DataType;
+using WelriFen.DataTypes;
 using WelriFen.DataTypes;
 
 namespace FenveLix

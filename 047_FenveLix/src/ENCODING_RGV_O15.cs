@@ -5,8 +5,8 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.Exceptions;
-using WelriFen.DataTypes.Message.Common;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 
 namespace FenveLix
@@ -83,7 +83,7 @@ namespace FenveLix
          /// <param name="options">Options to use when parsing.</param>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-			bool RXERequired = ENCODING_RGV_O15.IsRequired("RXE", options.Version);
+			bool RXERequired = IsRequired("RXE", options.Version);
 			bool contains_RXE = availableData.StartsWith("RXE", StringComparison.OrdinalIgnoreCase);
 			
 			// Checks stop at the first part that is required or present, so a line is accepted
@@ -93,7 +93,7 @@ namespace FenveLix
 				return contains_RXE;
 			}
 			
-			bool RXRRequired = ENCODING_RGV_O15.IsRequired("RXR", options.Version);
+			bool RXRRequired = IsRequired("RXR", options.Version);
 			bool contains_RXR = availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
 			
 			if(RXRRequired || contains_RXR)
@@ -101,7 +101,7 @@ namespace FenveLix
 				return contains_RXR;
 			}
 			
-			bool RXCRequired = ENCODING_RGV_O15.IsRequired("RXC", options.Version);
+			bool RXCRequired = IsRequired("RXC", options.Version);
 			bool contains_RXC = availableData.StartsWith("RXC", StringComparison.OrdinalIgnoreCase);
 			
 			if(RXCRequired || contains_RXC)

@@ -5,8 +5,8 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.Exceptions;
-using WelriFen.DataTypes.Message.Common;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 
 namespace FenveLix
@@ -98,7 +98,7 @@ namespace FenveLix
          /// <param name="options">Options to use when parsing.</param>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-			bool RXERequired = ENCODING_RSP_K31.IsRequired("RXE", options.Version);
+			bool RXERequired = IsRequired("RXE", options.Version);
 			bool contains_RXE = availableData.StartsWith("RXE", StringComparison.OrdinalIgnoreCase);
 			
 			// RXE is required, so a line not starting with RXE is rejected here and the later
@@ -111,7 +111,7 @@ namespace FenveLix
 			// start it; nothing is parsed into it.
 			TIMING_ENCODED_RSP_K31 TIMING_ENCODEDTemp = new TIMING_ENCODED_RSP_K31();
 			
-			bool TIMING_ENCODEDRequired = ENCODING_RSP_K31.IsRequired("TIMING_ENCODED", options.Version);
+			bool TIMING_ENCODEDRequired = IsRequired("TIMING_ENCODED", options.Version);
 			bool contains_TIMING_ENCODED = TIMING_ENCODEDTemp.CanConsume(availableData, options);
 			
 			if(TIMING_ENCODEDRequired || contains_TIMING_ENCODED)
@@ -119,7 +119,7 @@ namespace FenveLix
 				return contains_TIMING_ENCODED;
 			}
 			
-			bool RXRRequired = ENCODING_RSP_K31.IsRequired("RXR", options.Version);
+			bool RXRRequired = IsRequired("RXR", options.Version);
 			bool contains_RXR = availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
 			
 			if(RXRRequired || contains_RXR)
@@ -127,7 +127,7 @@ namespace FenveLix
 				return contains_RXR;
 			}
 			
-			bool RXCRequired = ENCODING_RSP_K31.IsRequired("RXC", options.Version);
+			bool RXCRequired = IsRequired("RXC", options.Version);
 			bool contains_RXC = availableData.StartsWith("RXC", StringComparison.OrdinalIgnoreCase);
 			
 			if(RXCRequired || contains_RXC)

@@ -6,7 +6,7 @@ using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using FenveLix.Impl;
+using FenveLix;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Utilities;
 namespace FenveLix

@@ -320,7 +320,7 @@ namespace FenveLix
 		/// segment name, so field n sits at parts[n]. Parse problems are recorded in parserErrors,
 		/// and parsing carries on regardless.
 		/// </summary>
-		internal override void ConsumeTextSegment(string segmentTextData, FenveLix.HL7ParserOptions options)
+		internal override void ConsumeTextSegment(string segmentTextData, WelriFen.HL7ParserOptions options)
 		{
 			// StringSplitOptions.None keeps empty entries, so empty fields keep their places. For
 			// example, "EQU|A||C" gives ["EQU","A","","C"], and field 3 stays at index 3 instead
@@ -363,7 +363,7 @@ namespace FenveLix
 		/// separators. For example, with FieldSep '|' the result has the form "EQU|f1|f2|f3|f4|f5",
 		/// and the AdditionalValue properties never appear in it.
 		/// </summary>
-		public override string GetER7(FenveLix.HL7ParserOptions options)
+		public override string GetER7(WelriFen.HL7ParserOptions options)
 		{
 			System.Collections.Generic.List<string> parts = new System.Collections.Generic.List<string>();
 			parts.Add("EQU");

@@ -188,7 +188,7 @@ namespace FenveLix
 
 	    // On static constructor initialize the parameters required
 		static ERP_R09() {
-			DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ERP_R09));
+			WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ERP_R09));
 		}
 
 

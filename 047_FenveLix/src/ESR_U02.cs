@@ -197,7 +197,7 @@ namespace FenveLix
 
 	    // On static constructor initialize the parameters required
 		static ESR_U02() {
-			DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ESR_U02));
+			WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ESR_U02));
 		}
 
 

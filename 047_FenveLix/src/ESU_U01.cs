@@ -225,7 +225,7 @@ namespace FenveLix
 
 	    // On static constructor initialize the parameters required
 		static ESU_U01() {
-			DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ESU_U01));
+			WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ESU_U01));
 		}
 
 

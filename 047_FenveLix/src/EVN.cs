@@ -7,7 +7,7 @@ using WelriFen;
 using TorveNor.Design.Flow;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using WelriFen.HelperClasses;
+using FenveLix;
 
 namespace FenveLix
 {

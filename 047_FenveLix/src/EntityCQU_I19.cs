@@ -18,9 +18,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("42 ORC", 42)]
-        [HL7Field(WelriFen.HL7Version.v27, 42, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ORC")]
-        [HL7Field(WelriFen.HL7Version.v28, 45, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ORC")]
-        [HL7Field(WelriFen.HL7Version.v281, 45, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v27, 42, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v28, 45, HL7Repeat.False, HL7Required.True, "ORC")]
+        [HL7Field(HL7Version.v281, 45, HL7Repeat.False, HL7Required.True, "ORC")]
         public ORC ORC { 
             get; 
             set;
@@ -31,9 +31,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("91 MEDICATION_ORDER_DETAIL", 91)]
-        [HL7Field(WelriFen.HL7Version.v27, 91, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "MEDICATION_ORDER_DETAIL_CQU_I19")]
-        [HL7Field(WelriFen.HL7Version.v28, 97, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "MEDICATION_ORDER_DETAIL_CQU_I19")]
-        [HL7Field(WelriFen.HL7Version.v281, 97, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "MEDICATION_ORDER_DETAIL_CQU_I19")]
+        [HL7Field(HL7Version.v27, 91, HL7Repeat.False, HL7Required.False, "MEDICATION_ORDER_DETAIL_CQU_I19")]
+        [HL7Field(HL7Version.v28, 97, HL7Repeat.False, HL7Required.False, "MEDICATION_ORDER_DETAIL_CQU_I19")]
+        [HL7Field(HL7Version.v281, 97, HL7Repeat.False, HL7Required.False, "MEDICATION_ORDER_DETAIL_CQU_I19")]
         public MEDICATION_ORDER_DETAIL_CQU_I19 MEDICATION_ORDER_DETAIL { 
             get; set;
         }
@@ -43,9 +43,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("97 MEDICATION_ENCODING_DETAIL", 97)]
-        [HL7Field(WelriFen.HL7Version.v27, 97, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "MEDICATION_ENCODING_DETAIL_CQU_I19")]
-        [HL7Field(WelriFen.HL7Version.v28, 106, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "MEDICATION_ENCODING_DETAIL_CQU_I19")]
-        [HL7Field(WelriFen.HL7Version.v281, 106, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "MEDICATION_ENCODING_DETAIL_CQU_I19")]
+        [HL7Field(HL7Version.v27, 97, HL7Repeat.True, HL7Required.False, "MEDICATION_ENCODING_DETAIL_CQU_I19")]
+        [HL7Field(HL7Version.v28, 106, HL7Repeat.True, HL7Required.False, "MEDICATION_ENCODING_DETAIL_CQU_I19")]
+        [HL7Field(HL7Version.v281, 106, HL7Repeat.True, HL7Required.False, "MEDICATION_ENCODING_DETAIL_CQU_I19")]
         public MEDICATION_ENCODING_DETAIL_CQU_I19[] MEDICATION_ENCODING_DETAIL { 
             get; set;
         }
@@ -55,9 +55,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("103 MEDICATION_ADMINISTRATION_DETAIL", 103)]
-        [HL7Field(WelriFen.HL7Version.v27, 103, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "MEDICATION_ADMINISTRATION_DETAIL_CQU_I19")]
-        [HL7Field(WelriFen.HL7Version.v28, 115, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "MEDICATION_ADMINISTRATION_DETAIL_CQU_I19")]
-        [HL7Field(WelriFen.HL7Version.v281, 115, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "MEDICATION_ADMINISTRATION_DETAIL_CQU_I19")]
+        [HL7Field(HL7Version.v27, 103, HL7Repeat.True, HL7Required.False, "MEDICATION_ADMINISTRATION_DETAIL_CQU_I19")]
+        [HL7Field(HL7Version.v28, 115, HL7Repeat.True, HL7Required.False, "MEDICATION_ADMINISTRATION_DETAIL_CQU_I19")]
+        [HL7Field(HL7Version.v281, 115, HL7Repeat.True, HL7Required.False, "MEDICATION_ADMINISTRATION_DETAIL_CQU_I19")]
         public MEDICATION_ADMINISTRATION_DETAIL_CQU_I19[] MEDICATION_ADMINISTRATION_DETAIL { 
             get; set;
         }
@@ -67,9 +67,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("83 CTI", 83)]
-        [HL7Field(WelriFen.HL7Version.v27, 83, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "CTI")]
-        [HL7Field(WelriFen.HL7Version.v28, 89, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "CTI")]
-        [HL7Field(WelriFen.HL7Version.v281, 89, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "CTI")]
+        [HL7Field(HL7Version.v27, 83, HL7Repeat.True, HL7Required.False, "CTI")]
+        [HL7Field(HL7Version.v28, 89, HL7Repeat.True, HL7Required.False, "CTI")]
+        [HL7Field(HL7Version.v281, 89, HL7Repeat.True, HL7Required.False, "CTI")]
         public CTI[] CTI { 
             get; set;
         }
@@ -243,9 +243,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("85 RXO", 85)]
-        [HL7Field(WelriFen.HL7Version.v27, 85, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "RXO")]
-        [HL7Field(WelriFen.HL7Version.v28, 91, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "RXO")]
-        [HL7Field(WelriFen.HL7Version.v281, 91, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "RXO")]
+        [HL7Field(HL7Version.v27, 85, HL7Repeat.False, HL7Required.True, "RXO")]
+        [HL7Field(HL7Version.v28, 91, HL7Repeat.False, HL7Required.True, "RXO")]
+        [HL7Field(HL7Version.v281, 91, HL7Repeat.False, HL7Required.True, "RXO")]
         public RXO RXO { 
             get; 
             set;
@@ -256,9 +256,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("86 RXR", 86)]
-        [HL7Field(WelriFen.HL7Version.v27, 86, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "RXR")]
-        [HL7Field(WelriFen.HL7Version.v28, 92, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "RXR")]
-        [HL7Field(WelriFen.HL7Version.v281, 92, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v27, 86, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v28, 92, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v281, 92, HL7Repeat.True, HL7Required.True, "RXR")]
         public RXR[] RXR { 
             get; set;
         }
@@ -268,9 +268,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("87 RXC", 87)]
-        [HL7Field(WelriFen.HL7Version.v27, 87, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "RXC")]
-        [HL7Field(WelriFen.HL7Version.v28, 93, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "RXC")]
-        [HL7Field(WelriFen.HL7Version.v281, 93, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "RXC")]
+        [HL7Field(HL7Version.v27, 87, HL7Repeat.True, HL7Required.False, "RXC")]
+        [HL7Field(HL7Version.v28, 93, HL7Repeat.True, HL7Required.False, "RXC")]
+        [HL7Field(HL7Version.v281, 93, HL7Repeat.True, HL7Required.False, "RXC")]
         public RXC[] RXC { 
             get; set;
         }
@@ -280,9 +280,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("30 OBX", 30)]
-        [HL7Field(WelriFen.HL7Version.v27, 30, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v28, 31, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v281, 31, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v27, 30, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v28, 31, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 31, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX[] OBX { 
             get; set;
         }
@@ -421,9 +421,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("83 RXO", 83)]
-        [HL7Field(WelriFen.HL7Version.v27, 83, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "RXO")]
-        [HL7Field(WelriFen.HL7Version.v28, 89, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "RXO")]
-        [HL7Field(WelriFen.HL7Version.v281, 89, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "RXO")]
+        [HL7Field(HL7Version.v27, 83, HL7Repeat.False, HL7Required.True, "RXO")]
+        [HL7Field(HL7Version.v28, 89, HL7Repeat.False, HL7Required.True, "RXO")]
+        [HL7Field(HL7Version.v281, 89, HL7Repeat.False, HL7Required.True, "RXO")]
         public RXO RXO { 
             get; 
             set;
@@ -434,9 +434,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("84 RXR", 84)]
-        [HL7Field(WelriFen.HL7Version.v27, 84, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "RXR")]
-        [HL7Field(WelriFen.HL7Version.v28, 90, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "RXR")]
-        [HL7Field(WelriFen.HL7Version.v281, 90, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v27, 84, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v28, 90, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v281, 90, HL7Repeat.True, HL7Required.True, "RXR")]
         public RXR[] RXR { 
             get; set;
         }
@@ -446,9 +446,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("85 RXC", 85)]
-        [HL7Field(WelriFen.HL7Version.v27, 85, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "RXC")]
-        [HL7Field(WelriFen.HL7Version.v28, 91, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "RXC")]
-        [HL7Field(WelriFen.HL7Version.v281, 91, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "RXC")]
+        [HL7Field(HL7Version.v27, 85, HL7Repeat.True, HL7Required.False, "RXC")]
+        [HL7Field(HL7Version.v28, 91, HL7Repeat.True, HL7Required.False, "RXC")]
+        [HL7Field(HL7Version.v281, 91, HL7Repeat.True, HL7Required.False, "RXC")]
         public RXC[] RXC { 
             get; set;
         }
@@ -458,9 +458,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("28 OBX", 28)]
-        [HL7Field(WelriFen.HL7Version.v27, 28, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v28, 29, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v281, 29, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v27, 28, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v28, 29, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 29, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX[] OBX { 
             get; set;
         }
@@ -593,9 +593,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("20 RXO", 20)]
-        [HL7Field(WelriFen.HL7Version.v27, 20, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "RXO")]
-        [HL7Field(WelriFen.HL7Version.v28, 20, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "RXO")]
-        [HL7Field(WelriFen.HL7Version.v281, 20, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "RXO")]
+        [HL7Field(HL7Version.v27, 20, HL7Repeat.False, HL7Required.True, "RXO")]
+        [HL7Field(HL7Version.v28, 20, HL7Repeat.False, HL7Required.True, "RXO")]
+        [HL7Field(HL7Version.v281, 20, HL7Repeat.False, HL7Required.True, "RXO")]
         public RXO RXO { 
             get; 
             set;
@@ -606,9 +606,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("111 RXR", 111)]
-        [HL7Field(WelriFen.HL7Version.v27, 111, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "RXR")]
-        [HL7Field(WelriFen.HL7Version.v28, 120, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "RXR")]
-        [HL7Field(WelriFen.HL7Version.v281, 120, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v27, 111, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v28, 120, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v281, 120, HL7Repeat.True, HL7Required.True, "RXR")]
         public RXR[] RXR { 
             get; set;
         }
@@ -618,9 +618,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("112 RXC", 112)]
-        [HL7Field(WelriFen.HL7Version.v27, 112, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "RXC")]
-        [HL7Field(WelriFen.HL7Version.v28, 121, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "RXC")]
-        [HL7Field(WelriFen.HL7Version.v281, 121, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "RXC")]
+        [HL7Field(HL7Version.v27, 112, HL7Repeat.True, HL7Required.False, "RXC")]
+        [HL7Field(HL7Version.v28, 121, HL7Repeat.True, HL7Required.False, "RXC")]
+        [HL7Field(HL7Version.v281, 121, HL7Repeat.True, HL7Required.False, "RXC")]
         public RXC[] RXC { 
             get; set;
         }
@@ -630,9 +630,9 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()] 
         [TorveNor.Design.Properties.PropertyClassificationAttribute("27 OBX", 27)]
-        [HL7Field(WelriFen.HL7Version.v27, 27, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v28, 28, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v281, 28, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v27, 27, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v28, 28, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 28, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX[] OBX { 
             get; set;
         }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WelriFen.DataTypes;
-using WelriFen.Runtime;
+using FenveLix;
 using System.Runtime.Serialization;
 
 // FACILITY_DETAIL_SUR_P09 Group Class

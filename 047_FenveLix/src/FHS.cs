@@ -124,7 +124,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "DTM")]
         [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "DTM")]
         [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "DTM")]
-        public DataTypes.DTM FileCreationDateTime { get; set; }
+        public WelriFen.DataTypes.DTM FileCreationDateTime { get; set; }
 
         [DataMember]
         [PropertyClassificationAttribute("8 File Security", 8) ]
@@ -460,7 +460,7 @@ namespace FenveLix
             this.FileReceivingFacility = (HD)ParseTextAtPositionIntoData(fieldValues, 6, options, typeof(HD), "FHS.6");
             // The property type is DTM for every version, even though the attributes declare "TS"
             // for the versions before v26. The cast must stay DataTypes.DTM to match typeof below.
-            this.FileCreationDateTime = (DataTypes.DTM)ParseTextAtPositionIntoData(fieldValues, 7, options, typeof(DataTypes.DTM), "FHS.7");
+            this.FileCreationDateTime = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(fieldValues, 7, options, typeof(WelriFen.DataTypes.DTM), "FHS.7");
             this.FileSecurity = (String)ParseTextAtPositionIntoData(fieldValues, 8, options, typeof(String), "FHS.8");
             this.FileNameID = (String)ParseTextAtPositionIntoData(fieldValues, 9, options, typeof(String), "FHS.9");
             this.FileHeaderComment = (String)ParseTextAtPositionIntoData(fieldValues, 10, options, typeof(String), "FHS.10");

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using WelriFen.Validation;
+using FenveLix;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.ServiceLayer.StepFilters;
+using TorveNor.ServiceLayer;
 using TorveNor.Utilities;
 
 namespace FenveLix

@@ -26,13 +26,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"34 OBR"}, 34)]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v24, 34, HL7Repeat.False, HL7Required.True, "OBR")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v25, 18, HL7Repeat.False, HL7Required.True, "OBR")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v251, 18, HL7Repeat.False, HL7Required.True, "OBR")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v26, 19, HL7Repeat.False, HL7Required.True, "OBR")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v27, 19, HL7Repeat.False, HL7Required.True, "OBR")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v28, 21, HL7Repeat.False, HL7Required.True, "OBR")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v281, 21, HL7Repeat.False, HL7Required.True, "OBR")]
+        [global::WelriFen.HL7Field(HL7Version.v24, 34, HL7Repeat.False, HL7Required.True, "OBR")]
+        [global::WelriFen.HL7Field(HL7Version.v25, 18, HL7Repeat.False, HL7Required.True, "OBR")]
+        [global::WelriFen.HL7Field(HL7Version.v251, 18, HL7Repeat.False, HL7Required.True, "OBR")]
+        [global::WelriFen.HL7Field(HL7Version.v26, 19, HL7Repeat.False, HL7Required.True, "OBR")]
+        [global::WelriFen.HL7Field(HL7Version.v27, 19, HL7Repeat.False, HL7Required.True, "OBR")]
+        [global::WelriFen.HL7Field(HL7Version.v28, 21, HL7Repeat.False, HL7Required.True, "OBR")]
+        [global::WelriFen.HL7Field(HL7Version.v281, 21, HL7Repeat.False, HL7Required.True, "OBR")]
         public OBR OBR{ get; set; }
 
         /// <summary>
@@ -40,13 +40,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(new string[]{"37 NTE"}, 37)]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v24, 37, HL7Repeat.True, HL7Required.False, "NTE")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v25, 19, HL7Repeat.True, HL7Required.False, "NTE")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v251, 19, HL7Repeat.True, HL7Required.False, "NTE")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v26, 20, HL7Repeat.True, HL7Required.False, "NTE")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v27, 20, HL7Repeat.True, HL7Required.False, "NTE")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v28, 22, HL7Repeat.True, HL7Required.False, "NTE")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v281, 22, HL7Repeat.True, HL7Required.False, "NTE")]
+        [global::WelriFen.HL7Field(HL7Version.v24, 37, HL7Repeat.True, HL7Required.False, "NTE")]
+        [global::WelriFen.HL7Field(HL7Version.v25, 19, HL7Repeat.True, HL7Required.False, "NTE")]
+        [global::WelriFen.HL7Field(HL7Version.v251, 19, HL7Repeat.True, HL7Required.False, "NTE")]
+        [global::WelriFen.HL7Field(HL7Version.v26, 20, HL7Repeat.True, HL7Required.False, "NTE")]
+        [global::WelriFen.HL7Field(HL7Version.v27, 20, HL7Repeat.True, HL7Required.False, "NTE")]
+        [global::WelriFen.HL7Field(HL7Version.v28, 22, HL7Repeat.True, HL7Required.False, "NTE")]
+        [global::WelriFen.HL7Field(HL7Version.v281, 22, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE{ get; set; }
 
 

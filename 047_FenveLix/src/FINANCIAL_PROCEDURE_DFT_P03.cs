@@ -26,15 +26,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"27 PR1"}, 27)]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v23, 27, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v231, 27, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v24, 57, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v25, 30, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v251, 30, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v26, 31, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v27, 31, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v28, 35, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v281, 35, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v23, 27, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v231, 27, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v24, 57, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v25, 30, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v251, 30, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v26, 31, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v27, 31, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v28, 35, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v281, 35, HL7Repeat.False, HL7Required.True, "PR1")]
         public PR1 PR1{ get; set; }
 
         /// <summary>
@@ -44,15 +44,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(new string[]{"30 ROL"}, 30)]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v23, 30, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v28, 32, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v281, 32, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v231, 30, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v24, 9, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v23, 30, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v28, 32, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v281, 32, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v231, 30, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v24, 9, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "ROL")]
         public ROL[] ROL{ get; set; }
 
 

@@ -26,13 +26,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"204 PR1"}, 204)]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v24, 204, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v25, 39, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v251, 39, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v26, 40, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v27, 40, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v28, 43, HL7Repeat.False, HL7Required.True, "PR1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v281, 43, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v24, 204, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v25, 39, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v251, 39, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v26, 40, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v27, 40, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v28, 43, HL7Repeat.False, HL7Required.True, "PR1")]
+        [global::WelriFen.HL7Field(HL7Version.v281, 43, HL7Repeat.False, HL7Required.True, "PR1")]
         public PR1 PR1{ get; set; }
 
         /// <summary>
@@ -40,13 +40,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(new string[]{"9 ROL"}, 9)]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v24, 9, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "ROL")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v24, 9, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "ROL")]
+        [global::WelriFen.HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "ROL")]
         public ROL[] ROL{ get; set; }
 
 

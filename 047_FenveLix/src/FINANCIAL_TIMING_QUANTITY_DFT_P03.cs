@@ -26,12 +26,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"36 TQ1"}, 36)]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v25, 36, HL7Repeat.False, HL7Required.True, "TQ1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v251, 14, HL7Repeat.False, HL7Required.True, "TQ1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v26, 15, HL7Repeat.False, HL7Required.True, "TQ1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v27, 15, HL7Repeat.False, HL7Required.True, "TQ1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v28, 17, HL7Repeat.False, HL7Required.True, "TQ1")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v281, 17, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [global::WelriFen.HL7Field(HL7Version.v25, 36, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [global::WelriFen.HL7Field(HL7Version.v251, 14, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [global::WelriFen.HL7Field(HL7Version.v26, 15, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [global::WelriFen.HL7Field(HL7Version.v27, 15, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [global::WelriFen.HL7Field(HL7Version.v28, 17, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [global::WelriFen.HL7Field(HL7Version.v281, 17, HL7Repeat.False, HL7Required.True, "TQ1")]
         public TQ1 TQ1{ get; set; }
 
         /// <summary>
@@ -39,12 +39,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(new string[]{"37 TQ2"}, 37)]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v25, 37, HL7Repeat.True, HL7Required.False, "TQ2")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v251, 15, HL7Repeat.True, HL7Required.False, "TQ2")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v26, 16, HL7Repeat.True, HL7Required.False, "TQ2")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v27, 16, HL7Repeat.True, HL7Required.False, "TQ2")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v28, 18, HL7Repeat.True, HL7Required.False, "TQ2")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v281, 18, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [global::WelriFen.HL7Field(HL7Version.v25, 37, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [global::WelriFen.HL7Field(HL7Version.v251, 15, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [global::WelriFen.HL7Field(HL7Version.v26, 16, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [global::WelriFen.HL7Field(HL7Version.v27, 16, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [global::WelriFen.HL7Field(HL7Version.v28, 18, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [global::WelriFen.HL7Field(HL7Version.v281, 18, HL7Repeat.True, HL7Required.False, "TQ2")]
         public TQ2[] TQ2{ get; set; }
 
 

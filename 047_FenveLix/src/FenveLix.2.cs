@@ -69,7 +69,7 @@ namespace FenveLix {
             // ORC is required in every version, so this branch always returns: the group can start
             // only on a line beginning with ORC, and every later check is unreachable while the
             // map keeps ORC required.
-            if ((FenveLix.MEDICATION_HISTORY_CCM_I21.IsRequired("ORC", options.Version) 
+            if ((IsRequired("ORC", options.Version) 
                         || isORC)) {
                 return isORC;
             }
@@ -80,24 +80,24 @@ namespace FenveLix {
             // Each step tests one member in declared order. A required member, or the first member
             // that matches, decides the result, so an optional member that does not match lets the
             // search fall through to the next one.
-            if ((FenveLix.MEDICATION_HISTORY_CCM_I21.IsRequired("MEDICATION_ORDER_DETAIL", options.Version) 
+            if ((IsRequired("MEDICATION_ORDER_DETAIL", options.Version) 
                         || isMEDICATION_ORDER_DETAIL)) {
                 return isMEDICATION_ORDER_DETAIL;
             }
             FenveLix.MEDICATION_ENCODING_DETAIL_CCM_I21 mEDICATION_ENCODING_DETAIL = new MEDICATION_ENCODING_DETAIL_CCM_I21();
             bool isMEDICATION_ENCODING_DETAIL = mEDICATION_ENCODING_DETAIL.CanConsume(availableData, options);
-            if ((FenveLix.MEDICATION_HISTORY_CCM_I21.IsRequired("MEDICATION_ENCODING_DETAIL", options.Version) 
+            if ((IsRequired("MEDICATION_ENCODING_DETAIL", options.Version) 
                         || isMEDICATION_ENCODING_DETAIL)) {
                 return isMEDICATION_ENCODING_DETAIL;
             }
             FenveLix.MEDICATION_ADMINISTRATION_DETAIL_CCM_I21 mEDICATION_ADMINISTRATION_DETAIL = new MEDICATION_ADMINISTRATION_DETAIL_CCM_I21();
             bool isMEDICATION_ADMINISTRATION_DETAIL = mEDICATION_ADMINISTRATION_DETAIL.CanConsume(availableData, options);
-            if ((FenveLix.MEDICATION_HISTORY_CCM_I21.IsRequired("MEDICATION_ADMINISTRATION_DETAIL", options.Version) 
+            if ((IsRequired("MEDICATION_ADMINISTRATION_DETAIL", options.Version) 
                         || isMEDICATION_ADMINISTRATION_DETAIL)) {
                 return isMEDICATION_ADMINISTRATION_DETAIL;
             }
             bool isCTI = availableData.StartsWith("CTI", System.StringComparison.OrdinalIgnoreCase);
-            if ((FenveLix.MEDICATION_HISTORY_CCM_I21.IsRequired("CTI", options.Version) 
+            if ((IsRequired("CTI", options.Version) 
                         || isCTI)) {
                 return isCTI;
             }
@@ -248,30 +248,30 @@ namespace FenveLix {
             bool isORC = availableData.StartsWith("ORC", System.StringComparison.OrdinalIgnoreCase);
             // As in the other history groups, a required ORC means only a line starting with ORC
             // can begin this group.
-            if ((FenveLix.MEDICATION_HISTORY_CCR_I16.IsRequired("ORC", options.Version) 
+            if ((IsRequired("ORC", options.Version) 
                         || isORC)) {
                 return isORC;
             }
             FenveLix.MEDICATION_ORDER_DETAIL_CCR_I16 mEDICATION_ORDER_DETAIL = new MEDICATION_ORDER_DETAIL_CCR_I16();
             bool isMEDICATION_ORDER_DETAIL = mEDICATION_ORDER_DETAIL.CanConsume(availableData, options);
-            if ((FenveLix.MEDICATION_HISTORY_CCR_I16.IsRequired("MEDICATION_ORDER_DETAIL", options.Version) 
+            if ((IsRequired("MEDICATION_ORDER_DETAIL", options.Version) 
                         || isMEDICATION_ORDER_DETAIL)) {
                 return isMEDICATION_ORDER_DETAIL;
             }
             FenveLix.MEDICATION_ENCODING_DETAIL_CCR_I16 mEDICATION_ENCODING_DETAIL = new MEDICATION_ENCODING_DETAIL_CCR_I16();
             bool isMEDICATION_ENCODING_DETAIL = mEDICATION_ENCODING_DETAIL.CanConsume(availableData, options);
-            if ((FenveLix.MEDICATION_HISTORY_CCR_I16.IsRequired("MEDICATION_ENCODING_DETAIL", options.Version) 
+            if ((IsRequired("MEDICATION_ENCODING_DETAIL", options.Version) 
                         || isMEDICATION_ENCODING_DETAIL)) {
                 return isMEDICATION_ENCODING_DETAIL;
             }
             FenveLix.MEDICATION_ADMINISTRATION_DETAIL_CCR_I16 mEDICATION_ADMINISTRATION_DETAIL = new MEDICATION_ADMINISTRATION_DETAIL_CCR_I16();
             bool isMEDICATION_ADMINISTRATION_DETAIL = mEDICATION_ADMINISTRATION_DETAIL.CanConsume(availableData, options);
-            if ((FenveLix.MEDICATION_HISTORY_CCR_I16.IsRequired("MEDICATION_ADMINISTRATION_DETAIL", options.Version) 
+            if ((IsRequired("MEDICATION_ADMINISTRATION_DETAIL", options.Version) 
                         || isMEDICATION_ADMINISTRATION_DETAIL)) {
                 return isMEDICATION_ADMINISTRATION_DETAIL;
             }
             bool isCTI = availableData.StartsWith("CTI", System.StringComparison.OrdinalIgnoreCase);
-            if ((FenveLix.MEDICATION_HISTORY_CCR_I16.IsRequired("CTI", options.Version) 
+            if ((IsRequired("CTI", options.Version) 
                         || isCTI)) {
                 return isCTI;
             }
@@ -404,30 +404,30 @@ namespace FenveLix {
             bool isORC = availableData.StartsWith("ORC", System.StringComparison.OrdinalIgnoreCase);
             // Because ORC is required, this check settles the result before any child group is
             // tried.
-            if ((FenveLix.MEDICATION_HISTORY_CCU_I20.IsRequired("ORC", options.Version) 
+            if ((IsRequired("ORC", options.Version) 
                         || isORC)) {
                 return isORC;
             }
             FenveLix.MEDICATION_ORDER_DETAIL_CCU_I20 mEDICATION_ORDER_DETAIL = new MEDICATION_ORDER_DETAIL_CCU_I20();
             bool isMEDICATION_ORDER_DETAIL = mEDICATION_ORDER_DETAIL.CanConsume(availableData, options);
-            if ((FenveLix.MEDICATION_HISTORY_CCU_I20.IsRequired("MEDICATION_ORDER_DETAIL", options.Version) 
+            if ((IsRequired("MEDICATION_ORDER_DETAIL", options.Version) 
                         || isMEDICATION_ORDER_DETAIL)) {
                 return isMEDICATION_ORDER_DETAIL;
             }
             FenveLix.MEDICATION_ENCODING_DETAIL_CCU_I20 mEDICATION_ENCODING_DETAIL = new MEDICATION_ENCODING_DETAIL_CCU_I20();
             bool isMEDICATION_ENCODING_DETAIL = mEDICATION_ENCODING_DETAIL.CanConsume(availableData, options);
-            if ((FenveLix.MEDICATION_HISTORY_CCU_I20.IsRequired("MEDICATION_ENCODING_DETAIL", options.Version) 
+            if ((IsRequired("MEDICATION_ENCODING_DETAIL", options.Version) 
                         || isMEDICATION_ENCODING_DETAIL)) {
                 return isMEDICATION_ENCODING_DETAIL;
             }
             FenveLix.MEDICATION_ADMINISTRATION_DETAIL_CCU_I20 mEDICATION_ADMINISTRATION_DETAIL = new MEDICATION_ADMINISTRATION_DETAIL_CCU_I20();
             bool isMEDICATION_ADMINISTRATION_DETAIL = mEDICATION_ADMINISTRATION_DETAIL.CanConsume(availableData, options);
-            if ((FenveLix.MEDICATION_HISTORY_CCU_I20.IsRequired("MEDICATION_ADMINISTRATION_DETAIL", options.Version) 
+            if ((IsRequired("MEDICATION_ADMINISTRATION_DETAIL", options.Version) 
                         || isMEDICATION_ADMINISTRATION_DETAIL)) {
                 return isMEDICATION_ADMINISTRATION_DETAIL;
             }
             bool isCTI = availableData.StartsWith("CTI", System.StringComparison.OrdinalIgnoreCase);
-            if ((FenveLix.MEDICATION_HISTORY_CCU_I20.IsRequired("CTI", options.Version) 
+            if ((IsRequired("CTI", options.Version) 
                         || isCTI)) {
                 return isCTI;
             }

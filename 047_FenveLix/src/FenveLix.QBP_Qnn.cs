@@ -188,7 +188,7 @@ namespace FenveLix
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				// The type is written in full as DataTypes.Hxx because the property has the same
 				// name, Hxx.
-				this.Hxx = PopSegmentParseAndCheckRequired<DataTypes.Hxx>(availableData, options, "Hxx");
+				this.Hxx = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
 			}
 			if(HL7Version.v27 == options.Version)
 			{

@@ -8,7 +8,7 @@ namespace FenveLix
     /// Represents a group structure DONATION_RSP_O34 from message: RSP_O34
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute()]
-    public  class DONATION_RSP_O34 : HL7.DataTypes.AbstractGroup
+    public  class DONATION_RSP_O34 : WelriFen.DataTypes.AbstractGroup
     {
 	    
         static DONATION_RSP_O34()
@@ -171,7 +171,7 @@ namespace FenveLix
     /// Represents a group structure DONOR_DBC_O41 from message: DBC_O41
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute()]
-    public  class DONOR_DBC_O41 : HL7.DataTypes.AbstractGroup
+    public  class DONOR_DBC_O41 : WelriFen.DataTypes.AbstractGroup
     {
 	    
         static DONOR_DBC_O41()
@@ -396,7 +396,7 @@ namespace FenveLix
     /// Represents a group structure DONOR_DBC_O42 from message: DBC_O42
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute()]
-    public  class DONOR_DBC_O42 : HL7.DataTypes.AbstractGroup
+    public  class DONOR_DBC_O42 : WelriFen.DataTypes.AbstractGroup
     {
 	    
         static DONOR_DBC_O42()
@@ -618,7 +618,7 @@ namespace FenveLix
     /// Represents a group structure DONOR_DEL_O46 from message: DEL_O46
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute()]
-    public  class DONOR_DEL_O46 : HL7.DataTypes.AbstractGroup
+    public  class DONOR_DEL_O46 : WelriFen.DataTypes.AbstractGroup
     {
 	    
         static DONOR_DEL_O46()

@@ -26,7 +26,7 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(new string[]{"15 CONTAINER"}, 15)]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v24, 15, HL7Repeat.False, HL7Required.False, "CONTAINER_ORL_O22")]
+        [global::WelriFen.HL7Field(HL7Version.v24, 15, HL7Repeat.False, HL7Required.False, "CONTAINER_ORL_O22")]
         public CONTAINER_ORL_O22 CONTAINER{ get; set; }
 
         /// <summary>
@@ -34,13 +34,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(new string[]{"23 ORDER"}, 23)]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v24, 23, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v281, 11, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v25, 9, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
-        [global::WelriFen.DataTypes.HL7Field(HL7Version.v251, 9, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
+        [global::WelriFen.HL7Field(HL7Version.v24, 23, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
+        [global::WelriFen.HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
+        [global::WelriFen.HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
+        [global::WelriFen.HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
+        [global::WelriFen.HL7Field(HL7Version.v281, 11, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
+        [global::WelriFen.HL7Field(HL7Version.v25, 9, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
+        [global::WelriFen.HL7Field(HL7Version.v251, 9, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O22")]
         public ORDER_ORL_O22[] ORDER{ get; set; }
 
 

@@ -15,68 +15,68 @@ namespace FenveLix
 		private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 
 		[DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "53 GOL", order: 53)]
-        [HL7Field(version: HL7Version.v23, order: 53, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v231, order: 53, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v24, order: 53, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v25, order: 25, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v251, order: 25, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v26, order: 26, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v27, order: 26, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v28, order: 27, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v281, order: 27, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
+        [TorveNor.Design.Properties.PropertyClassification("53 GOL", 53)]
+        [HL7Field(HL7Version.v23, 53, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v231, 53, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v24, 53, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v25, 25, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v251, 25, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v26, 26, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v27, 26, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v28, 27, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v281, 27, HL7Repeat.False, HL7Required.True, "GOL")]
         public GOL GOL { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "13 NTE", order: 13)]
-        [HL7Field(version: HL7Version.v23, order: 13, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v231, order: 13, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v24, order: 13, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v25, order: 10, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v251, order: 10, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v26, order: 11, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v27, order: 11, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v28, order: 11, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v281, order: 11, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
+        [TorveNor.Design.Properties.PropertyClassification("13 NTE", 13)]
+        [HL7Field(HL7Version.v23, 13, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v231, 13, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v24, 13, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "18 VAR", order: 18)]
-        [HL7Field(version: HL7Version.v23, order: 18, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v231, order: 18, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v24, order: 18, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v25, order: 11, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v251, order: 11, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v26, order: 12, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v27, order: 12, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v28, order: 12, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v281, order: 12, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
+        [TorveNor.Design.Properties.PropertyClassification("18 VAR", 18)]
+        [HL7Field(HL7Version.v23, 18, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v231, 18, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v24, 18, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v25, 11, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v251, 11, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v26, 12, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "VAR")]
         public VAR[] VAR { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "64 GOAL_ROLE", order: 64)]
-        [HL7Field(version: HL7Version.v23, order: 64, repeatable: HL7Repeat.False, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPR_PC1")]
-        [HL7Field(version: HL7Version.v231, order: 64, repeatable: HL7Repeat.False, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPR_PC1")]
-        [HL7Field(version: HL7Version.v24, order: 64, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPR_PC1")]
-        [HL7Field(version: HL7Version.v25, order: 28, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPR_PC1")]
-        [HL7Field(version: HL7Version.v251, order: 28, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPR_PC1")]
-        [HL7Field(version: HL7Version.v26, order: 29, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPR_PC1")]
-        [HL7Field(version: HL7Version.v27, order: 29, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPR_PC1")]
-        [HL7Field(version: HL7Version.v28, order: 30, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPR_PC1")]
-        [HL7Field(version: HL7Version.v281, order: 30, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPR_PC1")]
+        [TorveNor.Design.Properties.PropertyClassification("64 GOAL_ROLE", 64)]
+        [HL7Field(HL7Version.v23, 64, HL7Repeat.False, HL7Required.False, "GOAL_ROLE_PPR_PC1")]
+        [HL7Field(HL7Version.v231, 64, HL7Repeat.False, HL7Required.False, "GOAL_ROLE_PPR_PC1")]
+        [HL7Field(HL7Version.v24, 64, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPR_PC1")]
+        [HL7Field(HL7Version.v25, 28, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPR_PC1")]
+        [HL7Field(HL7Version.v251, 28, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPR_PC1")]
+        [HL7Field(HL7Version.v26, 29, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPR_PC1")]
+        [HL7Field(HL7Version.v27, 29, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPR_PC1")]
+        [HL7Field(HL7Version.v28, 30, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPR_PC1")]
+        [HL7Field(HL7Version.v281, 30, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPR_PC1")]
         public GOAL_ROLE_PPR_PC1[] GOAL_ROLE { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "74 GOAL_OBSERVATION", order: 74)]
-        [HL7Field(version: HL7Version.v23, order: 74, repeatable: HL7Repeat.False, required: HL7Required.False, hl7Type: "GOAL_OBSERVATION_PPR_PC1")]
-        [HL7Field(version: HL7Version.v231, order: 74, repeatable: HL7Repeat.False, required: HL7Required.False, hl7Type: "GOAL_OBSERVATION_PPR_PC1")]
-        [HL7Field(version: HL7Version.v24, order: 74, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_OBSERVATION_PPR_PC1")]
-        [HL7Field(version: HL7Version.v25, order: 32, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_OBSERVATION_PPR_PC1")]
-        [HL7Field(version: HL7Version.v251, order: 32, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_OBSERVATION_PPR_PC1")]
-        [HL7Field(version: HL7Version.v26, order: 33, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_OBSERVATION_PPR_PC1")]
-        [HL7Field(version: HL7Version.v27, order: 33, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_OBSERVATION_PPR_PC1")]
-        [HL7Field(version: HL7Version.v28, order: 34, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_OBSERVATION_PPR_PC1")]
-        [HL7Field(version: HL7Version.v281, order: 34, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_OBSERVATION_PPR_PC1")]
+        [TorveNor.Design.Properties.PropertyClassification("74 GOAL_OBSERVATION", 74)]
+        [HL7Field(HL7Version.v23, 74, HL7Repeat.False, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v231, 74, HL7Repeat.False, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v24, 74, HL7Repeat.True, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v25, 32, HL7Repeat.True, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v251, 32, HL7Repeat.True, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v26, 33, HL7Repeat.True, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v27, 33, HL7Repeat.True, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v28, 34, HL7Repeat.True, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v281, 34, HL7Repeat.True, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
         public GOAL_OBSERVATION_PPR_PC1[] GOAL_OBSERVATION { get; set; }
 
 
@@ -262,23 +262,23 @@ namespace FenveLix
 		private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 
 		[DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "53 GOL", order: 53)]
-        [HL7Field(version: HL7Version.v23, order: 53, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
+        [TorveNor.Design.Properties.PropertyClassification("53 GOL", 53)]
+        [HL7Field(HL7Version.v23, 53, HL7Repeat.False, HL7Required.True, "GOL")]
         public GOL GOL { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "13 NTE", order: 13)]
-        [HL7Field(version: HL7Version.v23, order: 13, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
+        [TorveNor.Design.Properties.PropertyClassification("13 NTE", 13)]
+        [HL7Field(HL7Version.v23, 13, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "18 VAR", order: 18)]
-        [HL7Field(version: HL7Version.v23, order: 18, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
+        [TorveNor.Design.Properties.PropertyClassification("18 VAR", 18)]
+        [HL7Field(HL7Version.v23, 18, HL7Repeat.True, HL7Required.False, "VAR")]
         public VAR[] VAR { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "64 GOAL_ROLE", order: 64)]
-        [HL7Field(version: HL7Version.v23, order: 64, repeatable: HL7Repeat.False, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPR_PC2")]
+        [TorveNor.Design.Properties.PropertyClassification("64 GOAL_ROLE", 64)]
+        [HL7Field(HL7Version.v23, 64, HL7Repeat.False, HL7Required.False, "GOAL_ROLE_PPR_PC2")]
         public GOAL_ROLE_PPR_PC2 GOAL_ROLE { get; set; }
 
 
@@ -416,23 +416,23 @@ namespace FenveLix
 		private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 
 		[DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "53 GOL", order: 53)]
-        [HL7Field(version: HL7Version.v23, order: 53, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
+        [TorveNor.Design.Properties.PropertyClassification("53 GOL", 53)]
+        [HL7Field(HL7Version.v23, 53, HL7Repeat.False, HL7Required.True, "GOL")]
         public GOL GOL { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "13 NTE", order: 13)]
-        [HL7Field(version: HL7Version.v23, order: 13, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
+        [TorveNor.Design.Properties.PropertyClassification("13 NTE", 13)]
+        [HL7Field(HL7Version.v23, 13, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "18 VAR", order: 18)]
-        [HL7Field(version: HL7Version.v23, order: 18, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
+        [TorveNor.Design.Properties.PropertyClassification("18 VAR", 18)]
+        [HL7Field(HL7Version.v23, 18, HL7Repeat.True, HL7Required.False, "VAR")]
         public VAR[] VAR { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "64 GOAL_ROLE", order: 64)]
-        [HL7Field(version: HL7Version.v23, order: 64, repeatable: HL7Repeat.False, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPR_PC3")]
+        [TorveNor.Design.Properties.PropertyClassification("64 GOAL_ROLE", 64)]
+        [HL7Field(HL7Version.v23, 64, HL7Repeat.False, HL7Required.False, "GOAL_ROLE_PPR_PC3")]
         public GOAL_ROLE_PPR_PC3 GOAL_ROLE { get; set; }
 
 
@@ -572,36 +572,36 @@ namespace FenveLix
 		/// v26/v27), so each version needs its own attribute.
 		/// </summary>
 		[DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "39 GOL", order: 39)]
-        [HL7Field(version: HL7Version.v23, order: 39, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v231, order: 42, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v24, order: 42, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v25, order: 22, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v251, order: 22, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v26, order: 23, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
-        [HL7Field(version: HL7Version.v27, order: 23, repeatable: HL7Repeat.False, required: HL7Required.True, hl7Type: "GOL")]
+        [TorveNor.Design.Properties.PropertyClassification("39 GOL", 39)]
+        [HL7Field(HL7Version.v23, 39, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v231, 42, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v24, 42, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v25, 22, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v251, 22, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v26, 23, HL7Repeat.False, HL7Required.True, "GOL")]
+        [HL7Field(HL7Version.v27, 23, HL7Repeat.False, HL7Required.True, "GOL")]
         public GOL GOL { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "19 NTE", order: 19)]
-        [HL7Field(version: HL7Version.v23, order: 19, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v231, order: 22, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v24, order: 22, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v25, order: 15, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v251, order: 15, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v26, order: 16, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
-        [HL7Field(version: HL7Version.v27, order: 16, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "NTE")]
+        [TorveNor.Design.Properties.PropertyClassification("19 NTE", 19)]
+        [HL7Field(HL7Version.v23, 19, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v231, 22, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v24, 22, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 15, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 15, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 16, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 16, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "24 VAR", order: 24)]
-        [HL7Field(version: HL7Version.v23, order: 24, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v231, order: 27, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v24, order: 27, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v25, order: 16, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v251, order: 16, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v26, order: 17, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
-        [HL7Field(version: HL7Version.v27, order: 17, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "VAR")]
+        [TorveNor.Design.Properties.PropertyClassification("24 VAR", 24)]
+        [HL7Field(HL7Version.v23, 24, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v231, 27, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v24, 27, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v25, 16, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v251, 16, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v26, 17, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, "VAR")]
         public VAR[] VAR { get; set; }
 
         /// <summary>
@@ -610,14 +610,14 @@ namespace FenveLix
         /// path.
         /// </summary>
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "50 GOAL_ROLE", order: 50)]
-        [HL7Field(version: HL7Version.v23, order: 50, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPT_PCL")]
-        [HL7Field(version: HL7Version.v231, order: 53, repeatable: HL7Repeat.False, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPT_PCL")]
-        [HL7Field(version: HL7Version.v24, order: 53, repeatable: HL7Repeat.False, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPT_PCL")]
-        [HL7Field(version: HL7Version.v25, order: 25, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPT_PCL")]
-        [HL7Field(version: HL7Version.v251, order: 25, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPT_PCL")]
-        [HL7Field(version: HL7Version.v26, order: 26, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPT_PCL")]
-        [HL7Field(version: HL7Version.v27, order: 26, repeatable: HL7Repeat.True, required: HL7Required.False, hl7Type: "GOAL_ROLE_PPT_PCL")]
+        [TorveNor.Design.Properties.PropertyClassification("50 GOAL_ROLE", 50)]
+        [HL7Field(HL7Version.v23, 50, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPT_PCL")]
+        [HL7Field(HL7Version.v231, 53, HL7Repeat.False, HL7Required.False, "GOAL_ROLE_PPT_PCL")]
+        [HL7Field(HL7Version.v24, 53, HL7Repeat.False, HL7Required.False, "GOAL_ROLE_PPT_PCL")]
+        [HL7Field(HL7Version.v25, 25, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPT_PCL")]
+        [HL7Field(HL7Version.v251, 25, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPT_PCL")]
+        [HL7Field(HL7Version.v26, 26, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPT_PCL")]
+        [HL7Field(HL7Version.v27, 26, HL7Repeat.True, HL7Required.False, "GOAL_ROLE_PPT_PCL")]
         public GOAL_ROLE_PPT_PCL[] GOAL_ROLE { get; set; }
 
 

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
-using WelriFen.EmbeddedResources;
-using WelriFen.Documentation;
+using FenveLix;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -1090,7 +1090,7 @@ namespace FenveLix
             this.GuarantorPhNumBusiness = ParseTextAtPositionIntoDataArray<XTN>(textArray, 7, options, "GT1.7");
             // The property type is DTM for every version, even where the attributes name TS (v2.3
             // to v2.5.1). Parsing does not branch on the version.
-            this.GuarantorDateTimeOfBirth = (DataTypes.DTM)ParseTextAtPositionIntoData(textArray, 8, options, typeof(DataTypes.DTM), "GT1.8");
+            this.GuarantorDateTimeOfBirth = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(textArray, 8, options, typeof(WelriFen.DataTypes.DTM), "GT1.8");
             // Fields typed IS, CE or CE_xxxx in older versions all land in a CWE here. Parsing
             // depends only on the CLR type passed, not on the version-specific type name in the
             // attributes.
@@ -1098,9 +1098,9 @@ namespace FenveLix
             this.GuarantorType = (CWE)ParseTextAtPositionIntoData(textArray, 10, options, typeof(CWE), "GT1.10");
             this.GuarantorRelationship = (CWE)ParseTextAtPositionIntoData(textArray, 11, options, typeof(CWE), "GT1.11");
             this.GuarantorSSN = (string)ParseTextAtPositionIntoData(textArray, 12, options, typeof(string), "GT1.12");
-            this.GuarantorDateBegin = (DataTypes.DT)ParseTextAtPositionIntoData(textArray, 13, options, typeof(DataTypes.DT), "GT1.13");
-            this.GuarantorDateEnd = (DataTypes.DT)ParseTextAtPositionIntoData(textArray, 14, options, typeof(DataTypes.DT), "GT1.14");
-            this.GuarantorPriority = (DataTypes.NM)ParseTextAtPositionIntoData(textArray, 15, options, typeof(DataTypes.NM), "GT1.15");
+            this.GuarantorDateBegin = (WelriFen.DataTypes.DT)ParseTextAtPositionIntoData(textArray, 13, options, typeof(WelriFen.DataTypes.DT), "GT1.13");
+            this.GuarantorDateEnd = (WelriFen.DataTypes.DT)ParseTextAtPositionIntoData(textArray, 14, options, typeof(WelriFen.DataTypes.DT), "GT1.14");
+            this.GuarantorPriority = (WelriFen.DataTypes.NM)ParseTextAtPositionIntoData(textArray, 15, options, typeof(WelriFen.DataTypes.NM), "GT1.15");
             this.GuarantorEmployerName = ParseTextAtPositionIntoDataArray<XPN>(textArray, 16, options, "GT1.16");
             this.GuarantorEmployerAddress = ParseTextAtPositionIntoDataArray<XAD>(textArray, 17, options, "GT1.17");
             this.GuarantorEmployerPhoneNumber = ParseTextAtPositionIntoDataArray<XTN>(textArray, 18, options, "GT1.18");
@@ -1109,15 +1109,15 @@ namespace FenveLix
             this.GuarantorOrganizationName = ParseTextAtPositionIntoDataArray<XON>(textArray, 21, options, "GT1.21");
             this.GuarantorBillingHoldFlag = (string)ParseTextAtPositionIntoData(textArray, 22, options, typeof(string), "GT1.22");
             this.GuarantorCreditRatingCode = (CWE)ParseTextAtPositionIntoData(textArray, 23, options, typeof(CWE), "GT1.23");
-            this.GuarantorDeathDateAndTime = (DataTypes.DTM)ParseTextAtPositionIntoData(textArray, 24, options, typeof(DataTypes.DTM), "GT1.24");
+            this.GuarantorDeathDateAndTime = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(textArray, 24, options, typeof(WelriFen.DataTypes.DTM), "GT1.24");
             this.GuarantorDeathFlag = (string)ParseTextAtPositionIntoData(textArray, 25, options, typeof(string), "GT1.25");
             this.GuarantorChargeAdjustmentCode = (CWE)ParseTextAtPositionIntoData(textArray, 26, options, typeof(CWE), "GT1.26");
             this.GuarantorHouseholdAnnualIncome = (CP)ParseTextAtPositionIntoData(textArray, 27, options, typeof(CP), "GT1.27");
-            this.GuarantorHouseholdSize = (DataTypes.NM)ParseTextAtPositionIntoData(textArray, 28, options, typeof(DataTypes.NM), "GT1.28");
+            this.GuarantorHouseholdSize = (WelriFen.DataTypes.NM)ParseTextAtPositionIntoData(textArray, 28, options, typeof(WelriFen.DataTypes.NM), "GT1.28");
             this.GuarantorEmployerIDNumber = ParseTextAtPositionIntoDataArray<CX>(textArray, 29, options, "GT1.29");
             this.GuarantorMaritalStatusCode = (CWE)ParseTextAtPositionIntoData(textArray, 30, options, typeof(CWE), "GT1.30");
-            this.GuarantorHireEffectiveDate = (DataTypes.DT)ParseTextAtPositionIntoData(textArray, 31, options, typeof(DataTypes.DT), "GT1.31");
-            this.EmploymentStopDate = (DataTypes.DT)ParseTextAtPositionIntoData(textArray, 32, options, typeof(DataTypes.DT), "GT1.32");
+            this.GuarantorHireEffectiveDate = (WelriFen.DataTypes.DT)ParseTextAtPositionIntoData(textArray, 31, options, typeof(WelriFen.DataTypes.DT), "GT1.31");
+            this.EmploymentStopDate = (WelriFen.DataTypes.DT)ParseTextAtPositionIntoData(textArray, 32, options, typeof(WelriFen.DataTypes.DT), "GT1.32");
             this.LivingDependency = (CWE)ParseTextAtPositionIntoData(textArray, 33, options, typeof(CWE), "GT1.33");
             // The attributes mark fields 34, 35, 42, 44 and 55 as single-valued in v2.3 and
             // repeating from v2.3.1 on. They are always parsed as arrays, whatever the message

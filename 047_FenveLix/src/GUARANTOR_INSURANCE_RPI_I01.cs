@@ -24,30 +24,30 @@ namespace FenveLix {
 		/// The GT1 segment.
 		/// </summary>
 		[DataMember]
-		[HL7Field(version: HL7Version.v23, fieldIndex: 20, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v231, fieldIndex: 20, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v24, fieldIndex: 20, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v25, fieldIndex: 11, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v251, fieldIndex: 11, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v26, fieldIndex: 12, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v27, fieldIndex: 12, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v28, fieldIndex: 12, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v281, fieldIndex: 12, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
+		[HL7Field(HL7Version.v23, 20, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v231, 20, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v24, 20, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v25, 11, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v251, 11, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v26, 12, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "GT1")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("20 GT1",20)]
 		public GT1[] GT1 { get; set; }
 		/// <summary>
 		/// The INSURANCE_RPI_I01 group.
 		/// </summary>
 		[DataMember]
-		[HL7Field(version: HL7Version.v23, fieldIndex: 23, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RPI_I01")]
-		[HL7Field(version: HL7Version.v231, fieldIndex: 23, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RPI_I01")]
-		[HL7Field(version: HL7Version.v24, fieldIndex: 23, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RPI_I01")]
-		[HL7Field(version: HL7Version.v25, fieldIndex: 12, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RPI_I01")]
-		[HL7Field(version: HL7Version.v251, fieldIndex: 12, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RPI_I01")]
-		[HL7Field(version: HL7Version.v26, fieldIndex: 13, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RPI_I01")]
-		[HL7Field(version: HL7Version.v27, fieldIndex: 13, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RPI_I01")]
-		[HL7Field(version: HL7Version.v28, fieldIndex: 13, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RPI_I01")]
-		[HL7Field(version: HL7Version.v281, fieldIndex: 13, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RPI_I01")]
+		[HL7Field(HL7Version.v23, 23, HL7Repeat.True, HL7Required.True, "INSURANCE_RPI_I01")]
+		[HL7Field(HL7Version.v231, 23, HL7Repeat.True, HL7Required.False, "INSURANCE_RPI_I01")]
+		[HL7Field(HL7Version.v24, 23, HL7Repeat.True, HL7Required.False, "INSURANCE_RPI_I01")]
+		[HL7Field(HL7Version.v25, 12, HL7Repeat.True, HL7Required.True, "INSURANCE_RPI_I01")]
+		[HL7Field(HL7Version.v251, 12, HL7Repeat.True, HL7Required.True, "INSURANCE_RPI_I01")]
+		[HL7Field(HL7Version.v26, 13, HL7Repeat.True, HL7Required.True, "INSURANCE_RPI_I01")]
+		[HL7Field(HL7Version.v27, 13, HL7Repeat.True, HL7Required.False, "INSURANCE_RPI_I01")]
+		[HL7Field(HL7Version.v28, 13, HL7Repeat.True, HL7Required.True, "INSURANCE_RPI_I01")]
+		[HL7Field(HL7Version.v281, 13, HL7Repeat.True, HL7Required.True, "INSURANCE_RPI_I01")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("23 INSURANCE",23)]
 		public INSURANCE_RPI_I01[] INSURANCE { get; set; }
 		/// <summary>

@@ -24,30 +24,30 @@ namespace FenveLix {
 		/// The GT1 segment.
 		/// </summary>
 		[DataMember]
-		[HL7Field(version: HL7Version.v23, fieldIndex: 28, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v231, fieldIndex: 28, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v24, fieldIndex: 28, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v25, fieldIndex: 15, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v251, fieldIndex: 15, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v26, fieldIndex: 16, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v27, fieldIndex: 16, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v28, fieldIndex: 16, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v281, fieldIndex: 16, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
+		[HL7Field(HL7Version.v23, 28, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v231, 28, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v24, 28, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v25, 15, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v251, 15, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v26, 16, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v27, 16, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v28, 16, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v281, 16, HL7Repeat.True, HL7Required.False, "GT1")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("28 GT1",28)]
 		public GT1[] GT1 { get; set; }
 		/// <summary>
 		/// The INSURANCE_RQA_I08 group.
 		/// </summary>
 		[DataMember]
-		[HL7Field(version: HL7Version.v23, fieldIndex: 31, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RQA_I08")]
-		[HL7Field(version: HL7Version.v231, fieldIndex: 31, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RQA_I08")]
-		[HL7Field(version: HL7Version.v24, fieldIndex: 31, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RQA_I08")]
-		[HL7Field(version: HL7Version.v25, fieldIndex: 16, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RQA_I08")]
-		[HL7Field(version: HL7Version.v251, fieldIndex: 16, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RQA_I08")]
-		[HL7Field(version: HL7Version.v26, fieldIndex: 17, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RQA_I08")]
-		[HL7Field(version: HL7Version.v27, fieldIndex: 17, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RQA_I08")]
-		[HL7Field(version: HL7Version.v28, fieldIndex: 17, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RQA_I08")]
-		[HL7Field(version: HL7Version.v281, fieldIndex: 17, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RQA_I08")]
+		[HL7Field(HL7Version.v23, 31, HL7Repeat.True, HL7Required.False, "INSURANCE_RQA_I08")]
+		[HL7Field(HL7Version.v231, 31, HL7Repeat.True, HL7Required.False, "INSURANCE_RQA_I08")]
+		[HL7Field(HL7Version.v24, 31, HL7Repeat.True, HL7Required.False, "INSURANCE_RQA_I08")]
+		[HL7Field(HL7Version.v25, 16, HL7Repeat.True, HL7Required.False, "INSURANCE_RQA_I08")]
+		[HL7Field(HL7Version.v251, 16, HL7Repeat.True, HL7Required.False, "INSURANCE_RQA_I08")]
+		[HL7Field(HL7Version.v26, 17, HL7Repeat.True, HL7Required.True, "INSURANCE_RQA_I08")]
+		[HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.True, "INSURANCE_RQA_I08")]
+		[HL7Field(HL7Version.v28, 17, HL7Repeat.True, HL7Required.True, "INSURANCE_RQA_I08")]
+		[HL7Field(HL7Version.v281, 17, HL7Repeat.True, HL7Required.True, "INSURANCE_RQA_I08")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("31 INSURANCE",31)]
 		public INSURANCE_RQA_I08[] INSURANCE { get; set; }
 		/// <summary>

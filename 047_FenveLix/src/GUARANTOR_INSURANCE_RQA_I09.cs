@@ -24,14 +24,14 @@ namespace FenveLix {
 		/// The GT1 segment.
 		/// </summary>
 		[DataMember]
-		[HL7Field(version: HL7Version.v23, fieldIndex: 28, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
+		[HL7Field(HL7Version.v23, 28, HL7Repeat.True, HL7Required.False, "GT1")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("28 GT1",28)]
 		public GT1[] GT1 { get; set; }
 		/// <summary>
 		/// The INSURANCE_RQA_I09 group.
 		/// </summary>
 		[DataMember]
-		[HL7Field(version: HL7Version.v23, fieldIndex: 31, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RQA_I09")]
+		[HL7Field(HL7Version.v23, 31, HL7Repeat.True, HL7Required.False, "INSURANCE_RQA_I09")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("31 INSURANCE",31)]
 		public INSURANCE_RQA_I09[] INSURANCE { get; set; }
 		/// <summary>

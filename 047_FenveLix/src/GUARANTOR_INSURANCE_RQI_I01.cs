@@ -24,30 +24,30 @@ namespace FenveLix {
 		/// The GT1 segment.
 		/// </summary>
 		[DataMember]
-		[HL7Field(version: HL7Version.v23, fieldIndex: 19, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v231, fieldIndex: 19, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v24, fieldIndex: 19, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v25, fieldIndex: 10, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v251, fieldIndex: 10, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v26, fieldIndex: 11, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v27, fieldIndex: 11, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v28, fieldIndex: 11, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
-		[HL7Field(version: HL7Version.v281, fieldIndex: 11, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "GT1")]
+		[HL7Field(HL7Version.v23, 19, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v231, 19, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v24, 19, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v25, 10, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v251, 10, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v26, 11, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "GT1")]
+		[HL7Field(HL7Version.v281, 11, HL7Repeat.True, HL7Required.False, "GT1")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("19 GT1",19)]
 		public GT1[] GT1 { get; set; }
 		/// <summary>
 		/// The INSURANCE_RQI_I01 group.
 		/// </summary>
 		[DataMember]
-		[HL7Field(version: HL7Version.v23, fieldIndex: 22, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RQI_I01")]
-		[HL7Field(version: HL7Version.v231, fieldIndex: 22, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RQI_I01")]
-		[HL7Field(version: HL7Version.v24, fieldIndex: 22, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RQI_I01")]
-		[HL7Field(version: HL7Version.v25, fieldIndex: 11, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RQI_I01")]
-		[HL7Field(version: HL7Version.v251, fieldIndex: 11, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RQI_I01")]
-		[HL7Field(version: HL7Version.v26, fieldIndex: 12, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RQI_I01")]
-		[HL7Field(version: HL7Version.v27, fieldIndex: 12, repeat: HL7Repeat.True, required: HL7Required.False, dataType: "INSURANCE_RQI_I01")]
-		[HL7Field(version: HL7Version.v28, fieldIndex: 12, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RQI_I01")]
-		[HL7Field(version: HL7Version.v281, fieldIndex: 12, repeat: HL7Repeat.True, required: HL7Required.True, dataType: "INSURANCE_RQI_I01")]
+		[HL7Field(HL7Version.v23, 22, HL7Repeat.True, HL7Required.False, "INSURANCE_RQI_I01")]
+		[HL7Field(HL7Version.v231, 22, HL7Repeat.True, HL7Required.False, "INSURANCE_RQI_I01")]
+		[HL7Field(HL7Version.v24, 22, HL7Repeat.True, HL7Required.False, "INSURANCE_RQI_I01")]
+		[HL7Field(HL7Version.v25, 11, HL7Repeat.True, HL7Required.False, "INSURANCE_RQI_I01")]
+		[HL7Field(HL7Version.v251, 11, HL7Repeat.True, HL7Required.True, "INSURANCE_RQI_I01")]
+		[HL7Field(HL7Version.v26, 12, HL7Repeat.True, HL7Required.True, "INSURANCE_RQI_I01")]
+		[HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.False, "INSURANCE_RQI_I01")]
+		[HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.True, "INSURANCE_RQI_I01")]
+		[HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.True, "INSURANCE_RQI_I01")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("22 INSURANCE",22)]
 		public INSURANCE_RQI_I01[] INSURANCE { get; set; }
 		/// <summary>

@@ -22,14 +22,14 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(new string[] { "19 GT1" }, 19)]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 19, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "GT1")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 19, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "GT1")]
+        [HL7Field(HL7Version.v23, 19, HL7Repeat.True, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v231, 19, HL7Repeat.True, HL7Required.False, "GT1")]
         public GT1[] GT1 { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] { "22 INSURANCE" }, 22)]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 22, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "INSURANCE_RQI_I02")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 22, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "INSURANCE_RQI_I02")]
+        [HL7Field(HL7Version.v23, 22, HL7Repeat.True, HL7Required.False, "INSURANCE_RQI_I02")]
+        [HL7Field(HL7Version.v231, 22, HL7Repeat.True, HL7Required.False, "INSURANCE_RQI_I02")]
         public INSURANCE_RQI_I02[] INSURANCE { get; set; }
     
 
@@ -112,7 +112,7 @@ namespace FenveLix
             
             // Segments are joined by CARRIAGE_RETURN with no trailing separator. For example, two
             // GT1 and one INSURANCE give "GT1…\rGT1…\rIN1…", and an empty group gives "".
-            return string.Join(CARRIAGE_RETURN, segments.ToArray());
+            return string.Join(HL7ParserConstants.SEGMENT_SEPARATOR, segments.ToArray());
         }
     }
 }

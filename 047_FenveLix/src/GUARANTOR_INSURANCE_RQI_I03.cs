@@ -21,14 +21,14 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassificationAttribute(new string[] { "19 GT1" }, 19)]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 19, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "GT1")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 19, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "GT1")]
+        [HL7Field(HL7Version.v23, 19, HL7Repeat.True, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v231, 19, HL7Repeat.True, HL7Required.False, "GT1")]
         public GT1[] GT1 { get; set; }
 
         [DataMember]
         [PropertyClassificationAttribute(new string[] { "22 INSURANCE" }, 22)]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 22, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "INSURANCE_RQI_I03")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 22, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "INSURANCE_RQI_I03")]
+        [HL7Field(HL7Version.v23, 22, HL7Repeat.True, HL7Required.False, "INSURANCE_RQI_I03")]
+        [HL7Field(HL7Version.v231, 22, HL7Repeat.True, HL7Required.False, "INSURANCE_RQI_I03")]
         public INSURANCE_RQI_I03[] INSURANCE { get; set; }
     
         /// <summary>
@@ -105,7 +105,7 @@ namespace FenveLix
             
             // Joined with CARRIAGE_RETURN between segments and nothing after the last. When every
             // member is absent, the result is an empty string.
-            return string.Join(CARRIAGE_RETURN, segments.ToArray());
+            return string.Join(HL7ParserConstants.SEGMENT_SEPARATOR, segments.ToArray());
         }
     }
 }

@@ -19,18 +19,18 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(new string[] { "7 GT1" }, 7)]
-        [HL7Field(HL7Version.v26, HL7ENTITY_FIELD_POSITION: 7, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "GT1")]
-        [HL7Field(HL7Version.v27, HL7ENTITY_FIELD_POSITION: 7, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "GT1")]
-        [HL7Field(HL7Version.v28, HL7ENTITY_FIELD_POSITION: 7, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "GT1")]
-        [HL7Field(HL7Version.v281, HL7ENTITY_FIELD_POSITION: 7, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "GT1")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "GT1")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "GT1")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "GT1")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "GT1")]
         public GT1 GT1 { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] { "4 NTE" }, 4)]
-        [HL7Field(HL7Version.v26, HL7ENTITY_FIELD_POSITION: 4, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "NTE")]
-        [HL7Field(HL7Version.v27, HL7ENTITY_FIELD_POSITION: 4, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "NTE")]
-        [HL7Field(HL7Version.v28, HL7ENTITY_FIELD_POSITION: 4, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "NTE")]
-        [HL7Field(HL7Version.v281, HL7ENTITY_FIELD_POSITION: 4, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "NTE")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
     
@@ -105,7 +105,7 @@ namespace FenveLix
             
             // Segments are joined by CARRIAGE_RETURN. For example, GT1 plus two NTE give three
             // lines separated by two "\r".
-            return string.Join(CARRIAGE_RETURN, segments.ToArray());
+            return string.Join(HL7ParserConstants.SEGMENT_SEPARATOR, segments.ToArray());
         }
     }
 }

@@ -8,9 +8,9 @@ namespace FenveLix {
 		/// </summary>
 		private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		
-		private WelriFen.Segments.PV1 _PV1;
+		private FenveLix.PV1 _PV1;
 		
-		private WelriFen.Segments.PV2 _PV2;
+		private FenveLix.PV2 _PV2;
 		
 		private FenveLix.PROBLEM[] _PROBLEM;
 		
@@ -28,7 +28,7 @@ namespace FenveLix {
 		[HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "PV1")]
 		[HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "PV1")]
 		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PV1")]
-		public WelriFen.Segments.PV1 PV1 {
+		public FenveLix.PV1 PV1 {
 			get {
 				return this._PV1;
 			}
@@ -46,7 +46,7 @@ namespace FenveLix {
 		[HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.False, "PV2")]
 		[HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, "PV2")]
 		[HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, "PV2")]
-		public WelriFen.Segments.PV2 PV2 {
+		public FenveLix.PV2 PV2 {
 			get {
 				return this._PV2;
 			}
@@ -79,8 +79,8 @@ namespace FenveLix {
 		/// segment's lines to another parser.
 		/// </summary>
 		internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options) {
-			this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV1>(availableData, options, "PV1");
-			this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV2>(availableData, options, "PV2");
+			this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+			this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
 			// The lines left after PV1 and PV2 are handed to repeated PROBLEM groups. This runs
 			// for as long as the stack can supply them.
 			this.PROBLEM = ProcessGroupArray<FenveLix.PROBLEM>(availableData, options, "PROBLEM");
@@ -189,14 +189,14 @@ namespace FenveLix {
 	public class PATIENT_VISITS : WelriFen.DataTypes.AbstractGroup {
 		private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		
-		private WelriFen.Segments.PV1 _PV1;
+		private FenveLix.PV1 _PV1;
 		
-		private WelriFen.Segments.PV2 _PV2;
+		private FenveLix.PV2 _PV2;
 		
 		[HL7Field(HL7Version.v27, 86, HL7Repeat.False, HL7Required.True, "PV1")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("86 PV1", 86)]
-		public WelriFen.Segments.PV1 PV1 {
+		public FenveLix.PV1 PV1 {
 			get {
 				return this._PV1;
 			}
@@ -208,7 +208,7 @@ namespace FenveLix {
 		[HL7Field(HL7Version.v27, 87, HL7Repeat.False, HL7Required.False, "PV2")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("87 PV2", 87)]
 		[System.Runtime.Serialization.DataMemberAttribute()]
-		public WelriFen.Segments.PV2 PV2 {
+		public FenveLix.PV2 PV2 {
 			get {
 				return this._PV2;
 			}
@@ -218,8 +218,8 @@ namespace FenveLix {
 		}
 		
 		internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options) {
-			this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV1>(availableData, options, "PV1");
-			this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PV2>(availableData, options, "PV2");
+			this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+			this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
 		}
 		
 		/// <summary>
@@ -288,16 +288,16 @@ namespace FenveLix {
 	public class PATIENT_VISIT_OBSERVATION : WelriFen.DataTypes.AbstractGroup {
 		private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		
-		private WelriFen.Segments.OBX _OBX;
+		private FenveLix.OBX _OBX;
 		
-		private WelriFen.Segments.NTE[] _NTE;
+		private FenveLix.NTE[] _NTE;
 		
-		private WelriFen.Segments.PRT[] _PRT;
+		private FenveLix.PRT[] _PRT;
 		
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("9 OBX", 9)]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, "OBX")]
-		public WelriFen.Segments.OBX OBX {
+		public FenveLix.OBX OBX {
 			get {
 				return this._OBX;
 			}
@@ -309,7 +309,7 @@ namespace FenveLix {
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("10 NTE", 10)]
 		[HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "NTE")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
-		public WelriFen.Segments.NTE[] NTE {
+		public FenveLix.NTE[] NTE {
 			get {
 				return this._NTE;
 			}
@@ -321,7 +321,7 @@ namespace FenveLix {
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, "PRT")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("11 PRT", 11)]
-		public WelriFen.Segments.PRT[] PRT {
+		public FenveLix.PRT[] PRT {
 			get {
 				return this._PRT;
 			}
@@ -336,9 +336,9 @@ namespace FenveLix {
 		/// NTE.
 		/// </summary>
 		internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options) {
-			this.OBX = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.OBX>(availableData, options, "OBX");
-			this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.NTE>(availableData, options, "NTE");
-			this.PRT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.PRT>(availableData, options, "PRT");
+			this.OBX = this.PopSegmentParseAndCheckRequired<FenveLix.OBX>(availableData, options, "OBX");
+			this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			this.PRT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.PRT>(availableData, options, "PRT");
 		}
 		
 		/// <summary>
@@ -428,21 +428,21 @@ namespace FenveLix {
 	public class PAT_INFO : WelriFen.DataTypes.AbstractGroup {
 		private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		
-		private WelriFen.Segments.PID _PID;
+		private FenveLix.PID _PID;
 		
-		private WelriFen.Segments.ACC[] _ACC;
+		private FenveLix.ACC[] _ACC;
 		
 		private FenveLix.INSURANCE[] _INSURANCE;
 		
 		private FenveLix.DIAGNOSIS[] _DIAGNOSIS;
 		
-		private WelriFen.Segments.OBX[] _OBX;
+		private FenveLix.OBX[] _OBX;
 		
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("10 PID", 10)]
 		[HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "PID")]
 		[HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "PID")]
-		public WelriFen.Segments.PID PID {
+		public FenveLix.PID PID {
 			get {
 				return this._PID;
 			}
@@ -455,7 +455,7 @@ namespace FenveLix {
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, "ACC")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("11 ACC", 11)]
-		public WelriFen.Segments.ACC[] ACC {
+		public FenveLix.ACC[] ACC {
 			get {
 				return this._ACC;
 			}
@@ -494,7 +494,7 @@ namespace FenveLix {
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("22 OBX", 22)]
 		[HL7Field(HL7Version.v26, 22, HL7Repeat.True, HL7Required.False, "OBX")]
 		[HL7Field(HL7Version.v27, 22, HL7Repeat.True, HL7Required.False, "OBX")]
-		public WelriFen.Segments.OBX[] OBX {
+		public FenveLix.OBX[] OBX {
 			get {
 				return this._OBX;
 			}
@@ -508,11 +508,11 @@ namespace FenveLix {
 		/// numbers 10, 11, 12, 16 and 22, and the stack has to be consumed in that order.
 		/// </summary>
 		internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options) {
-			this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.PID>(availableData, options, "PID");
-			this.ACC = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.ACC>(availableData, options, "ACC");
+			this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			this.ACC = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ACC>(availableData, options, "ACC");
 			this.INSURANCE = this.ProcessGroupArray<FenveLix.INSURANCE>(availableData, options, "INSURANCE");
 			this.DIAGNOSIS = this.ProcessGroupArray<FenveLix.DIAGNOSIS>(availableData, options, "DIAGNOSIS");
-			this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.OBX>(availableData, options, "OBX");
+			this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
 		}
 		
 		/// <summary>
@@ -641,13 +641,13 @@ namespace FenveLix {
 	public class PAYER_ADJUSTMENT : WelriFen.DataTypes.AbstractGroup {
 		private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		
-		private WelriFen.Segments.ADJ _ADJ;
+		private FenveLix.ADJ _ADJ;
 		
 		[HL7Field(HL7Version.v27, 14, HL7Repeat.False, HL7Required.True, "ADJ")]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("13 ADJ", 13)]
 		[HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.True, "ADJ")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
-		public WelriFen.Segments.ADJ ADJ {
+		public FenveLix.ADJ ADJ {
 			get {
 				return this._ADJ;
 			}
@@ -657,7 +657,7 @@ namespace FenveLix {
 		}
 		
 		internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options) {
-			this.ADJ = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.ADJ>(availableData, options, "ADJ");
+			this.ADJ = this.PopSegmentParseAndCheckRequired<FenveLix.ADJ>(availableData, options, "ADJ");
 		}
 		
 		/// <summary>
@@ -709,9 +709,9 @@ namespace FenveLix {
 	public class PAYMENT_REMITTANCE_DETAIL_INFO : WelriFen.DataTypes.AbstractGroup {
 		private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		
-		private WelriFen.Segments.IPR _IPR;
+		private FenveLix.IPR _IPR;
 		
-		private WelriFen.Segments.IVC _IVC;
+		private FenveLix.IVC _IVC;
 		
 		private FenveLix.PRODUCT_SERVICE_SECTION[] _PRODUCT_SERVICE_SECTION;
 		
@@ -719,7 +719,7 @@ namespace FenveLix {
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("9 IPR", 9)]
 		[HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.True, "IPR")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
-		public WelriFen.Segments.IPR IPR {
+		public FenveLix.IPR IPR {
 			get {
 				return this._IPR;
 			}
@@ -732,7 +732,7 @@ namespace FenveLix {
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("10 IVC", 10)]
 		[HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "IVC")]
-		public WelriFen.Segments.IVC IVC {
+		public FenveLix.IVC IVC {
 			get {
 				return this._IVC;
 			}
@@ -759,8 +759,8 @@ namespace FenveLix {
 		/// nested product sections are read from the lines that remain.
 		/// </summary>
 		internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options) {
-			this.IPR = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.IPR>(availableData, options, "IPR");
-			this.IVC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.IVC>(availableData, options, "IVC");
+			this.IPR = this.PopSegmentParseAndCheckRequired<FenveLix.IPR>(availableData, options, "IPR");
+			this.IVC = this.PopSegmentParseAndCheckRequired<FenveLix.IVC>(availableData, options, "IVC");
 			this.PRODUCT_SERVICE_SECTION = this.ProcessGroupArray<FenveLix.PRODUCT_SERVICE_SECTION>(availableData, options, "PRODUCT_SERVICE_SECTION");
 		}
 		

@@ -1,13 +1,13 @@
 using System;
 using System.Linq;
 using TorveNor.Design.Properties;
-using TorveNor.Design.Workflow;
+using TorveNor.Design;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using WelriFen;
 using TorveNor.Design.Flow.CoreSteps;
-using WelriFen.DataTypes.TableDefinitions;
+using WelriFen.DataTypes;
  
 namespace FenveLix
 {

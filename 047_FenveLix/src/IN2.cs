@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
 using FenveLix;
-using WelriFen.Validation;
+using FenveLix;
 
 namespace FenveLix
 {

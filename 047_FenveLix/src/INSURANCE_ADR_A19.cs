@@ -21,22 +21,22 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(new string[] { "28 IN1" }, 28)]
-        [HL7Field(HL7Version.v25, HL7ENTITY_FIELD_POSITION: 28, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 67, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 70, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v24, HL7ENTITY_FIELD_POSITION: 80, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v251, HL7ENTITY_FIELD_POSITION: 28, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v26, HL7ENTITY_FIELD_POSITION: 31, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
+        [HL7Field(HL7Version.v25, 28, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v23, 67, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v231, 70, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v24, 80, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v251, 28, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v26, 31, HL7Repeat.False, HL7Required.True, "IN1")]
         public IN1 IN1 { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] { "29 IN2" }, 29)]
-        [HL7Field(HL7Version.v25, HL7ENTITY_FIELD_POSITION: 29, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 69, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 72, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v24, HL7ENTITY_FIELD_POSITION: 82, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v251, HL7ENTITY_FIELD_POSITION: 29, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v26, HL7ENTITY_FIELD_POSITION: 32, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
+        [HL7Field(HL7Version.v25, 29, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v23, 69, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v231, 72, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v24, 82, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v251, 29, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v26, 32, HL7Repeat.False, HL7Required.False, "IN2")]
         public IN2 IN2 { get; set; }
 
         /// <summary>
@@ -45,22 +45,22 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[] { "30 IN3" }, 30)]
-        [HL7Field(HL7Version.v25, HL7ENTITY_FIELD_POSITION: 30, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 72, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 76, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v24, HL7ENTITY_FIELD_POSITION: 86, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v251, HL7ENTITY_FIELD_POSITION: 30, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v26, HL7ENTITY_FIELD_POSITION: 33, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
+        [HL7Field(HL7Version.v25, 30, HL7Repeat.True, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v23, 72, HL7Repeat.False, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v231, 76, HL7Repeat.True, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v24, 86, HL7Repeat.True, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v251, 30, HL7Repeat.True, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v26, 33, HL7Repeat.True, HL7Required.False, "IN3")]
         public IN3[] IN3 { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] { "55 ROL" }, 55)]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 55, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v24, HL7ENTITY_FIELD_POSITION: 23, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v25, HL7ENTITY_FIELD_POSITION: 12, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v251, HL7ENTITY_FIELD_POSITION: 12, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v26, HL7ENTITY_FIELD_POSITION: 14, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 58, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
+        [HL7Field(HL7Version.v23, 55, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v24, 23, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v25, 12, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v251, 12, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v231, 58, HL7Repeat.True, HL7Required.False, "ROL")]
         public ROL[] ROL { get; set; }
     
 
@@ -178,7 +178,7 @@ namespace FenveLix
             
             // Joined with CARRIAGE_RETURN and no trailing separator. For example, IN1, IN2 and two
             // ROL give "IN1…\rIN2…\rROL…\rROL…".
-            return string.Join(CARRIAGE_RETURN, segments.ToArray());
+            return string.Join(HL7ParserConstants.SEGMENT_SEPARATOR, segments.ToArray());
         }
     }
 }

@@ -22,28 +22,28 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(new string[] { "56 IN1" }, 56)]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 56, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 56, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v24, HL7ENTITY_FIELD_POSITION: 66, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v25, HL7ENTITY_FIELD_POSITION: 22, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v251, HL7ENTITY_FIELD_POSITION: 22, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v26, HL7ENTITY_FIELD_POSITION: 25, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v27, HL7ENTITY_FIELD_POSITION: 25, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v28, HL7ENTITY_FIELD_POSITION: 25, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
-        [HL7Field(HL7Version.v281, HL7ENTITY_FIELD_POSITION: 25, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.True, HL7ENTITY_TYPE_NAME: "IN1")]
+        [HL7Field(HL7Version.v23, 56, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v231, 56, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v24, 66, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v25, 22, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v251, 22, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v26, 25, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v27, 25, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v28, 25, HL7Repeat.False, HL7Required.True, "IN1")]
+        [HL7Field(HL7Version.v281, 25, HL7Repeat.False, HL7Required.True, "IN1")]
         public IN1 IN1 { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] { "58 IN2" }, 58)]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 58, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 58, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v24, HL7ENTITY_FIELD_POSITION: 68, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v25, HL7ENTITY_FIELD_POSITION: 23, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v251, HL7ENTITY_FIELD_POSITION: 23, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v26, HL7ENTITY_FIELD_POSITION: 26, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v27, HL7ENTITY_FIELD_POSITION: 26, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v28, HL7ENTITY_FIELD_POSITION: 26, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
-        [HL7Field(HL7Version.v281, HL7ENTITY_FIELD_POSITION: 26, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN2")]
+        [HL7Field(HL7Version.v23, 58, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v231, 58, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v24, 68, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v25, 23, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v251, 23, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v26, 26, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v27, 26, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v28, 26, HL7Repeat.False, HL7Required.False, "IN2")]
+        [HL7Field(HL7Version.v281, 26, HL7Repeat.False, HL7Required.False, "IN2")]
         public IN2 IN2 { get; set; }
 
         /// <summary>
@@ -52,28 +52,28 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[] { "61 IN3" }, 61)]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 61, REPEAT: HL7Repeat.False, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 62, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v24, HL7ENTITY_FIELD_POSITION: 72, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v25, HL7ENTITY_FIELD_POSITION: 24, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v251, HL7ENTITY_FIELD_POSITION: 24, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v26, HL7ENTITY_FIELD_POSITION: 27, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v27, HL7ENTITY_FIELD_POSITION: 27, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v28, HL7ENTITY_FIELD_POSITION: 27, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
-        [HL7Field(HL7Version.v281, HL7ENTITY_FIELD_POSITION: 27, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "IN3")]
+        [HL7Field(HL7Version.v23, 61, HL7Repeat.False, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v231, 62, HL7Repeat.True, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v24, 72, HL7Repeat.True, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v25, 24, HL7Repeat.True, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v251, 24, HL7Repeat.True, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v26, 27, HL7Repeat.True, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v27, 27, HL7Repeat.True, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v28, 27, HL7Repeat.True, HL7Required.False, "IN3")]
+        [HL7Field(HL7Version.v281, 27, HL7Repeat.True, HL7Required.False, "IN3")]
         public IN3[] IN3 { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] { "44 ROL" }, 44)]
-        [HL7Field(HL7Version.v23, HL7ENTITY_FIELD_POSITION: 44, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v231, HL7ENTITY_FIELD_POSITION: 44, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v24, HL7ENTITY_FIELD_POSITION: 54, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v25, HL7ENTITY_FIELD_POSITION: 18, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v251, HL7ENTITY_FIELD_POSITION: 18, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v26, HL7ENTITY_FIELD_POSITION: 21, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v27, HL7ENTITY_FIELD_POSITION: 21, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v28, HL7ENTITY_FIELD_POSITION: 21, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
-        [HL7Field(HL7Version.v281, HL7ENTITY_FIELD_POSITION: 21, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "ROL")]
+        [HL7Field(HL7Version.v23, 44, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v231, 44, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v24, 54, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v25, 18, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v251, 18, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v26, 21, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v27, 21, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v28, 21, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v281, 21, HL7Repeat.True, HL7Required.False, "ROL")]
         public ROL[] ROL { get; set; }
 
         /// <summary>
@@ -81,14 +81,14 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[] { "29 AUT" }, 29)]
-        [HL7Field(HL7Version.v28, HL7ENTITY_FIELD_POSITION: 29, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "AUT")]
-        [HL7Field(HL7Version.v281, HL7ENTITY_FIELD_POSITION: 29, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "AUT")]
+        [HL7Field(HL7Version.v28, 29, HL7Repeat.True, HL7Required.False, "AUT")]
+        [HL7Field(HL7Version.v281, 29, HL7Repeat.True, HL7Required.False, "AUT")]
         public AUT[] AUT { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] { "30 RF1" }, 30)]
-        [HL7Field(HL7Version.v28, HL7ENTITY_FIELD_POSITION: 30, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "RF1")]
-        [HL7Field(HL7Version.v281, HL7ENTITY_FIELD_POSITION: 30, REPEAT: HL7Repeat.True, REQUIRED: HL7Required.False, HL7ENTITY_TYPE_NAME: "RF1")]
+        [HL7Field(HL7Version.v28, 30, HL7Repeat.True, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v281, 30, HL7Repeat.True, HL7Required.False, "RF1")]
         public RF1[] RF1 { get; set; }
     
 
@@ -249,7 +249,7 @@ namespace FenveLix
             // Joined with CARRIAGE_RETURN between segments. For example, IN1, three IN3 and one
             // AUT give five lines with four separators. With no members the result is an empty
             // string.
-            return string.Join(CARRIAGE_RETURN, segments.ToArray());
+            return string.Join(HL7ParserConstants.SEGMENT_SEPARATOR, segments.ToArray());
         }
     }
 }

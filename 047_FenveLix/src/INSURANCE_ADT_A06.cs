@@ -34,14 +34,14 @@ namespace FenveLix
         HL7Field(HL7Version.v27, 26, HL7Repeat.False, HL7Required.True,"IN1"), HL7Field(HL7Version.v28, 26, HL7Repeat.False, HL7Required.True,"IN1"),
         HL7Field(HL7Version.v281, 26, HL7Repeat.False, HL7Required.True,"IN1")]
         [TorveNor.Design.Properties.PropertyClassification("62 IN1", 62)]
-        public  HL7.Segment.IN1  IN1 { get;  set; } 
+        public  FenveLix.IN1  IN1 { get;  set; } 
         [DataMember, HL7Field(HL7Version.v23, 64, HL7Repeat.False, HL7Required.False,"IN2"), HL7Field(HL7Version.v231, 61, HL7Repeat.False, HL7Required.False,"IN2"),
         HL7Field(HL7Version.v24, 71, HL7Repeat.False, HL7Required.False,"IN2"), HL7Field(HL7Version.v25, 24, HL7Repeat.False, HL7Required.False,"IN2"),
         HL7Field(HL7Version.v251, 24, HL7Repeat.False, HL7Required.False,"IN2"), HL7Field(HL7Version.v26, 27, HL7Repeat.False, HL7Required.False,"IN2"),
         HL7Field(HL7Version.v27, 27, HL7Repeat.False, HL7Required.False,"IN2"), HL7Field(HL7Version.v28, 27, HL7Repeat.False, HL7Required.False,"IN2"),
         HL7Field(HL7Version.v281, 27, HL7Repeat.False, HL7Required.False,"IN2")]
         [TorveNor.Design.Properties.PropertyClassification("64 IN2", 64)]
-        public  HL7.Segment.IN2  IN2 { get;  set; } 
+        public  FenveLix.IN2  IN2 { get;  set; } 
         /// <summary>
         /// IN3 is marked non-repeating in v2.3 but repeating from v2.3.1 on. The property is still
         /// an array, so v2.3 data is held the same way.
@@ -52,14 +52,14 @@ namespace FenveLix
         HL7Field(HL7Version.v27, 28, HL7Repeat.True, HL7Required.False,"IN3"), HL7Field(HL7Version.v28, 28, HL7Repeat.True, HL7Required.False,"IN3"),
         HL7Field(HL7Version.v281, 28, HL7Repeat.True, HL7Required.False,"IN3")]
         [TorveNor.Design.Properties.PropertyClassification("67 IN3", 67)]
-        public  HL7.Segment.IN3 [] IN3 { get;  set; } 
+        public  FenveLix.IN3 [] IN3 { get;  set; } 
         [DataMember, HL7Field(HL7Version.v23, 50, HL7Repeat.True, HL7Required.False,"ROL"), HL7Field(HL7Version.v231, 47, HL7Repeat.True, HL7Required.False,"ROL"),
         HL7Field(HL7Version.v24, 57, HL7Repeat.True, HL7Required.False,"ROL"), HL7Field(HL7Version.v25, 19, HL7Repeat.True, HL7Required.False,"ROL"),
         HL7Field(HL7Version.v251, 19, HL7Repeat.True, HL7Required.False,"ROL"), HL7Field(HL7Version.v26, 22, HL7Repeat.True, HL7Required.False,"ROL"),
         HL7Field(HL7Version.v27, 22, HL7Repeat.True, HL7Required.False,"ROL"), HL7Field(HL7Version.v28, 22, HL7Repeat.True, HL7Required.False,"ROL"),
         HL7Field(HL7Version.v281, 22, HL7Repeat.True, HL7Required.False,"ROL")]
         [TorveNor.Design.Properties.PropertyClassification("50 ROL", 50)]
-        public  HL7.Segment.ROL [] ROL { get;  set; } 
+        public  FenveLix.ROL [] ROL { get;  set; } 
         #endregion
               
         /// <summary>
@@ -68,10 +68,10 @@ namespace FenveLix
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
-            IN1 = PopSegmentParseAndCheckRequired<HL7.Segment.IN1>(availableData, options, "IN1");
-            IN2 = PopSegmentParseAndCheckRequired<HL7.Segment.IN2>(availableData, options, "IN2");
-            IN3 = PopSegmentParseAndCheckRequiredArray<HL7.Segment.IN3>(availableData, options, "IN3");
-            ROL = PopSegmentParseAndCheckRequiredArray<HL7.Segment.ROL>(availableData, options, "ROL");
+            IN1 = PopSegmentParseAndCheckRequired<FenveLix.IN1>(availableData, options, "IN1");
+            IN2 = PopSegmentParseAndCheckRequired<FenveLix.IN2>(availableData, options, "IN2");
+            IN3 = PopSegmentParseAndCheckRequiredArray<FenveLix.IN3>(availableData, options, "IN3");
+            ROL = PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
         }
         
         

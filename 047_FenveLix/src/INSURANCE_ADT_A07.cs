@@ -25,16 +25,16 @@ namespace FenveLix
         #region public accessers to the segments 
         [DataMember, HL7Field(HL7Version.v23, 62, HL7Repeat.False, HL7Required.True,"IN1"), HL7Field(HL7Version.v231, 59, HL7Repeat.False, HL7Required.True,"IN1")]
         [TorveNor.Design.Properties.PropertyClassification("62 IN1", 62)]
-        public  HL7.Segment.IN1  IN1 { get;  set; } 
+        public  FenveLix.IN1  IN1 { get;  set; } 
         [DataMember, HL7Field(HL7Version.v23, 64, HL7Repeat.False, HL7Required.False,"IN2"), HL7Field(HL7Version.v231, 61, HL7Repeat.False, HL7Required.False,"IN2")]
         [TorveNor.Design.Properties.PropertyClassification("64 IN2", 64)]
-        public  HL7.Segment.IN2  IN2 { get;  set; } 
+        public  FenveLix.IN2  IN2 { get;  set; } 
         /// <summary>
         /// IN3 repeats only in v2.3.1. The array type holds both versions.
         /// </summary>
         [DataMember, HL7Field(HL7Version.v23, 67, HL7Repeat.False, HL7Required.False,"IN3"), HL7Field(HL7Version.v231, 65, HL7Repeat.True, HL7Required.False,"IN3")]
         [TorveNor.Design.Properties.PropertyClassification("67 IN3", 67)]
-        public  HL7.Segment.IN3 [] IN3 { get;  set; } 
+        public  FenveLix.IN3 [] IN3 { get;  set; } 
         #endregion
               
         /// <summary>
@@ -42,9 +42,9 @@ namespace FenveLix
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
-            IN1 = PopSegmentParseAndCheckRequired<HL7.Segment.IN1>(availableData, options, "IN1");
-            IN2 = PopSegmentParseAndCheckRequired<HL7.Segment.IN2>(availableData, options, "IN2");
-            IN3 = PopSegmentParseAndCheckRequiredArray<HL7.Segment.IN3>(availableData, options, "IN3");
+            IN1 = PopSegmentParseAndCheckRequired<FenveLix.IN1>(availableData, options, "IN1");
+            IN2 = PopSegmentParseAndCheckRequired<FenveLix.IN2>(availableData, options, "IN2");
+            IN3 = PopSegmentParseAndCheckRequiredArray<FenveLix.IN3>(availableData, options, "IN3");
         }
         
         

@@ -25,17 +25,17 @@ namespace FenveLix
         #region public accessers to the segments 
         [DataMember, HL7Field(HL7Version.v23, 56, HL7Repeat.False, HL7Required.True,"IN1"), HL7Field(HL7Version.v231, 56, HL7Repeat.False, HL7Required.True,"IN1")]
         [TorveNor.Design.Properties.PropertyClassification("56 IN1", 56)]
-        public  HL7.Segment.IN1  IN1 { get;  set; } 
+        public  FenveLix.IN1  IN1 { get;  set; } 
         [DataMember, HL7Field(HL7Version.v23, 58, HL7Repeat.False, HL7Required.False,"IN2"), HL7Field(HL7Version.v231, 58, HL7Repeat.False, HL7Required.False,"IN2")]
         [TorveNor.Design.Properties.PropertyClassification("58 IN2", 58)]
-        public  HL7.Segment.IN2  IN2 { get;  set; } 
+        public  FenveLix.IN2  IN2 { get;  set; } 
         /// <summary>
         /// The IN3 sequence differs by version: 61 in v2.3 and 62 in v2.3.1. It is repeating only
         /// in v2.3.1.
         /// </summary>
         [DataMember, HL7Field(HL7Version.v23, 61, HL7Repeat.False, HL7Required.False,"IN3"), HL7Field(HL7Version.v231, 62, HL7Repeat.True, HL7Required.False,"IN3")]
         [TorveNor.Design.Properties.PropertyClassification("61 IN3", 61)]
-        public  HL7.Segment.IN3 [] IN3 { get;  set; } 
+        public  FenveLix.IN3 [] IN3 { get;  set; } 
         #endregion
               
         /// <summary>
@@ -43,9 +43,9 @@ namespace FenveLix
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
-            IN1 = PopSegmentParseAndCheckRequired<HL7.Segment.IN1>(availableData, options, "IN1");
-            IN2 = PopSegmentParseAndCheckRequired<HL7.Segment.IN2>(availableData, options, "IN2");
-            IN3 = PopSegmentParseAndCheckRequiredArray<HL7.Segment.IN3>(availableData, options, "IN3");
+            IN1 = PopSegmentParseAndCheckRequired<FenveLix.IN1>(availableData, options, "IN1");
+            IN2 = PopSegmentParseAndCheckRequired<FenveLix.IN2>(availableData, options, "IN2");
+            IN3 = PopSegmentParseAndCheckRequiredArray<FenveLix.IN3>(availableData, options, "IN3");
         }
         
         

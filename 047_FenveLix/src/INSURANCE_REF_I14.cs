@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-using TorveNor.Design.Form;
+using TorveNor.Design;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using WelriFen.DataTypes;

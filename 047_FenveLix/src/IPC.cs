@@ -8,7 +8,7 @@ using TorveNor.Design.Flow;
 using TorveNor;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.Design.Form;
+using TorveNor.Design;
 using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Flow.Mapping;
 

@@ -83,7 +83,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "DTM")]
         [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "DTM")]
         [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "DTM")]
-        public DataTypes.DTM IPRDateTime { get; set; }
+        public WelriFen.DataTypes.DTM IPRDateTime { get; set; }
 
 
 
@@ -116,7 +116,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "DTM")]
         [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "DTM")]
         [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "DTM")]
-        public DataTypes.DTM ExpectedPaymentDateTime { get; set; }
+        public WelriFen.DataTypes.DTM ExpectedPaymentDateTime { get; set; }
 
 
 
@@ -452,9 +452,9 @@ namespace FenveLix
 			ProviderCrossReferenceIdentifier = (EI)ParseTextAtPositionIntoData(segmentData, 2, options, typeof(EI), "IPR.2");
 			PayerCrossReferenceIdentifier = (EI)ParseTextAtPositionIntoData(segmentData, 3, options, typeof(EI), "IPR.3");
 			IPRStatus = (CWE)ParseTextAtPositionIntoData(segmentData, 4, options, typeof(CWE), "IPR.4");
-			IPRDateTime = (DataTypes.DTM)ParseTextAtPositionIntoData(segmentData, 5, options, typeof(DataTypes.DTM), "IPR.5");
+			IPRDateTime = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(segmentData, 5, options, typeof(WelriFen.DataTypes.DTM), "IPR.5");
 			AdjudicatedPaidAmount = (CP)ParseTextAtPositionIntoData(segmentData, 6, options, typeof(CP), "IPR.6");
-			ExpectedPaymentDateTime = (DataTypes.DTM)ParseTextAtPositionIntoData(segmentData, 7, options, typeof(DataTypes.DTM), "IPR.7");
+			ExpectedPaymentDateTime = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(segmentData, 7, options, typeof(WelriFen.DataTypes.DTM), "IPR.7");
 			// The checksum is carried as plain text, with no typed parsing and no check against
 			// the other fields here.
 			IPRChecksum = (string)ParseTextAtPositionIntoData(segmentData, 8, options, typeof(string), "IPR.8");

@@ -261,7 +261,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 20, HL7Repeat.False, HL7Required.False, "NM")]
 		[HL7Field(HL7Version.v28, 20, HL7Repeat.False, HL7Required.False, "NM")]
 		[HL7Field(HL7Version.v281, 20, HL7Repeat.False, HL7Required.False, "NM")]
-		public DataTypes.NM ApprovedToBuyQuantity
+		public WelriFen.DataTypes.NM ApprovedToBuyQuantity
 		{
 		    get;
 		    set;
@@ -783,7 +783,7 @@ namespace FenveLix
 			this.ItemNaturalAccountCode = (CWE)ParseTextAtPositionIntoData(fieldParsingArray, 19, options, typeof(CWE), "ITM.19");
 			// The property type is qualified as DataTypes.NM, so the type named here must use the
 			// same qualification to match the cast.
-			this.ApprovedToBuyQuantity = (DataTypes.NM)ParseTextAtPositionIntoData(fieldParsingArray, 20, options, typeof(DataTypes.NM), "ITM.20");
+			this.ApprovedToBuyQuantity = (WelriFen.DataTypes.NM)ParseTextAtPositionIntoData(fieldParsingArray, 20, options, typeof(WelriFen.DataTypes.NM), "ITM.20");
 			this.ApprovedToBuyPrice = (MO)ParseTextAtPositionIntoData(fieldParsingArray, 21, options, typeof(MO), "ITM.21");
 			this.TaxableItemIndicator = (CNE)ParseTextAtPositionIntoData(fieldParsingArray, 22, options, typeof(CNE), "ITM.22");
 			this.FreightChargeIndicator = (CNE)ParseTextAtPositionIntoData(fieldParsingArray, 23, options, typeof(CNE), "ITM.23");

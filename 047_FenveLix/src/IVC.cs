@@ -866,45 +866,45 @@ namespace FenveLix
             // whole array plus a position, so it is the parser that decides what a position past
             // the end of a short segment yields. Assuming that case maps to an empty value, a
             // segment such as "IVC|A" still sets every property.
-            this.ProviderInvoiceNumber = ((EI)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 1, options, typeof(EI), "IVC.1")));
-            this.PayerInvoiceNumber = ((EI)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 2, options, typeof(EI), "IVC.2")));
-            this.ContractAgreementNumber = ((EI)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 3, options, typeof(EI), "IVC.3")));
-            this.InvoiceControl = ((CWE)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 4, options, typeof(CWE), "IVC.4")));
-            this.InvoiceReason = ((CWE)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 5, options, typeof(CWE), "IVC.5")));
-            this.InvoiceType = ((CWE)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 6, options, typeof(CWE), "IVC.6")));
-            this.InvoiceDateTime = ((WelriFen.DataTypes.DTM)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 7, options, typeof(WelriFen.DataTypes.DTM), "IVC.7")));
-            this.InvoiceAmount = ((CP)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 8, options, typeof(CP), "IVC.8")));
+            this.ProviderInvoiceNumber = ((EI)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 1, options, typeof(EI), "IVC.1")));
+            this.PayerInvoiceNumber = ((EI)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 2, options, typeof(EI), "IVC.2")));
+            this.ContractAgreementNumber = ((EI)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 3, options, typeof(EI), "IVC.3")));
+            this.InvoiceControl = ((CWE)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 4, options, typeof(CWE), "IVC.4")));
+            this.InvoiceReason = ((CWE)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 5, options, typeof(CWE), "IVC.5")));
+            this.InvoiceType = ((CWE)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 6, options, typeof(CWE), "IVC.6")));
+            this.InvoiceDateTime = ((WelriFen.DataTypes.DTM)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 7, options, typeof(WelriFen.DataTypes.DTM), "IVC.7")));
+            this.InvoiceAmount = ((CP)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 8, options, typeof(CP), "IVC.8")));
             // ST, ID and plain-string fields are parsed as typeof(string) and stored as given.
             // They need no composite type, which is why GetER7 writes them back directly, without
             // GetER7TextForSegmentPart.
-            this.PaymentTerms = ((string)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 9, options, typeof(string), "IVC.9")));
-            this.ProviderOrganization = ((XON)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 10, options, typeof(XON), "IVC.10")));
-            this.PayerOrganization = ((XON)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 11, options, typeof(XON), "IVC.11")));
-            this.Attention = ((XCN)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 12, options, typeof(XCN), "IVC.12")));
-            this.LastInvoiceIndicator = ((string)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 13, options, typeof(string), "IVC.13")));
-            this.InvoiceBookingPeriod = ((WelriFen.DataTypes.DTM)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 14, options, typeof(WelriFen.DataTypes.DTM), "IVC.14")));
-            this.Origin = ((string)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 15, options, typeof(string), "IVC.15")));
-            this.InvoiceFixedAmount = ((CP)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 16, options, typeof(CP), "IVC.16")));
-            this.SpecialCosts = ((CP)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 17, options, typeof(CP), "IVC.17")));
-            this.AmountforDoctorsTreatment = ((CP)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 18, options, typeof(CP), "IVC.18")));
-            this.ResponsiblePhysician = ((XCN)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 19, options, typeof(XCN), "IVC.19")));
-            this.CostCenter = ((CX)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 20, options, typeof(CX), "IVC.20")));
-            this.InvoicePrepaidAmount = ((CP)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 21, options, typeof(CP), "IVC.21")));
-            this.TotalInvoiceAmountwithoutPrepaidAmount = ((CP)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 22, options, typeof(CP), "IVC.22")));
-            this.TotalAmountofVAT = ((CP)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 23, options, typeof(CP), "IVC.23")));
+            this.PaymentTerms = ((string)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 9, options, typeof(string), "IVC.9")));
+            this.ProviderOrganization = ((XON)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 10, options, typeof(XON), "IVC.10")));
+            this.PayerOrganization = ((XON)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 11, options, typeof(XON), "IVC.11")));
+            this.Attention = ((XCN)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 12, options, typeof(XCN), "IVC.12")));
+            this.LastInvoiceIndicator = ((string)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 13, options, typeof(string), "IVC.13")));
+            this.InvoiceBookingPeriod = ((WelriFen.DataTypes.DTM)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 14, options, typeof(WelriFen.DataTypes.DTM), "IVC.14")));
+            this.Origin = ((string)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 15, options, typeof(string), "IVC.15")));
+            this.InvoiceFixedAmount = ((CP)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 16, options, typeof(CP), "IVC.16")));
+            this.SpecialCosts = ((CP)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 17, options, typeof(CP), "IVC.17")));
+            this.AmountforDoctorsTreatment = ((CP)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 18, options, typeof(CP), "IVC.18")));
+            this.ResponsiblePhysician = ((XCN)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 19, options, typeof(XCN), "IVC.19")));
+            this.CostCenter = ((CX)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 20, options, typeof(CX), "IVC.20")));
+            this.InvoicePrepaidAmount = ((CP)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 21, options, typeof(CP), "IVC.21")));
+            this.TotalInvoiceAmountwithoutPrepaidAmount = ((CP)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 22, options, typeof(CP), "IVC.22")));
+            this.TotalAmountofVAT = ((CP)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 23, options, typeof(CP), "IVC.23")));
             // IVC.24 is the only repeating field in this segment, marked HL7Repeat.True. It is
             // read through the array helper, which splits on the repetition separator, and is
             // written back below through the matching array writer.
-            this.VATRatesapplied = DataTypes.AbstractSegment.ParseTextAtPositionIntoDataArray<WelriFen.DataTypes.NM>(splitTextData, 24, options, "IVC.24");
-            this.BenefitGroup = ((CWE)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 25, options, typeof(CWE), "IVC.25")));
-            this.ProviderTaxID = ((string)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 26, options, typeof(string), "IVC.26")));
-            this.PayerTaxID = ((string)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 27, options, typeof(string), "IVC.27")));
-            this.ProviderTaxStatus = ((CWE)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 28, options, typeof(CWE), "IVC.28")));
-            this.PayerTaxStatus = ((CWE)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 29, options, typeof(CWE), "IVC.29")));
+            this.VATRatesapplied = WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoDataArray<WelriFen.DataTypes.NM>(splitTextData, 24, options, "IVC.24");
+            this.BenefitGroup = ((CWE)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 25, options, typeof(CWE), "IVC.25")));
+            this.ProviderTaxID = ((string)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 26, options, typeof(string), "IVC.26")));
+            this.PayerTaxID = ((string)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 27, options, typeof(string), "IVC.27")));
+            this.ProviderTaxStatus = ((CWE)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 28, options, typeof(CWE), "IVC.28")));
+            this.PayerTaxStatus = ((CWE)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 29, options, typeof(CWE), "IVC.29")));
             // AdditionalValue1 through AdditionalValue20 are never read here. Their HL7Field
             // attributes all name position 1, and for v26 and v27 they overlap
             // ProviderInvoiceNumber, so they hold no positional data from this parser.
-            this.SalesTaxID = ((string)(DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 30, options, typeof(string), "IVC.30")));
+            this.SalesTaxID = ((string)(WelriFen.DataTypes.AbstractSegment.ParseTextAtPositionIntoData(splitTextData, 30, options, typeof(string), "IVC.30")));
         }
 
         /// <summary>

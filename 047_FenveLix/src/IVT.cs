@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WelriFen.DataTypes;
-using WelriFen.Util;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -37,7 +37,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "EI")]
         [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "EI")]
         [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "EI")]
-        public DataTypes.EI InventoryLocationIdentifier { get; set; }
+        public FenveLix.EI InventoryLocationIdentifier { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("3 Inventory Location Name", 3)]
@@ -53,7 +53,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.False, "EI")]
         [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "EI")]
         [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "EI")]
-        public DataTypes.EI SourceLocationIdentifier { get; set; }
+        public FenveLix.EI SourceLocationIdentifier { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("5 Source Location Name", 5)]
@@ -73,7 +73,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "CWE")]
         [ItemStatusCodes]
-        public DataTypes.CWE ItemStatus { get; set; }
+        public FenveLix.CWE ItemStatus { get; set; }
 
         /// <summary>
         /// Declared as repeating (HL7Repeat.True), which is why the property is an array. Changing
@@ -85,7 +85,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "EI")]
         [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "EI")]
         [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "EI")]
-        public DataTypes.EI[] BinLocationIdentifier { get; set; }
+        public FenveLix.EI[] BinLocationIdentifier { get; set; }
 
         /// <summary>
         /// The Package attribute attaches a code table to this field only. IssuePackaging has the
@@ -98,7 +98,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.False, "CWE")]
         [Package]
-        public DataTypes.CWE OrderPackaging { get; set; }
+        public FenveLix.CWE OrderPackaging { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("9 Issue Packaging", 9)]
@@ -106,7 +106,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.False, "CWE")]
-        public DataTypes.CWE IssuePackaging { get; set; }
+        public FenveLix.CWE IssuePackaging { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("10 Default Inventory Asset Account", 10)]
@@ -114,7 +114,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.False, "EI")]
         [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, "EI")]
         [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, "EI")]
-        public DataTypes.EI DefaultInventoryAssetAccount { get; set; }
+        public FenveLix.EI DefaultInventoryAssetAccount { get; set; }
 
         /// <summary>
         /// CNE indicator fields carry ExpandedYesnoIndicator. The same attribute is used on fields
@@ -127,7 +127,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, "CNE")]
         [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, "CNE")]
         [ExpandedYesnoIndicator]
-        public DataTypes.CNE PatientChargeableIndicator { get; set; }
+        public FenveLix.CNE PatientChargeableIndicator { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("12 Transaction Code", 12)]
@@ -136,7 +136,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.False, "CWE")]
         [TransactionCode]
-        public DataTypes.CWE TransactionCode { get; set; }
+        public FenveLix.CWE TransactionCode { get; set; }
 
         /// <summary>
         /// The property name keeps the field label's spelling without a separator. Serialized data
@@ -148,7 +148,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 13, HL7Repeat.False, HL7Required.False, "CP")]
         [HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.False, "CP")]
         [HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.False, "CP")]
-        public DataTypes.CP Transactionamountunit { get; set; }
+        public FenveLix.CP Transactionamountunit { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("14 Item Importance Code", 14)]
@@ -157,7 +157,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 14, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7Field(HL7Version.v281, 14, HL7Repeat.False, HL7Required.False, "CWE")]
         [ItemImportanceCodes]
-        public DataTypes.CWE ItemImportanceCode { get; set; }
+        public FenveLix.CWE ItemImportanceCode { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("15 Stocked Item Indicator", 15)]
@@ -166,7 +166,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 15, HL7Repeat.False, HL7Required.False, "CNE")]
         [HL7Field(HL7Version.v281, 15, HL7Repeat.False, HL7Required.False, "CNE")]
         [ExpandedYesnoIndicator]
-        public DataTypes.CNE StockedItemIndicator { get; set; }
+        public FenveLix.CNE StockedItemIndicator { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("16 Consignment Item Indicator", 16)]
@@ -175,7 +175,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 16, HL7Repeat.False, HL7Required.False, "CNE")]
         [HL7Field(HL7Version.v281, 16, HL7Repeat.False, HL7Required.False, "CNE")]
         [ExpandedYesnoIndicator]
-        public DataTypes.CNE ConsignmentItemIndicator { get; set; }
+        public FenveLix.CNE ConsignmentItemIndicator { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("17 Reusable Item Indicator", 17)]
@@ -184,7 +184,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 17, HL7Repeat.False, HL7Required.False, "CNE")]
         [HL7Field(HL7Version.v281, 17, HL7Repeat.False, HL7Required.False, "CNE")]
         [ExpandedYesnoIndicator]
-        public DataTypes.CNE ReusableItemIndicator { get; set; }
+        public FenveLix.CNE ReusableItemIndicator { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("18 Reusable Cost", 18)]
@@ -192,7 +192,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 18, HL7Repeat.False, HL7Required.False, "CP")]
         [HL7Field(HL7Version.v28, 18, HL7Repeat.False, HL7Required.False, "CP")]
         [HL7Field(HL7Version.v281, 18, HL7Repeat.False, HL7Required.False, "CP")]
-        public DataTypes.CP ReusableCost { get; set; }
+        public FenveLix.CP ReusableCost { get; set; }
 
         /// <summary>
         /// Repeating field, held as an array like BinLocationIdentifier.
@@ -203,7 +203,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 19, HL7Repeat.True, HL7Required.False, "EI")]
         [HL7Field(HL7Version.v28, 19, HL7Repeat.True, HL7Required.False, "EI")]
         [HL7Field(HL7Version.v281, 19, HL7Repeat.True, HL7Required.False, "EI")]
-        public DataTypes.EI[] SubstituteItemIdentifier { get; set; }
+        public FenveLix.EI[] SubstituteItemIdentifier { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("20 Latex-Free Substitute Item Identifier", 20)]
@@ -211,7 +211,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 20, HL7Repeat.False, HL7Required.False, "EI")]
         [HL7Field(HL7Version.v28, 20, HL7Repeat.False, HL7Required.False, "EI")]
         [HL7Field(HL7Version.v281, 20, HL7Repeat.False, HL7Required.False, "EI")]
-        public DataTypes.EI LatexFreeSubstituteItemIdentifier { get; set; }
+        public FenveLix.EI LatexFreeSubstituteItemIdentifier { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("21 Recommended Reorder Theory", 21)]
@@ -220,7 +220,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 21, HL7Repeat.False, HL7Required.False, "CWE")]
         [HL7Field(HL7Version.v281, 21, HL7Repeat.False, HL7Required.False, "CWE")]
         [ReorderTheoryCodes]
-        public DataTypes.CWE RecommendedReorderTheory { get; set; }
+        public FenveLix.CWE RecommendedReorderTheory { get; set; }
 
         /// <summary>
         /// NM fields 22 to 25 are kept as the NM type and not as a .NET number, so the text form is
@@ -232,7 +232,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 22, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 22, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 22, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM RecommendedSafetyStockDays { get; set; }
+        public WelriFen.DataTypes.NM RecommendedSafetyStockDays { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("23 Recommended Maximum Days Inventory", 23)]
@@ -240,7 +240,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 23, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 23, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 23, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM RecommendedMaximumDaysInventory { get; set; }
+        public WelriFen.DataTypes.NM RecommendedMaximumDaysInventory { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("24 Recommended Order Point", 24)]
@@ -248,7 +248,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 24, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 24, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 24, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM RecommendedOrderPoint { get; set; }
+        public WelriFen.DataTypes.NM RecommendedOrderPoint { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("25 Recommended Order Amount", 25)]
@@ -256,7 +256,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 25, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 25, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 25, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM RecommendedOrderAmount { get; set; }
+        public WelriFen.DataTypes.NM RecommendedOrderAmount { get; set; }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("26 Operating Room Par Level Indicator", 26)]
@@ -265,7 +265,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 26, HL7Repeat.False, HL7Required.False, "CNE")]
         [HL7Field(HL7Version.v281, 26, HL7Repeat.False, HL7Required.False, "CNE")]
         [ExpandedYesnoIndicator]
-        public DataTypes.CNE OperatingRoomParLevelIndicator { get; set; }
+        public FenveLix.CNE OperatingRoomParLevelIndicator { get; set; }
 
         /// <summary>
         /// The AdditionalValue properties declare position 1 for versions 2.3 through 2.7 and have
@@ -513,36 +513,36 @@ namespace FenveLix
             // Field positions start at 1 because index 0 is the segment name. The last argument is
             // the field's label, as used in the HL7 field numbering.
             SetIdIVT = (string)ParseTextAtPositionIntoData(dataFields, 1, options, typeof(string), "IVT.1");
-            InventoryLocationIdentifier = (DataTypes.EI)ParseTextAtPositionIntoData(dataFields, 2, options, typeof(DataTypes.EI), "IVT.2");
+            InventoryLocationIdentifier = (FenveLix.EI)ParseTextAtPositionIntoData(dataFields, 2, options, typeof(FenveLix.EI), "IVT.2");
             InventoryLocationName = (string)ParseTextAtPositionIntoData(dataFields, 3, options, typeof(string), "IVT.3");
-            SourceLocationIdentifier = (DataTypes.EI)ParseTextAtPositionIntoData(dataFields, 4, options, typeof(DataTypes.EI), "IVT.4");
+            SourceLocationIdentifier = (FenveLix.EI)ParseTextAtPositionIntoData(dataFields, 4, options, typeof(FenveLix.EI), "IVT.4");
             SourceLocationName = (string)ParseTextAtPositionIntoData(dataFields, 5, options, typeof(string), "IVT.5");
             ItemStatus = (CWE)ParseTextAtPositionIntoData(dataFields, 6, options, typeof(CWE), "IVT.6");
             // Repeating field: read as an array of EI, not as a single value. Its type must match
             // the HL7Repeat.True declaration on BinLocationIdentifier.
-            BinLocationIdentifier = ParseTextAtPositionIntoDataArray<DataTypes.EI>(dataFields, 7, options, "IVT.7");
+            BinLocationIdentifier = ParseTextAtPositionIntoDataArray<FenveLix.EI>(dataFields, 7, options, "IVT.7");
             OrderPackaging = (CWE)ParseTextAtPositionIntoData(dataFields, 8, options, typeof(CWE), "IVT.8");
             IssuePackaging = (CWE)ParseTextAtPositionIntoData(dataFields, 9, options, typeof(CWE), "IVT.9");
-            DefaultInventoryAssetAccount = (DataTypes.EI)ParseTextAtPositionIntoData(dataFields, 10, options, typeof(DataTypes.EI), "IVT.10");
-            PatientChargeableIndicator = (DataTypes.CNE)ParseTextAtPositionIntoData(dataFields, 11, options, typeof(DataTypes.CNE), "IVT.11");
+            DefaultInventoryAssetAccount = (FenveLix.EI)ParseTextAtPositionIntoData(dataFields, 10, options, typeof(FenveLix.EI), "IVT.10");
+            PatientChargeableIndicator = (FenveLix.CNE)ParseTextAtPositionIntoData(dataFields, 11, options, typeof(FenveLix.CNE), "IVT.11");
             TransactionCode = (CWE)ParseTextAtPositionIntoData(dataFields, 12, options, typeof(CWE), "IVT.12");
-            Transactionamountunit = (DataTypes.CP)ParseTextAtPositionIntoData(dataFields, 13, options, typeof(DataTypes.CP), "IVT.13");
-            ItemImportanceCode = (DataTypes.CWE)ParseTextAtPositionIntoData(dataFields, 14, options, typeof(DataTypes.CWE), "IVT.14");
-            StockedItemIndicator = (DataTypes.CNE)ParseTextAtPositionIntoData(dataFields, 15, options, typeof(DataTypes.CNE), "IVT.15");
-            ConsignmentItemIndicator = (DataTypes.CNE)ParseTextAtPositionIntoData(dataFields, 16, options, typeof(DataTypes.CNE), "IVT.16");
-            ReusableItemIndicator = (DataTypes.CNE)ParseTextAtPositionIntoData(dataFields, 17, options, typeof(DataTypes.CNE), "IVT.17");
-            ReusableCost = (DataTypes.CP)ParseTextAtPositionIntoData(dataFields, 18, options, typeof(DataTypes.CP), "IVT.18");
+            Transactionamountunit = (FenveLix.CP)ParseTextAtPositionIntoData(dataFields, 13, options, typeof(FenveLix.CP), "IVT.13");
+            ItemImportanceCode = (FenveLix.CWE)ParseTextAtPositionIntoData(dataFields, 14, options, typeof(FenveLix.CWE), "IVT.14");
+            StockedItemIndicator = (FenveLix.CNE)ParseTextAtPositionIntoData(dataFields, 15, options, typeof(FenveLix.CNE), "IVT.15");
+            ConsignmentItemIndicator = (FenveLix.CNE)ParseTextAtPositionIntoData(dataFields, 16, options, typeof(FenveLix.CNE), "IVT.16");
+            ReusableItemIndicator = (FenveLix.CNE)ParseTextAtPositionIntoData(dataFields, 17, options, typeof(FenveLix.CNE), "IVT.17");
+            ReusableCost = (FenveLix.CP)ParseTextAtPositionIntoData(dataFields, 18, options, typeof(FenveLix.CP), "IVT.18");
             // Repeating field, read as an array in the same way as IVT.7.
-            SubstituteItemIdentifier = ParseTextAtPositionIntoDataArray<DataTypes.EI>(dataFields, 19, options, "IVT.19");
-            LatexFreeSubstituteItemIdentifier = (DataTypes.EI)ParseTextAtPositionIntoData(dataFields, 20, options, typeof(DataTypes.EI), "IVT.20");
-            RecommendedReorderTheory = (DataTypes.CWE)ParseTextAtPositionIntoData(dataFields, 21, options, typeof(DataTypes.CWE), "IVT.21");
-            RecommendedSafetyStockDays = (DataTypes.NM)ParseTextAtPositionIntoData(dataFields, 22, options, typeof(DataTypes.NM), "IVT.22");
-            RecommendedMaximumDaysInventory = (DataTypes.NM)ParseTextAtPositionIntoData(dataFields, 23, options, typeof(DataTypes.NM), "IVT.23");
-            RecommendedOrderPoint = (DataTypes.NM)ParseTextAtPositionIntoData(dataFields, 24, options, typeof(DataTypes.NM), "IVT.24");
-            RecommendedOrderAmount = (DataTypes.NM)ParseTextAtPositionIntoData(dataFields, 25, options, typeof(DataTypes.NM), "IVT.25");
+            SubstituteItemIdentifier = ParseTextAtPositionIntoDataArray<FenveLix.EI>(dataFields, 19, options, "IVT.19");
+            LatexFreeSubstituteItemIdentifier = (FenveLix.EI)ParseTextAtPositionIntoData(dataFields, 20, options, typeof(FenveLix.EI), "IVT.20");
+            RecommendedReorderTheory = (FenveLix.CWE)ParseTextAtPositionIntoData(dataFields, 21, options, typeof(FenveLix.CWE), "IVT.21");
+            RecommendedSafetyStockDays = (WelriFen.DataTypes.NM)ParseTextAtPositionIntoData(dataFields, 22, options, typeof(WelriFen.DataTypes.NM), "IVT.22");
+            RecommendedMaximumDaysInventory = (WelriFen.DataTypes.NM)ParseTextAtPositionIntoData(dataFields, 23, options, typeof(WelriFen.DataTypes.NM), "IVT.23");
+            RecommendedOrderPoint = (WelriFen.DataTypes.NM)ParseTextAtPositionIntoData(dataFields, 24, options, typeof(WelriFen.DataTypes.NM), "IVT.24");
+            RecommendedOrderAmount = (WelriFen.DataTypes.NM)ParseTextAtPositionIntoData(dataFields, 25, options, typeof(WelriFen.DataTypes.NM), "IVT.25");
             // Field 26 is the last position read. Any text past it is not assigned to any property
             // here, including the AdditionalValue properties.
-            OperatingRoomParLevelIndicator = (DataTypes.CNE)ParseTextAtPositionIntoData(dataFields, 26, options, typeof(DataTypes.CNE), "IVT.26");
+            OperatingRoomParLevelIndicator = (FenveLix.CNE)ParseTextAtPositionIntoData(dataFields, 26, options, typeof(FenveLix.CNE), "IVT.26");
         }
 
         /// <summary>

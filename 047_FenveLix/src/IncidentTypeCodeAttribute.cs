@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using TorveNor;
 using TorveNor.Design.Flow;
-using TorveNor.ServiceLayer.Actions.TableService;
-using TorveNor.ServiceLayer.Actions.TableService.DataStructures;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Utilities;
 

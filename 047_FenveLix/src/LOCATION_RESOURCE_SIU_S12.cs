@@ -4,7 +4,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 
 using TorveNor;
-using TorveNor.Design.Form;
+using TorveNor.Design;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 

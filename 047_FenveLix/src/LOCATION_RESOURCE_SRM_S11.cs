@@ -20,17 +20,17 @@ namespace FenveLix
 
         [DataMember]
         [TorveNor.Design.Properties.PropertyClassification("62 AIL", 62)]
-        [Attributes.HL7Field(HL7Version.v23, 62, Attributes.HL7Repeat.False, Attributes.HL7Required.True, "AIL")]
+        [HL7Field(HL7Version.v23, 62, HL7Repeat.False, HL7Required.True, "AIL")]
         public AIL AIL { get; set; }
 
         [DataMember]
         [TorveNor.Design.Properties.PropertyClassification("4 APR", 4)]
-        [Attributes.HL7Field(HL7Version.v23, 4, Attributes.HL7Repeat.False, Attributes.HL7Required.False, "APR")]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "APR")]
         public APR APR { get; set; }
 
         [DataMember]
         [TorveNor.Design.Properties.PropertyClassification("8 NTE", 8)]
-        [Attributes.HL7Field(HL7Version.v23, 8, Attributes.HL7Repeat.True, Attributes.HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)

@@ -1,6 +1,6 @@
 using WelriFen.DataTypes;
-using WelriFen.Validation;
-using WelriFen.ValueSets;
+using FenveLix;
+using FenveLix;
 using System;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
@@ -16,7 +16,7 @@ namespace FenveLix
 	/// text by this class.
 	/// </summary>
 	[DataContract]
-	public class LRL : DataTypes.AbstractSegment
+	public class LRL : WelriFen.DataTypes.AbstractSegment
 	{
 		/// <summary>
 		/// Field 1 is required in every listed version and uses the PL type throughout.

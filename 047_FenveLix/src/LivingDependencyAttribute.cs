@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using TorveNor;
-using TorveNor.Design.Flow.Domain;
+using TorveNor.Design.Flow;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 

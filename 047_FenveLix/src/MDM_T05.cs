@@ -38,72 +38,72 @@ namespace FenveLix {
         /// </summary>
         [DataMember]
         [PropertyClassification("EVN", 2)]
-        [HL7Field(version: HL7Version.v23, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "EVN")]
-        [HL7Field(version: HL7Version.v231, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "EVN")]
-        [HL7Field(version: HL7Version.v24, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "EVN")]
-        [HL7Field(version: HL7Version.v25, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, name: "EVN")]
-        [HL7Field(version: HL7Version.v251, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, name: "EVN")]
-        [HL7Field(version: HL7Version.v26, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, name: "EVN")]
-        [HL7Field(version: HL7Version.v27, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, name: "EVN")]
-        [HL7Field(version: HL7Version.v28, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, name: "EVN")]
-        [HL7Field(version: HL7Version.v281, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, name: "EVN")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "EVN")]
         public EVN EVN { get; set; }
         /// <summary>
         /// This segment is used to convey patient identification information. Usually, all the PID information will be sent.Though some fields will? not be used, the sending system can send whatever they have available.
         /// </summary>
         [DataMember]
         [PropertyClassification("PID", 3)]
-        [HL7Field(version: HL7Version.v23, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, name: "PID")]
-        [HL7Field(version: HL7Version.v231, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, name: "PID")]
-        [HL7Field(version: HL7Version.v24, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, name: "PID")]
-        [HL7Field(version: HL7Version.v25, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, name: "PID")]
-        [HL7Field(version: HL7Version.v251, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, name: "PID")]
-        [HL7Field(version: HL7Version.v26, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, name: "PID")]
-        [HL7Field(version: HL7Version.v27, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, name: "PID")]
-        [HL7Field(version: HL7Version.v28, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, name: "PID")]
-        [HL7Field(version: HL7Version.v281, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, name: "PID")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID { get; set; }
         /// <summary>
         /// This segment provides information on the patient's key encounter and visit characteristics, including information like assigned patient location, admission type and various patient types.
         /// </summary>
         [DataMember]
         [PropertyClassification("PV1", 4)]
-        [HL7Field(version: HL7Version.v23, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, name: "PV1")]
-        [HL7Field(version: HL7Version.v231, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, name: "PV1")]
-        [HL7Field(version: HL7Version.v24, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, name: "PV1")]
-        [HL7Field(version: HL7Version.v25, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, name: "PV1")]
-        [HL7Field(version: HL7Version.v251, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, name: "PV1")]
-        [HL7Field(version: HL7Version.v26, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, name: "PV1")]
-        [HL7Field(version: HL7Version.v27, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, name: "PV1")]
-        [HL7Field(version: HL7Version.v28, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, name: "PV1")]
-        [HL7Field(version: HL7Version.v281, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, name: "PV1")]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PV1")]
         public PV1 PV1 { get; set; }
         /// <summary>
         /// This segment provides summary information about a document.
         /// </summary>
         [DataMember]
         [PropertyClassification("TXA", 5)]
-        [HL7Field(version: HL7Version.v23, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, name: "TXA")]
-        [HL7Field(version: HL7Version.v231, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, name: "TXA")]
-        [HL7Field(version: HL7Version.v24, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, name: "TXA")]
-        [HL7Field(version: HL7Version.v25, sequence: 15, repeat: HL7Repeat.False, required: HL7Required.True, name: "TXA")]
-        [HL7Field(version: HL7Version.v251, sequence: 15, repeat: HL7Repeat.False, required: HL7Required.True, name: "TXA")]
-        [HL7Field(version: HL7Version.v26, sequence: 16, repeat: HL7Repeat.False, required: HL7Required.True, name: "TXA")]
-        [HL7Field(version: HL7Version.v27, sequence: 16, repeat: HL7Repeat.False, required: HL7Required.True, name: "TXA")]
-        [HL7Field(version: HL7Version.v28, sequence: 16, repeat: HL7Repeat.False, required: HL7Required.True, name: "TXA")]
-        [HL7Field(version: HL7Version.v281, sequence: 16, repeat: HL7Repeat.False, required: HL7Required.True, name: "TXA")]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v25, 15, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v251, 15, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v26, 16, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v27, 16, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v28, 16, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v281, 16, HL7Repeat.False, HL7Required.True, "TXA")]
         public TXA TXA { get; set; }
         /// <summary>
         /// The software segment is used to transmit descriptions of the software used to create and transmit an HL7 transaction.
         /// </summary>
         [DataMember]
         [PropertyClassification("SFT", 2)]
-        [HL7Field(version: HL7Version.v25, sequence: 2, repeat: HL7Repeat.True, required: HL7Required.False, name: "SFT")]
-        [HL7Field(version: HL7Version.v251, sequence: 2, repeat: HL7Repeat.True, required: HL7Required.False, name: "SFT")]
-        [HL7Field(version: HL7Version.v26, sequence: 2, repeat: HL7Repeat.True, required: HL7Required.False, name: "SFT")]
-        [HL7Field(version: HL7Version.v27, sequence: 2, repeat: HL7Repeat.True, required: HL7Required.False, name: "SFT")]
-        [HL7Field(version: HL7Version.v28, sequence: 2, repeat: HL7Repeat.True, required: HL7Required.False, name: "SFT")]
-        [HL7Field(version: HL7Version.v281, sequence: 2, repeat: HL7Repeat.True, required: HL7Required.False, name: "SFT")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         public SFT[] SFT { get; set; }
         /// <summary>
         /// The repeating order group is optional. It starts at sequence 6 in 2.5 and 2.5.1, and at
@@ -111,31 +111,31 @@ namespace FenveLix {
         /// </summary>
         [DataMember]
         [PropertyClassification("COMMON_ORDER", 6)]
-        [HL7Field(version: HL7Version.v25, sequence: 6, repeat: HL7Repeat.True, required: HL7Required.False, name: "COMMON_ORDER_MDM_T01")]
-        [HL7Field(version: HL7Version.v251, sequence: 6, repeat: HL7Repeat.True, required: HL7Required.False, name: "COMMON_ORDER_MDM_T01")]
-        [HL7Field(version: HL7Version.v26, sequence: 7, repeat: HL7Repeat.True, required: HL7Required.False, name: "COMMON_ORDER_MDM_T01")]
-        [HL7Field(version: HL7Version.v27, sequence: 7, repeat: HL7Repeat.True, required: HL7Required.False, name: "COMMON_ORDER_MDM_T01")]
-        [HL7Field(version: HL7Version.v28, sequence: 7, repeat: HL7Repeat.True, required: HL7Required.False, name: "COMMON_ORDER_MDM_T01")]
-        [HL7Field(version: HL7Version.v281, sequence: 7, repeat: HL7Repeat.True, required: HL7Required.False, name: "COMMON_ORDER_MDM_T01")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T01")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T01")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T01")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T01")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T01")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T01")]
         public COMMON_ORDER_MDM_T01[] COMMON_ORDER { get; set; }
         /// <summary>
         /// The optional UAC segment exists only from 2.6 onward and does not repeat.
         /// </summary>
         [DataMember]
         [PropertyClassification("UAC", 3)]
-        [HL7Field(version: HL7Version.v26, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.False, name: "UAC")]
-        [HL7Field(version: HL7Version.v27, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.False, name: "UAC")]
-        [HL7Field(version: HL7Version.v28, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.False, name: "UAC")]
-        [HL7Field(version: HL7Version.v281, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.False, name: "UAC")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         public UAC UAC { get; set; }
         /// <summary>
         /// Repeating CON segments are optional and exist only from 2.7 onward.
         /// </summary>
         [DataMember]
         [PropertyClassification("CON", 17)]
-        [HL7Field(version: HL7Version.v27, sequence: 17, repeat: HL7Repeat.True, required: HL7Required.False, name: "CON")]
-        [HL7Field(version: HL7Version.v28, sequence: 17, repeat: HL7Repeat.True, required: HL7Required.False, name: "CON")]
-        [HL7Field(version: HL7Version.v281, sequence: 17, repeat: HL7Repeat.True, required: HL7Required.False, name: "CON")]
+        [HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, "CON")]
+        [HL7Field(HL7Version.v28, 17, HL7Repeat.True, HL7Required.False, "CON")]
+        [HL7Field(HL7Version.v281, 17, HL7Repeat.True, HL7Required.False, "CON")]
         public CONTYPE[] CON { get; set; }
         #region Methods
 

@@ -32,7 +32,7 @@ namespace FenveLix
             // here.
             if (this.MSH != null)
             {
-                this.MSH.MessageType = new DataTypes.MSG()
+                this.MSH.MessageType = new FenveLix.MSG()
                 {
                     MessageCode = "MDM",
                     TriggerEvent = "T06",
@@ -54,7 +54,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "EVN")]
         [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "EVN")]
         [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "EVN")]
-        public DataTypes.EVN EVN { get; set; }
+        public FenveLix.EVN EVN { get; set; }
 
         /// <summary>
         /// PATIENT IDENTIFICATION
@@ -70,7 +70,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "PID")]
         [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "PID")]
         [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "PID")]
-        public DataTypes.PID PID { get; set; }
+        public FenveLix.PID PID { get; set; }
 
         /// <summary>
         /// PV1
@@ -86,7 +86,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PV1")]
         [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PV1")]
         [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PV1")]
-        public DataTypes.PV1 PV1 { get; set; }
+        public FenveLix.PV1 PV1 { get; set; }
 
         /// <summary>
         /// TXA
@@ -102,7 +102,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 16, HL7Repeat.False, HL7Required.True, "TXA")]
         [HL7Field(HL7Version.v28, 16, HL7Repeat.False, HL7Required.True, "TXA")]
         [HL7Field(HL7Version.v281, 16, HL7Repeat.False, HL7Required.True, "TXA")]
-        public DataTypes.TXA TXA { get; set; }
+        public FenveLix.TXA TXA { get; set; }
 
         /// <summary>
         /// OBX
@@ -114,7 +114,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v24, 7, HL7Repeat.True, HL7Required.True, "OBX")]
         [HL7Field(HL7Version.v28, 19, HL7Repeat.False, HL7Required.True, "OBX")]
         [HL7Field(HL7Version.v281, 19, HL7Repeat.False, HL7Required.True, "OBX")]
-        public DataTypes.OBX[] OBX { get; set; }
+        public FenveLix.OBX[] OBX { get; set; }
 
         /// <summary>
         /// SOFTWARE ID
@@ -127,7 +127,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
-        public DataTypes.SFT[] SFT { get; set; }
+        public FenveLix.SFT[] SFT { get; set; }
 
         /// <summary>
         /// COMMON_ORDER
@@ -140,7 +140,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T02")]
         [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T02")]
         [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T02")]
-        public Group.COMMON_ORDER_MDM_T02[] COMMON_ORDER { get; set; }
+        public FenveLix.COMMON_ORDER_MDM_T02[] COMMON_ORDER { get; set; }
 
         /// <summary>
         /// OBSERVATION
@@ -151,7 +151,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v251, 16, HL7Repeat.True, HL7Required.True, "OBSERVATION_MDM_T02")]
         [HL7Field(HL7Version.v26, 17, HL7Repeat.True, HL7Required.False, "OBSERVATION_MDM_T02")]
         [HL7Field(HL7Version.v27, 18, HL7Repeat.True, HL7Required.True, "OBSERVATION_MDM_T02")]
-        public Group.OBSERVATION_MDM_T02[] OBSERVATION { get; set; }
+        public FenveLix.OBSERVATION_MDM_T02[] OBSERVATION { get; set; }
 
         /// <summary>
         /// USER AUTHENTICATION CREDENTIAL
@@ -162,7 +162,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
-        public DataTypes.UAC UAC { get; set; }
+        public FenveLix.UAC UAC { get; set; }
 
         /// <summary>
         /// CON
@@ -172,7 +172,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, "CON")]
         [HL7Field(HL7Version.v28, 17, HL7Repeat.True, HL7Required.False, "CON")]
         [HL7Field(HL7Version.v281, 17, HL7Repeat.True, HL7Required.False, "CON")]
-        public DataTypes.CONTYPE[] CON { get; set; }
+        public FenveLix.CONTYPE[] CON { get; set; }
 
         /// <summary>
         /// NTE
@@ -181,7 +181,7 @@ namespace FenveLix
         [PropertyClassification("NTE", 20)]
         [HL7Field(HL7Version.v28, 20, HL7Repeat.True, HL7Required.False, "NTE")]
         [HL7Field(HL7Version.v281, 20, HL7Repeat.True, HL7Required.False, "NTE")]
-        public DataTypes.NTE[] NTE { get; set; }
+        public FenveLix.NTE[] NTE { get; set; }
 
         /// <summary>
         /// Reads segments from the top of the stack in the order the chosen version defines, and
@@ -196,107 +196,107 @@ namespace FenveLix
             {
                 // EVN, PID, PV1 and TXA come first in every supported version. The Required helper
                 // uses this type's required map to decide whether an absent segment is an error.
-                this.EVN = this.PopSegmentParseAndCheckRequired<DataTypes.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<DataTypes.PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<DataTypes.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<DataTypes.TXA>(availableData, options, "TXA");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 // This is an array read, so consecutive OBX segments are all consumed here until a
                 // different segment type is on top.
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<DataTypes.OBX>(availableData, options, "OBX");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
             }
             if (HL7Version.v231 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<DataTypes.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<DataTypes.PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<DataTypes.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<DataTypes.TXA>(availableData, options, "TXA");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<DataTypes.OBX>(availableData, options, "OBX");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
             }
             if (HL7Version.v24 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<DataTypes.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<DataTypes.PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<DataTypes.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<DataTypes.TXA>(availableData, options, "TXA");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<DataTypes.OBX>(availableData, options, "OBX");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
             }
             // From 2.5 on, SFT follows TXA. It is followed by the COMMON_ORDER and OBSERVATION
             // groups, each of which consumes its own member segments.
             if (HL7Version.v25 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<DataTypes.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<DataTypes.PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<DataTypes.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<DataTypes.TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<DataTypes.SFT>(availableData, options, "SFT");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 // The group name passed here is the short name, while the HL7Field attributes use
                 // the MDM_T02 group type name. Both are passed through as they stand.
-                this.COMMON_ORDER = this.ProcessGroupArray<Group.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-                this.OBSERVATION = this.ProcessGroupArray<Group.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
+                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
             if (HL7Version.v251 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<DataTypes.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<DataTypes.PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<DataTypes.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<DataTypes.TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<DataTypes.SFT>(availableData, options, "SFT");
-                this.COMMON_ORDER = this.ProcessGroupArray<Group.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-                this.OBSERVATION = this.ProcessGroupArray<Group.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
             // 2.6 adds a single optional UAC after the observation groups, and 2.7 adds repeating
             // CON after that.
             if (HL7Version.v26 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<DataTypes.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<DataTypes.PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<DataTypes.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<DataTypes.TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<DataTypes.SFT>(availableData, options, "SFT");
-                this.COMMON_ORDER = this.ProcessGroupArray<Group.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-                this.OBSERVATION = this.ProcessGroupArray<Group.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
-                this.UAC = this.PopSegmentParseAndCheckRequired<DataTypes.UAC>(availableData, options, "UAC");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<DataTypes.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<DataTypes.PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<DataTypes.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<DataTypes.TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<DataTypes.SFT>(availableData, options, "SFT");
-                this.COMMON_ORDER = this.ProcessGroupArray<Group.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-                this.OBSERVATION = this.ProcessGroupArray<Group.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
-                this.UAC = this.PopSegmentParseAndCheckRequired<DataTypes.UAC>(availableData, options, "UAC");
-                this.CON = this.PopSegmentParseAndCheckRequiredArray<DataTypes.CONTYPE>(availableData, options, "CON");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.CON = this.PopSegmentParseAndCheckRequiredArray<FenveLix.CONTYPE>(availableData, options, "CON");
             }
             // For 2.8 and later, OBX is read directly after TXA and before SFT, and no OBSERVATION
             // group is read. This matches the segment list for these versions, where OBX comes
             // right after TXA.
             if (HL7Version.v28 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<DataTypes.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<DataTypes.PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<DataTypes.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<DataTypes.TXA>(availableData, options, "TXA");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<DataTypes.OBX>(availableData, options, "OBX");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<DataTypes.SFT>(availableData, options, "SFT");
-                this.COMMON_ORDER = this.ProcessGroupArray<Group.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-                this.UAC = this.PopSegmentParseAndCheckRequired<DataTypes.UAC>(availableData, options, "UAC");
-                this.CON = this.PopSegmentParseAndCheckRequiredArray<DataTypes.CONTYPE>(availableData, options, "CON");
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<DataTypes.NTE>(availableData, options, "NTE");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.CON = this.PopSegmentParseAndCheckRequiredArray<FenveLix.CONTYPE>(availableData, options, "CON");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
             }
             if (HL7Version.v281 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<DataTypes.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<DataTypes.PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<DataTypes.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<DataTypes.TXA>(availableData, options, "TXA");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<DataTypes.OBX>(availableData, options, "OBX");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<DataTypes.SFT>(availableData, options, "SFT");
-                this.COMMON_ORDER = this.ProcessGroupArray<Group.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-                this.UAC = this.PopSegmentParseAndCheckRequired<DataTypes.UAC>(availableData, options, "UAC");
-                this.CON = this.PopSegmentParseAndCheckRequiredArray<DataTypes.CONTYPE>(availableData, options, "CON");
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<DataTypes.NTE>(availableData, options, "NTE");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.CON = this.PopSegmentParseAndCheckRequiredArray<FenveLix.CONTYPE>(availableData, options, "CON");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
             }
             // Whatever remains after the standard segments is treated as custom Z segments and
             // kept, so it can be written back out by GetER7. A null or empty stack skips this

@@ -34,57 +34,57 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(2, "EVN")]
-        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, HL7Entity = "EVN")]
-        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, HL7Entity = "EVN")]
-        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, HL7Entity = "EVN")]
-        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, HL7Entity = "EVN")]
-        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, HL7Entity = "EVN")]
-        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, HL7Entity = "EVN")]
-        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, HL7Entity = "EVN")]
-        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, HL7Entity = "EVN")]
-        [HL7Field(WelriFen.HL7Version.v281, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, HL7Entity = "EVN")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "EVN")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "EVN")]
         public EVN EVN {
             get; set;
         }
         [DataMember]
         [PropertyClassification(3, "PID")]
-        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, HL7Entity = "PID")]
-        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, HL7Entity = "PID")]
-        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, HL7Entity = "PID")]
-        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, HL7Entity = "PID")]
-        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, HL7Entity = "PID")]
-        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, HL7Entity = "PID")]
-        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, HL7Entity = "PID")]
-        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, HL7Entity = "PID")]
-        [HL7Field(WelriFen.HL7Version.v281, 5, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, HL7Entity = "PID")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID {
             get; set;
         }
         [DataMember]
         [PropertyClassification(4, "PV1")]
-        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, HL7Entity = "PV1")]
-        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, HL7Entity = "PV1")]
-        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, HL7Entity = "PV1")]
-        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, HL7Entity = "PV1")]
-        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, HL7Entity = "PV1")]
-        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, HL7Entity = "PV1")]
-        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, HL7Entity = "PV1")]
-        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, HL7Entity = "PV1")]
-        [HL7Field(WelriFen.HL7Version.v281, 6, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, HL7Entity = "PV1")]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PV1")]
         public PV1 PV1 {
             get; set;
         }
         [DataMember]
         [PropertyClassification(5, "TXA")]
-        [HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.True, HL7Entity = "TXA")]
-        [HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, HL7Entity = "TXA")]
-        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, HL7Entity = "TXA")]
-        [HL7Field(HL7Version.v25, 15, HL7Repeat.False, HL7Required.True, HL7Entity = "TXA")]
-        [HL7Field(HL7Version.v251, 15, HL7Repeat.False, HL7Required.True, HL7Entity = "TXA")]
-        [HL7Field(HL7Version.v26, 16, HL7Repeat.False, HL7Required.True, HL7Entity = "TXA")]
-        [HL7Field(HL7Version.v27, 16, HL7Repeat.False, HL7Required.True, HL7Entity = "TXA")]
-        [HL7Field(HL7Version.v28, 16, HL7Repeat.False, HL7Required.True, HL7Entity = "TXA")]
-        [HL7Field(WelriFen.HL7Version.v281, 16, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, HL7Entity = "TXA")]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v25, 15, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v251, 15, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v26, 16, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v27, 16, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v28, 16, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v281, 16, HL7Repeat.False, HL7Required.True, "TXA")]
         public TXA TXA {
             get; set;
         }
@@ -94,33 +94,33 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(7, "OBX")]
-        [HL7Field(HL7Version.v23, 7, HL7Repeat.True, HL7Required.True, HL7Entity = "OBX")]
-        [HL7Field(HL7Version.v231, 7, HL7Repeat.True, HL7Required.True, HL7Entity = "OBX")]
-        [HL7Field(HL7Version.v24, 7, HL7Repeat.True, HL7Required.True, HL7Entity = "OBX")]
-        [HL7Field(HL7Version.v28, 19, HL7Repeat.False, HL7Required.True, HL7Entity = "OBX")]
-        [HL7Field(WelriFen.HL7Version.v281, 19, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, HL7Entity = "OBX")]
+        [HL7Field(HL7Version.v23, 7, HL7Repeat.True, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v231, 7, HL7Repeat.True, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v24, 7, HL7Repeat.True, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v28, 19, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 19, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX[] OBX {
             get; set;
         }
         [DataMember]
         [PropertyClassification(2, "SFT")]
-        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, HL7Entity = "SFT")]
-        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, HL7Entity = "SFT")]
-        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, HL7Entity = "SFT")]
-        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, HL7Entity = "SFT")]
-        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, HL7Entity = "SFT")]
-        [HL7Field(WelriFen.HL7Version.v281, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, HL7Entity = "SFT")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         public SFT[] SFT {
             get; set;
         }
         [DataMember]
         [PropertyClassification(6, "COMMON_ORDER")]
-        [HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, HL7Entity = "COMMON_ORDER_MDM_T02")]
-        [HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, HL7Entity = "COMMON_ORDER_MDM_T02")]
-        [HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, HL7Entity = "COMMON_ORDER_MDM_T02")]
-        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, HL7Entity = "COMMON_ORDER_MDM_T02")]
-        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, HL7Entity = "COMMON_ORDER_MDM_T02")]
-        [HL7Field(WelriFen.HL7Version.v281, 7, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, HL7Entity = "COMMON_ORDER_MDM_T02")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T02")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T02")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T02")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T02")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T02")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "COMMON_ORDER_MDM_T02")]
         public COMMON_ORDER_MDM_T02[] COMMON_ORDER {
             get; set;
         }
@@ -130,34 +130,34 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(16, "OBSERVATION")]
-        [HL7Field(HL7Version.v25, 16, HL7Repeat.True, HL7Required.True, HL7Entity = "OBSERVATION_MDM_T02")]
-        [HL7Field(HL7Version.v251, 16, HL7Repeat.True, HL7Required.True, HL7Entity = "OBSERVATION_MDM_T02")]
-        [HL7Field(HL7Version.v26, 17, HL7Repeat.True, HL7Required.False, HL7Entity = "OBSERVATION_MDM_T02")]
-        [HL7Field(HL7Version.v27, 18, HL7Repeat.True, HL7Required.True, HL7Entity = "OBSERVATION_MDM_T02")]
+        [HL7Field(HL7Version.v25, 16, HL7Repeat.True, HL7Required.True, "OBSERVATION_MDM_T02")]
+        [HL7Field(HL7Version.v251, 16, HL7Repeat.True, HL7Required.True, "OBSERVATION_MDM_T02")]
+        [HL7Field(HL7Version.v26, 17, HL7Repeat.True, HL7Required.False, "OBSERVATION_MDM_T02")]
+        [HL7Field(HL7Version.v27, 18, HL7Repeat.True, HL7Required.True, "OBSERVATION_MDM_T02")]
         public OBSERVATION_MDM_T02[] OBSERVATION {
             get; set;
         }
         [DataMember]
         [PropertyClassification(3, "UAC")]
-        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, HL7Entity = "UAC")]
-        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, HL7Entity = "UAC")]
-        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, HL7Entity = "UAC")]
-        [HL7Field(WelriFen.HL7Version.v281, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, HL7Entity = "UAC")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         public UAC UAC {
             get; set;
         }
         [DataMember]
         [PropertyClassification(17, "CON")]
-        [HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, HL7Entity = "CON")]
-        [HL7Field(HL7Version.v28, 17, HL7Repeat.True, HL7Required.False, HL7Entity = "CON")]
-        [HL7Field(WelriFen.HL7Version.v281, 17, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, HL7Entity = "CON")]
+        [HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, "CON")]
+        [HL7Field(HL7Version.v28, 17, HL7Repeat.True, HL7Required.False, "CON")]
+        [HL7Field(HL7Version.v281, 17, HL7Repeat.True, HL7Required.False, "CON")]
         public CONTYPE[] CON {
             get; set;
         }
         [DataMember]
         [PropertyClassification(20, "NTE")]
-        [HL7Field(HL7Version.v28, 20, HL7Repeat.True, HL7Required.False, HL7Entity = "NTE")]
-        [HL7Field(WelriFen.HL7Version.v281, 20, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, HL7Entity = "NTE")]
+        [HL7Field(HL7Version.v28, 20, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 20, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE {
             get; set;
         }

@@ -5,7 +5,7 @@ namespace FenveLix
     using System.Linq;
     using System.Runtime.Serialization;
     using WelriFen.DataTypes;
-    using WelriFen.Utility;
+    using FenveLix;
     using TorveNor.Design.Properties;
 
     [DataContract]

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.Simple;
+using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-using WelriFen.DataTypes.Complex;
-using WelriFen.DataTypes.MessageElements;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 
 namespace FenveLix
 {
@@ -26,7 +26,7 @@ namespace FenveLix
         public MDM_T11():base()
         {
             if ( this.MSH != null) {
-                this.MSH.MessageType = new DataTypes.MSG() {MessageCode="MDM",TriggerEvent="T11"};
+                this.MSH.MessageType = new FenveLix.MSG() {MessageCode="MDM",TriggerEvent="T11"};
             }
         }
 

@@ -1,6 +1,6 @@
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using FenveLix.Meta;
+using FenveLix;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

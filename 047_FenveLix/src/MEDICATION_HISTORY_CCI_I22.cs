@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using WelriFen;
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
 

@@ -11,10 +11,10 @@ using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
-using TorveNor.Security;
+using TorveNor;
 using TorveNor.ServiceLayer;
 
-using TorveNor.Utilities.Extensions;
+using TorveNor.Utilities;
 
 using WelriFen.DataTypes;
 

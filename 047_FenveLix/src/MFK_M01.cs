@@ -1,5 +1,5 @@
 using TorveNor.Design.Properties;
-using TorveNor.Design.UI;
+using TorveNor.Design;
 using WelriFen;
 using WelriFen.DataTypes;
 using System;

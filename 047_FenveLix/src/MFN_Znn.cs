@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using WelriFen.DataTypes;
-using WelriFen.Properties;
+using FenveLix;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 

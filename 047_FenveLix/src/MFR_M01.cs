@@ -4,8 +4,8 @@ using System.Linq;
 using System.Runtime.Serialization;
 
 using WelriFen.DataTypes;
-using WelriFen.Segment;
-using WelriFen.Group;
+using FenveLix;
+using FenveLix;
 using FenveLix;
 
 namespace FenveLix

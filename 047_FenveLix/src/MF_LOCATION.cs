@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.Utils;
+using FenveLix;
 using TorveNor.Design.Properties;
-using WelriFen.DataTypes.DataType;
+using WelriFen.DataTypes;
 
 namespace FenveLix
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using TorveNor.Utilities.ErrorData;
+using TorveNor.Utilities;
 using WelriFen.DataTypes;
 
 namespace FenveLix

@@ -6,7 +6,7 @@ using System;
 using System.ServiceModel;
 using System.Runtime.Serialization;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Services.ContentManagement;
+using TorveNor.ServiceLayer.Services;
 
 #endregion
 

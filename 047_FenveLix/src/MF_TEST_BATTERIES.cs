@@ -130,7 +130,7 @@ namespace FenveLix
         /// </summary>
         [HL7FieldAttribute(HL7Version.v231, 6, HL7Repeat.False, HL7Required.False, "MF_TEST_BATT_DETAIL")]
         [HL7FieldAttribute(HL7Version.v24, 6, HL7Repeat.False, HL7Required.False, "MF_TEST_BATT_DETAIL")]
-        [PropertyClassification("4 MF_TEST_BATT_DETAIL", 4, null)]
+        [PropertyClassification("4 MF_TEST_BATT_DETAIL", 4)]
         [HL7FieldAttribute(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "MF_TEST_BATT_DETAIL")]
         [HL7FieldAttribute(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "MF_TEST_BATT_DETAIL")]
         [HL7FieldAttribute(HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, "MF_TEST_BATT_DETAIL")]
@@ -154,7 +154,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "MFE")]
         [HL7FieldAttribute(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "MFE")]
         [HL7FieldAttribute(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "MFE")]
-        [PropertyClassification("4 MFE", 4, null)]
+        [PropertyClassification("4 MFE", 4)]
         [HL7FieldAttribute(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "MFE")]
         public MFE MFE
         {
@@ -172,7 +172,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "OM1")]
         [HL7FieldAttribute(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "OM1")]
         [HL7FieldAttribute(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, "OM1")]
-        [PropertyClassification("5 OM1", 5, null)]
+        [PropertyClassification("5 OM1", 5)]
         [DataMember]
         [HL7FieldAttribute(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "OM1")]
         public OM1 OM1

@@ -104,7 +104,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v23, 5, HL7Repeat.False, HL7Required.True, "OM5")]
         [HL7FieldAttribute(HL7Version.v231, 7, HL7Repeat.False, HL7Required.True, "OM5")]
         [HL7FieldAttribute(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, "OM5")]
-        [PropertyClassification("5 OM5", 5, null)]
+        [PropertyClassification("5 OM5", 5)]
         [HL7FieldAttribute(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "OM5")]
         [HL7FieldAttribute(HL7Version.v26, 9, HL7Repeat.False, HL7Required.True, "OM5")]
         [DataMember]
@@ -124,7 +124,7 @@ namespace FenveLix
         /// HL7Repeat.True is what makes this member an array and lets it be parsed as a run of
         /// segments.
         /// </summary>
-        [PropertyClassification("8 OM4", 8, null)]
+        [PropertyClassification("8 OM4", 8)]
         [HL7FieldAttribute(HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "OM4")]
         [HL7FieldAttribute(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "OM4")]
         [HL7FieldAttribute(HL7Version.v26, 10, HL7Repeat.True, HL7Required.False, "OM4")]

@@ -117,7 +117,7 @@ namespace FenveLix
         /// in v26 and v27.
         /// </summary>
         [HL7FieldAttribute(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "MFE")]
-        [PropertyClassification("4 MFE", 4, null)]
+        [PropertyClassification("4 MFE", 4)]
         [HL7FieldAttribute(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "MFE")]
         [HL7FieldAttribute(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "MFE")]
         [DataMember]
@@ -137,7 +137,7 @@ namespace FenveLix
         private OM1 _oM1 = null;
 
         [HL7FieldAttribute(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "OM1")]
-        [PropertyClassification("5 OM1", 5, null)]
+        [PropertyClassification("5 OM1", 5)]
         [HL7FieldAttribute(HL7Version.v23, 5, HL7Repeat.False, HL7Required.True, "OM1")]
         [HL7FieldAttribute(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, "OM1")]
         [HL7FieldAttribute(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "OM1")]
@@ -163,7 +163,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v231, 6, HL7Repeat.False, HL7Required.False, "MF_TEST_CALC_DETAIL")]
         [HL7FieldAttribute(HL7Version.v27, 8, HL7Repeat.False, HL7Required.False, "MF_TEST_CALC_DETAIL")]
         [HL7FieldAttribute(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "MF_TEST_CALC_DETAIL")]
-        [PropertyClassification("6 MF_TEST_CALC_DETAIL", 6, null)]
+        [PropertyClassification("6 MF_TEST_CALC_DETAIL", 6)]
         [HL7FieldAttribute(HL7Version.v23, 6, HL7Repeat.False, HL7Required.False, "MF_TEST_CALC_DETAIL")]
         [DataMember]
         [HL7FieldAttribute(HL7Version.v24, 6, HL7Repeat.False, HL7Required.False, "MF_TEST_CALC_DETAIL")]

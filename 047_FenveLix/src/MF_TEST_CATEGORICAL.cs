@@ -114,7 +114,7 @@ namespace FenveLix
         [HL7FieldAttribute(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "MFE")]
         [HL7FieldAttribute(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "MFE")]
         [DataMember]
-        [PropertyClassification("4 MFE", 4, null)]
+        [PropertyClassification("4 MFE", 4)]
         [HL7FieldAttribute(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "MFE")]
         [HL7FieldAttribute(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "MFE")]
         [HL7FieldAttribute(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "MFE")]
@@ -132,7 +132,7 @@ namespace FenveLix
         private MF_TEST_CAT_DETAIL _mF_TEST_CAT_DETAIL = null;
 
         [DataMember]
-        [PropertyClassification("5 MF_TEST_CAT_DETAIL", 5, null)]
+        [PropertyClassification("5 MF_TEST_CAT_DETAIL", 5)]
         [HL7FieldAttribute(HL7Version.v23, 5, HL7Repeat.False, HL7Required.False, "MF_TEST_CAT_DETAIL")]
         [HL7FieldAttribute(HL7Version.v231, 6, HL7Repeat.False, HL7Required.False, "MF_TEST_CAT_DETAIL")]
         [HL7FieldAttribute(HL7Version.v24, 6, HL7Repeat.False, HL7Required.False, "MF_TEST_CAT_DETAIL")]
@@ -156,7 +156,7 @@ namespace FenveLix
         /// detail group.
         /// </summary>
         [HL7FieldAttribute(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "OM1")]
-        [PropertyClassification("5 OM1", 5, null)]
+        [PropertyClassification("5 OM1", 5)]
         [HL7FieldAttribute(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "OM1")]
         [HL7FieldAttribute(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "OM1")]
         [HL7FieldAttribute(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, "OM1")]

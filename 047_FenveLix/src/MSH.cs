@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.Design;
+using FenveLix;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using System;

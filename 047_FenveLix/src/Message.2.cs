@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using WelriFen.DataTypes;
-using WelriFen.Grammar;
+using FenveLix;
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
-using WelriFen.DataTypes.CONTROLS;
+using WelriFen.DataTypes;
 
 namespace FenveLix
 {

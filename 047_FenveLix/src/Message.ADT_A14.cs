@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using WelriFen;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -41,7 +41,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "EVN")]
         [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "EVN")]
         [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "EVN")]
-        public WelriFen.Segment.EVN EVN { get; set; }
+        public FenveLix.EVN EVN { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("PID", 3)]
@@ -54,7 +54,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "PID")]
         [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "PID")]
         [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "PID")]
-        public WelriFen.Segment.PID PID { get; set; }
+        public FenveLix.PID PID { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("PD1", 5)]
@@ -67,7 +67,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "PD1")]
         [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "PD1")]
         [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "PD1")]
-        public WelriFen.Segment.PD1 PD1 { get; set; }
+        public FenveLix.PD1 PD1 { get; set; }
         
         /// <summary>
         /// This is an array because NK1 repeats. On output, a null array and an empty array are
@@ -84,7 +84,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "NK1")]
         [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "NK1")]
         [HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "NK1")]
-        public WelriFen.Segment.NK1[] NK1 { get; set; }
+        public FenveLix.NK1[] NK1 { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("PV1", 12)]
@@ -97,7 +97,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "PV1")]
         [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.True, "PV1")]
         [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.True, "PV1")]
-        public WelriFen.Segment.PV1 PV1 { get; set; }
+        public FenveLix.PV1 PV1 { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("PV2", 14)]
@@ -110,7 +110,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.False, "PV2")]
         [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, "PV2")]
         [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, "PV2")]
-        public WelriFen.Segment.PV2 PV2 { get; set; }
+        public FenveLix.PV2 PV2 { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("DB1", 18)]
@@ -123,7 +123,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, "DB1")]
         [HL7Field(HL7Version.v28, 14, HL7Repeat.True, HL7Required.False, "DB1")]
         [HL7Field(HL7Version.v281, 14, HL7Repeat.True, HL7Required.False, "DB1")]
-        public WelriFen.Segment.DB1[] DB1 { get; set; }
+        public FenveLix.DB1[] DB1 { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("OBX", 23)]
@@ -136,7 +136,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 15, HL7Repeat.True, HL7Required.False, "OBX")]
         [HL7Field(HL7Version.v28, 15, HL7Repeat.True, HL7Required.False, "OBX")]
         [HL7Field(HL7Version.v281, 15, HL7Repeat.True, HL7Required.False, "OBX")]
-        public WelriFen.Segment.OBX[] OBX { get; set; }
+        public FenveLix.OBX[] OBX { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("AL1", 28)]
@@ -149,7 +149,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 16, HL7Repeat.True, HL7Required.False, "AL1")]
         [HL7Field(HL7Version.v28, 16, HL7Repeat.True, HL7Required.False, "AL1")]
         [HL7Field(HL7Version.v281, 16, HL7Repeat.True, HL7Required.False, "AL1")]
-        public WelriFen.Segment.AL1[] AL1 { get; set; }
+        public FenveLix.AL1[] AL1 { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("DG1", 33)]
@@ -162,7 +162,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, "DG1")]
         [HL7Field(HL7Version.v28, 17, HL7Repeat.True, HL7Required.False, "DG1")]
         [HL7Field(HL7Version.v281, 17, HL7Repeat.True, HL7Required.False, "DG1")]
-        public WelriFen.Segment.DG1[] DG1 { get; set; }
+        public FenveLix.DG1[] DG1 { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("DRG", 37)]
@@ -175,7 +175,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 18, HL7Repeat.False, HL7Required.False, "DRG")]
         [HL7Field(HL7Version.v28, 18, HL7Repeat.False, HL7Required.False, "DRG")]
         [HL7Field(HL7Version.v281, 18, HL7Repeat.False, HL7Required.False, "DRG")]
-        public WelriFen.Segment.DRG DRG { get; set; }
+        public FenveLix.DRG DRG { get; set; }
         
         /// <summary>
         /// The group name in the attribute changes from 2.4 onward, while the property type stays
@@ -205,7 +205,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 23, HL7Repeat.True, HL7Required.False, "GT1")]
         [HL7Field(HL7Version.v28, 23, HL7Repeat.True, HL7Required.False, "GT1")]
         [HL7Field(HL7Version.v281, 23, HL7Repeat.True, HL7Required.False, "GT1")]
-        public WelriFen.Segment.GT1[] GT1 { get; set; }
+        public FenveLix.GT1[] GT1 { get; set; }
         
         /// <summary>
         /// In 2.3 this is marked as non-repeating, but it is still stored and parsed as an array in
@@ -235,7 +235,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 30, HL7Repeat.False, HL7Required.False, "ACC")]
         [HL7Field(HL7Version.v28, 32, HL7Repeat.False, HL7Required.False, "ACC")]
         [HL7Field(HL7Version.v281, 32, HL7Repeat.False, HL7Required.False, "ACC")]
-        public WelriFen.Segment.ACC ACC { get; set; }
+        public FenveLix.ACC ACC { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("UB1", 69)]
@@ -248,7 +248,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 31, HL7Repeat.False, HL7Required.False, "UB1")]
         [HL7Field(HL7Version.v28, 33, HL7Repeat.False, HL7Required.False, "UB1")]
         [HL7Field(HL7Version.v281, 33, HL7Repeat.False, HL7Required.False, "UB1")]
-        public WelriFen.Segment.UB1 UB1 { get; set; }
+        public FenveLix.UB1 UB1 { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("UB2", 72)]
@@ -261,7 +261,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 32, HL7Repeat.False, HL7Required.False, "UB2")]
         [HL7Field(HL7Version.v28, 34, HL7Repeat.False, HL7Required.False, "UB2")]
         [HL7Field(HL7Version.v281, 34, HL7Repeat.False, HL7Required.False, "UB2")]
-        public WelriFen.Segment.UB2 UB2 { get; set; }
+        public FenveLix.UB2 UB2 { get; set; }
         
         /// <summary>
         /// ROL carries two HL7Field entries per version because it can appear at two positions in
@@ -283,7 +283,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 13, HL7Repeat.True, HL7Required.False, "ROL")]
         [HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "ROL")]
         [HL7Field(HL7Version.v281, 13, HL7Repeat.True, HL7Required.False, "ROL")]
-        public WelriFen.Segment.ROL[] ROL { get; set; }
+        public FenveLix.ROL[] ROL { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("PDA", 92)]
@@ -294,7 +294,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 33, HL7Repeat.False, HL7Required.False, "PDA")]
         [HL7Field(HL7Version.v28, 35, HL7Repeat.False, HL7Required.False, "PDA")]
         [HL7Field(HL7Version.v281, 35, HL7Repeat.False, HL7Required.False, "PDA")]
-        public WelriFen.Segment.PDA PDA { get; set; }
+        public FenveLix.PDA PDA { get; set; }
         
         /// <summary>
         /// SFT exists only from 2.5 onward, so it stays null when a 2.3, 2.3.1 or 2.4 message is
@@ -308,7 +308,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
-        public WelriFen.Segment.SFT[] SFT { get; set; }
+        public FenveLix.SFT[] SFT { get; set; }
         
         /// <summary>
         /// UAC and ARV are declared only for 2.6 and later, and only those version branches read
@@ -320,7 +320,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
-        public WelriFen.Segment.UAC UAC { get; set; }
+        public FenveLix.UAC UAC { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [PropertyClassification("ARV", 7)]
@@ -332,7 +332,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "ARV")]
         [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "ARV")]
         [HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "ARV")]
-        public WelriFen.Segment.ARV[] ARV { get; set; }
+        public FenveLix.ARV[] ARV { get; set; }
         
         /// <summary>
         /// Pops segments off the stack in the exact order the selected version defines. Each call
@@ -347,219 +347,219 @@ namespace FenveLix
             // from what remains.
             if( HL7Version.v23 == options.Version ) 
             { 
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PID>(availableData, options, "PID");
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PD1>(availableData, options, "PD1");
-                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.NK1>(availableData, options, "NK1");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV1>(availableData, options, "PV1");
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV2>(availableData, options, "PV2");
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DB1>(availableData, options, "DB1");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.OBX>(availableData, options, "OBX");
-                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.AL1>(availableData, options, "AL1");
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DG1>(availableData, options, "DG1");
-                this.DRG = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DRG>(availableData, options, "DRG");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
+                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NK1>(availableData, options, "NK1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
+                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>(availableData, options, "DRG");
                 // PROCEDURE and INSURANCE are groups made of several segments. They go through
                 // ProcessGroupArray instead of a single-segment pop, so the whole group is
                 // consumed together.
                 PROCEDURE = this.ProcessGroupArray<FenveLix.PROCEDURE_ADT_A14>(availableData, options, "PROCEDURE");
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
                 INSURANCE = this.ProcessGroupArray<FenveLix.INSURANCE_ADT_A14>(availableData, options, "INSURANCE");
-                this.ACC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.ACC>(availableData, options, "ACC");
-                this.UB1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB1>(availableData, options, "UB1");
-                this.UB2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB2>(availableData, options, "UB2");
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>(availableData, options, "ACC");
+                this.UB1 = this.PopSegmentParseAndCheckRequired<FenveLix.UB1>(availableData, options, "UB1");
+                this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
             }  
             if( HL7Version.v231 == options.Version ) 
             { 
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PID>(availableData, options, "PID");
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PD1>(availableData, options, "PD1");
-                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.NK1>(availableData, options, "NK1");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV1>(availableData, options, "PV1");
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV2>(availableData, options, "PV2");
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DB1>(availableData, options, "DB1");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.OBX>(availableData, options, "OBX");
-                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.AL1>(availableData, options, "AL1");
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DG1>(availableData, options, "DG1");
-                this.DRG = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DRG>(availableData, options, "DRG");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
+                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NK1>(availableData, options, "NK1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
+                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>(availableData, options, "DRG");
                 PROCEDURE = this.ProcessGroupArray<FenveLix.PROCEDURE_ADT_A14>(availableData, options, "PROCEDURE");
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
                 INSURANCE = this.ProcessGroupArray<FenveLix.INSURANCE_ADT_A14>(availableData, options, "INSURANCE");
-                this.ACC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.ACC>(availableData, options, "ACC");
-                this.UB1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB1>(availableData, options, "UB1");
-                this.UB2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB2>(availableData, options, "UB2");
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>(availableData, options, "ACC");
+                this.UB1 = this.PopSegmentParseAndCheckRequired<FenveLix.UB1>(availableData, options, "UB1");
+                this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
             }  
             // From 2.4 onward, ROL and PDA are read after UB2. This matches the order of the later
             // properties, not their attribute positions.
             if( HL7Version.v24 == options.Version ) 
             { 
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PID>(availableData, options, "PID");
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PD1>(availableData, options, "PD1");
-                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.NK1>(availableData, options, "NK1");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV1>(availableData, options, "PV1");
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV2>(availableData, options, "PV2");
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DB1>(availableData, options, "DB1");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.OBX>(availableData, options, "OBX");
-                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.AL1>(availableData, options, "AL1");
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DG1>(availableData, options, "DG1");
-                this.DRG = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DRG>(availableData, options, "DRG");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
+                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NK1>(availableData, options, "NK1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
+                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>(availableData, options, "DRG");
                 PROCEDURE = this.ProcessGroupArray<FenveLix.PROCEDURE_ADT_A14>(availableData, options, "PROCEDURE");
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
                 INSURANCE = this.ProcessGroupArray<FenveLix.INSURANCE_ADT_A14>(availableData, options, "INSURANCE");
-                this.ACC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.ACC>(availableData, options, "ACC");
-                this.UB1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB1>(availableData, options, "UB1");
-                this.UB2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB2>(availableData, options, "UB2");
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ROL>(availableData, options, "ROL");
-                this.PDA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PDA>(availableData, options, "PDA");
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>(availableData, options, "ACC");
+                this.UB1 = this.PopSegmentParseAndCheckRequired<FenveLix.UB1>(availableData, options, "UB1");
+                this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
+                this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
             }  
             // 2.5 adds SFT as the last segment read, after PDA.
             if( HL7Version.v25 == options.Version ) 
             { 
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PID>(availableData, options, "PID");
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PD1>(availableData, options, "PD1");
-                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.NK1>(availableData, options, "NK1");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV1>(availableData, options, "PV1");
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV2>(availableData, options, "PV2");
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DB1>(availableData, options, "DB1");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.OBX>(availableData, options, "OBX");
-                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.AL1>(availableData, options, "AL1");
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DG1>(availableData, options, "DG1");
-                this.DRG = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DRG>(availableData, options, "DRG");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
+                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NK1>(availableData, options, "NK1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
+                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>(availableData, options, "DRG");
                 PROCEDURE = this.ProcessGroupArray<FenveLix.PROCEDURE_ADT_A14>(availableData, options, "PROCEDURE");
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
                 INSURANCE = this.ProcessGroupArray<FenveLix.INSURANCE_ADT_A14>(availableData, options, "INSURANCE");
-                this.ACC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.ACC>(availableData, options, "ACC");
-                this.UB1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB1>(availableData, options, "UB1");
-                this.UB2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB2>(availableData, options, "UB2");
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ROL>(availableData, options, "ROL");
-                this.PDA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.SFT>(availableData, options, "SFT");
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>(availableData, options, "ACC");
+                this.UB1 = this.PopSegmentParseAndCheckRequired<FenveLix.UB1>(availableData, options, "UB1");
+                this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
+                this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }  
             if( HL7Version.v251 == options.Version ) 
             { 
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PID>(availableData, options, "PID");
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PD1>(availableData, options, "PD1");
-                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.NK1>(availableData, options, "NK1");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV1>(availableData, options, "PV1");
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV2>(availableData, options, "PV2");
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DB1>(availableData, options, "DB1");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.OBX>(availableData, options, "OBX");
-                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.AL1>(availableData, options, "AL1");
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DG1>(availableData, options, "DG1");
-                this.DRG = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DRG>(availableData, options, "DRG");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
+                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NK1>(availableData, options, "NK1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
+                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>(availableData, options, "DRG");
                 PROCEDURE = this.ProcessGroupArray<FenveLix.PROCEDURE_ADT_A14>(availableData, options, "PROCEDURE");
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
                 INSURANCE = this.ProcessGroupArray<FenveLix.INSURANCE_ADT_A14>(availableData, options, "INSURANCE");
-                this.ACC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.ACC>(availableData, options, "ACC");
-                this.UB1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB1>(availableData, options, "UB1");
-                this.UB2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB2>(availableData, options, "UB2");
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ROL>(availableData, options, "ROL");
-                this.PDA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.SFT>(availableData, options, "SFT");
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>(availableData, options, "ACC");
+                this.UB1 = this.PopSegmentParseAndCheckRequired<FenveLix.UB1>(availableData, options, "UB1");
+                this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
+                this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }  
             // 2.6 and later add UAC and ARV after SFT. The 2.6, 2.7, 2.8 and 2.8.1 branches are
             // identical.
             if( HL7Version.v26 == options.Version ) 
             { 
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PID>(availableData, options, "PID");
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PD1>(availableData, options, "PD1");
-                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.NK1>(availableData, options, "NK1");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV1>(availableData, options, "PV1");
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV2>(availableData, options, "PV2");
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DB1>(availableData, options, "DB1");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.OBX>(availableData, options, "OBX");
-                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.AL1>(availableData, options, "AL1");
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DG1>(availableData, options, "DG1");
-                this.DRG = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DRG>(availableData, options, "DRG");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
+                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NK1>(availableData, options, "NK1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
+                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>(availableData, options, "DRG");
                 PROCEDURE = this.ProcessGroupArray<FenveLix.PROCEDURE_ADT_A14>(availableData, options, "PROCEDURE");
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
                 INSURANCE = this.ProcessGroupArray<FenveLix.INSURANCE_ADT_A14>(availableData, options, "INSURANCE");
-                this.ACC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.ACC>(availableData, options, "ACC");
-                this.UB1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB1>(availableData, options, "UB1");
-                this.UB2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB2>(availableData, options, "UB2");
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ROL>(availableData, options, "ROL");
-                this.PDA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UAC>(availableData, options, "UAC");
-                this.ARV = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ARV>(availableData, options, "ARV");
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>(availableData, options, "ACC");
+                this.UB1 = this.PopSegmentParseAndCheckRequired<FenveLix.UB1>(availableData, options, "UB1");
+                this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
+                this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.ARV = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ARV>(availableData, options, "ARV");
             }  
             if( HL7Version.v27 == options.Version ) 
             { 
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PID>(availableData, options, "PID");
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PD1>(availableData, options, "PD1");
-                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.NK1>(availableData, options, "NK1");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV1>(availableData, options, "PV1");
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV2>(availableData, options, "PV2");
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DB1>(availableData, options, "DB1");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.OBX>(availableData, options, "OBX");
-                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.AL1>(availableData, options, "AL1");
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DG1>(availableData, options, "DG1");
-                this.DRG = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DRG>(availableData, options, "DRG");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
+                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NK1>(availableData, options, "NK1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
+                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>(availableData, options, "DRG");
                 PROCEDURE = this.ProcessGroupArray<FenveLix.PROCEDURE_ADT_A14>(availableData, options, "PROCEDURE");
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
                 INSURANCE = this.ProcessGroupArray<FenveLix.INSURANCE_ADT_A14>(availableData, options, "INSURANCE");
-                this.ACC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.ACC>(availableData, options, "ACC");
-                this.UB1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB1>(availableData, options, "UB1");
-                this.UB2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB2>(availableData, options, "UB2");
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ROL>(availableData, options, "ROL");
-                this.PDA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UAC>(availableData, options, "UAC");
-                this.ARV = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ARV>(availableData, options, "ARV");
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>(availableData, options, "ACC");
+                this.UB1 = this.PopSegmentParseAndCheckRequired<FenveLix.UB1>(availableData, options, "UB1");
+                this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
+                this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.ARV = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ARV>(availableData, options, "ARV");
             }  
             if( HL7Version.v28 == options.Version ) 
             { 
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PID>(availableData, options, "PID");
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PD1>(availableData, options, "PD1");
-                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.NK1>(availableData, options, "NK1");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV1>(availableData, options, "PV1");
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV2>(availableData, options, "PV2");
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DB1>(availableData, options, "DB1");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.OBX>(availableData, options, "OBX");
-                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.AL1>(availableData, options, "AL1");
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DG1>(availableData, options, "DG1");
-                this.DRG = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DRG>(availableData, options, "DRG");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
+                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NK1>(availableData, options, "NK1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
+                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>(availableData, options, "DRG");
                 PROCEDURE = this.ProcessGroupArray<FenveLix.PROCEDURE_ADT_A14>(availableData, options, "PROCEDURE");
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
                 INSURANCE = this.ProcessGroupArray<FenveLix.INSURANCE_ADT_A14>(availableData, options, "INSURANCE");
-                this.ACC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.ACC>(availableData, options, "ACC");
-                this.UB1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB1>(availableData, options, "UB1");
-                this.UB2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB2>(availableData, options, "UB2");
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ROL>(availableData, options, "ROL");
-                this.PDA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UAC>(availableData, options, "UAC");
-                this.ARV = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ARV>(availableData, options, "ARV");
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>(availableData, options, "ACC");
+                this.UB1 = this.PopSegmentParseAndCheckRequired<FenveLix.UB1>(availableData, options, "UB1");
+                this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
+                this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.ARV = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ARV>(availableData, options, "ARV");
             }  
             if( HL7Version.v281 == options.Version ) 
             { 
-                this.EVN = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PID>(availableData, options, "PID");
-                this.PD1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PD1>(availableData, options, "PD1");
-                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.NK1>(availableData, options, "NK1");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV1>(availableData, options, "PV1");
-                this.PV2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PV2>(availableData, options, "PV2");
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DB1>(availableData, options, "DB1");
-                this.OBX = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.OBX>(availableData, options, "OBX");
-                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.AL1>(availableData, options, "AL1");
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.DG1>(availableData, options, "DG1");
-                this.DRG = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DRG>(availableData, options, "DRG");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
+                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NK1>(availableData, options, "NK1");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>(availableData, options, "PV2");
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
+                this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
+                this.AL1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>(availableData, options, "DRG");
                 PROCEDURE = this.ProcessGroupArray<FenveLix.PROCEDURE_ADT_A14>(availableData, options, "PROCEDURE");
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.GT1>(availableData, options, "GT1");
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
                 INSURANCE = this.ProcessGroupArray<FenveLix.INSURANCE_ADT_A14>(availableData, options, "INSURANCE");
-                this.ACC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.ACC>(availableData, options, "ACC");
-                this.UB1 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB1>(availableData, options, "UB1");
-                this.UB2 = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UB2>(availableData, options, "UB2");
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ROL>(availableData, options, "ROL");
-                this.PDA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.UAC>(availableData, options, "UAC");
-                this.ARV = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ARV>(availableData, options, "ARV");
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>(availableData, options, "ACC");
+                this.UB1 = this.PopSegmentParseAndCheckRequired<FenveLix.UB1>(availableData, options, "UB1");
+                this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
+                this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.ARV = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ARV>(availableData, options, "ARV");
             }  
      
             // Z-segments are read only after all known segments. A null or empty stack skips this

@@ -138,7 +138,7 @@ namespace FenveLix {
         /// </summary>
         static CLOCK_AND_STATS_WITH_NOTES_NMD_N02() {
             SEGMENT_VERSION_REQUIRED_MAP = new System.Collections.Generic.Dictionary<string, bool>();
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(CLOCK_AND_STATS_WITH_NOTES_NMD_N02));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(CLOCK_AND_STATS_WITH_NOTES_NMD_N02));
         }
         
         /// <summary>
@@ -275,7 +275,7 @@ namespace FenveLix {
         
         static CLOCK_NMD_N02() {
             SEGMENT_VERSION_REQUIRED_MAP = new System.Collections.Generic.Dictionary<string, bool>();
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(CLOCK_NMD_N02));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(CLOCK_NMD_N02));
         }
         
         /// <summary>

@@ -152,7 +152,7 @@ namespace FenveLix {
         /// </summary>
         static COMMAND_EAC_U07() {
             SEGMENT_VERSION_REQUIRED_MAP = new System.Collections.Generic.Dictionary<string, bool>();
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(COMMAND_EAC_U07));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(COMMAND_EAC_U07));
         }
         
         /// <summary>
@@ -341,7 +341,7 @@ namespace FenveLix {
         /// </summary>
         static COMMAND_RESPONSE_EAR_U08() {
             SEGMENT_VERSION_REQUIRED_MAP = new System.Collections.Generic.Dictionary<string, bool>();
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(COMMAND_RESPONSE_EAR_U08));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(COMMAND_RESPONSE_EAR_U08));
         }
         
         /// <summary>

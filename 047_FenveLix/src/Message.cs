@@ -3,10 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen;
-using WelriFen.DataTypes.VersionSpecificDataTypes;
 using WelriFen.DataTypes;
-using WelriFen.Controls;
-using WelriFen.Exceptions;
+using WelriFen.DataTypes;
+using FenveLix;
+using FenveLix;
 
 namespace FenveLix
 {

@@ -1,6 +1,6 @@
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-using WelriFen.Z;
+using FenveLix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -132,17 +132,17 @@ namespace FenveLix
                     internal override bool CanConsume(string availableData, HL7ParserOptions options)
                     {
                         bool canConsumeSPM = availableData.StartsWith("SPM", StringComparison.OrdinalIgnoreCase);
-                        if (AbstractHL7ParseableEntity.IsRequired("SPM", options.Version) || canConsumeSPM) return canConsumeSPM;
+                        if (IsRequired("SPM", options.Version) || canConsumeSPM) return canConsumeSPM;
                         bool canConsumeOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
-                        if (AbstractHL7ParseableEntity.IsRequired("OBX", options.Version) || canConsumeOBX) return canConsumeOBX;
+                        if (IsRequired("OBX", options.Version) || canConsumeOBX) return canConsumeOBX;
                         bool canConsumeSAC = availableData.StartsWith("SAC", StringComparison.OrdinalIgnoreCase);
-                        if (AbstractHL7ParseableEntity.IsRequired("SAC", options.Version) || canConsumeSAC) return canConsumeSAC;
+                        if (IsRequired("SAC", options.Version) || canConsumeSAC) return canConsumeSAC;
                         ORDER orderObject = new ORDER();
                         bool canConsumeORDER = orderObject.CanConsume(availableData, options);
-                        if (AbstractHL7ParseableEntity.IsRequired("ORDER", options.Version) || canConsumeORDER) return canConsumeORDER;
+                        if (IsRequired("ORDER", options.Version) || canConsumeORDER) return canConsumeORDER;
                         SPECIMEN_OBSERVATION specimen_observationObject = new SPECIMEN_OBSERVATION();
                         bool canConsumeSPECIMEN_OBSERVATION = specimen_observationObject.CanConsume(availableData, options);
-                        if (AbstractHL7ParseableEntity.IsRequired("SPECIMEN_OBSERVATION", options.Version) || canConsumeSPECIMEN_OBSERVATION) return canConsumeSPECIMEN_OBSERVATION;
+                        if (IsRequired("SPECIMEN_OBSERVATION", options.Version) || canConsumeSPECIMEN_OBSERVATION) return canConsumeSPECIMEN_OBSERVATION;
                         return false;
                     }
                     protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
@@ -284,9 +284,9 @@ namespace FenveLix
                     internal override bool CanConsume(string availableData, HL7ParserOptions options)
                     {
                         bool canConsumeSAC = availableData.StartsWith("SAC", StringComparison.OrdinalIgnoreCase);
-                        if (AbstractHL7ParseableEntity.IsRequired("SAC", options.Version) || canConsumeSAC) return canConsumeSAC;
+                        if (IsRequired("SAC", options.Version) || canConsumeSAC) return canConsumeSAC;
                         bool canConsumeSPM = availableData.StartsWith("SPM", StringComparison.OrdinalIgnoreCase);
-                        if (AbstractHL7ParseableEntity.IsRequired("SPM", options.Version) || canConsumeSPM) return canConsumeSPM;
+                        if (IsRequired("SPM", options.Version) || canConsumeSPM) return canConsumeSPM;
                         return false;
                     }
                     protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED
@@ -389,9 +389,9 @@ namespace FenveLix
                     internal override bool CanConsume(string availableData, HL7ParserOptions options)
                     {
                         bool canConsumeOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
-                        if (AbstractHL7ParseableEntity.IsRequired("OBX", options.Version) || canConsumeOBX) return canConsumeOBX;
+                        if (IsRequired("OBX", options.Version) || canConsumeOBX) return canConsumeOBX;
                         bool canConsumePRT = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
-                        if (AbstractHL7ParseableEntity.IsRequired("PRT", options.Version) || canConsumePRT) return canConsumePRT;
+                        if (IsRequired("PRT", options.Version) || canConsumePRT) return canConsumePRT;
                         return false;
                     }
                     protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED

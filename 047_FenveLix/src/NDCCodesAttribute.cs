@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using TorveNor;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.DataModel;
+using TorveNor;
 
 
 namespace FenveLix

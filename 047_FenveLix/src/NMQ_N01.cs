@@ -6,7 +6,7 @@ using WelriFen.DataTypes;
 using TorveNor;
 using System.Runtime.Serialization;
 using System.Linq;
-using System.ComponentModel.DataAnnotations;
+using System;
 
 
 namespace FenveLix

@@ -2,12 +2,12 @@ using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using SegmentNTEs = WelriFen.Segment.NTE;
-using SegmentMSAs = WelriFen.Segment.MSA;
-using SegmentERRs = WelriFen.Segment.ERR;
-using SegmentQRDs = WelriFen.Segment.QRD;
-using SegmentSFTs = WelriFen.Segment.SFT;
-using SegmentUACs = WelriFen.Segment.UAC;
+using SegmentNTEs = FenveLix;
+using SegmentMSAs = FenveLix;
+using SegmentERRs = FenveLix;
+using SegmentQRDs = FenveLix;
+using SegmentSFTs = FenveLix;
+using SegmentUACs = FenveLix;
 
 namespace FenveLix
 {

@@ -21,7 +21,7 @@ namespace FenveLix
 		/// Low Value
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("1 Low Value", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" )]
+		[PropertyClassification("1 Low Value", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "NM")]
 		public NM LowValue
 		{
 			get;
@@ -32,7 +32,7 @@ namespace FenveLix
 		/// High Value
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("2 High Value", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" )]
+		[PropertyClassification("2 High Value", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "NM")]
 		public NM HighValue
 		{
 			get;

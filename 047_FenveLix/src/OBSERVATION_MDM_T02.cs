@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-using WelriFen.Attributes;
+using FenveLix;
 using System.Runtime.Serialization;
 
 

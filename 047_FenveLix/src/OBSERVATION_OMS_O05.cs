@@ -27,25 +27,25 @@ namespace FenveLix
         [DataMember]
         [PropertyClassification(new string[] {
                 "56 OBX"}, 56)]
-        [HL7Field(WelriFen.HL7Version.v24, 56, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v25, 30, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v251, 30, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v26, 31, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v27, 32, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v28, 35, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v281, 35, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v24, 56, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v25, 30, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v251, 30, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v26, 31, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v27, 32, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v28, 35, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 35, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX OBX { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] {
                 "4 NTE"}, 4)]
-        [HL7Field(WelriFen.HL7Version.v24, 4, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
 
@@ -99,7 +99,7 @@ namespace FenveLix
         static OBSERVATION_OMS_O05()
         {
             SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(OBSERVATION_OMS_O05));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(OBSERVATION_OMS_O05));
         }
 
         /// <summary>

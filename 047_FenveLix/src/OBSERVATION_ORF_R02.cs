@@ -22,13 +22,13 @@ namespace FenveLix
         [DataMember]
         [PropertyClassification(new string[] {
                 "28 OBX"}, 28)]
-        [HL7Field(WelriFen.HL7Version.v23, 28, HL7Repeat.False, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v23, 28, HL7Repeat.False, HL7Required.False, "OBX")]
         public OBX OBX { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] {
                 "12 NTE"}, 12)]
-        [HL7Field(WelriFen.HL7Version.v23, 12, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v23, 12, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
 
@@ -82,7 +82,7 @@ namespace FenveLix
         static OBSERVATION_ORF_R02()
         {
             SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(OBSERVATION_ORF_R02));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(OBSERVATION_ORF_R02));
         }
 
         /// <summary>

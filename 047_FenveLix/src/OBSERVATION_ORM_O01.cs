@@ -23,23 +23,23 @@ namespace FenveLix
         [DataMember]
         [PropertyClassification(new string[] {
                 "71 OBX"}, 71)]
-        [HL7Field(WelriFen.HL7Version.v23, 71, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v231, 78, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v24, 69, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v25, 39, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v251, 39, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v26, 39, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v23, 71, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v231, 78, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v24, 69, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v25, 39, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v251, 39, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v26, 39, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX OBX { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] {
                 "4 NTE"}, 4)]
-        [HL7Field(WelriFen.HL7Version.v23, 4, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v231, 4, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v24, 4, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
 
@@ -89,7 +89,7 @@ namespace FenveLix
         static OBSERVATION_ORM_O01()
         {
             SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(OBSERVATION_ORM_O01));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(OBSERVATION_ORM_O01));
         }
 
         /// <summary>

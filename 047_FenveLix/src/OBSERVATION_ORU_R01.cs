@@ -23,29 +23,29 @@ namespace FenveLix
         [DataMember]
         [PropertyClassification(new string[] {
                 "32 OBX"}, 32)]
-        [HL7Field(WelriFen.HL7Version.v23, 32, HL7Repeat.False, HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v231, 37, HL7Repeat.False, HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v24, 40, HL7Repeat.False, HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v25, 24, HL7Repeat.True, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v251, 24, HL7Repeat.True, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v26, 10, HL7Repeat.True, HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v27, 12, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v28, 13, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v281, 13, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v23, 32, HL7Repeat.False, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v231, 37, HL7Repeat.False, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v24, 40, HL7Repeat.False, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v25, 24, HL7Repeat.True, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v251, 24, HL7Repeat.True, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v27, 12, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX[] OBX { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] {
                 "10 NTE"}, 10)]
-        [HL7Field(WelriFen.HL7Version.v23, 10, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v231, 15, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v24, 15, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v23, 10, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v231, 15, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v24, 15, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
 
@@ -97,7 +97,7 @@ namespace FenveLix
         static OBSERVATION_ORU_R01()
         {
             SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(OBSERVATION_ORU_R01));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(OBSERVATION_ORU_R01));
         }
 
         /// <summary>

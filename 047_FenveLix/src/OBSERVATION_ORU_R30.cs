@@ -22,23 +22,23 @@ namespace FenveLix
         [DataMember]
         [PropertyClassification(new string[] {
                 "17 OBX"}, 17)]
-        [HL7Field(WelriFen.HL7Version.v25, 17, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v251, 17, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v28, 9, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v25, 17, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v251, 17, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX OBX { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] {
                 "11 NTE"}, 11)]
-        [HL7Field(WelriFen.HL7Version.v25, 11, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v251, 11, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v26, 13, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v27, 18, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v28, 20, HL7Repeat.True, HL7Required.False, "NTE")]
-        [HL7Field(WelriFen.HL7Version.v281, 20, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 11, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 11, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 13, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 18, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v28, 20, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 20, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
         /// <summary>
@@ -48,9 +48,9 @@ namespace FenveLix
         [DataMember]
         [PropertyClassification(new string[] {
                 "14 PRT"}, 14)]
-        [HL7Field(WelriFen.HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, "PRT")]
-        [HL7Field(WelriFen.HL7Version.v28, 15, HL7Repeat.True, HL7Required.False, "PRT")]
-        [HL7Field(WelriFen.HL7Version.v281, 15, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v28, 15, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v281, 15, HL7Repeat.True, HL7Required.False, "PRT")]
         public PRT[] PRT { get; set; }
 
 
@@ -110,7 +110,7 @@ namespace FenveLix
         static OBSERVATION_ORU_R30()
         {
             SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(OBSERVATION_ORU_R30));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(OBSERVATION_ORU_R30));
         }
 
         /// <summary>

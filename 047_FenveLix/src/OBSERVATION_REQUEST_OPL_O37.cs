@@ -2,7 +2,7 @@ using WelriFen.DataTypes;
 using System.Runtime.Serialization;
 using WelriFen;
 using TorveNor.Design.Properties;
-using TorveNor.Serialization;
+using TorveNor;
 using System.Collections.Generic;
 using System.Linq;
 using System;

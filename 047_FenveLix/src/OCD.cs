@@ -21,7 +21,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[OccurrenceCode]
-		[PropertyClassification("1 Occurrence Code", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" ), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" ), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" ), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" ), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" ), HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" ), HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" )]
+		[PropertyClassification("1 Occurrence Code", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "IS"), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "CNE"), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "CNE"), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "CNE"), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "CNE"), HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "CNE"), HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "CNE")]
 		public CNE OccurrenceCode
 		{
 			get;
@@ -32,7 +32,7 @@ namespace FenveLix
 		/// Occurrence Date
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("2 Occurrence Date", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" )]
+		[PropertyClassification("2 Occurrence Date", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "DT")]
 		public DT OccurrenceDate
 		{
 			get;

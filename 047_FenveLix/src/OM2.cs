@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.Design.Form;
+using TorveNor.Design;
 using TorveNor.Design;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Properties;

@@ -574,7 +574,7 @@ namespace FenveLix
 			
 			// Each position here must match the position in the HL7Field attributes on the
 			// property. Each cast must match the type passed in, or the cast fails at runtime.
-			SequenceNumberTestObservationMasterFile = (NM)ParseTextAtPositionIntoData(fields, 1, options, typeof(DataTypes.NM), "OM7.1"); // 1 Sequence Number - Test/Observation Master File
+			SequenceNumberTestObservationMasterFile = (NM)ParseTextAtPositionIntoData(fields, 1, options, typeof(WelriFen.DataTypes.NM), "OM7.1"); // 1 Sequence Number - Test/Observation Master File
 			// The type passed is CWE for every version, including those whose attribute lists CE.
 			UniversalServiceIdentifier = (CWE)ParseTextAtPositionIntoData(fields, 2, options, typeof(CWE), "OM7.2"); // 2 Universal Service Identifier
 			// This is a repeating field, so the array overload splits the repetitions into one
@@ -587,21 +587,21 @@ namespace FenveLix
 			CategorySynonym = (String[])ParseTextAtPositionIntoDataArray<String>(fields, 5, options,  "OM7.5"); // 5 Category Synonym
 			// Date/time fields are parsed as DTM in every version, even where the attribute lists
 			// TS.
-			EffectiveTestServiceStartDateTime = (DTM)ParseTextAtPositionIntoData(fields, 6, options, typeof(DataTypes.DTM), "OM7.6"); // 6 Effective Test/Service Start Date/Time
-			EffectiveTestServiceEndDateTime = (DTM)ParseTextAtPositionIntoData(fields, 7, options, typeof(DataTypes.DTM), "OM7.7"); // 7 Effective Test/Service End Date/Time
-			TestServiceDefaultDurationQuantity = (NM)ParseTextAtPositionIntoData(fields, 8, options, typeof(DataTypes.NM), "OM7.8"); // 8 Test/Service Default Duration Quantity
+			EffectiveTestServiceStartDateTime = (DTM)ParseTextAtPositionIntoData(fields, 6, options, typeof(WelriFen.DataTypes.DTM), "OM7.6"); // 6 Effective Test/Service Start Date/Time
+			EffectiveTestServiceEndDateTime = (DTM)ParseTextAtPositionIntoData(fields, 7, options, typeof(WelriFen.DataTypes.DTM), "OM7.7"); // 7 Effective Test/Service End Date/Time
+			TestServiceDefaultDurationQuantity = (NM)ParseTextAtPositionIntoData(fields, 8, options, typeof(WelriFen.DataTypes.NM), "OM7.8"); // 8 Test/Service Default Duration Quantity
 			TestServiceDefaultDurationUnits = (CWE)ParseTextAtPositionIntoData(fields, 9, options, typeof(CWE), "OM7.9"); // 9 Test/Service Default Duration Units
 			TestServiceDefaultFrequency = (CWE)ParseTextAtPositionIntoData(fields, 10, options, typeof(CWE), "OM7.10"); // 10 Test/Service Default Frequency
 			// This field holds the indicator text unchanged. No Y/N check is made here.
 			ConsentIndicator = (String)ParseTextAtPositionIntoData(fields, 11, options, typeof(String), "OM7.11"); // 11 Consent Indicator
 			ConsentIdentifier = (CWE)ParseTextAtPositionIntoData(fields, 12, options, typeof(CWE), "OM7.12"); // 12 Consent Identifier
-			ConsentEffectiveStartDateTime = (DTM)ParseTextAtPositionIntoData(fields, 13, options, typeof(DataTypes.DTM), "OM7.13"); // 13 Consent Effective Start Date/Time
-			ConsentEffectiveEndDateTime = (DTM)ParseTextAtPositionIntoData(fields, 14, options, typeof(DataTypes.DTM), "OM7.14"); // 14 Consent Effective End Date/Time
-			ConsentIntervalQuantity = (NM)ParseTextAtPositionIntoData(fields, 15, options, typeof(DataTypes.NM), "OM7.15"); // 15 Consent Interval Quantity
+			ConsentEffectiveStartDateTime = (DTM)ParseTextAtPositionIntoData(fields, 13, options, typeof(WelriFen.DataTypes.DTM), "OM7.13"); // 13 Consent Effective Start Date/Time
+			ConsentEffectiveEndDateTime = (DTM)ParseTextAtPositionIntoData(fields, 14, options, typeof(WelriFen.DataTypes.DTM), "OM7.14"); // 14 Consent Effective End Date/Time
+			ConsentIntervalQuantity = (NM)ParseTextAtPositionIntoData(fields, 15, options, typeof(WelriFen.DataTypes.NM), "OM7.15"); // 15 Consent Interval Quantity
 			ConsentIntervalUnits = (CWE)ParseTextAtPositionIntoData(fields, 16, options, typeof(CWE), "OM7.16"); // 16 Consent Interval Units
-			ConsentWaitingPeriodQuantity = (NM)ParseTextAtPositionIntoData(fields, 17, options, typeof(DataTypes.NM), "OM7.17"); // 17 Consent Waiting Period Quantity
+			ConsentWaitingPeriodQuantity = (NM)ParseTextAtPositionIntoData(fields, 17, options, typeof(WelriFen.DataTypes.NM), "OM7.17"); // 17 Consent Waiting Period Quantity
 			ConsentWaitingPeriodUnits = (CWE)ParseTextAtPositionIntoData(fields, 18, options, typeof(CWE), "OM7.18"); // 18 Consent Waiting Period Units
-			EffectiveDateTimeofChange = (DTM)ParseTextAtPositionIntoData(fields, 19, options, typeof(DataTypes.DTM), "OM7.19"); // 19 Effective Date/Time of Change
+			EffectiveDateTimeofChange = (DTM)ParseTextAtPositionIntoData(fields, 19, options, typeof(WelriFen.DataTypes.DTM), "OM7.19"); // 19 Effective Date/Time of Change
 			// This is a single XCN, not an array, because the field does not repeat.
 			EnteredBy = (XCN)ParseTextAtPositionIntoData(fields, 20, options, typeof(XCN), "OM7.20"); // 20 Entered By
 			// Each repetition becomes one PL in the array.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen;
 using WelriFen.DataTypes;
-using WelriFen.Segments;
+using FenveLix;
 using TorveNor.Design.Properties;
 
 namespace FenveLix
@@ -88,62 +88,62 @@ namespace FenveLix
 			// because options.Version holds a single value.
 			if (HL7Version.v25 == options.Version)
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.MSA>(availableData, options, "MSA");
-				this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.ERR>(availableData, options, "ERR");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.NTE>(availableData, options, "NTE");
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
 
 			}
 			if (HL7Version.v251 == options.Version)
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.MSA>(availableData, options, "MSA");
-				this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.ERR>(availableData, options, "ERR");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.NTE>(availableData, options, "NTE");
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
 
 			}
 			if (HL7Version.v26 == options.Version)
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.MSA>(availableData, options, "MSA");
-				this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.ERR>(availableData, options, "ERR");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.NTE>(availableData, options, "NTE");
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
 				// UAC is read after the RESPONSE group here, although its field position is 5, so
 				// text order and declared position differ for this segment.
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 
 			}
 			if (HL7Version.v27 == options.Version)
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.MSA>(availableData, options, "MSA");
-				this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.ERR>(availableData, options, "ERR");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.NTE>(availableData, options, "NTE");
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 
 			}
 			if (HL7Version.v28 == options.Version)
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.MSA>(availableData, options, "MSA");
-				this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.ERR>(availableData, options, "ERR");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.NTE>(availableData, options, "NTE");
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 
 			}
 			if (HL7Version.v281 == options.Version)
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.MSA>(availableData, options, "MSA");
-				this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.ERR>(availableData, options, "ERR");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.NTE>(availableData, options, "NTE");
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 
 			}
 			// Whatever lines are left after the known segments are kept as custom segments, so

@@ -27,13 +27,13 @@ namespace FenveLix
         }
         [DataMember]
         [PropertyClassification("28 RXO", 28)]
-        [HL7Field(version: HL7Version.v23, position: 28, repeat: HL7Repeat.False, required: HL7Required.True, name: "RXO")]
-        [HL7Field(version: HL7Version.v231, position: 29, repeat: HL7Repeat.False, required: HL7Required.True, name: "RXO")]
+        [HL7Field(HL7Version.v23, 28, HL7Repeat.False, HL7Required.True, "RXO")]
+        [HL7Field(HL7Version.v231, 29, HL7Repeat.False, HL7Required.True, "RXO")]
         public RXO RXO { get; set; }
         [DataMember]
         [PropertyClassification("29 ORDER_DETAIL_SUPPLEMENT", 29)]
-        [HL7Field(version: HL7Version.v23, position: 29, repeat: HL7Repeat.False, required: HL7Required.False, name: "ORDER_DETAIL_SUPPLEMENT_RGV_O01")]
-        [HL7Field(version: HL7Version.v231, position: 30, repeat: HL7Repeat.False, required: HL7Required.False, name: "ORDER_DETAIL_SUPPLEMENT_RGV_O01")]
+        [HL7Field(HL7Version.v23, 29, HL7Repeat.False, HL7Required.False, "ORDER_DETAIL_SUPPLEMENT_RGV_O01")]
+        [HL7Field(HL7Version.v231, 30, HL7Repeat.False, HL7Required.False, "ORDER_DETAIL_SUPPLEMENT_RGV_O01")]
         public ORDER_DETAIL_SUPPLEMENT_RGV_O01 ORDER_DETAIL_SUPPLEMENT { get; set; }
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {

@@ -26,23 +26,23 @@ namespace FenveLix
         }
         [DataMember]
         [PropertyClassification("27 RXO", 27)]
-        [HL7Field(version: HL7Version.v23, position: 27, repeat: HL7Repeat.False, required: HL7Required.True, name: "RXO")]
-        [HL7Field(version: HL7Version.v231, position: 23, repeat: HL7Repeat.False, required: HL7Required.True, name: "RXO")]
+        [HL7Field(HL7Version.v23, 27, HL7Repeat.False, HL7Required.True, "RXO")]
+        [HL7Field(HL7Version.v231, 23, HL7Repeat.False, HL7Required.True, "RXO")]
         public RXO RXO { get; set; }
         [DataMember]
         [PropertyClassification("8 NTE", 8)]
-        [HL7Field(version: HL7Version.v23, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-        [HL7Field(version: HL7Version.v231, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
+        [HL7Field(HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v231, 8, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
         [DataMember]
         [PropertyClassification("29 RXR", 29)]
-        [HL7Field(version: HL7Version.v23, position: 29, repeat: HL7Repeat.True, required: HL7Required.True, name: "RXR")]
-        [HL7Field(version: HL7Version.v231, position: 30, repeat: HL7Repeat.True, required: HL7Required.True, name: "RXR")]
+        [HL7Field(HL7Version.v23, 29, HL7Repeat.True, HL7Required.True, "RXR")]
+        [HL7Field(HL7Version.v231, 30, HL7Repeat.True, HL7Required.True, "RXR")]
         public RXR[] RXR { get; set; }
         [DataMember]
         [PropertyClassification("30 RXC", 30)]
-        [HL7Field(version: HL7Version.v23, position: 30, repeat: HL7Repeat.True, required: HL7Required.False, name: "RXC")]
-        [HL7Field(version: HL7Version.v231, position: 34, repeat: HL7Repeat.True, required: HL7Required.False, name: "RXC")]
+        [HL7Field(HL7Version.v23, 30, HL7Repeat.True, HL7Required.False, "RXC")]
+        [HL7Field(HL7Version.v231, 34, HL7Repeat.True, HL7Required.False, "RXC")]
         public RXC[] RXC { get; set; }
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using WelriFen.Utilities;
+using FenveLix;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
 

@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.TextParsing;
-using Decisions.Utilities;
+using WelriFen.DataTypes;
+using FenveLix;
 
 namespace FenveLix
 {

@@ -8,7 +8,7 @@ using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer.Utilities;
 using WelriFen.DataTypes;
-using WelriFen.Version2;
+using FenveLix;
 
 namespace FenveLix {
 	[DataContract]

@@ -98,22 +98,22 @@ namespace FenveLix
         {
 		  // ORC, OBX and TXA are marked required for both versions; the required check is done
 		  // inside the helper against options.Version.
-		  this.ORC = this.PopSegmentParseAndCheckRequired<HL7.Message.ORC>(availableData, options, "ORC");
-		  this.PRT = this.PopSegmentParseAndCheckRequiredArray<HL7.Message.PRT>(availableData, options, "PRT");
-		  this.OBX = this.PopSegmentParseAndCheckRequired<HL7.Message.OBX>(availableData, options, "OBX");
-		  this.TXA = this.PopSegmentParseAndCheckRequired<HL7.Message.TXA>(availableData, options, "TXA");
-		  this.CTD = this.PopSegmentParseAndCheckRequired<HL7.Message.CTD>(availableData, options, "CTD");
-		  this.DG1 = this.PopSegmentParseAndCheckRequiredArray<HL7.Message.DG1>(availableData, options, "DG1");
+		  this.ORC = this.PopSegmentParseAndCheckRequired<FenveLix.ORC>(availableData, options, "ORC");
+		  this.PRT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.PRT>(availableData, options, "PRT");
+		  this.OBX = this.PopSegmentParseAndCheckRequired<FenveLix.OBX>(availableData, options, "OBX");
+		  this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
+		  this.CTD = this.PopSegmentParseAndCheckRequired<FenveLix.CTD>(availableData, options, "CTD");
+		  this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
 		  // Subgroups are handed to ProcessGroupArray rather than popped as single segments,
 		  // because a subgroup may span several lines and repeat.
-		  this.OBSERVATION = this.ProcessGroupArray<HL7.Message.OBSERVATION_OMQ_O42>(availableData, options, "OBSERVATION");
-		  this.PRIOR_RESULT = this.ProcessGroupArray<HL7.Message.PRIOR_RESULT_OMQ_O42>(availableData, options, "PRIOR_RESULT");
-		  this.FT1 = this.PopSegmentParseAndCheckRequiredArray<HL7.Message.FT1>(availableData, options, "FT1");
-		  this.CTI = this.PopSegmentParseAndCheckRequiredArray<HL7.Message.CTI>(availableData, options, "CTI");
-		  this.BLG = this.PopSegmentParseAndCheckRequired<HL7.Message.BLG>(availableData, options, "BLG");
+		  this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_OMQ_O42>(availableData, options, "OBSERVATION");
+		  this.PRIOR_RESULT = this.ProcessGroupArray<FenveLix.PRIOR_RESULT_OMQ_O42>(availableData, options, "PRIOR_RESULT");
+		  this.FT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.FT1>(availableData, options, "FT1");
+		  this.CTI = this.PopSegmentParseAndCheckRequiredArray<FenveLix.CTI>(availableData, options, "CTI");
+		  this.BLG = this.PopSegmentParseAndCheckRequired<FenveLix.BLG>(availableData, options, "BLG");
 		  // ORDER_DOCUMENT is declared only for v2.8.1, so under v2.8 no attribute gives it a
 		  // required flag for that version.
-		  this.ORDER_DOCUMENT = this.ProcessGroupArray<HL7.Message.ORDER_DOCUMENT_OMQ_O42>(availableData, options, "ORDER_DOCUMENT");
+		  this.ORDER_DOCUMENT = this.ProcessGroupArray<FenveLix.ORDER_DOCUMENT_OMQ_O42>(availableData, options, "ORDER_DOCUMENT");
         }
 
         /// <summary>
@@ -146,11 +146,11 @@ namespace FenveLix
             return canConsumeChild;
           // A throwaway instance is used so the subgroup's own CanConsume rules decide whether
           // this line starts it; nothing from it is kept.
-          var tmp_OBSERVATION = new HL7.Message.OBSERVATION_OMQ_O42();
+          var tmp_OBSERVATION = new FenveLix.OBSERVATION_OMQ_O42();
           canConsumeChild = tmp_OBSERVATION.CanConsume(availableData, options);
           if (IsRequired("OBSERVATION", options.Version) || canConsumeChild)
             return canConsumeChild;      
-          var tmp_PRIOR_RESULT = new HL7.Message.PRIOR_RESULT_OMQ_O42();
+          var tmp_PRIOR_RESULT = new FenveLix.PRIOR_RESULT_OMQ_O42();
           canConsumeChild = tmp_PRIOR_RESULT.CanConsume(availableData, options);
           if (IsRequired("PRIOR_RESULT", options.Version) || canConsumeChild)
             return canConsumeChild;
@@ -163,7 +163,7 @@ namespace FenveLix
           canConsumeChild = availableData.StartsWith("BLG", StringComparison.OrdinalIgnoreCase);
           if (IsRequired("BLG", options.Version) || canConsumeChild)
             return canConsumeChild;
-          var tmp_ORDER_DOCUMENT = new HL7.Message.ORDER_DOCUMENT_OMQ_O42();
+          var tmp_ORDER_DOCUMENT = new FenveLix.ORDER_DOCUMENT_OMQ_O42();
           canConsumeChild = tmp_ORDER_DOCUMENT.CanConsume(availableData, options);
           if (IsRequired("ORDER_DOCUMENT", options.Version) || canConsumeChild)
             return canConsumeChild;          

@@ -47,8 +47,8 @@ namespace FenveLix
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
-		  this.ORC = this.PopSegmentParseAndCheckRequired<HL7.Message.ORC>(availableData, options, "ORC");
-		  this.ORDER_DETAIL = this.ProcessGroupArray<HL7.Message.ORDER_DETAIL_OMS_O01>(availableData, options, "ORDER_DETAIL");
+		  this.ORC = this.PopSegmentParseAndCheckRequired<FenveLix.ORC>(availableData, options, "ORC");
+		  this.ORDER_DETAIL = this.ProcessGroupArray<FenveLix.ORDER_DETAIL_OMS_O01>(availableData, options, "ORDER_DETAIL");
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace FenveLix
             return canConsumeChild;
           // Creates a temporary subgroup only to ask whether the line can start an ORDER_DETAIL;
           // it is then discarded.
-          var tmp_ORDER_DETAIL = new HL7.Message.ORDER_DETAIL_OMS_O01();
+          var tmp_ORDER_DETAIL = new FenveLix.ORDER_DETAIL_OMS_O01();
           canConsumeChild = tmp_ORDER_DETAIL.CanConsume(availableData, options);
           if (IsRequired("ORDER_DETAIL", options.Version) || canConsumeChild)
             return canConsumeChild;          

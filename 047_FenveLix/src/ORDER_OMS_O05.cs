@@ -123,14 +123,14 @@ namespace FenveLix
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
-		  this.ORC = this.PopSegmentParseAndCheckRequired<HL7.Message.ORC>(availableData, options, "ORC");
-		  this.RQD = this.PopSegmentParseAndCheckRequired<HL7.Message.RQD>(availableData, options, "RQD");
-		  this.RQ1 = this.PopSegmentParseAndCheckRequired<HL7.Message.RQ1>(availableData, options, "RQ1");
-		  this.NTE = this.PopSegmentParseAndCheckRequiredArray<HL7.Message.NTE>(availableData, options, "NTE");
-		  this.OBSERVATION = this.ProcessGroupArray<HL7.Message.OBSERVATION_OMS_O05>(availableData, options, "OBSERVATION");
-		  this.TIMING = this.ProcessGroupArray<HL7.Message.TIMING_OMS_O05>(availableData, options, "TIMING");
-		  this.BLG = this.PopSegmentParseAndCheckRequired<HL7.Message.BLG>(availableData, options, "BLG");
-		  this.PRT = this.PopSegmentParseAndCheckRequiredArray<HL7.Message.PRT>(availableData, options, "PRT");
+		  this.ORC = this.PopSegmentParseAndCheckRequired<FenveLix.ORC>(availableData, options, "ORC");
+		  this.RQD = this.PopSegmentParseAndCheckRequired<FenveLix.RQD>(availableData, options, "RQD");
+		  this.RQ1 = this.PopSegmentParseAndCheckRequired<FenveLix.RQ1>(availableData, options, "RQ1");
+		  this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+		  this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_OMS_O05>(availableData, options, "OBSERVATION");
+		  this.TIMING = this.ProcessGroupArray<FenveLix.TIMING_OMS_O05>(availableData, options, "TIMING");
+		  this.BLG = this.PopSegmentParseAndCheckRequired<FenveLix.BLG>(availableData, options, "BLG");
+		  this.PRT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.PRT>(availableData, options, "PRT");
         }
 
         /// <summary>
@@ -154,11 +154,11 @@ namespace FenveLix
             return canConsumeChild;
           // A subgroup decides for itself whether it can start on this line; the temporary
           // instance exists only to ask that.
-          var tmp_OBSERVATION = new HL7.Message.OBSERVATION_OMS_O05();
+          var tmp_OBSERVATION = new FenveLix.OBSERVATION_OMS_O05();
           canConsumeChild = tmp_OBSERVATION.CanConsume(availableData, options);
           if (IsRequired("OBSERVATION", options.Version) || canConsumeChild)
             return canConsumeChild;      
-          var tmp_TIMING = new HL7.Message.TIMING_OMS_O05();
+          var tmp_TIMING = new FenveLix.TIMING_OMS_O05();
           canConsumeChild = tmp_TIMING.CanConsume(availableData, options);
           if (IsRequired("TIMING", options.Version) || canConsumeChild)
             return canConsumeChild;      

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WelriFen.DataTypes;
-using WelriFen.QueryApi;
+using FenveLix;
 
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;

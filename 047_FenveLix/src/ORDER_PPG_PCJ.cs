@@ -1,6 +1,6 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.V231;
-using WelriFen.DataTypes.V23;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,7 +27,7 @@ namespace FenveLix{
 		/// Name: ORC;
 		/// </summary>
 		[DataMember][PropertyClassification("101 ORC", 101)]		[HL7Field(HL7Version.v23, 101, HL7Repeat.False, HL7Required.True, "ORC")]
-		public WelriFen.DataTypes.V23.ORC ORC { get; set; }
+		public FenveLix.ORC ORC { get; set; }
 		/// <summary>
 		/// Name: ORDER_DETAIL;
 		/// </summary>

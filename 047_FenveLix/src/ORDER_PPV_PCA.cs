@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.Serialization;
-using WelriFen.Util;
+using FenveLix;
+using FenveLix;
 
 namespace FenveLix
 {

@@ -7,11 +7,11 @@ using TorveNor;
 using TorveNor.Data.DataTypes;
 using TorveNor.Utilities;
 using TorveNor.Design.Flow;
-using TorveNor.Design.FlowStrategies;
+using TorveNor.Design;
 using TorveNor.Design.Properties;
-using WelriFen.DataTypeProcessing;
+using FenveLix;
 using WelriFen.DataTypes;
-using WelriFen.Utilities;
+using FenveLix;
 
 namespace FenveLix {
     /// <summary>

@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using System.Collections;
-using WelriFen.Utils;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -387,7 +387,7 @@ namespace FenveLix
         static ORDER_RDE_O11()
         {
             SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
-            HL7.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(FenveLix.ORDER_RDE_O11));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(FenveLix.ORDER_RDE_O11));
             
         }
         /// <summary>

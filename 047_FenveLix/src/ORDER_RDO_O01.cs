@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using System.Collections;
-using WelriFen.Utils;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -90,7 +90,7 @@ namespace FenveLix
         static ORDER_RDO_O01()
         {
             SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
-            HL7.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(FenveLix.ORDER_RDO_O01));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(FenveLix.ORDER_RDO_O01));
             
         }
         /// <summary>

@@ -12,7 +12,7 @@ namespace FenveLix
         /// </summary>
         static ORDER_RDR_RDR() {
             ORDER_RDR_RDR.SEGMENT_VERSION_REQUIRED_MAP = new System.Collections.Generic.Dictionary<string, bool>();
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ORDER_RDR_RDR));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ORDER_RDR_RDR));
         }
 
         

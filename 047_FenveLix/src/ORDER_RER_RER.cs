@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.Special;
+using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 
 namespace FenveLix

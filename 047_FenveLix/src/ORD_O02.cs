@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen;
 using WelriFen.DataTypes;
-using WelriFen.Segments;
+using FenveLix;
 using TorveNor.Design.Properties;
 
 namespace FenveLix
@@ -67,17 +67,17 @@ namespace FenveLix
 		{
 			if (HL7Version.v23 == options.Version)
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.MSA>(availableData, options, "MSA");
-				this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.ERR>(availableData, options, "ERR");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.NTE>(availableData, options, "NTE");
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+				this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORD_O02>(availableData, options, "RESPONSE");
 
 			}
 			if (HL7Version.v231 == options.Version)
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.MSA>(availableData, options, "MSA");
-				this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.ERR>(availableData, options, "ERR");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.NTE>(availableData, options, "NTE");
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+				this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORD_O02>(availableData, options, "RESPONSE");
 
 			}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.Segments;
+using FenveLix;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using System.Runtime.Serialization;

@@ -35,13 +35,13 @@ namespace FenveLix
 
 		[DataMember()]
 		[PropertyClassification(new string[]{ "MSA" }, 2)]
-		[HL7Field(v: HL7Version.v24, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, group: "MSA")]
-		[HL7Field(v: HL7Version.v25, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, group: "MSA")]
-		[HL7Field(v: HL7Version.v251, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, group: "MSA")]
-		[HL7Field(v: HL7Version.v26, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, group: "MSA")]
-		[HL7Field(v: HL7Version.v27, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, group: "MSA")]
-		[HL7Field(v: HL7Version.v28, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, group: "MSA")]
-		[HL7Field(v: HL7Version.v281, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, group: "MSA")]
+		[HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "MSA")]
 		public FenveLix.MSA MSA
 		{
 			get;
@@ -52,13 +52,13 @@ namespace FenveLix
 
 		[DataMember()]
 		[PropertyClassification(new string[]{ "ERR" }, 4)]
-		[HL7Field(v: HL7Version.v24, position: 4, repeat: HL7Repeat.False, required: HL7Required.False, group: "ERR")]
-		[HL7Field(v: HL7Version.v25, position: 3, repeat: HL7Repeat.True, required: HL7Required.False, group: "ERR")]
-		[HL7Field(v: HL7Version.v251, position: 3, repeat: HL7Repeat.True, required: HL7Required.False, group: "ERR")]
-		[HL7Field(v: HL7Version.v26, position: 3, repeat: HL7Repeat.True, required: HL7Required.False, group: "ERR")]
-		[HL7Field(v: HL7Version.v27, position: 3, repeat: HL7Repeat.True, required: HL7Required.False, group: "ERR")]
-		[HL7Field(v: HL7Version.v28, position: 3, repeat: HL7Repeat.True, required: HL7Required.False, group: "ERR")]
-		[HL7Field(v: HL7Version.v281, position: 3, repeat: HL7Repeat.True, required: HL7Required.False, group: "ERR")]
+		[HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v26, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v27, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v28, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v281, 3, HL7Repeat.True, HL7Required.False, "ERR")]
 		public FenveLix.ERR[] ERR
 		{
 			get;
@@ -69,13 +69,13 @@ namespace FenveLix
 
 		[DataMember()]
 		[PropertyClassification(new string[]{ "NTE" }, 8)]
-		[HL7Field(v: HL7Version.v24, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, group: "NTE")]
-		[HL7Field(v: HL7Version.v25, position: 5, repeat: HL7Repeat.True, required: HL7Required.False, group: "NTE")]
-		[HL7Field(v: HL7Version.v251, position: 5, repeat: HL7Repeat.True, required: HL7Required.False, group: "NTE")]
-		[HL7Field(v: HL7Version.v26, position: 6, repeat: HL7Repeat.True, required: HL7Required.False, group: "NTE")]
-		[HL7Field(v: HL7Version.v27, position: 6, repeat: HL7Repeat.True, required: HL7Required.False, group: "NTE")]
-		[HL7Field(v: HL7Version.v28, position: 6, repeat: HL7Repeat.True, required: HL7Required.False, group: "NTE")]
-		[HL7Field(v: HL7Version.v281, position: 6, repeat: HL7Repeat.True, required: HL7Required.False, group: "NTE")]
+		[HL7Field(HL7Version.v24, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v25, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v251, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v26, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v28, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v281, 6, HL7Repeat.True, HL7Required.False, "NTE")]
 		public FenveLix.NTE[] NTE
 		{
 			get;
@@ -86,13 +86,13 @@ namespace FenveLix
 
 		[DataMember()]
 		[PropertyClassification(new string[]{ "RESPONSE" }, 11)]
-		[HL7Field(v: HL7Version.v24, position: 11, repeat: HL7Repeat.False, required: HL7Required.False, group: "RESPONSE_ORL_O22")]
-		[HL7Field(v: HL7Version.v25, position: 6, repeat: HL7Repeat.True, required: HL7Required.False, group: "RESPONSE_ORL_O22")]
-		[HL7Field(v: HL7Version.v251, position: 6, repeat: HL7Repeat.True, required: HL7Required.False, group: "RESPONSE_ORL_O22")]
-		[HL7Field(v: HL7Version.v26, position: 7, repeat: HL7Repeat.True, required: HL7Required.False, group: "RESPONSE_ORL_O22")]
-		[HL7Field(v: HL7Version.v27, position: 7, repeat: HL7Repeat.True, required: HL7Required.False, group: "RESPONSE_ORL_O22")]
-		[HL7Field(v: HL7Version.v28, position: 7, repeat: HL7Repeat.True, required: HL7Required.False, group: "RESPONSE_ORL_O22")]
-		[HL7Field(v: HL7Version.v281, position: 7, repeat: HL7Repeat.True, required: HL7Required.False, group: "RESPONSE_ORL_O22")]
+		[HL7Field(HL7Version.v24, 11, HL7Repeat.False, HL7Required.False, "RESPONSE_ORL_O22")]
+		[HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "RESPONSE_ORL_O22")]
+		[HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "RESPONSE_ORL_O22")]
+		[HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "RESPONSE_ORL_O22")]
+		[HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "RESPONSE_ORL_O22")]
+		[HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "RESPONSE_ORL_O22")]
+		[HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "RESPONSE_ORL_O22")]
 		public FenveLix.RESPONSE_ORL_O22[] RESPONSE
 		{
 			get;
@@ -103,12 +103,12 @@ namespace FenveLix
 
 		[DataMember()]
 		[PropertyClassification(new string[]{ "SFT" }, 4)]
-		[HL7Field(v: HL7Version.v25, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, group: "SFT")]
-		[HL7Field(v: HL7Version.v251, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, group: "SFT")]
-		[HL7Field(v: HL7Version.v26, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, group: "SFT")]
-		[HL7Field(v: HL7Version.v27, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, group: "SFT")]
-		[HL7Field(v: HL7Version.v28, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, group: "SFT")]
-		[HL7Field(v: HL7Version.v281, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, group: "SFT")]
+		[HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "SFT")]
 		public FenveLix.SFT[] SFT
 		{
 			get;
@@ -119,10 +119,10 @@ namespace FenveLix
 
 		[DataMember()]
 		[PropertyClassification(new string[]{ "UAC" }, 5)]
-		[HL7Field(v: HL7Version.v26, position: 5, repeat: HL7Repeat.False, required: HL7Required.False, group: "UAC")]
-		[HL7Field(v: HL7Version.v27, position: 5, repeat: HL7Repeat.False, required: HL7Required.False, group: "UAC")]
-		[HL7Field(v: HL7Version.v28, position: 5, repeat: HL7Repeat.False, required: HL7Required.False, group: "UAC")]
-		[HL7Field(v: HL7Version.v281, position: 5, repeat: HL7Repeat.False, required: HL7Required.False, group: "UAC")]
+		[HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "UAC")]
+		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "UAC")]
+		[HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "UAC")]
+		[HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "UAC")]
 		public FenveLix.UAC UAC
 		{
 			get;

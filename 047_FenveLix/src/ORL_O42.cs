@@ -3,7 +3,7 @@ namespace FenveLix
    using System;
    using System.Collections.Generic;
    using System.Runtime.Serialization;
-   using WelriFen.Enums;
+   using FenveLix;
 
    using TorveNor.Design.Properties;
    using WelriFen.DataTypes;

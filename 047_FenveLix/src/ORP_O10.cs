@@ -5,9 +5,9 @@ using System.Linq;
 using System.Runtime.Serialization;
 
 using WelriFen.DataTypes;
-using FenveLix.Segment;
-using WelriFen.Datatype.PrimitiveName;
-using WelriFen.Datatype;
+using FenveLix;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 
 namespace FenveLix {

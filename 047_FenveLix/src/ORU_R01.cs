@@ -10,9 +10,9 @@ namespace FenveLix {
   using TorveNor.Design.Flow;
   using TorveNor.Design.Properties;
   using TorveNor.ServiceLayer;
-  using TorveNor.ServiceLayer.Actions.ViewActions;
-  using TorveNor.ServiceLayer.Services.Events;
-  using TorveNor.ServiceLayer.Services.Interfaces;
+  using TorveNor.ServiceLayer.Actions;
+  using TorveNor.ServiceLayer.Services;
+  using TorveNor.ServiceLayer.Services;
   using TorveNor.ServiceLayer.Utilities;
   using WelriFen.DataTypes; 
   //ImportsBlockEnd
@@ -27,7 +27,7 @@ namespace FenveLix {
       if (this.MSH != null) {
         // Stamps the message type as ORU^R01, so a new message carries its own code and trigger
         // event without the caller setting them.
-        this.MSH.MessageType = new WelriFen.DataTypes.MSG()
+        this.MSH.MessageType = new FenveLix.MSG()
           
           {
           MessageCode = @"ORU",
@@ -42,23 +42,23 @@ namespace FenveLix {
     /// </summary>
     [DataMember]
     [PropertyClassification("RESPONSE", 2)]
-    [HL7Field(WelriFen.HL7Version.v23, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "RESPONSE_ORU_R01")]
+    [HL7Field(HL7Version.v23, 2, HL7Repeat.True, HL7Required.True, "RESPONSE_ORU_R01")]
     public RESPONSE_ORU_R01[] RESPONSE { get; set; }
     /// <summary>
     /// Data Sent Control
     /// </summary>
     [DataMember]
     [PropertyClassification("DSC", 48)]
-    [HL7Field(WelriFen.HL7Version.v23, 48, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-    [HL7Field(WelriFen.HL7Version.v231, 53, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-    [HL7Field(WelriFen.HL7Version.v24, 61, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-    [HL7Field(WelriFen.HL7Version.v24, 61, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-    [HL7Field(WelriFen.HL7Version.v25, 35, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-    [HL7Field(WelriFen.HL7Version.v251, 35, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-    [HL7Field(WelriFen.HL7Version.v26, 38, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-    [HL7Field(WelriFen.HL7Version.v27, 47, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-    [HL7Field(WelriFen.HL7Version.v28, 56, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-    [HL7Field(WelriFen.HL7Version.v281, 56, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
+    [HL7Field(HL7Version.v23, 48, HL7Repeat.False, HL7Required.False, "DSC")]
+    [HL7Field(HL7Version.v231, 53, HL7Repeat.False, HL7Required.False, "DSC")]
+    [HL7Field(HL7Version.v24, 61, HL7Repeat.False, HL7Required.False, "DSC")]
+    [HL7Field(HL7Version.v24, 61, HL7Repeat.False, HL7Required.False, "DSC")]
+    [HL7Field(HL7Version.v25, 35, HL7Repeat.False, HL7Required.False, "DSC")]
+    [HL7Field(HL7Version.v251, 35, HL7Repeat.False, HL7Required.False, "DSC")]
+    [HL7Field(HL7Version.v26, 38, HL7Repeat.False, HL7Required.False, "DSC")]
+    [HL7Field(HL7Version.v27, 47, HL7Repeat.False, HL7Required.False, "DSC")]
+    [HL7Field(HL7Version.v28, 56, HL7Repeat.False, HL7Required.False, "DSC")]
+    [HL7Field(HL7Version.v281, 56, HL7Repeat.False, HL7Required.False, "DSC")]
     public DSC DSC { get; set; }
     //ORU_R01 has a group: PATIENT_RESULT
     /// <summary>
@@ -66,37 +66,37 @@ namespace FenveLix {
     /// </summary>
     [DataMember]
     [PropertyClassification("PATIENT_RESULT", 2)]
-    [HL7Field(WelriFen.HL7Version.v231, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PATIENT_RESULT_ORU_R01")]
-    [HL7Field(WelriFen.HL7Version.v24, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PATIENT_RESULT_ORU_R01")]
-    [HL7Field(WelriFen.HL7Version.v24, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PATIENT_RESULT_ORU_R01")]
-    [HL7Field(WelriFen.HL7Version.v25, 3, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PATIENT_RESULT_ORU_R01")]
-    [HL7Field(WelriFen.HL7Version.v251, 3, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "PATIENT_RESULT_ORU_R01")]
-    [HL7Field(WelriFen.HL7Version.v26, 4, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "PATIENT_RESULT_ORU_R01")]
-    [HL7Field(WelriFen.HL7Version.v27, 4, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PATIENT_RESULT_ORU_R01")]
-    [HL7Field(WelriFen.HL7Version.v28, 4, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "PATIENT_RESULT_ORU_R01")]
-    [HL7Field(WelriFen.HL7Version.v281, 4, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PATIENT_RESULT_ORU_R01")]
+    [HL7Field(HL7Version.v231, 2, HL7Repeat.True, HL7Required.True, "PATIENT_RESULT_ORU_R01")]
+    [HL7Field(HL7Version.v24, 2, HL7Repeat.True, HL7Required.True, "PATIENT_RESULT_ORU_R01")]
+    [HL7Field(HL7Version.v24, 2, HL7Repeat.True, HL7Required.True, "PATIENT_RESULT_ORU_R01")]
+    [HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.True, "PATIENT_RESULT_ORU_R01")]
+    [HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "PATIENT_RESULT_ORU_R01")]
+    [HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "PATIENT_RESULT_ORU_R01")]
+    [HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.True, "PATIENT_RESULT_ORU_R01")]
+    [HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "PATIENT_RESULT_ORU_R01")]
+    [HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.True, "PATIENT_RESULT_ORU_R01")]
     public PATIENT_RESULT_ORU_R01[] PATIENT_RESULT { get; set; }
     /// <summary>
     /// Software Segment
     /// </summary>
     [DataMember]
     [PropertyClassification("SFT", 2)]
-    [HL7Field(WelriFen.HL7Version.v25, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-    [HL7Field(WelriFen.HL7Version.v251, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-    [HL7Field(WelriFen.HL7Version.v26, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-    [HL7Field(WelriFen.HL7Version.v27, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-    [HL7Field(WelriFen.HL7Version.v28, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-    [HL7Field(WelriFen.HL7Version.v281, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
+    [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+    [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+    [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+    [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+    [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+    [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
     public SFT[] SFT { get; set; }
     /// <summary>
     /// User Authentication Credential Segment
     /// </summary>
     [DataMember]
     [PropertyClassification("UAC", 3)]
-    [HL7Field(WelriFen.HL7Version.v26, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
-    [HL7Field(WelriFen.HL7Version.v27, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
-    [HL7Field(WelriFen.HL7Version.v28, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
-    [HL7Field(WelriFen.HL7Version.v281, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
+    [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+    [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+    [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+    [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
     public UAC UAC { get; set; }
     
     /// <summary>

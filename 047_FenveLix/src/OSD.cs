@@ -22,7 +22,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[Sequencecondition]
-		[PropertyClassification("1 SequenceResults Flag", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" )]
+		[PropertyClassification("1 SequenceResults Flag", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "ID")]
 		public String SequenceResultsFlag
 		{
 			get;
@@ -33,7 +33,7 @@ namespace FenveLix
 		/// Placer Order Number Entity Identifier
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("2 Placer Order Number Entity Identifier", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" )]
+		[PropertyClassification("2 Placer Order Number Entity Identifier", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "ST")]
 		public String PlacerOrderNumberEntityIdentifier
 		{
 			get;
@@ -45,7 +45,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[AssigningAuthority]
-		[PropertyClassification("3 Placer Order Number Namespace ID", 3), HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" ), HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" ), HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" ), HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" ), HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" )]
+		[PropertyClassification("3 Placer Order Number Namespace ID", 3), HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "IS"), HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "IS"), HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "IS"), HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "IS"), HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, "IS")]
 		public String PlacerOrderNumberNamespaceID
 		{
 			get;
@@ -56,7 +56,7 @@ namespace FenveLix
 		/// Filler Order Number Entity Identifier
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("4 Filler Order Number Entity Identifier", 4), HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" )]
+		[PropertyClassification("4 Filler Order Number Entity Identifier", 4), HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "ST")]
 		public String FillerOrderNumberEntityIdentifier
 		{
 			get;
@@ -68,7 +68,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[AssigningAuthority]
-		[PropertyClassification("5 Filler Order Number Namespace ID", 5), HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" ), HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" ), HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" ), HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" ), HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" )]
+		[PropertyClassification("5 Filler Order Number Namespace ID", 5), HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, "IS"), HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, "IS"), HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "IS"), HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "IS"), HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "IS")]
 		public String FillerOrderNumberNamespaceID
 		{
 			get;
@@ -79,7 +79,7 @@ namespace FenveLix
 		/// Sequence Condition Value
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("6 Sequence Condition Value", 6), HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" )]
+		[PropertyClassification("6 Sequence Condition Value", 6), HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "ST")]
 		public String SequenceConditionValue
 		{
 			get;
@@ -90,7 +90,7 @@ namespace FenveLix
 		/// Maximum Number of Repeats
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("7 Maximum Number of Repeats", 7), HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" ), HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, hl7DataType:"NM" )]
+		[PropertyClassification("7 Maximum Number of Repeats", 7), HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.True, "NM"), HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "NM")]
 		public NM MaximumNumberofRepeats
 		{
 			get;
@@ -101,7 +101,7 @@ namespace FenveLix
 		/// Placer Order Number Universal ID
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("8 Placer Order Number Universal ID", 8), HL7Field(HL7Version.v231, 8, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v24, 8, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" )]
+		[PropertyClassification("8 Placer Order Number Universal ID", 8), HL7Field(HL7Version.v231, 8, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v24, 8, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "ST")]
 		public String PlacerOrderNumberUniversalID
 		{
 			get;
@@ -113,7 +113,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[UniversalIDType]
-		[PropertyClassification("9 Placer Order Number Universal ID Type", 9), HL7Field(HL7Version.v231, 9, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" )]
+		[PropertyClassification("9 Placer Order Number Universal ID Type", 9), HL7Field(HL7Version.v231, 9, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.True, "ID")]
 		public String PlacerOrderNumberUniversalIDType
 		{
 			get;
@@ -124,7 +124,7 @@ namespace FenveLix
 		/// Filler Order Number Universal ID
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("10 Filler Order Number Universal ID", 10), HL7Field(HL7Version.v231, 10, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v24, 10, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" )]
+		[PropertyClassification("10 Filler Order Number Universal ID", 10), HL7Field(HL7Version.v231, 10, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v24, 10, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "ST")]
 		public String FillerOrderNumberUniversalID
 		{
 			get;
@@ -136,7 +136,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[UniversalIDType]
-		[PropertyClassification("11 Filler Order Number Universal ID Type", 11), HL7Field(HL7Version.v231, 11, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v24, 11, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" )]
+		[PropertyClassification("11 Filler Order Number Universal ID Type", 11), HL7Field(HL7Version.v231, 11, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v24, 11, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, "ID")]
 		public String FillerOrderNumberUniversalIDType
 		{
 			get;

@@ -22,7 +22,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[OccurrenceSpan]
-		[PropertyClassification("1 Occurrence Span Code", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CE" ), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CE" ), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" ), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" ), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" ), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" ), HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" ), HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CNE" )]
+		[PropertyClassification("1 Occurrence Span Code", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "CE"), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "CE"), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "CNE"), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "CNE"), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "CNE"), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "CNE"), HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "CNE"), HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "CNE")]
 		public CNE OccurrenceSpanCode
 		{
 			get;
@@ -33,7 +33,7 @@ namespace FenveLix
 		/// Occurrence Span Start Date
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("2 Occurrence Span Start Date", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" )]
+		[PropertyClassification("2 Occurrence Span Start Date", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "DT")]
 		public DT OccurrenceSpanStartDate
 		{
 			get;
@@ -44,7 +44,7 @@ namespace FenveLix
 		/// Occurrence Span Stop Date
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("3 Occurrence Span Stop Date", 3), HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" )]
+		[PropertyClassification("3 Occurrence Span Stop Date", 3), HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "DT")]
 		public DT OccurrenceSpanStopDate
 		{
 			get;

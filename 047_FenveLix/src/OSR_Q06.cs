@@ -33,7 +33,7 @@ namespace FenveLix
     {
        // MSH may be null if the base class does not create it; only when it exists is its message
        // type stamped with the OSR code and Q06 trigger, so GetER7 writes the right header.
-       if (this.MSH != null) { this.MSH.MessageType = new WelriFen.DataTypes.MSG() {  MessageCode="OSR" ,  TriggerEvent="Q06" }; }
+       if (this.MSH != null) { this.MSH.MessageType = new FenveLix.MSG() {  MessageCode="OSR" ,  TriggerEvent="Q06" }; }
 
      }
      
@@ -46,7 +46,7 @@ namespace FenveLix
     [HL7Field( HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "MSA")]
     [HL7Field( HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "MSA")]
     [HL7Field( HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "MSA")]
-    public WelriFen.DataTypes.MSA MSA { get; set; }
+    public FenveLix.MSA MSA { get; set; }
 
     [DataMember]
     [PropertyClassification( "ERR",4)]
@@ -57,7 +57,7 @@ namespace FenveLix
     [HL7Field( HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "ERR")]
     [HL7Field( HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "ERR")]
     [HL7Field( HL7Version.v26, 3, HL7Repeat.True, HL7Required.False, "ERR")]
-    public WelriFen.DataTypes.ERR[] ERR { get; set; }
+    public FenveLix.ERR[] ERR { get; set; }
 
     [DataMember]
     [PropertyClassification( "NTE",8)]
@@ -68,7 +68,7 @@ namespace FenveLix
     [HL7Field( HL7Version.v25, 5, HL7Repeat.True, HL7Required.False, "NTE")]
     [HL7Field( HL7Version.v251, 5, HL7Repeat.True, HL7Required.False, "NTE")]
     [HL7Field( HL7Version.v26, 6, HL7Repeat.True, HL7Required.False, "NTE")]
-    public WelriFen.DataTypes.NTE[] NTE { get; set; }
+    public FenveLix.NTE[] NTE { get; set; }
 
     [DataMember]
     [PropertyClassification( "QRD",11)]
@@ -79,7 +79,7 @@ namespace FenveLix
     [HL7Field( HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "QRD")]
     [HL7Field( HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "QRD")]
     [HL7Field( HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "QRD")]
-    public WelriFen.DataTypes.QRD QRD { get; set; }
+    public FenveLix.QRD QRD { get; set; }
 
     [DataMember]
     [PropertyClassification( "QRF",13)]
@@ -90,7 +90,7 @@ namespace FenveLix
     [HL7Field( HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, "QRF")]
     [HL7Field( HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "QRF")]
     [HL7Field( HL7Version.v26, 8, HL7Repeat.False, HL7Required.False, "QRF")]
-    public WelriFen.DataTypes.QRF QRF { get; set; }
+    public FenveLix.QRF QRF { get; set; }
 
     [DataMember]
     [PropertyClassification( "RESPONSE",15)]
@@ -112,7 +112,7 @@ namespace FenveLix
     [HL7Field( HL7Version.v25, 36, HL7Repeat.False, HL7Required.False, "DSC")]
     [HL7Field( HL7Version.v251, 36, HL7Repeat.False, HL7Required.False, "DSC")]
     [HL7Field( HL7Version.v26, 37, HL7Repeat.False, HL7Required.False, "DSC")]
-    public WelriFen.DataTypes.DSC DSC { get; set; }
+    public FenveLix.DSC DSC { get; set; }
 
     [DataMember]
     [PropertyClassification( "SFT",4)]
@@ -120,13 +120,13 @@ namespace FenveLix
     [HL7Field( HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "SFT")]
     [HL7Field( HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "SFT")]
     [HL7Field( HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "SFT")]
-    public WelriFen.DataTypes.SFT[] SFT { get; set; }
+    public FenveLix.SFT[] SFT { get; set; }
 
     [DataMember]
     [PropertyClassification( "UAC",5)]
 
     [HL7Field( HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "UAC")]
-    public WelriFen.DataTypes.UAC UAC { get; set; }
+    public FenveLix.UAC UAC { get; set; }
 
     internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
     {
@@ -137,74 +137,74 @@ namespace FenveLix
       {
          // Segments are popped from the stack in the order the standard lists them; reordering
          // these calls would make a segment be read against the wrong expected name.
-         this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-         this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-         this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-         this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-         this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
+         this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+         this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+         this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+         this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+         this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
          // RESPONSE is a repeating group handled by its own group type, which takes as many of the
          // following segments as belong to it before DSC is read.
-         RESPONSE = this.ProcessGroupArray<WelriFen.DataTypes.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
-         this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
+         RESPONSE = this.ProcessGroupArray<FenveLix.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
+         this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
       }
       if ( HL7Version.v231 == options.Version)
       {
-         this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-         this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-         this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-         this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-         this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
-         RESPONSE = this.ProcessGroupArray<WelriFen.DataTypes.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
-         this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
+         this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+         this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+         this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+         this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+         this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+         RESPONSE = this.ProcessGroupArray<FenveLix.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
+         this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
       }
       if ( HL7Version.v24 == options.Version)
       {
-         this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-         this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-         this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-         this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-         this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
-         RESPONSE = this.ProcessGroupArray<WelriFen.DataTypes.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
-         this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
+         this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+         this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+         this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+         this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+         this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+         RESPONSE = this.ProcessGroupArray<FenveLix.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
+         this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
       }
       // From v25 on, SFT is read after DSC here, although the HL7Field attributes put SFT at
       // position 4, ahead of MSA-relative segments; the read order, not the attribute position,
       // decides what gets matched.
       if ( HL7Version.v25 == options.Version)
       {
-         this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-         this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-         this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-         this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-         this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
-         RESPONSE = this.ProcessGroupArray<WelriFen.DataTypes.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
-         this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
-         this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
+         this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+         this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+         this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+         this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+         this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+         RESPONSE = this.ProcessGroupArray<FenveLix.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
+         this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
       }
       if ( HL7Version.v251 == options.Version)
       {
-         this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-         this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-         this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-         this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-         this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
-         RESPONSE = this.ProcessGroupArray<WelriFen.DataTypes.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
-         this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
-         this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
+         this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+         this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+         this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+         this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+         this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+         RESPONSE = this.ProcessGroupArray<FenveLix.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
+         this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
       }
       // v26 is the only version that also reads UAC, matching the attributes, where UAC is
       // declared for v26 alone.
       if ( HL7Version.v26 == options.Version)
       {
-         this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-         this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-         this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-         this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-         this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRF>(availableData, options, "QRF");
-         RESPONSE = this.ProcessGroupArray<WelriFen.DataTypes.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
-         this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.DSC>(availableData, options, "DSC");
-         this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-         this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
+         this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+         this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+         this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+         this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+         this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+         RESPONSE = this.ProcessGroupArray<FenveLix.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
+         this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+         this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
       }
       // Whatever is left after the known segments is handed to the Z-segment reader; a null or
       // empty stack skips it.

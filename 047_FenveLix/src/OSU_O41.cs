@@ -33,7 +33,7 @@ namespace FenveLix
     {
        // Only when the base class has created MSH does this set its message type to OSU with
        // trigger O41.
-       if (this.MSH != null) { this.MSH.MessageType = new WelriFen.DataTypes.MSG() {  MessageCode="OSU" ,  TriggerEvent="O41" }; }
+       if (this.MSH != null) { this.MSH.MessageType = new FenveLix.MSG() {  MessageCode="OSU" ,  TriggerEvent="O41" }; }
 
      }
      
@@ -42,56 +42,56 @@ namespace FenveLix
 
     [HL7Field( HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "MSA")]
     [HL7Field( HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "MSA")]
-    public WelriFen.DataTypes.MSA MSA { get; set; }
+    public FenveLix.MSA MSA { get; set; }
 
     [DataMember]
     [PropertyClassification( "ERR",3)]
 
     [HL7Field( HL7Version.v28, 3, HL7Repeat.True, HL7Required.False, "ERR")]
     [HL7Field( HL7Version.v281, 3, HL7Repeat.True, HL7Required.False, "ERR")]
-    public WelriFen.DataTypes.ERR[] ERR { get; set; }
+    public FenveLix.ERR[] ERR { get; set; }
 
     [DataMember]
     [PropertyClassification( "SFT",4)]
 
     [HL7Field( HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "SFT")]
     [HL7Field( HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "SFT")]
-    public WelriFen.DataTypes.SFT[] SFT { get; set; }
+    public FenveLix.SFT[] SFT { get; set; }
 
     [DataMember]
     [PropertyClassification( "UAC",5)]
 
     [HL7Field( HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "UAC")]
     [HL7Field( HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "UAC")]
-    public WelriFen.DataTypes.UAC UAC { get; set; }
+    public FenveLix.UAC UAC { get; set; }
 
     [DataMember]
     [PropertyClassification( "NTE",6)]
 
     [HL7Field( HL7Version.v28, 6, HL7Repeat.True, HL7Required.False, "NTE")]
     [HL7Field( HL7Version.v281, 6, HL7Repeat.True, HL7Required.False, "NTE")]
-    public WelriFen.DataTypes.NTE[] NTE { get; set; }
+    public FenveLix.NTE[] NTE { get; set; }
 
     [DataMember]
     [PropertyClassification( "PID",7)]
 
     [HL7Field( HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "PID")]
     [HL7Field( HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "PID")]
-    public WelriFen.DataTypes.PID PID { get; set; }
+    public FenveLix.PID PID { get; set; }
 
     [DataMember]
     [PropertyClassification( "ARV",8)]
 
     [HL7Field( HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "ARV")]
     [HL7Field( HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "ARV")]
-    public WelriFen.DataTypes.ARV[] ARV { get; set; }
+    public FenveLix.ARV[] ARV { get; set; }
 
     [DataMember]
     [PropertyClassification( "ORDER_STATUS",9)]
 
     [HL7Field( HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "ORDER_STATUS_OSU_O41")]
     [HL7Field( HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "ORDER_STATUS_OSU_O41")]
-    public WelriFen.DataTypes.ORDER_STATUS_OSU_O41[] ORDER_STATUS { get; set; }
+    public FenveLix.ORDER_STATUS_OSU_O41[] ORDER_STATUS { get; set; }
 
     internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
     {
@@ -101,27 +101,27 @@ namespace FenveLix
       {
          // Read order follows the attribute positions 2 through 9: MSA, ERR, SFT, UAC, NTE, PID,
          // ARV, then the ORDER_STATUS group.
-         this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-         this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-         this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-         this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
-         this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-         this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.PID>(availableData, options, "PID");
-         this.ARV = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ARV>(availableData, options, "ARV");
+         this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+         this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+         this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+         this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+         this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+         this.ARV = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ARV>(availableData, options, "ARV");
          // ORDER_STATUS is a repeating group that takes its own segments, such as ORC and PRT, so
          // they are not read as top-level properties.
-         ORDER_STATUS = this.ProcessGroupArray<WelriFen.DataTypes.ORDER_STATUS_OSU_O41>(availableData,options,"ORDER_STATUS");
+         ORDER_STATUS = this.ProcessGroupArray<FenveLix.ORDER_STATUS_OSU_O41>(availableData,options,"ORDER_STATUS");
       }
       if ( HL7Version.v281 == options.Version)
       {
-         this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-         this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-         this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-         this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
-         this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");
-         this.PID = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.PID>(availableData, options, "PID");
-         this.ARV = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ARV>(availableData, options, "ARV");
-         ORDER_STATUS = this.ProcessGroupArray<WelriFen.DataTypes.ORDER_STATUS_OSU_O41>(availableData,options,"ORDER_STATUS");
+         this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+         this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+         this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+         this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+         this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+         this.ARV = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ARV>(availableData, options, "ARV");
+         ORDER_STATUS = this.ProcessGroupArray<FenveLix.ORDER_STATUS_OSU_O41>(availableData,options,"ORDER_STATUS");
       }
       // Leftover segments are passed to the Z-segment reader; a null or empty stack skips it.
       if (availableData != null && availableData.Count>0)

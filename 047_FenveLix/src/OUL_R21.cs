@@ -111,9 +111,9 @@ namespace FenveLix
             if(HL7Version.v24 == options.Version)
             {
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<DataTypes.PATIENT_OUL_R21>(availableData, options, "PATIENT");
-                VISIT = ProcessGroup<DataTypes.VISIT_OUL_R21>(availableData, options, "VISIT");
-                ORDER_OBSERVATION = ProcessGroupArray<DataTypes.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R21>(availableData, options, "PATIENT");
+                VISIT = ProcessGroup<FenveLix.VISIT_OUL_R21>(availableData, options, "VISIT");
+                ORDER_OBSERVATION = ProcessGroupArray<FenveLix.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
                 // In v24 no SFT is read, matching the absence of SFT from the v24 attributes and
                 // segment list.
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
@@ -121,9 +121,9 @@ namespace FenveLix
             if(HL7Version.v25 == options.Version)
             {
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<DataTypes.PATIENT_OUL_R21>(availableData, options, "PATIENT");
-                VISIT = ProcessGroup<DataTypes.VISIT_OUL_R21>(availableData, options, "VISIT");
-                ORDER_OBSERVATION = ProcessGroupArray<DataTypes.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R21>(availableData, options, "PATIENT");
+                VISIT = ProcessGroup<FenveLix.VISIT_OUL_R21>(availableData, options, "VISIT");
+                ORDER_OBSERVATION = ProcessGroupArray<FenveLix.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 // SFT is read only after DSC here. A software segment placed before the notes is
                 // not picked up by this step.
@@ -132,19 +132,19 @@ namespace FenveLix
             if(HL7Version.v251 == options.Version)
             {
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<DataTypes.PATIENT_OUL_R21>(availableData, options, "PATIENT");
-                VISIT = ProcessGroup<DataTypes.VISIT_OUL_R21>(availableData, options, "VISIT");
-                ORDER_OBSERVATION = ProcessGroupArray<DataTypes.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R21>(availableData, options, "PATIENT");
+                VISIT = ProcessGroup<FenveLix.VISIT_OUL_R21>(availableData, options, "VISIT");
+                ORDER_OBSERVATION = ProcessGroupArray<FenveLix.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if(HL7Version.v26 == options.Version)
             {
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<DataTypes.PATIENT_OUL_R21>(availableData, options, "PATIENT");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R21>(availableData, options, "PATIENT");
                 // v26 has no VISIT call. The VISIT property carries no v26 attribute, so VISIT
                 // stays null for this version.
-                ORDER_OBSERVATION = ProcessGroupArray<DataTypes.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
+                ORDER_OBSERVATION = ProcessGroupArray<FenveLix.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }

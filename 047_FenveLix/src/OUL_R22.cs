@@ -141,30 +141,30 @@ namespace FenveLix
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<DataTypes.PATIENT_OUL_R22>(availableData, options, "PATIENT");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R22>(availableData, options, "PATIENT");
                 // VISIT is read only for v25 and v251, the versions listed on the VISIT property.
-                VISIT = ProcessGroup<DataTypes.VISIT_OUL_R22>(availableData, options, "VISIT");
+                VISIT = ProcessGroup<FenveLix.VISIT_OUL_R22>(availableData, options, "VISIT");
                 // SPECIMEN is flagged required in the attributes for most versions. Enforcement is
                 // left to the group helper and the required-flag table.
-                SPECIMEN = ProcessGroupArray<DataTypes.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
+                SPECIMEN = ProcessGroupArray<FenveLix.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             if(HL7Version.v251 == options.Version)
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<DataTypes.PATIENT_OUL_R22>(availableData, options, "PATIENT");
-                VISIT = ProcessGroup<DataTypes.VISIT_OUL_R22>(availableData, options, "VISIT");
-                SPECIMEN = ProcessGroupArray<DataTypes.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R22>(availableData, options, "PATIENT");
+                VISIT = ProcessGroup<FenveLix.VISIT_OUL_R22>(availableData, options, "VISIT");
+                SPECIMEN = ProcessGroupArray<FenveLix.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             if(HL7Version.v26 == options.Version)
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<DataTypes.PATIENT_OUL_R22>(availableData, options, "PATIENT");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R22>(availableData, options, "PATIENT");
                 // From v26 on there is no VISIT step. SPECIMEN follows PATIENT directly.
-                SPECIMEN = ProcessGroupArray<DataTypes.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
+                SPECIMEN = ProcessGroupArray<FenveLix.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 // UAC and NK1 are read after DSC. Segments of these types that appear earlier in
                 // the text are not matched at this point.
@@ -175,8 +175,8 @@ namespace FenveLix
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<DataTypes.PATIENT_OUL_R22>(availableData, options, "PATIENT");
-                SPECIMEN = ProcessGroupArray<DataTypes.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R22>(availableData, options, "PATIENT");
+                SPECIMEN = ProcessGroupArray<FenveLix.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
@@ -185,8 +185,8 @@ namespace FenveLix
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<DataTypes.PATIENT_OUL_R22>(availableData, options, "PATIENT");
-                SPECIMEN = ProcessGroupArray<DataTypes.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R22>(availableData, options, "PATIENT");
+                SPECIMEN = ProcessGroupArray<FenveLix.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
@@ -195,8 +195,8 @@ namespace FenveLix
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<DataTypes.PATIENT_OUL_R22>(availableData, options, "PATIENT");
-                SPECIMEN = ProcessGroupArray<DataTypes.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R22>(availableData, options, "PATIENT");
+                SPECIMEN = ProcessGroupArray<FenveLix.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");

@@ -301,7 +301,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.False, "CWE")]
 		[HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.False, "CWE")]
 		[OverrideType]
-		public WelriFen.DataTypes.CWE BusinessRuleOverrideType { get; set; }
+		public FenveLix.CWE BusinessRuleOverrideType { get; set; }
 		
 		/// <summary>
 		/// Business Rule Override Code
@@ -315,7 +315,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.False, "CWE")]
 		[HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.False, "CWE")]
 		[OverrideCode]
-		public WelriFen.DataTypes.CWE BusinessRuleOverrideCode { get; set; }
+		public FenveLix.CWE BusinessRuleOverrideCode { get; set; }
 		
 		/// <summary>
 		/// Override Comments
@@ -341,7 +341,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.False, "XCN")]
 		[HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "XCN")]
 		[HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "XCN")]
-		public WelriFen.DataTypes.XCN OverrideEnteredBy { get; set; }
+		public FenveLix.XCN OverrideEnteredBy { get; set; }
 		
 		/// <summary>
 		/// Override Authorized By
@@ -354,6 +354,6 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "XCN")]
 		[HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "XCN")]
 		[HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "XCN")]
-		public WelriFen.DataTypes.XCN OverrideAuthorizedBy { get; set; }
+		public FenveLix.XCN OverrideAuthorizedBy { get; set; }
 	}
 }

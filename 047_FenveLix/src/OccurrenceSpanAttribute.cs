@@ -3,7 +3,7 @@ using TorveNor;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.Design.ProcessData;
+using TorveNor.Design;
 
 namespace FenveLix
 {

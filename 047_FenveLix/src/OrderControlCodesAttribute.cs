@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using TorveNor;
-using TorveNor.DesignTime;
+using TorveNor;
 using TorveNor.ServiceLayer;
 
 namespace FenveLix

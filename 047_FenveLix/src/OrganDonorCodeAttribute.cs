@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using TorveNor;
-using TorveNor.DesignTime;
+using TorveNor;
 using TorveNor.ServiceLayer;
 
 namespace FenveLix

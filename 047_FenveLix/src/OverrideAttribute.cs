@@ -1,8 +1,8 @@
 using TorveNor;
 using TorveNor.Design.Properties;
-using TorveNor.ServiceLayer.Actions.ActionOutcomes;
-using TorveNor.ServiceLayer.Actions.ActionOutputs;
-using TorveNor.ServiceLayer.Services.ActionTypeManager;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.ContextData;
 using System.Collections.Generic;
 

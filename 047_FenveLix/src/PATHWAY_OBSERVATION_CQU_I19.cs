@@ -25,17 +25,17 @@ namespace FenveLix
         /// In v27, OBX is optional and may repeat. In v28 and later it is required and single, yet
         /// the property stays an array so that one shape serves every version.
         /// </summary>
-        [HL7Field(version: HL7Version.v27, value: "OBX", number: 37, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [HL7Field(version: HL7Version.v28, value: "OBX", number: 38, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [HL7Field(version: HL7Version.v281, value: "OBX", number: 38, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [TorveNor.Design.Properties.PropertyClassification(category:"37 OBX", sortOrder:37)]
+        [HL7Field(HL7Version.v27, 37, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v28, 38, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 38, HL7Repeat.False, HL7Required.True, "OBX")]
+        [TorveNor.Design.Properties.PropertyClassification("37 OBX", 37)]
         [DataMember]
          public OBX[] OBX { get; set; }
         
 
-        [HL7Field(version: HL7Version.v28, value: "PRT", number: 39, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [HL7Field(version: HL7Version.v281, value: "PRT", number: 39, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [TorveNor.Design.Properties.PropertyClassification(category:"39 PRT", sortOrder:39)]
+        [HL7Field(HL7Version.v28, 39, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v281, 39, HL7Repeat.True, HL7Required.False, "PRT")]
+        [TorveNor.Design.Properties.PropertyClassification("39 PRT", 39)]
         [DataMember]
          public PRT[] PRT { get; set; }
         

@@ -25,16 +25,16 @@ namespace FenveLix
         /// PTH is required and single in every listed version, with the number shifting from 33 to
         /// 17 to 18.
         /// </summary>
-        [HL7Field(version: HL7Version.v23, value: "PTH", number: 33, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [HL7Field(version: HL7Version.v231, value: "PTH", number: 33, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [HL7Field(version: HL7Version.v24, value: "PTH", number: 33, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [HL7Field(version: HL7Version.v25, value: "PTH", number: 17, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [HL7Field(version: HL7Version.v251, value: "PTH", number: 17, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [HL7Field(version: HL7Version.v26, value: "PTH", number: 18, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [HL7Field(version: HL7Version.v27, value: "PTH", number: 18, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [HL7Field(version: HL7Version.v28, value: "PTH", number: 18, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [HL7Field(version: HL7Version.v281, value: "PTH", number: 18, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [TorveNor.Design.Properties.PropertyClassification(category:"33 PTH", sortOrder:33)]
+        [HL7Field(HL7Version.v23, 33, HL7Repeat.False, HL7Required.True, "PTH")]
+        [HL7Field(HL7Version.v231, 33, HL7Repeat.False, HL7Required.True, "PTH")]
+        [HL7Field(HL7Version.v24, 33, HL7Repeat.False, HL7Required.True, "PTH")]
+        [HL7Field(HL7Version.v25, 17, HL7Repeat.False, HL7Required.True, "PTH")]
+        [HL7Field(HL7Version.v251, 17, HL7Repeat.False, HL7Required.True, "PTH")]
+        [HL7Field(HL7Version.v26, 18, HL7Repeat.False, HL7Required.True, "PTH")]
+        [HL7Field(HL7Version.v27, 18, HL7Repeat.False, HL7Required.True, "PTH")]
+        [HL7Field(HL7Version.v28, 18, HL7Repeat.False, HL7Required.True, "PTH")]
+        [HL7Field(HL7Version.v281, 18, HL7Repeat.False, HL7Required.True, "PTH")]
+        [TorveNor.Design.Properties.PropertyClassification("33 PTH", 33)]
         [DataMember]
          public PTH PTH { get; set; }
         
@@ -42,16 +42,16 @@ namespace FenveLix
         /// <summary>
         /// VAR is optional and repeatable, so an absent variance leaves the property null or empty.
         /// </summary>
-        [HL7Field(version: HL7Version.v23, value: "VAR", number: 18, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [HL7Field(version: HL7Version.v231, value: "VAR", number: 18, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [HL7Field(version: HL7Version.v24, value: "VAR", number: 18, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [HL7Field(version: HL7Version.v25, value: "VAR", number: 11, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [HL7Field(version: HL7Version.v251, value: "VAR", number: 11, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [HL7Field(version: HL7Version.v26, value: "VAR", number: 12, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [HL7Field(version: HL7Version.v27, value: "VAR", number: 12, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [HL7Field(version: HL7Version.v28, value: "VAR", number: 12, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [HL7Field(version: HL7Version.v281, value: "VAR", number: 12, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [TorveNor.Design.Properties.PropertyClassificationAttribute(category:"18 VAR", sortOrder:18)]
+        [HL7Field(HL7Version.v23, 18, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v231, 18, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v24, 18, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v25, 11, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v251, 11, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v26, 12, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "VAR")]
+        [TorveNor.Design.Properties.PropertyClassificationAttribute("18 VAR", 18)]
         [DataMember]
          public VAR[] VAR { get; set; }
         

@@ -20,14 +20,14 @@ namespace FenveLix
     private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
     
 
-        [HL7Field(version: HL7Version.v23, value: "PTH", number: 33, required: HL7Required.True, repeat: HL7Repeat.False)]
-        [TorveNor.Design.Properties.PropertyClassification(category:"33 PTH", sortOrder:33)]
+        [HL7Field(HL7Version.v23, 33, HL7Repeat.False, HL7Required.True, "PTH")]
+        [TorveNor.Design.Properties.PropertyClassification("33 PTH", 33)]
         [DataMember]
          public PTH PTH { get; set; }
         
 
-        [HL7Field(version: HL7Version.v23, value: "VAR", number: 18, required: HL7Required.False, repeat: HL7Repeat.True)]
-        [TorveNor.Design.Properties.PropertyClassification(category:"18 VAR", sortOrder:18)]
+        [HL7Field(HL7Version.v23, 18, HL7Repeat.True, HL7Required.False, "VAR")]
+        [TorveNor.Design.Properties.PropertyClassification("18 VAR", 18)]
         [DataMember]
          public VAR[] VAR { get; set; }
         

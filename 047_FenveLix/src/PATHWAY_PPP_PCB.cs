@@ -99,8 +99,8 @@ namespace FenveLix
 		this.PTH = this.PopSegmentParseAndCheckRequired<PTH>(availableData, options, "PTH");
 		this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 		this.VAR = this.PopSegmentParseAndCheckRequiredArray<VAR>(availableData, options, "VAR");
-		PATHWAY_ROLE = this.ProcessGroupArray<Message.PATHWAY_ROLE_PPP_PCB>(availableData, options, "PATHWAY_ROLE");
-		PROBLEM = this.ProcessGroupArray<Message.PROBLEM_PPP_PCB>(availableData, options, "PROBLEM");
+		PATHWAY_ROLE = this.ProcessGroupArray<FenveLix.PATHWAY_ROLE_PPP_PCB>(availableData, options, "PATHWAY_ROLE");
+		PROBLEM = this.ProcessGroupArray<FenveLix.PROBLEM_PPP_PCB>(availableData, options, "PROBLEM");
 		}
 		
 		/// <summary>

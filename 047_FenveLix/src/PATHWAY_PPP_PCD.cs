@@ -48,7 +48,7 @@ namespace FenveLix
 		this.PTH = this.PopSegmentParseAndCheckRequired<PTH>(availableData, options, "PTH");
 		this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 		this.VAR = this.PopSegmentParseAndCheckRequiredArray<VAR>(availableData, options, "VAR");
-		PATHWAY_ROLE = this.ProcessGroupArray<Message.PATHWAY_ROLE_PPP_PCD>(availableData, options, "PATHWAY_ROLE");
+		PATHWAY_ROLE = this.ProcessGroupArray<FenveLix.PATHWAY_ROLE_PPP_PCD>(availableData, options, "PATHWAY_ROLE");
 		}
 		
 		/// <summary>

@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.V24;
+using WelriFen.DataTypes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,21 +27,21 @@ namespace FenveLix
         /// version listed nowhere gets no entry from these attributes.
         /// </summary>
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "4 PID", categoryOrderWithinParent: 4)]
-        [HL7Field(HL7Version.v23, 4, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v231, 4, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v27, 6, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v28, 6, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v281, 6, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
+        [TorveNor.Design.Properties.PropertyClassification("4 PID", 4)]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PID")]
 		public PID PID { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "6 PD1", categoryOrderWithinParent: 6)]
-        [HL7Field(HL7Version.v23, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v231, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v27, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v28, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v281, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
+        [TorveNor.Design.Properties.PropertyClassification("6 PD1", 6)]
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "PD1")]
 		public PD1 PD1 { get; set; }
 
         /// <summary>
@@ -49,12 +49,12 @@ namespace FenveLix
         /// when parsed.
         /// </summary>
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "8 MRG", categoryOrderWithinParent: 8)]
-        [HL7Field(HL7Version.v23, 8, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "MRG")]
-        [HL7Field(HL7Version.v231, 8, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "MRG")]
-        [HL7Field(HL7Version.v27, 9, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "MRG")]
-        [HL7Field(HL7Version.v28, 9, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "MRG")]
-        [HL7Field(HL7Version.v281, 9, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "MRG")]
+        [TorveNor.Design.Properties.PropertyClassification("8 MRG", 8)]
+        [HL7Field(HL7Version.v23, 8, HL7Repeat.False, HL7Required.True, "MRG")]
+        [HL7Field(HL7Version.v231, 8, HL7Repeat.False, HL7Required.True, "MRG")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, "MRG")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.True, "MRG")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "MRG")]
 		public MRG MRG { get; set; }
 
         /// <summary>
@@ -62,10 +62,10 @@ namespace FenveLix
         /// read as an array.
         /// </summary>
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "8 ARV", categoryOrderWithinParent: 8)]
-        [HL7Field(HL7Version.v27, 8, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "ARV")]
-        [HL7Field(HL7Version.v28, 8, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "ARV")]
-        [HL7Field(HL7Version.v281, 8, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "ARV")]
+        [TorveNor.Design.Properties.PropertyClassification("8 ARV", 8)]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "ARV")]
 		public ARV[] ARV { get; set; }
 		
 		/// <summary>

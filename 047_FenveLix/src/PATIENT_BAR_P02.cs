@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.V24;
+using WelriFen.DataTypes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,29 +27,29 @@ namespace FenveLix
         /// differs per version, so each version needs its own attribute.
         /// </summary>
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "4 PID", categoryOrderWithinParent: 4)]
-        [HL7Field(HL7Version.v23, 4, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v231, 4, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v24, 4, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v25, 5, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v251, 5, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v26, 6, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v27, 6, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v28, 6, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v281, 6, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
+        [TorveNor.Design.Properties.PropertyClassification("4 PID", 4)]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PID")]
 		public PID PID { get; set; }
 
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "6 PD1", categoryOrderWithinParent: 6)]
-        [HL7Field(HL7Version.v23, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v231, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v24, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v25, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v251, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v26, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v27, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v28, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
-        [HL7Field(HL7Version.v281, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PD1")]
+        [TorveNor.Design.Properties.PropertyClassification("6 PD1", 6)]
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "PD1")]
 		public PD1 PD1 { get; set; }
 
         /// <summary>
@@ -57,32 +57,32 @@ namespace FenveLix
         /// has its own attribute.
         /// </summary>
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "9 PV1", categoryOrderWithinParent: 9)]
-        [HL7Field(HL7Version.v23, 9, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v231, 9, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v24, 9, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v25, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v251, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v26, 8, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v27, 8, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v28, 8, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v281, 8, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
+        [TorveNor.Design.Properties.PropertyClassification("9 PV1", 9)]
+        [HL7Field(HL7Version.v23, 9, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v231, 9, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.False, "PV1")]
 		public PV1 PV1 { get; set; }
 
         /// <summary>
         /// DB1 may repeat and is optional, so the property is an array that can stay empty.
         /// </summary>
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "13 DB1", categoryOrderWithinParent: 13)]
-        [HL7Field(HL7Version.v23, 13, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "DB1")]
-        [HL7Field(HL7Version.v231, 13, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "DB1")]
-        [HL7Field(HL7Version.v24, 13, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "DB1")]
-        [HL7Field(HL7Version.v25, 8, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "DB1")]
-        [HL7Field(HL7Version.v251, 8, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "DB1")]
-        [HL7Field(HL7Version.v26, 9, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "DB1")]
-        [HL7Field(HL7Version.v27, 9, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "DB1")]
-        [HL7Field(HL7Version.v28, 9, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "DB1")]
-        [HL7Field(HL7Version.v281, 9, required: HL7Required.False, repeating: HL7Repeat.True, textSegmentName: "DB1")]
+        [TorveNor.Design.Properties.PropertyClassification("13 DB1", 13)]
+        [HL7Field(HL7Version.v23, 13, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v231, 13, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v24, 13, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "DB1")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "DB1")]
 		public DB1[] DB1 { get; set; }
 		
 		/// <summary>

@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.V24;
+using WelriFen.DataTypes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,32 +25,32 @@ namespace FenveLix
         /// "PID".
         /// </summary>
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "4 PID", categoryOrderWithinParent: 4)]
-        [HL7Field(HL7Version.v23, 4, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v231, 4, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v24, 4, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v25, 5, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v251, 5, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v26, 6, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v27, 6, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v28, 6, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
-        [HL7Field(HL7Version.v281, 6, required: HL7Required.True, repeating: HL7Repeat.False, textSegmentName: "PID")]
+        [TorveNor.Design.Properties.PropertyClassification("4 PID", 4)]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PID")]
 		public PID PID { get; set; }
 
         /// <summary>
         /// PV1 is optional in all listed versions. A group may consist of PID alone.
         /// </summary>
         [DataMember]
-        [TorveNor.Design.Properties.PropertyClassification(categoryName: "6 PV1", categoryOrderWithinParent: 6)]
-        [HL7Field(HL7Version.v23, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v231, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v24, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v25, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v251, 6, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v26, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v27, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v28, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
-        [HL7Field(HL7Version.v281, 7, required: HL7Required.False, repeating: HL7Repeat.False, textSegmentName: "PV1")]
+        [TorveNor.Design.Properties.PropertyClassification("6 PV1", 6)]
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "PV1")]
 		public PV1 PV1 { get; set; }
 		
 		/// <summary>

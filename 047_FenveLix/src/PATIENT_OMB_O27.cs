@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Properties;
 using System;

@@ -19,108 +19,108 @@ namespace FenveLix
 		/// </summary>
         [DataMember]
         [PropertyClassification("8 PID", 8)]
-        [HL7Field(version: HL7Version.v24, fieldNumber: 8, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PID")]
-        [HL7Field(version: HL7Version.v25, fieldNumber: 5, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PID")]
-        [HL7Field(version: HL7Version.v251, fieldNumber: 5, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PID")]
-        [HL7Field(version: HL7Version.v26, fieldNumber: 6, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PID")]
-        [HL7Field(version: HL7Version.v27, fieldNumber: 6, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PID")]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 6, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PID")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 6, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PID")]
+        [HL7Field(HL7Version.v24, 8, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/PD1">PD1</a> (Patient Additional Demographic).
 		/// </summary>
         [DataMember]
         [PropertyClassification("10 PD1", 10)]
-        [HL7Field(version: HL7Version.v24, fieldNumber: 10, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "PD1")]
-        [HL7Field(version: HL7Version.v25, fieldNumber: 6, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "PD1")]
-        [HL7Field(version: HL7Version.v251, fieldNumber: 6, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "PD1")]
-        [HL7Field(version: HL7Version.v26, fieldNumber: 7, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "PD1")]
-        [HL7Field(version: HL7Version.v27, fieldNumber: 8, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PD1")]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 8, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PD1")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 8, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PD1")]
+        [HL7Field(HL7Version.v24, 10, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "PD1")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "PD1")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "PD1")]
         public PD1 PD1 { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/NTE">NTE</a> (Notes and Comments).
 		/// </summary>
         [DataMember]
         [PropertyClassification("4 NTE", 4)]
-        [HL7Field(version: HL7Version.v24, fieldNumber: 4, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "NTE")]
-        [HL7Field(version: HL7Version.v25, fieldNumber: 3, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "NTE")]
-        [HL7Field(version: HL7Version.v251, fieldNumber: 3, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "NTE")]
-        [HL7Field(version: HL7Version.v26, fieldNumber: 4, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "NTE")]
-        [HL7Field(version: HL7Version.v27, fieldNumber: 4, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "NTE")]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 4, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "NTE")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 4, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "NTE")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 		/// <summary>
 		/// Provides the HL7 Group <a href="/Groups/Patients/PatientVisitOmpO09">PATIENT_VISIT_OMP_O09</a> (Patient Visit).
 		/// </summary>
         [DataMember]
         [PropertyClassification("17 PATIENT_VISIT", 17)]
-        [HL7Field(version: HL7Version.v24, fieldNumber: 17, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "PATIENT_VISIT_OMP_O09")]
-        [HL7Field(version: HL7Version.v25, fieldNumber: 8, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "PATIENT_VISIT_OMP_O09")]
-        [HL7Field(version: HL7Version.v251, fieldNumber: 8, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "PATIENT_VISIT_OMP_O09")]
-        [HL7Field(version: HL7Version.v26, fieldNumber: 9, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "PATIENT_VISIT_OMP_O09")]
-        [HL7Field(version: HL7Version.v27, fieldNumber: 12, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "PATIENT_VISIT_OMP_O09")]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 13, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "PATIENT_VISIT_OMP_O09")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 13, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "PATIENT_VISIT_OMP_O09")]
+        [HL7Field(HL7Version.v24, 17, HL7Repeat.False, HL7Required.False, "PATIENT_VISIT_OMP_O09")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_OMP_O09")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.False, "PATIENT_VISIT_OMP_O09")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_OMP_O09")]
+        [HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_OMP_O09")]
+        [HL7Field(HL7Version.v28, 13, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_OMP_O09")]
+        [HL7Field(HL7Version.v281, 13, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_OMP_O09")]
         public PATIENT_VISIT_OMP_O09[] PATIENT_VISIT { get; set; }
 		/// <summary>
 		/// Provides the HL7 Group <a href="/Groups/General/InsuranceOmpO09">INSURANCE_OMP_O09</a> (Insurance).
 		/// </summary>
         [DataMember]
         [PropertyClassification("23 INSURANCE", 23)]
-        [HL7Field(version: HL7Version.v24, fieldNumber: 23, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "INSURANCE_OMP_O09")]
-        [HL7Field(version: HL7Version.v25, fieldNumber: 12, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "INSURANCE_OMP_O09")]
-        [HL7Field(version: HL7Version.v251, fieldNumber: 12, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "INSURANCE_OMP_O09")]
-        [HL7Field(version: HL7Version.v26, fieldNumber: 13, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "INSURANCE_OMP_O09")]
-        [HL7Field(version: HL7Version.v27, fieldNumber: 17, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "INSURANCE_OMP_O09")]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 19, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "INSURANCE_OMP_O09")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 19, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "INSURANCE_OMP_O09")]
+        [HL7Field(HL7Version.v24, 23, HL7Repeat.True, HL7Required.False, "INSURANCE_OMP_O09")]
+        [HL7Field(HL7Version.v25, 12, HL7Repeat.True, HL7Required.False, "INSURANCE_OMP_O09")]
+        [HL7Field(HL7Version.v251, 12, HL7Repeat.True, HL7Required.False, "INSURANCE_OMP_O09")]
+        [HL7Field(HL7Version.v26, 13, HL7Repeat.True, HL7Required.False, "INSURANCE_OMP_O09")]
+        [HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, "INSURANCE_OMP_O09")]
+        [HL7Field(HL7Version.v28, 19, HL7Repeat.True, HL7Required.False, "INSURANCE_OMP_O09")]
+        [HL7Field(HL7Version.v281, 19, HL7Repeat.True, HL7Required.False, "INSURANCE_OMP_O09")]
         public INSURANCE_OMP_O09[] INSURANCE { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/GT1">GT1</a> (Guarantor).
 		/// </summary>
         [DataMember]
         [PropertyClassification("17 GT1", 17)]
-        [HL7Field(version: HL7Version.v25, fieldNumber: 17, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "GT1")]
-        [HL7Field(version: HL7Version.v251, fieldNumber: 17, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "GT1")]
-        [HL7Field(version: HL7Version.v26, fieldNumber: 18, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "GT1")]
-        [HL7Field(version: HL7Version.v27, fieldNumber: 22, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "GT1")]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 24, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "GT1")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 24, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "GT1")]
-        [HL7Field(version: HL7Version.v24, fieldNumber: 35, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "GT1")]
+        [HL7Field(HL7Version.v25, 17, HL7Repeat.False, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v251, 17, HL7Repeat.False, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v26, 18, HL7Repeat.False, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v27, 22, HL7Repeat.False, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v28, 24, HL7Repeat.False, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v281, 24, HL7Repeat.False, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v24, 35, HL7Repeat.False, HL7Required.False, "GT1")]
         public GT1 GT1 { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/AL1">AL1</a> (Patient Allergy Information).
 		/// </summary>
         [DataMember]
         [PropertyClassification("18 AL1", 18)]
-        [HL7Field(version: HL7Version.v25, fieldNumber: 18, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "AL1")]
-        [HL7Field(version: HL7Version.v251, fieldNumber: 18, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "AL1")]
-        [HL7Field(version: HL7Version.v26, fieldNumber: 19, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "AL1")]
-        [HL7Field(version: HL7Version.v27, fieldNumber: 23, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "AL1")]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 25, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "AL1")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 25, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "AL1")]
-        [HL7Field(version: HL7Version.v24, fieldNumber: 39, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "AL1")]
+        [HL7Field(HL7Version.v25, 18, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v251, 18, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v26, 19, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v27, 23, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v28, 25, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v281, 25, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v24, 39, HL7Repeat.True, HL7Required.False, "AL1")]
         public AL1[] AL1 { get; set; }
 		/// <summary>
 		/// Provides the HL7 Group <a href="/Groups/Patients/AdditionalDemographicsOmpO09">ADDITIONAL_DEMOGRAPHICS_OMP_O09</a> (Additional Demographics).
 		/// </summary>
         [DataMember]
         [PropertyClassification("7 ADDITIONAL_DEMOGRAPHICS", 7)]
-        [HL7Field(version: HL7Version.v27, fieldNumber: 7, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "ADDITIONAL_DEMOGRAPHICS_OMP_O09")]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 7, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "ADDITIONAL_DEMOGRAPHICS_OMP_O09")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 7, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "ADDITIONAL_DEMOGRAPHICS_OMP_O09")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "ADDITIONAL_DEMOGRAPHICS_OMP_O09")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "ADDITIONAL_DEMOGRAPHICS_OMP_O09")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "ADDITIONAL_DEMOGRAPHICS_OMP_O09")]
         public ADDITIONAL_DEMOGRAPHICS_OMP_O09[] ADDITIONAL_DEMOGRAPHICS { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/ARV">ARV</a> (Access Restrictions).
 		/// </summary>
         [DataMember]
         [PropertyClassification("12 ARV", 12)]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 12, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "ARV")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 12, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "ARV")]
+        [HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "ARV")]
         public ARV[] ARV { get; set; }
 
         /// <summary>

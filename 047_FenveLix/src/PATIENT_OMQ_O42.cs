@@ -19,80 +19,80 @@ namespace FenveLix
 		/// </summary>
         [DataMember]
         [PropertyClassification("6 PID", 6)]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 6, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PID")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 6, repeats: HL7Repeat.False, required: HL7Required.True, hl7Name: "PID")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/PD1">PD1</a> (Patient Additional Demographic).
 		/// </summary>
         [DataMember]
         [PropertyClassification("7 PD1", 7)]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 7, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "PD1")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 7, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "PD1")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "PD1")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "PD1")]
         public PD1 PD1 { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/PRT">PRT</a> (Participation Information).
 		/// </summary>
         [DataMember]
         [PropertyClassification("8 PRT", 8)]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 8, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "PRT")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 8, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "PRT")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "PRT")]
         public PRT[] PRT { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/NTE">NTE</a> (Notes and Comments).
 		/// </summary>
         [DataMember]
         [PropertyClassification("4 NTE", 4)]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 4, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "NTE")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 4, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "NTE")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/NK1">NK1</a> (Next of Kin / Associated Parties).
 		/// </summary>
         [DataMember]
         [PropertyClassification("10 NK1", 10)]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 10, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "NK1")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 10, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "NK1")]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.False, "NK1")]
         public NK1[] NK1 { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/ARV">ARV</a> (Access Restrictions).
 		/// </summary>
         [DataMember]
         [PropertyClassification("11 ARV", 11)]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 11, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "ARV")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 11, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "ARV")]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "ARV")]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.True, HL7Required.False, "ARV")]
         public ARV[] ARV { get; set; }
 		/// <summary>
 		/// Provides the HL7 Group <a href="/Groups/Patients/PatientVisitOmqO42">PATIENT_VISIT_OMQ_O42</a> (Patient Visit).
 		/// </summary>
         [DataMember]
         [PropertyClassification("12 PATIENT_VISIT", 12)]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 12, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "PATIENT_VISIT_OMQ_O42")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 12, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "PATIENT_VISIT_OMQ_O42")]
+        [HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.False, "PATIENT_VISIT_OMQ_O42")]
+        [HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_OMQ_O42")]
         public PATIENT_VISIT_OMQ_O42[] PATIENT_VISIT { get; set; }
 		/// <summary>
 		/// Provides the HL7 Group <a href="/Groups/General/InsuranceOmqO42">INSURANCE_OMQ_O42</a> (Insurance).
 		/// </summary>
         [DataMember]
         [PropertyClassification("17 INSURANCE", 17)]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 17, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "INSURANCE_OMQ_O42")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 17, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "INSURANCE_OMQ_O42")]
+        [HL7Field(HL7Version.v28, 17, HL7Repeat.True, HL7Required.False, "INSURANCE_OMQ_O42")]
+        [HL7Field(HL7Version.v281, 17, HL7Repeat.True, HL7Required.False, "INSURANCE_OMQ_O42")]
         public INSURANCE_OMQ_O42[] INSURANCE { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/GT1">GT1</a> (Guarantor).
 		/// </summary>
         [DataMember]
         [PropertyClassification("22 GT1", 22)]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 22, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "GT1")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 22, repeats: HL7Repeat.False, required: HL7Required.False, hl7Name: "GT1")]
+        [HL7Field(HL7Version.v28, 22, HL7Repeat.False, HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v281, 22, HL7Repeat.False, HL7Required.False, "GT1")]
         public GT1 GT1 { get; set; }
 		/// <summary>
 		/// Provides the HL7 Segment <a href="/Elements/Segments/AL1">AL1</a> (Patient Allergy Information).
 		/// </summary>
         [DataMember]
         [PropertyClassification("23 AL1", 23)]
-        [HL7Field(version: HL7Version.v28, fieldNumber: 23, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "AL1")]
-        [HL7Field(version: HL7Version.v281, fieldNumber: 23, repeats: HL7Repeat.True, required: HL7Required.False, hl7Name: "AL1")]
+        [HL7Field(HL7Version.v28, 23, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v281, 23, HL7Repeat.True, HL7Required.False, "AL1")]
         public AL1[] AL1 { get; set; }
 
         /// <summary>

@@ -6,10 +6,10 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Data.DataTypes;
-using System.RuntimeCommon.Types;
+using System;
 using TorveNor.ServiceLayer.Utilities;
-using System.RuntimeCommon.Types;
-using System.Attributes;
+using System;
+using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
@@ -36,12 +36,12 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("8 PID", 8)]
-		[HL7Field(HL7DataTypes.HL7Version.v25, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v251, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v26, 9, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v27, 9, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v28, 9, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v281, 9, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "PID")]
 		public PID PID { get; set; }
  
 		/// <summary>
@@ -50,12 +50,12 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("5 NTE", 5)]
-		[HL7Field(HL7DataTypes.HL7Version.v25, 5, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "NTE")]
-		[HL7Field(HL7DataTypes.HL7Version.v251, 5, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "NTE")]
-		[HL7Field(HL7DataTypes.HL7Version.v26, 6, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "NTE")]
-		[HL7Field(HL7DataTypes.HL7Version.v27, 6, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "NTE")]
-		[HL7Field(HL7DataTypes.HL7Version.v28, 6, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "NTE")]
-		[HL7Field(HL7DataTypes.HL7Version.v281, 6, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v25, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v251, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v26, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v28, 6, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v281, 6, HL7Repeat.True, HL7Required.False, "NTE")]
 		public NTE[] NTE { get; set; }
 
 

@@ -6,10 +6,10 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Data.DataTypes;
-using System.RuntimeCommon.Types;
+using System;
 using TorveNor.ServiceLayer.Utilities;
-using System.RuntimeCommon.Types;
-using System.Attributes;
+using System;
+using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
@@ -36,13 +36,13 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassificationAttribute("13 PID", 13)]
-		[HL7Field(HL7DataTypes.HL7Version.v24, 13, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v26, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v27, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v28, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v281, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v25, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v251, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v24, 13, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "PID")]
 		public PID PID { get; set; }
  
 		/// <summary>
@@ -51,7 +51,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassificationAttribute("14 GENERAL_ORDER", 14)]
-		[HL7Field(HL7DataTypes.HL7Version.v24, 14, DataTypes.HL7Repeat.True, DataTypes.HL7Required.True, "GENERAL_ORDER_ORL_O22")]
+		[HL7Field(HL7Version.v24, 14, HL7Repeat.True, HL7Required.True, "GENERAL_ORDER_ORL_O22")]
 		public GENERAL_ORDER_ORL_O22[] GENERAL_ORDER { get; set; }
 
 

@@ -6,10 +6,10 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Data.DataTypes;
-using System.RuntimeCommon.Types;
+using System;
 using TorveNor.ServiceLayer.Utilities;
-using System.RuntimeCommon.Types;
-using System.Attributes;
+using System;
+using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
@@ -35,12 +35,12 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("8 PID", 8)]
-		[HL7Field(HL7DataTypes.HL7Version.v25, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v26, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v27, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v28, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v281, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v251, 8, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "PID")]
 		public PID PID { get; set; }
  
 		/// <summary>
@@ -49,12 +49,12 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("9 SPECIMEN", 9)]
-		[HL7Field(HL7DataTypes.HL7Version.v25, 9, DataTypes.HL7Repeat.True, DataTypes.HL7Required.True, "SPECIMEN_ORL_O36")]
-		[HL7Field(HL7DataTypes.HL7Version.v26, 9, DataTypes.HL7Repeat.True, DataTypes.HL7Required.True, "SPECIMEN_ORL_O36")]
-		[HL7Field(HL7DataTypes.HL7Version.v27, 10, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "SPECIMEN_ORL_O36")]
-		[HL7Field(HL7DataTypes.HL7Version.v28, 11, DataTypes.HL7Repeat.True, DataTypes.HL7Required.True, "SPECIMEN_ORL_O36")]
-		[HL7Field(HL7DataTypes.HL7Version.v281, 11, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "SPECIMEN_ORL_O36")]
-		[HL7Field(HL7DataTypes.HL7Version.v251, 9, DataTypes.HL7Repeat.True, DataTypes.HL7Required.True, "SPECIMEN_ORL_O36")]
+		[HL7Field(HL7Version.v25, 9, HL7Repeat.True, HL7Required.True, "SPECIMEN_ORL_O36")]
+		[HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.True, "SPECIMEN_ORL_O36")]
+		[HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "SPECIMEN_ORL_O36")]
+		[HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.True, "SPECIMEN_ORL_O36")]
+		[HL7Field(HL7Version.v281, 11, HL7Repeat.True, HL7Required.False, "SPECIMEN_ORL_O36")]
+		[HL7Field(HL7Version.v251, 9, HL7Repeat.True, HL7Required.True, "SPECIMEN_ORL_O36")]
 		public SPECIMEN_ORL_O36[] SPECIMEN { get; set; }
 
 

@@ -6,10 +6,10 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Data.DataTypes;
-using System.RuntimeCommon.Types;
+using System;
 using TorveNor.ServiceLayer.Utilities;
-using System.RuntimeCommon.Types;
-using System.Attributes;
+using System;
+using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
@@ -35,9 +35,9 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("9 PID", 9)]
-		[HL7Field(HL7DataTypes.HL7Version.v27, 9, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v28, 9, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
-		[HL7Field(HL7DataTypes.HL7Version.v281, 9, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "PID")]
 		public PID PID { get; set; }
  
 		/// <summary>
@@ -45,9 +45,9 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("10 PRT", 10)]
-		[HL7Field(HL7DataTypes.HL7Version.v27, 10, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "PRT")]
-		[HL7Field(HL7DataTypes.HL7Version.v28, 10, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "PRT")]
-		[HL7Field(HL7DataTypes.HL7Version.v281, 10, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "PRT")]
+		[HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "PRT")]
+		[HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.False, "PRT")]
+		[HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.False, "PRT")]
 		public PRT[] PRT { get; set; }
  
 		/// <summary>
@@ -55,9 +55,9 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("11 ORDER", 11)]
-		[HL7Field(HL7DataTypes.HL7Version.v27, 11, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "ORDER_ORL_O40")]
-		[HL7Field(HL7DataTypes.HL7Version.v28, 12, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "ORDER_ORL_O40")]
-		[HL7Field(HL7DataTypes.HL7Version.v281, 12, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "ORDER_ORL_O40")]
+		[HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O40")]
+		[HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O40")]
+		[HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O40")]
 		public ORDER_ORL_O40[] ORDER { get; set; }
 
 

@@ -6,10 +6,10 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Data.DataTypes;
-using System.RuntimeCommon.Types;
+using System;
 using TorveNor.ServiceLayer.Utilities;
-using System.RuntimeCommon.Types;
-using System.Attributes;
+using System;
+using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
@@ -35,7 +35,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("9 PID", 9)]
-		[HL7Field(HL7DataTypes.HL7Version.v281, 9, DataTypes.HL7Repeat.False, DataTypes.HL7Required.True, "PID")]
+		[HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "PID")]
 		public PID PID { get; set; }
  
 		/// <summary>
@@ -43,7 +43,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("10 PRT", 10)]
-		[HL7Field(HL7DataTypes.HL7Version.v281, 10, DataTypes.HL7Repeat.True, DataTypes.HL7Required.False, "PRT")]
+		[HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.False, "PRT")]
 		public PRT[] PRT { get; set; }
 
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using FenveLix.Segments;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -283,7 +283,7 @@ namespace FenveLix
 
             // An all-empty group yields an empty string, which the caller can drop in the same
             // way.
-            return string.Join(HL7Parser.CR, segments.ToArray());
+            return string.Join(HL7ParserConstants.SEGMENT_SEPARATOR, segments.ToArray());
         }
     }
 

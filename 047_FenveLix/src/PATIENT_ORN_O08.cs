@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using FenveLix.Segments;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -128,7 +128,7 @@ namespace FenveLix
                 }
             }
 
-            return string.Join(HL7Parser.CR, segments.ToArray());
+            return string.Join(HL7ParserConstants.SEGMENT_SEPARATOR, segments.ToArray());
         }
     }
 

@@ -6,7 +6,7 @@ namespace FenveLix {
 	using System.Runtime.Serialization;
 	using TorveNor.Design.Properties;
 	using WelriFen;
-	using WelriFen.Segments;
+	using FenveLix;
 	using WelriFen.DataTypes;
 	
 	
@@ -25,21 +25,21 @@ namespace FenveLix {
 		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PID")]
 		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PID")]
 		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PID")]
-		public WelriFen.Segments.PID PID { get; set; }
+		public FenveLix.PID PID { get; set; }
 		[DataMember][PropertyClassification("6 PD1", 6)]		[HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, "PD1")]
 		[HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, "PD1")]
 		[HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, "PD1")]
 		[HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "PD1")]
 		[HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "PD1")]
 		[HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "PD1")]
-		public WelriFen.Segments.PD1 PD1 { get; set; }
+		public FenveLix.PD1 PD1 { get; set; }
 		[DataMember][PropertyClassification("3 NTE", 3)]		[HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
-		public WelriFen.Segments.NTE[] NTE { get; set; }
+		public FenveLix.NTE[] NTE { get; set; }
 		/// <summary>
 		/// The OBX flags differ by version: repeating and optional in v25, v251 and v26, but marked
 		/// non-repeating and required in v27, v28 and v281, even though the property is always an
@@ -51,7 +51,7 @@ namespace FenveLix {
 		[HL7Field(HL7Version.v251, 15, HL7Repeat.True, HL7Required.False, "OBX")]
 		[HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.True, "OBX")]
 		[HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.True, "OBX")]
-		public WelriFen.Segments.OBX[] OBX { get; set; }
+		public FenveLix.OBX[] OBX { get; set; }
 
 		/// <summary>
 		/// The repeat flag for VISIT is not uniform either (true in v27 and v28, false elsewhere).
@@ -68,7 +68,7 @@ namespace FenveLix {
 		[DataMember][PropertyClassification("8 PRT", 8)]		[HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "PRT")]
 		[HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "PRT")]
 		[HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "PRT")]
-		public WelriFen.Segments.PRT[] PRT { get; set; }
+		public FenveLix.PRT[] PRT { get; set; }
 
 		[DataMember][PropertyClassification("10 PATIENT_OBSERVATION", 10)]		[HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "PATIENT_OBSERVATION_OUL_R22")]
 		[HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "PATIENT_OBSERVATION_OUL_R22")]
@@ -76,7 +76,7 @@ namespace FenveLix {
 		public FenveLix.PATIENT_OBSERVATION_OUL_R22[] PATIENT_OBSERVATION {get;set;}
 		[DataMember][PropertyClassification("9 ARV", 9)]		[HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "ARV")]
 		[HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "ARV")]
-		public WelriFen.Segments.ARV[] ARV { get; set; }
+		public FenveLix.ARV[] ARV { get; set; }
 		
 		/// <summary>
 		/// Pops segments off the stack in a fixed order: PID, PD1, NTE, OBX, VISIT, PRT,

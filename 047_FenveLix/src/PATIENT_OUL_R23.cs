@@ -6,7 +6,7 @@ namespace FenveLix {
 	using System.Runtime.Serialization;
 	using TorveNor.Design.Properties;
 	using WelriFen;
-	using WelriFen.Segments;
+	using FenveLix;
 	using WelriFen.DataTypes;
 	
 	
@@ -24,21 +24,21 @@ namespace FenveLix {
 		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PID")]
 		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PID")]
 		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PID")]
-		public WelriFen.Segments.PID PID { get; set; }
+		public FenveLix.PID PID { get; set; }
 		[DataMember][PropertyClassification("7 PD1", 7)]		[HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, "PD1")]
 		[HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "PD1")]
 		[HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, "PD1")]
 		[HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "PD1")]
 		[HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "PD1")]
 		[HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "PD1")]
-		public WelriFen.Segments.PD1 PD1 { get; set; }
+		public FenveLix.PD1 PD1 { get; set; }
 		[DataMember][PropertyClassification("3 NTE", 3)]		[HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
-		public WelriFen.Segments.NTE[] NTE { get; set; }
+		public FenveLix.NTE[] NTE { get; set; }
 		/// <summary>
 		/// The OBX flags vary by version: repeating and optional in v25, v251 and v26, but marked
 		/// non-repeating and required in v27, v28 and v281, while the property is always an array.
@@ -49,7 +49,7 @@ namespace FenveLix {
 		[HL7Field(HL7Version.v251, 20, HL7Repeat.True, HL7Required.False, "OBX")]
 		[HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.True, "OBX")]
 		[HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.True, "OBX")]
-		public WelriFen.Segments.OBX[] OBX { get; set; }
+		public FenveLix.OBX[] OBX { get; set; }
 
 		/// <summary>
 		/// The VISIT repeat flag varies by version (true in v251, v27 and v28). The property stays
@@ -66,7 +66,7 @@ namespace FenveLix {
 		[DataMember][PropertyClassification("8 PRT", 8)]		[HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "PRT")]
 		[HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "PRT")]
 		[HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "PRT")]
-		public WelriFen.Segments.PRT[] PRT { get; set; }
+		public FenveLix.PRT[] PRT { get; set; }
 
 		[DataMember][PropertyClassification("10 PATIENT_OBSERVATION", 10)]		[HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "PATIENT_OBSERVATION_OUL_R23")]
 		[HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "PATIENT_OBSERVATION_OUL_R23")]
@@ -74,7 +74,7 @@ namespace FenveLix {
 		public FenveLix.PATIENT_OBSERVATION_OUL_R23[] PATIENT_OBSERVATION {get;set;}
 		[DataMember][PropertyClassification("9 ARV", 9)]		[HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "ARV")]
 		[HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "ARV")]
-		public WelriFen.Segments.ARV[] ARV { get; set; }
+		public FenveLix.ARV[] ARV { get; set; }
 		
 		/// <summary>
 		/// Pops segments in the order PID, PD1, NTE, OBX, VISIT, PRT, PATIENT_OBSERVATION, ARV.

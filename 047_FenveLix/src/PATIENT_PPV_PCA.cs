@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
 using WelriFen;
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 using TorveNor;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;

@@ -5,8 +5,8 @@ using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
 using System.Runtime.Serialization;
 
-using WelriFen.DataTypes.v231.Segment;
-using WelriFen.DataTypes.v231.Datatype;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 
 // Auto Generated Data Types.
 namespace FenveLix

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WelriFen.Reflection;
+using FenveLix;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-using WelriFen.Util;
+using FenveLix;
 using TorveNor.Design.Properties.Attributes;
 using System.Runtime.Serialization;
 
@@ -32,35 +32,35 @@ namespace FenveLix
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification("10 PID",10)]
 		[HL7Field(HL7Version.v23,10, HL7Repeat.False, HL7Required.True, "PID")]
-		public WelriFen.DataTypes.PID PID { get; set;  } 	
+		public FenveLix.PID PID { get; set;  } 	
 		/// <summary>
 		/// PV1 (Patient Visit)
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification("12 PV1",12)]
 		[HL7Field(HL7Version.v23,12, HL7Repeat.False, HL7Required.False, "PV1")]
-		public WelriFen.DataTypes.PV1 PV1 { get; set;  } 	
+		public FenveLix.PV1 PV1 { get; set;  } 	
 		/// <summary>
 		/// PV2 (Patient Visit - Additional Information)
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification("15 PV2",15)]
 		[HL7Field(HL7Version.v23,15, HL7Repeat.False, HL7Required.False, "PV2")]
-		public WelriFen.DataTypes.PV2 PV2 { get; set;  } 	
+		public FenveLix.PV2 PV2 { get; set;  } 	
 		/// <summary>
 		/// OBX (Observation / Result)
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification("19 OBX",19)]
 		[HL7Field(HL7Version.v23,19, HL7Repeat.True, HL7Required.False, "OBX")]
-		public WelriFen.DataTypes.OBX[] OBX { get; set;  } 	
+		public FenveLix.OBX[] OBX { get; set;  } 	
 		/// <summary>
 		/// DG1 (Diagnosis)
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification("24 DG1",24)]
 		[HL7Field(HL7Version.v23,24, HL7Repeat.True, HL7Required.False, "DG1")]
-		public WelriFen.DataTypes.DG1[] DG1 { get; set;  } 	
+		public FenveLix.DG1[] DG1 { get; set;  } 	
 		
 		///<summary>
 		/// Consumes and parses textual version of the PATIENT_SIU_S18. It presumes that there is at least one segment in the stack and that

@@ -16,15 +16,15 @@ namespace FenveLix
     {
         [DataMember]
         [PropertyClassification(new String[] { "5 PV1" }, 5)]
-        [HL7Field(HL7Version.v23, location:5, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV1")]
-        [HL7Field(HL7Version.v231, location:5, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV1")]
-        [HL7Field(HL7Version.v24, location:5, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV1")]
-        [HL7Field(HL7Version.v25, location:6, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV1")]
-        [HL7Field(HL7Version.v251, location:6, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV1")]
-        [HL7Field(HL7Version.v26, location:6, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV1")]
-        [HL7Field(HL7Version.v27, location:8, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
-        [HL7Field(HL7Version.v28, location:9, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
-        [HL7Field(HL7Version.v281, location:9, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "PV1")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "PV1")]
         public PV1 PV1 { get; set; }
         
         /// <summary>
@@ -32,9 +32,9 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new String[] { "6 PRT" }, 6)]
-        [HL7Field(HL7Version.v27, location:6, repeat:HL7Repeat.True, required:HL7Required.False, segmentName:"PRT")]
-        [HL7Field(HL7Version.v28, location:6, repeat:HL7Repeat.True, required:HL7Required.False, segmentName:"PRT")]
-        [HL7Field(HL7Version.v281, location:6, repeat:HL7Repeat.True, required:HL7Required.False, segmentName:"PRT")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.True, HL7Required.False, "PRT")]
         public PRT[] PRT { get; set; }
         
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)

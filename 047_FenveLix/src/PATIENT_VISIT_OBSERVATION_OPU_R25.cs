@@ -19,18 +19,18 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new String[] { "7 OBX" }, 7)]
-        [HL7Field(HL7Version.v26, location:7, repeat:HL7Repeat.True, required:HL7Required.False, segmentName:"OBX")]
-        [HL7Field(HL7Version.v27, location:9, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"OBX")]
-        [HL7Field(HL7Version.v28, location:9, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"OBX")]
-        [HL7Field(HL7Version.v281, location:9, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"OBX")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX[] OBX { get; set; }
         
         [DataMember]
         [PropertyClassification(new String[] { "4 NTE" }, 4)]
-        [HL7Field(HL7Version.v26, location:4, repeat:HL7Repeat.True, required:HL7Required.False, segmentName:"NTE")]
-        [HL7Field(HL7Version.v27, location:4, repeat:HL7Repeat.True, required:HL7Required.False, segmentName:"NTE")]
-        [HL7Field(HL7Version.v28, location:4, repeat:HL7Repeat.True, required:HL7Required.False, segmentName:"NTE")]
-        [HL7Field(HL7Version.v281, location:4, repeat:HL7Repeat.True, required:HL7Required.False, segmentName:"NTE")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
         
         /// <summary>
@@ -38,9 +38,9 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new String[] { "7 PRT" }, 7)]
-        [HL7Field(HL7Version.v27, location:7, repeat:HL7Repeat.True, required:HL7Required.False, segmentName:"PRT")]
-        [HL7Field(HL7Version.v28, location:7, repeat:HL7Repeat.True, required:HL7Required.False, segmentName:"PRT")]
-        [HL7Field(HL7Version.v281, location:7, repeat:HL7Repeat.True, required:HL7Required.False, segmentName:"PRT")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "PRT")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "PRT")]
         public PRT[] PRT { get; set; }
         
         /// <summary>

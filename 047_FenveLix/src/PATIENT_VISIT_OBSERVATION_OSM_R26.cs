@@ -16,16 +16,16 @@ namespace FenveLix
     {
         [DataMember]
         [PropertyClassification(new String[] { "8 OBX" }, 8)]
-        [HL7Field(HL7Version.v27, location:8, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"OBX")]
-        [HL7Field(HL7Version.v28, location:8, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"OBX")]
-        [HL7Field(HL7Version.v281, location:8, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"OBX")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX OBX { get; set; }
         
         [DataMember]
         [PropertyClassification(new String[] { "6 PRT" }, 6)]
-        [HL7Field(HL7Version.v27, location:6, repeat:HL7Repeat.True, required:HL7Required.True, segmentName:"PRT")]
-        [HL7Field(HL7Version.v28, location:6, repeat:HL7Repeat.True, required:HL7Required.True, segmentName:"PRT")]
-        [HL7Field(HL7Version.v281, location:6, repeat:HL7Repeat.True, required:HL7Required.True, segmentName:"PRT")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.True, "PRT")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.True, HL7Required.True, "PRT")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.True, HL7Required.True, "PRT")]
         public PRT[] PRT { get; set; }
         
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)

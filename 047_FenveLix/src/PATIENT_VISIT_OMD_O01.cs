@@ -15,14 +15,14 @@ namespace FenveLix
     {
         [DataMember]
         [PropertyClassification(new String[] { "19 PV1" }, 19)]
-        [HL7Field(HL7Version.v23, location:19, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
-        [HL7Field(HL7Version.v231, location:18, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
+        [HL7Field(HL7Version.v23, 19, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v231, 18, HL7Repeat.False, HL7Required.True, "PV1")]
         public PV1 PV1 { get; set; }
         
         [DataMember]
         [PropertyClassification(new String[] { "21 PV2" }, 21)]
-        [HL7Field(HL7Version.v23, location:21, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV2")]
-        [HL7Field(HL7Version.v231, location:20, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV2")]
+        [HL7Field(HL7Version.v23, 21, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v231, 20, HL7Repeat.False, HL7Required.False, "PV2")]
         public PV2 PV2 { get; set; }
         
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)

@@ -19,24 +19,24 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new String[] { "18 PV1" }, 18)]
-        [HL7Field(HL7Version.v24, location:18, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
-        [HL7Field(HL7Version.v25, location:9, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
-        [HL7Field(HL7Version.v251, location:9, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
-        [HL7Field(HL7Version.v26, location:10, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
-        [HL7Field(HL7Version.v27, location:11, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
-        [HL7Field(HL7Version.v28, location:12, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
-        [HL7Field(HL7Version.v281, location:12, repeat:HL7Repeat.False, required:HL7Required.True, segmentName:"PV1")]
+        [HL7Field(HL7Version.v24, 18, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.True, "PV1")]
         public PV1 PV1 { get; set; }
         
         [DataMember]
         [PropertyClassification(new String[] { "20 PV2" }, 20)]
-        [HL7Field(HL7Version.v24, location:20, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV2")]
-        [HL7Field(HL7Version.v25, location:10, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV2")]
-        [HL7Field(HL7Version.v251, location:10, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV2")]
-        [HL7Field(HL7Version.v26, location:11, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV2")]
-        [HL7Field(HL7Version.v27, location:12, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV2")]
-        [HL7Field(HL7Version.v28, location:13, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV2")]
-        [HL7Field(HL7Version.v281, location:13, repeat:HL7Repeat.False, required:HL7Required.False, segmentName:"PV2")]
+        [HL7Field(HL7Version.v24, 20, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v27, 12, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.False, "PV2")]
+        [HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.False, "PV2")]
         public PV2 PV2 { get; set; }
         
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
-using WelriFen.RoutingSlipLite.Models;
-using WelriFen.RoutingSlipLite;
+using FenveLix;
+using FenveLix;
 using WelriFen.DataTypes;
 
 namespace FenveLix

@@ -21,7 +21,7 @@ namespace FenveLix
 		/// pre-certification patient type
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("1 precertification patient type", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" ), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" )]
+		[PropertyClassification("1 precertification patient type", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "IS"), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "IS")]
 		public String precertificationpatienttype
 		{
 			get;
@@ -32,7 +32,7 @@ namespace FenveLix
 		/// pre-certification required
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("2 precertification required", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" ), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"ID" )]
+		[PropertyClassification("2 precertification required", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "ID"), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "ID")]
 		public String precertificationrequired
 		{
 			get;
@@ -43,7 +43,7 @@ namespace FenveLix
 		/// pre-certification window
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("3 precertification window", 3), HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"TS" ), HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"TS" )]
+		[PropertyClassification("3 precertification window", 3), HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "TS"), HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "TS")]
 		public TS precertificationwindow
 		{
 			get;

@@ -26,9 +26,9 @@ namespace FenveLix
 
 		private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		
-		private DataTypes.HL7Segments.AIP aip;
+		private FenveLix.AIP aip;
 		
-		private DataTypes.HL7Segments.APR apr;
+		private FenveLix.APR apr;
 		
 		private LOCATION_RESOURCE[] locationResources;
 
@@ -45,7 +45,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v231, 34, HL7Repeat.False, HL7Required.True, "AIP")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[PropertyClassification("34 AIP", 34)]
-		public DataTypes.HL7Segments.AIP AIP
+		public FenveLix.AIP AIP
 		{
 			get
 			{
@@ -65,7 +65,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v231, 36, HL7Repeat.False, HL7Required.False, "APR")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[PropertyClassification("36 APR", 36)]
-		public DataTypes.HL7Segments.APR APR
+		public FenveLix.APR APR
 		{
 			get
 			{
@@ -107,9 +107,9 @@ namespace FenveLix
 		/// </summary>
 		internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)
 		{
-			this.AIP = PopSegmentParseAndCheckRequired<DataTypes.HL7Segments.AIP>(availableData, options, "AIP");
+			this.AIP = PopSegmentParseAndCheckRequired<FenveLix.AIP>(availableData, options, "AIP");
 			
-			this.APR = PopSegmentParseAndCheckRequired<DataTypes.HL7Segments.APR>(availableData, options, "APR");
+			this.APR = PopSegmentParseAndCheckRequired<FenveLix.APR>(availableData, options, "APR");
 
 			
 			this.LOCATION_RESOURCE = ProcessGroupArray<LOCATION_RESOURCE>(availableData, options, "LOCATION_RESOURCE");

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using TorveNor.Design.Properties;
 using System.Linq;
 using TorveNor.Design.Properties.Attributes;
-using WelriFen.Validation;
+using FenveLix;
 
 namespace FenveLix
 {

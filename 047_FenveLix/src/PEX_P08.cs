@@ -17,7 +17,7 @@ namespace FenveLix
 		/// </summary>
 		static PEX_P08() 
 		{
-			DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(PEX_P08));
+			WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(PEX_P08));
 		}
 		/// <summary>
 		/// MessageType is set only when MSH is already present after base construction; if MSH is
@@ -28,7 +28,7 @@ namespace FenveLix
 			// set certain attributes
 			if (this.MSH != null)
 			{
-				this.MSH.MessageType = new HL7.DataTypes.MSG
+				this.MSH.MessageType = new FenveLix.MSG
 				{
 					MessageCode = "PEX",
 					TriggerEvent = "P08"

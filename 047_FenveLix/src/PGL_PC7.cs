@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.Parse;
+using FenveLix;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
 using System;

@@ -2,24 +2,24 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WelriFen.DataTypes;
-using TorveNor.Design.ObjectDesign;
+using TorveNor.Design;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 
 
-using WelriFen.v1.Segment;
-using WelriFen.v1.Fields;
-using WelriFen.DataTypes.v2_7;
-using WelriFen.DataTypes.v2_8;
-using WelriFen.DataTypes.v2_81;
-using WelriFen.DataTypes.v2_3;
-using WelriFen.DataTypes.v2_2;
-using WelriFen.DataTypes.v2_6;
-using WelriFen.DataTypes.v2_5_1;
-using WelriFen.DataTypes.v2_4;
-using WelriFen.DataTypes.v2_1;
-using WelriFen.DataTypes.v2_5;
-using WelriFen.DataTypes.OtherDataTypes;
+using FenveLix;
+using FenveLix;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 namespace FenveLix
 {
     /// <summary>

@@ -21,7 +21,7 @@ namespace FenveLix
 		/// ID number
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("1 ID number", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" )]
+		[PropertyClassification("1 ID number", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "ST")]
 		public String IDnumber
 		{
 			get;
@@ -32,7 +32,7 @@ namespace FenveLix
 		/// type of ID number
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("2 type of ID number", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" ), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"IS" )]
+		[PropertyClassification("2 type of ID number", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "IS"), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "IS")]
 		public String typeofIDnumber
 		{
 			get;
@@ -43,7 +43,7 @@ namespace FenveLix
 		/// other qualifying info
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("3 other qualifying info", 3), HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" ), HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"ST" )]
+		[PropertyClassification("3 other qualifying info", 3), HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "ST"), HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "ST")]
 		public String otherqualifyinginfo
 		{
 			get;

@@ -21,7 +21,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[Privilege]
-		[PropertyClassification("1 Privilege", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CE" ), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CE" ), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CE" ), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CE" ), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CWE" ), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CWE" ), HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CWE" ), HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, hl7DataType:"CWE" )]
+		[PropertyClassification("1 Privilege", 1), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "CE"), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "CE"), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "CE"), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "CE"), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "CWE"), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "CWE"), HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "CWE"), HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "CWE")]
 		public CWE Privilege
 		{
 			get;
@@ -33,7 +33,7 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PrivilegeClass]
-		[PropertyClassification("2 Privilege Class", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"CE" ), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"CE" ), HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"CE" ), HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"CE" ), HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"CWE" ), HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"CWE" ), HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"CWE" ), HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, hl7DataType:"CWE" )]
+		[PropertyClassification("2 Privilege Class", 2), HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "CE"), HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "CE"), HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "CE"), HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "CE"), HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "CWE"), HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "CWE"), HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "CWE"), HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "CWE")]
 		public CWE PrivilegeClass
 		{
 			get;
@@ -44,7 +44,7 @@ namespace FenveLix
 		/// Expiration Date
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("3 Expiration Date", 3), HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" )]
+		[PropertyClassification("3 Expiration Date", 3), HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "DT")]
 		public DT ExpirationDate
 		{
 			get;
@@ -55,7 +55,7 @@ namespace FenveLix
 		/// Activation Date
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("4 Activation Date", 4), HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" ), HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, hl7DataType:"DT" )]
+		[PropertyClassification("4 Activation Date", 4), HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "DT"), HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "DT")]
 		public DT ActivationDate
 		{
 			get;
@@ -66,7 +66,7 @@ namespace FenveLix
 		/// facility EI
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("5 facility EI", 5), HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"EI" ), HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"EI" )]
+		[PropertyClassification("5 facility EI", 5), HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, "EI"), HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, "EI")]
 		public EI facilityEI
 		{
 			get;
@@ -77,7 +77,7 @@ namespace FenveLix
 		/// Facility
 		/// </summary>
 		[DataMember]
-		[PropertyClassification("5 Facility", 5), HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"EI" ), HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"EI" ), HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"EI" ), HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"EI" ), HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"EI" ), HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, hl7DataType:"EI" )]
+		[PropertyClassification("5 Facility", 5), HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "EI"), HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "EI"), HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "EI"), HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "EI"), HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "EI"), HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "EI")]
 		public EI Facility
 		{
 			get;

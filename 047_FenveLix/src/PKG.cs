@@ -59,7 +59,7 @@ public CNE DefaultOrderUnitOfMeasureIndicator { get; set; }
 [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "NM")]
 [DataMember]
 [PropertyClassification("4 Package Quantity", 4)]
-public DataTypes.NM PackageQuantity { get; set; }
+public WelriFen.DataTypes.NM PackageQuantity { get; set; }
 
 [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "CP")]
 [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "CP")]
@@ -83,7 +83,7 @@ public CP FutureItemPrice { get; set; }
 [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "DTM")]
 [DataMember]
 [PropertyClassification("7 Future Item Price Effective Date", 7)]
-public DataTypes.DTM FutureItemPriceEffectiveDate { get; set; }
+public WelriFen.DataTypes.DTM FutureItemPriceEffectiveDate { get; set; }
 
 /// <summary>
 /// Field 8 is declared only for v28 and v281, unlike fields 1 to 7, which also carry v26 and v27

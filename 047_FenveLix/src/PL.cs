@@ -1,5 +1,5 @@
 using TorveNor.Design.Properties;
-using HL7Library.Utility;
+using FenveLix;
 using System;
 using System.Collections.Generic;
 using System.Linq;

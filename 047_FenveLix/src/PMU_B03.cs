@@ -56,7 +56,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "STF")]
         [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "STF")]
         [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "STF")]
-        public WelriFen.DataTypes.STF STF { get; set; }
+        public FenveLix.STF STF { get; set; }
 
         /// <summary>
         /// There is no v2.4 attribute, so SFT is neither parsed nor expected for v2.4 messages.
@@ -97,45 +97,45 @@ namespace FenveLix
             if (HL7Version.v24 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
             }
             if (HL7Version.v25 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }

@@ -57,7 +57,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "STF")]
         [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "STF")]
         [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "STF")]
-        public WelriFen.DataTypes.STF STF { get; set; }
+        public FenveLix.STF STF { get; set; }
 
         /// <summary>
         /// PRA may repeat and is optional in every version. An absent PRA leaves the array null or
@@ -129,14 +129,14 @@ namespace FenveLix
             if (HL7Version.v24 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
             }
             if (HL7Version.v25 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -144,7 +144,7 @@ namespace FenveLix
             if (HL7Version.v251 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -152,7 +152,7 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -161,7 +161,7 @@ namespace FenveLix
             if (HL7Version.v27 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -170,7 +170,7 @@ namespace FenveLix
             if (HL7Version.v28 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -179,7 +179,7 @@ namespace FenveLix
             if (HL7Version.v281 == options.Version)
             {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.STF>(availableData, options, "STF");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");

@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 using TorveNor;
 using TorveNor.Design.Properties;
 using System;

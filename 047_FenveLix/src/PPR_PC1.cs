@@ -29,101 +29,101 @@ namespace FenveLix
         /// The index shifts with the version while sortOrder stays at 2. For example, PID is index
         /// 2 in v23 to v24, 3 in v25 and v251, and 4 from v26 on.
         /// </summary>
-        [HL7Field(HL7Version.v23, index:2, sortOrder: 2, repeats: HL7Repeat.False, required: HL7Required.True, groupName:"PID")]
-        [HL7Field(HL7Version.v231, index:2, sortOrder: 2, repeats: HL7Repeat.False, required: HL7Required.True, groupName:"PID")]
-        [HL7Field(HL7Version.v24, index:2, sortOrder: 2, repeats: HL7Repeat.False, required: HL7Required.True, groupName:"PID")]
-        [HL7Field(HL7Version.v25, index:3, sortOrder: 2, repeats: HL7Repeat.False, required: HL7Required.True, groupName:"PID")]
-        [HL7Field(HL7Version.v251, index:3, sortOrder: 2, repeats: HL7Repeat.False, required: HL7Required.True, groupName:"PID")]
-        [HL7Field(HL7Version.v26, index:4, sortOrder: 2, repeats: HL7Repeat.False, required: HL7Required.True, groupName:"PID")]
-        [HL7Field(HL7Version.v27, index:4, sortOrder: 2, repeats: HL7Repeat.False, required: HL7Required.True, groupName:"PID")]
-        [HL7Field(HL7Version.v28, index:4, sortOrder: 2, repeats: HL7Repeat.False, required: HL7Required.True, groupName:"PID")]
-        [HL7Field(HL7Version.v281, index:4, sortOrder: 2, repeats: HL7Repeat.False, required: HL7Required.True, groupName:"PID")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "PID")]
         [DataMember]
-        [PropertyClassification(sortOrder:2,category:"PID")]
+        [PropertyClassification("PID", 2)]
         public PID PID { get; set; }
         /// <summary>
         /// The index follows the same shift as PID: 3, then 4, then 5. The array is null when no
         /// visit group was read.
         /// </summary>
-        [HL7Field(HL7Version.v23, index:3, sortOrder: 3, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATIENT_VISIT_PPR_PC1")]
-        [HL7Field(HL7Version.v231, index:3, sortOrder: 3, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATIENT_VISIT_PPR_PC1")]
-        [HL7Field(HL7Version.v24, index:3, sortOrder: 3, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATIENT_VISIT_PPR_PC1")]
-        [HL7Field(HL7Version.v25, index:4, sortOrder: 3, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATIENT_VISIT_PPR_PC1")]
-        [HL7Field(HL7Version.v251, index:4, sortOrder: 3, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATIENT_VISIT_PPR_PC1")]
-        [HL7Field(HL7Version.v26, index:5, sortOrder: 3, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATIENT_VISIT_PPR_PC1")]
-        [HL7Field(HL7Version.v27, index:5, sortOrder: 3, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATIENT_VISIT_PPR_PC1")]
-        [HL7Field(HL7Version.v28, index:5, sortOrder: 3, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATIENT_VISIT_PPR_PC1")]
-        [HL7Field(HL7Version.v281, index:5, sortOrder: 3, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATIENT_VISIT_PPR_PC1")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_PPR_PC1")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_PPR_PC1")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_PPR_PC1")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_PPR_PC1")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_PPR_PC1")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_PPR_PC1")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_PPR_PC1")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_PPR_PC1")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_PPR_PC1")]
         [DataMember]
-        [PropertyClassification(sortOrder:3,category:"PATIENT_VISIT")]
+        [PropertyClassification("PATIENT_VISIT", 3)]
         public PATIENT_VISIT_PPR_PC1[] PATIENT_VISIT { get; set; }
 
         /// <summary>
         /// The required flag is True only for v251. Every other version marks PROBLEM optional. The
         /// index is 8 in v25 and v251 and 9 elsewhere.
         /// </summary>
-        [HL7Field(HL7Version.v23, index:9, sortOrder: 9, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PROBLEM_PPR_PC1")]
-        [HL7Field(HL7Version.v231, index:9, sortOrder: 9, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PROBLEM_PPR_PC1")]
-        [HL7Field(HL7Version.v24, index:9, sortOrder: 9, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PROBLEM_PPR_PC1")]
-        [HL7Field(HL7Version.v25, index:8, sortOrder: 9, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PROBLEM_PPR_PC1")]
-        [HL7Field(HL7Version.v251, index:8, sortOrder: 9, repeats: HL7Repeat.True, required: HL7Required.True, groupName:"PROBLEM_PPR_PC1")]
-        [HL7Field(HL7Version.v26, index:9, sortOrder: 9, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PROBLEM_PPR_PC1")]
-        [HL7Field(HL7Version.v27, index:9, sortOrder: 9, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PROBLEM_PPR_PC1")]
-        [HL7Field(HL7Version.v28, index:9, sortOrder: 9, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PROBLEM_PPR_PC1")]
-        [HL7Field(HL7Version.v281, index:9, sortOrder: 9, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PROBLEM_PPR_PC1")]
+        [HL7Field(HL7Version.v23, 9, HL7Repeat.True, HL7Required.False, "PROBLEM_PPR_PC1")]
+        [HL7Field(HL7Version.v231, 9, HL7Repeat.True, HL7Required.False, "PROBLEM_PPR_PC1")]
+        [HL7Field(HL7Version.v24, 9, HL7Repeat.True, HL7Required.False, "PROBLEM_PPR_PC1")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "PROBLEM_PPR_PC1")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.True, "PROBLEM_PPR_PC1")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "PROBLEM_PPR_PC1")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "PROBLEM_PPR_PC1")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "PROBLEM_PPR_PC1")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "PROBLEM_PPR_PC1")]
         [DataMember]
-        [PropertyClassification(sortOrder:9,category:"PROBLEM")]
+        [PropertyClassification("PROBLEM", 9)]
         public PROBLEM_PPR_PC1[] PROBLEM { get; set; }
 
         /// <summary>
         /// Declared only for v23, v231 and v24. In v23 it is marked non-repeating, yet the property
         /// is still an array, so a parse yields at most what the group reader returns.
         /// </summary>
-        [HL7Field(HL7Version.v23, index:31, sortOrder: 31, repeats: HL7Repeat.False, required: HL7Required.False, groupName:"PATHWAY_PPR_PC1")]
-        [HL7Field(HL7Version.v231, index:31, sortOrder: 31, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATHWAY_PPR_PC1")]
-        [HL7Field(HL7Version.v24, index:31, sortOrder: 31, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATHWAY_PPR_PC1")]
+        [HL7Field(HL7Version.v23, 31, HL7Repeat.False, HL7Required.False, "PATHWAY_PPR_PC1")]
+        [HL7Field(HL7Version.v231, 31, HL7Repeat.True, HL7Required.False, "PATHWAY_PPR_PC1")]
+        [HL7Field(HL7Version.v24, 31, HL7Repeat.True, HL7Required.False, "PATHWAY_PPR_PC1")]
         [DataMember]
-        [PropertyClassification(sortOrder:31,category:"PATHWAY")]
+        [PropertyClassification("PATHWAY", 31)]
         public PATHWAY_PPR_PC1[] PATHWAY { get; set; }
 
         /// <summary>
         /// Attributes exist only for v23 and v24, and those are the only versions whose parse
         /// branch fills this property.
         /// </summary>
-        [HL7Field(HL7Version.v23, index:41, sortOrder: 41, repeats: HL7Repeat.False, required: HL7Required.False, groupName:"PROBLEM_OBSERVATION_PPR_PC1")]
-        [HL7Field(HL7Version.v24, index:41, sortOrder: 41, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PROBLEM_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v23, 41, HL7Repeat.False, HL7Required.False, "PROBLEM_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v24, 41, HL7Repeat.True, HL7Required.False, "PROBLEM_OBSERVATION_PPR_PC1")]
         [DataMember]
-        [PropertyClassification(sortOrder:41,category:"PROBLEM_OBSERVATION")]
+        [PropertyClassification("PROBLEM_OBSERVATION", 41)]
         public PROBLEM_OBSERVATION_PPR_PC1[] PROBLEM_OBSERVATION { get; set; }
 
         /// <summary>
         /// Only v23 to v24 declare GOAL. From v25 on, this stays null after parsing.
         /// </summary>
-        [HL7Field(HL7Version.v23, index:51, sortOrder: 51, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"GOAL_PPR_PC1")]
-        [HL7Field(HL7Version.v231, index:51, sortOrder: 51, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"GOAL_PPR_PC1")]
-        [HL7Field(HL7Version.v24, index:51, sortOrder: 51, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"GOAL_PPR_PC1")]
+        [HL7Field(HL7Version.v23, 51, HL7Repeat.True, HL7Required.False, "GOAL_PPR_PC1")]
+        [HL7Field(HL7Version.v231, 51, HL7Repeat.True, HL7Required.False, "GOAL_PPR_PC1")]
+        [HL7Field(HL7Version.v24, 51, HL7Repeat.True, HL7Required.False, "GOAL_PPR_PC1")]
         [DataMember]
-        [PropertyClassification(sortOrder:51,category:"GOAL")]
+        [PropertyClassification("GOAL", 51)]
         public GOAL_PPR_PC1[] GOAL { get; set; }
 
         /// <summary>
         /// Marked repeating only in v24, while the property is always an array.
         /// </summary>
-        [HL7Field(HL7Version.v23, index:74, sortOrder: 74, repeats: HL7Repeat.False, required: HL7Required.False, groupName:"GOAL_OBSERVATION_PPR_PC1")]
-        [HL7Field(HL7Version.v231, index:74, sortOrder: 74, repeats: HL7Repeat.False, required: HL7Required.False, groupName:"GOAL_OBSERVATION_PPR_PC1")]
-        [HL7Field(HL7Version.v24, index:74, sortOrder: 74, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"GOAL_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v23, 74, HL7Repeat.False, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v231, 74, HL7Repeat.False, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v24, 74, HL7Repeat.True, HL7Required.False, "GOAL_OBSERVATION_PPR_PC1")]
         [DataMember]
-        [PropertyClassification(sortOrder:74,category:"GOAL_OBSERVATION")]
+        [PropertyClassification("GOAL_OBSERVATION", 74)]
         public GOAL_OBSERVATION_PPR_PC1[] GOAL_OBSERVATION { get; set; }
 
         /// <summary>
         /// Marked repeating only in v231.
         /// </summary>
-        [HL7Field(HL7Version.v23, index:86, sortOrder: 86, repeats: HL7Repeat.False, required: HL7Required.False, groupName:"ORDER_PPR_PC1")]
-        [HL7Field(HL7Version.v231, index:86, sortOrder: 86, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"ORDER_PPR_PC1")]
-        [HL7Field(HL7Version.v24, index:86, sortOrder: 86, repeats: HL7Repeat.False, required: HL7Required.False, groupName:"ORDER_PPR_PC1")]
+        [HL7Field(HL7Version.v23, 86, HL7Repeat.False, HL7Required.False, "ORDER_PPR_PC1")]
+        [HL7Field(HL7Version.v231, 86, HL7Repeat.True, HL7Required.False, "ORDER_PPR_PC1")]
+        [HL7Field(HL7Version.v24, 86, HL7Repeat.False, HL7Required.False, "ORDER_PPR_PC1")]
         [DataMember]
-        [PropertyClassification(sortOrder:86,category:"ORDER")]
+        [PropertyClassification("ORDER", 86)]
         public ORDER_PPR_PC1[] ORDER { get; set; }
 
         /// <summary>
@@ -234,35 +234,35 @@ namespace FenveLix
         /// Declared only for v231, and only the v231 branch reads it. Its index 41 matches
         /// PROBLEM_OBSERVATION, which v231 does not use.
         /// </summary>
-        [HL7Field(HL7Version.v231, index:41, sortOrder: 41, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"PATHWAY_OBSERVATION_PPR_PC1")]
+        [HL7Field(HL7Version.v231, 41, HL7Repeat.True, HL7Required.False, "PATHWAY_OBSERVATION_PPR_PC1")]
         [DataMember]
-        [PropertyClassification(sortOrder:41,category:"PATHWAY_OBSERVATION")]
+        [PropertyClassification("PATHWAY_OBSERVATION", 41)]
         public PATHWAY_OBSERVATION_PPR_PC1[] PATHWAY_OBSERVATION { get; set; }
 
         /// <summary>
         /// Software segments exist from v25 onward and are repeating and optional. They share
         /// sortOrder 2 with PID.
         /// </summary>
-        [HL7Field(HL7Version.v25, index:2, sortOrder: 2, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"SFT")]
-        [HL7Field(HL7Version.v251, index:2, sortOrder: 2, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"SFT")]
-        [HL7Field(HL7Version.v26, index:2, sortOrder: 2, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"SFT")]
-        [HL7Field(HL7Version.v27, index:2, sortOrder: 2, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"SFT")]
-        [HL7Field(HL7Version.v28, index:2, sortOrder: 2, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"SFT")]
-        [HL7Field(HL7Version.v281, index:2, sortOrder: 2, repeats: HL7Repeat.True, required: HL7Required.False, groupName:"SFT")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         [DataMember]
-        [PropertyClassification(sortOrder:2,category:"SFT")]
+        [PropertyClassification("SFT", 2)]
         public SFT[] SFT { get; set; }
 
         /// <summary>
         /// UAC is a single optional segment declared for v26 and later, read only in those parse
         /// branches.
         /// </summary>
-        [HL7Field(HL7Version.v26, index:3, sortOrder: 3, repeats: HL7Repeat.False, required: HL7Required.False, groupName:"UAC")]
-        [HL7Field(HL7Version.v27, index:3, sortOrder: 3, repeats: HL7Repeat.False, required: HL7Required.False, groupName:"UAC")]
-        [HL7Field(HL7Version.v28, index:3, sortOrder: 3, repeats: HL7Repeat.False, required: HL7Required.False, groupName:"UAC")]
-        [HL7Field(HL7Version.v281, index:3, sortOrder: 3, repeats: HL7Repeat.False, required: HL7Required.False, groupName:"UAC")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         [DataMember]
-        [PropertyClassification(sortOrder:3,category:"UAC")]
+        [PropertyClassification("UAC", 3)]
         public UAC UAC { get; set; }
 
         /// <summary>

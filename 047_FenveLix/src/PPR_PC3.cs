@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using WelriFen.Segment;
-using WelriFen.Utility;
+using FenveLix;
+using FenveLix;
 using System.Linq;
 using System.Collections;
 using System.Runtime.Serialization;

@@ -37,7 +37,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "MSA")]
         [DataMember]
         [PropertyClassification("MSA", 2)]
-        public WelriFen.DataTypes.MSA MSA { get; set; }
+        public FenveLix.MSA MSA { get; set; }
 
         /// <summary>ERR</summary>
         [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "ERR")]
@@ -49,7 +49,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, "ERR")]
         [DataMember]
         [PropertyClassification("ERR", 4)]
-        public WelriFen.DataTypes.ERR[] ERR { get; set; }
+        public FenveLix.ERR[] ERR { get; set; }
 
         /// <summary>QRD</summary>
         [HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.True, "QRD")]
@@ -61,7 +61,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "QRD")]
         [DataMember]
         [PropertyClassification("QRD", 6)]
-        public WelriFen.DataTypes.QRD QRD { get; set; }
+        public FenveLix.QRD QRD { get; set; }
 
         /// <summary>PATIENT</summary>
         [HL7Field(HL7Version.v23, 7, HL7Repeat.True, HL7Required.False, "PATIENT_PPT_PCL")]
@@ -108,7 +108,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "QAK")]
         [DataMember]
         [PropertyClassification("QAK", 7)]
-        public WelriFen.DataTypes.QAK QAK { get; set; }
+        public FenveLix.QAK QAK { get; set; }
 
         /// <summary>SFT</summary>
         [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
@@ -117,14 +117,14 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         [DataMember]
         [PropertyClassification("SFT", 2)]
-        public WelriFen.DataTypes.SFT[] SFT { get; set; }
+        public FenveLix.SFT[] SFT { get; set; }
 
         /// <summary>UAC</summary>
         [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         [DataMember]
         [PropertyClassification("UAC", 3)]
-        public WelriFen.DataTypes.UAC UAC { get; set; }
+        public FenveLix.UAC UAC { get; set; }
 
         /// <summary>
         /// Each version branch reads segments in its own fixed order from the top of the stack, so
@@ -135,81 +135,81 @@ namespace FenveLix
         {
             if(HL7Version.v23 == options.Version)
             {
-                this.MSA = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                this.ERR = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                this.QRD = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                PATIENT = ProcessGroupArray<WelriFen.Group.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
-                PROBLEM = ProcessGroupArray<WelriFen.Group.PROBLEM_PPT_PCL>(availableData, options, "PROBLEM");
-                PROBLEM_OBSERVATION = ProcessGroupArray<WelriFen.Group.PROBLEM_OBSERVATION_PPT_PCL>(availableData, options, "PROBLEM_OBSERVATION");
-                ORDER = ProcessGroupArray<WelriFen.Group.ORDER_PPT_PCL>(availableData, options, "ORDER");
+                this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+                this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
+                PROBLEM = ProcessGroupArray<FenveLix.PROBLEM_PPT_PCL>(availableData, options, "PROBLEM");
+                PROBLEM_OBSERVATION = ProcessGroupArray<FenveLix.PROBLEM_OBSERVATION_PPT_PCL>(availableData, options, "PROBLEM_OBSERVATION");
+                ORDER = ProcessGroupArray<FenveLix.ORDER_PPT_PCL>(availableData, options, "ORDER");
             }
             if(HL7Version.v231 == options.Version)
             {
-                this.MSA = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                this.ERR = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                this.QRD = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                PATIENT = ProcessGroupArray<WelriFen.Group.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
-                PROBLEM = ProcessGroupArray<WelriFen.Group.PROBLEM_PPT_PCL>(availableData, options, "PROBLEM");
-                PROBLEM_OBSERVATION = ProcessGroupArray<WelriFen.Group.PROBLEM_OBSERVATION_PPT_PCL>(availableData, options, "PROBLEM_OBSERVATION");
-                ORDER = ProcessGroupArray<WelriFen.Group.ORDER_PPT_PCL>(availableData, options, "ORDER");
+                this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+                this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
+                PROBLEM = ProcessGroupArray<FenveLix.PROBLEM_PPT_PCL>(availableData, options, "PROBLEM");
+                PROBLEM_OBSERVATION = ProcessGroupArray<FenveLix.PROBLEM_OBSERVATION_PPT_PCL>(availableData, options, "PROBLEM_OBSERVATION");
+                ORDER = ProcessGroupArray<FenveLix.ORDER_PPT_PCL>(availableData, options, "ORDER");
                 // In this version QAK is read only after all the groups, so a QAK that sits right
                 // after QRD in the text is not taken here. Its attribute position is 7, yet the
                 // call comes after ORDER.
-                this.QAK = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
+                this.QAK = PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
             }
             if(HL7Version.v24 == options.Version)
             {
-                this.MSA = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                this.ERR = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                this.QRD = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                PATIENT = ProcessGroupArray<WelriFen.Group.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
-                PROBLEM = ProcessGroupArray<WelriFen.Group.PROBLEM_PPT_PCL>(availableData, options, "PROBLEM");
-                PROBLEM_OBSERVATION = ProcessGroupArray<WelriFen.Group.PROBLEM_OBSERVATION_PPT_PCL>(availableData, options, "PROBLEM_OBSERVATION");
-                ORDER = ProcessGroupArray<WelriFen.Group.ORDER_PPT_PCL>(availableData, options, "ORDER");
-                this.QAK = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
+                this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+                this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
+                PROBLEM = ProcessGroupArray<FenveLix.PROBLEM_PPT_PCL>(availableData, options, "PROBLEM");
+                PROBLEM_OBSERVATION = ProcessGroupArray<FenveLix.PROBLEM_OBSERVATION_PPT_PCL>(availableData, options, "PROBLEM_OBSERVATION");
+                ORDER = ProcessGroupArray<FenveLix.ORDER_PPT_PCL>(availableData, options, "ORDER");
+                this.QAK = PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
             }
             if(HL7Version.v25 == options.Version)
             {
-                this.MSA = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                this.ERR = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                this.QRD = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
+                this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+                this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
                 // The PROBLEM, PROBLEM_OBSERVATION and ORDER groups have no attributes for this
                 // version or later, so only PATIENT is read, and those arrays keep whatever they
                 // held before.
-                PATIENT = ProcessGroupArray<WelriFen.Group.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
                 // From this version on, QAK and SFT are read after PATIENT. Their attribute
                 // positions are 5 and 2, so the reading order does not follow those positions.
-                this.QAK = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
+                this.QAK = PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             if(HL7Version.v251 == options.Version)
             {
-                this.MSA = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                this.ERR = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                this.QRD = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                PATIENT = ProcessGroupArray<WelriFen.Group.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
-                this.QAK = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
+                this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+                this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
+                this.QAK = PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             if(HL7Version.v26 == options.Version)
             {
-                this.MSA = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                this.ERR = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                this.QRD = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                PATIENT = ProcessGroupArray<WelriFen.Group.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
-                this.QAK = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
+                this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+                this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
+                this.QAK = PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             if(HL7Version.v27 == options.Version)
             {
-                this.MSA = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA");
-                this.ERR = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR");
-                this.QRD = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QRD>(availableData, options, "QRD");
-                PATIENT = ProcessGroupArray<WelriFen.Group.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
-                this.QAK = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.QAK>(availableData, options, "QAK");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.UAC>(availableData, options, "UAC");
+                this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+                this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
+                this.QAK = PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             // Any segments still on the stack after the version's known segments are handed to the
             // Z-segment reader. A null or empty stack skips that step and is returned as it is.

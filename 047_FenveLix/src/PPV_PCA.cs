@@ -1,6 +1,6 @@
 using WelriFen;
 using WelriFen.DataTypes;
-using WelriFen.FieldTypes;
+using FenveLix;
 using TorveNor.Design.Properties;
 using System;
 using System.Collections.Generic;

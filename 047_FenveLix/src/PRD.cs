@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using WelriFen.Metadata;
+using FenveLix;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 

@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WelriFen.DataTypes;
-using TorveNor.Design.ObjectDesign;
+using TorveNor.Design;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 
 
-using WelriFen.v1.Segment;
-using WelriFen.v1.Fields;
-using WelriFen.DataTypes.OtherDataTypes;
+using FenveLix;
+using FenveLix;
+using WelriFen.DataTypes;
 namespace FenveLix
 {
     /// <summary>

@@ -27,8 +27,8 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("1 OBX3 observation identifier of parent result", 1)]
-        [HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CE")]
-        [HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CE")]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "CE")]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "CE")]
         public CE OBX3observationidentifierofparentresult { get; set; }
 
 
@@ -37,8 +37,8 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("2 OBX4 subID of parent result", 2)]
-        [HL7Field(WelriFen.HL7Version.v231, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-        [HL7Field(WelriFen.HL7Version.v24, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "ST")]
         public string OBX4subIDofparentresult { get; set; }
 
 
@@ -47,8 +47,8 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("3 part of OBX5 observation result from parent", 3)]
-        [HL7Field(WelriFen.HL7Version.v231, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "TX")]
-        [HL7Field(WelriFen.HL7Version.v24, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "TX")]
         public string partofOBX5observationresultfromparent { get; set; }
 
     #region V2.5
@@ -57,12 +57,12 @@ namespace FenveLix
     /// </summary>
     [DataMember]
     [PropertyClassification("1 Parent Observation Identifier", 1)]
-    [HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CE")]
-    [HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CE")]
-    [HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CWE")]
-    [HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CWE")]
-    [HL7Field(WelriFen.HL7Version.v28, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CWE")]
-    [HL7Field(WelriFen.HL7Version.v281, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CWE")]
+    [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "CE")]
+    [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "CE")]
+    [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "CWE")]
+    [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "CWE")]
+    [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "CWE")]
+    [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "CWE")]
     public CWE ParentObservationIdentifier { get; set; }
 
 
@@ -75,12 +75,12 @@ namespace FenveLix
     /// </summary>
     [DataMember]
     [PropertyClassification("2 Parent Observation Subidentifier", 2)]
-    [HL7Field(WelriFen.HL7Version.v25, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-    [HL7Field(WelriFen.HL7Version.v251, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-    [HL7Field(WelriFen.HL7Version.v26, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-    [HL7Field(WelriFen.HL7Version.v27, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-    [HL7Field(WelriFen.HL7Version.v28, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-    [HL7Field(WelriFen.HL7Version.v281, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "ST")]
     public string ParentObservationSubidentifier { get; set; }
 
 
@@ -93,12 +93,12 @@ namespace FenveLix
     /// </summary>
     [DataMember]
     [PropertyClassification("3 Parent Observation Value Descriptor", 3)]
-    [HL7Field(WelriFen.HL7Version.v25, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "TX")]
-    [HL7Field(WelriFen.HL7Version.v251, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "TX")]
-    [HL7Field(WelriFen.HL7Version.v26, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "TX")]
-    [HL7Field(WelriFen.HL7Version.v27, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "TX")]
-    [HL7Field(WelriFen.HL7Version.v28, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "TX")]
-    [HL7Field(WelriFen.HL7Version.v281, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "TX")]
+    [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "TX")]
+    [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "TX")]
+    [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, "TX")]
+    [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.True, "TX")]
+    [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, "TX")]
+    [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "TX")]
     public string ParentObservationValueDescriptor { get; set; }
 
         #endregion

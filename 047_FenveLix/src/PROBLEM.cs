@@ -26,11 +26,11 @@ namespace FenveLix
 
 		private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		
-		private DataTypes.HL7Segments.PRB prb;
+		private FenveLix.PRB prb;
 		
-		private DataTypes.HL7Segments.NTE[] notes;
+		private FenveLix.NTE[] notes;
 
-		private DataTypes.HL7Segments.VAR[] variances;
+		private FenveLix.VAR[] variances;
 
 		private PROBLEM_ROLE[] problemRoles;
 
@@ -48,7 +48,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "PRB")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[PropertyClassification("10 PRB", 10)]
-		public DataTypes.HL7Segments.PRB PRB
+		public FenveLix.PRB PRB
 		{
 			get
 			{
@@ -73,7 +73,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, "NTE")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[PropertyClassification("13 NTE", 13)]
-		public DataTypes.HL7Segments.NTE[] NTE
+		public FenveLix.NTE[] NTE
 		{
 			get
 			{
@@ -94,7 +94,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.False, "VAR")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[PropertyClassification("18 VAR", 18)]
-		public DataTypes.HL7Segments.VAR[] VAR
+		public FenveLix.VAR[] VAR
 		{
 			get
 			{
@@ -137,11 +137,11 @@ namespace FenveLix
 		/// </summary>
 		internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)
 		{
-			this.PRB = PopSegmentParseAndCheckRequired<DataTypes.HL7Segments.PRB>(availableData, options, "PRB");
+			this.PRB = PopSegmentParseAndCheckRequired<FenveLix.PRB>(availableData, options, "PRB");
 
-			this.NTE = PopSegmentParseAndCheckRequiredArray<DataTypes.HL7Segments.NTE>(availableData, options, "NTE");
+			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 
-			this.VAR = PopSegmentParseAndCheckRequiredArray<DataTypes.HL7Segments.VAR>(availableData, options, "VAR");
+			this.VAR = PopSegmentParseAndCheckRequiredArray<FenveLix.VAR>(availableData, options, "VAR");
 
 			this.PROBLEM_ROLE = ProcessGroupArray<PROBLEM_ROLE>(availableData, options, "PROBLEM_ROLE");
 		}

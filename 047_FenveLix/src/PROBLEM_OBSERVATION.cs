@@ -26,9 +26,9 @@ namespace FenveLix
 
 		private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		
-		private DataTypes.HL7Segments.OBX obx;
+		private FenveLix.OBX obx;
 		
-		private DataTypes.HL7Segments.NTE[] notes;
+		private FenveLix.NTE[] notes;
 
 		private GOAL[] goals;
 
@@ -45,7 +45,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 22, HL7Repeat.False, HL7Required.True, "OBX")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[PropertyClassification("43 OBX", 43)]
-		public DataTypes.HL7Segments.OBX OBX
+		public FenveLix.OBX OBX
 		{
 			get
 			{
@@ -65,7 +65,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 23, HL7Repeat.True, HL7Required.False, "NTE")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[PropertyClassification("46 NTE", 46)]
-		public DataTypes.HL7Segments.NTE[] NTE
+		public FenveLix.NTE[] NTE
 		{
 			get
 			{
@@ -106,9 +106,9 @@ namespace FenveLix
 		/// </summary>
 		internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)
 		{
-			this.OBX = PopSegmentParseAndCheckRequired<DataTypes.HL7Segments.OBX>(availableData, options, "OBX");
+			this.OBX = PopSegmentParseAndCheckRequired<FenveLix.OBX>(availableData, options, "OBX");
 
-			this.NTE = PopSegmentParseAndCheckRequiredArray<DataTypes.HL7Segments.NTE>(availableData, options, "NTE");
+			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 
 			this.GOAL = ProcessGroupArray<GOAL>(availableData, options, "GOAL");
 		}

@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using WelriFen;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-using WelriFen.Segment;
+using FenveLix;
 
 namespace FenveLix{
     /// <summary>

@@ -1,6 +1,6 @@
-using WelriFen.Datatypes;
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using WelriFen.DataTypes;
+using FenveLix;
 using TorveNor.Design.Properties;
 using System;
 using System.Collections.Generic;

@@ -26,9 +26,9 @@ namespace FenveLix
 
 		private static System.Collections.Generic.Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		
-		private DataTypes.HL7Segments.ROL rol;
+		private FenveLix.ROL rol;
 		
-		private DataTypes.HL7Segments.VAR[] variances;
+		private FenveLix.VAR[] variances;
 
 		private PATHWAY[] pathways;
 
@@ -46,7 +46,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 14, HL7Repeat.False, HL7Required.True, "ROL")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[PropertyClassification("23 ROL", 23)]
-		public DataTypes.HL7Segments.ROL ROL
+		public FenveLix.ROL ROL
 		{
 			get
 			{
@@ -67,7 +67,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 15, HL7Repeat.True, HL7Required.False, "VAR")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		[PropertyClassification("26 VAR", 26)]
-		public DataTypes.HL7Segments.VAR[] VAR
+		public FenveLix.VAR[] VAR
 		{
 			get
 			{
@@ -109,9 +109,9 @@ namespace FenveLix
 		/// </summary>
 		internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)
 		{
-			this.ROL = PopSegmentParseAndCheckRequired<DataTypes.HL7Segments.ROL>(availableData, options, "ROL");
+			this.ROL = PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
 
-			this.VAR = PopSegmentParseAndCheckRequiredArray<DataTypes.HL7Segments.VAR>(availableData, options, "VAR");
+			this.VAR = PopSegmentParseAndCheckRequiredArray<FenveLix.VAR>(availableData, options, "VAR");
 
 			this.PATHWAY = ProcessGroupArray<PATHWAY>(availableData, options, "PATHWAY");
 		}

@@ -21,24 +21,24 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification("29 ROL", 29)]
-        [HL7Field(hl7Version : HL7Version.v23, hl7Position:29,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v231, hl7Position:32,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v24, hl7Position:32,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v25, hl7Position:18,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v251, hl7Position:18,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v26, hl7Position:19,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v27, hl7Position:19,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "ROL")]
+        [HL7Field(HL7Version.v23, 29, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v231, 32, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v24, 32, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v25, 18, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v251, 18, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v26, 19, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v27, 19, HL7Repeat.False, HL7Required.True, "ROL")]
         public ROL ROL { get; set; }
 
         [DataMember]
         [PropertyClassification("24 VAR", 24)]
-        [HL7Field(hl7Version : HL7Version.v23, hl7Position:24,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "VAR")]
-        [HL7Field(hl7Version : HL7Version.v231, hl7Position:27,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "VAR")]
-        [HL7Field(hl7Version : HL7Version.v24, hl7Position:27,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "VAR")]
-        [HL7Field(hl7Version : HL7Version.v25, hl7Position:16,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "VAR")]
-        [HL7Field(hl7Version : HL7Version.v251, hl7Position:16,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "VAR")]
-        [HL7Field(hl7Version : HL7Version.v26, hl7Position:17,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "VAR")]
-        [HL7Field(hl7Version : HL7Version.v27, hl7Position:17,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "VAR")]
+        [HL7Field(HL7Version.v23, 24, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v231, 27, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v24, 27, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v25, 16, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v251, 16, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v26, 17, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, "VAR")]
         public VAR[] VAR { get; set; }
 
 

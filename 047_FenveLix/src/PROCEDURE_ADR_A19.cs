@@ -17,22 +17,22 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification("52 PR1", 52)]
-        [HL7Field(hl7Version : HL7Version.v23, hl7Position:52,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "PR1")]
-        [HL7Field(hl7Version : HL7Version.v231, hl7Position:55,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "PR1")]
-        [HL7Field(hl7Version : HL7Version.v24, hl7Position:65,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "PR1")]
-        [HL7Field(hl7Version : HL7Version.v25, hl7Position:23,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "PR1")]
-        [HL7Field(hl7Version : HL7Version.v251, hl7Position:23,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "PR1")]
-        [HL7Field(hl7Version : HL7Version.v26, hl7Position:26,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "PR1")]
+        [HL7Field(HL7Version.v23, 52, HL7Repeat.False, HL7Required.True, "PR1")]
+        [HL7Field(HL7Version.v231, 55, HL7Repeat.False, HL7Required.True, "PR1")]
+        [HL7Field(HL7Version.v24, 65, HL7Repeat.False, HL7Required.True, "PR1")]
+        [HL7Field(HL7Version.v25, 23, HL7Repeat.False, HL7Required.True, "PR1")]
+        [HL7Field(HL7Version.v251, 23, HL7Repeat.False, HL7Required.True, "PR1")]
+        [HL7Field(HL7Version.v26, 26, HL7Repeat.False, HL7Required.True, "PR1")]
         public PR1 PR1 { get; set; }
 
         [DataMember]
         [PropertyClassification("55 ROL", 55)]
-        [HL7Field(hl7Version : HL7Version.v23, hl7Position:55,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v24, hl7Position:23,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v25, hl7Position:12,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v251, hl7Position:12,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v26, hl7Position:14,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v231, hl7Position:58,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "ROL")]
+        [HL7Field(HL7Version.v23, 55, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v24, 23, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v25, 12, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v251, 12, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v231, 58, HL7Repeat.True, HL7Required.False, "ROL")]
         public ROL[] ROL { get; set; }
 
 

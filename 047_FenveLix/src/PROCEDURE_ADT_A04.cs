@@ -17,14 +17,14 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification("41 PR1", 41)]
-        [HL7Field(hl7Version : HL7Version.v23, hl7Position:41,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "PR1")]
-        [HL7Field(hl7Version : HL7Version.v231, hl7Position:41,hl7Repeat:HL7Repeat.False, required: HL7Required.True, name : "PR1")]
+        [HL7Field(HL7Version.v23, 41, HL7Repeat.False, HL7Required.True, "PR1")]
+        [HL7Field(HL7Version.v231, 41, HL7Repeat.False, HL7Required.True, "PR1")]
         public PR1 PR1 { get; set; }
 
         [DataMember]
         [PropertyClassification("44 ROL", 44)]
-        [HL7Field(hl7Version : HL7Version.v23, hl7Position:44,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "ROL")]
-        [HL7Field(hl7Version : HL7Version.v231, hl7Position:44,hl7Repeat:HL7Repeat.True, required: HL7Required.False, name : "ROL")]
+        [HL7Field(HL7Version.v23, 44, HL7Repeat.True, HL7Required.False, "ROL")]
+        [HL7Field(HL7Version.v231, 44, HL7Repeat.True, HL7Required.False, "ROL")]
         public ROL[] ROL { get; set; }
 
 

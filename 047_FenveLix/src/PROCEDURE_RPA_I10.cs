@@ -48,7 +48,7 @@ namespace FenveLix
             {
                 // A throwaway instance is built only to ask whether the nested group would accept
                 // this text.
-                WelriFen.DataTypes.AbstractHL7ParseableEntity authorizationEntity = new AUTHORIZATION_RPA_I10();
+                WelriFen.DataTypes.AbstractGroup authorizationEntity = new AUTHORIZATION_RPA_I10();
                 bool authorizationCanConsume = authorizationEntity.CanConsume(availableData, options);
                 // Reached only when PR1 is optional for the version and the text is not PR1, so
                 // the group may then start at an authorization segment.

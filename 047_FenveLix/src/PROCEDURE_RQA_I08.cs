@@ -76,7 +76,7 @@ namespace FenveLix
             }
             else
             {
-                WelriFen.DataTypes.AbstractHL7ParseableEntity authorizationEntity = new AUTHORIZATION_RQA_I08();
+                WelriFen.DataTypes.AbstractGroup authorizationEntity = new AUTHORIZATION_RQA_I08();
                 bool authorizationCanConsume = authorizationEntity.CanConsume(availableData, options);
                 // If authorizations are required, their answer is final even when false, and the
                 // second authorization group is not tried.
@@ -88,7 +88,7 @@ namespace FenveLix
                 {
                     // Checked only when PR1 and authorizations are both optional and neither
                     // accepts the text.
-                    WelriFen.DataTypes.AbstractHL7ParseableEntity authorization2Entity = new AUTHORIZATION2_RQA_I08();
+                    WelriFen.DataTypes.AbstractGroup authorization2Entity = new AUTHORIZATION2_RQA_I08();
                     bool authorization2CanConsume = authorization2Entity.CanConsume(availableData, options);
                     if (IsRequired("AUTHORIZATION2", options.Version) || (authorization2CanConsume))
                     {

@@ -46,7 +46,7 @@ namespace FenveLix
             }
             else
             {
-                WelriFen.DataTypes.AbstractHL7ParseableEntity authorizationEntity = new AUTHORIZATION_RQA_I10();
+                WelriFen.DataTypes.AbstractGroup authorizationEntity = new AUTHORIZATION_RQA_I10();
                 bool authorizationCanConsume = authorizationEntity.CanConsume(availableData, options);
                 // Reached only when PR1 is optional for the version and the text is not PR1, so
                 // the group may then start at an authorization segment.

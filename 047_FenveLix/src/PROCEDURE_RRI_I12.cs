@@ -81,7 +81,7 @@ namespace FenveLix
             }
             else
             {
-                WelriFen.DataTypes.AbstractHL7ParseableEntity authorizationEntity = new AUTHORIZATION_RRI_I12();
+                WelriFen.DataTypes.AbstractGroup authorizationEntity = new AUTHORIZATION_RRI_I12();
                 bool authorizationCanConsume = authorizationEntity.CanConsume(availableData, options);
                 // Each step below is reached only if every earlier member is optional for the
                 // version and rejected the text; a required member's answer is final even when
@@ -92,7 +92,7 @@ namespace FenveLix
                 }
                 else
                 {
-                    WelriFen.DataTypes.AbstractHL7ParseableEntity contactEntity = new AUTHORIZATION_CONTACT_RRI_I12();
+                    WelriFen.DataTypes.AbstractGroup contactEntity = new AUTHORIZATION_CONTACT_RRI_I12();
                     bool contactCanConsume = contactEntity.CanConsume(availableData, options);
                     if (IsRequired("AUTHORIZATION_CONTACT", options.Version) || (contactCanConsume))
                     {
@@ -102,7 +102,7 @@ namespace FenveLix
                     {
                         // Last fallback; if it is optional and rejects the text, the method
                         // returns false.
-                        WelriFen.DataTypes.AbstractHL7ParseableEntity contact2Entity = new AUTHORIZATION_CONTACT2_RRI_I12();
+                        WelriFen.DataTypes.AbstractGroup contact2Entity = new AUTHORIZATION_CONTACT2_RRI_I12();
                         bool contact2CanConsume = contact2Entity.CanConsume(availableData, options);
                         if (IsRequired("AUTHORIZATION_CONTACT2", options.Version) || (contact2CanConsume))
                         {

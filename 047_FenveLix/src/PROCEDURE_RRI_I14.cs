@@ -26,7 +26,7 @@ namespace FenveLix
 		}
 		[DataMember]
 		[PropertyClassification("43 PR1", 43)]
-[HL7Field((HL7Version)(HL7Version.v23), 43, HL7Repeat.False, HL7Required.True, "PR1")]
+[HL7Field(HL7Version.v23, 43, HL7Repeat.False, HL7Required.True, "PR1")]
 		public PR1 PR1
 		{
 			get;set;
@@ -34,7 +34,7 @@ namespace FenveLix
 
 		[DataMember]
 		[PropertyClassification("8 AUTHORIZATION", 8)]
-[HL7Field((HL7Version)(HL7Version.v23), 8, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RRI_I14")]
+[HL7Field(HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RRI_I14")]
 		public AUTHORIZATION_RRI_I14[] AUTHORIZATION
 		{
 			get;set;

@@ -26,12 +26,12 @@ namespace FenveLix
 		}
 		[DataMember]
 		[PropertyClassification("22 BPX", 22)]
-[HL7Field((HL7Version)(HL7Version.v25), 22, HL7Repeat.False, HL7Required.True, "BPX")]
-[HL7Field((HL7Version)(HL7Version.v251), 22, HL7Repeat.False, HL7Required.True, "BPX")]
-[HL7Field((HL7Version)(HL7Version.v26), 23, HL7Repeat.False, HL7Required.True, "BPX")]
-[HL7Field((HL7Version)(HL7Version.v27), 24, HL7Repeat.False, HL7Required.True, "BPX")]
-[HL7Field((HL7Version)(HL7Version.v28), 27, HL7Repeat.False, HL7Required.True, "BPX")]
-[HL7Field((HL7Version)(HL7Version.v281), 27, HL7Repeat.False, HL7Required.True, "BPX")]
+[HL7Field(HL7Version.v25, 22, HL7Repeat.False, HL7Required.True, "BPX")]
+[HL7Field(HL7Version.v251, 22, HL7Repeat.False, HL7Required.True, "BPX")]
+[HL7Field(HL7Version.v26, 23, HL7Repeat.False, HL7Required.True, "BPX")]
+[HL7Field(HL7Version.v27, 24, HL7Repeat.False, HL7Required.True, "BPX")]
+[HL7Field(HL7Version.v28, 27, HL7Repeat.False, HL7Required.True, "BPX")]
+[HL7Field(HL7Version.v281, 27, HL7Repeat.False, HL7Required.True, "BPX")]
 		public BPX BPX
 		{
 			get;set;
@@ -39,12 +39,12 @@ namespace FenveLix
 
 		[DataMember]
 		[PropertyClassification("3 NTE", 3)]
-[HL7Field((HL7Version)(HL7Version.v25), 3, HL7Repeat.True, HL7Required.False, "NTE")]
-[HL7Field((HL7Version)(HL7Version.v251), 3, HL7Repeat.True, HL7Required.False, "NTE")]
-[HL7Field((HL7Version)(HL7Version.v26), 4, HL7Repeat.True, HL7Required.False, "NTE")]
-[HL7Field((HL7Version)(HL7Version.v27), 4, HL7Repeat.True, HL7Required.False, "NTE")]
-[HL7Field((HL7Version)(HL7Version.v28), 4, HL7Repeat.True, HL7Required.False, "NTE")]
-[HL7Field((HL7Version)(HL7Version.v281), 4, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
 		public NTE[] NTE
 		{
 			get;set;

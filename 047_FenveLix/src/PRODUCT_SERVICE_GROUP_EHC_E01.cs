@@ -26,10 +26,10 @@ namespace FenveLix
 		}
 		[DataMember]
 		[PropertyClassification("14 BRANEREX", 14)]
-[HL7Field((HL7Version)(HL7Version.v26), 14, HL7Repeat.False, HL7Required.True, "BRANEREX")]
-[HL7Field((HL7Version)(HL7Version.v27), 14, HL7Repeat.False, HL7Required.True, "BRANEREX")]
-[HL7Field((HL7Version)(HL7Version.v28), 16, HL7Repeat.False, HL7Required.True, "BRANEREX")]
-[HL7Field((HL7Version)(HL7Version.v281), 16, HL7Repeat.False, HL7Required.True, "BRANEREX")]
+[HL7Field(HL7Version.v26, 14, HL7Repeat.False, HL7Required.True, "BRANEREX")]
+[HL7Field(HL7Version.v27, 14, HL7Repeat.False, HL7Required.True, "BRANEREX")]
+[HL7Field(HL7Version.v28, 16, HL7Repeat.False, HL7Required.True, "BRANEREX")]
+[HL7Field(HL7Version.v281, 16, HL7Repeat.False, HL7Required.True, "BRANEREX")]
 		public BRANEREX BRANEREX
 		{
 			get;set;
@@ -37,10 +37,10 @@ namespace FenveLix
 
 		[DataMember]
 		[PropertyClassification("9 LOC", 9)]
-[HL7Field((HL7Version)(HL7Version.v26), 9, HL7Repeat.True, HL7Required.False, "LOC")]
-[HL7Field((HL7Version)(HL7Version.v27), 9, HL7Repeat.True, HL7Required.False, "LOC")]
-[HL7Field((HL7Version)(HL7Version.v28), 10, HL7Repeat.True, HL7Required.False, "LOC")]
-[HL7Field((HL7Version)(HL7Version.v281), 10, HL7Repeat.True, HL7Required.False, "LOC")]
+[HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "LOC")]
+[HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "LOC")]
+[HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.False, "LOC")]
+[HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.False, "LOC")]
 		public LOC[] LOC
 		{
 			get;set;
@@ -48,10 +48,10 @@ namespace FenveLix
 
 		[DataMember]
 		[PropertyClassification("10 ROL", 10)]
-[HL7Field((HL7Version)(HL7Version.v26), 10, HL7Repeat.True, HL7Required.False, "ROL")]
-[HL7Field((HL7Version)(HL7Version.v27), 10, HL7Repeat.True, HL7Required.False, "ROL")]
-[HL7Field((HL7Version)(HL7Version.v28), 12, HL7Repeat.True, HL7Required.False, "ROL")]
-[HL7Field((HL7Version)(HL7Version.v281), 12, HL7Repeat.True, HL7Required.False, "ROL")]
+[HL7Field(HL7Version.v26, 10, HL7Repeat.True, HL7Required.False, "ROL")]
+[HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "ROL")]
+[HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "ROL")]
+[HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "ROL")]
 		public ROL[] ROL
 		{
 			get;set;
@@ -59,10 +59,10 @@ namespace FenveLix
 
 		[DataMember]
 		[PropertyClassification("17 PATIENT_INFO", 17)]
-[HL7Field((HL7Version)(HL7Version.v26), 17, HL7Repeat.True, HL7Required.False, "PATIENT_INFO_EHC_E01")]
-[HL7Field((HL7Version)(HL7Version.v27), 17, HL7Repeat.True, HL7Required.False, "PATIENT_INFO_EHC_E01")]
-[HL7Field((HL7Version)(HL7Version.v28), 20, HL7Repeat.True, HL7Required.False, "PATIENT_INFO_EHC_E01")]
-[HL7Field((HL7Version)(HL7Version.v281), 20, HL7Repeat.True, HL7Required.False, "PATIENT_INFO_EHC_E01")]
+[HL7Field(HL7Version.v26, 17, HL7Repeat.True, HL7Required.False, "PATIENT_INFO_EHC_E01")]
+[HL7Field(HL7Version.v27, 17, HL7Repeat.True, HL7Required.False, "PATIENT_INFO_EHC_E01")]
+[HL7Field(HL7Version.v28, 20, HL7Repeat.True, HL7Required.False, "PATIENT_INFO_EHC_E01")]
+[HL7Field(HL7Version.v281, 20, HL7Repeat.True, HL7Required.False, "PATIENT_INFO_EHC_E01")]
 		public PATIENT_INFO_EHC_E01[] PATIENT_INFO
 		{
 			get;set;
@@ -74,10 +74,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("32 PRODUCT_SERVICE_LINE_ITEM", 32)]
-[HL7Field((HL7Version)(HL7Version.v26), 32, HL7Repeat.True, HL7Required.False, "PRODUCT_SERVICE_LINE_ITEM_EHC_E01")]
-[HL7Field((HL7Version)(HL7Version.v27), 32, HL7Repeat.True, HL7Required.True, "PRODUCT_SERVICE_LINE_ITEM_EHC_E01")]
-[HL7Field((HL7Version)(HL7Version.v28), 35, HL7Repeat.True, HL7Required.False, "PRODUCT_SERVICE_LINE_ITEM_EHC_E01")]
-[HL7Field((HL7Version)(HL7Version.v281), 35, HL7Repeat.True, HL7Required.True, "PRODUCT_SERVICE_LINE_ITEM_EHC_E01")]
+[HL7Field(HL7Version.v26, 32, HL7Repeat.True, HL7Required.False, "PRODUCT_SERVICE_LINE_ITEM_EHC_E01")]
+[HL7Field(HL7Version.v27, 32, HL7Repeat.True, HL7Required.True, "PRODUCT_SERVICE_LINE_ITEM_EHC_E01")]
+[HL7Field(HL7Version.v28, 35, HL7Repeat.True, HL7Required.False, "PRODUCT_SERVICE_LINE_ITEM_EHC_E01")]
+[HL7Field(HL7Version.v281, 35, HL7Repeat.True, HL7Required.True, "PRODUCT_SERVICE_LINE_ITEM_EHC_E01")]
 		public PRODUCT_SERVICE_LINE_ITEM_EHC_E01[] PRODUCT_SERVICE_LINE_ITEM
 		{
 			get;set;
@@ -85,10 +85,10 @@ namespace FenveLix
 
 		[DataMember]
 		[PropertyClassification("40 PROCEDURE", 40)]
-[HL7Field((HL7Version)(HL7Version.v26), 40, HL7Repeat.True, HL7Required.False, "PROCEDURE_EHC_E01")]
-[HL7Field((HL7Version)(HL7Version.v27), 40, HL7Repeat.True, HL7Required.False, "PROCEDURE_EHC_E01")]
-[HL7Field((HL7Version)(HL7Version.v28), 44, HL7Repeat.True, HL7Required.False, "PROCEDURE_EHC_E01")]
-[HL7Field((HL7Version)(HL7Version.v281), 44, HL7Repeat.True, HL7Required.False, "PROCEDURE_EHC_E01")]
+[HL7Field(HL7Version.v26, 40, HL7Repeat.True, HL7Required.False, "PROCEDURE_EHC_E01")]
+[HL7Field(HL7Version.v27, 40, HL7Repeat.True, HL7Required.False, "PROCEDURE_EHC_E01")]
+[HL7Field(HL7Version.v28, 44, HL7Repeat.True, HL7Required.False, "PROCEDURE_EHC_E01")]
+[HL7Field(HL7Version.v281, 44, HL7Repeat.True, HL7Required.False, "PROCEDURE_EHC_E01")]
 		public PROCEDURE_EHC_E01[] PROCEDURE
 		{
 			get;set;
@@ -96,8 +96,8 @@ namespace FenveLix
 
 		[DataMember]
 		[PropertyClassification("45 INVOICE_PROCESSING", 45)]
-[HL7Field((HL7Version)(HL7Version.v26), 45, HL7Repeat.True, HL7Required.False, "INVOICE_PROCESSING_EHC_E01")]
-[HL7Field((HL7Version)(HL7Version.v27), 45, HL7Repeat.True, HL7Required.False, "INVOICE_PROCESSING_EHC_E01")]
+[HL7Field(HL7Version.v26, 45, HL7Repeat.True, HL7Required.False, "INVOICE_PROCESSING_EHC_E01")]
+[HL7Field(HL7Version.v27, 45, HL7Repeat.True, HL7Required.False, "INVOICE_PROCESSING_EHC_E01")]
 		public INVOICE_PROCESSING_EHC_E01[] INVOICE_PROCESSING
 		{
 			get;set;

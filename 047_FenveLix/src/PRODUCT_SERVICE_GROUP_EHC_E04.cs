@@ -26,10 +26,10 @@ namespace FenveLix
 		}
 		[DataMember]
 		[PropertyClassification("10 BRANEREX", 10)]
-[HL7Field((HL7Version)(HL7Version.v26), 10, HL7Repeat.False, HL7Required.True, "BRANEREX")]
-[HL7Field((HL7Version)(HL7Version.v27), 10, HL7Repeat.False, HL7Required.True, "BRANEREX")]
-[HL7Field((HL7Version)(HL7Version.v28), 11, HL7Repeat.False, HL7Required.True, "BRANEREX")]
-[HL7Field((HL7Version)(HL7Version.v281), 11, HL7Repeat.False, HL7Required.True, "BRANEREX")]
+[HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "BRANEREX")]
+[HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "BRANEREX")]
+[HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.True, "BRANEREX")]
+[HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.True, "BRANEREX")]
 		public BRANEREX BRANEREX
 		{
 			get;set;
@@ -37,10 +37,10 @@ namespace FenveLix
 
 		[DataMember]
 		[PropertyClassification("11 PSL", 11)]
-[HL7Field((HL7Version)(HL7Version.v26), 11, HL7Repeat.True, HL7Required.False, "PSL")]
-[HL7Field((HL7Version)(HL7Version.v27), 11, HL7Repeat.True, HL7Required.False, "PSL")]
-[HL7Field((HL7Version)(HL7Version.v28), 12, HL7Repeat.True, HL7Required.False, "PSL")]
-[HL7Field((HL7Version)(HL7Version.v281), 12, HL7Repeat.True, HL7Required.False, "PSL")]
+[HL7Field(HL7Version.v26, 11, HL7Repeat.True, HL7Required.False, "PSL")]
+[HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, "PSL")]
+[HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "PSL")]
+[HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "PSL")]
 		public PSL[] PSL
 		{
 			get;set;

@@ -26,9 +26,9 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         
-        [HL7Field(WelriFen.HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PRD")]
         [PropertyClassification("6 PRD", 6)]
         public PRD PRD { get; set; }
 
@@ -37,9 +37,9 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         
-        [HL7Field(WelriFen.HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "CTD")]
         [PropertyClassification("7 CTD", 7)]
         public CTD[] CTD { get; set; }
 

@@ -26,9 +26,9 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         
-        [HL7Field(WelriFen.HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "PRD")]
         [PropertyClassification("8 PRD", 8)]
         public PRD PRD { get; set; }
 
@@ -37,9 +37,9 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         
-        [HL7Field(WelriFen.HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "CTD")]
         [PropertyClassification("9 CTD", 9)]
         public CTD[] CTD { get; set; }
 

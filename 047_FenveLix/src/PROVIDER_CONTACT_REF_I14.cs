@@ -27,15 +27,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         
-        [HL7Field(WelriFen.HL7Version.v23, 12, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v231, 12, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v24, 12, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v251, 9, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v28, 10, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v281, 10, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v23, 12, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v231, 12, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v24, 12, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.True, "PRD")]
         [PropertyClassification("12 PRD", 12)]
         public PRD PRD { get; set; }
 
@@ -45,15 +45,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         
-        [HL7Field(WelriFen.HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v231, 8, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v24, 8, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v231, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v24, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "CTD")]
         [PropertyClassification("8 CTD", 8)]
         public CTD[] CTD { get; set; }
 

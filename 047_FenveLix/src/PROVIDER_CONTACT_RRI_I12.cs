@@ -27,15 +27,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         
-        [HL7Field(WelriFen.HL7Version.v23, 15, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v231, 15, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v24, 15, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v25, 10, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v27, 11, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v28, 11, HL7Repeat.False, HL7Required.True, "PRD")]
-        [HL7Field(WelriFen.HL7Version.v281, 11, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v23, 15, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v231, 15, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v24, 15, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.True, "PRD")]
         [PropertyClassification("15 PRD", 15)]
         public PRD PRD { get; set; }
 
@@ -45,15 +45,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         
-        [HL7Field(WelriFen.HL7Version.v23, 11, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v231, 11, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v24, 11, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "CTD")]
-        [HL7Field(WelriFen.HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v23, 11, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v231, 11, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v24, 11, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "CTD")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "CTD")]
         [PropertyClassification("11 CTD", 11)]
         public CTD[] CTD { get; set; }
 

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
+using System;
 using System.Linq;
 using System.Runtime.Serialization;
 
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.v23;
+using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-using WelriFen.Services;
+using FenveLix;
 
 
 namespace FenveLix {

@@ -1,6 +1,6 @@
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using FenveLix.Segment;
+using FenveLix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,13 +42,13 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification("MSA", 2)]
-        [HL7Field(version: HL7Version.v23, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "MSA")]
-        [HL7Field(version: HL7Version.v231, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "MSA")]
-        [HL7Field(version: HL7Version.v24, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "MSA")]
-        [HL7Field(version: HL7Version.v25, position: 3, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "MSA")]
-        [HL7Field(version: HL7Version.v251, position: 3, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "MSA")]
-        [HL7Field(version: HL7Version.v26, position: 4, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "MSA")]
-        [HL7Field(version: HL7Version.v27, position: 4, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "MSA")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "MSA")]
         public MSA MSA { get; set; }
 
 
@@ -58,13 +58,13 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification("ERR", 4)]
-        [HL7Field(version: HL7Version.v23, position: 4, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "ERR")]
-        [HL7Field(version: HL7Version.v231, position: 4, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "ERR")]
-        [HL7Field(version: HL7Version.v24, position: 4, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "ERR")]
-        [HL7Field(version: HL7Version.v25, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "ERR")]
-        [HL7Field(version: HL7Version.v251, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "ERR")]
-        [HL7Field(version: HL7Version.v26, position: 5, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "ERR")]
-        [HL7Field(version: HL7Version.v27, position: 5, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "ERR")]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.True, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, "ERR")]
         public ERR[] ERR { get; set; }
 
 
@@ -74,13 +74,13 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification("QRD", 6)]
-        [HL7Field(version: HL7Version.v23, position: 6, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "QRD")]
-        [HL7Field(version: HL7Version.v231, position: 9, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "QRD")]
-        [HL7Field(version: HL7Version.v24, position: 9, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "QRD")]
-        [HL7Field(version: HL7Version.v25, position: 6, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "QRD")]
-        [HL7Field(version: HL7Version.v251, position: 6, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "QRD")]
-        [HL7Field(version: HL7Version.v26, position: 7, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "QRD")]
-        [HL7Field(version: HL7Version.v27, position: 7, repeat: HL7Repeat.False, required: HL7Required.True, fieldFormat: "QRD")]
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.True, "QRD")]
+        [HL7Field(HL7Version.v231, 9, HL7Repeat.False, HL7Required.True, "QRD")]
+        [HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.True, "QRD")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "QRD")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "QRD")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "QRD")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "QRD")]
         public QRD QRD { get; set; }
 
 
@@ -89,13 +89,13 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification("PATIENT", 7)]
-        [HL7Field(version: HL7Version.v23, position: 7, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "PATIENT_PRR_PC5")]
-        [HL7Field(version: HL7Version.v231, position: 10, repeat: HL7Repeat.True, required: HL7Required.True, fieldFormat: "PATIENT_PRR_PC5")]
-        [HL7Field(version: HL7Version.v24, position: 10, repeat: HL7Repeat.True, required: HL7Required.True, fieldFormat: "PATIENT_PRR_PC5")]
-        [HL7Field(version: HL7Version.v25, position: 7, repeat: HL7Repeat.True, required: HL7Required.True, fieldFormat: "PATIENT_PRR_PC5")]
-        [HL7Field(version: HL7Version.v251, position: 7, repeat: HL7Repeat.True, required: HL7Required.True, fieldFormat: "PATIENT_PRR_PC5")]
-        [HL7Field(version: HL7Version.v26, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "PATIENT_PRR_PC5")]
-        [HL7Field(version: HL7Version.v27, position: 8, repeat: HL7Repeat.True, required: HL7Required.True, fieldFormat: "PATIENT_PRR_PC5")]
+        [HL7Field(HL7Version.v23, 7, HL7Repeat.True, HL7Required.False, "PATIENT_PRR_PC5")]
+        [HL7Field(HL7Version.v231, 10, HL7Repeat.True, HL7Required.True, "PATIENT_PRR_PC5")]
+        [HL7Field(HL7Version.v24, 10, HL7Repeat.True, HL7Required.True, "PATIENT_PRR_PC5")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.True, "PATIENT_PRR_PC5")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.True, "PATIENT_PRR_PC5")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "PATIENT_PRR_PC5")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.True, "PATIENT_PRR_PC5")]
         public PATIENT_PRR_PC5[] PATIENT { get; set; }
 
 
@@ -106,33 +106,33 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification("PROBLEM_OBSERVATION", 47)]
-        [HL7Field(version: HL7Version.v23, position: 47, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "PROBLEM_OBSERVATION_PRR_PC5")]
-        [HL7Field(version: HL7Version.v231, position: 50, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "PROBLEM_OBSERVATION_PRR_PC5")]
-        [HL7Field(version: HL7Version.v24, position: 50, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "PROBLEM_OBSERVATION_PRR_PC5")]
+        [HL7Field(HL7Version.v23, 47, HL7Repeat.False, HL7Required.False, "PROBLEM_OBSERVATION_PRR_PC5")]
+        [HL7Field(HL7Version.v231, 50, HL7Repeat.True, HL7Required.False, "PROBLEM_OBSERVATION_PRR_PC5")]
+        [HL7Field(HL7Version.v24, 50, HL7Repeat.False, HL7Required.False, "PROBLEM_OBSERVATION_PRR_PC5")]
         public PROBLEM_OBSERVATION_PRR_PC5[] PROBLEM_OBSERVATION { get; set; }
 
 
         [DataMember()]
         [PropertyClassification("GOAL", 57)]
-        [HL7Field(version: HL7Version.v23, position: 57, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "GOAL_PRR_PC5")]
-        [HL7Field(version: HL7Version.v231, position: 60, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "GOAL_PRR_PC5")]
-        [HL7Field(version: HL7Version.v24, position: 60, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "GOAL_PRR_PC5")]
+        [HL7Field(HL7Version.v23, 57, HL7Repeat.False, HL7Required.False, "GOAL_PRR_PC5")]
+        [HL7Field(HL7Version.v231, 60, HL7Repeat.True, HL7Required.False, "GOAL_PRR_PC5")]
+        [HL7Field(HL7Version.v24, 60, HL7Repeat.True, HL7Required.False, "GOAL_PRR_PC5")]
         public GOAL_PRR_PC5[] GOAL { get; set; }
 
 
         [DataMember()]
         [PropertyClassification("GOAL_OBSERVATION", 80)]
-        [HL7Field(version: HL7Version.v23, position: 80, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "GOAL_OBSERVATION_PRR_PC5")]
-        [HL7Field(version: HL7Version.v231, position: 83, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "GOAL_OBSERVATION_PRR_PC5")]
-        [HL7Field(version: HL7Version.v24, position: 83, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "GOAL_OBSERVATION_PRR_PC5")]
+        [HL7Field(HL7Version.v23, 80, HL7Repeat.False, HL7Required.False, "GOAL_OBSERVATION_PRR_PC5")]
+        [HL7Field(HL7Version.v231, 83, HL7Repeat.False, HL7Required.False, "GOAL_OBSERVATION_PRR_PC5")]
+        [HL7Field(HL7Version.v24, 83, HL7Repeat.False, HL7Required.False, "GOAL_OBSERVATION_PRR_PC5")]
         public GOAL_OBSERVATION_PRR_PC5 GOAL_OBSERVATION { get; set; }
 
 
         [DataMember()]
         [PropertyClassification("ORDER", 92)]
-        [HL7Field(version: HL7Version.v23, position: 92, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "ORDER_PRR_PC5")]
-        [HL7Field(version: HL7Version.v231, position: 95, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "ORDER_PRR_PC5")]
-        [HL7Field(version: HL7Version.v24, position: 95, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "ORDER_PRR_PC5")]
+        [HL7Field(HL7Version.v23, 92, HL7Repeat.False, HL7Required.False, "ORDER_PRR_PC5")]
+        [HL7Field(HL7Version.v231, 95, HL7Repeat.False, HL7Required.False, "ORDER_PRR_PC5")]
+        [HL7Field(HL7Version.v24, 95, HL7Repeat.False, HL7Required.False, "ORDER_PRR_PC5")]
         public ORDER_PRR_PC5 ORDER { get; set; }
 
 
@@ -141,21 +141,21 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification("QAK", 7)]
-        [HL7Field(version: HL7Version.v231, position: 7, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "QAK")]
-        [HL7Field(version: HL7Version.v24, position: 7, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "QAK")]
-        [HL7Field(version: HL7Version.v25, position: 5, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "QAK")]
-        [HL7Field(version: HL7Version.v251, position: 5, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "QAK")]
-        [HL7Field(version: HL7Version.v26, position: 6, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "QAK")]
-        [HL7Field(version: HL7Version.v27, position: 6, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "QAK")]
+        [HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.False, "QAK")]
+        [HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.False, "QAK")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.False, "QAK")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "QAK")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "QAK")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "QAK")]
         public QAK QAK { get; set; }
 
 
         [DataMember()]
         [PropertyClassification("SFT", 2)]
-        [HL7Field(version: HL7Version.v25, position: 2, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "SFT")]
-        [HL7Field(version: HL7Version.v251, position: 2, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "SFT")]
-        [HL7Field(version: HL7Version.v26, position: 2, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "SFT")]
-        [HL7Field(version: HL7Version.v27, position: 2, repeat: HL7Repeat.True, required: HL7Required.False, fieldFormat: "SFT")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         public SFT[] SFT { get; set; }
 
 
@@ -164,8 +164,8 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification("UAC", 3)]
-        [HL7Field(version: HL7Version.v26, position: 3, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "UAC")]
-        [HL7Field(version: HL7Version.v27, position: 3, repeat: HL7Repeat.False, required: HL7Required.False, fieldFormat: "UAC")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         public UAC UAC { get; set; }
 
 

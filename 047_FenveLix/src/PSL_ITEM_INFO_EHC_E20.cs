@@ -24,10 +24,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(25, "25 PSL")] 
-		[HL7Field(version = HL7Version.v26, Position = 25, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v27, Position = 25, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v28, Position = 26, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v281, Position = 26, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
+		[HL7Field(HL7Version.v26, 25, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v27, 25, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v28, 26, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v281, 26, HL7Repeat.False, HL7Required.True, "PSL")]
 		
 		public PSL PSL { get;  set; }
 
@@ -36,10 +36,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(19, "19 NTE")] 
-		[HL7Field(version = HL7Version.v26, Position = 19, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "NTE")]
-		[HL7Field(version = HL7Version.v27, Position = 19, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "NTE")]
-		[HL7Field(version = HL7Version.v28, Position = 20, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "NTE")]
-		[HL7Field(version = HL7Version.v281, Position = 20, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "NTE")]
+		[HL7Field(HL7Version.v26, 19, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v27, 19, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v28, 20, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v281, 20, HL7Repeat.True, HL7Required.False, "NTE")]
 		
 		public NTE[] NTE { get;  set; }
 
@@ -48,10 +48,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(27, "27 ADJ")] 
-		[HL7Field(version = HL7Version.v26, Position = 27, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "ADJ")]
-		[HL7Field(version = HL7Version.v27, Position = 27, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "ADJ")]
-		[HL7Field(version = HL7Version.v28, Position = 28, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "ADJ")]
-		[HL7Field(version = HL7Version.v281, Position = 28, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "ADJ")]
+		[HL7Field(HL7Version.v26, 27, HL7Repeat.True, HL7Required.False, "ADJ")]
+		[HL7Field(HL7Version.v27, 27, HL7Repeat.True, HL7Required.False, "ADJ")]
+		[HL7Field(HL7Version.v28, 28, HL7Repeat.True, HL7Required.False, "ADJ")]
+		[HL7Field(HL7Version.v281, 28, HL7Repeat.True, HL7Required.False, "ADJ")]
 		
 		public ADJ[] ADJ { get;  set; }
 
@@ -60,10 +60,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(7, "7 LOC")] 
-		[HL7Field(version = HL7Version.v26, Position = 7, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "LOC")]
-		[HL7Field(version = HL7Version.v27, Position = 7, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "LOC")]
-		[HL7Field(version = HL7Version.v28, Position = 8, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "LOC")]
-		[HL7Field(version = HL7Version.v281, Position = 8, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "LOC")]
+		[HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "LOC")]
+		[HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "LOC")]
+		[HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "LOC")]
+		[HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "LOC")]
 		
 		public LOC[] LOC { get;  set; }
 
@@ -72,10 +72,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(8, "8 ROL")] 
-		[HL7Field(version = HL7Version.v26, Position = 8, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "ROL")]
-		[HL7Field(version = HL7Version.v27, Position = 8, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "ROL")]
-		[HL7Field(version = HL7Version.v28, Position = 9, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "ROL")]
-		[HL7Field(version = HL7Version.v281, Position = 9, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "ROL")]
+		[HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "ROL")]
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "ROL")]
+		[HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "ROL")]
+		[HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "ROL")]
 		
 		public ROL[] ROL { get;  set; }
 
@@ -84,8 +84,8 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(30, "30 PRT")] 
-		[HL7Field(version = HL7Version.v28, Position = 30, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "PRT")]
-		[HL7Field(version = HL7Version.v281, Position = 30, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "PRT")]
+		[HL7Field(HL7Version.v28, 30, HL7Repeat.True, HL7Required.False, "PRT")]
+		[HL7Field(HL7Version.v281, 30, HL7Repeat.True, HL7Required.False, "PRT")]
 		
 		public PRT[] PRT { get;  set; }
 		

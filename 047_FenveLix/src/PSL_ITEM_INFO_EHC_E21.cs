@@ -23,10 +23,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(7, "7 PSL")] 
-		[HL7Field(version = HL7Version.v26, Position = 7, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v27, Position = 7, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v28, Position = 8, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v281, Position = 8, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
+		[HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "PSL")]
 		
 		public PSL PSL { get;  set; }
 
@@ -35,10 +35,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(8, "8 NTE")] 
-		[HL7Field(version = HL7Version.v26, Position = 8, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "NTE")]
-		[HL7Field(version = HL7Version.v27, Position = 8, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "NTE")]
-		[HL7Field(version = HL7Version.v28, Position = 9, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "NTE")]
-		[HL7Field(version = HL7Version.v281, Position = 9, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "NTE")]
+		[HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "NTE")]
 		
 		public NTE[] NTE { get;  set; }
 
@@ -47,10 +47,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(9, "9 AUT")] 
-		[HL7Field(version = HL7Version.v26, Position = 9, Repeat = HL7Repeat.False, Required = HL7Required.False, SegmentName = "AUT")]
-		[HL7Field(version = HL7Version.v27, Position = 9, Repeat = HL7Repeat.False, Required = HL7Required.False, SegmentName = "AUT")]
-		[HL7Field(version = HL7Version.v28, Position = 10, Repeat = HL7Repeat.False, Required = HL7Required.False, SegmentName = "AUT")]
-		[HL7Field(version = HL7Version.v281, Position = 10, Repeat = HL7Repeat.False, Required = HL7Required.False, SegmentName = "AUT")]
+		[HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.False, "AUT")]
+		[HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.False, "AUT")]
+		[HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, "AUT")]
+		[HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, "AUT")]
 		
 		public AUT AUT { get;  set; }
 		

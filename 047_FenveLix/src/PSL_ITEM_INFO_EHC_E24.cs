@@ -24,10 +24,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(9, "9 PSL")] 
-		[HL7Field(version = HL7Version.v26, Position = 9, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v27, Position = 10, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v28, Position = 10, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v281, Position = 10, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
+		[HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.True, "PSL")]
 		
 		public PSL PSL { get;  set; }
 
@@ -36,10 +36,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(10, "10 AUT")] 
-		[HL7Field(version = HL7Version.v26, Position = 10, Repeat = HL7Repeat.False, Required = HL7Required.False, SegmentName = "AUT")]
-		[HL7Field(version = HL7Version.v27, Position = 11, Repeat = HL7Repeat.False, Required = HL7Required.False, SegmentName = "AUT")]
-		[HL7Field(version = HL7Version.v28, Position = 11, Repeat = HL7Repeat.False, Required = HL7Required.False, SegmentName = "AUT")]
-		[HL7Field(version = HL7Version.v281, Position = 11, Repeat = HL7Repeat.False, Required = HL7Required.False, SegmentName = "AUT")]
+		[HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.False, "AUT")]
+		[HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.False, "AUT")]
+		[HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, "AUT")]
+		[HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, "AUT")]
 		
 		public AUT AUT { get;  set; }
 
@@ -48,8 +48,8 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(11, "11 PAYER_ADJUSTMENT")] 
-		[HL7Field(version = HL7Version.v26, Position = 11, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "PAYER_ADJUSTMENT_EHC_E24")]
-		[HL7Field(version = HL7Version.v27, Position = 12, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "PAYER_ADJUSTMENT_EHC_E24")]
+		[HL7Field(HL7Version.v26, 11, HL7Repeat.True, HL7Required.False, "PAYER_ADJUSTMENT_EHC_E24")]
+		[HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.False, "PAYER_ADJUSTMENT_EHC_E24")]
 		
 		public PAYER_ADJUSTMENT_EHC_E24[] PAYER_ADJUSTMENT { get;  set; }
 
@@ -58,10 +58,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(13, "13 ADJ")] 
-		[HL7Field(version = HL7Version.v26, Position = 13, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "ADJ")]
-		[HL7Field(version = HL7Version.v28, Position = 12, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "ADJ")]
-		[HL7Field(version = HL7Version.v281, Position = 12, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "ADJ")] 
-		[HL7Field(version = HL7Version.v27, Position = 14, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "ADJ")]
+		[HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.True, "ADJ")]
+		[HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "ADJ")]
+		[HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "ADJ")] 
+		[HL7Field(HL7Version.v27, 14, HL7Repeat.False, HL7Required.True, "ADJ")]
 		
 		public ADJ[] ADJ { get;  set; }
 		

@@ -23,10 +23,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(13, "13 PSL")] 
-		[HL7Field(version = HL7Version.v26, Position = 13, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v27, Position = 13, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v28, Position = 14, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
-		[HL7Field(version = HL7Version.v281, Position = 14, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "PSL")]
+		[HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v27, 13, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v28, 14, HL7Repeat.False, HL7Required.True, "PSL")]
+		[HL7Field(HL7Version.v281, 14, HL7Repeat.False, HL7Required.True, "PSL")]
 		
 		public PSL PSL { get;  set; }
 		

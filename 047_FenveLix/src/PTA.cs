@@ -26,14 +26,14 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("1 Policy Type", 1)]
-        [HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "IS")]
-        [HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "IS")]
-        [HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "IS")]
-        [HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "IS")]
-        [HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "IS")]
-        [HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CWE")]
-        [HL7Field(WelriFen.HL7Version.v28, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CWE")]
-        [HL7Field(WelriFen.HL7Version.v281, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "CWE")]
         [PolicyType]
         public CWE PolicyType { get; set; }
 
@@ -43,14 +43,14 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("2 Amount Class", 2)]
-        [HL7Field(WelriFen.HL7Version.v231, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "IS")]
-        [HL7Field(WelriFen.HL7Version.v24, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "IS")]
-        [HL7Field(WelriFen.HL7Version.v25, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "IS")]
-        [HL7Field(WelriFen.HL7Version.v251, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "IS")]
-        [HL7Field(WelriFen.HL7Version.v26, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "IS")]
-        [HL7Field(WelriFen.HL7Version.v27, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CWE")]
-        [HL7Field(WelriFen.HL7Version.v28, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CWE")]
-        [HL7Field(WelriFen.HL7Version.v281, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "CWE")]
         [AmountClass]
         public CWE AmountClass { get; set; }
 
@@ -60,13 +60,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("3 Money or Percentage Quantity", 3)]
-        [HL7Field(WelriFen.HL7Version.v231, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "NM")]
-        [HL7Field(WelriFen.HL7Version.v24, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "NM")]
-        [HL7Field(WelriFen.HL7Version.v25, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "NM")]
-        [HL7Field(WelriFen.HL7Version.v251, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "NM")]
-        [HL7Field(WelriFen.HL7Version.v26, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "NM")]
-        [HL7Field(WelriFen.HL7Version.v28, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PTA")]
-        [HL7Field(WelriFen.HL7Version.v281, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PTA")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, "PTA")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "PTA")]
         public PTA MoneyorPercentageQuantity { get; set; }
 
 
@@ -75,12 +75,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("4 Money or Percentage", 4)]
-        [HL7Field(WelriFen.HL7Version.v25, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MOP")]
-        [HL7Field(WelriFen.HL7Version.v251, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MOP")]
-        [HL7Field(WelriFen.HL7Version.v26, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MOP")]
-        [HL7Field(WelriFen.HL7Version.v27, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MOP")]
-        [HL7Field(WelriFen.HL7Version.v28, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MOP")]
-        [HL7Field(WelriFen.HL7Version.v281, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MOP")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "MOP")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "MOP")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "MOP")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "MOP")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "MOP")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "MOP")]
         public MOP MoneyorPercentage { get; set; }
 
         #endregion

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix.Validation;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -50,7 +50,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "CWE")]
 		[HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "CWE")]
 
-		public DataTypes.CWE PathwayID { get; set; }
+		public FenveLix.CWE PathwayID { get; set; }
 
 		// PATHWAY INSTANCE ID
 		[DataMember]
@@ -66,7 +66,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, "EI")]
 		[HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "EI")]
 
-		public DataTypes.EI PathwayInstanceID { get; set; }
+		public FenveLix.EI PathwayInstanceID { get; set; }
 
 		// PATHWAY ESTABLISHED DATE/TIME
 		[DataMember]
@@ -82,7 +82,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "DTM")]
 		[HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "DTM")]
 
-		public DataTypes.DTM PathwayEstablishedDateTime { get; set; }
+		public WelriFen.DataTypes.DTM PathwayEstablishedDateTime { get; set; }
 
 		// PATHWAY LIFE CYCLE STATUS
 		[DataMember]
@@ -98,7 +98,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "CWE")]
 		[HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "CWE")]
 
-		public DataTypes.CWE PathwayLifeCycleStatus { get; set; }
+		public FenveLix.CWE PathwayLifeCycleStatus { get; set; }
 
 		// CHANGE PATHWAY LIFE CYCLE STATUS DATE/TIME
 		[DataMember]
@@ -114,7 +114,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "DTM")]
 		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "DTM")]
 
-		public DataTypes.DTM ChangePathwayLifeCycleStatusDateTime { get; set; }
+		public WelriFen.DataTypes.DTM ChangePathwayLifeCycleStatusDateTime { get; set; }
 
 		// MOOD CODE
 		[DataMember]
@@ -126,7 +126,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "CNE")]
 
 		[MoodCodes]
-		public DataTypes.CNE MoodCode { get; set; }
+		public FenveLix.CNE MoodCode { get; set; }
 
 		/// <summary>
 		/// The display order starts at 8, so this and the following AdditionalValue properties
@@ -424,17 +424,17 @@ namespace FenveLix
 			// ActionCode = PTHF1 = Action Code
 			ActionCode = (string)ParseTextAtPositionIntoData(items, 1, options, typeof(string), "PTH.1");
 			// PathwayID = PTHF2 = Pathway ID
-			PathwayID = (DataTypes.CWE)ParseTextAtPositionIntoData(items, 2, options, typeof(DataTypes.CWE), "PTH.2");
+			PathwayID = (FenveLix.CWE)ParseTextAtPositionIntoData(items, 2, options, typeof(FenveLix.CWE), "PTH.2");
 			// PathwayInstanceID = PTHF3 = Pathway Instance ID
-			PathwayInstanceID = (DataTypes.EI)ParseTextAtPositionIntoData(items, 3, options, typeof(DataTypes.EI), "PTH.3");
+			PathwayInstanceID = (FenveLix.EI)ParseTextAtPositionIntoData(items, 3, options, typeof(FenveLix.EI), "PTH.3");
 			// PathwayEstablishedDateTime = PTHF4 = Pathway Established Date / Time
-			PathwayEstablishedDateTime = (DataTypes.DTM)ParseTextAtPositionIntoData(items, 4, options, typeof(DataTypes.DTM), "PTH.4");
+			PathwayEstablishedDateTime = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(items, 4, options, typeof(WelriFen.DataTypes.DTM), "PTH.4");
 			// PathwayLifeCycleStatus = PTHF5 = Pathway Life Cycle Status
-			PathwayLifeCycleStatus = (DataTypes.CWE)ParseTextAtPositionIntoData(items, 5, options, typeof(DataTypes.CWE), "PTH.5");
+			PathwayLifeCycleStatus = (FenveLix.CWE)ParseTextAtPositionIntoData(items, 5, options, typeof(FenveLix.CWE), "PTH.5");
 			// ChangePathwayLifeCycleStatusDateTime = PTHF6 = Change Pathway Life Cycle Status Date/Time
-			ChangePathwayLifeCycleStatusDateTime = (DataTypes.DTM)ParseTextAtPositionIntoData(items, 6, options, typeof(DataTypes.DTM), "PTH.6");
+			ChangePathwayLifeCycleStatusDateTime = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(items, 6, options, typeof(WelriFen.DataTypes.DTM), "PTH.6");
 			// MoodCode = PTHF7 = Mood Code
-			MoodCode = (DataTypes.CNE)ParseTextAtPositionIntoData(items, 7, options, typeof(DataTypes.CNE), "PTH.7");
+			MoodCode = (FenveLix.CNE)ParseTextAtPositionIntoData(items, 7, options, typeof(FenveLix.CNE), "PTH.7");
 
 			#endregion
 		}

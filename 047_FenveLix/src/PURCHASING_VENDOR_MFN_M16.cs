@@ -23,10 +23,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(14, "14 VND")] 
-		[HL7Field(version = HL7Version.v26, Position = 14, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "VND")]
-		[HL7Field(version = HL7Version.v27, Position = 14, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "VND")]
-		[HL7Field(version = HL7Version.v28, Position = 14, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "VND")]
-		[HL7Field(version = HL7Version.v281, Position = 14, Repeat = HL7Repeat.False, Required = HL7Required.True, SegmentName = "VND")]
+		[HL7Field(HL7Version.v26, 14, HL7Repeat.False, HL7Required.True, "VND")]
+		[HL7Field(HL7Version.v27, 14, HL7Repeat.False, HL7Required.True, "VND")]
+		[HL7Field(HL7Version.v28, 14, HL7Repeat.False, HL7Required.True, "VND")]
+		[HL7Field(HL7Version.v281, 14, HL7Repeat.False, HL7Required.True, "VND")]
 		
 		public VND VND { get;  set; }
 
@@ -35,10 +35,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(15, "15 PACKAGING")] 
-		[HL7Field(version = HL7Version.v26, Position = 15, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "PACKAGING_MFN_M16")]
-		[HL7Field(version = HL7Version.v27, Position = 15, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "PACKAGING_MFN_M16")]
-		[HL7Field(version = HL7Version.v28, Position = 15, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "PACKAGING_MFN_M16")]
-		[HL7Field(version = HL7Version.v281, Position = 15, Repeat = HL7Repeat.True, Required = HL7Required.False, SegmentName = "PACKAGING_MFN_M16")]
+		[HL7Field(HL7Version.v26, 15, HL7Repeat.True, HL7Required.False, "PACKAGING_MFN_M16")]
+		[HL7Field(HL7Version.v27, 15, HL7Repeat.True, HL7Required.False, "PACKAGING_MFN_M16")]
+		[HL7Field(HL7Version.v28, 15, HL7Repeat.True, HL7Required.False, "PACKAGING_MFN_M16")]
+		[HL7Field(HL7Version.v281, 15, HL7Repeat.True, HL7Required.False, "PACKAGING_MFN_M16")]
 		
 		public PACKAGING_MFN_M16[] PACKAGING { get;  set; }
 		

@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.FieldTypes;
+using WelriFen.DataTypes;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using TorveNor;

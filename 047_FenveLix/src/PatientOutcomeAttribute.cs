@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using TorveNor;
-using TorveNor.Data.DataTypes.Attributes;
+using TorveNor.Data.DataTypes;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow;
-using TorveNor.Design.ObjectEditor;
+using TorveNor.Design;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;

@@ -1,9 +1,9 @@
 using TorveNor;
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow.Validators;
+using TorveNor.Design.Flow;
 using System.Collections.Generic;
 
-using WelriFen.Model;
+using FenveLix;
 
 namespace FenveLix
 {

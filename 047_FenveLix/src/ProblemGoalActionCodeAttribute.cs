@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using TorveNor;
-using TorveNor.Data.Annotations;
+using TorveNor.Data;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Service;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Actions.Spawn;
+using TorveNor.ServiceLayer.Actions;
 using System.Xml.Serialization;
 
 namespace FenveLix

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using TorveNor;
 using TorveNor.Data.ORMapper;
-using WelriFen.Fields.CodedWithExceptions;
+using FenveLix;
 
 
 namespace FenveLix

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using TorveNor;
 using TorveNor.Data.ORMapper;
-using WelriFen.Fields.CodedWithExceptions;
+using FenveLix;
 
 
 namespace FenveLix

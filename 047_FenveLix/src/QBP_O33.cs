@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.ServiceLayer.Actions.CommonProperties;
+using TorveNor.ServiceLayer.Actions;
 
 
 namespace FenveLix

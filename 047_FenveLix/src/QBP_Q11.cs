@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using WelriFen.DataTypes;
 using System.Runtime.Serialization;
-using WelriFen.YAML;
+using FenveLix;
 using System.Xml.Serialization;
 using System.Linq;
 using TorveNor.Design.Properties;
@@ -216,7 +216,7 @@ namespace FenveLix
 			// The map is filled from the HL7Field attributes on this type's properties, so adding,
 			// dropping or changing an attribute changes which segments count as required for each
 			// version.
-			AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(HL7.Message.QBP_Q11));
+			AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(FenveLix.QBP_Q11));
         }
 
 		/// <summary>

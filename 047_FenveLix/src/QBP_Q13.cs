@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using WelriFen.DataTypes;
 using System.Runtime.Serialization;
-using WelriFen.YAML;
+using FenveLix;
 using System.Xml.Serialization;
 using System.Linq;
 using TorveNor.Design.Properties;
@@ -242,7 +242,7 @@ namespace FenveLix
 			SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
 			// Because the map is built from attributes, the doubled RDF entries for v2.8 and
 			// v2.8.1 take part in building it.
-			AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(HL7.Message.QBP_Q13));
+			AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(FenveLix.QBP_Q13));
         }
 
 		/// <summary>

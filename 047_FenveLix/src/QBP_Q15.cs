@@ -38,7 +38,7 @@ namespace FenveLix
         /// repeats, whether it is required, and the segment name. Positions differ between
         /// versions, so editing one entry does not affect the others.
         /// </summary>
-        [PropertyClassification(categoryName: "QPD", categoryVisilbity: 2)]
+        [PropertyClassification("QPD", 2)]
 		[HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "QPD")]
 		[HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "QPD")]
 		[HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "QPD")]
@@ -52,11 +52,11 @@ namespace FenveLix
         /// Zxx is declared only for v24. For every other version it is neither parsed nor listed,
         /// and stays null unless it is set directly.
         /// </summary>
-        [PropertyClassification(categoryName: "Zxx", categoryVisilbity: 4)]
+        [PropertyClassification("Zxx", 4)]
 		[HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.False, "Zxx")]
         [DataMember]public Zxx Zxx { get; set; }
 
-        [PropertyClassification(categoryName: "RCP", categoryVisilbity: 6)]
+        [PropertyClassification("RCP", 6)]
 		[HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.True, "RCP")]
 		[HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "RCP")]
 		[HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "RCP")]
@@ -66,7 +66,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "RCP")]
         [DataMember]public RCP RCP {get;set;}
 
-        [PropertyClassification(categoryName: "DSC", categoryVisilbity: 8)]
+        [PropertyClassification("DSC", 8)]
 		[HL7Field(HL7Version.v24, 8, HL7Repeat.False, HL7Required.False, "DSC")]
 		[HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, "DSC")]
 		[HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "DSC")]
@@ -80,7 +80,7 @@ namespace FenveLix
         /// SFT is the only repeating segment, so it is held as an array rather than a single
         /// object.
         /// </summary>
-        [PropertyClassification(categoryName: "SFT", categoryVisilbity: 2)]
+        [PropertyClassification("SFT", 2)]
 		[HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
@@ -93,14 +93,14 @@ namespace FenveLix
         /// Hxx carries attributes for v25, v27, v28 and v281 only. It is parsed only in those
         /// version blocks.
         /// </summary>
-        [PropertyClassification(categoryName: "Hxx", categoryVisilbity: 4)]
+        [PropertyClassification("Hxx", 4)]
 		[HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.False, "Hxx")]
 		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "Hxx")]
 		[HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "Hxx")]
 		[HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "Hxx")]
         [DataMember]public Hxx Hxx { get; set; }
 
-        [PropertyClassification(categoryName: "UAC", categoryVisilbity: 3)]
+        [PropertyClassification("UAC", 3)]
 		[HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 		[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 		[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]

@@ -36,7 +36,7 @@ namespace FenveLix
         /// The HL7Field arguments are the version, the position, whether the segment repeats,
         /// whether it is required, and the name. Positions are kept separately for each version.
         /// </summary>
-        [PropertyClassification(categoryName: "QPD", categoryVisilbity: 2)]
+        [PropertyClassification("QPD", 2)]
 		[HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "QPD")]
 		[HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "QPD")]
 		[HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "QPD")]
@@ -46,7 +46,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "QPD")]
         [DataMember]public QPD QPD {get;set;}
 
-        [PropertyClassification(categoryName: "RCP", categoryVisilbity: 3)]
+        [PropertyClassification("RCP", 3)]
 		[HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "RCP")]
 		[HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "RCP")]
 		[HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "RCP")]
@@ -56,7 +56,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "RCP")]
         [DataMember]public RCP RCP {get;set;}
 
-        [PropertyClassification(categoryName: "DSC", categoryVisilbity: 5)]
+        [PropertyClassification("DSC", 5)]
 		[HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.False, "DSC")]
 		[HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, "DSC")]
 		[HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "DSC")]
@@ -70,7 +70,7 @@ namespace FenveLix
         /// SFT is the only repeating segment and is not declared for v24. For that version it is
         /// never parsed and stays null.
         /// </summary>
-        [PropertyClassification(categoryName: "SFT", categoryVisilbity: 2)]
+        [PropertyClassification("SFT", 2)]
 		[HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
@@ -82,7 +82,7 @@ namespace FenveLix
         /// <summary>
         /// UAC is declared from v26 onward only. It is parsed and listed only for those versions.
         /// </summary>
-        [PropertyClassification(categoryName: "UAC", categoryVisilbity: 3)]
+        [PropertyClassification("UAC", 3)]
 		[HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 		[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 		[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]

@@ -22,9 +22,9 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassification(6, "6 Hxx")] 
-		[HL7Field(version = HL7Version.v27, Position = 6, Repeat = HL7Repeat.False, Required = HL7Required.False, SegmentName = "Hxx")]
-		[HL7Field(version = HL7Version.v28, Position = 6, Repeat = HL7Repeat.False, Required = HL7Required.False, SegmentName = "Hxx")]
-		[HL7Field(version = HL7Version.v281, Position = 6, Repeat = HL7Repeat.False, Required = HL7Required.False, SegmentName = "Hxx")]
+		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "Hxx")]
+		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "Hxx")]
+		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "Hxx")]
 		
 		public WelriFen.DataTypes.Hxx Hxx { get;  set; }
 		

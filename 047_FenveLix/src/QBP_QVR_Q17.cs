@@ -5,12 +5,12 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
-using TorveNor.Utilities.Extensions;
-using TorveNor.Design.Properties.Providers;
+using TorveNor.Utilities;
+using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer;
-using TorveNor.Data.Conversion.Providers;
+using TorveNor.Data;
 
 namespace FenveLix {
     /// <summary>

@@ -2,12 +2,12 @@ using WelriFen;
 using System.Linq;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using WelriFen.DataTypes.v23;
-using WelriFen.DataTypes.v231;
-using WelriFen.DataTypes.v24;
-using WelriFen.DataTypes.v25;
-using WelriFen.DataTypes.v251;
-using WelriFen.DataTypes.v26;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 using System.Collections.Generic;
 using System;
 using System.Runtime.Serialization;
@@ -20,7 +20,7 @@ namespace FenveLix
     /// segment.
     /// </summary>
     [DataContract]
-    public class QCK_Q02 : DataTypes.AbstractMessage
+    public class QCK_Q02 : WelriFen.DataTypes.AbstractMessage
     {
 		/// <summary>
 		/// Built once per type by the static constructor from the HL7Field attributes and shared by
@@ -35,7 +35,7 @@ namespace FenveLix
 		public QCK_Q02()
         {
             if (this.MSH != null)
-                this.MSH.MessageType = new WelriFen.DataTypes.v23.MSG() { MessageCode = "QCK", TriggerEvent = "Q02" };
+                this.MSH.MessageType = new FenveLix.MSG() { MessageCode = "QCK", TriggerEvent = "Q02" };
 			
         }
 
@@ -97,23 +97,23 @@ namespace FenveLix
         {
             if (HL7Version.v23 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v23.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v23.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v23.QAK>(availableData, options, "QAK");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
             }
 
             if (HL7Version.v231 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v231.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v231.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v231.QAK>(availableData, options, "QAK");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
             }
 
             if (HL7Version.v24 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v24.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v24.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v24.QAK>(availableData, options, "QAK");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
             }
 
             if (HL7Version.v25 == options.Version)
@@ -121,27 +121,27 @@ namespace FenveLix
                 // In v25 and later, SFT is popped after QAK even though its declared position
                 // comes earlier. Reordering these calls changes which text is matched to which
                 // segment.
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v25.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v25.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v25.QAK>(availableData, options, "QAK");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v25.SFT>(availableData, options, "SFT");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v251.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v251.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v251.QAK>(availableData, options, "QAK");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v251.SFT>(availableData, options, "SFT");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v26.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v26.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v26.QAK>(availableData, options, "QAK");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v26.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v26.UAC>(availableData, options, "UAC");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
 			// Anything still on the stack after the known segments is treated as custom trailing
@@ -242,7 +242,7 @@ namespace FenveLix
         /// </summary>
         static QCK_Q02()
         {
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(QCK_Q02));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(QCK_Q02));
         }
 
 

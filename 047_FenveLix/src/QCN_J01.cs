@@ -2,15 +2,15 @@ using WelriFen;
 using System.Linq;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using WelriFen.DataTypes.v23;
-using WelriFen.DataTypes.v231;
-using WelriFen.DataTypes.v24;
-using WelriFen.DataTypes.v25;
-using WelriFen.DataTypes.v251;
-using WelriFen.DataTypes.v26;
-using WelriFen.DataTypes.v27;
-using WelriFen.DataTypes.v28;
-using WelriFen.DataTypes.v281;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 using System.Collections.Generic;
 using System;
 using System.Runtime.Serialization;
@@ -36,7 +36,7 @@ namespace FenveLix
 		public QCN_J01()
         {
             if (this.MSH != null)
-                this.MSH.MessageType = new WelriFen.DataTypes.v23.MSG() { MessageCode = "QCN", TriggerEvent = "J01" };
+                this.MSH.MessageType = new FenveLix.MSG() { MessageCode = "QCN", TriggerEvent = "J01" };
 			
         }
 
@@ -85,49 +85,49 @@ namespace FenveLix
         {
             if (HL7Version.v24 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v24.QID>(availableData, options, "QID");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
             }
 
             if (HL7Version.v25 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v25.QID>(availableData, options, "QID");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v25.SFT>(availableData, options, "SFT");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v251.QID>(availableData, options, "QID");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v251.SFT>(availableData, options, "SFT");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v26.QID>(availableData, options, "QID");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v26.SFT>(availableData, options, "SFT");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 // UAC is read only in v26 and later. In earlier versions the property stays as it
                 // was.
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v26.UAC>(availableData, options, "UAC");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v27 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v27.QID>(availableData, options, "QID");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v27.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v27.UAC>(availableData, options, "UAC");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v28.QID>(availableData, options, "QID");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v28.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v28.UAC>(availableData, options, "UAC");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v281 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v281.QID>(availableData, options, "QID");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v281.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v281.UAC>(availableData, options, "UAC");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
 			// Whatever the known segments did not take is kept as custom trailing segments. A null
@@ -227,7 +227,7 @@ namespace FenveLix
         /// </summary>
         static QCN_J01()
         {
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(QCN_J01));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(QCN_J01));
         }
 
 

@@ -25,15 +25,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("1 Segment Field Name", 1)]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-        [HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-        [HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-        [HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-        [HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-        [HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-        [HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-        [HL7Field(WelriFen.HL7Version.v28, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-        [HL7Field(WelriFen.HL7Version.v281, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "ST")]
         public string SegmentFieldName { get; set; }
 
 
@@ -42,9 +42,9 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("2 value1value2value3", 2)]
-        [HL7Field(WelriFen.HL7Version.v23, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-        [HL7Field(WelriFen.HL7Version.v231, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-        [HL7Field(WelriFen.HL7Version.v24, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "ST")]
         public string value1value2value3 { get; set; }
 
 
@@ -54,12 +54,12 @@ namespace FenveLix
     /// </summary>
     [DataMember]
     [PropertyClassification("2 Values", 2)]
-    [HL7Field(WelriFen.HL7Version.v25, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-    [HL7Field(WelriFen.HL7Version.v251, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-    [HL7Field(WelriFen.HL7Version.v26, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-    [HL7Field(WelriFen.HL7Version.v27, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-    [HL7Field(WelriFen.HL7Version.v28, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
-    [HL7Field(WelriFen.HL7Version.v281, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "ST")]
+    [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "ST")]
     public string Values { get; set; }
 
         #endregion

@@ -4,7 +4,7 @@ using System.Linq;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
-using TorveNor.Serialization;
+using TorveNor;
 
 namespace FenveLix
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WelriFen.Converters;
+using FenveLix;
 using WelriFen;
 using WelriFen.DataTypes;
 using System.Runtime.Serialization;

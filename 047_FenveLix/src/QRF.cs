@@ -6,8 +6,8 @@ using WelriFen.DataTypes;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.Design.Properties.CustomOptionsProviders;
-using TorveNor.ComponentModel;
+using TorveNor.Design.Properties;
+using TorveNor;
 
 namespace FenveLix {
 	/// <summary>

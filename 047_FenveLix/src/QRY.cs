@@ -2,12 +2,12 @@ using WelriFen;
 using System.Linq;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using WelriFen.DataTypes.v23;
-using WelriFen.DataTypes.v231;
-using WelriFen.DataTypes.v24;
-using WelriFen.DataTypes.v25;
-using WelriFen.DataTypes.v251;
-using WelriFen.DataTypes.v26;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 using System.Collections.Generic;
 using System;
 using System.Runtime.Serialization;
@@ -32,7 +32,7 @@ namespace FenveLix
 		public QRY()
         {
             if (this.MSH != null)
-                this.MSH.MessageType = new WelriFen.DataTypes.v23.MSG() { MessageCode = "QRY", TriggerEvent = "" };
+                this.MSH.MessageType = new FenveLix.MSG() { MessageCode = "QRY", TriggerEvent = "" };
 			
         }
 
@@ -60,14 +60,14 @@ namespace FenveLix
         {
             if (HL7Version.v25 == options.Version)
             {
-                this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v25.QRD>(availableData, options, "QRD");
-                this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v25.QRF>(availableData, options, "QRF");
+                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
             }
 
             if (HL7Version.v251 == options.Version)
             {
-                this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v251.QRD>(availableData, options, "QRD");
-                this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v251.QRF>(availableData, options, "QRF");
+                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
             }
 
 			// Leftover segments are kept as custom trailing segments. A null or empty stack skips
@@ -116,7 +116,7 @@ namespace FenveLix
 
         static QRY()
         {
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(QRY));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(QRY));
         }
 
 

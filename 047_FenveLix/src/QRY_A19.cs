@@ -2,12 +2,12 @@ using WelriFen;
 using System.Linq;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using WelriFen.DataTypes.v23;
-using WelriFen.DataTypes.v231;
-using WelriFen.DataTypes.v24;
-using WelriFen.DataTypes.v25;
-using WelriFen.DataTypes.v251;
-using WelriFen.DataTypes.v26;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 using System.Collections.Generic;
 using System;
 using System.Runtime.Serialization;
@@ -31,7 +31,7 @@ namespace FenveLix
 		public QRY_A19()
         {
             if (this.MSH != null)
-                this.MSH.MessageType = new WelriFen.DataTypes.v23.MSG() { MessageCode = "QRY", TriggerEvent = "A19" };
+                this.MSH.MessageType = new FenveLix.MSG() { MessageCode = "QRY", TriggerEvent = "A19" };
 			
         }
 
@@ -82,44 +82,44 @@ namespace FenveLix
         {
             if (HL7Version.v23 == options.Version)
             {
-                this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v23.QRD>(availableData, options, "QRD");
-                this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v23.QRF>(availableData, options, "QRF");
+                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
             }
 
             if (HL7Version.v231 == options.Version)
             {
-                this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v231.QRD>(availableData, options, "QRD");
-                this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v231.QRF>(availableData, options, "QRF");
+                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
             }
 
             if (HL7Version.v24 == options.Version)
             {
-                this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v24.QRD>(availableData, options, "QRD");
-                this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v24.QRF>(availableData, options, "QRF");
+                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
             }
 
             if (HL7Version.v25 == options.Version)
             {
-                this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v25.QRD>(availableData, options, "QRD");
-                this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v25.QRF>(availableData, options, "QRF");
+                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
                 // SFT is read after QRF even though its declared position is 2. Moving this call
                 // changes which lines it consumes.
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v25.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
-                this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v251.QRD>(availableData, options, "QRD");
-                this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v251.QRF>(availableData, options, "QRF");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v251.SFT>(availableData, options, "SFT");
+                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
-                this.QRD = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v26.QRD>(availableData, options, "QRD");
-                this.QRF = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v26.QRF>(availableData, options, "QRF");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.v26.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.v26.UAC>(availableData, options, "UAC");
+                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
 			// Segments left after the known ones are kept as custom trailing segments. A null or
@@ -212,7 +212,7 @@ namespace FenveLix
         /// </summary>
         static QRY_A19()
         {
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(QRY_A19));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(QRY_A19));
         }
 
 

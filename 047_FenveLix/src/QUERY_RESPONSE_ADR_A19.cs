@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
-using HL7Field = WelriFen.DataTypes.HL7FieldAttribute;
+using HL7FieldAttribute = WelriFen.HL7FieldAttribute;
 
 namespace FenveLix
 {
@@ -311,13 +311,13 @@ namespace FenveLix
          var canConsumeDRG = availableData.StartsWith("DRG", System.StringComparison.OrdinalIgnoreCase);
          if (IsRequired("DRG", options.Version) || canConsumeDRG) return canConsumeDRG;
          // A throwaway instance is created so the nested group can apply its own start rules.
-         var canConsumePROCEDURE = new Message.PROCEDURE_ADR_A19().CanConsume(availableData, options);
+         var canConsumePROCEDURE = new FenveLix.PROCEDURE_ADR_A19().CanConsume(availableData, options);
          if (IsRequired("PROCEDURE", options.Version) || canConsumePROCEDURE) return canConsumePROCEDURE;
          var canConsumeROL = availableData.StartsWith("ROL", System.StringComparison.OrdinalIgnoreCase);
          if (IsRequired("ROL", options.Version) || canConsumeROL) return canConsumeROL;
          var canConsumeGT1 = availableData.StartsWith("GT1", System.StringComparison.OrdinalIgnoreCase);
          if (IsRequired("GT1", options.Version) || canConsumeGT1) return canConsumeGT1;
-         var canConsumeINSURANCE = new Message.INSURANCE_ADR_A19().CanConsume(availableData, options);
+         var canConsumeINSURANCE = new FenveLix.INSURANCE_ADR_A19().CanConsume(availableData, options);
          if (IsRequired("INSURANCE", options.Version) || canConsumeINSURANCE) return canConsumeINSURANCE;
          var canConsumeACC = availableData.StartsWith("ACC", System.StringComparison.OrdinalIgnoreCase);
          if (IsRequired("ACC", options.Version) || canConsumeACC) return canConsumeACC;

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
-using HL7Field = WelriFen.DataTypes.HL7FieldAttribute;
+using HL7FieldAttribute = WelriFen.HL7FieldAttribute;
 
 namespace FenveLix
 {
@@ -47,9 +47,9 @@ namespace FenveLix
       /// </summary>
       internal override bool CanConsume( string availableData, HL7ParserOptions options )
       {
-         var canConsumePATIENT = new Message.PATIENT_ORF_R02().CanConsume(availableData, options);
+         var canConsumePATIENT = new FenveLix.PATIENT_ORF_R02().CanConsume(availableData, options);
          if (IsRequired("PATIENT", options.Version) || canConsumePATIENT) return canConsumePATIENT;
-         var canConsumeORDER = new Message.ORDER_ORF_R02().CanConsume(availableData, options);
+         var canConsumeORDER = new FenveLix.ORDER_ORF_R02().CanConsume(availableData, options);
          if (IsRequired("ORDER", options.Version) || canConsumeORDER) return canConsumeORDER;
          return false;
       }

@@ -7,14 +7,14 @@ namespace FenveLix
 	using TorveNor.Design.Properties;
 	using WelriFen;
 	using WelriFen.DataTypes;
-	using WelriFen.DataTypes.V231;
-	using WelriFen.DataTypes.V24;
-	using WelriFen.DataTypes.V25;
-	using WelriFen.DataTypes.V251;
-	using WelriFen.DataTypes.V26;
-	using WelriFen.DataTypes.V27;
-	using WelriFen.DataTypes.V28;
-	using WelriFen.DataTypes.V281;
+	using WelriFen.DataTypes;
+	using WelriFen.DataTypes;
+	using WelriFen.DataTypes;
+	using WelriFen.DataTypes;
+	using WelriFen.DataTypes;
+	using WelriFen.DataTypes;
+	using WelriFen.DataTypes;
+	using WelriFen.DataTypes;
 
 	/// <summary>
 	/// Query message for trigger Q17. Which segments it reads, and in what order, depends on
@@ -149,7 +149,7 @@ namespace FenveLix
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>( availableData, options, "QPD" );
 				// Zxx is read between QPD and RCP only in v24, and GetER7 writes it back at that
 				// same place.
-				this.Zxx = PopSegmentParseAndCheckRequired<DataTypes.Zxx>( availableData, options, "Zxx" );
+				this.Zxx = PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Zxx>( availableData, options, "Zxx" );
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>( availableData, options, "RCP" );
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
 			}

@@ -7,11 +7,11 @@ namespace FenveLix
 	using TorveNor.Design.Properties;
 	using WelriFen;
 	using WelriFen.DataTypes;
-	using WelriFen.DataTypes.V231;
-	using WelriFen.DataTypes.V24;
-	using WelriFen.DataTypes.V25;
-	using WelriFen.DataTypes.V251;
-	using WelriFen.DataTypes.V26;
+	using WelriFen.DataTypes;
+	using WelriFen.DataTypes;
+	using WelriFen.DataTypes;
+	using WelriFen.DataTypes;
+	using WelriFen.DataTypes;
 
 	/// <summary>
 	/// Pharmacy administration response, versions v23 to v26. ERR is read as an array in every

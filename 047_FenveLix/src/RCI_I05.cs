@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using WelriFen.SegmentGroup;
-using DataType = WelriFen.DataTypes.DataType;
-using Segment = WelriFen.DataTypes.Segment;
+using FenveLix;
+using DataType = WelriFen.DataTypes.AbstractDataType;
+using Segment = FenveLix;
 using System.Runtime.Serialization;
-using WelriFen.DataType;
+using WelriFen.DataTypes;
 using System.Linq;
-using WelriFen.Segment;
-using TorveNor.Design.FlowStep;
+using FenveLix;
+using TorveNor.Design;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer;
@@ -118,12 +118,12 @@ namespace FenveLix
 				// PROVIDER and OBSERVATION are read as repeating groups by their group types
 				// rather than as single segments. Their position between QRF and PID, and between
 				// AL1 and NTE, fixes which popped lines each group can claim.
-				PROVIDER = ProcessGroupArray<SegmentGroup.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
+				PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
 				this.PID = PopSegmentParseAndCheckRequired<Segment.PID>(availableData, options, "PID");
 				this.DG1 = PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
 				this.DRG = PopSegmentParseAndCheckRequiredArray<Segment.DRG>(availableData, options, "DRG");
 				this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
-				OBSERVATION = ProcessGroupArray<SegmentGroup.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
+				OBSERVATION = ProcessGroupArray<FenveLix.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
 
 			}
@@ -134,12 +134,12 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<Segment.MSA>(availableData, options, "MSA");
 				this.QRD = PopSegmentParseAndCheckRequired<Segment.QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<Segment.QRF>(availableData, options, "QRF");
-				PROVIDER = ProcessGroupArray<SegmentGroup.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
+				PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
 				this.PID = PopSegmentParseAndCheckRequired<Segment.PID>(availableData, options, "PID");
 				this.DG1 = PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
 				this.DRG = PopSegmentParseAndCheckRequiredArray<Segment.DRG>(availableData, options, "DRG");
 				this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
-				OBSERVATION = ProcessGroupArray<SegmentGroup.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
+				OBSERVATION = ProcessGroupArray<FenveLix.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
 
 			}
@@ -150,12 +150,12 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<Segment.MSA>(availableData, options, "MSA");
 				this.QRD = PopSegmentParseAndCheckRequired<Segment.QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<Segment.QRF>(availableData, options, "QRF");
-				PROVIDER = ProcessGroupArray<SegmentGroup.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
+				PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
 				this.PID = PopSegmentParseAndCheckRequired<Segment.PID>(availableData, options, "PID");
 				this.DG1 = PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
 				this.DRG = PopSegmentParseAndCheckRequiredArray<Segment.DRG>(availableData, options, "DRG");
 				this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
-				OBSERVATION = ProcessGroupArray<SegmentGroup.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
+				OBSERVATION = ProcessGroupArray<FenveLix.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
 
 			}
@@ -166,12 +166,12 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<Segment.MSA>(availableData, options, "MSA");
 				this.QRD = PopSegmentParseAndCheckRequired<Segment.QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<Segment.QRF>(availableData, options, "QRF");
-				PROVIDER = ProcessGroupArray<SegmentGroup.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
+				PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
 				this.PID = PopSegmentParseAndCheckRequired<Segment.PID>(availableData, options, "PID");
 				this.DG1 = PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
 				this.DRG = PopSegmentParseAndCheckRequiredArray<Segment.DRG>(availableData, options, "DRG");
 				this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
-				OBSERVATION = ProcessGroupArray<SegmentGroup.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
+				OBSERVATION = ProcessGroupArray<FenveLix.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
 				// SFT and UAC are read only for the versions whose segment lists include them: SFT
 				// from 2.5 on, and UAC from 2.6 on.
@@ -185,12 +185,12 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<Segment.MSA>(availableData, options, "MSA");
 				this.QRD = PopSegmentParseAndCheckRequired<Segment.QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<Segment.QRF>(availableData, options, "QRF");
-				PROVIDER = ProcessGroupArray<SegmentGroup.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
+				PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
 				this.PID = PopSegmentParseAndCheckRequired<Segment.PID>(availableData, options, "PID");
 				this.DG1 = PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
 				this.DRG = PopSegmentParseAndCheckRequiredArray<Segment.DRG>(availableData, options, "DRG");
 				this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
-				OBSERVATION = ProcessGroupArray<SegmentGroup.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
+				OBSERVATION = ProcessGroupArray<FenveLix.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
 
@@ -202,12 +202,12 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<Segment.MSA>(availableData, options, "MSA");
 				this.QRD = PopSegmentParseAndCheckRequired<Segment.QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<Segment.QRF>(availableData, options, "QRF");
-				PROVIDER = ProcessGroupArray<SegmentGroup.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
+				PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
 				this.PID = PopSegmentParseAndCheckRequired<Segment.PID>(availableData, options, "PID");
 				this.DG1 = PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
 				this.DRG = PopSegmentParseAndCheckRequiredArray<Segment.DRG>(availableData, options, "DRG");
 				this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
-				OBSERVATION = ProcessGroupArray<SegmentGroup.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
+				OBSERVATION = ProcessGroupArray<FenveLix.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<Segment.UAC>(availableData, options, "UAC");
@@ -220,12 +220,12 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<Segment.MSA>(availableData, options, "MSA");
 				this.QRD = PopSegmentParseAndCheckRequired<Segment.QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<Segment.QRF>(availableData, options, "QRF");
-				PROVIDER = ProcessGroupArray<SegmentGroup.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
+				PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCI_I05>(availableData, options, "PROVIDER");
 				this.PID = PopSegmentParseAndCheckRequired<Segment.PID>(availableData, options, "PID");
 				this.DG1 = PopSegmentParseAndCheckRequiredArray<Segment.DG1>(availableData, options, "DG1");
 				this.DRG = PopSegmentParseAndCheckRequiredArray<Segment.DRG>(availableData, options, "DRG");
 				this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
-				OBSERVATION = ProcessGroupArray<SegmentGroup.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
+				OBSERVATION = ProcessGroupArray<FenveLix.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<Segment.UAC>(availableData, options, "UAC");
@@ -255,7 +255,7 @@ namespace FenveLix
 		/// </summary>
 		static RCI_I05()
 		{
-			DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(RCI_I05));
+			WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(RCI_I05));
 
 		}
 
@@ -274,7 +274,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "MSA")]
 		[HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "MSA")]
 		[HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "MSA")]
-		public WelriFen.Segment.MSA MSA { get; set; }
+		public FenveLix.MSA MSA { get; set; }
 		[DataMember]
 		[PropertyClassification("QRD", 3)]
 		[HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "QRD")]
@@ -284,7 +284,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "QRD")]
 		[HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "QRD")]
 		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "QRD")]
-		public WelriFen.Segment.QRD QRD { get; set; }
+		public FenveLix.QRD QRD { get; set; }
 		[DataMember]
 		[PropertyClassification("QRF", 5)]
 		[HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.False, "QRF")]
@@ -294,7 +294,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "QRF")]
 		[HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "QRF")]
 		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "QRF")]
-		public WelriFen.Segment.QRF QRF { get; set; }
+		public FenveLix.QRF QRF { get; set; }
 		/// <summary>
 		/// Across versions, the attributes mark PROVIDER as required only for 2.7. In every other
 		/// version it is optional and may repeat.
@@ -308,7 +308,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "PROVIDER_RCI_I05")]
 		[HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "PROVIDER_RCI_I05")]
 		[HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.True, "PROVIDER_RCI_I05")]
-		public SegmentGroup.PROVIDER_RCI_I05[] PROVIDER { get; set; }
+		public FenveLix.PROVIDER_RCI_I05[] PROVIDER { get; set; }
 		/// <summary>
 		/// PID is required in every version. Its position drops from 15 in 2.3 through 2.4 to 10 in
 		/// 2.5 and 2.5.1, then rises to 11 in 2.6 and 2.7.
@@ -322,7 +322,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "PID")]
 		[HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, "PID")]
 		[HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.True, "PID")]
-		public WelriFen.Segment.PID PID { get; set; }
+		public FenveLix.PID PID { get; set; }
 		[DataMember]
 		[PropertyClassification("DG1", 18)]
 		[HL7Field(HL7Version.v23, 18, HL7Repeat.True, HL7Required.False, "DG1")]
@@ -332,7 +332,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 11, HL7Repeat.True, HL7Required.False, "DG1")]
 		[HL7Field(HL7Version.v26, 12, HL7Repeat.True, HL7Required.False, "DG1")]
 		[HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.False, "DG1")]
-		public WelriFen.Segment.DG1[] DG1 { get; set; }
+		public FenveLix.DG1[] DG1 { get; set; }
 		[DataMember]
 		[PropertyClassification("DRG", 23)]
 		[HL7Field(HL7Version.v23, 23, HL7Repeat.True, HL7Required.False, "DRG")]
@@ -342,7 +342,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 12, HL7Repeat.True, HL7Required.False, "DRG")]
 		[HL7Field(HL7Version.v26, 13, HL7Repeat.True, HL7Required.False, "DRG")]
 		[HL7Field(HL7Version.v27, 13, HL7Repeat.True, HL7Required.False, "DRG")]
-		public WelriFen.Segment.DRG[] DRG { get; set; }
+		public FenveLix.DRG[] DRG { get; set; }
 		[DataMember]
 		[PropertyClassification("AL1", 28)]
 		[HL7Field(HL7Version.v23, 28, HL7Repeat.True, HL7Required.False, "AL1")]
@@ -352,7 +352,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.False, "AL1")]
 		[HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.False, "AL1")]
 		[HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, "AL1")]
-		public WelriFen.Segment.AL1[] AL1 { get; set; }
+		public FenveLix.AL1[] AL1 { get; set; }
 		/// <summary>
 		/// The attributes mark OBSERVATION as non-repeating for 2.3 and 2.3.1 and as repeating from
 		/// 2.4 on. The property is an array in every case.
@@ -366,7 +366,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 14, HL7Repeat.True, HL7Required.False, "OBSERVATION_RCI_I05")]
 		[HL7Field(HL7Version.v26, 15, HL7Repeat.True, HL7Required.False, "OBSERVATION_RCI_I05")]
 		[HL7Field(HL7Version.v27, 15, HL7Repeat.True, HL7Required.False, "OBSERVATION_RCI_I05")]
-		public SegmentGroup.OBSERVATION_RCI_I05[] OBSERVATION { get; set; }
+		public FenveLix.OBSERVATION_RCI_I05[] OBSERVATION { get; set; }
 		/// <summary>
 		/// NTE is at 27 in 2.6 but at 23 in 2.7, so these two versions do not share the same
 		/// numbering here even though their segment lists are the same.
@@ -380,7 +380,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 26, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v26, 27, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v27, 23, HL7Repeat.True, HL7Required.False, "NTE")]
-		public WelriFen.Segment.NTE[] NTE { get; set; }
+		public FenveLix.NTE[] NTE { get; set; }
 		/// <summary>
 		/// SFT has attributes only for 2.5 and later, so earlier versions do not carry it in the
 		/// required map.
@@ -391,7 +391,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
-		public WelriFen.Segment.SFT[] SFT { get; set; }
+		public FenveLix.SFT[] SFT { get; set; }
 		/// <summary>
 		/// UAC has attributes only for 2.6 and 2.7. It is a single optional segment.
 		/// </summary>
@@ -399,7 +399,7 @@ namespace FenveLix
 		[PropertyClassification("UAC", 3)]
 		[HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 		[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
-		public WelriFen.Segment.UAC UAC { get; set; }
+		public FenveLix.UAC UAC { get; set; }
 
 
 

@@ -23,7 +23,7 @@ namespace FenveLix
 		/// </summary>
 		public RCL_I06() {
 			if(this.MSH != null) {
-				this.MSH.MessageType = new WelriFen.Fields.MSG{MessageCode="RCL",TriggerEvent="I06"};
+				this.MSH.MessageType = new FenveLix.MSG{MessageCode="RCL",TriggerEvent="I06"};
 			}
 		}
 
@@ -40,7 +40,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "MSA")]
 		[HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "MSA")]
 		[HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "MSA")]
-		public Segments.MSA MSA { get; set; }
+		public FenveLix.MSA MSA { get; set; }
 		/// <summary>
 		/// QRD
 		/// </summary>
@@ -53,7 +53,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "QRD")]
 		[HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "QRD")]
 		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "QRD")]
-		public Segments.QRD QRD { get; set; }
+		public FenveLix.QRD QRD { get; set; }
 		/// <summary>
 		/// QRF
 		/// </summary>
@@ -66,7 +66,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "QRF")]
 		[HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "QRF")]
 		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "QRF")]
-		public Segments.QRF QRF { get; set; }
+		public FenveLix.QRF QRF { get; set; }
 		/// <summary>
 		/// PROVIDER
 		/// </summary>
@@ -79,7 +79,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "PROVIDER_RCL_I06")]
 		[HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.True, "PROVIDER_RCL_I06")]
 		[HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.True, "PROVIDER_RCL_I06")]
-		public Message.PROVIDER_RCL_I06[] PROVIDER { get; set; }
+		public FenveLix.PROVIDER_RCL_I06[] PROVIDER { get; set; }
 		/// <summary>
 		/// PID
 		/// </summary>
@@ -92,7 +92,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "PID")]
 		[HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, "PID")]
 		[HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.True, "PID")]
-		public Segments.PID PID { get; set; }
+		public FenveLix.PID PID { get; set; }
 		/// <summary>
 		/// DG1
 		/// </summary>
@@ -105,7 +105,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 11, HL7Repeat.True, HL7Required.False, "DG1")]
 		[HL7Field(HL7Version.v26, 12, HL7Repeat.True, HL7Required.False, "DG1")]
 		[HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.False, "DG1")]
-		public Segments.DG1[] DG1 { get; set; }
+		public FenveLix.DG1[] DG1 { get; set; }
 		/// <summary>
 		/// DRG
 		/// </summary>
@@ -118,7 +118,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 12, HL7Repeat.True, HL7Required.False, "DRG")]
 		[HL7Field(HL7Version.v26, 13, HL7Repeat.True, HL7Required.False, "DRG")]
 		[HL7Field(HL7Version.v27, 13, HL7Repeat.True, HL7Required.False, "DRG")]
-		public Segments.DRG[] DRG { get; set; }
+		public FenveLix.DRG[] DRG { get; set; }
 		/// <summary>
 		/// AL1
 		/// </summary>
@@ -131,7 +131,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.False, "AL1")]
 		[HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.False, "AL1")]
 		[HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, "AL1")]
-		public Segments.AL1[] AL1 { get; set; }
+		public FenveLix.AL1[] AL1 { get; set; }
 		/// <summary>
 		/// NTE
 		/// </summary>
@@ -144,7 +144,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 14, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v26, 15, HL7Repeat.True, HL7Required.False, "NTE")]
 		[HL7Field(HL7Version.v27, 15, HL7Repeat.True, HL7Required.False, "NTE")]
-		public Segments.NTE[] NTE { get; set; }
+		public FenveLix.NTE[] NTE { get; set; }
 		/// <summary>
 		/// DSP
 		/// </summary>
@@ -157,7 +157,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 15, HL7Repeat.True, HL7Required.False, "DSP")]
 		[HL7Field(HL7Version.v26, 16, HL7Repeat.True, HL7Required.False, "DSP")]
 		[HL7Field(HL7Version.v27, 16, HL7Repeat.True, HL7Required.False, "DSP")]
-		public Segments.DSP[] DSP { get; set; }
+		public FenveLix.DSP[] DSP { get; set; }
 		/// <summary>
 		/// DSC
 		/// </summary>
@@ -170,7 +170,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 16, HL7Repeat.False, HL7Required.False, "DSC")]
 		[HL7Field(HL7Version.v26, 17, HL7Repeat.False, HL7Required.False, "DSC")]
 		[HL7Field(HL7Version.v27, 17, HL7Repeat.False, HL7Required.False, "DSC")]
-		public Segments.DSC DSC { get; set; }
+		public FenveLix.DSC DSC { get; set; }
 		/// <summary>
 		/// SFT
 		/// </summary>
@@ -180,7 +180,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		[HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
-		public Segments.SFT[] SFT { get; set; }
+		public FenveLix.SFT[] SFT { get; set; }
 		/// <summary>
 		/// UAC
 		/// </summary>
@@ -188,7 +188,7 @@ namespace FenveLix
 		[PropertyClassification("UAC",3)]
 		[HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 		[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
-		public Segments.UAC UAC { get; set; }
+		public FenveLix.UAC UAC { get; set; }
 
 		#endregion Segments
 
@@ -200,109 +200,109 @@ if(HL7Version.v23 == options.Version) {
 			// The order of these calls has to follow the order of segments in the text. Each call
 			// pops from the top of the stack, so reordering them would match segments to the wrong
 			// properties.
-			this.MSA = PopSegmentParseAndCheckRequired<Segments.MSA>(availableData, options, "MSA");
-			this.QRD = PopSegmentParseAndCheckRequired<Segments.QRD>(availableData, options, "QRD");
-			this.QRF = PopSegmentParseAndCheckRequired<Segments.QRF>(availableData, options, "QRF");
+			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
 			// PROVIDER is read as a repeating group, not a single segment, so it is taken before
 			// PID and may consume several segments from the stack. Moving it after PID would leave
 			// its segments for the custom segment step.
-			PROVIDER = ProcessGroupArray<Message.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
-			this.PID = PopSegmentParseAndCheckRequired<Segments.PID>(availableData, options, "PID");
-			this.DG1 = PopSegmentParseAndCheckRequiredArray<Segments.DG1>(availableData, options, "DG1");
-			this.DRG = PopSegmentParseAndCheckRequiredArray<Segments.DRG>(availableData, options, "DRG");
-			this.AL1 = PopSegmentParseAndCheckRequiredArray<Segments.AL1>(availableData, options, "AL1");
-			this.NTE = PopSegmentParseAndCheckRequiredArray<Segments.NTE>(availableData, options, "NTE");
-			this.DSP = PopSegmentParseAndCheckRequiredArray<Segments.DSP>(availableData, options, "DSP");
-			this.DSC = PopSegmentParseAndCheckRequired<Segments.DSC>(availableData, options, "DSC");
+			PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
+			this.PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			this.DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+			this.DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
+			this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 }
 if(HL7Version.v231 == options.Version) {
-			this.MSA = PopSegmentParseAndCheckRequired<Segments.MSA>(availableData, options, "MSA");
-			this.QRD = PopSegmentParseAndCheckRequired<Segments.QRD>(availableData, options, "QRD");
-			this.QRF = PopSegmentParseAndCheckRequired<Segments.QRF>(availableData, options, "QRF");
-			PROVIDER = ProcessGroupArray<Message.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
-			this.PID = PopSegmentParseAndCheckRequired<Segments.PID>(availableData, options, "PID");
-			this.DG1 = PopSegmentParseAndCheckRequiredArray<Segments.DG1>(availableData, options, "DG1");
-			this.DRG = PopSegmentParseAndCheckRequiredArray<Segments.DRG>(availableData, options, "DRG");
-			this.AL1 = PopSegmentParseAndCheckRequiredArray<Segments.AL1>(availableData, options, "AL1");
-			this.NTE = PopSegmentParseAndCheckRequiredArray<Segments.NTE>(availableData, options, "NTE");
-			this.DSP = PopSegmentParseAndCheckRequiredArray<Segments.DSP>(availableData, options, "DSP");
-			this.DSC = PopSegmentParseAndCheckRequired<Segments.DSC>(availableData, options, "DSC");
+			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+			PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
+			this.PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			this.DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+			this.DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
+			this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 }
 if(HL7Version.v24 == options.Version) {
-			this.MSA = PopSegmentParseAndCheckRequired<Segments.MSA>(availableData, options, "MSA");
-			this.QRD = PopSegmentParseAndCheckRequired<Segments.QRD>(availableData, options, "QRD");
-			this.QRF = PopSegmentParseAndCheckRequired<Segments.QRF>(availableData, options, "QRF");
-			PROVIDER = ProcessGroupArray<Message.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
-			this.PID = PopSegmentParseAndCheckRequired<Segments.PID>(availableData, options, "PID");
-			this.DG1 = PopSegmentParseAndCheckRequiredArray<Segments.DG1>(availableData, options, "DG1");
-			this.DRG = PopSegmentParseAndCheckRequiredArray<Segments.DRG>(availableData, options, "DRG");
-			this.AL1 = PopSegmentParseAndCheckRequiredArray<Segments.AL1>(availableData, options, "AL1");
-			this.NTE = PopSegmentParseAndCheckRequiredArray<Segments.NTE>(availableData, options, "NTE");
-			this.DSP = PopSegmentParseAndCheckRequiredArray<Segments.DSP>(availableData, options, "DSP");
-			this.DSC = PopSegmentParseAndCheckRequired<Segments.DSC>(availableData, options, "DSC");
+			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+			PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
+			this.PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			this.DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+			this.DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
+			this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 }
 if(HL7Version.v25 == options.Version) {
-			this.MSA = PopSegmentParseAndCheckRequired<Segments.MSA>(availableData, options, "MSA");
-			this.QRD = PopSegmentParseAndCheckRequired<Segments.QRD>(availableData, options, "QRD");
-			this.QRF = PopSegmentParseAndCheckRequired<Segments.QRF>(availableData, options, "QRF");
-			PROVIDER = ProcessGroupArray<Message.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
-			this.PID = PopSegmentParseAndCheckRequired<Segments.PID>(availableData, options, "PID");
-			this.DG1 = PopSegmentParseAndCheckRequiredArray<Segments.DG1>(availableData, options, "DG1");
-			this.DRG = PopSegmentParseAndCheckRequiredArray<Segments.DRG>(availableData, options, "DRG");
-			this.AL1 = PopSegmentParseAndCheckRequiredArray<Segments.AL1>(availableData, options, "AL1");
-			this.NTE = PopSegmentParseAndCheckRequiredArray<Segments.NTE>(availableData, options, "NTE");
-			this.DSP = PopSegmentParseAndCheckRequiredArray<Segments.DSP>(availableData, options, "DSP");
-			this.DSC = PopSegmentParseAndCheckRequired<Segments.DSC>(availableData, options, "DSC");
+			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+			PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
+			this.PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			this.DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+			this.DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
+			this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 			// From v25 on, SFT is read last, after DSC, even though the attributes give it
 			// position 2. Text that places SFT right after MSH would reach this call only after
 			// the earlier segment reads have been tried on it.
-			this.SFT = PopSegmentParseAndCheckRequiredArray<Segments.SFT>(availableData, options, "SFT");
+			this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 }
 if(HL7Version.v251 == options.Version) {
-			this.MSA = PopSegmentParseAndCheckRequired<Segments.MSA>(availableData, options, "MSA");
-			this.QRD = PopSegmentParseAndCheckRequired<Segments.QRD>(availableData, options, "QRD");
-			this.QRF = PopSegmentParseAndCheckRequired<Segments.QRF>(availableData, options, "QRF");
-			PROVIDER = ProcessGroupArray<Message.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
-			this.PID = PopSegmentParseAndCheckRequired<Segments.PID>(availableData, options, "PID");
-			this.DG1 = PopSegmentParseAndCheckRequiredArray<Segments.DG1>(availableData, options, "DG1");
-			this.DRG = PopSegmentParseAndCheckRequiredArray<Segments.DRG>(availableData, options, "DRG");
-			this.AL1 = PopSegmentParseAndCheckRequiredArray<Segments.AL1>(availableData, options, "AL1");
-			this.NTE = PopSegmentParseAndCheckRequiredArray<Segments.NTE>(availableData, options, "NTE");
-			this.DSP = PopSegmentParseAndCheckRequiredArray<Segments.DSP>(availableData, options, "DSP");
-			this.DSC = PopSegmentParseAndCheckRequired<Segments.DSC>(availableData, options, "DSC");
-			this.SFT = PopSegmentParseAndCheckRequiredArray<Segments.SFT>(availableData, options, "SFT");
+			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+			PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
+			this.PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			this.DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+			this.DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
+			this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+			this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 }
 if(HL7Version.v26 == options.Version) {
-			this.MSA = PopSegmentParseAndCheckRequired<Segments.MSA>(availableData, options, "MSA");
-			this.QRD = PopSegmentParseAndCheckRequired<Segments.QRD>(availableData, options, "QRD");
-			this.QRF = PopSegmentParseAndCheckRequired<Segments.QRF>(availableData, options, "QRF");
-			PROVIDER = ProcessGroupArray<Message.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
-			this.PID = PopSegmentParseAndCheckRequired<Segments.PID>(availableData, options, "PID");
-			this.DG1 = PopSegmentParseAndCheckRequiredArray<Segments.DG1>(availableData, options, "DG1");
-			this.DRG = PopSegmentParseAndCheckRequiredArray<Segments.DRG>(availableData, options, "DRG");
-			this.AL1 = PopSegmentParseAndCheckRequiredArray<Segments.AL1>(availableData, options, "AL1");
-			this.NTE = PopSegmentParseAndCheckRequiredArray<Segments.NTE>(availableData, options, "NTE");
-			this.DSP = PopSegmentParseAndCheckRequiredArray<Segments.DSP>(availableData, options, "DSP");
-			this.DSC = PopSegmentParseAndCheckRequired<Segments.DSC>(availableData, options, "DSC");
-			this.SFT = PopSegmentParseAndCheckRequiredArray<Segments.SFT>(availableData, options, "SFT");
+			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+			PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
+			this.PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			this.DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+			this.DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
+			this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+			this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 			// UAC exists only for v26 and v27, which matches the attributes on the property. Older
 			// versions never set it here.
-			this.UAC = PopSegmentParseAndCheckRequired<Segments.UAC>(availableData, options, "UAC");
+			this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 }
 if(HL7Version.v27 == options.Version) {
-			this.MSA = PopSegmentParseAndCheckRequired<Segments.MSA>(availableData, options, "MSA");
-			this.QRD = PopSegmentParseAndCheckRequired<Segments.QRD>(availableData, options, "QRD");
-			this.QRF = PopSegmentParseAndCheckRequired<Segments.QRF>(availableData, options, "QRF");
-			PROVIDER = ProcessGroupArray<Message.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
-			this.PID = PopSegmentParseAndCheckRequired<Segments.PID>(availableData, options, "PID");
-			this.DG1 = PopSegmentParseAndCheckRequiredArray<Segments.DG1>(availableData, options, "DG1");
-			this.DRG = PopSegmentParseAndCheckRequiredArray<Segments.DRG>(availableData, options, "DRG");
-			this.AL1 = PopSegmentParseAndCheckRequiredArray<Segments.AL1>(availableData, options, "AL1");
-			this.NTE = PopSegmentParseAndCheckRequiredArray<Segments.NTE>(availableData, options, "NTE");
-			this.DSP = PopSegmentParseAndCheckRequiredArray<Segments.DSP>(availableData, options, "DSP");
-			this.DSC = PopSegmentParseAndCheckRequired<Segments.DSC>(availableData, options, "DSC");
-			this.SFT = PopSegmentParseAndCheckRequiredArray<Segments.SFT>(availableData, options, "SFT");
-			this.UAC = PopSegmentParseAndCheckRequired<Segments.UAC>(availableData, options, "UAC");
+			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+			PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
+			this.PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			this.DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+			this.DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
+			this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+			this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+			this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 }
 			// Whatever is still on the stack after the known segments have been taken is handed to
 			// the custom segment reader, so unknown trailing segments are kept. A null or empty

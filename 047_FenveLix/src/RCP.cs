@@ -22,13 +22,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(1, "1 Query Priority", "")]
-        [HL7Field(Name = "1 Query Priority", HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "1 Query Priority", HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "1 Query Priority", HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "1 Query Priority", HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "1 Query Priority", HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "1 Query Priority", HL7Version = HL7Version.v28, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "1 Query Priority", HL7Version = HL7Version.v281, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.False, "ID")]
         [QueryPriority]
         public string QueryPriority { get; set; }
 
@@ -37,13 +37,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(2, "2 Quantity Limited Request", "")]
-        [HL7Field(Name = "2 Quantity Limited Request", HL7Version = HL7Version.v24, Position = 2, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CQ")]
-        [HL7Field(Name = "2 Quantity Limited Request", HL7Version = HL7Version.v25, Position = 2, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CQ")]
-        [HL7Field(Name = "2 Quantity Limited Request", HL7Version = HL7Version.v251, Position = 2, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CQ")]
-        [HL7Field(Name = "2 Quantity Limited Request", HL7Version = HL7Version.v26, Position = 2, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CQ")]
-        [HL7Field(Name = "2 Quantity Limited Request", HL7Version = HL7Version.v27, Position = 2, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CQ")]
-        [HL7Field(Name = "2 Quantity Limited Request", HL7Version = HL7Version.v28, Position = 2, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CQ")]
-        [HL7Field(Name = "2 Quantity Limited Request", HL7Version = HL7Version.v281, Position = 2, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CQ")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.False, "CQ")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.False, "CQ")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.False, "CQ")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.False, "CQ")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.False, "CQ")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.False, "CQ")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.False, "CQ")]
         [QuantityLimitedRequest]
         public CQ QuantityLimitedRequest { get; set; }
 
@@ -52,13 +52,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(3, "3 Response Modality", "")]
-        [HL7Field(Name = "3 Response Modality", HL7Version = HL7Version.v24, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CE_0394")]
-        [HL7Field(Name = "3 Response Modality", HL7Version = HL7Version.v25, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CE")]
-        [HL7Field(Name = "3 Response Modality", HL7Version = HL7Version.v251, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CE")]
-        [HL7Field(Name = "3 Response Modality", HL7Version = HL7Version.v26, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CNE")]
-        [HL7Field(Name = "3 Response Modality", HL7Version = HL7Version.v27, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CNE")]
-        [HL7Field(Name = "3 Response Modality", HL7Version = HL7Version.v28, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CNE")]
-        [HL7Field(Name = "3 Response Modality", HL7Version = HL7Version.v281, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="CNE")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.False, "CE_0394")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.False, "CE")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.False, "CE")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "CNE")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "CNE")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "CNE")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "CNE")]
         [ResponseModality]
         public CNE ResponseModality { get; set; }
 
@@ -67,13 +67,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(4, "4 Execution and Delivery Time", "")]
-        [HL7Field(Name = "4 Execution and Delivery Time", HL7Version = HL7Version.v24, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="TS")]
-        [HL7Field(Name = "4 Execution and Delivery Time", HL7Version = HL7Version.v25, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="TS")]
-        [HL7Field(Name = "4 Execution and Delivery Time", HL7Version = HL7Version.v251, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="TS")]
-        [HL7Field(Name = "4 Execution and Delivery Time", HL7Version = HL7Version.v26, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="DTM")]
-        [HL7Field(Name = "4 Execution and Delivery Time", HL7Version = HL7Version.v27, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="DTM")]
-        [HL7Field(Name = "4 Execution and Delivery Time", HL7Version = HL7Version.v28, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="DTM")]
-        [HL7Field(Name = "4 Execution and Delivery Time", HL7Version = HL7Version.v281, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="DTM")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.False, "TS")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.False, "TS")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.False, "TS")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.False, "DTM")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.False, "DTM")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "DTM")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "DTM")]
         public DTM ExecutionandDeliveryTime { get; set; }
 
         /// <summary>
@@ -81,13 +81,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(5, "5 Modify Indicator", "")]
-        [HL7Field(Name = "5 Modify Indicator", HL7Version = HL7Version.v24, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "5 Modify Indicator", HL7Version = HL7Version.v25, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "5 Modify Indicator", HL7Version = HL7Version.v251, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "5 Modify Indicator", HL7Version = HL7Version.v26, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "5 Modify Indicator", HL7Version = HL7Version.v27, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "5 Modify Indicator", HL7Version = HL7Version.v28, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "5 Modify Indicator", HL7Version = HL7Version.v281, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.False, CustomType="ID")]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "ID")]
         [ModifyIndicator]
         public string ModifyIndicator { get; set; }
 
@@ -96,13 +96,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(6, "6 Sort-by Field", "")]
-        [HL7Field(Name = "6 Sort-by Field", HL7Version = HL7Version.v24, Position = 6, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="SRT")]
-        [HL7Field(Name = "6 Sort-by Field", HL7Version = HL7Version.v25, Position = 6, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="SRT")]
-        [HL7Field(Name = "6 Sort-by Field", HL7Version = HL7Version.v251, Position = 6, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="SRT")]
-        [HL7Field(Name = "6 Sort-by Field", HL7Version = HL7Version.v26, Position = 6, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="SRT")]
-        [HL7Field(Name = "6 Sort-by Field", HL7Version = HL7Version.v27, Position = 6, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="SRT")]
-        [HL7Field(Name = "6 Sort-by Field", HL7Version = HL7Version.v28, Position = 6, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="SRT")]
-        [HL7Field(Name = "6 Sort-by Field", HL7Version = HL7Version.v281, Position = 6, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="SRT")]
+        [HL7Field(HL7Version.v24, 6, HL7Repeat.True, HL7Required.False, "SRT")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "SRT")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, "SRT")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.True, HL7Required.False, "SRT")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.False, "SRT")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.True, HL7Required.False, "SRT")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.True, HL7Required.False, "SRT")]
         public SRT[] SortbyField { get; set; }
 
         /// <summary>
@@ -110,13 +110,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute(7, "7 Segment group inclusion", "")]
-        [HL7Field(Name = "7 Segment group inclusion", HL7Version = HL7Version.v24, Position = 7, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "7 Segment group inclusion", HL7Version = HL7Version.v25, Position = 7, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "7 Segment group inclusion", HL7Version = HL7Version.v251, Position = 7, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "7 Segment group inclusion", HL7Version = HL7Version.v26, Position = 7, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "7 Segment group inclusion", HL7Version = HL7Version.v27, Position = 7, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "7 Segment group inclusion", HL7Version = HL7Version.v28, Position = 7, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="ID")]
-        [HL7Field(Name = "7 Segment group inclusion", HL7Version = HL7Version.v281, Position = 7, Repeat = HL7Repeat.True, Required = HL7Required.False, CustomType="ID")]
+        [HL7Field(HL7Version.v24, 7, HL7Repeat.True, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "ID")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "ID")]
         [SegmentGroup]
         public string[] Segmentgroupinclusion { get; set; }
 
@@ -126,13 +126,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(8, "AdditionalValue1")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue1 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -140,13 +140,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(9, "AdditionalValue2")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue2 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -154,13 +154,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(10, "AdditionalValue3")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue3 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -168,13 +168,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(11, "AdditionalValue4")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue4 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -182,13 +182,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(12, "AdditionalValue5")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue5 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -196,13 +196,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(13, "AdditionalValue6")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue6 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -210,13 +210,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(14, "AdditionalValue7")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue7 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -224,13 +224,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(15, "AdditionalValue8")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue8 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -238,13 +238,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(16, "AdditionalValue9")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue9 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -252,13 +252,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(17, "AdditionalValue10")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue10 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -266,13 +266,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(18, "AdditionalValue11")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue11 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -280,13 +280,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(19, "AdditionalValue12")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue12 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -294,13 +294,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(20, "AdditionalValue13")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue13 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -308,13 +308,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(21, "AdditionalValue14")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue14 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -322,13 +322,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(22, "AdditionalValue15")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue15 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -336,13 +336,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(23, "AdditionalValue16")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue16 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -350,13 +350,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(24, "AdditionalValue17")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue17 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -364,13 +364,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(25, "AdditionalValue18")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue18 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -378,13 +378,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(26, "AdditionalValue19")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue19 { get; set; }
         /// <summary>
         /// Some HL7 message have fields that can have more data than the message specifications specify.
@@ -392,13 +392,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(27, "AdditionalValue20")]
-        [HL7Field(HL7Version = HL7Version.v23, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v231, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v24, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v25, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v251, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v26, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
-        [HL7Field(HL7Version = HL7Version.v27, Position = 1, Repeat = HL7Repeat.False, Required = HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue20 { get; set; }
 
         /// <summary>

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.RuleEngine.ActionEngine;
-using WelriFen.Segment;
+using FenveLix;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -77,10 +77,10 @@ namespace FenveLix
         {
             if (HL7Version.v23 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O01>(availableData, options, "PATIENT");
-                this.GT1 = PopSegmentParseAndCheckRequired<Segment.GT1>(availableData, options, "GT1");
-                this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
+                this.GT1 = PopSegmentParseAndCheckRequired<FenveLix.GT1>(availableData, options, "GT1");
+                this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
                 ORDER = ProcessGroupArray<ORDER_RDE_O01>(availableData, options, "ORDER");
             }
 
@@ -88,12 +88,12 @@ namespace FenveLix
             // the property.
             if (HL7Version.v231 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O01>(availableData, options, "PATIENT");
-                this.GT1 = PopSegmentParseAndCheckRequired<Segment.GT1>(availableData, options, "GT1");
-                this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
+                this.GT1 = PopSegmentParseAndCheckRequired<FenveLix.GT1>(availableData, options, "GT1");
+                this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
                 ORDER = ProcessGroupArray<ORDER_RDE_O01>(availableData, options, "ORDER");
-                this.CTI = PopSegmentParseAndCheckRequiredArray<Segment.CTI>(availableData, options, "CTI");
+                this.CTI = PopSegmentParseAndCheckRequiredArray<FenveLix.CTI>(availableData, options, "CTI");
             }
 
 

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.RuleEngine.ActionEngine;
-using WelriFen.Segment;
+using FenveLix;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -108,68 +108,68 @@ namespace FenveLix
         {
             if (HL7Version.v24 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
-                this.GT1 = PopSegmentParseAndCheckRequired<Segment.GT1>(availableData, options, "GT1");
-                this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
+                this.GT1 = PopSegmentParseAndCheckRequired<FenveLix.GT1>(availableData, options, "GT1");
+                this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.CTI = PopSegmentParseAndCheckRequiredArray<Segment.CTI>(availableData, options, "CTI");
+                this.CTI = PopSegmentParseAndCheckRequiredArray<FenveLix.CTI>(availableData, options, "CTI");
             }
 
             // In 2.5 and later, SFT is read after ORDER here, although its attribute gives it
             // position 2. Moving this call changes which segments end up in SFT.
             if (HL7Version.v25 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             // From 2.6 onward a single UAC follows SFT. UAC is non-repeating, so it is read with
             // the single-segment pop.
             if (HL7Version.v26 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<Segment.UAC>(availableData, options, "UAC");
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v27 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<Segment.UAC>(availableData, options, "UAC");
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<Segment.UAC>(availableData, options, "UAC");
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v281 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<Segment.UAC>(availableData, options, "UAC");
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
 

@@ -3,7 +3,7 @@ namespace FenveLix;
 using System.Collections.Generic;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-using HL7Version = WelriFen.HL7Version;
+using WelriFen;
 
 
 /// <summary>
@@ -20,15 +20,15 @@ public class RDF : WelriFen.DataTypes.AbstractSegment
     /// writes it into that same position, so the two methods must change together.
     /// </summary>
     [System.Runtime.Serialization.DataMemberAttribute()]
-    [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, @"NM")]
-        [HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, @"NM")]
-        [HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, @"NM")]
-        [HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, @"NM")]
-        [HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, @"NM")]
-        [HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, @"NM")]
-        [HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, @"NM")]
-        [HL7Field(WelriFen.HL7Version.v28, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, @"NM")]
-        [HL7Field(WelriFen.HL7Version.v281, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, @"NM")]
+    [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, @"NM")]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, @"NM")]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, @"NM")]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, @"NM")]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, @"NM")]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, @"NM")]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, @"NM")]
+        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, @"NM")]
+        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, @"NM")]
         [PropertyClassification("1 Number of Columns per Row", 1)]
     public WelriFen.DataTypes.NM NumberofColumnsperRow {
         get; set;
@@ -41,17 +41,17 @@ public class RDF : WelriFen.DataTypes.AbstractSegment
     /// </summary>
     [System.Runtime.Serialization.DataMemberAttribute()]
     [DataTypesAttribute()]
-            [HL7Field(WelriFen.HL7Version.v23, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, @"RCD")]
-        [HL7Field(WelriFen.HL7Version.v231, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, @"RCD")]
-        [HL7Field(WelriFen.HL7Version.v24, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, @"RCD")]
-        [HL7Field(WelriFen.HL7Version.v25, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, @"RCD")]
-        [HL7Field(WelriFen.HL7Version.v251, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, @"RCD")]
-        [HL7Field(WelriFen.HL7Version.v26, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, @"RCD")]
-        [HL7Field(WelriFen.HL7Version.v27, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, @"RCD")]
-        [HL7Field(WelriFen.HL7Version.v28, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, @"RCD")]
-        [HL7Field(WelriFen.HL7Version.v281, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, @"RCD")]
+            [HL7Field(HL7Version.v23, 2, HL7Repeat.True, HL7Required.True, @"RCD")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.True, HL7Required.True, @"RCD")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.True, HL7Required.True, @"RCD")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.True, @"RCD")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.True, @"RCD")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.True, @"RCD")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.True, @"RCD")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.True, @"RCD")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.True, @"RCD")]
         [PropertyClassification("2 Column Description", 2)]
-    public WelriFen.DataTypes.RCD[] ColumnDescription {
+    public FenveLix.RCD[] ColumnDescription {
         get; set;
     }
     /// <summary>
@@ -60,121 +60,121 @@ public class RDF : WelriFen.DataTypes.AbstractSegment
     /// with the serialized object.
     /// </summary>
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue1", 3)]
     public string AdditionalValue1 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue2", 4)]
     public string AdditionalValue2 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue3", 5)]
     public string AdditionalValue3 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue4", 6)]
     public string AdditionalValue4 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue5", 7)]
     public string AdditionalValue5 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue6", 8)]
     public string AdditionalValue6 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue7", 9)]
     public string AdditionalValue7 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue8", 10)]
     public string AdditionalValue8 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue9", 11)]
     public string AdditionalValue9 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue10", 12)]
     public string AdditionalValue10 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue11", 13)]
     public string AdditionalValue11 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue12", 14)]
     public string AdditionalValue12 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue13", 15)]
     public string AdditionalValue13 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue14", 16)]
     public string AdditionalValue14 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue15", 17)]
     public string AdditionalValue15 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue16", 18)]
     public string AdditionalValue16 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue17", 19)]
     public string AdditionalValue17 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue18", 20)]
     public string AdditionalValue18 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue19", 21)]
     public string AdditionalValue19 {
         get; set;
     }
     [System.Runtime.Serialization.DataMemberAttribute()]
-        [HL7Field(WelriFen.HL7Version.v23, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v231, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v24, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v25, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v251, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v26, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False), HL7Field(WelriFen.HL7Version.v27, 1, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False), HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         [PropertyClassification("AdditionalValue20", 22)]
     public string AdditionalValue20 {
         get; set;
@@ -214,7 +214,7 @@ public class RDF : WelriFen.DataTypes.AbstractSegment
         this.NumberofColumnsperRow = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(rdfSegmentParts, 1, options, typeof(WelriFen.DataTypes.NM), "RDF.1");
         // The generic array helper builds RCD elements from position 2. It handles splitting the
         // repetitions inside that field, since this method hands it the whole field text.
-        this.ColumnDescription = AbstractSegment.ParseTextAtPositionIntoDataArray<WelriFen.DataTypes.RCD>(rdfSegmentParts, 2, options, "RDF.2");
+        this.ColumnDescription = AbstractSegment.ParseTextAtPositionIntoDataArray<FenveLix.RCD>(rdfSegmentParts, 2, options, "RDF.2");
     }
     /// <summary>
     /// Builds the segment's ER7 text: the identifier, then each field in position order, joined by

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.RuleEngine.ActionEngine;
-using WelriFen.Segment;
+using FenveLix;
+using FenveLix;
 
 namespace FenveLix
 {
@@ -76,22 +76,22 @@ namespace FenveLix
         {
             if (HL7Version.v23 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDO_O01>(availableData, options, "PATIENT");
-                this.GT1 = PopSegmentParseAndCheckRequired<Segment.GT1>(availableData, options, "GT1");
-                this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
+                this.GT1 = PopSegmentParseAndCheckRequired<FenveLix.GT1>(availableData, options, "GT1");
+                this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
                 ORDER = ProcessGroupArray<ORDER_RDO_O01>(availableData, options, "ORDER");
-                this.BLG = PopSegmentParseAndCheckRequired<Segment.BLG>(availableData, options, "BLG");
+                this.BLG = PopSegmentParseAndCheckRequired<FenveLix.BLG>(availableData, options, "BLG");
             }
 
             if (HL7Version.v231 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDO_O01>(availableData, options, "PATIENT");
-                this.GT1 = PopSegmentParseAndCheckRequired<Segment.GT1>(availableData, options, "GT1");
-                this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
+                this.GT1 = PopSegmentParseAndCheckRequired<FenveLix.GT1>(availableData, options, "GT1");
+                this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
                 ORDER = ProcessGroupArray<ORDER_RDO_O01>(availableData, options, "ORDER");
-                this.BLG = PopSegmentParseAndCheckRequired<Segment.BLG>(availableData, options, "BLG");
+                this.BLG = PopSegmentParseAndCheckRequired<FenveLix.BLG>(availableData, options, "BLG");
             }
 
 

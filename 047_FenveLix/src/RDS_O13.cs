@@ -124,62 +124,62 @@ namespace FenveLix
                 // The read order differs from the declared positions, for example SFT is position
                 // 2 but is read last. Moving a call changes which segments match, because each one
                 // pops from the same stack.
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.NTE>(availableData, options, "NTE");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.FT1 = this.PopSegmentParseAndCheckRequiredArray<WelriFen.FT1>(availableData, options, "FT1");
+                this.FT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.FT1>(availableData, options, "FT1");
             }
 
             if (HL7Version.v25 == options.Version)
             {
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.NTE>(availableData, options, "NTE");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.NTE>(availableData, options, "NTE");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.NTE>(availableData, options, "NTE");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.UAC>(availableData, options, "UAC");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v27 == options.Version)
             {
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.NTE>(availableData, options, "NTE");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.UAC>(availableData, options, "UAC");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.NTE>(availableData, options, "NTE");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.UAC>(availableData, options, "UAC");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v281 == options.Version)
             {
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.NTE>(availableData, options, "NTE");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.UAC>(availableData, options, "UAC");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             // Anything still left after the version blocks is handed to the Z-segment reader. What
@@ -252,7 +252,7 @@ namespace FenveLix
         /// Z-segments. Null or empty arrays are skipped. Segments are joined with a single carriage
         /// return, and there is none after the last one.
         /// </summary>
-        public override string GetER7(WelriFen.DataTypes.HL7ParserOptions options)
+        public override string GetER7(WelriFen.HL7ParserOptions options)
         {
             System.Collections.Generic.List<string> messageSegmentsAsER7 = new System.Collections.Generic.List<string>();
 

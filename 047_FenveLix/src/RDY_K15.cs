@@ -156,84 +156,84 @@ namespace FenveLix
                 // This order must match the order the segments appear in the text. Swapping two
                 // pops changes which segment each one tries to match, because all of them draw
                 // from one stack.
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.QAK>(availableData, options, "QAK");
-                this.QPD = this.PopSegmentParseAndCheckRequired<WelriFen.QPD>(availableData, options, "QPD");
-                this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DSP>(availableData, options, "DSP");
-                this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DSC>(availableData, options, "DSC");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.QPD = this.PopSegmentParseAndCheckRequired<FenveLix.QPD>(availableData, options, "QPD");
+                this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
             }
 
             if (HL7Version.v25 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.QAK>(availableData, options, "QAK");
-                this.QPD = this.PopSegmentParseAndCheckRequired<WelriFen.QPD>(availableData, options, "QPD");
-                this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DSP>(availableData, options, "DSP");
-                this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DSC>(availableData, options, "DSC");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.QPD = this.PopSegmentParseAndCheckRequired<FenveLix.QPD>(availableData, options, "QPD");
+                this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
                 // SFT is read after DSC here, although its declared position is 2, so its place in
                 // the text and its position number do not agree.
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.QAK>(availableData, options, "QAK");
-                this.QPD = this.PopSegmentParseAndCheckRequired<WelriFen.QPD>(availableData, options, "QPD");
-                this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DSP>(availableData, options, "DSP");
-                this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.QPD = this.PopSegmentParseAndCheckRequired<FenveLix.QPD>(availableData, options, "QPD");
+                this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.QAK>(availableData, options, "QAK");
-                this.QPD = this.PopSegmentParseAndCheckRequired<WelriFen.QPD>(availableData, options, "QPD");
-                this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DSP>(availableData, options, "DSP");
-                this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.UAC>(availableData, options, "UAC");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.QPD = this.PopSegmentParseAndCheckRequired<FenveLix.QPD>(availableData, options, "QPD");
+                this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v27 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.QAK>(availableData, options, "QAK");
-                this.QPD = this.PopSegmentParseAndCheckRequired<WelriFen.QPD>(availableData, options, "QPD");
-                this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DSP>(availableData, options, "DSP");
-                this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.UAC>(availableData, options, "UAC");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.QPD = this.PopSegmentParseAndCheckRequired<FenveLix.QPD>(availableData, options, "QPD");
+                this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.QAK>(availableData, options, "QAK");
-                this.QPD = this.PopSegmentParseAndCheckRequired<WelriFen.QPD>(availableData, options, "QPD");
-                this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DSP>(availableData, options, "DSP");
-                this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.UAC>(availableData, options, "UAC");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.QPD = this.PopSegmentParseAndCheckRequired<FenveLix.QPD>(availableData, options, "QPD");
+                this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v281 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.MSA>(availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequired<WelriFen.ERR>(availableData, options, "ERR");
-                this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.QAK>(availableData, options, "QAK");
-                this.QPD = this.PopSegmentParseAndCheckRequired<WelriFen.QPD>(availableData, options, "QPD");
-                this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DSP>(availableData, options, "DSP");
-                this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.UAC>(availableData, options, "UAC");
+                this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
+                this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+                this.QPD = this.PopSegmentParseAndCheckRequired<FenveLix.QPD>(availableData, options, "QPD");
+                this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+                this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             // What remains after the known segments is passed on as custom Z-segments, and any
@@ -305,7 +305,7 @@ namespace FenveLix
         /// and UAC, then Z-segments. A null property is skipped, including required ones, so the
         /// output can lack MSA or QAK without any error here.
         /// </summary>
-        public override string GetER7(WelriFen.DataTypes.HL7ParserOptions options)
+        public override string GetER7(WelriFen.HL7ParserOptions options)
         {
             System.Collections.Generic.List<string> messageSegmentsAsER7 = new System.Collections.Generic.List<string>();
 

@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 using TorveNor.Design.Properties;
 using System;
-using WelriFen.DataTypes.PrimitiveTypes;
+using WelriFen.DataTypes;
 using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 	/// <summary>
@@ -42,26 +42,26 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 		/// </summary>
 		[DataMember]
 		[PropertyClassification(@"RF1", 3)]
-		[HL7Field(Version = HL7Version.v23, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"RF1")]
-		[HL7Field(Version = HL7Version.v231, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"RF1")]
-		[HL7Field(Version = HL7Version.v24, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"RF1")]
-		[HL7Field(Version = HL7Version.v25, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"RF1")]
-		[HL7Field(Version = HL7Version.v251, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"RF1")]
-		[HL7Field(Version = HL7Version.v26, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"RF1")]
-		[HL7Field(Version = HL7Version.v27, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"RF1")]
-		[HL7Field(Version = HL7Version.v28, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"RF1")]
-		[HL7Field(Version = HL7Version.v281, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"RF1")]
+		[HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.False, @"RF1")]
+		[HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.False, @"RF1")]
+		[HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.False, @"RF1")]
+		[HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.False, @"RF1")]
+		[HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.False, @"RF1")]
+		[HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.False, @"RF1")]
+		[HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.False, @"RF1")]
+		[HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, @"RF1")]
+		[HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, @"RF1")]
 		public RF1 RF1 { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"AUTHORIZATION", 5)]
-		[HL7Field(Version = HL7Version.v23, Position = 5, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "AUTHORIZATION_REF_I15")]
+		[HL7Field(HL7Version.v23, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_REF_I15")]
 		public AUTHORIZATION_REF_I15[] AUTHORIZATION { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"PROVIDER", 11)]
-		[HL7Field(Version = HL7Version.v23, Position = 11, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROVIDER_REF_I15")]
-		[HL7Field(Version = HL7Version.v231, Position = 11, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROVIDER_REF_I12")]
+		[HL7Field(HL7Version.v23, 11, HL7Repeat.True, HL7Required.False, "PROVIDER_REF_I15")]
+		[HL7Field(HL7Version.v231, 11, HL7Repeat.True, HL7Required.False, "PROVIDER_REF_I12")]
 		public PROVIDER_REF_I15[] PROVIDER { get; set; }
 
 		/// <summary>
@@ -70,41 +70,41 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 		/// </summary>
 		[DataMember]
 		[PropertyClassification(@"PID", 19)]
-		[HL7Field(Version = HL7Version.v23, Position = 19, Repeat = HL7Repeat.False, Required = HL7Required.True, TypeName = @"PID")]
-		[HL7Field(Version = HL7Version.v231, Position = 19, Repeat = HL7Repeat.False, Required = HL7Required.True, TypeName = @"PID")]
-		[HL7Field(Version = HL7Version.v24, Position = 19, Repeat = HL7Repeat.False, Required = HL7Required.True, TypeName = @"PID")]
-		[HL7Field(Version = HL7Version.v25, Position = 12, Repeat = HL7Repeat.False, Required = HL7Required.True, TypeName = @"PID")]
-		[HL7Field(Version = HL7Version.v251, Position = 12, Repeat = HL7Repeat.False, Required = HL7Required.True, TypeName = @"PID")]
-		[HL7Field(Version = HL7Version.v26, Position = 13, Repeat = HL7Repeat.False, Required = HL7Required.True, TypeName = @"PID")]
-		[HL7Field(Version = HL7Version.v27, Position = 13, Repeat = HL7Repeat.False, Required = HL7Required.True, TypeName = @"PID")]
-		[HL7Field(Version = HL7Version.v28, Position = 13, Repeat = HL7Repeat.False, Required = HL7Required.True, TypeName = @"PID")]
-		[HL7Field(Version = HL7Version.v281, Position = 13, Repeat = HL7Repeat.False, Required = HL7Required.True, TypeName = @"PID")]
+		[HL7Field(HL7Version.v23, 19, HL7Repeat.False, HL7Required.True, @"PID")]
+		[HL7Field(HL7Version.v231, 19, HL7Repeat.False, HL7Required.True, @"PID")]
+		[HL7Field(HL7Version.v24, 19, HL7Repeat.False, HL7Required.True, @"PID")]
+		[HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.True, @"PID")]
+		[HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.True, @"PID")]
+		[HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.True, @"PID")]
+		[HL7Field(HL7Version.v27, 13, HL7Repeat.False, HL7Required.True, @"PID")]
+		[HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.True, @"PID")]
+		[HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.True, @"PID")]
 		public PID PID { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"NK1", 22)]
-		[HL7Field(Version = HL7Version.v23, Position = 22, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NK1")]
-		[HL7Field(Version = HL7Version.v231, Position = 22, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NK1")]
-		[HL7Field(Version = HL7Version.v24, Position = 22, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NK1")]
-		[HL7Field(Version = HL7Version.v25, Position = 13, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NK1")]
-		[HL7Field(Version = HL7Version.v251, Position = 13, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NK1")]
-		[HL7Field(Version = HL7Version.v26, Position = 14, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NK1")]
-		[HL7Field(Version = HL7Version.v27, Position = 14, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NK1")]
-		[HL7Field(Version = HL7Version.v28, Position = 14, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NK1")]
-		[HL7Field(Version = HL7Version.v281, Position = 14, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NK1")]
+		[HL7Field(HL7Version.v23, 22, HL7Repeat.True, HL7Required.False, @"NK1")]
+		[HL7Field(HL7Version.v231, 22, HL7Repeat.True, HL7Required.False, @"NK1")]
+		[HL7Field(HL7Version.v24, 22, HL7Repeat.True, HL7Required.False, @"NK1")]
+		[HL7Field(HL7Version.v25, 13, HL7Repeat.True, HL7Required.False, @"NK1")]
+		[HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.False, @"NK1")]
+		[HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.False, @"NK1")]
+		[HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, @"NK1")]
+		[HL7Field(HL7Version.v28, 14, HL7Repeat.True, HL7Required.False, @"NK1")]
+		[HL7Field(HL7Version.v281, 14, HL7Repeat.True, HL7Required.False, @"NK1")]
 		public NK1[] NK1 { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"GT1", 27)]
-		[HL7Field(Version = HL7Version.v23, Position = 27, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"GT1")]
-		[HL7Field(Version = HL7Version.v231, Position = 27, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"GT1")]
-		[HL7Field(Version = HL7Version.v24, Position = 27, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"GT1")]
-		[HL7Field(Version = HL7Version.v25, Position = 14, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"GT1")]
-		[HL7Field(Version = HL7Version.v251, Position = 14, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"GT1")]
-		[HL7Field(Version = HL7Version.v26, Position = 15, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"GT1")]
-		[HL7Field(Version = HL7Version.v27, Position = 15, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"GT1")]
-		[HL7Field(Version = HL7Version.v28, Position = 15, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"GT1")]
-		[HL7Field(Version = HL7Version.v281, Position = 15, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"GT1")]
+		[HL7Field(HL7Version.v23, 27, HL7Repeat.True, HL7Required.False, @"GT1")]
+		[HL7Field(HL7Version.v231, 27, HL7Repeat.True, HL7Required.False, @"GT1")]
+		[HL7Field(HL7Version.v24, 27, HL7Repeat.True, HL7Required.False, @"GT1")]
+		[HL7Field(HL7Version.v25, 14, HL7Repeat.True, HL7Required.False, @"GT1")]
+		[HL7Field(HL7Version.v251, 14, HL7Repeat.True, HL7Required.False, @"GT1")]
+		[HL7Field(HL7Version.v26, 15, HL7Repeat.True, HL7Required.False, @"GT1")]
+		[HL7Field(HL7Version.v27, 15, HL7Repeat.True, HL7Required.False, @"GT1")]
+		[HL7Field(HL7Version.v28, 15, HL7Repeat.True, HL7Required.False, @"GT1")]
+		[HL7Field(HL7Version.v281, 15, HL7Repeat.True, HL7Required.False, @"GT1")]
 		public GT1[] GT1 { get; set; }
 
 		/// <summary>
@@ -113,103 +113,103 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 		/// </summary>
 		[DataMember]
 		[PropertyClassification(@"INSURANCE", 30)]
-		[HL7Field(Version = HL7Version.v23, Position = 30, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = "INSURANCE_REF_I15")]
-		[HL7Field(Version = HL7Version.v231, Position = 30, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "INSURANCE_REF_I12")]
-		[HL7Field(Version = HL7Version.v24, Position = 30, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "INSURANCE_REF_I12")]
-		[HL7Field(Version = HL7Version.v25, Position = 15, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "INSURANCE_REF_I12")]
-		[HL7Field(Version = HL7Version.v251, Position = 15, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "INSURANCE_REF_I12")]
-		[HL7Field(Version = HL7Version.v26, Position = 16, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "INSURANCE_REF_I12")]
-		[HL7Field(Version = HL7Version.v27, Position = 16, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "INSURANCE_REF_I12")]
-		[HL7Field(Version = HL7Version.v28, Position = 16, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "INSURANCE_REF_I12")]
-		[HL7Field(Version = HL7Version.v281, Position = 16, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "INSURANCE_REF_I12")]
+		[HL7Field(HL7Version.v23, 30, HL7Repeat.False, HL7Required.False, "INSURANCE_REF_I15")]
+		[HL7Field(HL7Version.v231, 30, HL7Repeat.True, HL7Required.False, "INSURANCE_REF_I12")]
+		[HL7Field(HL7Version.v24, 30, HL7Repeat.True, HL7Required.False, "INSURANCE_REF_I12")]
+		[HL7Field(HL7Version.v25, 15, HL7Repeat.True, HL7Required.False, "INSURANCE_REF_I12")]
+		[HL7Field(HL7Version.v251, 15, HL7Repeat.True, HL7Required.False, "INSURANCE_REF_I12")]
+		[HL7Field(HL7Version.v26, 16, HL7Repeat.True, HL7Required.False, "INSURANCE_REF_I12")]
+		[HL7Field(HL7Version.v27, 16, HL7Repeat.True, HL7Required.False, "INSURANCE_REF_I12")]
+		[HL7Field(HL7Version.v28, 16, HL7Repeat.True, HL7Required.False, "INSURANCE_REF_I12")]
+		[HL7Field(HL7Version.v281, 16, HL7Repeat.True, HL7Required.False, "INSURANCE_REF_I12")]
 		public INSURANCE_REF_I15[] INSURANCE { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"ACC", 42)]
-		[HL7Field(Version = HL7Version.v23, Position = 42, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"ACC")]
-		[HL7Field(Version = HL7Version.v231, Position = 42, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"ACC")]
-		[HL7Field(Version = HL7Version.v24, Position = 42, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"ACC")]
-		[HL7Field(Version = HL7Version.v25, Position = 22, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"ACC")]
-		[HL7Field(Version = HL7Version.v251, Position = 22, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"ACC")]
-		[HL7Field(Version = HL7Version.v26, Position = 23, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"ACC")]
-		[HL7Field(Version = HL7Version.v27, Position = 21, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"ACC")]
-		[HL7Field(Version = HL7Version.v28, Position = 21, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"ACC")]
-		[HL7Field(Version = HL7Version.v281, Position = 21, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"ACC")]
+		[HL7Field(HL7Version.v23, 42, HL7Repeat.False, HL7Required.False, @"ACC")]
+		[HL7Field(HL7Version.v231, 42, HL7Repeat.False, HL7Required.False, @"ACC")]
+		[HL7Field(HL7Version.v24, 42, HL7Repeat.False, HL7Required.False, @"ACC")]
+		[HL7Field(HL7Version.v25, 22, HL7Repeat.False, HL7Required.False, @"ACC")]
+		[HL7Field(HL7Version.v251, 22, HL7Repeat.False, HL7Required.False, @"ACC")]
+		[HL7Field(HL7Version.v26, 23, HL7Repeat.False, HL7Required.False, @"ACC")]
+		[HL7Field(HL7Version.v27, 21, HL7Repeat.False, HL7Required.False, @"ACC")]
+		[HL7Field(HL7Version.v28, 21, HL7Repeat.False, HL7Required.False, @"ACC")]
+		[HL7Field(HL7Version.v281, 21, HL7Repeat.False, HL7Required.False, @"ACC")]
 		public ACC ACC { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"DG1", 46)]
-		[HL7Field(Version = HL7Version.v23, Position = 46, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DG1")]
-		[HL7Field(Version = HL7Version.v231, Position = 46, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DG1")]
-		[HL7Field(Version = HL7Version.v24, Position = 46, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DG1")]
-		[HL7Field(Version = HL7Version.v25, Position = 23, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DG1")]
-		[HL7Field(Version = HL7Version.v251, Position = 23, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DG1")]
-		[HL7Field(Version = HL7Version.v26, Position = 24, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DG1")]
-		[HL7Field(Version = HL7Version.v27, Position = 22, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DG1")]
-		[HL7Field(Version = HL7Version.v28, Position = 22, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DG1")]
-		[HL7Field(Version = HL7Version.v281, Position = 22, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DG1")]
+		[HL7Field(HL7Version.v23, 46, HL7Repeat.True, HL7Required.False, @"DG1")]
+		[HL7Field(HL7Version.v231, 46, HL7Repeat.True, HL7Required.False, @"DG1")]
+		[HL7Field(HL7Version.v24, 46, HL7Repeat.True, HL7Required.False, @"DG1")]
+		[HL7Field(HL7Version.v25, 23, HL7Repeat.True, HL7Required.False, @"DG1")]
+		[HL7Field(HL7Version.v251, 23, HL7Repeat.True, HL7Required.False, @"DG1")]
+		[HL7Field(HL7Version.v26, 24, HL7Repeat.True, HL7Required.False, @"DG1")]
+		[HL7Field(HL7Version.v27, 22, HL7Repeat.True, HL7Required.False, @"DG1")]
+		[HL7Field(HL7Version.v28, 22, HL7Repeat.True, HL7Required.False, @"DG1")]
+		[HL7Field(HL7Version.v281, 22, HL7Repeat.True, HL7Required.False, @"DG1")]
 		public DG1[] DG1 { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"DRG", 51)]
-		[HL7Field(Version = HL7Version.v23, Position = 51, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DRG")]
-		[HL7Field(Version = HL7Version.v231, Position = 51, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DRG")]
-		[HL7Field(Version = HL7Version.v24, Position = 51, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DRG")]
-		[HL7Field(Version = HL7Version.v25, Position = 24, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DRG")]
-		[HL7Field(Version = HL7Version.v251, Position = 24, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DRG")]
-		[HL7Field(Version = HL7Version.v26, Position = 25, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DRG")]
-		[HL7Field(Version = HL7Version.v27, Position = 23, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DRG")]
-		[HL7Field(Version = HL7Version.v28, Position = 23, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DRG")]
-		[HL7Field(Version = HL7Version.v281, Position = 23, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"DRG")]
+		[HL7Field(HL7Version.v23, 51, HL7Repeat.True, HL7Required.False, @"DRG")]
+		[HL7Field(HL7Version.v231, 51, HL7Repeat.True, HL7Required.False, @"DRG")]
+		[HL7Field(HL7Version.v24, 51, HL7Repeat.True, HL7Required.False, @"DRG")]
+		[HL7Field(HL7Version.v25, 24, HL7Repeat.True, HL7Required.False, @"DRG")]
+		[HL7Field(HL7Version.v251, 24, HL7Repeat.True, HL7Required.False, @"DRG")]
+		[HL7Field(HL7Version.v26, 25, HL7Repeat.True, HL7Required.False, @"DRG")]
+		[HL7Field(HL7Version.v27, 23, HL7Repeat.True, HL7Required.False, @"DRG")]
+		[HL7Field(HL7Version.v28, 23, HL7Repeat.True, HL7Required.False, @"DRG")]
+		[HL7Field(HL7Version.v281, 23, HL7Repeat.True, HL7Required.False, @"DRG")]
 		public DRG[] DRG { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"AL1", 56)]
-		[HL7Field(Version = HL7Version.v23, Position = 56, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"AL1")]
-		[HL7Field(Version = HL7Version.v231, Position = 56, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"AL1")]
-		[HL7Field(Version = HL7Version.v24, Position = 56, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"AL1")]
-		[HL7Field(Version = HL7Version.v25, Position = 25, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"AL1")]
-		[HL7Field(Version = HL7Version.v251, Position = 25, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"AL1")]
-		[HL7Field(Version = HL7Version.v26, Position = 26, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"AL1")]
-		[HL7Field(Version = HL7Version.v27, Position = 24, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"AL1")]
-		[HL7Field(Version = HL7Version.v28, Position = 24, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"AL1")]
-		[HL7Field(Version = HL7Version.v281, Position = 24, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"AL1")]
+		[HL7Field(HL7Version.v23, 56, HL7Repeat.True, HL7Required.False, @"AL1")]
+		[HL7Field(HL7Version.v231, 56, HL7Repeat.True, HL7Required.False, @"AL1")]
+		[HL7Field(HL7Version.v24, 56, HL7Repeat.True, HL7Required.False, @"AL1")]
+		[HL7Field(HL7Version.v25, 25, HL7Repeat.True, HL7Required.False, @"AL1")]
+		[HL7Field(HL7Version.v251, 25, HL7Repeat.True, HL7Required.False, @"AL1")]
+		[HL7Field(HL7Version.v26, 26, HL7Repeat.True, HL7Required.False, @"AL1")]
+		[HL7Field(HL7Version.v27, 24, HL7Repeat.True, HL7Required.False, @"AL1")]
+		[HL7Field(HL7Version.v28, 24, HL7Repeat.True, HL7Required.False, @"AL1")]
+		[HL7Field(HL7Version.v281, 24, HL7Repeat.True, HL7Required.False, @"AL1")]
 		public AL1[] AL1 { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"PROCEDURE", 59)]
-		[HL7Field(Version = HL7Version.v23, Position = 59, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROCEDURE_REF_I15")]
-		[HL7Field(Version = HL7Version.v231, Position = 59, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROCEDURE_REF_I12")]
-		[HL7Field(Version = HL7Version.v24, Position = 59, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROCEDURE_REF_I12")]
-		[HL7Field(Version = HL7Version.v25, Position = 26, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROCEDURE_REF_I12")]
-		[HL7Field(Version = HL7Version.v251, Position = 26, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROCEDURE_REF_I12")]
-		[HL7Field(Version = HL7Version.v26, Position = 27, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROCEDURE_REF_I12")]
-		[HL7Field(Version = HL7Version.v27, Position = 25, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROCEDURE_REF_I12")]
-		[HL7Field(Version = HL7Version.v28, Position = 25, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROCEDURE_REF_I12")]
-		[HL7Field(Version = HL7Version.v281, Position = 25, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROCEDURE_REF_I12")]
+		[HL7Field(HL7Version.v23, 59, HL7Repeat.True, HL7Required.False, "PROCEDURE_REF_I15")]
+		[HL7Field(HL7Version.v231, 59, HL7Repeat.True, HL7Required.False, "PROCEDURE_REF_I12")]
+		[HL7Field(HL7Version.v24, 59, HL7Repeat.True, HL7Required.False, "PROCEDURE_REF_I12")]
+		[HL7Field(HL7Version.v25, 26, HL7Repeat.True, HL7Required.False, "PROCEDURE_REF_I12")]
+		[HL7Field(HL7Version.v251, 26, HL7Repeat.True, HL7Required.False, "PROCEDURE_REF_I12")]
+		[HL7Field(HL7Version.v26, 27, HL7Repeat.True, HL7Required.False, "PROCEDURE_REF_I12")]
+		[HL7Field(HL7Version.v27, 25, HL7Repeat.True, HL7Required.False, "PROCEDURE_REF_I12")]
+		[HL7Field(HL7Version.v28, 25, HL7Repeat.True, HL7Required.False, "PROCEDURE_REF_I12")]
+		[HL7Field(HL7Version.v281, 25, HL7Repeat.True, HL7Required.False, "PROCEDURE_REF_I12")]
 		public PROCEDURE_REF_I15[] PROCEDURE { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"RESULTS", 70)]
-		[HL7Field(Version = HL7Version.v23, Position = 70, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "RESULTS_REF_I15")]
+		[HL7Field(HL7Version.v23, 70, HL7Repeat.True, HL7Required.False, "RESULTS_REF_I15")]
 		public RESULTS_REF_I15[] RESULTS { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"VISIT", 90)]
-		[HL7Field(Version = HL7Version.v23, Position = 90, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = "VISIT_REF_I15")]
+		[HL7Field(HL7Version.v23, 90, HL7Repeat.False, HL7Required.False, "VISIT_REF_I15")]
 		public VISIT_REF_I15 VISIT { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"NTE", 104)]
-		[HL7Field(Version = HL7Version.v23, Position = 104, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NTE")]
-		[HL7Field(Version = HL7Version.v231, Position = 103, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NTE")]
-		[HL7Field(Version = HL7Version.v24, Position = 103, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NTE")]
-		[HL7Field(Version = HL7Version.v25, Position = 55, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NTE")]
-		[HL7Field(Version = HL7Version.v251, Position = 55, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NTE")]
-		[HL7Field(Version = HL7Version.v26, Position = 52, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NTE")]
-		[HL7Field(Version = HL7Version.v27, Position = 44, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NTE")]
-		[HL7Field(Version = HL7Version.v28, Position = 45, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NTE")]
-		[HL7Field(Version = HL7Version.v281, Position = 45, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"NTE")]
+		[HL7Field(HL7Version.v23, 104, HL7Repeat.True, HL7Required.False, @"NTE")]
+		[HL7Field(HL7Version.v231, 103, HL7Repeat.True, HL7Required.False, @"NTE")]
+		[HL7Field(HL7Version.v24, 103, HL7Repeat.True, HL7Required.False, @"NTE")]
+		[HL7Field(HL7Version.v25, 55, HL7Repeat.True, HL7Required.False, @"NTE")]
+		[HL7Field(HL7Version.v251, 55, HL7Repeat.True, HL7Required.False, @"NTE")]
+		[HL7Field(HL7Version.v26, 52, HL7Repeat.True, HL7Required.False, @"NTE")]
+		[HL7Field(HL7Version.v27, 44, HL7Repeat.True, HL7Required.False, @"NTE")]
+		[HL7Field(HL7Version.v28, 45, HL7Repeat.True, HL7Required.False, @"NTE")]
+		[HL7Field(HL7Version.v281, 45, HL7Repeat.True, HL7Required.False, @"NTE")]
 		public NTE[] NTE { get; set; }
 
 		/// <summary>
@@ -219,24 +219,24 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 		/// </summary>
 		[DataMember]
 		[PropertyClassification(@"AUTHORIZATION_CONTACT", 5)]
-		[HL7Field(Version = HL7Version.v231, Position = 5, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "AUTHORIZATION_CONTACT_REF_I12")]
-		[HL7Field(Version = HL7Version.v24, Position = 5, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "AUTHORIZATION_CONTACT_REF_I12")]
-		[HL7Field(Version = HL7Version.v25, Position = 4, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "AUTHORIZATION_CONTACT_REF_I12")]
-		[HL7Field(Version = HL7Version.v251, Position = 4, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "AUTHORIZATION_CONTACT_REF_I12")]
-		[HL7Field(Version = HL7Version.v26, Position = 5, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "AUTHORIZATION_CONTACT_REF_I12")]
-		[HL7Field(Version = HL7Version.v27, Position = 5, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "AUTHORIZATION_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v231, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v24, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v26, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_CONTACT_REF_I12")]
 		public AUTHORIZATION_CONTACT_REF_I12[] AUTHORIZATION_CONTACT { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"OBSERVATION", 69)]
-		[HL7Field(Version = HL7Version.v231, Position = 69, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "OBSERVATION_REF_I12")]
-		[HL7Field(Version = HL7Version.v24, Position = 69, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "OBSERVATION_REF_I12")]
-		[HL7Field(Version = HL7Version.v25, Position = 35, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "OBSERVATION_REF_I12")]
-		[HL7Field(Version = HL7Version.v251, Position = 35, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "OBSERVATION_REF_I12")]
-		[HL7Field(Version = HL7Version.v26, Position = 36, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "OBSERVATION_REF_I12")]
-		[HL7Field(Version = HL7Version.v27, Position = 32, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "OBSERVATION_REF_I12")]
-		[HL7Field(Version = HL7Version.v28, Position = 32, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "OBSERVATION_REF_I12")]
-		[HL7Field(Version = HL7Version.v281, Position = 32, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "OBSERVATION_REF_I12")]
+		[HL7Field(HL7Version.v231, 69, HL7Repeat.True, HL7Required.False, "OBSERVATION_REF_I12")]
+		[HL7Field(HL7Version.v24, 69, HL7Repeat.True, HL7Required.False, "OBSERVATION_REF_I12")]
+		[HL7Field(HL7Version.v25, 35, HL7Repeat.True, HL7Required.False, "OBSERVATION_REF_I12")]
+		[HL7Field(HL7Version.v251, 35, HL7Repeat.True, HL7Required.False, "OBSERVATION_REF_I12")]
+		[HL7Field(HL7Version.v26, 36, HL7Repeat.True, HL7Required.False, "OBSERVATION_REF_I12")]
+		[HL7Field(HL7Version.v27, 32, HL7Repeat.True, HL7Required.False, "OBSERVATION_REF_I12")]
+		[HL7Field(HL7Version.v28, 32, HL7Repeat.True, HL7Required.False, "OBSERVATION_REF_I12")]
+		[HL7Field(HL7Version.v281, 32, HL7Repeat.True, HL7Required.False, "OBSERVATION_REF_I12")]
 		public OBSERVATION_REF_I12[] OBSERVATION { get; set; }
 
 		/// <summary>
@@ -244,14 +244,14 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 		/// </summary>
 		[DataMember]
 		[PropertyClassification(@"PATIENT_VISIT", 89)]
-		[HL7Field(Version = HL7Version.v231, Position = 89, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = "PATIENT_VISIT_REF_I12")]
-		[HL7Field(Version = HL7Version.v24, Position = 89, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = "PATIENT_VISIT_REF_I12")]
-		[HL7Field(Version = HL7Version.v25, Position = 51, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = "PATIENT_VISIT_REF_I12")]
-		[HL7Field(Version = HL7Version.v251, Position = 51, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = "PATIENT_VISIT_REF_I12")]
-		[HL7Field(Version = HL7Version.v26, Position = 48, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = "PATIENT_VISIT_REF_I12")]
-		[HL7Field(Version = HL7Version.v27, Position = 40, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PATIENT_VISIT_REF_I12")]
-		[HL7Field(Version = HL7Version.v28, Position = 41, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = "PATIENT_VISIT_REF_I12")]
-		[HL7Field(Version = HL7Version.v281, Position = 41, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = "PATIENT_VISIT_REF_I12")]
+		[HL7Field(HL7Version.v231, 89, HL7Repeat.False, HL7Required.False, "PATIENT_VISIT_REF_I12")]
+		[HL7Field(HL7Version.v24, 89, HL7Repeat.False, HL7Required.False, "PATIENT_VISIT_REF_I12")]
+		[HL7Field(HL7Version.v25, 51, HL7Repeat.False, HL7Required.False, "PATIENT_VISIT_REF_I12")]
+		[HL7Field(HL7Version.v251, 51, HL7Repeat.False, HL7Required.False, "PATIENT_VISIT_REF_I12")]
+		[HL7Field(HL7Version.v26, 48, HL7Repeat.False, HL7Required.False, "PATIENT_VISIT_REF_I12")]
+		[HL7Field(HL7Version.v27, 40, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_REF_I12")]
+		[HL7Field(HL7Version.v28, 41, HL7Repeat.False, HL7Required.False, "PATIENT_VISIT_REF_I12")]
+		[HL7Field(HL7Version.v281, 41, HL7Repeat.False, HL7Required.False, "PATIENT_VISIT_REF_I12")]
 		public PATIENT_VISIT_REF_I12[] PATIENT_VISIT { get; set; }
 
 		/// <summary>
@@ -259,13 +259,13 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 		/// </summary>
 		[DataMember]
 		[PropertyClassification(@"PROVIDER_CONTACT", 11)]
-		[HL7Field(Version = HL7Version.v24, Position = 11, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROVIDER_CONTACT_REF_I12")]
-		[HL7Field(Version = HL7Version.v25, Position = 8, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROVIDER_CONTACT_REF_I12")]
-		[HL7Field(Version = HL7Version.v251, Position = 8, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROVIDER_CONTACT_REF_I12")]
-		[HL7Field(Version = HL7Version.v26, Position = 9, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROVIDER_CONTACT_REF_I12")]
-		[HL7Field(Version = HL7Version.v27, Position = 9, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "PROVIDER_CONTACT_REF_I12")]
-		[HL7Field(Version = HL7Version.v28, Position = 9, Repeat = HL7Repeat.True, Required = HL7Required.True, TypeName = "PROVIDER_CONTACT_REF_I12")]
-		[HL7Field(Version = HL7Version.v281, Position = 9, Repeat = HL7Repeat.True, Required = HL7Required.True, TypeName = "PROVIDER_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v24, 11, HL7Repeat.True, HL7Required.False, "PROVIDER_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "PROVIDER_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "PROVIDER_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "PROVIDER_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "PROVIDER_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.True, "PROVIDER_CONTACT_REF_I12")]
+		[HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.True, "PROVIDER_CONTACT_REF_I12")]
 		public PROVIDER_CONTACT_REF_I12[] PROVIDER_CONTACT { get; set; }
 
 		/// <summary>
@@ -273,20 +273,20 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 		/// </summary>
 		[DataMember]
 		[PropertyClassification(@"SFT", 2)]
-		[HL7Field(Version = HL7Version.v25, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"SFT")]
-		[HL7Field(Version = HL7Version.v251, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"SFT")]
-		[HL7Field(Version = HL7Version.v26, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"SFT")]
-		[HL7Field(Version = HL7Version.v27, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"SFT")]
-		[HL7Field(Version = HL7Version.v28, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"SFT")]
-		[HL7Field(Version = HL7Version.v281, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = @"SFT")]
+		[HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, @"SFT")]
+		[HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, @"SFT")]
+		[HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, @"SFT")]
+		[HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, @"SFT")]
+		[HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, @"SFT")]
+		[HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, @"SFT")]
 		public SFT[] SFT { get; set; }
 
 		[DataMember]
 		[PropertyClassification(@"UAC", 3)]
-		[HL7Field(Version = HL7Version.v26, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"UAC")]
-		[HL7Field(Version = HL7Version.v27, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"UAC")]
-		[HL7Field(Version = HL7Version.v28, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"UAC")]
-		[HL7Field(Version = HL7Version.v281, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, TypeName = @"UAC")]
+		[HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, @"UAC")]
+		[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, @"UAC")]
+		[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, @"UAC")]
+		[HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, @"UAC")]
 		public UAC UAC { get; set; }
 
 		/// <summary>
@@ -294,7 +294,7 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 		/// </summary>
 		[DataMember]
 		[PropertyClassification(@"AUTHORIZATION_CONTACT1", 5)]
-		[HL7Field(Version = HL7Version.v28, Position = 5, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "AUTHORIZATION_CONTACT1_REF_I12")]
+		[HL7Field(HL7Version.v28, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_CONTACT1_REF_I12")]
 		public AUTHORIZATION_CONTACT1_REF_I12[] AUTHORIZATION_CONTACT1 { get; set; }
 
 		/// <summary>
@@ -302,7 +302,7 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 		/// </summary>
 		[DataMember]
 		[PropertyClassification(@"AUTHORIZATION_CONTACT2", 5)]
-		[HL7Field(Version = HL7Version.v281, Position = 5, Repeat = HL7Repeat.True, Required = HL7Required.False, TypeName = "AUTHORIZATION_CONTACT2_REF_I12")]
+		[HL7Field(HL7Version.v281, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_CONTACT2_REF_I12")]
 		public AUTHORIZATION_CONTACT2_REF_I12[] AUTHORIZATION_CONTACT2 { get; set; }
 
 		/// <summary>

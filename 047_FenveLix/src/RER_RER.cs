@@ -27,7 +27,7 @@ namespace FenveLix
             // stamped only when it exists.
             if (this.MSH != null)
             { 
-                this.MSH.MessageType = new DataTypes.MSG() { MessageCode = "RER", TriggerEvent = "RER" };
+                this.MSH.MessageType = new FenveLix.MSG() { MessageCode = "RER", TriggerEvent = "RER" };
             }
         }
         

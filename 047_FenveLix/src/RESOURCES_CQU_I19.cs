@@ -53,7 +53,7 @@ namespace FenveLix
            {
 
                bool rGSHasData = availableData.StartsWith("RGS", StringComparison.OrdinalIgnoreCase);
-               if (AbstractHL7ParseableEntity.IsRequired("RGS", options.Version) || rGSHasData)
+               if (IsRequired("RGS", options.Version) || rGSHasData)
                {
                    return rGSHasData;
                }
@@ -64,7 +64,7 @@ namespace FenveLix
 
                bool rESOURCE_DETAILHasData = rESOURCE_DETAIL.CanConsume(availableData, options);
 
-               if (AbstractHL7ParseableEntity.IsRequired("RESOURCE_DETAIL", options.Version) || rESOURCE_DETAILHasData)
+               if (IsRequired("RESOURCE_DETAIL", options.Version) || rESOURCE_DETAILHasData)
                {
                    return rESOURCE_DETAILHasData;
                }

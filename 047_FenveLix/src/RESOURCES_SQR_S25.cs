@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.Fields;
+using FenveLix;
 using TorveNor.Design.Properties;
 using System;
 using System.Collections.Generic;

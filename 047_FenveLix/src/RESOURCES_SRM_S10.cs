@@ -23,11 +23,11 @@ namespace FenveLix
         private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
         [DataMember]
         [PropertyClassification("33 RGS", 33)]
-        [HL7Field(HL7Version.v23, 33, HL7Repeat.False, HL7Required.True, SEGMENTNAME: "RGS")]
+        [HL7Field(HL7Version.v23, 33, HL7Repeat.False, HL7Required.True, "RGS")]
         public RGS RGS { get; set; }
         [DataMember]
         [PropertyClassification("34 SERVICE", 34)]
-        [HL7Field(HL7Version.v23, 34, HL7Repeat.False, HL7Required.False, SEGMENTNAME: "SERVICE_SRM_S10") ]
+        [HL7Field(HL7Version.v23, 34, HL7Repeat.False, HL7Required.False, "SERVICE_SRM_S10") ]
         public SERVICE_SRM_S10 SERVICE { get; set; }
         /// <summary>
         /// Order matters: RGS is popped before SERVICE, which matches the order the segments appear

@@ -23,11 +23,11 @@ namespace FenveLix
         private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
         [DataMember]
         [PropertyClassification("30 RGS", 30)]
-        [HL7Field(HL7Version.v23, 30, HL7Repeat.False, HL7Required.True, SEGMENTNAME: "RGS")]
+        [HL7Field(HL7Version.v23, 30, HL7Repeat.False, HL7Required.True, "RGS")]
         public RGS RGS { get; set; }
         [DataMember]
         [PropertyClassification("31 SERVICE", 31)]
-        [HL7Field(HL7Version.v23, 31, HL7Repeat.False, HL7Required.False, SEGMENTNAME: "SERVICE_SRR_S02") ]
+        [HL7Field(HL7Version.v23, 31, HL7Repeat.False, HL7Required.False, "SERVICE_SRR_S02") ]
         public SERVICE_SRR_S02 SERVICE { get; set; }
         /// <summary>
         /// Order matters: RGS is popped before SERVICE, which matches the order the segments appear

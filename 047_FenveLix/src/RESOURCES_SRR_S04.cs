@@ -21,12 +21,12 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(new string[] { "30 RGS" }, 30)]
-        [HL7Field(version: HL7Version.v23, seq: 30, repeat: HL7Repeat.False, required: HL7Required.True, type: "RGS")]
+        [HL7Field(HL7Version.v23, 30, HL7Repeat.False, HL7Required.True, "RGS")]
         public RGS RGS { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] { "31 SERVICE" }, 31)]
-        [HL7Field(version: HL7Version.v23, seq: 31, repeat: HL7Repeat.False, required: HL7Required.False, type: "SERVICE_SRR_S04")]
+        [HL7Field(HL7Version.v23, 31, HL7Repeat.False, HL7Required.False, "SERVICE_SRR_S04")]
         public SERVICE_SRR_S04 SERVICE { get; set; }
 
 

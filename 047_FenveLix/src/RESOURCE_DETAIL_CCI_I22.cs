@@ -21,30 +21,30 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification(new string[] { "21 AIS" }, 21)]
-        [HL7Field(version: HL7Version.v27, seq: 21, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIS")]
-        [HL7Field(version: HL7Version.v28, seq: 21, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIS")]
-        [HL7Field(version: HL7Version.v281, seq: 21, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIS")]
+        [HL7Field(HL7Version.v27, 21, HL7Repeat.False, HL7Required.True, "AIS")]
+        [HL7Field(HL7Version.v28, 21, HL7Repeat.False, HL7Required.True, "AIS")]
+        [HL7Field(HL7Version.v281, 21, HL7Repeat.False, HL7Required.True, "AIS")]
         public AIS AIS { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] { "23 AIG" }, 23)]
-        [HL7Field(version: HL7Version.v27, seq: 23, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIG")]
-        [HL7Field(version: HL7Version.v28, seq: 23, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIG")]
-        [HL7Field(version: HL7Version.v281, seq: 23, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIG")]
+        [HL7Field(HL7Version.v27, 23, HL7Repeat.False, HL7Required.True, "AIG")]
+        [HL7Field(HL7Version.v28, 23, HL7Repeat.False, HL7Required.True, "AIG")]
+        [HL7Field(HL7Version.v281, 23, HL7Repeat.False, HL7Required.True, "AIG")]
         public AIG AIG { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] { "25 AIL" }, 25)]
-        [HL7Field(version: HL7Version.v27, seq: 25, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIL")]
-        [HL7Field(version: HL7Version.v28, seq: 25, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIL")]
-        [HL7Field(version: HL7Version.v281, seq: 25, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIL")]
+        [HL7Field(HL7Version.v27, 25, HL7Repeat.False, HL7Required.True, "AIL")]
+        [HL7Field(HL7Version.v28, 25, HL7Repeat.False, HL7Required.True, "AIL")]
+        [HL7Field(HL7Version.v281, 25, HL7Repeat.False, HL7Required.True, "AIL")]
         public AIL AIL { get; set; }
 
         [DataMember]
         [PropertyClassification(new string[] { "27 AIP" }, 27)]
-        [HL7Field(version: HL7Version.v27, seq: 27, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIP")]
-        [HL7Field(version: HL7Version.v28, seq: 27, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIP")]
-        [HL7Field(version: HL7Version.v281, seq: 27, repeat: HL7Repeat.False, required: HL7Required.True, type: "AIP")]
+        [HL7Field(HL7Version.v27, 27, HL7Repeat.False, HL7Required.True, "AIP")]
+        [HL7Field(HL7Version.v28, 27, HL7Repeat.False, HL7Required.True, "AIP")]
+        [HL7Field(HL7Version.v281, 27, HL7Repeat.False, HL7Required.True, "AIP")]
         public AIP AIP { get; set; }
 
         /// <summary>
@@ -53,9 +53,9 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[] { "30 OBX" }, 30)]
-        [HL7Field(version: HL7Version.v27, seq: 30, repeat: HL7Repeat.True, required: HL7Required.False, type: "OBX")]
-        [HL7Field(version: HL7Version.v28, seq: 31, repeat: HL7Repeat.False, required: HL7Required.True, type: "OBX")]
-        [HL7Field(version: HL7Version.v281, seq: 31, repeat: HL7Repeat.False, required: HL7Required.True, type: "OBX")]
+        [HL7Field(HL7Version.v27, 30, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v28, 31, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v281, 31, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX[] OBX { get; set; }
 
 

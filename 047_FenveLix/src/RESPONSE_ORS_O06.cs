@@ -4,9 +4,9 @@ namespace FenveLix
     using WelriFen.DataTypes;
     using FenveLix;
     using TorveNor.Design.Flow;
-    using TorveNor.Design.ServiceClients;
-    using TorveNor.Design.UserInterface;
-    using TorveNor.ServiceLayer.Services.ServiceBus;
+    using TorveNor.Design;
+    using TorveNor.Design;
+    using TorveNor.ServiceLayer.Services;
     using System;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;

@@ -5,7 +5,7 @@ namespace FenveLix
     using System.Runtime.Serialization;
     using WelriFen.DataTypes;
     using TorveNor.Design.Properties;
-    using HLAPIDataType = WelriFen.DataTypes.HL7APIDataType;
+    using HLAPIDataType = WelriFen.DataTypes.AbstractDataType;
 
     /// <summary>
     /// Response group with patient and order parts whose position, repeat and required flags change

@@ -5,7 +5,7 @@ namespace FenveLix
     using System.Runtime.Serialization;
     using WelriFen.DataTypes;
     using TorveNor.Design.Properties;
-    using HLAPIDataType = WelriFen.DataTypes.HL7APIDataType;
+    using HLAPIDataType = WelriFen.DataTypes.AbstractDataType;
 
     /// <summary>
     /// Response group for v25 to v281: optional repeating patient parts, then order parts.

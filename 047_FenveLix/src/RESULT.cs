@@ -35,14 +35,14 @@ namespace FenveLix
         /// <summary>
         /// E - [0..1] - .EVN
         /// </summary>
-        [HL7Field(WelriFen.HL7Version.v23, 9, HL7Repeat.False, HL7Required.False, "EVN")]
-        [HL7Field(WelriFen.HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "EVN")]
+        [HL7Field(HL7Version.v23, 9, HL7Repeat.False, HL7Required.False, "EVN")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.False, "EVN")]
         [PropertyClassification(new string[] { "9 EVN" }, 9)]
-        [HL7Field(WelriFen.HL7Version.v24, 12, HL7Repeat.False, HL7Required.False, "EVN")]
-        [HL7Field(WelriFen.HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, "EVN")]
-        [HL7Field(WelriFen.HL7Version.v231, 12, HL7Repeat.False, HL7Required.False, "EVN")]
+        [HL7Field(HL7Version.v24, 12, HL7Repeat.False, HL7Required.False, "EVN")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.False, "EVN")]
+        [HL7Field(HL7Version.v231, 12, HL7Repeat.False, HL7Required.False, "EVN")]
         [DataMember()]
-        [HL7Field(WelriFen.HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, "EVN")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, "EVN")]
         public EVN EVN
         {
             get { return evnSegment; }
@@ -57,14 +57,14 @@ namespace FenveLix
         /// <summary>
         /// R - [1..1] - .PID
         /// </summary>
-        [HL7Field(WelriFen.HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v24, 14, HL7Repeat.False, HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "PID")]
-        [HL7Field(WelriFen.HL7Version.v231, 14, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v24, 14, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 14, HL7Repeat.False, HL7Required.True, "PID")]
         [DataMember()]
-        [HL7Field(WelriFen.HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "PID")]
         [PropertyClassification(new string[] { "11 PID" }, 11)]
-        [HL7Field(WelriFen.HL7Version.v23, 11, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v23, 11, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID
         {
             get { return pidSegment; }
@@ -75,14 +75,14 @@ namespace FenveLix
         /// <summary>
         /// R - [1..1] - .PV1
         /// </summary>
-        [HL7Field(WelriFen.HL7Version.v24, 15, HL7Repeat.False, HL7Required.True, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v26, 9, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v24, 15, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.True, "PV1")]
         [PropertyClassification(new string[] { "12 PV1" }, 12)]
-        [HL7Field(WelriFen.HL7Version.v23, 12, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v23, 12, HL7Repeat.False, HL7Required.True, "PV1")]
         [DataMember()]
-        [HL7Field(WelriFen.HL7Version.v231, 15, HL7Repeat.False, HL7Required.True, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, "PV1")]
-        [HL7Field(WelriFen.HL7Version.v251, 9, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v231, 15, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.True, "PV1")]
         public PV1 PV1
         {
             get { return pv1Segment; }
@@ -94,13 +94,13 @@ namespace FenveLix
         /// R - [1..1] - .TXA
         /// </summary>
         [PropertyClassification(new string[] { "13 TXA" }, 13)]
-        [HL7Field(WelriFen.HL7Version.v23, 13, HL7Repeat.False, HL7Required.True, "TXA")]
-        [HL7Field(WelriFen.HL7Version.v25, 10, HL7Repeat.False, HL7Required.True, "TXA")]
-        [HL7Field(WelriFen.HL7Version.v231, 16, HL7Repeat.False, HL7Required.True, "TXA")]
-        [HL7Field(WelriFen.HL7Version.v24, 16, HL7Repeat.False, HL7Required.True, "TXA")]
-        [HL7Field(WelriFen.HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v23, 13, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v231, 16, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v24, 16, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "TXA")]
         [DataMember()]
-        [HL7Field(WelriFen.HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "TXA")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "TXA")]
         public TXA TXA
         {
             get { return txaSegment; }
@@ -114,13 +114,13 @@ namespace FenveLix
         /// <summary>
         /// E - [0..*] - .OBX
         /// </summary>
-        [HL7Field(WelriFen.HL7Version.v251, 11, HL7Repeat.True, HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v231, 19, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v251, 11, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v231, 19, HL7Repeat.True, HL7Required.False, "OBX")]
         [PropertyClassification(new string[] { "16 OBX" }, 16)]
-        [HL7Field(WelriFen.HL7Version.v23, 16, HL7Repeat.True, HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v25, 11, HL7Repeat.True, HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v26, 11, HL7Repeat.True, HL7Required.False, "OBX")]
-        [HL7Field(WelriFen.HL7Version.v24, 19, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v23, 16, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v25, 11, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v24, 19, HL7Repeat.True, HL7Required.False, "OBX")]
         [DataMember()]
         public OBX[] OBX
         {
@@ -132,14 +132,14 @@ namespace FenveLix
         /// <summary>
         /// E - [0..1] - .DSC
         /// </summary>
-        [HL7Field(WelriFen.HL7Version.v23, 21, HL7Repeat.False, HL7Required.False, "DSC")]
-        [HL7Field(WelriFen.HL7Version.v231, 24, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v23, 21, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v231, 24, HL7Repeat.False, HL7Required.False, "DSC")]
         [DataMember()]
         [PropertyClassification(new string[] { "21 DSC" }, 21)]
-        [HL7Field(WelriFen.HL7Version.v25, 13, HL7Repeat.False, HL7Required.False, "DSC")]
-        [HL7Field(WelriFen.HL7Version.v24, 24, HL7Repeat.False, HL7Required.False, "DSC")]
-        [HL7Field(WelriFen.HL7Version.v251, 13, HL7Repeat.False, HL7Required.False, "DSC")]
-        [HL7Field(WelriFen.HL7Version.v26, 13, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v25, 13, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v24, 24, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v251, 13, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.False, "DSC")]
         public DSC DSC
         {
             get { return dscSegment; }

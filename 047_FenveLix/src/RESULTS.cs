@@ -29,7 +29,7 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification(new string[] { "40 OBX" }, 40)]
-        [HL7Field(WelriFen.HL7Version.v25, 40, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v25, 40, HL7Repeat.False, HL7Required.True, "OBX")]
         public OBX OBX
         {
             get { return obxSegment; }
@@ -40,7 +40,7 @@ namespace FenveLix
         /// <summary>
         /// E - [0..*] - .NTE
         /// </summary>
-        [HL7Field(WelriFen.HL7Version.v25, 41, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 41, HL7Repeat.True, HL7Required.False, "NTE")]
         [PropertyClassification(new string[] { "41 NTE" }, 41)]
         [DataMember()]
         public NTE[] NTE

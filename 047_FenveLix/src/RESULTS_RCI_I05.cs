@@ -6,7 +6,7 @@ namespace FenveLix
     using System.Runtime.Serialization;
     using WelriFen.DataTypes;
     using TorveNor.Design.Properties;
-    using HLAPIDataType = WelriFen.DataTypes.HL7APIDataType;
+    using HLAPIDataType = WelriFen.DataTypes.AbstractDataType;
 
     /// <summary>
     /// Result group: one required OBX segment followed by optional repeating NTE note segments.

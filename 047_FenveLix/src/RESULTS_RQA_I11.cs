@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using TorveNor.Design.Properties;
 using System.Xml.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.Segments;
+using WelriFen.DataTypes;
 namespace FenveLix
 {
 	/// <summary>

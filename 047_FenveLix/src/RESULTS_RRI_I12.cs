@@ -28,15 +28,15 @@ namespace FenveLix{
 		/// reacts to when parsing.
 		/// </summary>
 		[DataMember]
-		[HL7Field(HL7Version.v23, fieldPosition: 54, HL7Repeat.False, HL7Required.True, "OBR")]
-		[HL7Field(HL7Version.v231, fieldPosition: 53, HL7Repeat.False, HL7Required.True, "OBR")]
-		[HL7Field(HL7Version.v24, fieldPosition: 53, HL7Repeat.False, HL7Required.True, "OBR")]
-		[HL7Field(HL7Version.v25, fieldPosition: 29, HL7Repeat.False, HL7Required.True, "OBR")]
-		[HL7Field(HL7Version.v251, fieldPosition: 29, HL7Repeat.False, HL7Required.True, "OBR")]
-		[HL7Field(HL7Version.v26, fieldPosition: 30, HL7Repeat.False, HL7Required.True, "OBR")]
-		[HL7Field(HL7Version.v27, fieldPosition: 27, HL7Repeat.False, HL7Required.True, "OBR")]
-		[HL7Field(HL7Version.v28, fieldPosition: 27, HL7Repeat.False, HL7Required.True, "OBR")]
-		[HL7Field(HL7Version.v281, fieldPosition: 27, HL7Repeat.False, HL7Required.True, "OBR")]
+		[HL7Field(HL7Version.v23, 54, HL7Repeat.False, HL7Required.True, "OBR")]
+		[HL7Field(HL7Version.v231, 53, HL7Repeat.False, HL7Required.True, "OBR")]
+		[HL7Field(HL7Version.v24, 53, HL7Repeat.False, HL7Required.True, "OBR")]
+		[HL7Field(HL7Version.v25, 29, HL7Repeat.False, HL7Required.True, "OBR")]
+		[HL7Field(HL7Version.v251, 29, HL7Repeat.False, HL7Required.True, "OBR")]
+		[HL7Field(HL7Version.v26, 30, HL7Repeat.False, HL7Required.True, "OBR")]
+		[HL7Field(HL7Version.v27, 27, HL7Repeat.False, HL7Required.True, "OBR")]
+		[HL7Field(HL7Version.v28, 27, HL7Repeat.False, HL7Required.True, "OBR")]
+		[HL7Field(HL7Version.v281, 27, HL7Repeat.False, HL7Required.True, "OBR")]
 		[PropertyClassification("54 OBR", 54)]
 		public OBR OBR { get; set; } 
 		
@@ -44,15 +44,15 @@ namespace FenveLix{
 		/// Repeating and optional; zero, one or many notes may follow the OBR.
 		/// </summary>
 		[DataMember]
-		[HL7Field(HL7Version.v23, fieldPosition: 57, HL7Repeat.True, HL7Required.False, "NTE")]
-		[HL7Field(HL7Version.v231, fieldPosition: 79, HL7Repeat.True, HL7Required.False, "NTE")]
-		[HL7Field(HL7Version.v24, fieldPosition: 79, HL7Repeat.True, HL7Required.False, "NTE")]
-		[HL7Field(HL7Version.v25, fieldPosition: 43, HL7Repeat.True, HL7Required.False, "NTE")]
-		[HL7Field(HL7Version.v251, fieldPosition: 43, HL7Repeat.True, HL7Required.False, "NTE")]
-		[HL7Field(HL7Version.v26, fieldPosition: 44, HL7Repeat.True, HL7Required.False, "NTE")]
-		[HL7Field(HL7Version.v27, fieldPosition: 38, HL7Repeat.True, HL7Required.False, "NTE")]
-		[HL7Field(HL7Version.v28, fieldPosition: 39, HL7Repeat.True, HL7Required.False, "NTE")]
-		[HL7Field(HL7Version.v281, fieldPosition: 39, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v23, 57, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v231, 79, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v24, 79, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v25, 43, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v251, 43, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v26, 44, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v27, 38, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v28, 39, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v281, 39, HL7Repeat.True, HL7Required.False, "NTE")]
 		[PropertyClassification("57 NTE", 57)]
 		public NTE[] NTE { get; set; } 
 		
@@ -61,15 +61,15 @@ namespace FenveLix{
 		/// fixed segment name.
 		/// </summary>
 		[DataMember]
-		[HL7Field(HL7Version.v23, fieldPosition: 60, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
-		[HL7Field(HL7Version.v231, fieldPosition: 51, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
-		[HL7Field(HL7Version.v24, fieldPosition: 51, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
-		[HL7Field(HL7Version.v25, fieldPosition: 27, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
-		[HL7Field(HL7Version.v251, fieldPosition: 27, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
-		[HL7Field(HL7Version.v26, fieldPosition: 28, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
-		[HL7Field(HL7Version.v27, fieldPosition: 26, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
-		[HL7Field(HL7Version.v28, fieldPosition: 26, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
-		[HL7Field(HL7Version.v281, fieldPosition: 26, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
+		[HL7Field(HL7Version.v23, 60, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
+		[HL7Field(HL7Version.v231, 51, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
+		[HL7Field(HL7Version.v24, 51, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
+		[HL7Field(HL7Version.v25, 27, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
+		[HL7Field(HL7Version.v251, 27, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
+		[HL7Field(HL7Version.v26, 28, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
+		[HL7Field(HL7Version.v27, 26, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
+		[HL7Field(HL7Version.v28, 26, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
+		[HL7Field(HL7Version.v281, 26, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I12")]
 		[PropertyClassification("60 OBSERVATION", 60)]
 		public OBSERVATION_RRI_I12[] OBSERVATION { get; set; } 
 

@@ -22,17 +22,17 @@ namespace FenveLix{
 		/// from whatever the shared map holds for them.
 		/// </summary>
 		[DataMember]
-		[HL7Field(HL7Version.v23, fieldPosition: 54, HL7Repeat.False, HL7Required.True, "OBR")]
+		[HL7Field(HL7Version.v23, 54, HL7Repeat.False, HL7Required.True, "OBR")]
 		[PropertyClassification("54 OBR", 54)]
 		public OBR OBR { get; set; } 
 		
 		[DataMember]
-		[HL7Field(HL7Version.v23, fieldPosition: 57, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v23, 57, HL7Repeat.True, HL7Required.False, "NTE")]
 		[PropertyClassification("57 NTE", 57)]
 		public NTE[] NTE { get; set; } 
 		
 		[DataMember]
-		[HL7Field(HL7Version.v23, fieldPosition: 60, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I15")]
+		[HL7Field(HL7Version.v23, 60, HL7Repeat.True, HL7Required.False, "OBSERVATION_RRI_I15")]
 		[PropertyClassification("60 OBSERVATION", 60)]
 		public OBSERVATION_RRI_I15[] OBSERVATION { get; set; } 
 

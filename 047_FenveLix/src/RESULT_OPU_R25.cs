@@ -22,10 +22,10 @@ namespace FenveLix{
 		/// The property stays an array either way and is read as an array.
 		/// </summary>
 		[DataMember]
-		[HL7Field(HL7Version.v26, fieldPosition: 7, HL7Repeat.True, HL7Required.False, "OBX")]
-		[HL7Field(HL7Version.v27, fieldPosition: 9, HL7Repeat.False, HL7Required.True, "OBX")]
-		[HL7Field(HL7Version.v28, fieldPosition: 9, HL7Repeat.False, HL7Required.True, "OBX")]
-		[HL7Field(HL7Version.v281, fieldPosition: 9, HL7Repeat.False, HL7Required.True, "OBX")]
+		[HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "OBX")]
+		[HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, "OBX")]
+		[HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.True, "OBX")]
+		[HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "OBX")]
 		[PropertyClassification("7 OBX", 7)]
 		public OBX[] OBX { get; set; } 
 		
@@ -33,10 +33,10 @@ namespace FenveLix{
 		/// Optional repeating notes at the same position in every listed version.
 		/// </summary>
 		[DataMember]
-		[HL7Field(HL7Version.v26, fieldPosition: 4, HL7Repeat.True, HL7Required.False, "NTE")]
-		[HL7Field(HL7Version.v27, fieldPosition: 4, HL7Repeat.True, HL7Required.False, "NTE")]
-		[HL7Field(HL7Version.v28, fieldPosition: 4, HL7Repeat.True, HL7Required.False, "NTE")]
-		[HL7Field(HL7Version.v281, fieldPosition: 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
 		[PropertyClassification("4 NTE", 4)]
 		public NTE[] NTE { get; set; } 
 

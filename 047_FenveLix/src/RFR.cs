@@ -6,15 +6,15 @@ using TorveNor.Data.DataTypes;
 using TorveNor.Data.ORMapper;
 using WelriFen.DataTypes;
 using WelriFen;
-using WelriFen.DataTypes.v23;
-using WelriFen.DataTypes.v231;
-using WelriFen.DataTypes.v24;
-using WelriFen.DataTypes.v25;
-using WelriFen.DataTypes.v251;
-using WelriFen.DataTypes.v26;
-using WelriFen.DataTypes.v27;
-using WelriFen.DataTypes.v28;
-using WelriFen.DataTypes.v281;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 
 namespace FenveLix 
 {
@@ -31,14 +31,14 @@ namespace FenveLix
         /// its own sub-parts are built by the NR model rather than taken as plain text.
         /// </summary>
         [PropertyClassification(1, "1 Numeric Range", "")]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "NR")]
         [DataMember()]
         public NR NumericRange { get; set; }
 
@@ -47,14 +47,14 @@ namespace FenveLix
         /// from an older version has to fit into the CWE model.
         /// </summary>
         [PropertyClassification(2, "2 Administrative Sex", "")]
-        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
-        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
-        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "CWE")]
         [AdministrativeSex()]
         [DataMember()]
         public CWE AdministrativeSex { get; set; }
@@ -63,26 +63,26 @@ namespace FenveLix
         /// Component 3. It has the same NR shape as NumericRange and is written out the same way.
         /// </summary>
         [PropertyClassification(3, "3 Age Range", "")]
-        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "NR")]
         [DataMember()]
         public NR AgeRange { get; set; }
 
         [PropertyClassification(4, "4 Gestational Age Range", "")]
-        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
-        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, required: HL7Required.True, dataType:"NR")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "NR")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "NR")]
         [DataMember()]
         public NR GestationalAgeRange { get; set; }
 
@@ -91,14 +91,14 @@ namespace FenveLix
         /// so one string property covers every version and is written out unchanged.
         /// </summary>
         [PropertyClassification(5, "5 Species", "")]
-        [HL7Field(HL7Version.v231, 5, HL7Repeat.False, required: HL7Required.True, dataType:"TX")]
-        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, required: HL7Required.True, dataType:"TX")]
-        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
+        [HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "ST")]
         [DataMember()]
         public String Species { get; set; }
 
@@ -106,14 +106,14 @@ namespace FenveLix
         /// Plain string, written into position 6 exactly as stored.
         /// </summary>
         [PropertyClassification(6, "6 Racesubspecies", "")]
-        [HL7Field(HL7Version.v231, 6, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v24, 6, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
+        [HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "ST")]
         [DataMember()]
         public String Racesubspecies { get; set; }
 
@@ -122,14 +122,14 @@ namespace FenveLix
         /// empty the trimming step at the end of GetER7 can drop the separators before it.
         /// </summary>
         [PropertyClassification(7, "7 Conditions", "")]
-        [HL7Field(HL7Version.v231, 7, HL7Repeat.False, required: HL7Required.True, dataType:"TX")]
-        [HL7Field(HL7Version.v24, 7, HL7Repeat.False, required: HL7Required.True, dataType:"TX")]
-        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, required: HL7Required.True, dataType:"TX")]
-        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, required: HL7Required.True, dataType:"TX")]
-        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, required: HL7Required.True, dataType:"TX")]
-        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, required: HL7Required.True, dataType:"TX")]
-        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, required: HL7Required.True, dataType:"TX")]
-        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, required: HL7Required.True, dataType:"TX")]
+        [HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "TX")]
         [DataMember()]
         public String Conditions { get; set; }
 

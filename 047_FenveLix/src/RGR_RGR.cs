@@ -26,7 +26,7 @@ namespace FenveLix
             // Sets the message type only when the base constructor produced an MSH.
             if (this.MSH != null)
             { 
-                this.MSH.MessageType = new DataTypes.MSG() { MessageCode = "RGR", TriggerEvent = "RGR" };
+                this.MSH.MessageType = new FenveLix.MSG() { MessageCode = "RGR", TriggerEvent = "RGR" };
             }
         }
         

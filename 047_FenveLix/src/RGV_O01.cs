@@ -25,7 +25,7 @@ namespace FenveLix
         {
             if (this.MSH != null)
             { 
-                this.MSH.MessageType = new DataTypes.MSG() { MessageCode = "RGV", TriggerEvent = "O01" };
+                this.MSH.MessageType = new FenveLix.MSG() { MessageCode = "RGV", TriggerEvent = "O01" };
             }
         }
         

@@ -6,15 +6,15 @@ using TorveNor.Data.DataTypes;
 using TorveNor.Data.ORMapper;
 using WelriFen.DataTypes;
 using WelriFen;
-using WelriFen.DataTypes.v23;
-using WelriFen.DataTypes.v231;
-using WelriFen.DataTypes.v24;
-using WelriFen.DataTypes.v25;
-using WelriFen.DataTypes.v251;
-using WelriFen.DataTypes.v26;
-using WelriFen.DataTypes.v27;
-using WelriFen.DataTypes.v28;
-using WelriFen.DataTypes.v281;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 
 namespace FenveLix 
 {
@@ -28,15 +28,15 @@ namespace FenveLix
         /// Declared IS up to v2.6 and CWE from v2.7, and stored as CWE for all versions.
         /// </summary>
         [PropertyClassification(1, "1 Repeat Pattern", "")]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
-        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
-        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "CWE")]
         [RepeatPattern()]
         [DataMember()]
         public CWE RepeatPattern { get; set; }
@@ -45,15 +45,15 @@ namespace FenveLix
         /// Free text, declared ST in every listed version and written out as stored.
         /// </summary>
         [PropertyClassification(2, "2 Explicit Time Interval", "")]
-        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "ST")]
         [DataMember()]
         public String ExplicitTimeInterval { get; set; }
 

@@ -6,15 +6,15 @@ using TorveNor.Data.DataTypes;
 using TorveNor.Data.ORMapper;
 using WelriFen.DataTypes;
 using WelriFen;
-using WelriFen.DataTypes.v23;
-using WelriFen.DataTypes.v231;
-using WelriFen.DataTypes.v24;
-using WelriFen.DataTypes.v25;
-using WelriFen.DataTypes.v251;
-using WelriFen.DataTypes.v26;
-using WelriFen.DataTypes.v27;
-using WelriFen.DataTypes.v28;
-using WelriFen.DataTypes.v281;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 
 namespace FenveLix 
 {
@@ -29,14 +29,14 @@ namespace FenveLix
         /// Declared IS up to v2.6 and CWE from v2.7, and stored as CWE.
         /// </summary>
         [PropertyClassification(1, "1 Room Type", "")]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
-        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
-        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "CWE")]
         [RoomType()]
         [DataMember()]
         public CWE RoomType { get; set; }
@@ -45,14 +45,14 @@ namespace FenveLix
         /// Follows the same IS-to-CWE change as RoomType.
         /// </summary>
         [PropertyClassification(2, "2 Amount Type", "")]
-        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, required: HL7Required.True, dataType:"IS")]
-        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
-        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
-        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, required: HL7Required.True, dataType:"CWE")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "IS")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "CWE")]
         [AmountType()]
         [DataMember()]
         public CWE AmountType { get; set; }
@@ -61,13 +61,13 @@ namespace FenveLix
         /// Component 3 has no HL7Field entry for v2.7.
         /// </summary>
         [PropertyClassification(3, "3 Coverage Amount", "")]
-        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NM")]
-        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NM")]
-        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NM")]
-        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NM")]
-        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, required: HL7Required.True, dataType:"NM")]
-        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, required: HL7Required.True, dataType:"RMC")]
-        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, required: HL7Required.True, dataType:"RMC")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, "RMC")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "RMC")]
         [DataMember()]
         public RMC CoverageAmount { get; set; }
 
@@ -76,12 +76,12 @@ namespace FenveLix
         /// is unset it produces only a trailing separator, which the cleanup removes.
         /// </summary>
         [PropertyClassification(4, "4 Money or Percentage", "")]
-        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, required: HL7Required.True, dataType:"MOP")]
-        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, required: HL7Required.True, dataType:"MOP")]
-        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, required: HL7Required.True, dataType:"MOP")]
-        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, required: HL7Required.True, dataType:"MOP")]
-        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, required: HL7Required.True, dataType:"MOP")]
-        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, required: HL7Required.True, dataType:"MOP")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "MOP")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "MOP")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "MOP")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "MOP")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "MOP")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "MOP")]
         [DataMember()]
         public MOP MoneyorPercentage { get; set; }
 

@@ -49,7 +49,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.False, "DTM")]
         [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.False, "DTM")]
         [PropertyClassification("2 Date/Time Incident", 2)]
-        public DataTypes.DTM DateTimeIncident { get; set; }
+        public WelriFen.DataTypes.DTM DateTimeIncident { get; set; }
 
         #endregion
 
@@ -376,7 +376,7 @@ namespace FenveLix
             RiskManagementIncidentCode = (CWE)ParseTextAtPositionIntoData(dataArray, 1, options, typeof(CWE), "RMI.1");
             // The cast must match the type passed in, so DataTypes.DTM here has to stay in step
             // with the property type declared above.
-            DateTimeIncident = (DataTypes.DTM)ParseTextAtPositionIntoData(dataArray, 2, options, typeof(DataTypes.DTM), "RMI.2");
+            DateTimeIncident = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(dataArray, 2, options, typeof(WelriFen.DataTypes.DTM), "RMI.2");
             IncidentTypeCode = (CWE)ParseTextAtPositionIntoData(dataArray, 3, options, typeof(CWE), "RMI.3");
         }
         #endregion

@@ -30,7 +30,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, "EI")]
 		[HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.False, "EI")]
 		[HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.False, "EI")]
-		public DataTypes.EI RoleInstanceID { get; set; }
+		public FenveLix.EI RoleInstanceID { get; set; }
 
 		/// <summary>
 		/// Required in every listed version and typed ID. It is the only field held as a plain
@@ -67,7 +67,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, "CWE")]
 		[HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "CWE")]
 		[ProviderRole]
-		public DataTypes.CWE Role { get; set; }
+		public FenveLix.CWE Role { get; set; }
 
 		/// <summary>
 		/// Non-repeating in v23 and repeating from v231, yet the property is always an array. The
@@ -84,7 +84,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.True, "XCN")]
 		[HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.True, "XCN")]
 		[HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.True, "XCN")]
-		public DataTypes.XCN[] RolePerson { get; set; }
+		public FenveLix.XCN[] RolePerson { get; set; }
 
 		/// <summary>
 		/// The type name is TS up to v251 and DTM from v26, but the value is always held and parsed
@@ -101,7 +101,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "DTM")]
 		[HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "DTM")]
 		[HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "DTM")]
-		public DataTypes.DTM RoleBeginDateTime { get; set; }
+		public WelriFen.DataTypes.DTM RoleBeginDateTime { get; set; }
 
 		[DataMember]
 		[PropertyClassification("6 Role End Date/Time", 6)]
@@ -114,7 +114,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "DTM")]
 		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "DTM")]
 		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "DTM")]
-		public DataTypes.DTM RoleEndDateTime { get; set; }
+		public WelriFen.DataTypes.DTM RoleEndDateTime { get; set; }
 
 		[DataMember]
 		[PropertyClassification("7 Role Duration", 7)]
@@ -127,7 +127,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "CWE")]
 		[HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "CWE")]
 		[HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "CWE")]
-		public DataTypes.CWE RoleDuration { get; set; }
+		public FenveLix.CWE RoleDuration { get; set; }
 
 		[DataMember]
 		[PropertyClassification("8 Role Action Reason", 8)]
@@ -140,7 +140,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.False, "CWE")]
 		[HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.False, "CWE")]
 		[HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.False, "CWE")]
-		public DataTypes.CWE RoleActionReason { get; set; }
+		public FenveLix.CWE RoleActionReason { get; set; }
 
 		/// <summary>
 		/// No metadata exists for v23 or v231. ConsumeTextSegment still reads position 9 for any
@@ -155,7 +155,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "CWE")]
 		[HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "CWE")]
 		[HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "CWE")]
-		public DataTypes.CWE[] ProviderType { get; set; }
+		public FenveLix.CWE[] ProviderType { get; set; }
 
 		/// <summary>
 		/// The v24 type name is CE_0406 and later ones are CE or CWE. The value is always parsed as
@@ -171,7 +171,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, "CWE")]
 		[HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, "CWE")]
 		[OrganizationUnitType]
-		public DataTypes.CWE OrganizationUnitType { get; set; }
+		public FenveLix.CWE OrganizationUnitType { get; set; }
 
 		[DataMember]
 		[PropertyClassification("11 Office/Home Address/Birthplace", 11)]
@@ -182,7 +182,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, "XAD")]
 		[HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "XAD")]
 		[HL7Field(HL7Version.v281, 11, HL7Repeat.True, HL7Required.False, "XAD")]
-		public DataTypes.XAD[] OfficeHomeAddressBirthplace { get; set; }
+		public FenveLix.XAD[] OfficeHomeAddressBirthplace { get; set; }
 
 		[DataMember]
 		[PropertyClassification("12 Phone", 12)]
@@ -193,7 +193,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.False, "XTN")]
 		[HL7Field(HL7Version.v28, 12, HL7Repeat.True, HL7Required.False, "XTN")]
 		[HL7Field(HL7Version.v281, 12, HL7Repeat.True, HL7Required.False, "XTN")]
-		public DataTypes.XTN[] Phone { get; set; }
+		public FenveLix.XTN[] Phone { get; set; }
 
 		/// <summary>
 		/// Metadata exists only from v26. Position 13 is still parsed and written whatever version
@@ -205,7 +205,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 13, HL7Repeat.False, HL7Required.False, "PL")]
 		[HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.False, "PL")]
 		[HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.False, "PL")]
-		public DataTypes.PL PersonsLocation { get; set; }
+		public FenveLix.PL PersonsLocation { get; set; }
 
 		/// <summary>
 		/// Metadata exists only from v27. This is the last positional field: ConsumeTextSegment
@@ -216,7 +216,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27, 14, HL7Repeat.False, HL7Required.False, "XON")]
 		[HL7Field(HL7Version.v28, 14, HL7Repeat.False, HL7Required.False, "XON")]
 		[HL7Field(HL7Version.v281, 14, HL7Repeat.False, HL7Required.False, "XON")]
-		public DataTypes.XON Organization { get; set; }
+		public FenveLix.XON Organization { get; set; }
 
 		[DataMember]
 		[PropertyClassification("AdditionalValue1", 15)]
@@ -463,22 +463,22 @@ namespace FenveLix
 			}
 			// Positions start at 1 because index 0 holds the segment name. The "ROL.n" label is
 			// passed with each position, so the label and the index must be changed together.
-			RoleInstanceID = (DataTypes.EI)ParseTextAtPositionIntoData(segmentData, 1, options, typeof(DataTypes.EI), "ROL.1");
+			RoleInstanceID = (FenveLix.EI)ParseTextAtPositionIntoData(segmentData, 1, options, typeof(FenveLix.EI), "ROL.1");
 			ActionCode = (string)ParseTextAtPositionIntoData(segmentData, 2, options, typeof(string), "ROL.2");
-			Role = (DataTypes.CWE)ParseTextAtPositionIntoData(segmentData, 3, options, typeof(DataTypes.CWE), "ROL.3");
+			Role = (FenveLix.CWE)ParseTextAtPositionIntoData(segmentData, 3, options, typeof(FenveLix.CWE), "ROL.3");
 			// The four repeating fields use the array parser, in every version. In v23 the
 			// attributes mark Role Person as non-repeating, but it is still read as an array.
-			RolePerson = (DataTypes.XCN[])ParseTextAtPositionIntoDataArray<XCN>(segmentData, 4, options, "ROL.4");
-			RoleBeginDateTime = (DataTypes.DTM)ParseTextAtPositionIntoData(segmentData, 5, options, typeof(DataTypes.DTM), "ROL.5");
-			RoleEndDateTime = (DataTypes.DTM)ParseTextAtPositionIntoData(segmentData, 6, options, typeof(DataTypes.DTM), "ROL.6");
-			RoleDuration = (DataTypes.CWE)ParseTextAtPositionIntoData(segmentData, 7, options, typeof(DataTypes.CWE), "ROL.7");
-			RoleActionReason = (DataTypes.CWE)ParseTextAtPositionIntoData(segmentData, 8, options, typeof(DataTypes.CWE), "ROL.8");
-			ProviderType = (DataTypes.CWE[])ParseTextAtPositionIntoDataArray<CWE>(segmentData, 9, options, "ROL.9");
-			OrganizationUnitType = (DataTypes.CWE)ParseTextAtPositionIntoData(segmentData, 10, options, typeof(DataTypes.CWE), "ROL.10");
-			OfficeHomeAddressBirthplace = (DataTypes.XAD[])ParseTextAtPositionIntoDataArray<XAD>(segmentData, 11, options, "ROL.11");
-			Phone = (DataTypes.XTN[])ParseTextAtPositionIntoDataArray<XTN>(segmentData, 12, options, "ROL.12");
-			PersonsLocation = (DataTypes.PL)ParseTextAtPositionIntoData(segmentData, 13, options, typeof(DataTypes.PL), "ROL.13");
-			Organization = (DataTypes.XON)ParseTextAtPositionIntoData(segmentData, 14, options, typeof(DataTypes.XON), "ROL.14");
+			RolePerson = (FenveLix.XCN[])ParseTextAtPositionIntoDataArray<XCN>(segmentData, 4, options, "ROL.4");
+			RoleBeginDateTime = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(segmentData, 5, options, typeof(WelriFen.DataTypes.DTM), "ROL.5");
+			RoleEndDateTime = (WelriFen.DataTypes.DTM)ParseTextAtPositionIntoData(segmentData, 6, options, typeof(WelriFen.DataTypes.DTM), "ROL.6");
+			RoleDuration = (FenveLix.CWE)ParseTextAtPositionIntoData(segmentData, 7, options, typeof(FenveLix.CWE), "ROL.7");
+			RoleActionReason = (FenveLix.CWE)ParseTextAtPositionIntoData(segmentData, 8, options, typeof(FenveLix.CWE), "ROL.8");
+			ProviderType = (FenveLix.CWE[])ParseTextAtPositionIntoDataArray<CWE>(segmentData, 9, options, "ROL.9");
+			OrganizationUnitType = (FenveLix.CWE)ParseTextAtPositionIntoData(segmentData, 10, options, typeof(FenveLix.CWE), "ROL.10");
+			OfficeHomeAddressBirthplace = (FenveLix.XAD[])ParseTextAtPositionIntoDataArray<XAD>(segmentData, 11, options, "ROL.11");
+			Phone = (FenveLix.XTN[])ParseTextAtPositionIntoDataArray<XTN>(segmentData, 12, options, "ROL.12");
+			PersonsLocation = (FenveLix.PL)ParseTextAtPositionIntoData(segmentData, 13, options, typeof(FenveLix.PL), "ROL.13");
+			Organization = (FenveLix.XON)ParseTextAtPositionIntoData(segmentData, 14, options, typeof(FenveLix.XON), "ROL.14");
 		}
 
 		public override string GetER7(HL7ParserOptions options)

@@ -28,7 +28,7 @@ namespace FenveLix
         /// R - [1..1] - .ROL
         /// </summary>
         [PropertyClassification(new string[] { "76 ROL" }, 76)]
-        [HL7Field(WelriFen.HL7Version.v27, 76, HL7Repeat.False, HL7Required.True, "ROL")]
+        [HL7Field(HL7Version.v27, 76, HL7Repeat.False, HL7Required.True, "ROL")]
         [DataMember()]
         public ROL ROL
         {
@@ -40,7 +40,7 @@ namespace FenveLix
         /// <summary>
         /// R - [1..1] - .PRD
         /// </summary>
-        [HL7Field(WelriFen.HL7Version.v27, 78, HL7Repeat.False, HL7Required.True, "PRD")]
+        [HL7Field(HL7Version.v27, 78, HL7Repeat.False, HL7Required.True, "PRD")]
         [DataMember()]
         [PropertyClassification(new string[] { "78 PRD" }, 78)]
         public PRD PRD
@@ -55,7 +55,7 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification(new string[] { "81 VAR" }, 81)]
-        [HL7Field(WelriFen.HL7Version.v27, 81, HL7Repeat.True, HL7Required.False, "VAR")]
+        [HL7Field(HL7Version.v27, 81, HL7Repeat.True, HL7Required.False, "VAR")]
         public VAR[] VAR
         {
             get { return varSegments; }

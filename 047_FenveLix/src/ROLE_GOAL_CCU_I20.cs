@@ -26,14 +26,14 @@ namespace FenveLix
         /// value cannot serve all versions.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "74 ROL", order: 74)]
+        [PropertyClassification("74 ROL", 74)]
         [HL7Field(HL7Version.v27, 74, HL7Repeat.False, HL7Required.True, "ROL")]
         [HL7Field(HL7Version.v28, 80, HL7Repeat.False, HL7Required.True, "ROL")]
         [HL7Field(HL7Version.v281, 80, HL7Repeat.False, HL7Required.True, "ROL")]
         public ROL ROL { get; set; }
 
         [DataMember]
-        [PropertyClassification(category: "6 PRD", order: 6)]
+        [PropertyClassification("6 PRD", 6)]
         [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PRD")]
         [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PRD")]
         [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PRD")]
@@ -43,7 +43,7 @@ namespace FenveLix
         /// Repeating and optional, so an empty or absent array is valid input and output.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "79 VAR", order: 79)]
+        [PropertyClassification("79 VAR", 79)]
         [HL7Field(HL7Version.v27, 79, HL7Repeat.True, HL7Required.False, "VAR")]
         [HL7Field(HL7Version.v28, 85, HL7Repeat.True, HL7Required.False, "VAR")]
         [HL7Field(HL7Version.v281, 85, HL7Repeat.True, HL7Required.False, "VAR")]

@@ -26,14 +26,14 @@ namespace FenveLix
         /// value cannot serve all versions.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "76 ROL", order: 76)]
+        [PropertyClassification("76 ROL", 76)]
         [HL7Field(HL7Version.v27, 76, HL7Repeat.False, HL7Required.True, "ROL")]
         [HL7Field(HL7Version.v28, 82, HL7Repeat.False, HL7Required.True, "ROL")]
         [HL7Field(HL7Version.v281, 82, HL7Repeat.False, HL7Required.True, "ROL")]
         public ROL ROL { get; set; }
 
         [DataMember]
-        [PropertyClassification(category: "8 PRD", order: 8)]
+        [PropertyClassification("8 PRD", 8)]
         [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "PRD")]
         [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "PRD")]
         [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "PRD")]
@@ -43,7 +43,7 @@ namespace FenveLix
         /// Repeating and optional, so an empty or absent array is valid input and output.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "81 VAR", order: 81)]
+        [PropertyClassification("81 VAR", 81)]
         [HL7Field(HL7Version.v27, 81, HL7Repeat.True, HL7Required.False, "VAR")]
         [HL7Field(HL7Version.v28, 87, HL7Repeat.True, HL7Required.False, "VAR")]
         [HL7Field(HL7Version.v281, 87, HL7Repeat.True, HL7Required.False, "VAR")]

@@ -22,7 +22,7 @@ namespace FenveLix
         /// required, so the version decides whether an absent OBX is accepted.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "27 OBX", order: 27)]
+        [PropertyClassification("27 OBX", 27)]
         [HL7Field(HL7Version.v27, 27, HL7Repeat.True, HL7Required.False, "OBX")]
         [HL7Field(HL7Version.v28, 28, HL7Repeat.False, HL7Required.True, "OBX")]
         [HL7Field(HL7Version.v281, 28, HL7Repeat.False, HL7Required.True, "OBX")]
@@ -32,7 +32,7 @@ namespace FenveLix
         /// Has no v2.7 attribute, so under v2.7 PRT gets no entry in the required map.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "29 PRT", order: 29)]
+        [PropertyClassification("29 PRT", 29)]
         [HL7Field(HL7Version.v28, 29, HL7Repeat.True, HL7Required.False, "PRT")]
         [HL7Field(HL7Version.v281, 29, HL7Repeat.True, HL7Required.False, "PRT")]
         public PRT[] PRT { get; set; }

@@ -26,14 +26,14 @@ namespace FenveLix
         /// value cannot serve all versions.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "69 ROL", order: 69)]
+        [PropertyClassification("69 ROL", 69)]
         [HL7Field(HL7Version.v27, 69, HL7Repeat.False, HL7Required.True, "ROL")]
         [HL7Field(HL7Version.v28, 75, HL7Repeat.False, HL7Required.True, "ROL")]
         [HL7Field(HL7Version.v281, 75, HL7Repeat.False, HL7Required.True, "ROL")]
         public ROL ROL { get; set; }
 
         [DataMember]
-        [PropertyClassification(category: "71 PRD", order: 71)]
+        [PropertyClassification("71 PRD", 71)]
         [HL7Field(HL7Version.v27, 71, HL7Repeat.False, HL7Required.True, "PRD")]
         [HL7Field(HL7Version.v28, 77, HL7Repeat.False, HL7Required.True, "PRD")]
         [HL7Field(HL7Version.v281, 77, HL7Repeat.False, HL7Required.True, "PRD")]
@@ -43,7 +43,7 @@ namespace FenveLix
         /// Repeating and optional, so an empty or absent array is valid input and output.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "74 VAR", order: 74)]
+        [PropertyClassification("74 VAR", 74)]
         [HL7Field(HL7Version.v27, 74, HL7Repeat.True, HL7Required.False, "VAR")]
         [HL7Field(HL7Version.v28, 80, HL7Repeat.True, HL7Required.False, "VAR")]
         [HL7Field(HL7Version.v281, 80, HL7Repeat.True, HL7Required.False, "VAR")]

@@ -26,14 +26,14 @@ namespace FenveLix
         /// value cannot serve all versions.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "67 ROL", order: 67)]
+        [PropertyClassification("67 ROL", 67)]
         [HL7Field(HL7Version.v27, 67, HL7Repeat.False, HL7Required.True, "ROL")]
         [HL7Field(HL7Version.v28, 73, HL7Repeat.False, HL7Required.True, "ROL")]
         [HL7Field(HL7Version.v281, 73, HL7Repeat.False, HL7Required.True, "ROL")]
         public ROL ROL { get; set; }
 
         [DataMember]
-        [PropertyClassification(category: "69 PRD", order: 69)]
+        [PropertyClassification("69 PRD", 69)]
         [HL7Field(HL7Version.v27, 69, HL7Repeat.False, HL7Required.True, "PRD")]
         [HL7Field(HL7Version.v28, 75, HL7Repeat.False, HL7Required.True, "PRD")]
         [HL7Field(HL7Version.v281, 75, HL7Repeat.False, HL7Required.True, "PRD")]
@@ -43,7 +43,7 @@ namespace FenveLix
         /// Repeating and optional, so an empty or absent array is valid input and output.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "72 VAR", order: 72)]
+        [PropertyClassification("72 VAR", 72)]
         [HL7Field(HL7Version.v27, 72, HL7Repeat.True, HL7Required.False, "VAR")]
         [HL7Field(HL7Version.v28, 78, HL7Repeat.True, HL7Required.False, "VAR")]
         [HL7Field(HL7Version.v281, 78, HL7Repeat.True, HL7Required.False, "VAR")]

@@ -26,14 +26,14 @@ namespace FenveLix
         /// value cannot serve all versions.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "94 ROL", order: 94)]
+        [PropertyClassification("94 ROL", 94)]
         [HL7Field(HL7Version.v27, 94, HL7Repeat.False, HL7Required.True, "ROL")]
         [HL7Field(HL7Version.v28, 103, HL7Repeat.False, HL7Required.True, "ROL")]
         [HL7Field(HL7Version.v281, 103, HL7Repeat.False, HL7Required.True, "ROL")]
         public ROL ROL { get; set; }
 
         [DataMember]
-        [PropertyClassification(category: "6 PRD", order: 6)]
+        [PropertyClassification("6 PRD", 6)]
         [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "PRD")]
         [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "PRD")]
         [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "PRD")]
@@ -43,7 +43,7 @@ namespace FenveLix
         /// Repeating and optional, so an empty or absent array is valid input and output.
         /// </summary>
         [DataMember]
-        [PropertyClassification(category: "99 VAR", order: 99)]
+        [PropertyClassification("99 VAR", 99)]
         [HL7Field(HL7Version.v27, 99, HL7Repeat.True, HL7Required.False, "VAR")]
         [HL7Field(HL7Version.v28, 108, HL7Repeat.True, HL7Required.False, "VAR")]
         [HL7Field(HL7Version.v281, 108, HL7Repeat.True, HL7Required.False, "VAR")]

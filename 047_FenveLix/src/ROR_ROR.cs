@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
-using WelriFen.Segment;
+using FenveLix;
 using WelriFen.DataTypes;
-using WelriFen.String;
-using Decisions.Serialization;
+using FenveLix;
+using FenveLix;
 namespace FenveLix
 {
     [DataContract]

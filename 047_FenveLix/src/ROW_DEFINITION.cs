@@ -28,10 +28,10 @@ namespace FenveLix
         /// <summary>
         /// R - [1..1] - .RDF
         /// </summary>
-        [HL7Field(WelriFen.HL7Version.v24, 9, HL7Repeat.False, HL7Required.True, "RDF")]
+        [HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.True, "RDF")]
         [DataMember()]
         [PropertyClassification(new string[] { "9 RDF" }, 9)]
-        [HL7Field(WelriFen.HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, "RDF")]
+        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, "RDF")]
         public RDF RDF
         {
             get { return rdfSegment; }
@@ -42,8 +42,8 @@ namespace FenveLix
         /// <summary>
         /// E - [0..*] - .RDT
         /// </summary>
-        [HL7Field(WelriFen.HL7Version.v25, 12, HL7Repeat.True, HL7Required.False, "RDT")]
-        [HL7Field(WelriFen.HL7Version.v24, 12, HL7Repeat.True, HL7Required.False, "RDT")]
+        [HL7Field(HL7Version.v25, 12, HL7Repeat.True, HL7Required.False, "RDT")]
+        [HL7Field(HL7Version.v24, 12, HL7Repeat.True, HL7Required.False, "RDT")]
         [DataMember()]
         [PropertyClassification(new string[] { "12 RDT" }, 12)]
         public RDT[] RDT
@@ -57,8 +57,8 @@ namespace FenveLix
         /// E - [0..1] - .DSC
         /// </summary>
         [PropertyClassification(new string[] { "17 DSC" }, 17)]
-        [HL7Field(WelriFen.HL7Version.v25, 17, HL7Repeat.False, HL7Required.False, "DSC")]
-        [HL7Field(WelriFen.HL7Version.v24, 17, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v25, 17, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v24, 17, HL7Repeat.False, HL7Required.False, "DSC")]
         [DataMember()]
         public DSC DSC
         {

@@ -3,7 +3,7 @@ using TorveNor.Design.Properties;
 using TorveNor;
 using System.Collections.Generic;
 using System.Linq;
-using System.ComponentModel.DataAnnotations;
+using System;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 namespace FenveLix {

@@ -6,15 +6,15 @@ using TorveNor.Data.DataTypes;
 using TorveNor.Data.ORMapper;
 using WelriFen.DataTypes;
 using WelriFen;
-using WelriFen.DataTypes.v23;
-using WelriFen.DataTypes.v231;
-using WelriFen.DataTypes.v24;
-using WelriFen.DataTypes.v25;
-using WelriFen.DataTypes.v251;
-using WelriFen.DataTypes.v26;
-using WelriFen.DataTypes.v27;
-using WelriFen.DataTypes.v28;
-using WelriFen.DataTypes.v281;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 
 namespace FenveLix 
 {
@@ -28,15 +28,15 @@ namespace FenveLix
         /// Component 1. It is plain ST text and is added to the output without conversion.
         /// </summary>
         [PropertyClassification(1, "1 Pointer", "")]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
-        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, required: HL7Required.True, dataType:"ST")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "ST")]
         [DataMember()]
         public String Pointer { get; set; }
 
@@ -45,15 +45,15 @@ namespace FenveLix
         /// model's own formatting.
         /// </summary>
         [PropertyClassification(2, "2 Application ID", "")]
-        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, required: HL7Required.True, dataType:"HD")]
-        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, required: HL7Required.True, dataType:"HD")]
-        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, required: HL7Required.True, dataType:"HD")]
-        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, required: HL7Required.True, dataType:"HD")]
-        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, required: HL7Required.True, dataType:"HD")]
-        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, required: HL7Required.True, dataType:"HD")]
-        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, required: HL7Required.True, dataType:"HD")]
-        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, required: HL7Required.True, dataType:"HD")]
-        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, required: HL7Required.True, dataType:"HD")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "HD")]
         [DataMember()]
         public HD ApplicationID { get; set; }
 
@@ -61,15 +61,15 @@ namespace FenveLix
         /// ID-coded text, stored as a plain string and written out as stored.
         /// </summary>
         [PropertyClassification(3, "3 Type of Data", "")]
-        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "ID")]
         [MIMETypes()]
         [DataMember()]
         public String TypeofData { get; set; }
@@ -79,15 +79,15 @@ namespace FenveLix
         /// trim at the end of GetER7.
         /// </summary>
         [PropertyClassification(4, "4 Subtype", "")]
-        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
-        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, required: HL7Required.True, dataType:"ID")]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "ID")]
         [SubtypeofReferencedData()]
         [DataMember()]
         public String Subtype { get; set; }

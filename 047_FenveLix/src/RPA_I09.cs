@@ -64,7 +64,7 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("MSA", 2)]
-        [HL7Field(HL7.HL7Version.v23, 2, HL7.HL7Repeat.False, HL7.HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "MSA")]
         public MSA MSA {
             get {
                 return this.msaField;
@@ -76,7 +76,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("RF1", 4)]
-        [HL7Field(HL7.HL7Version.v23, 4, HL7.HL7Repeat.False, HL7.HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "RF1")]
         public RF1 RF1 {
             get {
                 return this.rF1Field;
@@ -92,7 +92,7 @@ namespace FenveLix {
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("AUTHORIZATION", 6)]
-        [HL7Field(HL7.HL7Version.v23, 6, HL7.HL7Repeat.True, HL7.HL7Required.False, "AUTHORIZATION_RPA_I09")]
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RPA_I09")]
         public AUTHORIZATION_RPA_I09[] AUTHORIZATION {
             get {
                 return this.aUTHORIZATIONField;
@@ -104,7 +104,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("PROVIDER", 12)]
-        [HL7Field(HL7.HL7Version.v23, 12, HL7.HL7Repeat.True, HL7.HL7Required.False, "PROVIDER_RPA_I09")]
+        [HL7Field(HL7Version.v23, 12, HL7Repeat.True, HL7Required.False, "PROVIDER_RPA_I09")]
         public PROVIDER_RPA_I09[] PROVIDER {
             get {
                 return this.pROVIDERField;
@@ -116,7 +116,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("PID", 20)]
-        [HL7Field(HL7.HL7Version.v23, 20, HL7.HL7Repeat.False, HL7.HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v23, 20, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID {
             get {
                 return this.pIDField;
@@ -128,7 +128,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("NK1", 23)]
-        [HL7Field(HL7.HL7Version.v23, 23, HL7.HL7Repeat.True, HL7.HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v23, 23, HL7Repeat.True, HL7Required.False, "NK1")]
         public NK1[] NK1 {
             get {
                 return this.nK1Field;
@@ -140,7 +140,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("GT1", 28)]
-        [HL7Field(HL7.HL7Version.v23, 28, HL7.HL7Repeat.True, HL7.HL7Required.False, "GT1")]
+        [HL7Field(HL7Version.v23, 28, HL7Repeat.True, HL7Required.False, "GT1")]
         public GT1[] GT1 {
             get {
                 return this.gT1Field;
@@ -152,7 +152,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("INSURANCE", 31)]
-        [HL7Field(HL7.HL7Version.v23, 31, HL7.HL7Repeat.True, HL7.HL7Required.False, "INSURANCE_RPA_I09")]
+        [HL7Field(HL7Version.v23, 31, HL7Repeat.True, HL7Required.False, "INSURANCE_RPA_I09")]
         public INSURANCE_RPA_I09[] INSURANCE {
             get {
                 return this.iNSURANCEField;
@@ -164,7 +164,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("ACC", 43)]
-        [HL7Field(HL7.HL7Version.v23, 43, HL7.HL7Repeat.False, HL7.HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v23, 43, HL7Repeat.False, HL7Required.False, "ACC")]
         public ACC ACC {
             get {
                 return this.aCCField;
@@ -176,7 +176,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("DG1", 47)]
-        [HL7Field(HL7.HL7Version.v23, 47, HL7.HL7Repeat.True, HL7.HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v23, 47, HL7Repeat.True, HL7Required.False, "DG1")]
         public DG1[] DG1 {
             get {
                 return this.dG1Field;
@@ -188,7 +188,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("DRG", 52)]
-        [HL7Field(HL7.HL7Version.v23, 52, HL7.HL7Repeat.True, HL7.HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v23, 52, HL7Repeat.True, HL7Required.False, "DRG")]
         public DRG[] DRG {
             get {
                 return this.dRGField;
@@ -200,7 +200,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("AL1", 57)]
-        [HL7Field(HL7.HL7Version.v23, 57, HL7.HL7Repeat.True, HL7.HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v23, 57, HL7Repeat.True, HL7Required.False, "AL1")]
         public AL1[] AL1 {
             get {
                 return this.aL1Field;
@@ -212,7 +212,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("PROCEDURE", 60)]
-        [HL7Field(HL7.HL7Version.v23, 60, HL7.HL7Repeat.True, HL7.HL7Required.False, "PROCEDURE_RPA_I09")]
+        [HL7Field(HL7Version.v23, 60, HL7Repeat.True, HL7Required.False, "PROCEDURE_RPA_I09")]
         public PROCEDURE_RPA_I09[] PROCEDURE {
             get {
                 return this.pROCEDUREField;
@@ -224,7 +224,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("RESULTS", 69)]
-        [HL7Field(HL7.HL7Version.v23, 69, HL7.HL7Repeat.False, HL7.HL7Required.False, "RESULTS_RPA_I09")]
+        [HL7Field(HL7Version.v23, 69, HL7Repeat.False, HL7Required.False, "RESULTS_RPA_I09")]
         public RESULTS_RPA_I09 RESULTS {
             get {
                 return this.rESULTSField;
@@ -236,7 +236,7 @@ namespace FenveLix {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("VISIT", 89)]
-        [HL7Field(HL7.HL7Version.v23, 89, HL7.HL7Repeat.False, HL7.HL7Required.False, "VISIT_RPA_I09")]
+        [HL7Field(HL7Version.v23, 89, HL7Repeat.False, HL7Required.False, "VISIT_RPA_I09")]
         public VISIT_RPA_I09 VISIT {
             get {
                 return this.vISITField;
@@ -254,7 +254,7 @@ namespace FenveLix {
         /// handling.
         /// </summary>
         internal override System.Collections.Generic.Stack<string> ConsumeTextSegments(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options) {
-            if ((HL7.HL7Version.v23 == options.Version)) {
+            if ((FenveLix.HL7Version.v23 == options.Version)) {
                 // Single segments use PopSegmentParseAndCheckRequired, and repeating segments use
                 // the Array form. Groups use ProcessGroup or ProcessGroupArray, which let a group
                 // read its own segments in turn.
@@ -297,7 +297,7 @@ namespace FenveLix {
         /// so CTD appears once. Any version other than 2.3 gets an empty array, never null.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version) {
-            if ((HL7.HL7Version.v23 == version)) {
+            if ((FenveLix.HL7Version.v23 == version)) {
                 return new string[] {
                         "MSH",
                         "MSA",

@@ -35,77 +35,77 @@ namespace FenveLix
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("MSA", 2)]
 		[HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "MSA")]
-		public WelriFen.Segments.MSA MSA { get; set; }
+		public FenveLix.MSA MSA { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("RF1", 4)]
 		[HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "RF1")]
-		public WelriFen.Segments.RF1 RF1 { get; set; }
+		public FenveLix.RF1 RF1 { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("AUTHORIZATION", 6)]
 		[HL7Field(HL7Version.v23, 6, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RPA_I11")]
-		public Group.AUTHORIZATION_RPA_I11[] AUTHORIZATION { get; set; }
+		public FenveLix.AUTHORIZATION_RPA_I11[] AUTHORIZATION { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("PROVIDER", 12)]
 		[HL7Field(HL7Version.v23, 12, HL7Repeat.True, HL7Required.False, "PROVIDER_RPA_I11")]
-		public Group.PROVIDER_RPA_I11[] PROVIDER { get; set; }
+		public FenveLix.PROVIDER_RPA_I11[] PROVIDER { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("PID", 20)]
 		[HL7Field(HL7Version.v23, 20, HL7Repeat.False, HL7Required.True, "PID")]
-		public WelriFen.Segments.PID PID { get; set; }
+		public FenveLix.PID PID { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("NK1", 23)]
 		[HL7Field(HL7Version.v23, 23, HL7Repeat.True, HL7Required.False, "NK1")]
-		public WelriFen.Segments.NK1[] NK1 { get; set; }
+		public FenveLix.NK1[] NK1 { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("GT1", 28)]
 		[HL7Field(HL7Version.v23, 28, HL7Repeat.True, HL7Required.False, "GT1")]
-		public WelriFen.Segments.GT1[] GT1 { get; set; }
+		public FenveLix.GT1[] GT1 { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("INSURANCE", 31)]
 		[HL7Field(HL7Version.v23, 31, HL7Repeat.True, HL7Required.False, "INSURANCE_RPA_I11")]
-		public Group.INSURANCE_RPA_I11[] INSURANCE { get; set; }
+		public FenveLix.INSURANCE_RPA_I11[] INSURANCE { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("ACC", 43)]
 		[HL7Field(HL7Version.v23, 43, HL7Repeat.False, HL7Required.False, "ACC")]
-		public WelriFen.Segments.ACC ACC { get; set; }
+		public FenveLix.ACC ACC { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("DG1", 47)]
 		[HL7Field(HL7Version.v23, 47, HL7Repeat.True, HL7Required.False, "DG1")]
-		public WelriFen.Segments.DG1[] DG1 { get; set; }
+		public FenveLix.DG1[] DG1 { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("DRG", 52)]
 		[HL7Field(HL7Version.v23, 52, HL7Repeat.True, HL7Required.False, "DRG")]
-		public WelriFen.Segments.DRG[] DRG { get; set; }
+		public FenveLix.DRG[] DRG { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("AL1", 57)]
 		[HL7Field(HL7Version.v23, 57, HL7Repeat.True, HL7Required.False, "AL1")]
-		public WelriFen.Segments.AL1[] AL1 { get; set; }
+		public FenveLix.AL1[] AL1 { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("PROCEDURE", 60)]
 		[HL7Field(HL7Version.v23, 60, HL7Repeat.True, HL7Required.False, "PROCEDURE_RPA_I11")]
-		public Group.PROCEDURE_RPA_I11[] PROCEDURE { get; set; }
+		public FenveLix.PROCEDURE_RPA_I11[] PROCEDURE { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("RESULTS", 69)]
 		[HL7Field(HL7Version.v23, 69, HL7Repeat.False, HL7Required.False, "RESULTS_RPA_I11")]
-		public Group.RESULTS_RPA_I11 RESULTS { get; set; }
+		public FenveLix.RESULTS_RPA_I11 RESULTS { get; set; }
 	
 		[global::System.Runtime.Serialization.DataMember()]
 		[PropertyClassification("VISIT", 89)]
 		[HL7Field(HL7Version.v23, 89, HL7Repeat.False, HL7Required.False, "VISIT_RPA_I11")]
-		public Group.VISIT_RPA_I11 VISIT { get; set; }
+		public FenveLix.VISIT_RPA_I11 VISIT { get; set; }
 
 		
 		internal override Stack<String> ConsumeTextSegments(Stack<String> availableData, HL7ParserOptions options)
@@ -114,25 +114,25 @@ namespace FenveLix
 			// every remaining segment falls through to the Z-segment step below.
 			if(HL7Version.v23 == options.Version)
 			{
-				MSA = PopSegmentParseAndCheckRequired<WelriFen.Segments.MSA>(availableData, options, "MSA");
+				MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				// Each Pop/Process call reads from the top of the stack in the fixed v2.3 segment
 				// order. Reordering these lines changes which text is matched to which property,
 				// so the order must mirror both the HL7Field positions and
 				// GetSegmentListForVersion.
-				RF1 = PopSegmentParseAndCheckRequired<WelriFen.Segments.RF1>(availableData, options, "RF1");
-				AUTHORIZATION = ProcessGroupArray<Group.AUTHORIZATION_RPA_I11>(availableData, options, "AUTHORIZATION");
-				PROVIDER = ProcessGroupArray<Group.PROVIDER_RPA_I11>(availableData, options, "PROVIDER");
-				PID = PopSegmentParseAndCheckRequired<WelriFen.Segments.PID>(availableData, options, "PID");
-				NK1 = PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.NK1>(availableData, options, "NK1");
-				GT1 = PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.GT1>(availableData, options, "GT1");
-				INSURANCE = ProcessGroupArray<Group.INSURANCE_RPA_I11>(availableData, options, "INSURANCE");
-				ACC = PopSegmentParseAndCheckRequired<WelriFen.Segments.ACC>(availableData, options, "ACC");
-				DG1 = PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DG1>(availableData, options, "DG1");
-				DRG = PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DRG>(availableData, options, "DRG");
-				AL1 = PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.AL1>(availableData, options, "AL1");
-				PROCEDURE = ProcessGroupArray<Group.PROCEDURE_RPA_I11>(availableData, options, "PROCEDURE");
-				RESULTS = ProcessGroup<Group.RESULTS_RPA_I11>(availableData, options, "RESULTS");
-				VISIT = ProcessGroup<Group.VISIT_RPA_I11>(availableData, options, "VISIT");
+				RF1 = PopSegmentParseAndCheckRequired<FenveLix.RF1>(availableData, options, "RF1");
+				AUTHORIZATION = ProcessGroupArray<FenveLix.AUTHORIZATION_RPA_I11>(availableData, options, "AUTHORIZATION");
+				PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RPA_I11>(availableData, options, "PROVIDER");
+				PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+				NK1 = PopSegmentParseAndCheckRequiredArray<FenveLix.NK1>(availableData, options, "NK1");
+				GT1 = PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
+				INSURANCE = ProcessGroupArray<FenveLix.INSURANCE_RPA_I11>(availableData, options, "INSURANCE");
+				ACC = PopSegmentParseAndCheckRequired<FenveLix.ACC>(availableData, options, "ACC");
+				DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+				DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
+				AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+				PROCEDURE = ProcessGroupArray<FenveLix.PROCEDURE_RPA_I11>(availableData, options, "PROCEDURE");
+				RESULTS = ProcessGroup<FenveLix.RESULTS_RPA_I11>(availableData, options, "RESULTS");
+				VISIT = ProcessGroup<FenveLix.VISIT_RPA_I11>(availableData, options, "VISIT");
 			}
 
 			// Whatever the typed segments and groups did not consume is treated as custom
@@ -194,14 +194,14 @@ namespace FenveLix
 			}
 			if(AUTHORIZATION != null && AUTHORIZATION.Length > 0)
 			{
-				foreach(Group.AUTHORIZATION_RPA_I11 m in AUTHORIZATION)
+				foreach(FenveLix.AUTHORIZATION_RPA_I11 m in AUTHORIZATION)
 				{
 					segmentStrings.Add(m.GetER7(options));
 				}
 			}
 			if(PROVIDER != null && PROVIDER.Length > 0)
 			{
-				foreach(Group.PROVIDER_RPA_I11 m in PROVIDER)
+				foreach(FenveLix.PROVIDER_RPA_I11 m in PROVIDER)
 				{
 					segmentStrings.Add(m.GetER7(options));
 				}
@@ -212,21 +212,21 @@ namespace FenveLix
 			}
 			if(this.NK1 != null && NK1.Length > 0)
 			{
-				foreach(WelriFen.Segments.NK1 m in NK1)
+				foreach(FenveLix.NK1 m in NK1)
 				{
 					segmentStrings.Add(m.GetER7(options));
 				}
 			}
 			if(this.GT1 != null && GT1.Length > 0)
 			{
-				foreach(WelriFen.Segments.GT1 m in GT1)
+				foreach(FenveLix.GT1 m in GT1)
 				{
 					segmentStrings.Add(m.GetER7(options));
 				}
 			}
 			if(INSURANCE != null && INSURANCE.Length > 0)
 			{
-				foreach(Group.INSURANCE_RPA_I11 m in INSURANCE)
+				foreach(FenveLix.INSURANCE_RPA_I11 m in INSURANCE)
 				{
 					segmentStrings.Add(m.GetER7(options));
 				}
@@ -237,28 +237,28 @@ namespace FenveLix
 			}
 			if(this.DG1 != null && DG1.Length > 0)
 			{
-				foreach(WelriFen.Segments.DG1 m in DG1)
+				foreach(FenveLix.DG1 m in DG1)
 				{
 					segmentStrings.Add(m.GetER7(options));
 				}
 			}
 			if(this.DRG != null && DRG.Length > 0)
 			{
-				foreach(WelriFen.Segments.DRG m in DRG)
+				foreach(FenveLix.DRG m in DRG)
 				{
 					segmentStrings.Add(m.GetER7(options));
 				}
 			}
 			if(this.AL1 != null && AL1.Length > 0)
 			{
-				foreach(WelriFen.Segments.AL1 m in AL1)
+				foreach(FenveLix.AL1 m in AL1)
 				{
 					segmentStrings.Add(m.GetER7(options));
 				}
 			}
 			if(PROCEDURE != null && PROCEDURE.Length > 0)
 			{
-				foreach(Group.PROCEDURE_RPA_I11 m in PROCEDURE)
+				foreach(FenveLix.PROCEDURE_RPA_I11 m in PROCEDURE)
 				{
 					segmentStrings.Add(m.GetER7(options));
 				}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using WelriFen.Segment;
+using FenveLix;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
@@ -53,7 +53,7 @@ namespace FenveLix
 [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "MSA")]
 [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "MSA")]
 [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "MSA")]
- public WelriFen.Segment.MSA MSA {get;set;}
+ public FenveLix.MSA MSA {get;set;}
    
         /// <summary>
         /// PROVIDER is marked required only for v2.3.1. In every other version it is optional, so a
@@ -83,7 +83,7 @@ namespace FenveLix
 [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "PID")]
 [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "PID")]
 [HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "PID")]
- public WelriFen.Segment.PID[] PID {get;set;}
+ public FenveLix.PID[] PID {get;set;}
    
         [DataMember()]
         [PropertyClassification("NTE", 18)]
@@ -96,7 +96,7 @@ namespace FenveLix
 [HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "NTE")]
 [HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.False, "NTE")]
 [HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.False, "NTE")]
- public WelriFen.Segment.NTE[] NTE {get;set;}
+ public FenveLix.NTE[] NTE {get;set;}
    
         /// <summary>
         /// SFT exists only from v2.5 on. Older versions have no attribute for it, so it stays out
@@ -110,7 +110,7 @@ namespace FenveLix
 [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
- public WelriFen.Segment.SFT[] SFT {get;set;}
+ public FenveLix.SFT[] SFT {get;set;}
    
         /// <summary>
         /// UAC exists only from v2.6 on.
@@ -121,7 +121,7 @@ namespace FenveLix
 [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
- public WelriFen.Segment.UAC UAC {get;set;}
+ public FenveLix.UAC UAC {get;set;}
    
         /// <summary>
         /// Reads the body segments for the version in options. Each call takes segments from the

@@ -23,15 +23,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("RF1", 3)]
-        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.False, order: "RF1")]
-        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.False, order: "RF1")]
-        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.False, order: "RF1")]
-        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.False, order: "RF1")]
-        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.False, order: "RF1")]
-        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.False, order: "RF1")]
-        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.False, order: "RF1")]
-        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, order: "RF1")]
-        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, order: "RF1")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "RF1")]
 		public RF1 RF1 { get; set; }
 
         #endregion
@@ -43,15 +43,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AUTHORIZATION", 5)]
-        [HL7Field(HL7Version.v23, 5, HL7Repeat.True, HL7Required.False, order: "AUTHORIZATION_RQA_I08")]
-        [HL7Field(HL7Version.v231, 5, HL7Repeat.True, HL7Required.False, order: "AUTHORIZATION_RQA_I08")]
-        [HL7Field(HL7Version.v24, 5, HL7Repeat.True, HL7Required.False, order: "AUTHORIZATION_RQA_I08")]
-        [HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, order: "AUTHORIZATION_RQA_I08")]
-        [HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, order: "AUTHORIZATION_RQA_I08")]
-        [HL7Field(HL7Version.v26, 5, HL7Repeat.True, HL7Required.False, order: "AUTHORIZATION_RQA_I08")]
-        [HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, order: "AUTHORIZATION_RQA_I08")]
-        [HL7Field(HL7Version.v28, 5, HL7Repeat.True, HL7Required.False, order: "AUTHORIZATION_RQA_I08")]
-        [HL7Field(HL7Version.v281, 5, HL7Repeat.True, HL7Required.False, order: "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v231, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
 		public AUTHORIZATION_RQA_I08[] AUTHORIZATION { get; set; }
 
         #endregion
@@ -63,15 +63,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("PROVIDER", 11)]
-        [HL7Field(HL7Version.v23, 11, HL7Repeat.True, HL7Required.True, order: "PROVIDER_RQA_I08")]
-        [HL7Field(HL7Version.v231, 11, HL7Repeat.True, HL7Required.False, order: "PROVIDER_RQA_I08")]
-        [HL7Field(HL7Version.v24, 11, HL7Repeat.True, HL7Required.False, order: "PROVIDER_RQA_I08")]
-        [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, order: "PROVIDER_RQA_I08")]
-        [HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, order: "PROVIDER_RQA_I08")]
-        [HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, order: "PROVIDER_RQA_I08")]
-        [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, order: "PROVIDER_RQA_I08")]
-        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.True, order: "PROVIDER_RQA_I08")]
-        [HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.True, order: "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v23, 11, HL7Repeat.True, HL7Required.True, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v231, 11, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v24, 11, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.True, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.True, "PROVIDER_RQA_I08")]
 		public PROVIDER_RQA_I08[] PROVIDER { get; set; }
 
         #endregion
@@ -83,15 +83,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("PID", 19)]
-        [HL7Field(HL7Version.v23, 19, HL7Repeat.False, HL7Required.True, order: "PID")]
-        [HL7Field(HL7Version.v231, 19, HL7Repeat.False, HL7Required.True, order: "PID")]
-        [HL7Field(HL7Version.v24, 19, HL7Repeat.False, HL7Required.True, order: "PID")]
-        [HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.True, order: "PID")]
-        [HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.True, order: "PID")]
-        [HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.True, order: "PID")]
-        [HL7Field(HL7Version.v27, 13, HL7Repeat.False, HL7Required.True, order: "PID")]
-        [HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.True, order: "PID")]
-        [HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.True, order: "PID")]
+        [HL7Field(HL7Version.v23, 19, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 19, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v24, 19, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 13, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.True, "PID")]
 		public PID PID { get; set; }
 
         #endregion
@@ -103,15 +103,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("NK1", 22)]
-        [HL7Field(HL7Version.v23, 22, HL7Repeat.True, HL7Required.False, order: "NK1")]
-        [HL7Field(HL7Version.v231, 22, HL7Repeat.True, HL7Required.False, order: "NK1")]
-        [HL7Field(HL7Version.v24, 22, HL7Repeat.True, HL7Required.False, order: "NK1")]
-        [HL7Field(HL7Version.v25, 13, HL7Repeat.True, HL7Required.False, order: "NK1")]
-        [HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.False, order: "NK1")]
-        [HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.False, order: "NK1")]
-        [HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, order: "NK1")]
-        [HL7Field(HL7Version.v28, 14, HL7Repeat.True, HL7Required.False, order: "NK1")]
-        [HL7Field(HL7Version.v281, 14, HL7Repeat.True, HL7Required.False, order: "NK1")]
+        [HL7Field(HL7Version.v23, 22, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v231, 22, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v24, 22, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v25, 13, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v28, 14, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v281, 14, HL7Repeat.True, HL7Required.False, "NK1")]
 		public NK1[] NK1 { get; set; }
 
         #endregion
@@ -123,15 +123,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("GUARANTOR_INSURANCE", 25)]
-        [HL7Field(HL7Version.v23, 25, HL7Repeat.True, HL7Required.False, order: "GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(HL7Version.v231, 25, HL7Repeat.True, HL7Required.False, order: "GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(HL7Version.v24, 25, HL7Repeat.True, HL7Required.False, order: "GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(HL7Version.v25, 14, HL7Repeat.True, HL7Required.False, order: "GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(HL7Version.v251, 14, HL7Repeat.True, HL7Required.False, order: "GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(HL7Version.v26, 15, HL7Repeat.True, HL7Required.False, order: "GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(HL7Version.v27, 15, HL7Repeat.True, HL7Required.False, order: "GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(HL7Version.v28, 15, HL7Repeat.True, HL7Required.False, order: "GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(HL7Version.v281, 15, HL7Repeat.True, HL7Required.False, order: "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v23, 25, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v231, 25, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v24, 25, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v25, 14, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v251, 14, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v26, 15, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v27, 15, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v28, 15, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v281, 15, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
 		public GUARANTOR_INSURANCE_RQA_I08[] GUARANTOR_INSURANCE { get; set; }
 
         #endregion
@@ -143,15 +143,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("ACC", 42)]
-        [HL7Field(HL7Version.v23, 42, HL7Repeat.False, HL7Required.False, order: "ACC")]
-        [HL7Field(HL7Version.v231, 42, HL7Repeat.False, HL7Required.False, order: "ACC")]
-        [HL7Field(HL7Version.v24, 42, HL7Repeat.False, HL7Required.False, order: "ACC")]
-        [HL7Field(HL7Version.v25, 22, HL7Repeat.False, HL7Required.False, order: "ACC")]
-        [HL7Field(HL7Version.v251, 22, HL7Repeat.False, HL7Required.False, order: "ACC")]
-        [HL7Field(HL7Version.v26, 23, HL7Repeat.False, HL7Required.False, order: "ACC")]
-        [HL7Field(HL7Version.v27, 23, HL7Repeat.False, HL7Required.False, order: "ACC")]
-        [HL7Field(HL7Version.v28, 23, HL7Repeat.False, HL7Required.False, order: "ACC")]
-        [HL7Field(HL7Version.v281, 23, HL7Repeat.False, HL7Required.False, order: "ACC")]
+        [HL7Field(HL7Version.v23, 42, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v231, 42, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v24, 42, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v25, 22, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v251, 22, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v26, 23, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v27, 23, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v28, 23, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v281, 23, HL7Repeat.False, HL7Required.False, "ACC")]
 		public ACC ACC { get; set; }
 
         #endregion
@@ -163,15 +163,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("DG1", 46)]
-        [HL7Field(HL7Version.v23, 46, HL7Repeat.True, HL7Required.False, order: "DG1")]
-        [HL7Field(HL7Version.v231, 46, HL7Repeat.True, HL7Required.False, order: "DG1")]
-        [HL7Field(HL7Version.v24, 46, HL7Repeat.True, HL7Required.False, order: "DG1")]
-        [HL7Field(HL7Version.v25, 23, HL7Repeat.True, HL7Required.False, order: "DG1")]
-        [HL7Field(HL7Version.v251, 23, HL7Repeat.True, HL7Required.False, order: "DG1")]
-        [HL7Field(HL7Version.v26, 24, HL7Repeat.True, HL7Required.False, order: "DG1")]
-        [HL7Field(HL7Version.v27, 24, HL7Repeat.True, HL7Required.False, order: "DG1")]
-        [HL7Field(HL7Version.v28, 24, HL7Repeat.True, HL7Required.False, order: "DG1")]
-        [HL7Field(HL7Version.v281, 24, HL7Repeat.True, HL7Required.False, order: "DG1")]
+        [HL7Field(HL7Version.v23, 46, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v231, 46, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v24, 46, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v25, 23, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v251, 23, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v26, 24, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v27, 24, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v28, 24, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v281, 24, HL7Repeat.True, HL7Required.False, "DG1")]
 		public DG1[] DG1 { get; set; }
 
         #endregion
@@ -183,15 +183,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("DRG", 51)]
-        [HL7Field(HL7Version.v23, 51, HL7Repeat.True, HL7Required.False, order: "DRG")]
-        [HL7Field(HL7Version.v231, 51, HL7Repeat.True, HL7Required.False, order: "DRG")]
-        [HL7Field(HL7Version.v24, 51, HL7Repeat.True, HL7Required.False, order: "DRG")]
-        [HL7Field(HL7Version.v25, 24, HL7Repeat.True, HL7Required.False, order: "DRG")]
-        [HL7Field(HL7Version.v251, 24, HL7Repeat.True, HL7Required.False, order: "DRG")]
-        [HL7Field(HL7Version.v26, 25, HL7Repeat.True, HL7Required.False, order: "DRG")]
-        [HL7Field(HL7Version.v27, 25, HL7Repeat.True, HL7Required.False, order: "DRG")]
-        [HL7Field(HL7Version.v28, 25, HL7Repeat.True, HL7Required.False, order: "DRG")]
-        [HL7Field(HL7Version.v281, 25, HL7Repeat.True, HL7Required.False, order: "DRG")]
+        [HL7Field(HL7Version.v23, 51, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v231, 51, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v24, 51, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v25, 24, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v251, 24, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v26, 25, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v27, 25, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v28, 25, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v281, 25, HL7Repeat.True, HL7Required.False, "DRG")]
 		public DRG[] DRG { get; set; }
 
         #endregion
@@ -203,15 +203,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("AL1", 56)]
-        [HL7Field(HL7Version.v23, 56, HL7Repeat.True, HL7Required.False, order: "AL1")]
-        [HL7Field(HL7Version.v231, 56, HL7Repeat.True, HL7Required.False, order: "AL1")]
-        [HL7Field(HL7Version.v24, 56, HL7Repeat.True, HL7Required.False, order: "AL1")]
-        [HL7Field(HL7Version.v25, 25, HL7Repeat.True, HL7Required.False, order: "AL1")]
-        [HL7Field(HL7Version.v251, 25, HL7Repeat.True, HL7Required.False, order: "AL1")]
-        [HL7Field(HL7Version.v26, 26, HL7Repeat.True, HL7Required.False, order: "AL1")]
-        [HL7Field(HL7Version.v27, 26, HL7Repeat.True, HL7Required.False, order: "AL1")]
-        [HL7Field(HL7Version.v28, 26, HL7Repeat.True, HL7Required.False, order: "AL1")]
-        [HL7Field(HL7Version.v281, 26, HL7Repeat.True, HL7Required.False, order: "AL1")]
+        [HL7Field(HL7Version.v23, 56, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v231, 56, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v24, 56, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v25, 25, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v251, 25, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v26, 26, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v27, 26, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v28, 26, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v281, 26, HL7Repeat.True, HL7Required.False, "AL1")]
 		public AL1[] AL1 { get; set; }
 
         #endregion
@@ -223,15 +223,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("PROCEDURE", 59)]
-        [HL7Field(HL7Version.v23, 59, HL7Repeat.True, HL7Required.False, order: "PROCEDURE_RQA_I08")]
-        [HL7Field(HL7Version.v231, 59, HL7Repeat.True, HL7Required.False, order: "PROCEDURE_RQA_I08")]
-        [HL7Field(HL7Version.v24, 59, HL7Repeat.True, HL7Required.False, order: "PROCEDURE_RQA_I08")]
-        [HL7Field(HL7Version.v25, 26, HL7Repeat.True, HL7Required.False, order: "PROCEDURE_RQA_I08")]
-        [HL7Field(HL7Version.v251, 26, HL7Repeat.True, HL7Required.False, order: "PROCEDURE_RQA_I08")]
-        [HL7Field(HL7Version.v26, 27, HL7Repeat.True, HL7Required.False, order: "PROCEDURE_RQA_I08")]
-        [HL7Field(HL7Version.v27, 27, HL7Repeat.True, HL7Required.False, order: "PROCEDURE_RQA_I08")]
-        [HL7Field(HL7Version.v28, 27, HL7Repeat.True, HL7Required.False, order: "PROCEDURE_RQA_I08")]
-        [HL7Field(HL7Version.v281, 27, HL7Repeat.True, HL7Required.False, order: "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v23, 59, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v231, 59, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v24, 59, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v25, 26, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v251, 26, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v26, 27, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v27, 27, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v28, 27, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v281, 27, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
 		public PROCEDURE_RQA_I08[] PROCEDURE { get; set; }
 
         #endregion
@@ -243,15 +243,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("OBSERVATION", 70)]
-        [HL7Field(HL7Version.v23, 70, HL7Repeat.False, HL7Required.False, order: "OBSERVATION_RQA_I08")]
-        [HL7Field(HL7Version.v231, 69, HL7Repeat.True, HL7Required.False, order: "OBSERVATION_RQA_I08")]
-        [HL7Field(HL7Version.v24, 69, HL7Repeat.True, HL7Required.False, order: "OBSERVATION_RQA_I08")]
-        [HL7Field(HL7Version.v25, 35, HL7Repeat.True, HL7Required.False, order: "OBSERVATION_RQA_I08")]
-        [HL7Field(HL7Version.v251, 35, HL7Repeat.True, HL7Required.False, order: "OBSERVATION_RQA_I08")]
-        [HL7Field(HL7Version.v26, 36, HL7Repeat.True, HL7Required.False, order: "OBSERVATION_RQA_I08")]
-        [HL7Field(HL7Version.v27, 34, HL7Repeat.True, HL7Required.False, order: "OBSERVATION_RQA_I08")]
-        [HL7Field(HL7Version.v28, 34, HL7Repeat.True, HL7Required.False, order: "OBSERVATION_RQA_I08")]
-        [HL7Field(HL7Version.v281, 34, HL7Repeat.True, HL7Required.False, order: "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v23, 70, HL7Repeat.False, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v231, 69, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v24, 69, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v25, 35, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v251, 35, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v26, 36, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v27, 34, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v28, 34, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v281, 34, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
 		public OBSERVATION_RQA_I08[] OBSERVATION { get; set; }
 
         #endregion
@@ -263,15 +263,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("VISIT", 90)]
-        [HL7Field(HL7Version.v23, 90, HL7Repeat.False, HL7Required.False, order: "VISIT_RQA_I08")]
-        [HL7Field(HL7Version.v231, 89, HL7Repeat.False, HL7Required.False, order: "VISIT_RQA_I08")]
-        [HL7Field(HL7Version.v24, 89, HL7Repeat.False, HL7Required.False, order: "VISIT_RQA_I08")]
-        [HL7Field(HL7Version.v25, 47, HL7Repeat.True, HL7Required.False, order: "VISIT_RQA_I08")]
-        [HL7Field(HL7Version.v251, 47, HL7Repeat.False, HL7Required.False, order: "VISIT_RQA_I08")]
-        [HL7Field(HL7Version.v26, 48, HL7Repeat.False, HL7Required.False, order: "VISIT_RQA_I08")]
-        [HL7Field(HL7Version.v27, 42, HL7Repeat.False, HL7Required.False, order: "VISIT_RQA_I08")]
-        [HL7Field(HL7Version.v28, 43, HL7Repeat.False, HL7Required.False, order: "VISIT_RQA_I08")]
-        [HL7Field(HL7Version.v281, 43, HL7Repeat.False, HL7Required.False, order: "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v23, 90, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v231, 89, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v24, 89, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v25, 47, HL7Repeat.True, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v251, 47, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v26, 48, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v27, 42, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v28, 43, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v281, 43, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
 		public VISIT_RQA_I08[] VISIT { get; set; }
 
         #endregion
@@ -283,15 +283,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("NTE", 98)]
-        [HL7Field(HL7Version.v23, 98, HL7Repeat.True, HL7Required.False, order: "NTE")]
-        [HL7Field(HL7Version.v231, 97, HL7Repeat.True, HL7Required.False, order: "NTE")]
-        [HL7Field(HL7Version.v24, 97, HL7Repeat.True, HL7Required.False, order: "NTE")]
-        [HL7Field(HL7Version.v25, 51, HL7Repeat.True, HL7Required.False, order: "NTE")]
-        [HL7Field(HL7Version.v251, 51, HL7Repeat.True, HL7Required.False, order: "NTE")]
-        [HL7Field(HL7Version.v26, 52, HL7Repeat.True, HL7Required.False, order: "NTE")]
-        [HL7Field(HL7Version.v27, 46, HL7Repeat.True, HL7Required.False, order: "NTE")]
-        [HL7Field(HL7Version.v28, 47, HL7Repeat.True, HL7Required.False, order: "NTE")]
-        [HL7Field(HL7Version.v281, 47, HL7Repeat.True, HL7Required.False, order: "NTE")]
+        [HL7Field(HL7Version.v23, 98, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v231, 97, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v24, 97, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 51, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 51, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 52, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 46, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v28, 47, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 47, HL7Repeat.True, HL7Required.False, "NTE")]
 		public NTE[] NTE { get; set; }
 
         #endregion
@@ -302,12 +302,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("SFT", 2)]
-        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, order: "SFT")]
-        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, order: "SFT")]
-        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, order: "SFT")]
-        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, order: "SFT")]
-        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, order: "SFT")]
-        [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, order: "SFT")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		public SFT[] SFT { get; set; }
 
         #endregion
@@ -318,10 +318,10 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("UAC", 3)]
-        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, order: "UAC")]
-        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, order: "UAC")]
-        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, order: "UAC")]
-        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, order: "UAC")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 		public UAC UAC { get; set; }
 
         #endregion

@@ -41,15 +41,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"RF1", }, 3)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 3, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "RF1")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 3, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "RF1")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 3, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "RF1")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 3, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "RF1")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 3, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "RF1")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 4, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "RF1")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 4, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "RF1")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 4, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "RF1")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 4, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "RF1")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "RF1")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "RF1")]
         public RF1 RF1 { get; set; }
 
         /// <summary>
@@ -58,15 +58,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"AUTHORIZATION", }, 5)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 5, repeats = HL7Repeat.True, required = HL7Required.False, group="AUTHORIZATION_RQA_I09")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 5, repeats = HL7Repeat.True, required = HL7Required.False, group="AUTHORIZATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 5, repeats = HL7Repeat.True, required = HL7Required.False, group="AUTHORIZATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 4, repeats = HL7Repeat.True, required = HL7Required.False, group="AUTHORIZATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 4, repeats = HL7Repeat.True, required = HL7Required.False, group="AUTHORIZATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 5, repeats = HL7Repeat.True, required = HL7Required.False, group="AUTHORIZATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 5, repeats = HL7Repeat.True, required = HL7Required.False, group="AUTHORIZATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 5, repeats = HL7Repeat.True, required = HL7Required.False, group="AUTHORIZATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 5, repeats = HL7Repeat.True, required = HL7Required.False, group="AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I09")]
+        [HL7Field(HL7Version.v231, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.True, HL7Required.False, "AUTHORIZATION_RQA_I08")]
         public AUTHORIZATION_RQA_I09[] AUTHORIZATION { get; set; }
 
         /// <summary>
@@ -75,15 +75,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"PROVIDER", }, 11)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 11, repeats = HL7Repeat.True, required = HL7Required.True, group="PROVIDER_RQA_I09")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 11, repeats = HL7Repeat.True, required = HL7Required.False, group="PROVIDER_RQA_I08")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 11, repeats = HL7Repeat.True, required = HL7Required.False, group="PROVIDER_RQA_I08")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 8, repeats = HL7Repeat.True, required = HL7Required.False, group="PROVIDER_RQA_I08")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 8, repeats = HL7Repeat.True, required = HL7Required.False, group="PROVIDER_RQA_I08")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 9, repeats = HL7Repeat.True, required = HL7Required.False, group="PROVIDER_RQA_I08")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 9, repeats = HL7Repeat.True, required = HL7Required.False, group="PROVIDER_RQA_I08")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 9, repeats = HL7Repeat.True, required = HL7Required.True, group="PROVIDER_RQA_I08")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 9, repeats = HL7Repeat.True, required = HL7Required.True, group="PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v23, 11, HL7Repeat.True, HL7Required.True, "PROVIDER_RQA_I09")]
+        [HL7Field(HL7Version.v231, 11, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v24, 11, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.True, "PROVIDER_RQA_I08")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.True, "PROVIDER_RQA_I08")]
         public PROVIDER_RQA_I09[] PROVIDER { get; set; }
 
         /// <summary>
@@ -92,15 +92,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"PID", }, 19)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 19, repeats = HL7Repeat.False, required = HL7Required.True, segmentCode = "PID")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 19, repeats = HL7Repeat.False, required = HL7Required.True, segmentCode = "PID")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 19, repeats = HL7Repeat.False, required = HL7Required.True, segmentCode = "PID")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 12, repeats = HL7Repeat.False, required = HL7Required.True, segmentCode = "PID")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 12, repeats = HL7Repeat.False, required = HL7Required.True, segmentCode = "PID")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 13, repeats = HL7Repeat.False, required = HL7Required.True, segmentCode = "PID")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 13, repeats = HL7Repeat.False, required = HL7Required.True, segmentCode = "PID")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 13, repeats = HL7Repeat.False, required = HL7Required.True, segmentCode = "PID")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 13, repeats = HL7Repeat.False, required = HL7Required.True, segmentCode = "PID")]
+        [HL7Field(HL7Version.v23, 19, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v231, 19, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v24, 19, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v27, 13, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID { get; set; }
 
         /// <summary>
@@ -111,15 +111,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"NK1", }, 22)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 22, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NK1")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 22, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NK1")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 22, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NK1")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 13, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NK1")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 13, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NK1")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 14, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NK1")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 14, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NK1")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 14, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NK1")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 14, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NK1")]
+        [HL7Field(HL7Version.v23, 22, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v231, 22, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v24, 22, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v25, 13, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v27, 14, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v28, 14, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v281, 14, HL7Repeat.True, HL7Required.False, "NK1")]
         public NK1[] NK1 { get; set; }
 
         /// <summary>
@@ -130,15 +130,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"GUARANTOR_INSURANCE", }, 25)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 25, repeats = HL7Repeat.True, required = HL7Required.False, group="GUARANTOR_INSURANCE_RQA_I09")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 25, repeats = HL7Repeat.True, required = HL7Required.False, group="GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 25, repeats = HL7Repeat.True, required = HL7Required.False, group="GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 14, repeats = HL7Repeat.True, required = HL7Required.False, group="GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 14, repeats = HL7Repeat.True, required = HL7Required.False, group="GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 15, repeats = HL7Repeat.True, required = HL7Required.False, group="GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 15, repeats = HL7Repeat.True, required = HL7Required.False, group="GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 15, repeats = HL7Repeat.True, required = HL7Required.False, group="GUARANTOR_INSURANCE_RQA_I08")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 15, repeats = HL7Repeat.True, required = HL7Required.False, group="GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v23, 25, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I09")]
+        [HL7Field(HL7Version.v231, 25, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v24, 25, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v25, 14, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v251, 14, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v26, 15, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v27, 15, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v28, 15, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
+        [HL7Field(HL7Version.v281, 15, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQA_I08")]
         public GUARANTOR_INSURANCE_RQA_I09[] GUARANTOR_INSURANCE { get; set; }
 
         /// <summary>
@@ -147,15 +147,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"ACC", }, 42)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 42, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "ACC")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 42, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "ACC")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 42, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "ACC")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 22, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "ACC")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 22, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "ACC")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 23, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "ACC")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 23, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "ACC")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 23, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "ACC")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 23, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "ACC")]
+        [HL7Field(HL7Version.v23, 42, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v231, 42, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v24, 42, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v25, 22, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v251, 22, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v26, 23, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v27, 23, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v28, 23, HL7Repeat.False, HL7Required.False, "ACC")]
+        [HL7Field(HL7Version.v281, 23, HL7Repeat.False, HL7Required.False, "ACC")]
         public ACC ACC { get; set; }
 
         /// <summary>
@@ -164,15 +164,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"DG1", }, 46)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 46, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DG1")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 46, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DG1")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 46, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DG1")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 23, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DG1")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 23, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DG1")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 24, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DG1")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 24, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DG1")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 24, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DG1")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 24, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DG1")]
+        [HL7Field(HL7Version.v23, 46, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v231, 46, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v24, 46, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v25, 23, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v251, 23, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v26, 24, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v27, 24, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v28, 24, HL7Repeat.True, HL7Required.False, "DG1")]
+        [HL7Field(HL7Version.v281, 24, HL7Repeat.True, HL7Required.False, "DG1")]
         public DG1[] DG1 { get; set; }
 
         /// <summary>
@@ -181,15 +181,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"DRG", }, 51)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 51, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DRG")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 51, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DRG")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 51, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DRG")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 24, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DRG")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 24, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DRG")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 25, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DRG")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 25, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DRG")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 25, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DRG")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 25, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "DRG")]
+        [HL7Field(HL7Version.v23, 51, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v231, 51, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v24, 51, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v25, 24, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v251, 24, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v26, 25, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v27, 25, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v28, 25, HL7Repeat.True, HL7Required.False, "DRG")]
+        [HL7Field(HL7Version.v281, 25, HL7Repeat.True, HL7Required.False, "DRG")]
         public DRG[] DRG { get; set; }
 
         /// <summary>
@@ -198,15 +198,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"AL1", }, 56)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 56, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "AL1")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 56, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "AL1")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 56, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "AL1")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 25, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "AL1")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 25, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "AL1")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 26, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "AL1")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 26, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "AL1")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 26, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "AL1")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 26, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "AL1")]
+        [HL7Field(HL7Version.v23, 56, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v231, 56, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v24, 56, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v25, 25, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v251, 25, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v26, 26, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v27, 26, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v28, 26, HL7Repeat.True, HL7Required.False, "AL1")]
+        [HL7Field(HL7Version.v281, 26, HL7Repeat.True, HL7Required.False, "AL1")]
         public AL1[] AL1 { get; set; }
 
         /// <summary>
@@ -215,15 +215,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"PROCEDURE", }, 59)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 59, repeats = HL7Repeat.True, required = HL7Required.False, group="PROCEDURE_RQA_I09")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 59, repeats = HL7Repeat.True, required = HL7Required.False, group="PROCEDURE_RQA_I08")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 59, repeats = HL7Repeat.True, required = HL7Required.False, group="PROCEDURE_RQA_I08")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 26, repeats = HL7Repeat.True, required = HL7Required.False, group="PROCEDURE_RQA_I08")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 26, repeats = HL7Repeat.True, required = HL7Required.False, group="PROCEDURE_RQA_I08")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 27, repeats = HL7Repeat.True, required = HL7Required.False, group="PROCEDURE_RQA_I08")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 27, repeats = HL7Repeat.True, required = HL7Required.False, group="PROCEDURE_RQA_I08")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 27, repeats = HL7Repeat.True, required = HL7Required.False, group="PROCEDURE_RQA_I08")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 27, repeats = HL7Repeat.True, required = HL7Required.False, group="PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v23, 59, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I09")]
+        [HL7Field(HL7Version.v231, 59, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v24, 59, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v25, 26, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v251, 26, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v26, 27, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v27, 27, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v28, 27, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
+        [HL7Field(HL7Version.v281, 27, HL7Repeat.True, HL7Required.False, "PROCEDURE_RQA_I08")]
         public PROCEDURE_RQA_I09[] PROCEDURE { get; set; }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"RESULTS", }, 70)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 70, repeats = HL7Repeat.True, required = HL7Required.False, group="RESULTS_RQA_I09")]
+        [HL7Field(HL7Version.v23, 70, HL7Repeat.True, HL7Required.False, "RESULTS_RQA_I09")]
         public RESULTS_RQA_I09[] RESULTS { get; set; }
 
         /// <summary>
@@ -241,15 +241,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"VISIT", }, 90)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 90, repeats = HL7Repeat.False, required = HL7Required.False, group="VISIT_RQA_I09")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 89, repeats = HL7Repeat.False, required = HL7Required.False, group="VISIT_RQA_I08")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 89, repeats = HL7Repeat.False, required = HL7Required.False, group="VISIT_RQA_I08")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 47, repeats = HL7Repeat.True, required = HL7Required.False, group="VISIT_RQA_I08")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 47, repeats = HL7Repeat.False, required = HL7Required.False, group="VISIT_RQA_I08")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 48, repeats = HL7Repeat.False, required = HL7Required.False, group="VISIT_RQA_I08")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 42, repeats = HL7Repeat.False, required = HL7Required.False, group="VISIT_RQA_I08")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 43, repeats = HL7Repeat.False, required = HL7Required.False, group="VISIT_RQA_I08")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 43, repeats = HL7Repeat.False, required = HL7Required.False, group="VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v23, 90, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I09")]
+        [HL7Field(HL7Version.v231, 89, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v24, 89, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v25, 47, HL7Repeat.True, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v251, 47, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v26, 48, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v27, 42, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v28, 43, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
+        [HL7Field(HL7Version.v281, 43, HL7Repeat.False, HL7Required.False, "VISIT_RQA_I08")]
         public VISIT_RQA_I09[] VISIT { get; set; }
 
         /// <summary>
@@ -258,15 +258,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"NTE", }, 98)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 98, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NTE")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 97, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NTE")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 97, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NTE")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 51, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NTE")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 51, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NTE")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 52, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NTE")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 46, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NTE")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 47, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NTE")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 47, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "NTE")]
+        [HL7Field(HL7Version.v23, 98, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v231, 97, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v24, 97, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v25, 51, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v251, 51, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v26, 52, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v27, 46, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v28, 47, HL7Repeat.True, HL7Required.False, "NTE")]
+        [HL7Field(HL7Version.v281, 47, HL7Repeat.True, HL7Required.False, "NTE")]
         public NTE[] NTE { get; set; }
 
         /// <summary>
@@ -275,15 +275,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"OBSERVATION", }, 70)]
-        [HL7Field(version = HL7Version.v23, fieldPosition = 70, repeats = HL7Repeat.False, required = HL7Required.False, group="OBSERVATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v231, fieldPosition = 69, repeats = HL7Repeat.True, required = HL7Required.False, group="OBSERVATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v24, fieldPosition = 69, repeats = HL7Repeat.True, required = HL7Required.False, group="OBSERVATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 35, repeats = HL7Repeat.True, required = HL7Required.False, group="OBSERVATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 35, repeats = HL7Repeat.True, required = HL7Required.False, group="OBSERVATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 36, repeats = HL7Repeat.True, required = HL7Required.False, group="OBSERVATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 34, repeats = HL7Repeat.True, required = HL7Required.False, group="OBSERVATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 34, repeats = HL7Repeat.True, required = HL7Required.False, group="OBSERVATION_RQA_I08")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 34, repeats = HL7Repeat.True, required = HL7Required.False, group="OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v23, 70, HL7Repeat.False, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v231, 69, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v24, 69, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v25, 35, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v251, 35, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v26, 36, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v27, 34, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v28, 34, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
+        [HL7Field(HL7Version.v281, 34, HL7Repeat.True, HL7Required.False, "OBSERVATION_RQA_I08")]
         public OBSERVATION_RQA_I08[] OBSERVATION { get; set; }
 
         /// <summary>
@@ -293,12 +293,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"SFT", }, 2)]
-        [HL7Field(version = HL7Version.v25, fieldPosition = 2, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "SFT")]
-        [HL7Field(version = HL7Version.v251, fieldPosition = 2, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "SFT")]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 2, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "SFT")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 2, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "SFT")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 2, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "SFT")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 2, repeats = HL7Repeat.True, required = HL7Required.False, segmentCode = "SFT")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         public SFT[] SFT { get; set; }
 
         /// <summary>
@@ -307,10 +307,10 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(new string[]{"UAC", }, 3)]
-        [HL7Field(version = HL7Version.v26, fieldPosition = 3, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "UAC")]
-        [HL7Field(version = HL7Version.v27, fieldPosition = 3, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "UAC")]
-        [HL7Field(version = HL7Version.v28, fieldPosition = 3, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "UAC")]
-        [HL7Field(version = HL7Version.v281, fieldPosition = 3, repeats = HL7Repeat.False, required = HL7Required.False, segmentCode = "UAC")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         public UAC UAC { get; set; }
 
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options) 

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using WelriFen;
-using WelriFen.Segment;
+using FenveLix;
 using WelriFen.DataTypes;
-using WelriFen.Extensions;
-using WelriFen.Exceptions;
+using FenveLix;
+using FenveLix;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 

@@ -5,7 +5,7 @@ namespace FenveLix {
     using System.Xml.Serialization;
     using TorveNor.Design.Properties;
     using WelriFen.DataTypes;
-    using WelriFen.Valuesets;
+    using FenveLix;
     
     
     /// <summary>

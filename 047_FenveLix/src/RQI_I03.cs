@@ -5,7 +5,7 @@ namespace FenveLix
     using System.Runtime.Serialization;
     using WelriFen;
     using WelriFen.DataTypes;
-    using WelriFen.Groups;
+    using FenveLix;
     using TorveNor.Design.Properties;
 
     [DataContract]

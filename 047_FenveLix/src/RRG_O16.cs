@@ -42,7 +42,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,2,HL7Repeat.False,HL7Required.True,"MSA")]
 		[HL7Field(HL7Version.v28,2,HL7Repeat.False,HL7Required.True,"MSA")]
 		[HL7Field(HL7Version.v281,2,HL7Repeat.False,HL7Required.True,"MSA")]
-		public WelriFen.DataTypes.MSA MSA { get; set ;}
+		public FenveLix.MSA MSA { get; set ;}
 		
 		/// <summary>
 		/// ERR - ERROR
@@ -56,7 +56,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,3,HL7Repeat.True,HL7Required.False,"ERR")]
 		[HL7Field(HL7Version.v28,3,HL7Repeat.True,HL7Required.False,"ERR")]
 		[HL7Field(HL7Version.v281,3,HL7Repeat.True,HL7Required.False,"ERR")]
-		public WelriFen.DataTypes.ERR[] ERR { get; set ;}
+		public FenveLix.ERR[] ERR { get; set ;}
 		/// <summary>
 		/// NTE - NOTES AND COMMENTS
 		/// </summary>
@@ -69,7 +69,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,6,HL7Repeat.True,HL7Required.False,"NTE")]
 		[HL7Field(HL7Version.v28,6,HL7Repeat.True,HL7Required.False,"NTE")]
 		[HL7Field(HL7Version.v281,6,HL7Repeat.True,HL7Required.False,"NTE")]
-		public WelriFen.DataTypes.NTE[] NTE { get; set ;}
+		public FenveLix.NTE[] NTE { get; set ;}
 		[DataMember]
 		[TorveNor.Design.Properties.PropertyClassificationAttribute("RESPONSE", 11)]
 		[HL7Field(HL7Version.v24,11,HL7Repeat.False,HL7Required.False,"RESPONSE_RRG_O16")]
@@ -91,7 +91,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,4,HL7Repeat.True,HL7Required.False,"SFT")]
 		[HL7Field(HL7Version.v28,4,HL7Repeat.True,HL7Required.False,"SFT")]
 		[HL7Field(HL7Version.v281,4,HL7Repeat.True,HL7Required.False,"SFT")]
-		public WelriFen.DataTypes.SFT[] SFT { get; set ;}
+		public FenveLix.SFT[] SFT { get; set ;}
 		/// <summary>
 		/// UAC - USER AUTHENTICATION CREDENTIAL
 		/// </summary>
@@ -101,7 +101,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v27,5,HL7Repeat.False,HL7Required.False,"UAC")]
 		[HL7Field(HL7Version.v28,5,HL7Repeat.False,HL7Required.False,"UAC")]
 		[HL7Field(HL7Version.v281,5,HL7Repeat.False,HL7Required.False,"UAC")]
-		public WelriFen.DataTypes.UAC UAC { get; set ;}
+		public FenveLix.UAC UAC { get; set ;}
 		#endregion //Properties
 		#region Methods
 		
@@ -117,10 +117,10 @@ namespace FenveLix
 			{
 				// MSA is marked required in every version. The "CheckRequired" helper is where a
 				// missing MSA is handled.
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA" );
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
 				// ERR and NTE are read as arrays, so there may be none of them or several.
-				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR" );
-				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE" );
+				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
+				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
 				// The group is read under the name "RESPONSE", while the property attributes name
 				// it "RESPONSE_RRG_O16". A change to either name should be checked against the
 				// other.
@@ -128,57 +128,57 @@ namespace FenveLix
 			}
 			if( HL7Version.v25  ==  options.Version )
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA" );
-				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR" );
-				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE" );
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
+				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
+				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
 				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
-				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT" );
+				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
 			}
 			if( HL7Version.v251  ==  options.Version )
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA" );
-				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR" );
-				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE" );
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
+				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
+				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
 				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
-				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT" );
+				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
 			}
 			if( HL7Version.v26  ==  options.Version )
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA" );
-				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR" );
-				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE" );
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
+				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
+				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
 				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
-				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT" );
+				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
 				// UAC is read only for v26 and later, which matches the version attributes on the
 				// UAC property.
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.UAC>(availableData, options, "UAC" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC" );
 			}
 			if( HL7Version.v27  ==  options.Version )
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA" );
-				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR" );
-				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE" );
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
+				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
+				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
 				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
-				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.UAC>(availableData, options, "UAC" );
+				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC" );
 			}
 			if( HL7Version.v28  ==  options.Version )
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA" );
-				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR" );
-				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE" );
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
+				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
+				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
 				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
-				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.UAC>(availableData, options, "UAC" );
+				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC" );
 			}
 			if( HL7Version.v281  ==  options.Version )
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.MSA>(availableData, options, "MSA" );
-				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.ERR>(availableData, options, "ERR" );
-				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE" );
+				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
+				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
+				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
 				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
-				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.SFT>(availableData, options, "SFT" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.UAC>(availableData, options, "UAC" );
+				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC" );
 			}
 			// Any segments still on the stack after the version block, such as Z segments, are
 			// kept as custom segments so they are not lost and can be written back out by GetER7.

@@ -28,7 +28,7 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification(new string[] { "12 PATIENT" }, 12)]
-        [HL7Field(WelriFen.HL7Version.v24, 12, HL7Repeat.False, HL7Required.False, "PATIENT")]
+        [HL7Field(HL7Version.v24, 12, HL7Repeat.False, HL7Required.False, "PATIENT")]
         public PATIENT PATIENT
         {
             get { return patientGroup; }

@@ -3,7 +3,7 @@ using TorveNor.Design.Properties;
 using TorveNor;
 using System.Collections.Generic;
 using System.Linq;
-using System.ComponentModel.DataAnnotations;
+using System;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 namespace FenveLix {
@@ -59,14 +59,14 @@ namespace FenveLix {
 		/// </summary>
 		internal override bool CanConsume (string availableData, HL7ParserOptions options)
 		{
-		  PATIENT_ORS_O06 patient = new Message.PATIENT_ORS_O06();
+		  PATIENT_ORS_O06 patient = new FenveLix.PATIENT_ORS_O06();
 		  bool match = patient.CanConsume(availableData, options);
 		  // PATIENT is never marked required, so a non-matching line falls through to the ORDER
 		  // test.
 		  if (IsRequired("PATIENT", options.Version) || match) {
 		    return match;
 		  }
-		  ORDER_ORS_O06 order = new Message.ORDER_ORS_O06();
+		  ORDER_ORS_O06 order = new FenveLix.ORDER_ORS_O06();
 		  match = order.CanConsume(availableData, options);
 		  // Where ORDER is required (2.5 and 2.6), failing its test ends detection with false.
 		  if (IsRequired("ORDER", options.Version) || match) {

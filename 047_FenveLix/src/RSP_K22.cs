@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using WelriFen.Segment;
+using FenveLix;
 
 namespace FenveLix
 {

@@ -38,13 +38,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("MSA", 2)]
-        [HL7Field(HL7Version.v24, Position = 2, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "MSA")]
-        [HL7Field(HL7Version.v25, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "MSA")]
-        [HL7Field(HL7Version.v251, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "MSA")]
-        [HL7Field(HL7Version.v26, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "MSA")]
-        [HL7Field(HL7Version.v27, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "MSA")]
-        [HL7Field(HL7Version.v28, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "MSA")]
-        [HL7Field(HL7Version.v281, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "MSA")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "MSA")]
         public MSA MSA
         {
             get;
@@ -56,13 +56,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("ERR", 4)]
-        [HL7Field(HL7Version.v24, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "ERR")]
-        [HL7Field(HL7Version.v25, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "ERR")]
-        [HL7Field(HL7Version.v251, Position = 4, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "ERR")]
-        [HL7Field(HL7Version.v26, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "ERR")]
-        [HL7Field(HL7Version.v27, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "ERR")]
-        [HL7Field(HL7Version.v28, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "ERR")]
-        [HL7Field(HL7Version.v281, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "ERR")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "ERR")]
         public ERR ERR
         {
             get;
@@ -75,13 +75,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("QAK", 6)]
-        [HL7Field(HL7Version.v24, Position = 6, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QAK")]
-        [HL7Field(HL7Version.v25, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QAK")]
-        [HL7Field(HL7Version.v251, Position = 5, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QAK")]
-        [HL7Field(HL7Version.v26, Position = 6, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QAK")]
-        [HL7Field(HL7Version.v27, Position = 6, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QAK")]
-        [HL7Field(HL7Version.v28, Position = 6, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QAK")]
-        [HL7Field(HL7Version.v281, Position = 6, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QAK")]
+        [HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "QAK")]
         public QAK QAK
         {
             get;
@@ -90,13 +90,13 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification("QPD", 7)]
-        [HL7Field(HL7Version.v24, Position = 7, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QPD")]
-        [HL7Field(HL7Version.v25, Position = 6, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QPD")]
-        [HL7Field(HL7Version.v251, Position = 6, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QPD")]
-        [HL7Field(HL7Version.v26, Position = 7, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QPD")]
-        [HL7Field(HL7Version.v27, Position = 7, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QPD")]
-        [HL7Field(HL7Version.v28, Position = 7, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QPD")]
-        [HL7Field(HL7Version.v281, Position = 7, Repeat = HL7Repeat.False, Required = HL7Required.True, SortLabel = "QPD")]
+        [HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "QPD")]
         public QPD QPD
         {
             get;
@@ -108,7 +108,7 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("PID", 9)]
-        [HL7Field(HL7Version.v24, Position = 9, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "PID")]
+        [HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.False, "PID")]
         public PID PID
         {
             get;
@@ -121,13 +121,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("DSC", 12)]
-        [HL7Field(HL7Version.v24, Position = 12, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "DSC")]
-        [HL7Field(HL7Version.v25, Position = 10, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "DSC")]
-        [HL7Field(HL7Version.v251, Position = 10, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "DSC")]
-        [HL7Field(HL7Version.v26, Position = 11, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "DSC")]
-        [HL7Field(HL7Version.v27, Position = 11, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "DSC")]
-        [HL7Field(HL7Version.v28, Position = 11, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "DSC")]
-        [HL7Field(HL7Version.v281, Position = 11, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "DSC")]
+        [HL7Field(HL7Version.v24, 12, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, "DSC")]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, "DSC")]
         public DSC DSC
         {
             get;
@@ -140,12 +140,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("SFT", 2)]
-        [HL7Field(HL7Version.v25, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, SortLabel = "SFT")]
-        [HL7Field(HL7Version.v251, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, SortLabel = "SFT")]
-        [HL7Field(HL7Version.v26, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, SortLabel = "SFT")]
-        [HL7Field(HL7Version.v27, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, SortLabel = "SFT")]
-        [HL7Field(HL7Version.v28, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, SortLabel = "SFT")]
-        [HL7Field(HL7Version.v281, Position = 2, Repeat = HL7Repeat.True, Required = HL7Required.False, SortLabel = "SFT")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
         public SFT[] SFT
         {
             get;
@@ -159,12 +159,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("QUERY_RESPONSE", 7)]
-        [HL7Field(HL7Version.v25, Position = 7, Repeat = HL7Repeat.True, Required = HL7Required.False, SortLabel = "QUERY_RESPONSE_RSP_K23")]
-        [HL7Field(HL7Version.v251, Position = 7, Repeat = HL7Repeat.True, Required = HL7Required.False, SortLabel = "QUERY_RESPONSE_RSP_K23")]
-        [HL7Field(HL7Version.v26, Position = 8, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "QUERY_RESPONSE_RSP_K23")]
-        [HL7Field(HL7Version.v27, Position = 8, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "QUERY_RESPONSE_RSP_K23")]
-        [HL7Field(HL7Version.v28, Position = 8, Repeat = HL7Repeat.True, Required = HL7Required.False, SortLabel = "QUERY_RESPONSE_RSP_K23")]
-        [HL7Field(HL7Version.v281, Position = 8, Repeat = HL7Repeat.True, Required = HL7Required.False, SortLabel = "QUERY_RESPONSE_RSP_K23")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_K23")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_K23")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.False, "QUERY_RESPONSE_RSP_K23")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.False, "QUERY_RESPONSE_RSP_K23")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_K23")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_K23")]
         public QUERY_RESPONSE_RSP_K23[] QUERY_RESPONSE
         {
             get;
@@ -176,10 +176,10 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("UAC", 3)]
-        [HL7Field(HL7Version.v26, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "UAC")]
-        [HL7Field(HL7Version.v27, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "UAC")]
-        [HL7Field(HL7Version.v28, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "UAC")]
-        [HL7Field(HL7Version.v281, Position = 3, Repeat = HL7Repeat.False, Required = HL7Required.False, SortLabel = "UAC")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
         public UAC UAC
         {
             get;

@@ -1,6 +1,6 @@
 using System.Collections;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.Fields;
+using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
@@ -25,62 +25,62 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("MSA", 2)]
-		[HL7Field(HL7Version.v25, Position: 2, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"MSA")]
-		[HL7Field(HL7Version.v251, Position: 2, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"MSA")]
-		[HL7Field(HL7Version.v26, Position: 2, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"MSA")]
-		[HL7Field(HL7Version.v27, Position: 2, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"MSA")]
-		[HL7Field(HL7Version.v28, Position: 2, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"MSA")]
-		[HL7Field(HL7Version.v281, Position: 2, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"MSA")]
+		[HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "MSA")]
 		public MSA MSA { get; set; }
 
 		[DataMember]
 		[PropertyClassification("ERR", 3)]
-		[HL7Field(HL7Version.v25, Position: 3, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"ERR")]
-		[HL7Field(HL7Version.v251, Position: 3, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"ERR")]
-		[HL7Field(HL7Version.v26, Position: 3, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"ERR")]
-		[HL7Field(HL7Version.v27, Position: 3, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"ERR")]
-		[HL7Field(HL7Version.v28, Position: 3, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"ERR")]
-		[HL7Field(HL7Version.v281, Position: 3, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"ERR")]
+		[HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v26, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v27, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v28, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v281, 3, HL7Repeat.True, HL7Required.False, "ERR")]
 		public ERR[] ERR { get; set; }
 
 		[DataMember]
 		[PropertyClassification("SFT", 4)]
-		[HL7Field(HL7Version.v25, Position: 4, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"SFT")]
-		[HL7Field(HL7Version.v251, Position: 4, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"SFT")]
-		[HL7Field(HL7Version.v26, Position: 4, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"SFT")]
-		[HL7Field(HL7Version.v27, Position: 4, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"SFT")]
-		[HL7Field(HL7Version.v28, Position: 4, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"SFT")]
-		[HL7Field(HL7Version.v281, Position: 4, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"SFT")]
+		[HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "SFT")]
 		public SFT[] SFT { get; set; }
 
 		[DataMember]
 		[PropertyClassification("QAK", 5)]
-		[HL7Field(HL7Version.v25, Position: 5, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QAK")]
-		[HL7Field(HL7Version.v251, Position: 5, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QAK")]
-		[HL7Field(HL7Version.v26, Position: 6, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QAK")]
-		[HL7Field(HL7Version.v27, Position: 6, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QAK")]
-		[HL7Field(HL7Version.v28, Position: 6, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QAK")]
-		[HL7Field(HL7Version.v281, Position: 6, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QAK")]
+		[HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "QAK")]
+		[HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "QAK")]
+		[HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "QAK")]
 		public QAK QAK { get; set; }
 
 		[DataMember]
 		[PropertyClassification("QPD", 6)]
-		[HL7Field(HL7Version.v25, Position: 6, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QPD")]
-		[HL7Field(HL7Version.v251, Position: 6, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QPD")]
-		[HL7Field(HL7Version.v26, Position: 7, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QPD")]
-		[HL7Field(HL7Version.v27, Position: 7, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QPD")]
-		[HL7Field(HL7Version.v28, Position: 7, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QPD")]
-		[HL7Field(HL7Version.v281, Position: 7, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QPD")]
+		[HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "QPD")]
+		[HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "QPD")]
+		[HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "QPD")]
+		[HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "QPD")]
+		[HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "QPD")]
+		[HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "QPD")]
 		public QPD QPD { get; set; }
 
 		[DataMember]
 		[PropertyClassification("RCP", 7)]
-		[HL7Field(HL7Version.v25, Position: 7, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"RCP")]
-		[HL7Field(HL7Version.v251, Position: 7, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"RCP")]
-		[HL7Field(HL7Version.v26, Position: 8, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"RCP")]
-		[HL7Field(HL7Version.v27, Position: 8, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"RCP")]
-		[HL7Field(HL7Version.v28, Position: 8, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"RCP")]
-		[HL7Field(HL7Version.v281, Position: 8, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"RCP")]
+		[HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.True, "RCP")]
+		[HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.True, "RCP")]
+		[HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "RCP")]
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "RCP")]
+		[HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "RCP")]
+		[HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "RCP")]
 		public RCP RCP { get; set; }
 
 		/// <summary>
@@ -88,12 +88,12 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("RESPONSE", 8)]
-		[HL7Field(HL7Version.v25, Position: 8, Repeat: HL7Repeat.True, Required: HL7Required.True, Name:"RESPONSE_RSP_K31")]
-		[HL7Field(HL7Version.v251, Position: 8, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"RESPONSE_RSP_K31")]
-		[HL7Field(HL7Version.v26, Position: 9, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"RESPONSE_RSP_K31")]
-		[HL7Field(HL7Version.v27, Position: 9, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"RESPONSE_RSP_K31")]
-		[HL7Field(HL7Version.v28, Position: 9, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"RESPONSE_RSP_K31")]
-		[HL7Field(HL7Version.v281, Position: 9, Repeat: HL7Repeat.True, Required: HL7Required.True, Name:"RESPONSE_RSP_K31")]
+		[HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.True, "RESPONSE_RSP_K31")]
+		[HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "RESPONSE_RSP_K31")]
+		[HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "RESPONSE_RSP_K31")]
+		[HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "RESPONSE_RSP_K31")]
+		[HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "RESPONSE_RSP_K31")]
+		[HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.True, "RESPONSE_RSP_K31")]
 		public RESPONSE_RSP_K31[] RESPONSE { get; set; }
 
 		/// <summary>
@@ -102,12 +102,12 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("DSC", 52)]
-		[HL7Field(HL7Version.v25, Position: 52, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"DSC")]
-		[HL7Field(HL7Version.v251, Position: 52, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"DSC")]
-		[HL7Field(HL7Version.v26, Position: 53, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"DSC")]
-		[HL7Field(HL7Version.v27, Position: 60, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"DSC")]
-		[HL7Field(HL7Version.v28, Position: 65, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"DSC")]
-		[HL7Field(HL7Version.v281, Position: 65, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"DSC")]
+		[HL7Field(HL7Version.v25, 52, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v251, 52, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v26, 53, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v27, 60, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v28, 65, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v281, 65, HL7Repeat.False, HL7Required.False, "DSC")]
 		public DSC DSC { get; set; }
 
 		/// <summary>
@@ -116,10 +116,10 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("UAC", 5)]
-		[HL7Field(HL7Version.v26, Position: 5, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"UAC")]
-		[HL7Field(HL7Version.v27, Position: 5, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"UAC")]
-		[HL7Field(HL7Version.v28, Position: 5, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"UAC")]
-		[HL7Field(HL7Version.v281, Position: 5, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"UAC")]
+		[HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "UAC")]
+		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "UAC")]
+		[HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "UAC")]
+		[HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "UAC")]
 		public UAC UAC { get; set; }
 
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)

@@ -1,6 +1,6 @@
 using System.Collections;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.Fields;
+using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
@@ -25,16 +25,16 @@ namespace FenveLix
 		
 		[DataMember]
 		[PropertyClassification("SFT", 2)]
-		[HL7Field(HL7Version.v27, Position: 2, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"SFT")]
-		[HL7Field(HL7Version.v28, Position: 2, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"SFT")]
-		[HL7Field(HL7Version.v281, Position: 2, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"SFT")]
+		[HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 		public SFT[] SFT { get; set; }
 
 		[DataMember]
 		[PropertyClassification("MSA", 3)]
-		[HL7Field(HL7Version.v27, Position: 3, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"MSA")]
-		[HL7Field(HL7Version.v28, Position: 3, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"MSA")]
-		[HL7Field(HL7Version.v281, Position: 3, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"MSA")]
+		[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "MSA")]
 		public MSA MSA { get; set; }
         
 		/// <summary>
@@ -42,23 +42,23 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("ERR", 4)]
-		[HL7Field(HL7Version.v27, Position: 4, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"ERR")]
-		[HL7Field(HL7Version.v28, Position: 4, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"ERR")]
-		[HL7Field(HL7Version.v281, Position: 4, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"ERR")]
+		[HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+		[HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "ERR")]
 		public ERR ERR { get; set; }
 
 		[DataMember]
 		[PropertyClassification("QAK", 5)]
-		[HL7Field(HL7Version.v27, Position: 5, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QAK")]
-		[HL7Field(HL7Version.v28, Position: 5, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QAK")]
-		[HL7Field(HL7Version.v281, Position: 5, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QAK")]
+		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "QAK")]
+		[HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "QAK")]
+		[HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "QAK")]
 		public QAK QAK { get; set; }
 
 		[DataMember]
 		[PropertyClassification("QPD", 6)]
-		[HL7Field(HL7Version.v27, Position: 6, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QPD")]
-		[HL7Field(HL7Version.v28, Position: 6, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QPD")]
-		[HL7Field(HL7Version.v281, Position: 6, Repeat: HL7Repeat.False, Required: HL7Required.True, Name:"QPD")]
+		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "QPD")]
+		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "QPD")]
+		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "QPD")]
 		public QPD QPD { get; set; }
 
 		/// <summary>
@@ -67,16 +67,16 @@ namespace FenveLix
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("QUERY_RESPONSE", 7)]
-		[HL7Field(HL7Version.v27, Position: 7, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"QUERY_RESPONSE_RSP_K32")]
-		[HL7Field(HL7Version.v28, Position: 7, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"QUERY_RESPONSE_RSP_K32")]
-		[HL7Field(HL7Version.v281, Position: 7, Repeat: HL7Repeat.True, Required: HL7Required.False, Name:"QUERY_RESPONSE_RSP_K32")]
+		[HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_K32")]
+		[HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_K32")]
+		[HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_K32")]
 		public QUERY_RESPONSE_RSP_K32[] QUERY_RESPONSE { get; set; }
 
 		[DataMember]
 		[PropertyClassification("DSC", 15)]
-		[HL7Field(HL7Version.v27, Position: 15, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"DSC")]
-		[HL7Field(HL7Version.v28, Position: 15, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"DSC")]
-		[HL7Field(HL7Version.v281, Position: 15, Repeat: HL7Repeat.False, Required: HL7Required.False, Name:"DSC")]
+		[HL7Field(HL7Version.v27, 15, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v28, 15, HL7Repeat.False, HL7Required.False, "DSC")]
+		[HL7Field(HL7Version.v281, 15, HL7Repeat.False, HL7Required.False, "DSC")]
 		public DSC DSC { get; set; }
 
 		/// <summary>

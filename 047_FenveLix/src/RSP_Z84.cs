@@ -130,7 +130,7 @@ namespace FenveLix
         [DataMember]
         [PropertyClassification("Zxx", 9)]
         [HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.False, "Zxx")]
-        public DataTypes.Zxx Zxx { get; set; }
+        public WelriFen.DataTypes.Zxx Zxx { get; set; }
         
         /// <summary>
         /// SEGMENT_PATTERN shares classification order 8 with ROW_DEFINITION. The two are filled by

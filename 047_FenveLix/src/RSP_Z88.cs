@@ -38,13 +38,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("MSA", 2)]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v24) , 2, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "MSA")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v25) , 3, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "MSA")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v251) , 3, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "MSA")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v26) , 4, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "MSA")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v27) , 4, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "MSA")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v28) , 4, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "MSA")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v281) , 4, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "MSA")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "MSA")]
 
         public MSA MSA { get; set; }
 
@@ -54,13 +54,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("ERR", 4)]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v24) , 4, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.False, "ERR")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v25) , 4, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.False, "ERR")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v251) , 4, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.False, "ERR")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v26) , 5, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.False, "ERR")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v27) , 5, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.False, "ERR")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v28) , 5, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.False, "ERR")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v281) , 5, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "ERR")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "ERR")]
 
         public ERR ERR { get; set; }
 
@@ -70,13 +70,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("QAK", 6)]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v24) , 6, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QAK")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v25) , 5, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QAK")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v251) , 5, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QAK")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v26) , 6, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QAK")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v27) , 6, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QAK")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v28) , 6, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QAK")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v281) , 6, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "QAK")]
 
         public QAK QAK { get; set; }
 
@@ -86,13 +86,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("QPD", 7)]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v24) , 7, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QPD")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v25) , 6, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QPD")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v251) , 6, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QPD")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v26) , 7, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QPD")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v27) , 7, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QPD")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v28) , 7, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QPD")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v281) , 7, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "QPD")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "QPD")]
 
         public QPD QPD { get; set; }
 
@@ -102,13 +102,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("RCP", 8)]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v24) , 8, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "RCP")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v25) , 7, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "RCP")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v251) , 7, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "RCP")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v26) , 8, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "RCP")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v27) , 8, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "RCP")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v28) , 8, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "RCP")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v281) , 8, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "RCP")]
+        [HL7Field(HL7Version.v24, 8, HL7Repeat.False, HL7Required.True, "RCP")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.True, "RCP")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.True, "RCP")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "RCP")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "RCP")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "RCP")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "RCP")]
 
         public RCP RCP { get; set; }
 
@@ -118,13 +118,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("QUERY_RESPONSE", 9)]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v24) , 9, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.True, "QUERY_RESPONSE_RSP_Z88")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v25) , 8, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v251) , 8, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v26) , 9, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v27) , 9, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v28) , 9, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v281) , 9, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
+        [HL7Field(HL7Version.v24, 9, HL7Repeat.True, HL7Required.True, "QUERY_RESPONSE_RSP_Z88")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z88")]
 
         public QUERY_RESPONSE_RSP_Z88[] QUERY_RESPONSE { get; set; }
 
@@ -134,13 +134,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("DSC", 87)]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v24) , 87, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "DSC")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v25) , 54, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "DSC")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v251) , 54, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "DSC")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v26) , 55, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "DSC")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v27) , 55, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "DSC")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v28) , 55, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "DSC")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v281) , 55, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.True, "DSC")]
+        [HL7Field(HL7Version.v24, 87, HL7Repeat.False, HL7Required.True, "DSC")]
+        [HL7Field(HL7Version.v25, 54, HL7Repeat.False, HL7Required.True, "DSC")]
+        [HL7Field(HL7Version.v251, 54, HL7Repeat.False, HL7Required.True, "DSC")]
+        [HL7Field(HL7Version.v26, 55, HL7Repeat.False, HL7Required.True, "DSC")]
+        [HL7Field(HL7Version.v27, 55, HL7Repeat.False, HL7Required.True, "DSC")]
+        [HL7Field(HL7Version.v28, 55, HL7Repeat.False, HL7Required.True, "DSC")]
+        [HL7Field(HL7Version.v281, 55, HL7Repeat.False, HL7Required.True, "DSC")]
 
         public DSC DSC { get; set; }
 
@@ -150,12 +150,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("SFT", 2)]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v25) , 2, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "SFT")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v251) , 2, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "SFT")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v26) , 2, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "SFT")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v27) , 2, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "SFT")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v28) , 2, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "SFT")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v281) , 2, WelriFen.DataTypes.HL7Repeat.True, WelriFen.DataTypes.HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
 
         public SFT[] SFT { get; set; }
 
@@ -165,10 +165,10 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("UAC", 3)]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v26) , 3, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.False, "UAC")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v27) , 3, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.False, "UAC")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v28) , 3, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.False, "UAC")]
-        [HL7Field((WelriFen.DataTypes.HL7Version.v281) , 3, WelriFen.DataTypes.HL7Repeat.False, WelriFen.DataTypes.HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
 
         public UAC UAC { get; set; }
 

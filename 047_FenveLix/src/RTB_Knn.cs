@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.HL7_V2;
+using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
@@ -127,7 +127,7 @@ namespace FenveLix
         [HL7Field( HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "Hxx")]
         [HL7Field( HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "Hxx")]
         [HL7Field( HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "Hxx")]
-        public DataTypes.Hxx Hxx
+        public WelriFen.DataTypes.Hxx Hxx
         {
             get;
             set;
@@ -179,7 +179,7 @@ namespace FenveLix
                 // SFT can repeat, so it is read through the array form and may yield several
                 // segments.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                Hxx = this.PopSegmentParseAndCheckRequired<DataTypes.Hxx>(availableData, options, "Hxx");
+                Hxx = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
             }
         
             if(HL7Version.v251 == options.Version)
@@ -190,7 +190,7 @@ namespace FenveLix
                 this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                Hxx = this.PopSegmentParseAndCheckRequired<DataTypes.Hxx>(availableData, options, "Hxx");
+                Hxx = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
             }
         
             // v27 and later add UAC as the last standard segment, read before any Z segments.
@@ -202,7 +202,7 @@ namespace FenveLix
                 this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                Hxx = this.PopSegmentParseAndCheckRequired<DataTypes.Hxx>(availableData, options, "Hxx");
+                Hxx = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
         
@@ -214,7 +214,7 @@ namespace FenveLix
                 this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                Hxx = this.PopSegmentParseAndCheckRequired<DataTypes.Hxx>(availableData, options, "Hxx");
+                Hxx = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
         
@@ -226,7 +226,7 @@ namespace FenveLix
                 this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                Hxx = this.PopSegmentParseAndCheckRequired<DataTypes.Hxx>(availableData, options, "Hxx");
+                Hxx = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
         

@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.HL7_V2;
+using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

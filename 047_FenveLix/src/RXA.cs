@@ -4,7 +4,7 @@ namespace FenveLix {
 	using TorveNor.Design.Properties;
 	using TorveNor.Design.Properties.Attributes;
 	using TorveNor.Utilities;
-	using TorveNor.Utilities.ExtendedValue;
+	using TorveNor.Utilities;
 	using TorveNor.Utilities.Data;
 	using TorveNor.ServiceLayer;
 	using System;

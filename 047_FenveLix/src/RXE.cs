@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using WelriFen.Tables;
+using FenveLix;
 
 namespace FenveLix
 {

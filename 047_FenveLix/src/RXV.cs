@@ -31,547 +31,547 @@ namespace FenveLix
         /// <summary>
         /// RXV-1 SetIdRXV
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.False, "SI", null)]
+        [DataMember][HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.False, "SI")]
         
-        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.False, "SI", null)]
+        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.False, "SI")]
 [TorveNor.Design.Properties.PropertyClassification(1, "1 Set ID - RXV", null)]
         
         public string SetIDRXV {get;set;}
         /// <summary>
         /// RXV-2 BolusType
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "ID", null)]
+        [DataMember][HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "ID")]
         
-        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "ID", null)]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "ID")]
 [TorveNor.Design.Properties.PropertyClassification(2, "2 Bolus Type", null)]
         [BolusType]
         public string BolusType {get;set;}
         /// <summary>
         /// RXV-3 BolusDoseAmount
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [DataMember][HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "NM")]
         
-        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "NM")]
 [TorveNor.Design.Properties.PropertyClassification(3, "3 Bolus Dose Amount", null)]
         public WelriFen.DataTypes.NM BolusDoseAmount {get;set;}
         /// <summary>
         /// RXV-4 BolusDoseAmountUnits
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [DataMember][HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "CWE")]
         
-        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "CWE")]
 [TorveNor.Design.Properties.PropertyClassification(4, "4 Bolus Dose Amount Units", null)]
         [notableforCE()]
         public CWE BolusDoseAmountUnits {get;set;}
         /// <summary>
         /// RXV-5 BolusDoseVolume
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [DataMember][HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "NM")]
         
-        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "NM")]
 [TorveNor.Design.Properties.PropertyClassification(5, "5 Bolus Dose Volume", null)]
         public WelriFen.DataTypes.NM BolusDoseVolume {get;set;}
         /// <summary>
         /// RXV-6 BolusDoseVolumeUnits
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [DataMember][HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "CWE")]
         
-        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "CWE")]
 [TorveNor.Design.Properties.PropertyClassification(6, "6 Bolus Dose Volume Units", null)]
         [notableforCE()]
         public CWE BolusDoseVolumeUnits {get;set;}
         /// <summary>
         /// RXV-7 PCAType
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "ID", null)]
+        [DataMember][HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "ID")]
         
-        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "ID", null)]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "ID")]
 [TorveNor.Design.Properties.PropertyClassification(7, "7 PCA Type", null)]
         [PCAType]
         public string PCAType {get;set;}
         /// <summary>
         /// RXV-8 PCADoseAmount
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [DataMember][HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.False, "NM")]
         
-        [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.False, "NM")]
 [TorveNor.Design.Properties.PropertyClassification(8, "8 PCA Dose Amount", null)]
         public WelriFen.DataTypes.NM PCADoseAmount {get;set;}
         /// <summary>
         /// RXV-9 PCADoseAmountUnits
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [DataMember][HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.False, "CWE")]
         
-        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.False, "CWE")]
 [TorveNor.Design.Properties.PropertyClassification(9, "9 PCA Dose Amount Units", null)]
         [notableforCE()]
         public CWE PCADoseAmountUnits {get;set;}
         /// <summary>
         /// RXV-10 PCADoseAmountVolume
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [DataMember][HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, "NM")]
         
-        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, "NM")]
 [TorveNor.Design.Properties.PropertyClassification(10, "10 PCA Dose Amount Volume", null)]
         public WelriFen.DataTypes.NM PCADoseAmountVolume {get;set;}
         /// <summary>
         /// RXV-11 PCADoseAmountVolumeUnits
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [DataMember][HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, "CWE")]
         
-        [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, "CWE")]
 [TorveNor.Design.Properties.PropertyClassification(11, "11 PCA Dose Amount Volume Units", null)]
         [notableforCE()]
         public CWE PCADoseAmountVolumeUnits {get;set;}
         /// <summary>
         /// RXV-12 MaxDoseAmount
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [DataMember][HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.False, "NM")]
         
-        [HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.False, "NM")]
 [TorveNor.Design.Properties.PropertyClassification(12, "12 Max Dose Amount", null)]
         public WelriFen.DataTypes.NM MaxDoseAmount {get;set;}
         /// <summary>
         /// RXV-13 MaxDoseAmountUnits
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [DataMember][HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.False, "CWE")]
         
-        [HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.False, "CWE")]
 [TorveNor.Design.Properties.PropertyClassification(13, "13 Max Dose Amount Units", null)]
         [notableforCE()]
         public CWE MaxDoseAmountUnits {get;set;}
         /// <summary>
         /// RXV-14 MaxDoseAmountVolume
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 14, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [DataMember][HL7Field(HL7Version.v28, 14, HL7Repeat.False, HL7Required.False, "NM")]
         
-        [HL7Field(HL7Version.v281, 14, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [HL7Field(HL7Version.v281, 14, HL7Repeat.False, HL7Required.False, "NM")]
 [TorveNor.Design.Properties.PropertyClassification(14, "14 Max Dose Amount Volume", null)]
         public WelriFen.DataTypes.NM MaxDoseAmountVolume {get;set;}
         /// <summary>
         /// RXV-15 MaxDoseAmountVolumeUnits
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 15, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [DataMember][HL7Field(HL7Version.v28, 15, HL7Repeat.False, HL7Required.False, "CWE")]
         
-        [HL7Field(HL7Version.v281, 15, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [HL7Field(HL7Version.v281, 15, HL7Repeat.False, HL7Required.False, "CWE")]
 [TorveNor.Design.Properties.PropertyClassification(15, "15 Max Dose Amount Volume Units", null)]
         [notableforCE()]
         public CWE MaxDoseAmountVolumeUnits {get;set;}
         /// <summary>
         /// RXV-16 MaxDosePerTime
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 16, HL7Repeat.False, HL7Required.True, "CQ", null)]
+        [DataMember][HL7Field(HL7Version.v28, 16, HL7Repeat.False, HL7Required.True, "CQ")]
         
-        [HL7Field(HL7Version.v281, 16, HL7Repeat.False, HL7Required.True, "CQ", null)]
+        [HL7Field(HL7Version.v281, 16, HL7Repeat.False, HL7Required.True, "CQ")]
 [TorveNor.Design.Properties.PropertyClassification(16, "16 Max Dose per Time", null)]
         public CQ MaxDoseperTime {get;set;}
         /// <summary>
         /// RXV-17 LockoutInterval
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 17, HL7Repeat.False, HL7Required.False, "CQ", null)]
+        [DataMember][HL7Field(HL7Version.v28, 17, HL7Repeat.False, HL7Required.False, "CQ")]
         
-        [HL7Field(HL7Version.v281, 17, HL7Repeat.False, HL7Required.False, "CQ", null)]
+        [HL7Field(HL7Version.v281, 17, HL7Repeat.False, HL7Required.False, "CQ")]
 [TorveNor.Design.Properties.PropertyClassification(17, "17 Lockout Interval", null)]
         public CQ LockoutInterval {get;set;}
         /// <summary>
         /// RXV-18 SyringeManufacturer
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 18, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [DataMember][HL7Field(HL7Version.v28, 18, HL7Repeat.False, HL7Required.False, "CWE")]
         
-        [HL7Field(HL7Version.v281, 18, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [HL7Field(HL7Version.v281, 18, HL7Repeat.False, HL7Required.False, "CWE")]
 [TorveNor.Design.Properties.PropertyClassification(18, "18 Syringe Manufacturer", null)]
         public CWE SyringeManufacturer {get;set;}
         /// <summary>
         /// RXV-19 SyringeModelNumber
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 19, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [DataMember][HL7Field(HL7Version.v28, 19, HL7Repeat.False, HL7Required.False, "CWE")]
         
-        [HL7Field(HL7Version.v281, 19, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [HL7Field(HL7Version.v281, 19, HL7Repeat.False, HL7Required.False, "CWE")]
 [TorveNor.Design.Properties.PropertyClassification(19, "19 Syringe Model Number", null)]
         public CWE SyringeModelNumber {get;set;}
         /// <summary>
         /// RXV-20 SyringeSize
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 20, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [DataMember][HL7Field(HL7Version.v28, 20, HL7Repeat.False, HL7Required.False, "NM")]
         
-        [HL7Field(HL7Version.v281, 20, HL7Repeat.False, HL7Required.False, "NM", null)]
+        [HL7Field(HL7Version.v281, 20, HL7Repeat.False, HL7Required.False, "NM")]
 [TorveNor.Design.Properties.PropertyClassification(20, "20 Syringe Size", null)]
         public WelriFen.DataTypes.NM SyringeSize {get;set;}
         /// <summary>
         /// RXV-21 SyringeSizeUnits
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 21, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [DataMember][HL7Field(HL7Version.v28, 21, HL7Repeat.False, HL7Required.False, "CWE")]
         
-        [HL7Field(HL7Version.v281, 21, HL7Repeat.False, HL7Required.False, "CWE", null)]
+        [HL7Field(HL7Version.v281, 21, HL7Repeat.False, HL7Required.False, "CWE")]
 [TorveNor.Design.Properties.PropertyClassification(21, "21 Syringe Size Units", null)]
         public CWE SyringeSizeUnits {get;set;}
         /// <summary>
         /// RXV-22 ActionCode
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v28, 22, HL7Repeat.False, HL7Required.False, "ID", null)]
+        [DataMember][HL7Field(HL7Version.v28, 22, HL7Repeat.False, HL7Required.False, "ID")]
         
-        [HL7Field(HL7Version.v281, 22, HL7Repeat.False, HL7Required.False, "ID", null)]
+        [HL7Field(HL7Version.v281, 22, HL7Repeat.False, HL7Required.False, "ID")]
 [TorveNor.Design.Properties.PropertyClassification(22, "22 Action Code", null)]
         [SegmentActionCode]
         public string ActionCode {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(23, "AdditionalValue1", null)]
         public string AdditionalValue1 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(24, "AdditionalValue2", null)]
         public string AdditionalValue2 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(25, "AdditionalValue3", null)]
         public string AdditionalValue3 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(26, "AdditionalValue4", null)]
         public string AdditionalValue4 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(27, "AdditionalValue5", null)]
         public string AdditionalValue5 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(28, "AdditionalValue6", null)]
         public string AdditionalValue6 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(29, "AdditionalValue7", null)]
         public string AdditionalValue7 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(30, "AdditionalValue8", null)]
         public string AdditionalValue8 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(31, "AdditionalValue9", null)]
         public string AdditionalValue9 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(32, "AdditionalValue10", null)]
         public string AdditionalValue10 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(33, "AdditionalValue11", null)]
         public string AdditionalValue11 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(34, "AdditionalValue12", null)]
         public string AdditionalValue12 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(35, "AdditionalValue13", null)]
         public string AdditionalValue13 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(36, "AdditionalValue14", null)]
         public string AdditionalValue14 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(37, "AdditionalValue15", null)]
         public string AdditionalValue15 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(38, "AdditionalValue16", null)]
         public string AdditionalValue16 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(39, "AdditionalValue17", null)]
         public string AdditionalValue17 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(40, "AdditionalValue18", null)]
         public string AdditionalValue18 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(41, "AdditionalValue19", null)]
         public string AdditionalValue19 {get;set;}
         /// <summary>
         /// Unhandled additional fields from a future version of HL7
         /// </summary>
-        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [DataMember][HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
         
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, null, null)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 [TorveNor.Design.Properties.PropertyClassification(42, "AdditionalValue20", null)]
         public string AdditionalValue20 {get;set;}
 

@@ -1,4 +1,4 @@
-using WelriFen.Base;
+using FenveLix;
 using FenveLix;
 using TorveNor;
 using TorveNor.Design.Flow;

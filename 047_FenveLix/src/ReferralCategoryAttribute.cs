@@ -1,5 +1,5 @@
 using WelriFen;
-using WelriFen.Base;
+using FenveLix;
 using FenveLix;
 using TorveNor;
 using TorveNor.Design.Flow;

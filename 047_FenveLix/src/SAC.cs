@@ -961,61 +961,61 @@ namespace FenveLix
 			// assignments does not affect the result. The index, the "SAC.n" label, the cast, the
 			// typeof argument and the property's declared type must all agree. The cast applies to
 			// the helper's returned object, so a mismatch only shows up at runtime.
-			this.ExternalAccessionIdentifier = (WelriFen.DataTypes.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 1, options, typeof(WelriFen.DataTypes.EI),"SAC.1");
-			this.AccessionIdentifier = (WelriFen.DataTypes.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 2, options, typeof(WelriFen.DataTypes.EI),"SAC.2");
-			this.ContainerIdentifier = (WelriFen.DataTypes.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 3, options, typeof(WelriFen.DataTypes.EI),"SAC.3");
-			this.PrimaryParentContainerIdentifier = (WelriFen.DataTypes.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 4, options, typeof(WelriFen.DataTypes.EI),"SAC.4");
-			this.EquipmentContainerIdentifier = (WelriFen.DataTypes.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 5, options, typeof(WelriFen.DataTypes.EI),"SAC.5");
-			this.SpecimenSource = (WelriFen.DataTypes.SPS)AbstractSegment.ParseTextAtPositionIntoData(data, 6, options, typeof(WelriFen.DataTypes.SPS),"SAC.6");
+			this.ExternalAccessionIdentifier = (FenveLix.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 1, options, typeof(FenveLix.EI),"SAC.1");
+			this.AccessionIdentifier = (FenveLix.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 2, options, typeof(FenveLix.EI),"SAC.2");
+			this.ContainerIdentifier = (FenveLix.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 3, options, typeof(FenveLix.EI),"SAC.3");
+			this.PrimaryParentContainerIdentifier = (FenveLix.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 4, options, typeof(FenveLix.EI),"SAC.4");
+			this.EquipmentContainerIdentifier = (FenveLix.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 5, options, typeof(FenveLix.EI),"SAC.5");
+			this.SpecimenSource = (FenveLix.SPS)AbstractSegment.ParseTextAtPositionIntoData(data, 6, options, typeof(FenveLix.SPS),"SAC.6");
 			this.RegistrationDateTime = (WelriFen.DataTypes.DTM)AbstractSegment.ParseTextAtPositionIntoData(data, 7, options, typeof(WelriFen.DataTypes.DTM),"SAC.7");
-			this.ContainerStatus = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 8, options, typeof(WelriFen.DataTypes.CWE),"SAC.8");
-			this.CarrierType = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 9, options, typeof(WelriFen.DataTypes.CWE),"SAC.9");
-			this.CarrierIdentifier = (WelriFen.DataTypes.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 10, options, typeof(WelriFen.DataTypes.EI),"SAC.10");
-			this.PositioninCarrier = (WelriFen.DataTypes.NA)AbstractSegment.ParseTextAtPositionIntoData(data, 11, options, typeof(WelriFen.DataTypes.NA),"SAC.11");
-			this.TrayTypeSAC = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 12, options, typeof(WelriFen.DataTypes.CWE),"SAC.12");
-			this.TrayIdentifier = (WelriFen.DataTypes.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 13, options, typeof(WelriFen.DataTypes.EI),"SAC.13");
-			this.PositioninTray = (WelriFen.DataTypes.NA)AbstractSegment.ParseTextAtPositionIntoData(data, 14, options, typeof(WelriFen.DataTypes.NA),"SAC.14");
+			this.ContainerStatus = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 8, options, typeof(FenveLix.CWE),"SAC.8");
+			this.CarrierType = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 9, options, typeof(FenveLix.CWE),"SAC.9");
+			this.CarrierIdentifier = (FenveLix.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 10, options, typeof(FenveLix.EI),"SAC.10");
+			this.PositioninCarrier = (FenveLix.NA)AbstractSegment.ParseTextAtPositionIntoData(data, 11, options, typeof(FenveLix.NA),"SAC.11");
+			this.TrayTypeSAC = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 12, options, typeof(FenveLix.CWE),"SAC.12");
+			this.TrayIdentifier = (FenveLix.EI)AbstractSegment.ParseTextAtPositionIntoData(data, 13, options, typeof(FenveLix.EI),"SAC.13");
+			this.PositioninTray = (FenveLix.NA)AbstractSegment.ParseTextAtPositionIntoData(data, 14, options, typeof(FenveLix.NA),"SAC.14");
 			// SAC.15 repeats, so it goes through the generic array reader into a CWE[] property,
 			// matching HL7Repeat.True on the property. Turning a field into a repeating one, or
 			// back, takes four matching changes: the property type, its HL7Field attributes, this
 			// read and the write at the same position in GetER7.
-			this.Location = AbstractSegment.ParseTextAtPositionIntoDataArray<WelriFen.DataTypes.CWE>(data, 15, options, "SAC.15");
+			this.Location = AbstractSegment.ParseTextAtPositionIntoDataArray<FenveLix.CWE>(data, 15, options, "SAC.15");
 			this.ContainerHeight = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(data, 16, options, typeof(WelriFen.DataTypes.NM),"SAC.16");
 			this.ContainerDiameter = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(data, 17, options, typeof(WelriFen.DataTypes.NM),"SAC.17");
 			this.BarrierDelta = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(data, 18, options, typeof(WelriFen.DataTypes.NM),"SAC.18");
 			this.BottomDelta = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(data, 19, options, typeof(WelriFen.DataTypes.NM),"SAC.19");
-			this.ContainerHeightDiameterDeltaUnits = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 20, options, typeof(WelriFen.DataTypes.CWE),"SAC.20");
+			this.ContainerHeightDiameterDeltaUnits = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 20, options, typeof(FenveLix.CWE),"SAC.20");
 			this.ContainerVolume = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(data, 21, options, typeof(WelriFen.DataTypes.NM),"SAC.21");
 			this.AvailableSpecimenVolume = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(data, 22, options, typeof(WelriFen.DataTypes.NM),"SAC.22");
 			this.InitialSpecimenVolume = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(data, 23, options, typeof(WelriFen.DataTypes.NM),"SAC.23");
-			this.VolumeUnits = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 24, options, typeof(WelriFen.DataTypes.CWE),"SAC.24");
-			this.SeparatorType = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 25, options, typeof(WelriFen.DataTypes.CWE),"SAC.25");
-			this.CapType = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 26, options, typeof(WelriFen.DataTypes.CWE),"SAC.26");
+			this.VolumeUnits = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 24, options, typeof(FenveLix.CWE),"SAC.24");
+			this.SeparatorType = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 25, options, typeof(FenveLix.CWE),"SAC.25");
+			this.CapType = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 26, options, typeof(FenveLix.CWE),"SAC.26");
 			// SAC.27 repeats, read the same way as SAC.15.
-			this.Additive = AbstractSegment.ParseTextAtPositionIntoDataArray<WelriFen.DataTypes.CWE>(data, 27, options, "SAC.27");
-			this.SpecimenComponent = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 28, options, typeof(WelriFen.DataTypes.CWE),"SAC.28");
-			this.DilutionFactor = (WelriFen.DataTypes.SN)AbstractSegment.ParseTextAtPositionIntoData(data, 29, options, typeof(WelriFen.DataTypes.SN),"SAC.29");
-			this.Treatment = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 30, options, typeof(WelriFen.DataTypes.CWE),"SAC.30");
-			this.Temperature = (WelriFen.DataTypes.SN)AbstractSegment.ParseTextAtPositionIntoData(data, 31, options, typeof(WelriFen.DataTypes.SN),"SAC.31");
+			this.Additive = AbstractSegment.ParseTextAtPositionIntoDataArray<FenveLix.CWE>(data, 27, options, "SAC.27");
+			this.SpecimenComponent = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 28, options, typeof(FenveLix.CWE),"SAC.28");
+			this.DilutionFactor = (FenveLix.SN)AbstractSegment.ParseTextAtPositionIntoData(data, 29, options, typeof(FenveLix.SN),"SAC.29");
+			this.Treatment = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 30, options, typeof(FenveLix.CWE),"SAC.30");
+			this.Temperature = (FenveLix.SN)AbstractSegment.ParseTextAtPositionIntoData(data, 31, options, typeof(FenveLix.SN),"SAC.31");
 			this.HemolysisIndex = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(data, 32, options, typeof(WelriFen.DataTypes.NM),"SAC.32");
-			this.HemolysisIndexUnits = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 33, options, typeof(WelriFen.DataTypes.CWE),"SAC.33");
+			this.HemolysisIndexUnits = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 33, options, typeof(FenveLix.CWE),"SAC.33");
 			this.LipemiaIndex = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(data, 34, options, typeof(WelriFen.DataTypes.NM),"SAC.34");
-			this.LipemiaIndexUnits = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 35, options, typeof(WelriFen.DataTypes.CWE),"SAC.35");
+			this.LipemiaIndexUnits = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 35, options, typeof(FenveLix.CWE),"SAC.35");
 			this.IcterusIndex = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(data, 36, options, typeof(WelriFen.DataTypes.NM),"SAC.36");
-			this.IcterusIndexUnits = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 37, options, typeof(WelriFen.DataTypes.CWE),"SAC.37");
+			this.IcterusIndexUnits = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 37, options, typeof(FenveLix.CWE),"SAC.37");
 			this.FibrinIndex = (WelriFen.DataTypes.NM)AbstractSegment.ParseTextAtPositionIntoData(data, 38, options, typeof(WelriFen.DataTypes.NM),"SAC.38");
-			this.FibrinIndexUnits = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 39, options, typeof(WelriFen.DataTypes.CWE),"SAC.39");
+			this.FibrinIndexUnits = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 39, options, typeof(FenveLix.CWE),"SAC.39");
 			// SAC.40 and SAC.41 both repeat. They are separate arrays even though they sit next to
 			// each other, and each is written back at its own position.
-			this.SystemInducedContaminants = AbstractSegment.ParseTextAtPositionIntoDataArray<WelriFen.DataTypes.CWE>(data, 40, options, "SAC.40");
-			this.DrugInterference = AbstractSegment.ParseTextAtPositionIntoDataArray<WelriFen.DataTypes.CWE>(data, 41, options, "SAC.41");
-			this.ArtificialBlood = (WelriFen.DataTypes.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 42, options, typeof(WelriFen.DataTypes.CWE),"SAC.42");
+			this.SystemInducedContaminants = AbstractSegment.ParseTextAtPositionIntoDataArray<FenveLix.CWE>(data, 40, options, "SAC.40");
+			this.DrugInterference = AbstractSegment.ParseTextAtPositionIntoDataArray<FenveLix.CWE>(data, 41, options, "SAC.41");
+			this.ArtificialBlood = (FenveLix.CWE)AbstractSegment.ParseTextAtPositionIntoData(data, 42, options, typeof(FenveLix.CWE),"SAC.42");
 			// SAC.43 repeats, read the same way as SAC.15.
-			this.SpecialHandlingCode = AbstractSegment.ParseTextAtPositionIntoDataArray<WelriFen.DataTypes.CWE>(data, 43, options, "SAC.43");
+			this.SpecialHandlingCode = AbstractSegment.ParseTextAtPositionIntoDataArray<FenveLix.CWE>(data, 43, options, "SAC.43");
 			// Index 44 is the highest field read, and it is what the 45-piece limit above is built
 			// on. Reading a SAC.45 would also mean raising that limit and adding a matching write
 			// in GetER7.
-			this.OtherEnvironmentalFactors = AbstractSegment.ParseTextAtPositionIntoDataArray<WelriFen.DataTypes.CWE>(data, 44, options, "SAC.44");
+			this.OtherEnvironmentalFactors = AbstractSegment.ParseTextAtPositionIntoDataArray<FenveLix.CWE>(data, 44, options, "SAC.44");
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.Collections;
 using System.Collections.Generic;
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 using TorveNor.Design.Properties;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 

@@ -6,8 +6,8 @@ using System.Runtime.Serialization;
 
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using WelriFen.EventTime;
-using WelriFen.Field;
+using FenveLix;
+using FenveLix;
 using FenveLix;
 namespace FenveLix {
 	///<summary>
@@ -47,10 +47,10 @@ namespace FenveLix {
 		 */
 		[DataMember]
 		[PropertyClassification("1 Number Of Decontamination/Sterilization Devices", 1)]
-		[HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False, type: "NM")]
-		[HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False, type: "NM")]
-		[HL7Field(HL7Version.v28, 1, HL7Repeat.False, required: HL7Required.False, type: "NM")]
-		[HL7Field(HL7Version.v281, 1, HL7Repeat.False, required: HL7Required.False, type: "NM")]
+		[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False, "NM")]
+		[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False, "NM")]
+		[HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.False, "NM")]
+		[HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.False, "NM")]
 		public NM NumberOfDecontaminationSterilizationDevices { get; set; }
 
 		 /**
@@ -58,10 +58,10 @@ namespace FenveLix {
 		 */
 		[DataMember]
 		[PropertyClassification("2 Labor Calculation Type", 2)]
-		[HL7Field(HL7Version.v26, 2, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v27, 2, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v28, 2, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v281, 2, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
+		[HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.False, "CWE")]
 		[LaborCalculationType()]
 		public CWE LaborCalculationType { get; set; }
 
@@ -70,10 +70,10 @@ namespace FenveLix {
 		 */
 		[DataMember]
 		[PropertyClassification("3 Date Format", 3)]
-		[HL7Field(HL7Version.v26, 3, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v27, 3, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v28, 3, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v281, 3, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
+		[HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "CWE")]
 		[DateFormat()]
 		public CWE DateFormat { get; set; }
 
@@ -82,10 +82,10 @@ namespace FenveLix {
 		 */
 		[DataMember]
 		[PropertyClassification("4 Device Number", 4)]
-		[HL7Field(HL7Version.v26, 4, HL7Repeat.False, required: HL7Required.False, type: "EI")]
-		[HL7Field(HL7Version.v27, 4, HL7Repeat.False, required: HL7Required.False, type: "EI")]
-		[HL7Field(HL7Version.v28, 4, HL7Repeat.False, required: HL7Required.False, type: "EI")]
-		[HL7Field(HL7Version.v281, 4, HL7Repeat.False, required: HL7Required.False, type: "EI")]
+		[HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.False, "EI")]
+		[HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.False, "EI")]
+		[HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.False, "EI")]
+		[HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.False, "EI")]
 		public EI DeviceNumber { get; set; }
 
 		 /**
@@ -93,10 +93,10 @@ namespace FenveLix {
 		 */
 		[DataMember]
 		[PropertyClassification("5 Device Name", 5)]
-		[HL7Field(HL7Version.v26, 5, HL7Repeat.False, required: HL7Required.False, type: "ST")]
-		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, required: HL7Required.False, type: "ST")]
-		[HL7Field(HL7Version.v28, 5, HL7Repeat.False, required: HL7Required.False, type: "ST")]
-		[HL7Field(HL7Version.v281, 5, HL7Repeat.False, required: HL7Required.False, type: "ST")]
+		[HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.False, "ST")]
+		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "ST")]
+		[HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "ST")]
+		[HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "ST")]
 		public string DeviceName { get; set; }
 
 		 /**
@@ -104,10 +104,10 @@ namespace FenveLix {
 		 */
 		[DataMember]
 		[PropertyClassification("6 Device Model Name", 6)]
-		[HL7Field(HL7Version.v26, 6, HL7Repeat.False, required: HL7Required.False, type: "ST")]
-		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, required: HL7Required.False, type: "ST")]
-		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, required: HL7Required.False, type: "ST")]
-		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, required: HL7Required.False, type: "ST")]
+		[HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "ST")]
+		[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "ST")]
+		[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "ST")]
+		[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "ST")]
 		public string DeviceModelName { get; set; }
 
 		 /**
@@ -115,10 +115,10 @@ namespace FenveLix {
 		 */
 		[DataMember]
 		[PropertyClassification("7 Device Type", 7)]
-		[HL7Field(HL7Version.v26, 7, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v27, 7, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v28, 7, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v281, 7, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
+		[HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "CWE")]
 		[DeviceType()]
 		public CWE DeviceType { get; set; }
 
@@ -127,10 +127,10 @@ namespace FenveLix {
 		 */
 		[DataMember]
 		[PropertyClassification("8 Lot Control", 8)]
-		[HL7Field(HL7Version.v26, 8, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v27, 8, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v28, 8, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
-		[HL7Field(HL7Version.v281, 8, HL7Repeat.False, required: HL7Required.False, type: "CWE")]
+		[HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.False, "CWE")]
+		[HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.False, "CWE")]
 		[LotControl()]
 		public CWE LotControl { get; set; }
 
@@ -139,13 +139,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue1", 9)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue1 { get; set; }
 
         /**
@@ -153,13 +153,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue2", 10)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue2 { get; set; }
 
         /**
@@ -167,13 +167,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue3", 11)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue3 { get; set; }
 
         /**
@@ -181,13 +181,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue4", 12)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue4 { get; set; }
 
         /**
@@ -195,13 +195,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue5", 13)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue5 { get; set; }
 
         /**
@@ -209,13 +209,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue6", 14)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue6 { get; set; }
 
         /**
@@ -223,13 +223,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue7", 15)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue7 { get; set; }
 
         /**
@@ -237,13 +237,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue8", 16)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue8 { get; set; }
 
         /**
@@ -251,13 +251,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue9", 17)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue9 { get; set; }
 
         /**
@@ -265,13 +265,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue10", 18)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue10 { get; set; }
 
         /**
@@ -279,13 +279,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue11", 19)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue11 { get; set; }
 
         /**
@@ -293,13 +293,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue12", 20)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue12 { get; set; }
 
         /**
@@ -307,13 +307,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue13", 21)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue13 { get; set; }
 
         /**
@@ -321,13 +321,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue14", 22)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue14 { get; set; }
 
         /**
@@ -335,13 +335,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue15", 23)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue15 { get; set; }
 
         /**
@@ -349,13 +349,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue16", 24)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue16 { get; set; }
 
         /**
@@ -363,13 +363,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue17", 25)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue17 { get; set; }
 
         /**
@@ -377,13 +377,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue18", 26)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue18 { get; set; }
 
         /**
@@ -391,13 +391,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue19", 27)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue19 { get; set; }
 
         /**
@@ -405,13 +405,13 @@ namespace FenveLix {
 		 */
         [DataMember]
         [PropertyClassification("AdditionalValue20", 28)]
-        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, required: HL7Required.False)]
-        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, required: HL7Required.False)]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
         public string AdditionalValue20 { get; set; }
 
 
@@ -484,20 +484,20 @@ namespace FenveLix {
 
 			// Typed fields go through GetER7TextForSegmentPart so their components are written
 			// with the delimiters in options.
-			resultList.Add(AbstractSegment.GetER7TextForSegmentPart(this.NumberOfDecontaminationSterilizationDevices, options));
-			resultList.Add(AbstractSegment.GetER7TextForSegmentPart(this.LaborCalculationType, options));
-			resultList.Add(AbstractSegment.GetER7TextForSegmentPart(this.DateFormat, options));
-			resultList.Add(AbstractSegment.GetER7TextForSegmentPart(this.DeviceNumber, options));
+			resultList.Add(GetER7TextForSegmentPart(this.NumberOfDecontaminationSterilizationDevices, options));
+			resultList.Add(GetER7TextForSegmentPart(this.LaborCalculationType, options));
+			resultList.Add(GetER7TextForSegmentPart(this.DateFormat, options));
+			resultList.Add(GetER7TextForSegmentPart(this.DeviceNumber, options));
 			// The two ST fields are added as they are, without passing through
 			// GetER7TextForSegmentPart. A null value is allowed here.
 			resultList.Add(this.DeviceName);
 			resultList.Add(this.DeviceModelName);
 			// The order of these calls is the wire order. Inserting or moving a line would shift
 			// every later field to a different SCP position.
-			resultList.Add(AbstractSegment.GetER7TextForSegmentPart(this.DeviceType, options));
+			resultList.Add(GetER7TextForSegmentPart(this.DeviceType, options));
 			// Writing stops at field 8, so the AdditionalValue properties never appear in the
 			// output.
-			resultList.Add(AbstractSegment.GetER7TextForSegmentPart(this.LotControl, options));
+			resultList.Add(GetER7TextForSegmentPart(this.LotControl, options));
 
 			// string.Join writes a null entry as an empty string, so an unset field still keeps
 			// its separator. For example, with '|' as the separator, only DeviceName set to "X",

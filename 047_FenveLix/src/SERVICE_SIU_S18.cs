@@ -1,6 +1,6 @@
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-using det_ExtHl7FrameworkModels_4ddc9318.WelriFen.Util;
+using FenveLix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,7 +16,7 @@ namespace FenveLix
         private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
         [DataMember]
 		[PropertyClassification(new string[] { "33 AIS" }, 33)]
-		[HL7Field(HL7Version.v23, 33, HL7Repeat.False, HL7Required.True, new string[] { "AIS" })]
+		[HL7Field(HL7Version.v23, 33, HL7Repeat.False, HL7Required.True)]
 		public AIS AIS
 		{
 			get;
@@ -24,7 +24,7 @@ namespace FenveLix
 		}
         [DataMember]
         [PropertyClassification(new string[] { "5 NTE" }, 5)]
-        [HL7Field(HL7Version.v23, 5, HL7Repeat.True, HL7Required.False, new string[] { "NTE" })]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.True, HL7Required.False)]
         public NTE[] NTE
         {
             get;

@@ -1,6 +1,6 @@
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-using det_ExtHl7FrameworkModels_4ddc9318.WelriFen.Util;
+using FenveLix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,12 +17,12 @@ namespace FenveLix
         private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP = new Dictionary<string, bool>();
         [DataMember]
 		[PropertyClassification(new string[] { "18 AIS" }, 18)]
-		[HL7Field(HL7Version.v23, 18, HL7Repeat.False, HL7Required.True, new string[] { "AIS" })]
-		[HL7Field(HL7Version.v231, 18, HL7Repeat.False, HL7Required.True, new string[] { "AIS" })]
-		[HL7Field(HL7Version.v24, 18, HL7Repeat.False, HL7Required.True, new string[] { "AIS" })]
-        [HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.True, new string[] { "AIS" })]
-        [HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.True, new string[] { "AIS" })]
-        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, new string[] { "AIS" })]
+		[HL7Field(HL7Version.v23, 18, HL7Repeat.False, HL7Required.True)]
+		[HL7Field(HL7Version.v231, 18, HL7Repeat.False, HL7Required.True)]
+		[HL7Field(HL7Version.v24, 18, HL7Repeat.False, HL7Required.True)]
+        [HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.True)]
+        [HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.True)]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True)]
 		public AIS AIS
 		{
 			get;
@@ -30,12 +30,12 @@ namespace FenveLix
 		}
         [DataMember]
         [PropertyClassification(new string[] { "9 APR" }, 9)]
-        [HL7Field(HL7Version.v23, 9, HL7Repeat.False, HL7Required.False, new string[] { "APR" })]
-        [HL7Field(HL7Version.v231, 9, HL7Repeat.False, HL7Required.False, new string[] { "APR" })]
-        [HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.False, new string[] { "APR" })]
-        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False, new string[] { "APR" })]
-        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False, new string[] { "APR" })]
-        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, new string[] { "APR" })]
+        [HL7Field(HL7Version.v23, 9, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v231, 9, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.False)]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False)]
 		public APR APR
 		{
 			get;

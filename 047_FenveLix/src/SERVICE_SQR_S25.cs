@@ -20,7 +20,7 @@ namespace FenveLix
         /// </summary>
         static SERVICE_SQR_S25()
         {
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(SERVICE_SQR_S25));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(SERVICE_SQR_S25));
         }
 
         // trick to set up requirements.

@@ -18,7 +18,7 @@ namespace FenveLix
         {
             // Fills the shared required map once for this type; v25 through v281 list AIS at
             // different positions, but only the required flags feed this map.
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(SERVICE_SRM_S01));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(SERVICE_SRM_S01));
         }
 
         // trick to set up requirements.

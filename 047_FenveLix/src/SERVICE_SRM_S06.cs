@@ -18,7 +18,7 @@ namespace FenveLix
         {
             // Only v23 attributes exist here, so the map holds requirements for that version
             // alone.
-            DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(SERVICE_SRM_S06));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(SERVICE_SRM_S06));
         }
 
         // trick to set up requirements.

@@ -22,9 +22,9 @@ namespace FenveLix
 	/// s[1] and written right after "SHP".
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.True,"EI")]
-	[HL7Field(WelriFen.HL7Version.v28,1,HL7Repeat.False,HL7Required.True,"EI")]
-	[HL7Field(WelriFen.HL7Version.v281,1,HL7Repeat.False,HL7Required.True,"EI")]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.True, "EI")]
+	[HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "EI")]
+	[HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "EI")]
 	[PropertyClassification("1 Shipment ID", 1)]
 	public EI ShipmentID { get; set; }
 
@@ -34,9 +34,9 @@ namespace FenveLix
 	/// both calls.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v27,2,HL7Repeat.True,HL7Required.False,"EI")]
-	[HL7Field(WelriFen.HL7Version.v28,2,HL7Repeat.True,HL7Required.False,"EI")]
-	[HL7Field(WelriFen.HL7Version.v281,2,HL7Repeat.True,HL7Required.False,"EI")]
+	[HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "EI")]
+	[HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "EI")]
+	[HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "EI")]
 	[PropertyClassification("2 Internal Shipment ID", 2)]
 	public EI[] InternalShipmentID { get; set; }
 
@@ -45,9 +45,9 @@ namespace FenveLix
 	/// tagged version.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v27,3,HL7Repeat.False,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v28,3,HL7Repeat.False,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v281,3,HL7Repeat.False,HL7Required.False,"CWE")]
+	[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "CWE")]
 
 	[ShipmentStatus]
 [PropertyClassification("3 Shipment Status", 3)]
@@ -58,9 +58,9 @@ namespace FenveLix
 	/// only.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v27,4,HL7Repeat.False,HL7Required.True,"DTM")]
-	[HL7Field(WelriFen.HL7Version.v28,4,HL7Repeat.False,HL7Required.True,"DTM")]
-	[HL7Field(WelriFen.HL7Version.v281,4,HL7Repeat.False,HL7Required.True,"DTM")]
+	[HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "DTM")]
+	[HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "DTM")]
+	[HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "DTM")]
 	[PropertyClassification("4 Shipment Status Date/Time", 4)]
 	public DTM ShipmentStatusDateTime { get; set; }
 
@@ -69,9 +69,9 @@ namespace FenveLix
 	/// call passes typeof(string) and the writer adds it directly.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v27,5,HL7Repeat.False,HL7Required.False,"TX")]
-	[HL7Field(WelriFen.HL7Version.v28,5,HL7Repeat.False,HL7Required.False,"TX")]
-	[HL7Field(WelriFen.HL7Version.v281,5,HL7Repeat.False,HL7Required.False,"TX")]
+	[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "TX")]
+	[HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "TX")]
+	[HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "TX")]
 	[PropertyClassification("5 Shipment Status Reason", 5)]
 	public string ShipmentStatusReason { get; set; }
 
@@ -80,9 +80,9 @@ namespace FenveLix
 	/// parse and write calls.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v27,6,HL7Repeat.False,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v28,6,HL7Repeat.False,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v281,6,HL7Repeat.False,HL7Required.False,"CWE")]
+	[HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "CWE")]
 
 	[ActPriority]
 [PropertyClassification("6 Shipment Priority", 6)]
@@ -93,9 +93,9 @@ namespace FenveLix
 	/// helpers at position 7.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v27,7,HL7Repeat.True,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v28,7,HL7Repeat.True,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v281,7,HL7Repeat.True,HL7Required.False,"CWE")]
+	[HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.False, "CWE")]
 
 	[Confidentiality]
 [PropertyClassification("7 Shipment Confidentiality", 7)]
@@ -106,9 +106,9 @@ namespace FenveLix
 	/// the same single-value helpers as the other wrapper types.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v27,8,HL7Repeat.False,HL7Required.False,"NM")]
-	[HL7Field(WelriFen.HL7Version.v28,8,HL7Repeat.False,HL7Required.False,"NM")]
-	[HL7Field(WelriFen.HL7Version.v281,8,HL7Repeat.False,HL7Required.False,"NM")]
+	[HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.False, "NM")]
+	[HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.False, "NM")]
+	[HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.False, "NM")]
 	[PropertyClassification("8 Number of Packages in Shipment", 8)]
 	public NM NumberofPackagesinShipment { get; set; }
 
@@ -116,9 +116,9 @@ namespace FenveLix
 	/// Repeating CWE with the ContainerCondition attribute, at position 9.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v27,9,HL7Repeat.True,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v28,9,HL7Repeat.True,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v281,9,HL7Repeat.True,HL7Required.False,"CWE")]
+	[HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "CWE")]
 
 	[ContainerCondition]
 [PropertyClassification("9 Shipment Condition", 9)]
@@ -128,9 +128,9 @@ namespace FenveLix
 	/// Repeating CWE with the SpecialHandlingCode attribute, at position 10.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v27,10,HL7Repeat.True,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v28,10,HL7Repeat.True,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v281,10,HL7Repeat.True,HL7Required.False,"CWE")]
+	[HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.False, "CWE")]
 
 	[SpecialHandlingCode]
 [PropertyClassification("10 Shipment Handling Code", 10)]
@@ -141,9 +141,9 @@ namespace FenveLix
 	/// GetER7.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v27,11,HL7Repeat.True,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v28,11,HL7Repeat.True,HL7Required.False,"CWE")]
-	[HL7Field(WelriFen.HL7Version.v281,11,HL7Repeat.True,HL7Required.False,"CWE")]
+	[HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, "CWE")]
+	[HL7Field(HL7Version.v281, 11, HL7Repeat.True, HL7Required.False, "CWE")]
 
 	[RiskCodes]
 [PropertyClassification("11 Shipment Risk Code", 11)]
@@ -156,13 +156,13 @@ namespace FenveLix
 	/// fields.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue1", 12)]
 	public string AdditionalValue1 { get; set; }
 
@@ -170,13 +170,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1. Only the designer order differs (13).
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue2", 13)]
 	public string AdditionalValue2 { get; set; }
 
@@ -184,13 +184,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 14.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue3", 14)]
 	public string AdditionalValue3 { get; set; }
 
@@ -198,13 +198,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 15.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue4", 15)]
 	public string AdditionalValue4 { get; set; }
 
@@ -212,13 +212,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 16.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue5", 16)]
 	public string AdditionalValue5 { get; set; }
 
@@ -226,13 +226,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 17.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue6", 17)]
 	public string AdditionalValue6 { get; set; }
 
@@ -240,13 +240,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 18.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue7", 18)]
 	public string AdditionalValue7 { get; set; }
 
@@ -254,13 +254,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 19.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue8", 19)]
 	public string AdditionalValue8 { get; set; }
 
@@ -268,13 +268,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 20.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue9", 20)]
 	public string AdditionalValue9 { get; set; }
 
@@ -282,13 +282,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 21.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue10", 21)]
 	public string AdditionalValue10 { get; set; }
 
@@ -296,13 +296,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 22.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue11", 22)]
 	public string AdditionalValue11 { get; set; }
 
@@ -310,13 +310,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 23.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue12", 23)]
 	public string AdditionalValue12 { get; set; }
 
@@ -324,13 +324,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 24.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue13", 24)]
 	public string AdditionalValue13 { get; set; }
 
@@ -338,13 +338,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 25.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue14", 25)]
 	public string AdditionalValue14 { get; set; }
 
@@ -352,13 +352,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 26.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue15", 26)]
 	public string AdditionalValue15 { get; set; }
 
@@ -366,13 +366,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 27.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue16", 27)]
 	public string AdditionalValue16 { get; set; }
 
@@ -380,13 +380,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 28.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue17", 28)]
 	public string AdditionalValue17 { get; set; }
 
@@ -394,13 +394,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 29.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue18", 29)]
 	public string AdditionalValue18 { get; set; }
 
@@ -408,13 +408,13 @@ namespace FenveLix
 	/// Same tagging as AdditionalValue1, designer order 30.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue19", 30)]
 	public string AdditionalValue19 { get; set; }
 
@@ -422,13 +422,13 @@ namespace FenveLix
 	/// Last spare value, designer order 31. Adding another would continue at 32.
 	/// </summary>
 	[DataMember]
-	[HL7Field(WelriFen.HL7Version.v23,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v231,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v24,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v25,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v251,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v26,1,HL7Repeat.False,HL7Required.False)]
-	[HL7Field(WelriFen.HL7Version.v27,1,HL7Repeat.False,HL7Required.False)]
+	[HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v26, 1, HL7Repeat.False, HL7Required.False)]
+	[HL7Field(HL7Version.v27, 1, HL7Repeat.False, HL7Required.False)]
 	[PropertyClassification("AdditionalValue20", 31)]
 	public string AdditionalValue20 { get; set; }
 

@@ -2,13 +2,13 @@ namespace FenveLix
 {
     using System;
     using System.Collections.Generic;
-    using WelriFen.Tables;
+    using FenveLix;
 
     using WelriFen.DataTypes;
     using TorveNor.Design.Flow;
     using TorveNor.Design.Flow.Mapping;
     using TorveNor.Design.Properties;
-    using WelriFen.Segment;
+    using FenveLix;
     using System.Runtime.Serialization;
 
     [DataContract]

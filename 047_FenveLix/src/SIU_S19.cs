@@ -32,15 +32,15 @@ namespace FenveLix
         
         [System.Runtime.Serialization.DataMember]
 		[PropertyClassification("SCH", 2)]
-		[HL7Field(version: HL7Version.v23, fieldNumber: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "SCH")]
-		[HL7Field(version: HL7Version.v231, fieldNumber: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "SCH")]
-		[HL7Field(version: HL7Version.v24, fieldNumber: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "SCH")]
-		[HL7Field(version: HL7Version.v25, fieldNumber: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "SCH")]
-		[HL7Field(version: HL7Version.v251, fieldNumber: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "SCH")]
-		[HL7Field(version: HL7Version.v26, fieldNumber: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "SCH")]
-		[HL7Field(version: HL7Version.v27, fieldNumber: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "SCH")]
-		[HL7Field(version: HL7Version.v28, fieldNumber: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "SCH")]
-		[HL7Field(version: HL7Version.v281, fieldNumber: 2, repeat: HL7Repeat.False, required: HL7Required.True, name: "SCH")]
+		[HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "SCH")]
+		[HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "SCH")]
+		[HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "SCH")]
+		[HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "SCH")]
+		[HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "SCH")]
+		[HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "SCH")]
+		[HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "SCH")]
+		[HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "SCH")]
+		[HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "SCH")]
 		public SCH SCH
         {
             get;
@@ -50,15 +50,15 @@ namespace FenveLix
     
         [System.Runtime.Serialization.DataMember]
 		[PropertyClassification("NTE", 5)]
-		[HL7Field(version: HL7Version.v23, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-		[HL7Field(version: HL7Version.v231, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-		[HL7Field(version: HL7Version.v24, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-		[HL7Field(version: HL7Version.v25, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-		[HL7Field(version: HL7Version.v251, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-		[HL7Field(version: HL7Version.v26, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-		[HL7Field(version: HL7Version.v27, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-		[HL7Field(version: HL7Version.v28, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-		[HL7Field(version: HL7Version.v281, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
+		[HL7Field(HL7Version.v23, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v231, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v24, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
 		public NTE[] NTE
         {
             get;
@@ -72,15 +72,15 @@ namespace FenveLix
         /// </summary>
         [System.Runtime.Serialization.DataMember]
 		[PropertyClassification("PATIENT", 8)]
-		[HL7Field(version: HL7Version.v23, fieldNumber: 8, repeat: HL7Repeat.True, required: HL7Required.False, name: "PATIENT_SIU_S19" /* S19 has custom patient */)]
-		[HL7Field(version: HL7Version.v231, fieldNumber: 8, repeat: HL7Repeat.True, required: HL7Required.False, name: "PATIENT_SIU_S12")]
-		[HL7Field(version: HL7Version.v24, fieldNumber: 8, repeat: HL7Repeat.False, required: HL7Required.False, name: "PATIENT_SIU_S12")]
-		[HL7Field(version: HL7Version.v25, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "PATIENT_SIU_S12")]
-		[HL7Field(version: HL7Version.v251, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "PATIENT_SIU_S12")]
-		[HL7Field(version: HL7Version.v26, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "PATIENT_SIU_S12")]
-		[HL7Field(version: HL7Version.v27, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "PATIENT_SIU_S12")]
-		[HL7Field(version: HL7Version.v28, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "PATIENT_SIU_S12")]
-		[HL7Field(version: HL7Version.v281, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "PATIENT_SIU_S12")]
+		[HL7Field(HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "PATIENT_SIU_S19")]
+		[HL7Field(HL7Version.v231, 8, HL7Repeat.True, HL7Required.False, "PATIENT_SIU_S12")]
+		[HL7Field(HL7Version.v24, 8, HL7Repeat.False, HL7Required.False, "PATIENT_SIU_S12")]
+		[HL7Field(HL7Version.v25, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SIU_S12")]
+		[HL7Field(HL7Version.v251, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SIU_S12")]
+		[HL7Field(HL7Version.v26, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SIU_S12")]
+		[HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SIU_S12")]
+		[HL7Field(HL7Version.v28, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SIU_S12")]
+		[HL7Field(HL7Version.v281, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SIU_S12")]
 		public PATIENT_SIU_S19[] PATIENT
         {
             get;
@@ -94,15 +94,15 @@ namespace FenveLix
         /// </summary>
         [System.Runtime.Serialization.DataMember]
 		[PropertyClassification("RESOURCES", 29)]
-		[HL7Field(version: HL7Version.v23, fieldNumber: 29, repeat: HL7Repeat.True, required: HL7Required.False, name: "RESOURCES_SIU_S19")]
-		[HL7Field(version: HL7Version.v231, fieldNumber: 32, repeat: HL7Repeat.True, required: HL7Required.False, name: "RESOURCES_SIU_S12")]
-		[HL7Field(version: HL7Version.v24, fieldNumber: 32, repeat: HL7Repeat.True, required: HL7Required.True, name: "RESOURCES_SIU_S12")]
-		[HL7Field(version: HL7Version.v25, fieldNumber: 14, repeat: HL7Repeat.True, required: HL7Required.False, name: "RESOURCES_SIU_S12")]
-		[HL7Field(version: HL7Version.v251, fieldNumber: 13, repeat: HL7Repeat.True, required: HL7Required.True, name: "RESOURCES_SIU_S12")]
-		[HL7Field(version: HL7Version.v26, fieldNumber: 14, repeat: HL7Repeat.True, required: HL7Required.True, name: "RESOURCES_SIU_S12")]
-		[HL7Field(version: HL7Version.v27, fieldNumber: 13, repeat: HL7Repeat.True, required: HL7Required.True, name: "RESOURCES_SIU_S12")]
-		[HL7Field(version: HL7Version.v28, fieldNumber: 13, repeat: HL7Repeat.True, required: HL7Required.True, name: "RESOURCES_SIU_S12")]
-		[HL7Field(version: HL7Version.v281, fieldNumber: 13, repeat: HL7Repeat.True, required: HL7Required.True, name: "RESOURCES_SIU_S12")]
+		[HL7Field(HL7Version.v23, 29, HL7Repeat.True, HL7Required.False, "RESOURCES_SIU_S19")]
+		[HL7Field(HL7Version.v231, 32, HL7Repeat.True, HL7Required.False, "RESOURCES_SIU_S12")]
+		[HL7Field(HL7Version.v24, 32, HL7Repeat.True, HL7Required.True, "RESOURCES_SIU_S12")]
+		[HL7Field(HL7Version.v25, 14, HL7Repeat.True, HL7Required.False, "RESOURCES_SIU_S12")]
+		[HL7Field(HL7Version.v251, 13, HL7Repeat.True, HL7Required.True, "RESOURCES_SIU_S12")]
+		[HL7Field(HL7Version.v26, 14, HL7Repeat.True, HL7Required.True, "RESOURCES_SIU_S12")]
+		[HL7Field(HL7Version.v27, 13, HL7Repeat.True, HL7Required.True, "RESOURCES_SIU_S12")]
+		[HL7Field(HL7Version.v28, 13, HL7Repeat.True, HL7Required.True, "RESOURCES_SIU_S12")]
+		[HL7Field(HL7Version.v281, 13, HL7Repeat.True, HL7Required.True, "RESOURCES_SIU_S12")]
 		public RESOURCES_SIU_S19[] RESOURCES
         {
             get;
@@ -116,9 +116,9 @@ namespace FenveLix
         /// </summary>
         [System.Runtime.Serialization.DataMember]
 		[PropertyClassification("GENERAL_RESOURCE", 41)]
-		[HL7Field(version: HL7Version.v23, fieldNumber: 41, repeat: HL7Repeat.True, required: HL7Required.False, name: "GENERAL_RESOURCE_SIU_S19")]
-		[HL7Field(version: HL7Version.v231, fieldNumber: 44, repeat: HL7Repeat.True, required: HL7Required.False, name: "GENERAL_RESOURCE_SIU_S12")]
-		[HL7Field(version: HL7Version.v24, fieldNumber: 44, repeat: HL7Repeat.False, required: HL7Required.False, name: "GENERAL_RESOURCE_SIU_S12")]
+		[HL7Field(HL7Version.v23, 41, HL7Repeat.True, HL7Required.False, "GENERAL_RESOURCE_SIU_S19")]
+		[HL7Field(HL7Version.v231, 44, HL7Repeat.True, HL7Required.False, "GENERAL_RESOURCE_SIU_S12")]
+		[HL7Field(HL7Version.v24, 44, HL7Repeat.False, HL7Required.False, "GENERAL_RESOURCE_SIU_S12")]
 		public GENERAL_RESOURCE_SIU_S19[] GENERAL_RESOURCE
         {
             get;
@@ -128,9 +128,9 @@ namespace FenveLix
     
         [System.Runtime.Serialization.DataMember]
 		[PropertyClassification("LOCATION_RESOURCE", 51)]
-		[HL7Field(version: HL7Version.v23, fieldNumber: 51, repeat: HL7Repeat.False, required: HL7Required.False, name: "LOCATION_RESOURCE_SIU_S19")]
-		[HL7Field(version: HL7Version.v231, fieldNumber: 54, repeat: HL7Repeat.True, required: HL7Required.False, name: "LOCATION_RESOURCE_SIU_S12")]
-		[HL7Field(version: HL7Version.v24, fieldNumber: 54, repeat: HL7Repeat.False, required: HL7Required.False, name: "LOCATION_RESOURCE_SIU_S12")]
+		[HL7Field(HL7Version.v23, 51, HL7Repeat.False, HL7Required.False, "LOCATION_RESOURCE_SIU_S19")]
+		[HL7Field(HL7Version.v231, 54, HL7Repeat.True, HL7Required.False, "LOCATION_RESOURCE_SIU_S12")]
+		[HL7Field(HL7Version.v24, 54, HL7Repeat.False, HL7Required.False, "LOCATION_RESOURCE_SIU_S12")]
 		public LOCATION_RESOURCE_SIU_S19[] LOCATION_RESOURCE
         {
             get;
@@ -140,9 +140,9 @@ namespace FenveLix
     
         [System.Runtime.Serialization.DataMember]
 		[PropertyClassification("PERSONNEL_RESOURCE", 61)]
-		[HL7Field(version: HL7Version.v23, fieldNumber: 61, repeat: HL7Repeat.True, required: HL7Required.False, name: "PERSONNEL_RESOURCE_SIU_S19")]
-		[HL7Field(version: HL7Version.v231, fieldNumber: 64, repeat: HL7Repeat.False, required: HL7Required.False, name: "PERSONNEL_RESOURCE_SIU_S12")]
-		[HL7Field(version: HL7Version.v24, fieldNumber: 64, repeat: HL7Repeat.True, required: HL7Required.False, name: "PERSONNEL_RESOURCE_SIU_S12")]
+		[HL7Field(HL7Version.v23, 61, HL7Repeat.True, HL7Required.False, "PERSONNEL_RESOURCE_SIU_S19")]
+		[HL7Field(HL7Version.v231, 64, HL7Repeat.False, HL7Required.False, "PERSONNEL_RESOURCE_SIU_S12")]
+		[HL7Field(HL7Version.v24, 64, HL7Repeat.True, HL7Required.False, "PERSONNEL_RESOURCE_SIU_S12")]
 		public PERSONNEL_RESOURCE_SIU_S19[] PERSONNEL_RESOURCE
         {
             get;
@@ -152,12 +152,12 @@ namespace FenveLix
     
         [System.Runtime.Serialization.DataMember]
 		[PropertyClassification("TQ1", 3)]
-		[HL7Field(version: HL7Version.v25, fieldNumber: 3, repeat: HL7Repeat.True, required: HL7Required.False, name: "TQ1")]
-		[HL7Field(version: HL7Version.v251, fieldNumber: 3, repeat: HL7Repeat.True, required: HL7Required.False, name: "TQ1")]
-		[HL7Field(version: HL7Version.v26, fieldNumber: 3, repeat: HL7Repeat.True, required: HL7Required.False, name: "TQ1")]
-		[HL7Field(version: HL7Version.v27, fieldNumber: 3, repeat: HL7Repeat.True, required: HL7Required.False, name: "TQ1")]
-		[HL7Field(version: HL7Version.v28, fieldNumber: 3, repeat: HL7Repeat.True, required: HL7Required.False, name: "TQ1")]
-		[HL7Field(version: HL7Version.v281, fieldNumber: 3, repeat: HL7Repeat.True, required: HL7Required.False, name: "TQ1")]
+		[HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "TQ1")]
+		[HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "TQ1")]
+		[HL7Field(HL7Version.v26, 3, HL7Repeat.True, HL7Required.False, "TQ1")]
+		[HL7Field(HL7Version.v27, 3, HL7Repeat.True, HL7Required.False, "TQ1")]
+		[HL7Field(HL7Version.v28, 3, HL7Repeat.True, HL7Required.False, "TQ1")]
+		[HL7Field(HL7Version.v281, 3, HL7Repeat.True, HL7Required.False, "TQ1")]
 		public TQ1[] TQ1
         {
             get;
@@ -339,7 +339,7 @@ namespace FenveLix
         static SIU_S19()
         {
     		SIU_S19.SEGMENT_VERSION_REQUIRED_MAP = new System.Collections.Generic.Dictionary<string, bool>();
-    		DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SIU_S19.SEGMENT_VERSION_REQUIRED_MAP, typeof(SIU_S19));
+    		WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SIU_S19.SEGMENT_VERSION_REQUIRED_MAP, typeof(SIU_S19));
         } 
         
 		

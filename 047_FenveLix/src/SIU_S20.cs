@@ -343,7 +343,7 @@ namespace FenveLix
         {
             // This builds the segment map from the attributes on SIU_S20. Adding, removing or
             // renaming an HL7Field attribute changes what this map holds.
-            SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, type: typeof(SIU_S20));
+            SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, messageType: typeof(SIU_S20));
         }
 
 		/// <summary>

@@ -21,7 +21,7 @@ namespace FenveLix
             // trigger event are fixed to SIU and S24 so that written output identifies this
             // message type.
             if (this.MSH != null) 
-                this.MSH.MessageType = new DataTypes.MSG{ MessageCode = "SIU", TriggerEvent = "S24" };
+                this.MSH.MessageType = new FenveLix.MSG{ MessageCode = "SIU", TriggerEvent = "S24" };
         }
 
         [DataMember]

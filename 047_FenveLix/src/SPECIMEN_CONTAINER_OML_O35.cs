@@ -23,12 +23,12 @@ namespace FenveLix
 
         [DataMember()]
         [PropertyClassification("25 SAC", 25)]
-        [HL7Field(WelriFen.HL7Version.v25, 25, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "SAC")]
-        [HL7Field(WelriFen.HL7Version.v251, 25, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "SAC")]
-        [HL7Field(WelriFen.HL7Version.v26, 26, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "SAC")]
-        [HL7Field(WelriFen.HL7Version.v27, 31, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "SAC")]
-        [HL7Field(WelriFen.HL7Version.v28, 32, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "SAC")]
-        [HL7Field(WelriFen.HL7Version.v281, 32, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "SAC")]
+        [HL7Field(HL7Version.v25, 25, HL7Repeat.False, HL7Required.True, "SAC")]
+        [HL7Field(HL7Version.v251, 25, HL7Repeat.False, HL7Required.True, "SAC")]
+        [HL7Field(HL7Version.v26, 26, HL7Repeat.False, HL7Required.True, "SAC")]
+        [HL7Field(HL7Version.v27, 31, HL7Repeat.False, HL7Required.True, "SAC")]
+        [HL7Field(HL7Version.v28, 32, HL7Repeat.False, HL7Required.True, "SAC")]
+        [HL7Field(HL7Version.v281, 32, HL7Repeat.False, HL7Required.True, "SAC")]
         public SAC SAC
         {
             get;
@@ -41,12 +41,12 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification("26 ORDER", 26)]
-        [HL7Field(WelriFen.HL7Version.v25, 26, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "ORDER_OML_O35")]
-        [HL7Field(WelriFen.HL7Version.v251, 26, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "ORDER_OML_O35")]
-        [HL7Field(WelriFen.HL7Version.v26, 27, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "ORDER_OML_O35")]
-        [HL7Field(WelriFen.HL7Version.v27, 32, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "ORDER_OML_O35")]
-        [HL7Field(WelriFen.HL7Version.v28, 33, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "ORDER_OML_O35")]
-        [HL7Field(WelriFen.HL7Version.v281, 33, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "ORDER_OML_O35")]
+        [HL7Field(HL7Version.v25, 26, HL7Repeat.True, HL7Required.True, "ORDER_OML_O35")]
+        [HL7Field(HL7Version.v251, 26, HL7Repeat.True, HL7Required.True, "ORDER_OML_O35")]
+        [HL7Field(HL7Version.v26, 27, HL7Repeat.True, HL7Required.True, "ORDER_OML_O35")]
+        [HL7Field(HL7Version.v27, 32, HL7Repeat.True, HL7Required.False, "ORDER_OML_O35")]
+        [HL7Field(HL7Version.v28, 33, HL7Repeat.True, HL7Required.True, "ORDER_OML_O35")]
+        [HL7Field(HL7Version.v281, 33, HL7Repeat.True, HL7Required.True, "ORDER_OML_O35")]
         public ORDER_OML_O35[] ORDER
         {
             get;

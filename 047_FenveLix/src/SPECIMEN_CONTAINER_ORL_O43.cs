@@ -21,7 +21,7 @@ namespace FenveLix
 
         [DataMember()]
         [PropertyClassification("20 SAC", 20)]
-        [HL7Field(WelriFen.HL7Version.v281, 20, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "SAC")]
+        [HL7Field(HL7Version.v281, 20, HL7Repeat.False, HL7Required.True, "SAC")]
         public SAC SAC
         {
             get;
@@ -30,7 +30,7 @@ namespace FenveLix
 
         [DataMember()]
         [PropertyClassification("21 ORDER", 21)]
-        [HL7Field(WelriFen.HL7Version.v281, 21, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "ORDER_ORL_O43")]
+        [HL7Field(HL7Version.v281, 21, HL7Repeat.True, HL7Required.False, "ORDER_ORL_O43")]
         public ORDER_ORL_O43[] ORDER
         {
             get;

@@ -23,9 +23,9 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification("53 SPM", 53)]
-        [HL7Field(WelriFen.HL7Version.v27, 53, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "SPM")]
-        [HL7Field(WelriFen.HL7Version.v28, 54, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "SPM")]
-        [HL7Field(WelriFen.HL7Version.v281, 54, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "SPM")]
+        [HL7Field(HL7Version.v27, 53, HL7Repeat.False, HL7Required.True, "SPM")]
+        [HL7Field(HL7Version.v28, 54, HL7Repeat.False, HL7Required.True, "SPM")]
+        [HL7Field(HL7Version.v281, 54, HL7Repeat.False, HL7Required.True, "SPM")]
         public SPM SPM
         {
             get;
@@ -34,9 +34,9 @@ namespace FenveLix
 
         [DataMember()]
         [PropertyClassification("54 SPECIMEN_OBSERVATION", 54)]
-        [HL7Field(WelriFen.HL7Version.v27, 54, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SPECIMEN_OBSERVATION_OML_O39")]
-        [HL7Field(WelriFen.HL7Version.v28, 55, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SPECIMEN_OBSERVATION_OML_O39")]
-        [HL7Field(WelriFen.HL7Version.v281, 55, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SPECIMEN_OBSERVATION_OML_O39")]
+        [HL7Field(HL7Version.v27, 54, HL7Repeat.True, HL7Required.False, "SPECIMEN_OBSERVATION_OML_O39")]
+        [HL7Field(HL7Version.v28, 55, HL7Repeat.True, HL7Required.False, "SPECIMEN_OBSERVATION_OML_O39")]
+        [HL7Field(HL7Version.v281, 55, HL7Repeat.True, HL7Required.False, "SPECIMEN_OBSERVATION_OML_O39")]
         public SPECIMEN_OBSERVATION_OML_O39[] SPECIMEN_OBSERVATION
         {
             get;
@@ -48,9 +48,9 @@ namespace FenveLix
         /// </summary>
         [DataMember()]
         [PropertyClassification("58 SPECIMEN_CONTAINER_IN_PACKAGE", 58)]
-        [HL7Field(WelriFen.HL7Version.v27, 58, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SPECIMEN_CONTAINER_IN_PACKAGE_OML_O39")]
-        [HL7Field(WelriFen.HL7Version.v28, 59, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SPECIMEN_CONTAINER_IN_PACKAGE_OML_O39")]
-        [HL7Field(WelriFen.HL7Version.v281, 59, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SPECIMEN_CONTAINER_IN_PACKAGE_OML_O39")]
+        [HL7Field(HL7Version.v27, 58, HL7Repeat.True, HL7Required.False, "SPECIMEN_CONTAINER_IN_PACKAGE_OML_O39")]
+        [HL7Field(HL7Version.v28, 59, HL7Repeat.True, HL7Required.False, "SPECIMEN_CONTAINER_IN_PACKAGE_OML_O39")]
+        [HL7Field(HL7Version.v281, 59, HL7Repeat.True, HL7Required.False, "SPECIMEN_CONTAINER_IN_PACKAGE_OML_O39")]
         public SPECIMEN_CONTAINER_IN_PACKAGE_OML_O39[] SPECIMEN_CONTAINER_IN_PACKAGE
         {
             get;

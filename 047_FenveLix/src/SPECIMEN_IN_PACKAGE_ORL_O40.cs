@@ -1,14 +1,14 @@
 using WelriFen;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.v2;
+using WelriFen.DataTypes;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using FenveLix;
-using FenveLix.Segment;
-using FenveLix.Field;
+using FenveLix;
+using FenveLix;
 using TorveNor.Design.Properties;
 
 

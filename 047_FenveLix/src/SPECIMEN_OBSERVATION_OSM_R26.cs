@@ -23,16 +23,16 @@ namespace FenveLix
 		
 		[DataMember]
 		[PropertyClassification("8 OBX", 8)]
-		[HL7Field(version:HL7Version.v27, order:8, repeats:HL7Repeat.False, required:HL7Required.True, segment:"OBX")] 
-		[HL7Field(version:HL7Version.v28, order:8, repeats:HL7Repeat.False, required:HL7Required.True, segment:"OBX")] 
-		[HL7Field(version:HL7Version.v281, order:8, repeats:HL7Repeat.False, required:HL7Required.True, segment:"OBX")] 
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "OBX")] 
+		[HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "OBX")] 
+		[HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "OBX")] 
 		public OBX OBX { get; set; }
 				
 		[DataMember]
 		[PropertyClassification("6 PRT", 6)]
-		[HL7Field(version:HL7Version.v27, order:6, repeats:HL7Repeat.True, required:HL7Required.True, segment:"PRT")] 
-		[HL7Field(version:HL7Version.v28, order:6, repeats:HL7Repeat.True, required:HL7Required.True, segment:"PRT")] 
-		[HL7Field(version:HL7Version.v281, order:6, repeats:HL7Repeat.True, required:HL7Required.True, segment:"PRT")] 
+		[HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.True, "PRT")] 
+		[HL7Field(HL7Version.v28, 6, HL7Repeat.True, HL7Required.True, "PRT")] 
+		[HL7Field(HL7Version.v281, 6, HL7Repeat.True, HL7Required.True, "PRT")] 
 		public PRT[] PRT { get; set; }
 				
 		

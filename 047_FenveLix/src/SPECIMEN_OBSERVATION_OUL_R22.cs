@@ -23,19 +23,19 @@ namespace FenveLix
 		
 		[DataMember]
 		[PropertyClassification("9 OBX", 9)]
-		[HL7Field(version:HL7Version.v26, order:9, repeats:HL7Repeat.True, required:HL7Required.False, segment:"OBX")] 
-		[HL7Field(version:HL7Version.v27, order:11, repeats:HL7Repeat.False, required:HL7Required.True, segment:"OBX")] 
-		[HL7Field(version:HL7Version.v25, order:15, repeats:HL7Repeat.True, required:HL7Required.False, segment:"OBX")] 
-		[HL7Field(version:HL7Version.v251, order:15, repeats:HL7Repeat.True, required:HL7Required.False, segment:"OBX")] 
-		[HL7Field(version:HL7Version.v28, order:12, repeats:HL7Repeat.False, required:HL7Required.True, segment:"OBX")] 
-		[HL7Field(version:HL7Version.v281, order:12, repeats:HL7Repeat.False, required:HL7Required.True, segment:"OBX")] 
+		[HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "OBX")] 
+		[HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.True, "OBX")] 
+		[HL7Field(HL7Version.v25, 15, HL7Repeat.True, HL7Required.False, "OBX")] 
+		[HL7Field(HL7Version.v251, 15, HL7Repeat.True, HL7Required.False, "OBX")] 
+		[HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.True, "OBX")] 
+		[HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.True, "OBX")] 
 		public OBX[] OBX { get; set; }
 				
 		[DataMember]
 		[PropertyClassification("8 PRT", 8)]
-		[HL7Field(version:HL7Version.v27, order:8, repeats:HL7Repeat.True, required:HL7Required.False, segment:"PRT")] 
-		[HL7Field(version:HL7Version.v28, order:8, repeats:HL7Repeat.True, required:HL7Required.False, segment:"PRT")] 
-		[HL7Field(version:HL7Version.v281, order:8, repeats:HL7Repeat.True, required:HL7Required.False, segment:"PRT")] 
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "PRT")] 
+		[HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "PRT")] 
+		[HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "PRT")] 
 		public PRT[] PRT { get; set; }
 				
 		

@@ -15,7 +15,7 @@ namespace FenveLix
 
     using WelriFen.DataTypes;
     using WelriFen;
-    using WelriFen.Tables;
+    using FenveLix;
 
 
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using WelriFen.Utility;
+using FenveLix;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 

@@ -14,7 +14,7 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 		if ((this.MSH != null))
 		{
 			this.MSH.MessageType = 
-				new WelriFen.DataTypes.MSG() {
+				new FenveLix.MSG() {
 					MessageCode = "SQR", 
 					TriggerEvent = "S25"};
 		}
@@ -24,13 +24,13 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 	/// </summary>
 	[System.Runtime.Serialization.DataMember()]
 	[TorveNor.Design.Properties.PropertyClassification("MSA", 2)]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v23, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MSA")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v231, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MSA")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v24, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MSA")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v25, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MSA")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v251, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MSA")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v26, 2, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "MSA")]
-	public WelriFen.Segment.MSA MSA
+	[WelriFen.HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+	[WelriFen.HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+	[WelriFen.HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+	[WelriFen.HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+	[WelriFen.HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+	[WelriFen.HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+	public FenveLix.MSA MSA
 	{
 		get;
 		set;
@@ -41,13 +41,13 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 	/// </summary>
 	[System.Runtime.Serialization.DataMember()]
 	[TorveNor.Design.Properties.PropertyClassification("ERR", 4)]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v23, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "ERR")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v231, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "ERR")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v24, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "ERR")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v25, 3, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "ERR")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v251, 3, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "ERR")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v26, 3, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "ERR")]
-	public WelriFen.Segment.ERR[] ERR
+	[WelriFen.HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+	[WelriFen.HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+	[WelriFen.HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.False, "ERR")]
+	[WelriFen.HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+	[WelriFen.HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+	[WelriFen.HL7Field(HL7Version.v26, 3, HL7Repeat.True, HL7Required.False, "ERR")]
+	public FenveLix.ERR[] ERR
 	{
 		get;
 		set;
@@ -57,46 +57,46 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 	/// </summary>
 	[System.Runtime.Serialization.DataMember()]
 	[TorveNor.Design.Properties.PropertyClassification("QAK", 6)]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v23, 6, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "QAK")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v231, 6, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "QAK")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v24, 6, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "QAK")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v25, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "QAK")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v251, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "QAK")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v26, 4, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "QAK")]
-	public WelriFen.Segment.QAK QAK
+	[WelriFen.HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+	[WelriFen.HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+	[WelriFen.HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.True, "QAK")]
+	[WelriFen.HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "QAK")]
+	[WelriFen.HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "QAK")]
+	[WelriFen.HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "QAK")]
+	public FenveLix.QAK QAK
 	{
 		get;
 		set;
 	}
 	[System.Runtime.Serialization.DataMember()]
 	[TorveNor.Design.Properties.PropertyClassification("SCHEDULE", 7)]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v23, 7, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SCHEDULE_SQR_S25")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v231, 7, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "SCHEDULE_SQR_S25")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v24, 7, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SCHEDULE_SQR_S25")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v25, 5, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SCHEDULE_SQR_S25")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v251, 5, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SCHEDULE_SQR_S25")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v26, 5, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SCHEDULE_SQR_S25")]
-	public FenveLix.Group.SCHEDULE_SQR_S25[] SCHEDULE
+	[WelriFen.HL7Field(HL7Version.v23, 7, HL7Repeat.True, HL7Required.False, "SCHEDULE_SQR_S25")]
+	[WelriFen.HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.False, "SCHEDULE_SQR_S25")]
+	[WelriFen.HL7Field(HL7Version.v24, 7, HL7Repeat.True, HL7Required.False, "SCHEDULE_SQR_S25")]
+	[WelriFen.HL7Field(HL7Version.v25, 5, HL7Repeat.True, HL7Required.False, "SCHEDULE_SQR_S25")]
+	[WelriFen.HL7Field(HL7Version.v251, 5, HL7Repeat.True, HL7Required.False, "SCHEDULE_SQR_S25")]
+	[WelriFen.HL7Field(HL7Version.v26, 5, HL7Repeat.True, HL7Required.False, "SCHEDULE_SQR_S25")]
+	public FenveLix.SCHEDULE_SQR_S25[] SCHEDULE
 	{
 		get;
 		set;
 	}
 	[System.Runtime.Serialization.DataMember()]
 	[TorveNor.Design.Properties.PropertyClassification("PERSONNEL_RESOURCE", 49)]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v23, 49, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PERSONNEL_RESOURCE_SQR_S25")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v231, 49, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PERSONNEL_RESOURCE_SQR_S25")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v24, 49, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "PERSONNEL_RESOURCE_SQR_S25")]
-	public FenveLix.Group.PERSONNEL_RESOURCE_SQR_S25 PERSONNEL_RESOURCE
+	[WelriFen.HL7Field(HL7Version.v23, 49, HL7Repeat.False, HL7Required.False, "PERSONNEL_RESOURCE_SQR_S25")]
+	[WelriFen.HL7Field(HL7Version.v231, 49, HL7Repeat.False, HL7Required.False, "PERSONNEL_RESOURCE_SQR_S25")]
+	[WelriFen.HL7Field(HL7Version.v24, 49, HL7Repeat.False, HL7Required.False, "PERSONNEL_RESOURCE_SQR_S25")]
+	public FenveLix.PERSONNEL_RESOURCE_SQR_S25 PERSONNEL_RESOURCE
 	{
 		get;
 		set;
 	}
 	[System.Runtime.Serialization.DataMember()]
 	[TorveNor.Design.Properties.PropertyClassification("LOCATION_RESOURCE", 59)]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v23, 59, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "LOCATION_RESOURCE_SQR_S25")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v231, 59, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "LOCATION_RESOURCE_SQR_S25")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v24, 59, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "LOCATION_RESOURCE_SQR_S25")]
-	public FenveLix.Group.LOCATION_RESOURCE_SQR_S25[] LOCATION_RESOURCE
+	[WelriFen.HL7Field(HL7Version.v23, 59, HL7Repeat.False, HL7Required.False, "LOCATION_RESOURCE_SQR_S25")]
+	[WelriFen.HL7Field(HL7Version.v231, 59, HL7Repeat.True, HL7Required.False, "LOCATION_RESOURCE_SQR_S25")]
+	[WelriFen.HL7Field(HL7Version.v24, 59, HL7Repeat.False, HL7Required.False, "LOCATION_RESOURCE_SQR_S25")]
+	public FenveLix.LOCATION_RESOURCE_SQR_S25[] LOCATION_RESOURCE
 	{
 		get;
 		set;
@@ -106,13 +106,13 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 	/// </summary>
 	[System.Runtime.Serialization.DataMember()]
 	[TorveNor.Design.Properties.PropertyClassification("DSC", 73)]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v23, 73, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v231, 73, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v24, 73, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v25, 40, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v251, 35, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-	[WelriFen.HL7Field(WelriFen.HL7Version.v26, 40, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "DSC")]
-	public WelriFen.Segment.DSC DSC
+	[WelriFen.HL7Field(HL7Version.v23, 73, HL7Repeat.False, HL7Required.False, "DSC")]
+	[WelriFen.HL7Field(HL7Version.v231, 73, HL7Repeat.False, HL7Required.False, "DSC")]
+	[WelriFen.HL7Field(HL7Version.v24, 73, HL7Repeat.False, HL7Required.False, "DSC")]
+	[WelriFen.HL7Field(HL7Version.v25, 40, HL7Repeat.False, HL7Required.False, "DSC")]
+	[WelriFen.HL7Field(HL7Version.v251, 35, HL7Repeat.False, HL7Required.False, "DSC")]
+	[WelriFen.HL7Field(HL7Version.v26, 40, HL7Repeat.False, HL7Required.False, "DSC")]
+	public FenveLix.DSC DSC
 	{
 		get;
 		set;
@@ -122,66 +122,66 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 		// Each branch pops segments off the stack in the order that version lays them out.
 		// Reordering the calls would make each reader meet the wrong segment. A version with no
 		// branch here parses nothing, so every segment falls through to the Z-segment step below.
-		if ((WelriFen.HL7Version.v23 == options.Version))
+		if ((FenveLix.HL7Version.v23 == options.Version))
 		{
-			this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.MSA>(availableData, options, "MSA");
+			this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 			// ERR is read as an array in every version, though its attributes mark it repeating
 			// only from v25 on.
-			this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ERR>(availableData, options, "ERR");
-			this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.QAK>(availableData, options, "QAK");
-			SCHEDULE = this.ProcessGroupArray<FenveLix.Group.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
+			this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+			this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+			SCHEDULE = this.ProcessGroupArray<FenveLix.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
 			// PERSONNEL_RESOURCE is a single group, unlike SCHEDULE and LOCATION_RESOURCE, so only
 			// one is consumed here.
-			PERSONNEL_RESOURCE = this.ProcessGroup<FenveLix.Group.PERSONNEL_RESOURCE_SQR_S25>(availableData, options, "PERSONNEL_RESOURCE");
-			LOCATION_RESOURCE = this.ProcessGroupArray<FenveLix.Group.LOCATION_RESOURCE_SQR_S25>(availableData, options, "LOCATION_RESOURCE");
-			this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DSC>(availableData, options, "DSC");
+			PERSONNEL_RESOURCE = this.ProcessGroup<FenveLix.PERSONNEL_RESOURCE_SQR_S25>(availableData, options, "PERSONNEL_RESOURCE");
+			LOCATION_RESOURCE = this.ProcessGroupArray<FenveLix.LOCATION_RESOURCE_SQR_S25>(availableData, options, "LOCATION_RESOURCE");
+			this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 		}
-		if ((WelriFen.HL7Version.v231 == options.Version))
+		if ((FenveLix.HL7Version.v231 == options.Version))
 		{
-			this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.MSA>(availableData, options, "MSA");
-			this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ERR>(availableData, options, "ERR");
-			this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.QAK>(availableData, options, "QAK");
-			SCHEDULE = this.ProcessGroupArray<FenveLix.Group.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
-			PERSONNEL_RESOURCE = this.ProcessGroup<FenveLix.Group.PERSONNEL_RESOURCE_SQR_S25>(availableData, options, "PERSONNEL_RESOURCE");
-			LOCATION_RESOURCE = this.ProcessGroupArray<FenveLix.Group.LOCATION_RESOURCE_SQR_S25>(availableData, options, "LOCATION_RESOURCE");
-			this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DSC>(availableData, options, "DSC");
+			this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+			this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+			SCHEDULE = this.ProcessGroupArray<FenveLix.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
+			PERSONNEL_RESOURCE = this.ProcessGroup<FenveLix.PERSONNEL_RESOURCE_SQR_S25>(availableData, options, "PERSONNEL_RESOURCE");
+			LOCATION_RESOURCE = this.ProcessGroupArray<FenveLix.LOCATION_RESOURCE_SQR_S25>(availableData, options, "LOCATION_RESOURCE");
+			this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 		}
-		if ((WelriFen.HL7Version.v24 == options.Version))
+		if ((FenveLix.HL7Version.v24 == options.Version))
 		{
-			this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.MSA>(availableData, options, "MSA");
-			this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ERR>(availableData, options, "ERR");
-			this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.QAK>(availableData, options, "QAK");
-			SCHEDULE = this.ProcessGroupArray<FenveLix.Group.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
-			PERSONNEL_RESOURCE = this.ProcessGroup<FenveLix.Group.PERSONNEL_RESOURCE_SQR_S25>(availableData, options, "PERSONNEL_RESOURCE");
-			LOCATION_RESOURCE = this.ProcessGroupArray<FenveLix.Group.LOCATION_RESOURCE_SQR_S25>(availableData, options, "LOCATION_RESOURCE");
-			this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DSC>(availableData, options, "DSC");
+			this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+			this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+			SCHEDULE = this.ProcessGroupArray<FenveLix.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
+			PERSONNEL_RESOURCE = this.ProcessGroup<FenveLix.PERSONNEL_RESOURCE_SQR_S25>(availableData, options, "PERSONNEL_RESOURCE");
+			LOCATION_RESOURCE = this.ProcessGroupArray<FenveLix.LOCATION_RESOURCE_SQR_S25>(availableData, options, "LOCATION_RESOURCE");
+			this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 		}
 		// From v25 on, PERSONNEL_RESOURCE and LOCATION_RESOURCE are not read. Their HL7Field
 		// attributes also stop at v24, so under these versions the two properties keep whatever
 		// value they already had.
-		if ((WelriFen.HL7Version.v25 == options.Version))
+		if ((FenveLix.HL7Version.v25 == options.Version))
 		{
-			this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.MSA>(availableData, options, "MSA");
-			this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ERR>(availableData, options, "ERR");
-			this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.QAK>(availableData, options, "QAK");
-			SCHEDULE = this.ProcessGroupArray<FenveLix.Group.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
-			this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DSC>(availableData, options, "DSC");
+			this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+			this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+			SCHEDULE = this.ProcessGroupArray<FenveLix.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
+			this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 		}
-		if ((WelriFen.HL7Version.v251 == options.Version))
+		if ((FenveLix.HL7Version.v251 == options.Version))
 		{
-			this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.MSA>(availableData, options, "MSA");
-			this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ERR>(availableData, options, "ERR");
-			this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.QAK>(availableData, options, "QAK");
-			SCHEDULE = this.ProcessGroupArray<FenveLix.Group.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
-			this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DSC>(availableData, options, "DSC");
+			this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+			this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+			SCHEDULE = this.ProcessGroupArray<FenveLix.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
+			this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 		}
-		if ((WelriFen.HL7Version.v26 == options.Version))
+		if ((FenveLix.HL7Version.v26 == options.Version))
 		{
-			this.MSA = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.MSA>(availableData, options, "MSA");
-			this.ERR = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segment.ERR>(availableData, options, "ERR");
-			this.QAK = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.QAK>(availableData, options, "QAK");
-			SCHEDULE = this.ProcessGroupArray<FenveLix.Group.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
-			this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segment.DSC>(availableData, options, "DSC");
+			this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+			this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
+			SCHEDULE = this.ProcessGroupArray<FenveLix.SCHEDULE_SQR_S25>(availableData, options, "SCHEDULE");
+			this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 		}
 		// Whatever is left on the stack after the version-specific steps is handed to the
 		// Z-segment reader, so custom segments are only picked up after DSC. A null or empty stack
@@ -189,7 +189,7 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 		if (((availableData != null) 
 					&& (availableData.Count > 0)))
 		{
-			WelriFen.DataTypes.AbstractMessage.ConsumeZSegmentsFromText(availableData, options);
+			ConsumeZSegmentsFromText(availableData, options);
 		}
 		return availableData;
 	}
@@ -203,9 +203,9 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 			return SEGMENT_VERSION_REQUIRED_MAP;
 		}
 	}
-	public override string[] GetSegmentListForVersion(WelriFen.HL7Version version)
+	public override string[] GetSegmentListForVersion(FenveLix.HL7Version version)
 	{
-		if ((WelriFen.HL7Version.v23 == version))
+		if ((FenveLix.HL7Version.v23 == version))
 		{
 			return new string[] {
 					"MSH",
@@ -227,7 +227,7 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 		}
 		else
 		{
-			if ((WelriFen.HL7Version.v231 == version))
+			if ((FenveLix.HL7Version.v231 == version))
 			{
 				return new string[] {
 						"MSH",
@@ -249,7 +249,7 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 			}
 			else
 			{
-				if ((WelriFen.HL7Version.v24 == version))
+				if ((FenveLix.HL7Version.v24 == version))
 				{
 					return new string[] {
 							"MSH",
@@ -271,7 +271,7 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 				}
 				else
 				{
-					if ((WelriFen.HL7Version.v25 == version))
+					if ((FenveLix.HL7Version.v25 == version))
 					{
 						// From v25 on, TQ1 appears between AIG and AIP. It is the only difference
 						// from the earlier lists.
@@ -296,7 +296,7 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 					}
 					else
 					{
-						if ((WelriFen.HL7Version.v251 == version))
+						if ((FenveLix.HL7Version.v251 == version))
 						{
 							return new string[] {
 									"MSH",
@@ -319,7 +319,7 @@ public class SQR_S25 : WelriFen.DataTypes.AbstractMessage
 						}
 						else
 						{
-							if ((WelriFen.HL7Version.v26 == version))
+							if ((FenveLix.HL7Version.v26 == version))
 							{
 								return new string[] {
 										"MSH",

@@ -17,7 +17,7 @@ namespace FenveLix
             // Sets the message code and trigger event only when the base constructor has already
             // created MSH. A null MSH is left as it is.
             if (MSH != null) {
-                MSH.MessageType = new Message.MSG()
+                MSH.MessageType = new FenveLix.MSG()
                 {
                     MessageCode = "SRM",
                     TriggerEvent = "S02",
@@ -32,15 +32,15 @@ namespace FenveLix
 		/// </summary>
         [DataMember]
 		[PropertyClassification("ARQ", 2)]
-		[HL7Field(version:HL7Version.v23, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, typeName: "ARQ")]
-		[HL7Field(version:HL7Version.v231, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, typeName: "ARQ")]
-		[HL7Field(version:HL7Version.v24, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, typeName: "ARQ")]
-		[HL7Field(version:HL7Version.v25, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, typeName: "ARQ")]
-		[HL7Field(version:HL7Version.v251, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, typeName: "ARQ")]
-		[HL7Field(version:HL7Version.v26, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, typeName: "ARQ")]
-		[HL7Field(version:HL7Version.v27, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, typeName: "ARQ")]
-		[HL7Field(version:HL7Version.v28, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, typeName: "ARQ")]
-		[HL7Field(version:HL7Version.v281, position: 2, repeat: HL7Repeat.False, required: HL7Required.True, typeName: "ARQ")]
+		[HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "ARQ")]
+		[HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "ARQ")]
+		[HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "ARQ")]
+		[HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "ARQ")]
+		[HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "ARQ")]
+		[HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "ARQ")]
+		[HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "ARQ")]
+		[HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "ARQ")]
+		[HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "ARQ")]
 		public ARQ ARQ { get; set; }
 
 		/// <summary>
@@ -48,15 +48,15 @@ namespace FenveLix
 		/// </summary>
         [DataMember]
 		[PropertyClassification("APR", 4)]
-		[HL7Field(version:HL7Version.v23, position: 4, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "APR")]
-		[HL7Field(version:HL7Version.v231, position: 4, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "APR")]
-		[HL7Field(version:HL7Version.v24, position: 4, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "APR")]
-		[HL7Field(version:HL7Version.v25, position: 3, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "APR")]
-		[HL7Field(version:HL7Version.v251, position: 3, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "APR")]
-		[HL7Field(version:HL7Version.v26, position: 3, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "APR")]
-		[HL7Field(version:HL7Version.v27, position: 3, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "APR")]
-		[HL7Field(version:HL7Version.v28, position: 3, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "APR")]
-		[HL7Field(version:HL7Version.v281, position: 3, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "APR")]
+		[HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "APR")]
+		[HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.False, "APR")]
+		[HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.False, "APR")]
+		[HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.False, "APR")]
+		[HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.False, "APR")]
+		[HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "APR")]
+		[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "APR")]
+		[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "APR")]
+		[HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "APR")]
 		public APR APR { get; set; }
 
 		/// <summary>
@@ -64,15 +64,15 @@ namespace FenveLix
 		/// </summary>
         [DataMember]
 		[PropertyClassification("NTE", 8)]
-		[HL7Field(version:HL7Version.v23, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "NTE")]
-		[HL7Field(version:HL7Version.v231, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "NTE")]
-		[HL7Field(version:HL7Version.v24, position: 8, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "NTE")]
-		[HL7Field(version:HL7Version.v25, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "NTE")]
-		[HL7Field(version:HL7Version.v251, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "NTE")]
-		[HL7Field(version:HL7Version.v26, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "NTE")]
-		[HL7Field(version:HL7Version.v27, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "NTE")]
-		[HL7Field(version:HL7Version.v28, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "NTE")]
-		[HL7Field(version:HL7Version.v281, position: 4, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "NTE")]
+		[HL7Field(HL7Version.v23, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v231, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v24, 8, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		[HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
 		public NTE[] NTE { get; set; }
 
 		/// <summary>
@@ -80,15 +80,15 @@ namespace FenveLix
 		/// </summary>
         [DataMember]
 		[PropertyClassification("PATIENT", 11)]
-		[HL7Field(version:HL7Version.v23, position: 11, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "PATIENT_SRM_S02")]
-		[HL7Field(version:HL7Version.v231, position: 11, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "PATIENT_SRM_S01")]
-		[HL7Field(version:HL7Version.v24, position: 11, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "PATIENT_SRM_S01")]
-		[HL7Field(version:HL7Version.v25, position: 5, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "PATIENT_SRM_S01")]
-		[HL7Field(version:HL7Version.v251, position: 5, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "PATIENT_SRM_S01")]
-		[HL7Field(version:HL7Version.v26, position: 5, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "PATIENT_SRM_S01")]
-		[HL7Field(version:HL7Version.v27, position: 5, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "PATIENT_SRM_S01")]
-		[HL7Field(version:HL7Version.v28, position: 5, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "PATIENT_SRM_S01")]
-		[HL7Field(version:HL7Version.v281, position: 5, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "PATIENT_SRM_S01")]
+		[HL7Field(HL7Version.v23, 11, HL7Repeat.False, HL7Required.False, "PATIENT_SRM_S02")]
+		[HL7Field(HL7Version.v231, 11, HL7Repeat.False, HL7Required.False, "PATIENT_SRM_S01")]
+		[HL7Field(HL7Version.v24, 11, HL7Repeat.False, HL7Required.False, "PATIENT_SRM_S01")]
+		[HL7Field(HL7Version.v25, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SRM_S01")]
+		[HL7Field(HL7Version.v251, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SRM_S01")]
+		[HL7Field(HL7Version.v26, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SRM_S01")]
+		[HL7Field(HL7Version.v27, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SRM_S01")]
+		[HL7Field(HL7Version.v28, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SRM_S01")]
+		[HL7Field(HL7Version.v281, 5, HL7Repeat.True, HL7Required.False, "PATIENT_SRM_S01")]
         public PATIENT_SRM_S02[] PATIENT { get; set; }
 
 		/// <summary>
@@ -96,15 +96,15 @@ namespace FenveLix
 		/// </summary>
         [DataMember]
 		[PropertyClassification("RESOURCES", 32)]
-		[HL7Field(version:HL7Version.v23, position: 32, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "RESOURCES_SRM_S02")]
-		[HL7Field(version:HL7Version.v231, position: 32, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "RESOURCES_SRM_S01")]
-		[HL7Field(version:HL7Version.v24, position: 32, repeat: HL7Repeat.True, required: HL7Required.True, typeName: "RESOURCES_SRM_S01")]
-		[HL7Field(version:HL7Version.v25, position: 13, repeat: HL7Repeat.True, required: HL7Required.True, typeName: "RESOURCES_SRM_S01")]
-		[HL7Field(version:HL7Version.v251, position: 12, repeat: HL7Repeat.True, required: HL7Required.True, typeName: "RESOURCES_SRM_S01")]
-		[HL7Field(version:HL7Version.v26, position: 13, repeat: HL7Repeat.True, required: HL7Required.True, typeName: "RESOURCES_SRM_S01")]
-		[HL7Field(version:HL7Version.v27, position: 12, repeat: HL7Repeat.True, required: HL7Required.True, typeName: "RESOURCES_SRM_S01")]
-		[HL7Field(version:HL7Version.v28, position: 15, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "RESOURCES_SRM_S01")]
-		[HL7Field(version:HL7Version.v281, position: 15, repeat: HL7Repeat.True, required: HL7Required.True, typeName: "RESOURCES_SRM_S01")]
+		[HL7Field(HL7Version.v23, 32, HL7Repeat.True, HL7Required.False, "RESOURCES_SRM_S02")]
+		[HL7Field(HL7Version.v231, 32, HL7Repeat.True, HL7Required.False, "RESOURCES_SRM_S01")]
+		[HL7Field(HL7Version.v24, 32, HL7Repeat.True, HL7Required.True, "RESOURCES_SRM_S01")]
+		[HL7Field(HL7Version.v25, 13, HL7Repeat.True, HL7Required.True, "RESOURCES_SRM_S01")]
+		[HL7Field(HL7Version.v251, 12, HL7Repeat.True, HL7Required.True, "RESOURCES_SRM_S01")]
+		[HL7Field(HL7Version.v26, 13, HL7Repeat.True, HL7Required.True, "RESOURCES_SRM_S01")]
+		[HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.True, "RESOURCES_SRM_S01")]
+		[HL7Field(HL7Version.v28, 15, HL7Repeat.True, HL7Required.False, "RESOURCES_SRM_S01")]
+		[HL7Field(HL7Version.v281, 15, HL7Repeat.True, HL7Required.True, "RESOURCES_SRM_S01")]
         public RESOURCES_SRM_S02[] RESOURCES { get; set; }
 
 		/// <summary>
@@ -112,9 +112,9 @@ namespace FenveLix
 		/// </summary>
         [DataMember]
 		[PropertyClassification("GENERAL_RESOURCE", 47)]
-		[HL7Field(version:HL7Version.v23, position: 47, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "GENERAL_RESOURCE_SRM_S02")]
-		[HL7Field(version:HL7Version.v231, position: 47, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "GENERAL_RESOURCE_SRM_S01")]
-		[HL7Field(version:HL7Version.v24, position: 47, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "GENERAL_RESOURCE_SRM_S01")]
+		[HL7Field(HL7Version.v23, 47, HL7Repeat.False, HL7Required.False, "GENERAL_RESOURCE_SRM_S02")]
+		[HL7Field(HL7Version.v231, 47, HL7Repeat.False, HL7Required.False, "GENERAL_RESOURCE_SRM_S01")]
+		[HL7Field(HL7Version.v24, 47, HL7Repeat.False, HL7Required.False, "GENERAL_RESOURCE_SRM_S01")]
         public GENERAL_RESOURCE_SRM_S02 GENERAL_RESOURCE { get; set; }
 
 		/// <summary>
@@ -122,9 +122,9 @@ namespace FenveLix
 		/// </summary>
         [DataMember]
 		[PropertyClassification("LOCATION_RESOURCE", 60)]
-		[HL7Field(version:HL7Version.v23, position: 60, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "LOCATION_RESOURCE_SRM_S02")]
-		[HL7Field(version:HL7Version.v231, position: 60, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "LOCATION_RESOURCE_SRM_S01")]
-		[HL7Field(version:HL7Version.v24, position: 60, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "LOCATION_RESOURCE_SRM_S01")]
+		[HL7Field(HL7Version.v23, 60, HL7Repeat.True, HL7Required.False, "LOCATION_RESOURCE_SRM_S02")]
+		[HL7Field(HL7Version.v231, 60, HL7Repeat.True, HL7Required.False, "LOCATION_RESOURCE_SRM_S01")]
+		[HL7Field(HL7Version.v24, 60, HL7Repeat.True, HL7Required.False, "LOCATION_RESOURCE_SRM_S01")]
         public LOCATION_RESOURCE_SRM_S02[] LOCATION_RESOURCE { get; set; }
 
 		/// <summary>
@@ -132,9 +132,9 @@ namespace FenveLix
 		/// </summary>
         [DataMember]
 		[PropertyClassification("PERSONNEL_RESOURCE", 73)]
-		[HL7Field(version:HL7Version.v23, position: 73, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "PERSONNEL_RESOURCE_SRM_S02")]
-		[HL7Field(version:HL7Version.v231, position: 73, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "PERSONNEL_RESOURCE_SRM_S01")]
-		[HL7Field(version:HL7Version.v24, position: 73, repeat: HL7Repeat.False, required: HL7Required.False, typeName: "PERSONNEL_RESOURCE_SRM_S01")]
+		[HL7Field(HL7Version.v23, 73, HL7Repeat.False, HL7Required.False, "PERSONNEL_RESOURCE_SRM_S02")]
+		[HL7Field(HL7Version.v231, 73, HL7Repeat.False, HL7Required.False, "PERSONNEL_RESOURCE_SRM_S01")]
+		[HL7Field(HL7Version.v24, 73, HL7Repeat.False, HL7Required.False, "PERSONNEL_RESOURCE_SRM_S01")]
         public PERSONNEL_RESOURCE_SRM_S02 PERSONNEL_RESOURCE { get; set; }
         
 		/// <summary>
@@ -142,8 +142,8 @@ namespace FenveLix
 		/// </summary>
         [DataMember]
 		[PropertyClassification("DG1", 13)]
-		[HL7Field(version:HL7Version.v28, position: 13, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "DG1")]
-		[HL7Field(version:HL7Version.v281, position: 13, repeat: HL7Repeat.True, required: HL7Required.False, typeName: "DG1")]
+		[HL7Field(HL7Version.v28, 13, HL7Repeat.True, HL7Required.False, "DG1")]
+		[HL7Field(HL7Version.v281, 13, HL7Repeat.True, HL7Required.False, "DG1")]
         public DG1[] DG1 { get; set; }
 
         #endregion //HL7 Segments
@@ -328,7 +328,7 @@ namespace FenveLix
         /// </summary>
         static SRM_S02()
         {
-            HL7.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(SRM_S02));
+            WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(SRM_S02));
         }
 
         /// <summary>

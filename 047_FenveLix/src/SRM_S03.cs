@@ -6,8 +6,8 @@ namespace FenveLix {
 	using TorveNor.Design.Properties;
 	using TorveNor.Design.Properties.Attributes;
 	using WelriFen.DataTypes;
-	using WelriFen.DataTypes.PrimitiveTypes;
-	using WelriFen.Util;
+	using WelriFen.DataTypes;
+	using FenveLix;
 
 	/// <summary>
 	/// DataContract marks this type for serialization. Only members marked DataMember are carried

@@ -8,7 +8,7 @@ namespace FenveLix
     using TorveNor.Design.Properties;
     using WelriFen;
     using WelriFen.DataTypes;
-    using WelriFen.DataTypes.PrimitiveTypes;
+    using WelriFen.DataTypes;
 
     [DataContract]
     public class SRM_S05 : AbstractMessage

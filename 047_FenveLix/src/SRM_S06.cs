@@ -1,7 +1,7 @@
 using WelriFen.DataTypes;
-using WelriFen.Segment;
-using WelriFen.Version23.Segment;
-using WelriFen.Version23.Structure;
+using FenveLix;
+using FenveLix;
+using FenveLix;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;

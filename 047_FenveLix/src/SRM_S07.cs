@@ -169,31 +169,31 @@ namespace FenveLix
 				ARQ = PopSegmentParseAndCheckRequired<ARQ>(availableData, options, "ARQ");
 				APR = PopSegmentParseAndCheckRequired<APR>(availableData, options, "APR");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				PATIENT = ProcessGroupArray<Message.PATIENT_SRM_S07>(availableData, options, "PATIENT");
-				RESOURCES = ProcessGroupArray<Message.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
-				GENERAL_RESOURCE = ProcessGroup<Message.GENERAL_RESOURCE_SRM_S07>(availableData, options, "GENERAL_RESOURCE");
-				LOCATION_RESOURCE = ProcessGroupArray<Message.LOCATION_RESOURCE_SRM_S07>(availableData, options, "LOCATION_RESOURCE");
-				PERSONNEL_RESOURCE = ProcessGroup<Message.PERSONNEL_RESOURCE_SRM_S07>(availableData, options, "PERSONNEL_RESOURCE");
+				PATIENT = ProcessGroupArray<FenveLix.PATIENT_SRM_S07>(availableData, options, "PATIENT");
+				RESOURCES = ProcessGroupArray<FenveLix.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
+				GENERAL_RESOURCE = ProcessGroup<FenveLix.GENERAL_RESOURCE_SRM_S07>(availableData, options, "GENERAL_RESOURCE");
+				LOCATION_RESOURCE = ProcessGroupArray<FenveLix.LOCATION_RESOURCE_SRM_S07>(availableData, options, "LOCATION_RESOURCE");
+				PERSONNEL_RESOURCE = ProcessGroup<FenveLix.PERSONNEL_RESOURCE_SRM_S07>(availableData, options, "PERSONNEL_RESOURCE");
 			}
 			if (HL7Version.v231 == options.Version) {
 				ARQ = PopSegmentParseAndCheckRequired<ARQ>(availableData, options, "ARQ");
 				APR = PopSegmentParseAndCheckRequired<APR>(availableData, options, "APR");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				PATIENT = ProcessGroupArray<Message.PATIENT_SRM_S07>(availableData, options, "PATIENT");
-				RESOURCES = ProcessGroupArray<Message.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
-				GENERAL_RESOURCE = ProcessGroup<Message.GENERAL_RESOURCE_SRM_S07>(availableData, options, "GENERAL_RESOURCE");
-				LOCATION_RESOURCE = ProcessGroupArray<Message.LOCATION_RESOURCE_SRM_S07>(availableData, options, "LOCATION_RESOURCE");
-				PERSONNEL_RESOURCE = ProcessGroup<Message.PERSONNEL_RESOURCE_SRM_S07>(availableData, options, "PERSONNEL_RESOURCE");
+				PATIENT = ProcessGroupArray<FenveLix.PATIENT_SRM_S07>(availableData, options, "PATIENT");
+				RESOURCES = ProcessGroupArray<FenveLix.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
+				GENERAL_RESOURCE = ProcessGroup<FenveLix.GENERAL_RESOURCE_SRM_S07>(availableData, options, "GENERAL_RESOURCE");
+				LOCATION_RESOURCE = ProcessGroupArray<FenveLix.LOCATION_RESOURCE_SRM_S07>(availableData, options, "LOCATION_RESOURCE");
+				PERSONNEL_RESOURCE = ProcessGroup<FenveLix.PERSONNEL_RESOURCE_SRM_S07>(availableData, options, "PERSONNEL_RESOURCE");
 			}
 			if (HL7Version.v24 == options.Version) {
 				ARQ = PopSegmentParseAndCheckRequired<ARQ>(availableData, options, "ARQ");
 				APR = PopSegmentParseAndCheckRequired<APR>(availableData, options, "APR");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				PATIENT = ProcessGroupArray<Message.PATIENT_SRM_S07>(availableData, options, "PATIENT");
-				RESOURCES = ProcessGroupArray<Message.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
-				GENERAL_RESOURCE = ProcessGroup<Message.GENERAL_RESOURCE_SRM_S07>(availableData, options, "GENERAL_RESOURCE");
-				LOCATION_RESOURCE = ProcessGroupArray<Message.LOCATION_RESOURCE_SRM_S07>(availableData, options, "LOCATION_RESOURCE");
-				PERSONNEL_RESOURCE = ProcessGroup<Message.PERSONNEL_RESOURCE_SRM_S07>(availableData, options, "PERSONNEL_RESOURCE");
+				PATIENT = ProcessGroupArray<FenveLix.PATIENT_SRM_S07>(availableData, options, "PATIENT");
+				RESOURCES = ProcessGroupArray<FenveLix.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
+				GENERAL_RESOURCE = ProcessGroup<FenveLix.GENERAL_RESOURCE_SRM_S07>(availableData, options, "GENERAL_RESOURCE");
+				LOCATION_RESOURCE = ProcessGroupArray<FenveLix.LOCATION_RESOURCE_SRM_S07>(availableData, options, "LOCATION_RESOURCE");
+				PERSONNEL_RESOURCE = ProcessGroup<FenveLix.PERSONNEL_RESOURCE_SRM_S07>(availableData, options, "PERSONNEL_RESOURCE");
 			}
 			// From v2.5 onward this message has no GENERAL_RESOURCE, LOCATION_RESOURCE or
 			// PERSONNEL_RESOURCE group. Those properties are left as they were before the call, so
@@ -203,29 +203,29 @@ namespace FenveLix
 				ARQ = PopSegmentParseAndCheckRequired<ARQ>(availableData, options, "ARQ");
 				APR = PopSegmentParseAndCheckRequired<APR>(availableData, options, "APR");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				PATIENT = ProcessGroupArray<Message.PATIENT_SRM_S07>(availableData, options, "PATIENT");
-				RESOURCES = ProcessGroupArray<Message.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
+				PATIENT = ProcessGroupArray<FenveLix.PATIENT_SRM_S07>(availableData, options, "PATIENT");
+				RESOURCES = ProcessGroupArray<FenveLix.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
 			}
 			if (HL7Version.v251 == options.Version) {
 				ARQ = PopSegmentParseAndCheckRequired<ARQ>(availableData, options, "ARQ");
 				APR = PopSegmentParseAndCheckRequired<APR>(availableData, options, "APR");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				PATIENT = ProcessGroupArray<Message.PATIENT_SRM_S07>(availableData, options, "PATIENT");
-				RESOURCES = ProcessGroupArray<Message.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
+				PATIENT = ProcessGroupArray<FenveLix.PATIENT_SRM_S07>(availableData, options, "PATIENT");
+				RESOURCES = ProcessGroupArray<FenveLix.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
 			}
 			if (HL7Version.v26 == options.Version) {
 				ARQ = PopSegmentParseAndCheckRequired<ARQ>(availableData, options, "ARQ");
 				APR = PopSegmentParseAndCheckRequired<APR>(availableData, options, "APR");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				PATIENT = ProcessGroupArray<Message.PATIENT_SRM_S07>(availableData, options, "PATIENT");
-				RESOURCES = ProcessGroupArray<Message.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
+				PATIENT = ProcessGroupArray<FenveLix.PATIENT_SRM_S07>(availableData, options, "PATIENT");
+				RESOURCES = ProcessGroupArray<FenveLix.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
 			}
 			if (HL7Version.v27 == options.Version) {
 				ARQ = PopSegmentParseAndCheckRequired<ARQ>(availableData, options, "ARQ");
 				APR = PopSegmentParseAndCheckRequired<APR>(availableData, options, "APR");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				PATIENT = ProcessGroupArray<Message.PATIENT_SRM_S07>(availableData, options, "PATIENT");
-				RESOURCES = ProcessGroupArray<Message.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
+				PATIENT = ProcessGroupArray<FenveLix.PATIENT_SRM_S07>(availableData, options, "PATIENT");
+				RESOURCES = ProcessGroupArray<FenveLix.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
 			}
 			// DG1 only appears in v2.8 and v2.8.1. It is read after RESOURCES because the HL7Field
 			// position for DG1 (13) is compared against a RESOURCES position of 15 in these
@@ -234,16 +234,16 @@ namespace FenveLix
 				ARQ = PopSegmentParseAndCheckRequired<ARQ>(availableData, options, "ARQ");
 				APR = PopSegmentParseAndCheckRequired<APR>(availableData, options, "APR");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				PATIENT = ProcessGroupArray<Message.PATIENT_SRM_S07>(availableData, options, "PATIENT");
-				RESOURCES = ProcessGroupArray<Message.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
+				PATIENT = ProcessGroupArray<FenveLix.PATIENT_SRM_S07>(availableData, options, "PATIENT");
+				RESOURCES = ProcessGroupArray<FenveLix.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
 				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			}
 			if (HL7Version.v281 == options.Version) {
 				ARQ = PopSegmentParseAndCheckRequired<ARQ>(availableData, options, "ARQ");
 				APR = PopSegmentParseAndCheckRequired<APR>(availableData, options, "APR");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				PATIENT = ProcessGroupArray<Message.PATIENT_SRM_S07>(availableData, options, "PATIENT");
-				RESOURCES = ProcessGroupArray<Message.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
+				PATIENT = ProcessGroupArray<FenveLix.PATIENT_SRM_S07>(availableData, options, "PATIENT");
+				RESOURCES = ProcessGroupArray<FenveLix.RESOURCES_SRM_S07>(availableData, options, "RESOURCES");
 				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			}
 			// Only the segments that the version blocks did not consume remain here, and these are

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Data.ORMapper;
-using WelriFen.DataTypes.Segment;
+using WelriFen.DataTypes;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 

@@ -2,9 +2,9 @@ using TorveNor.Design.Properties;
 using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
-using WelriFen.Validation;
+using FenveLix;
 using WelriFen.DataTypes;
-using Decisions.Util;
+using FenveLix;
 
 namespace FenveLix
 {

@@ -2,7 +2,7 @@ using TorveNor.Design.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Decisions.Util;
+using FenveLix;
 using WelriFen.DataTypes;
 
 namespace FenveLix

@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 using System;
 using System.Collections.Generic;
 using System.Linq;

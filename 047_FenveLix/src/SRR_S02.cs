@@ -6,7 +6,7 @@ using TorveNor.ServiceLayer;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using FenveLix;
-using WelriFen.Segment;
+using FenveLix;
 
 
 namespace FenveLix

@@ -48,12 +48,12 @@ namespace FenveLix
     [DataMember]
     [TorveNor.Design.Properties.PropertyClassificationAttribute("MSA", 2)]
     [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "MSA")]
-    public HL7.Message.MSA MSA { get; set; }
+    public FenveLix.MSA MSA { get; set; }
 
     [DataMember]
     [TorveNor.Design.Properties.PropertyClassificationAttribute("ERR", 4)]
     [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "ERR")]
-    public HL7.Message.ERR ERR { get; set; }
+    public FenveLix.ERR ERR { get; set; }
 
     /// SCHEDULE Group of Segments
     [DataMember]
@@ -93,8 +93,8 @@ namespace FenveLix
       {
         // Pops run top-down off the stack, so this order must follow segment order in the text.
         // MSA is marked required.
-        this.MSA = PopSegmentParseAndCheckRequired<HL7.Message.MSA>(availableData, options, "MSA");
-        this.ERR = PopSegmentParseAndCheckRequired<HL7.Message.ERR>(availableData, options, "ERR");
+        this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+        this.ERR = PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
         // Each group consumes only the segments it recognises. Moving a line would let an earlier
         // group stop before segments that belong to a later one.
         SCHEDULE = ProcessGroupArray<SCHEDULE_SRR_S10>(availableData, options, "SCHEDULE");

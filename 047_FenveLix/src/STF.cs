@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
-using WelriFen.MetaData;
+using FenveLix;
 
 namespace FenveLix
 {

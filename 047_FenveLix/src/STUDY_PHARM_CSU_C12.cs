@@ -2,7 +2,7 @@ using WelriFen.DataTypes;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System;
-using System.ComponentModel.DataAnnotations;
+using System;
 using System.Linq;
 using TorveNor.Design.Properties;
 

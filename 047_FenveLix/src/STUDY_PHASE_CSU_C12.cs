@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using WelriFen.Attributes;
+using FenveLix;
 using System.Runtime.Serialization;
 namespace FenveLix
 {

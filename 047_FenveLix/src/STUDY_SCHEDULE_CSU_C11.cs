@@ -18,12 +18,12 @@ namespace FenveLix
 
         [DataMember]
         [PropertyClassification("25 CSS", 25)]
-        [HL7Field(version = HL7Version.v23, index = 25, repeats = HL7Repeat.False, required = HL7Required.False, type = "CSS")]
+        [HL7Field(HL7Version.v23, 25, HL7Repeat.False, HL7Required.False, "CSS")]
         public CSS CSS { get; set; }
 
         [DataMember]
         [PropertyClassification("27 STUDY_OBSERVATION", 27)]
-        [HL7Field(version = HL7Version.v23, index = 27, repeats = HL7Repeat.False, required = HL7Required.False, type = "STUDY_OBSERVATION_CSU_C11")]
+        [HL7Field(HL7Version.v23, 27, HL7Repeat.False, HL7Required.False, "STUDY_OBSERVATION_CSU_C11")]
         public STUDY_OBSERVATION_CSU_C11 STUDY_OBSERVATION { get; set; }
 
         internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)

@@ -20,23 +20,23 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("38 PV1", 38)]
-        [HL7Field(version = HL7Version.v27, index = 38, repeats = HL7Repeat.False, required = HL7Required.True, type = "PV1")]
-        [HL7Field(version = HL7Version.v28, index = 39, repeats = HL7Repeat.False, required = HL7Required.True, type = "PV1")]
-        [HL7Field(version = HL7Version.v281, index = 39, repeats = HL7Repeat.False, required = HL7Required.True, type = "PV1")]
+        [HL7Field(HL7Version.v27, 38, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v28, 39, HL7Repeat.False, HL7Required.True, "PV1")]
+        [HL7Field(HL7Version.v281, 39, HL7Repeat.False, HL7Required.True, "PV1")]
         public PV1 PV1 { get; set; }
 
         [DataMember]
         [PropertyClassification("6 PRT", 6)]
-        [HL7Field(version = HL7Version.v27, index = 6, repeats = HL7Repeat.True, required = HL7Required.True, type = "PRT")]
-        [HL7Field(version = HL7Version.v28, index = 6, repeats = HL7Repeat.True, required = HL7Required.True, type = "PRT")]
-        [HL7Field(version = HL7Version.v281, index = 6, repeats = HL7Repeat.True, required = HL7Required.True, type = "PRT")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.True, "PRT")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.True, HL7Required.True, "PRT")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.True, HL7Required.True, "PRT")]
         public PRT[] PRT { get; set; }
 
         [DataMember]
         [PropertyClassification("40 PATIENT_VISIT_OBSERVATION", 40)]
-        [HL7Field(version = HL7Version.v27, index = 40, repeats = HL7Repeat.True, required = HL7Required.False, type = "PATIENT_VISIT_OBSERVATION_OSM_R26")]
-        [HL7Field(version = HL7Version.v28, index = 41, repeats = HL7Repeat.True, required = HL7Required.False, type = "PATIENT_VISIT_OBSERVATION_OSM_R26")]
-        [HL7Field(version = HL7Version.v281, index = 41, repeats = HL7Repeat.True, required = HL7Required.False, type = "PATIENT_VISIT_OBSERVATION_OSM_R26")]
+        [HL7Field(HL7Version.v27, 40, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_OBSERVATION_OSM_R26")]
+        [HL7Field(HL7Version.v28, 41, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_OBSERVATION_OSM_R26")]
+        [HL7Field(HL7Version.v281, 41, HL7Repeat.True, HL7Required.False, "PATIENT_VISIT_OBSERVATION_OSM_R26")]
         public PATIENT_VISIT_OBSERVATION_OSM_R26[] PATIENT_VISIT_OBSERVATION { get; set; }
 
         /// <summary>
@@ -45,16 +45,16 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("29 PID", 29)]
-        [HL7Field(version = HL7Version.v27, index = 29, repeats = HL7Repeat.False, required = HL7Required.True, type = "PID")]
-        [HL7Field(version = HL7Version.v28, index = 29, repeats = HL7Repeat.False, required = HL7Required.True, type = "PID")]
-        [HL7Field(version = HL7Version.v281, index = 29, repeats = HL7Repeat.False, required = HL7Required.True, type = "PID")]
+        [HL7Field(HL7Version.v27, 29, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v28, 29, HL7Repeat.False, HL7Required.True, "PID")]
+        [HL7Field(HL7Version.v281, 29, HL7Repeat.False, HL7Required.True, "PID")]
         public PID PID { get; set; }
 
         [DataMember]
         [PropertyClassification("35 NK1", 35)]
-        [HL7Field(version = HL7Version.v27, index = 35, repeats = HL7Repeat.True, required = HL7Required.False, type = "NK1")]
-        [HL7Field(version = HL7Version.v28, index = 36, repeats = HL7Repeat.True, required = HL7Required.False, type = "NK1")]
-        [HL7Field(version = HL7Version.v281, index = 36, repeats = HL7Repeat.True, required = HL7Required.False, type = "NK1")]
+        [HL7Field(HL7Version.v27, 35, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v28, 36, HL7Repeat.True, HL7Required.False, "NK1")]
+        [HL7Field(HL7Version.v281, 36, HL7Repeat.True, HL7Required.False, "NK1")]
         public NK1[] NK1 { get; set; }
 
         internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)

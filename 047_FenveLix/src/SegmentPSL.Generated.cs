@@ -5,28 +5,28 @@ using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Actions.ContentTypes;
-using TorveNor.ServiceLayer.Actions.ObjectTypes;
-using TorveNor.ServiceLayer.Actions.Subprocesses;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer.Services.ConfigurationStorage.AppSettings;
-using TorveNor.ServiceLayer.Services.ConfigurationStorage.Attributes;
-using TorveNor.ServiceLayer.Services.Connectivity;
-using TorveNor.ServiceLayer.Services.Connectivity.Messaging;
-using TorveNor.ServiceLayer.Services.Content;
-using TorveNor.ServiceLayer.Services.ContentType;
-using TorveNor.ServiceLayer.Services.Context;
-using TorveNor.ServiceLayer.Services.Create;
+using TorveNor.ServiceLayer.Services.ConfigurationStorage;
+using TorveNor.ServiceLayer.Services.ConfigurationStorage;
+using TorveNor.ServiceLayer.Services;
+using TorveNor.ServiceLayer.Services;
+using TorveNor.ServiceLayer.Services;
+using TorveNor.ServiceLayer.Services;
+using TorveNor.ServiceLayer.Services;
+using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.ObjectType;
-using TorveNor.ServiceLayer.Services.ObjectTypes;
-using TorveNor.ServiceLayer.Services.Parser;
-using TorveNor.ServiceLayer.Services.Permissions;
+using TorveNor.ServiceLayer.Services;
+using TorveNor.ServiceLayer.Services;
+using TorveNor.ServiceLayer.Services;
+using TorveNor.ServiceLayer.Services;
 using TorveNor.Utilities;
-using TorveNor.Utilities.IO;
+using TorveNor.Utilities;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Utilities.BusinessRules;
-using TorveNor.Validation;
+using TorveNor.Utilities;
+using TorveNor;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -141,14 +141,14 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.False, "DTM")]
         [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.False, "DTM")]
         [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.False, "DTM")]
-        public DataTypes.DTM ProductServiceEffectiveDate { get; set; }
+        public WelriFen.DataTypes.DTM ProductServiceEffectiveDate { get; set; }
         [DataMember]
         [PropertyClassification("11 Product/Service Expiration Date", 11)]
         [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.False, "DTM")]
         [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.False, "DTM")]
         [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.False, "DTM")]
         [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.False, "DTM")]
-        public DataTypes.DTM ProductServiceExpirationDate { get; set; }
+        public WelriFen.DataTypes.DTM ProductServiceExpirationDate { get; set; }
         /// <summary>
         /// The HL7 type is CQ, and the QuantityUnits marker is attached to it.
         /// </summary>
@@ -173,7 +173,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 14, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 14, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 14, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM NumberofItemsperUnit { get; set; }
+        public WelriFen.DataTypes.NM NumberofItemsperUnit { get; set; }
         [DataMember]
         [PropertyClassification("15 Product/Service Gross Amount", 15)]
         [HL7Field(HL7Version.v26, 15, HL7Repeat.False, HL7Required.False, "CP")]
@@ -261,7 +261,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 24, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 24, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 24, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM ProductServiceCostFactor { get; set; }
+        public WelriFen.DataTypes.NM ProductServiceCostFactor { get; set; }
         [DataMember]
         [PropertyClassification("25 Cost Center", 25)]
         [HL7Field(HL7Version.v26, 25, HL7Repeat.False, HL7Required.False, "CX")]
@@ -286,14 +286,14 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 27, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 27, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 27, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM DayswithoutBilling { get; set; }
+        public WelriFen.DataTypes.NM DayswithoutBilling { get; set; }
         [DataMember]
         [PropertyClassification("28 Session-No", 28)]
         [HL7Field(HL7Version.v26, 28, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v27, 28, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 28, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 28, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM SessionNo { get; set; }
+        public WelriFen.DataTypes.NM SessionNo { get; set; }
         [DataMember]
         [PropertyClassification("29 Executing Physician ID", 29)]
         [HL7Field(HL7Version.v26, 29, HL7Repeat.False, HL7Required.False, "XCN")]
@@ -338,7 +338,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 34, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 34, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 34, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM NumberofTPsPP { get; set; }
+        public WelriFen.DataTypes.NM NumberofTPsPP { get; set; }
         [DataMember]
         [PropertyClassification("35 TP-Value PP", 35)]
         [HL7Field(HL7Version.v26, 35, HL7Repeat.False, HL7Required.False, "CP")]
@@ -352,14 +352,14 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 36, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 36, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 36, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM InternalScalingFactorPP { get; set; }
+        public WelriFen.DataTypes.NM InternalScalingFactorPP { get; set; }
         [DataMember]
         [PropertyClassification("37 External Scaling Factor PP", 37)]
         [HL7Field(HL7Version.v26, 37, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v27, 37, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 37, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 37, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM ExternalScalingFactorPP { get; set; }
+        public WelriFen.DataTypes.NM ExternalScalingFactorPP { get; set; }
         [DataMember]
         [PropertyClassification("38 Amount PP", 38)]
         [HL7Field(HL7Version.v26, 38, HL7Repeat.False, HL7Required.False, "CP")]
@@ -373,7 +373,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 39, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 39, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 39, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM NumberofTPsTechnicalPart { get; set; }
+        public WelriFen.DataTypes.NM NumberofTPsTechnicalPart { get; set; }
         [DataMember]
         [PropertyClassification("40 TP-Value Technical Part", 40)]
         [HL7Field(HL7Version.v26, 40, HL7Repeat.False, HL7Required.False, "CP")]
@@ -387,14 +387,14 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 41, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 41, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 41, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM InternalScalingFactorTechnicalPart { get; set; }
+        public WelriFen.DataTypes.NM InternalScalingFactorTechnicalPart { get; set; }
         [DataMember]
         [PropertyClassification("42 External Scaling Factor Technical Part", 42)]
         [HL7Field(HL7Version.v26, 42, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v27, 42, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 42, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 42, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM ExternalScalingFactorTechnicalPart { get; set; }
+        public WelriFen.DataTypes.NM ExternalScalingFactorTechnicalPart { get; set; }
         [DataMember]
         [PropertyClassification("43 Amount Technical Part", 43)]
         [HL7Field(HL7Version.v26, 43, HL7Repeat.False, HL7Required.False, "CP")]
@@ -415,7 +415,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 45, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v28, 45, HL7Repeat.False, HL7Required.False, "NM")]
         [HL7Field(HL7Version.v281, 45, HL7Repeat.False, HL7Required.False, "NM")]
-        public DataTypes.NM VATRate { get; set; }
+        public WelriFen.DataTypes.NM VATRate { get; set; }
         /// <summary>
         /// Fields 46, 47 and 48 are the last three positions. They are plain strings that are
         /// parsed with typeof(string) and emitted raw at the end of GetER7.
@@ -691,11 +691,11 @@ namespace FenveLix
             ProductServiceCodeDescription = ParseTextAtPositionIntoData( fields, 9, options, typeof(string), "PSL.9" ) as string; 
             // The DTM, NM and similar types are qualified with DataTypes because those names are
             // resolved through the namespace here.
-            ProductServiceEffectiveDate = ParseTextAtPositionIntoData( fields, 10, options, typeof(DataTypes.DTM), "PSL.10" ) as DataTypes.DTM; 
-            ProductServiceExpirationDate = ParseTextAtPositionIntoData( fields, 11, options, typeof(DataTypes.DTM), "PSL.11" ) as DataTypes.DTM; 
+            ProductServiceEffectiveDate = ParseTextAtPositionIntoData( fields, 10, options, typeof(WelriFen.DataTypes.DTM), "PSL.10" ) as WelriFen.DataTypes.DTM; 
+            ProductServiceExpirationDate = ParseTextAtPositionIntoData( fields, 11, options, typeof(WelriFen.DataTypes.DTM), "PSL.11" ) as WelriFen.DataTypes.DTM; 
             ProductServiceQuantity = ParseTextAtPositionIntoData( fields, 12, options, typeof(CQ), "PSL.12" ) as CQ; 
             ProductServiceUnitCost = ParseTextAtPositionIntoData( fields, 13, options, typeof(CP), "PSL.13" ) as CP; 
-            NumberofItemsperUnit = ParseTextAtPositionIntoData( fields, 14, options, typeof(DataTypes.NM), "PSL.14" ) as DataTypes.NM; 
+            NumberofItemsperUnit = ParseTextAtPositionIntoData( fields, 14, options, typeof(WelriFen.DataTypes.NM), "PSL.14" ) as WelriFen.DataTypes.NM; 
             ProductServiceGrossAmount = ParseTextAtPositionIntoData( fields, 15, options, typeof(CP), "PSL.15" ) as CP; 
             ProductServiceBilledAmount = ParseTextAtPositionIntoData( fields, 16, options, typeof(CP), "PSL.16" ) as CP; 
             // This call is parsed as CWE for every version, including v26, where field 17 is
@@ -709,30 +709,30 @@ namespace FenveLix
             RestrictedDisclosureIndicator = ParseTextAtPositionIntoData( fields, 21, options, typeof(string), "PSL.21" ) as string; 
             RelatedProductServiceCodeIndicator = ParseTextAtPositionIntoData( fields, 22, options, typeof(CWE), "PSL.22" ) as CWE; 
             ProductServiceAmountforPhysician = ParseTextAtPositionIntoData( fields, 23, options, typeof(CP), "PSL.23" ) as CP; 
-            ProductServiceCostFactor = ParseTextAtPositionIntoData( fields, 24, options, typeof(DataTypes.NM), "PSL.24" ) as DataTypes.NM; 
+            ProductServiceCostFactor = ParseTextAtPositionIntoData( fields, 24, options, typeof(WelriFen.DataTypes.NM), "PSL.24" ) as WelriFen.DataTypes.NM; 
             CostCenter = ParseTextAtPositionIntoData( fields, 25, options, typeof(CX), "PSL.25" ) as CX; 
             // The DR billing period is parsed as one composite field. Its parts are handled inside
             // the DR type.
             BillingPeriod = ParseTextAtPositionIntoData( fields, 26, options, typeof(DR), "PSL.26" ) as DR; 
-            DayswithoutBilling = ParseTextAtPositionIntoData( fields, 27, options, typeof(DataTypes.NM), "PSL.27" ) as DataTypes.NM; 
-            SessionNo = ParseTextAtPositionIntoData( fields, 28, options, typeof(DataTypes.NM), "PSL.28" ) as DataTypes.NM; 
+            DayswithoutBilling = ParseTextAtPositionIntoData( fields, 27, options, typeof(WelriFen.DataTypes.NM), "PSL.27" ) as WelriFen.DataTypes.NM; 
+            SessionNo = ParseTextAtPositionIntoData( fields, 28, options, typeof(WelriFen.DataTypes.NM), "PSL.28" ) as WelriFen.DataTypes.NM; 
             ExecutingPhysicianID = ParseTextAtPositionIntoData( fields, 29, options, typeof(XCN), "PSL.29" ) as XCN; 
             ResponsiblePhysicianID = ParseTextAtPositionIntoData( fields, 30, options, typeof(XCN), "PSL.30" ) as XCN; 
             RoleExecutingPhysician = ParseTextAtPositionIntoData( fields, 31, options, typeof(CWE), "PSL.31" ) as CWE; 
             MedicalRoleExecutingPhysician = ParseTextAtPositionIntoData( fields, 32, options, typeof(CWE), "PSL.32" ) as CWE; 
             Sideofbody = ParseTextAtPositionIntoData( fields, 33, options, typeof(CWE), "PSL.33" ) as CWE; 
-            NumberofTPsPP = ParseTextAtPositionIntoData( fields, 34, options, typeof(DataTypes.NM), "PSL.34" ) as DataTypes.NM; 
+            NumberofTPsPP = ParseTextAtPositionIntoData( fields, 34, options, typeof(WelriFen.DataTypes.NM), "PSL.34" ) as WelriFen.DataTypes.NM; 
             TPValuePP = ParseTextAtPositionIntoData( fields, 35, options, typeof(CP), "PSL.35" ) as CP; 
-            InternalScalingFactorPP = ParseTextAtPositionIntoData( fields, 36, options, typeof(DataTypes.NM), "PSL.36" ) as DataTypes.NM; 
-            ExternalScalingFactorPP = ParseTextAtPositionIntoData( fields, 37, options, typeof(DataTypes.NM), "PSL.37" ) as DataTypes.NM; 
+            InternalScalingFactorPP = ParseTextAtPositionIntoData( fields, 36, options, typeof(WelriFen.DataTypes.NM), "PSL.36" ) as WelriFen.DataTypes.NM; 
+            ExternalScalingFactorPP = ParseTextAtPositionIntoData( fields, 37, options, typeof(WelriFen.DataTypes.NM), "PSL.37" ) as WelriFen.DataTypes.NM; 
             AmountPP = ParseTextAtPositionIntoData( fields, 38, options, typeof(CP), "PSL.38" ) as CP; 
-            NumberofTPsTechnicalPart = ParseTextAtPositionIntoData( fields, 39, options, typeof(DataTypes.NM), "PSL.39" ) as DataTypes.NM; 
+            NumberofTPsTechnicalPart = ParseTextAtPositionIntoData( fields, 39, options, typeof(WelriFen.DataTypes.NM), "PSL.39" ) as WelriFen.DataTypes.NM; 
             TPValueTechnicalPart = ParseTextAtPositionIntoData( fields, 40, options, typeof(CP), "PSL.40" ) as CP; 
-            InternalScalingFactorTechnicalPart = ParseTextAtPositionIntoData( fields, 41, options, typeof(DataTypes.NM), "PSL.41" ) as DataTypes.NM; 
-            ExternalScalingFactorTechnicalPart = ParseTextAtPositionIntoData( fields, 42, options, typeof(DataTypes.NM), "PSL.42" ) as DataTypes.NM; 
+            InternalScalingFactorTechnicalPart = ParseTextAtPositionIntoData( fields, 41, options, typeof(WelriFen.DataTypes.NM), "PSL.41" ) as WelriFen.DataTypes.NM; 
+            ExternalScalingFactorTechnicalPart = ParseTextAtPositionIntoData( fields, 42, options, typeof(WelriFen.DataTypes.NM), "PSL.42" ) as WelriFen.DataTypes.NM; 
             AmountTechnicalPart = ParseTextAtPositionIntoData( fields, 43, options, typeof(CP), "PSL.43" ) as CP; 
             TotalAmountProfessionalPartTechnicalPart = ParseTextAtPositionIntoData( fields, 44, options, typeof(CP), "PSL.44" ) as CP; 
-            VATRate = ParseTextAtPositionIntoData( fields, 45, options, typeof(DataTypes.NM), "PSL.45" ) as DataTypes.NM; 
+            VATRate = ParseTextAtPositionIntoData( fields, 45, options, typeof(WelriFen.DataTypes.NM), "PSL.45" ) as WelriFen.DataTypes.NM; 
             MainService = ParseTextAtPositionIntoData( fields, 46, options, typeof(string), "PSL.46" ) as string; 
             Validation = ParseTextAtPositionIntoData( fields, 47, options, typeof(string), "PSL.47" ) as string; 
             // Field 48 is the last position read. A field 49 or later in the text is never

@@ -6,7 +6,7 @@ using TorveNor.ServiceLayer;
 
 using TorveNor;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Data.Database;
+using TorveNor.Data;
 
 namespace FenveLix
 {

@@ -1,16 +1,16 @@
 using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
+using System;
 using System.Runtime.CompilerServices;
 using WelriFen;
 using TorveNor;
-using TorveNor.ServiceLayer.Actions.RowActions;
-using TorveNor.ServiceLayer.Actions.RowActions.Attributes;
-using TorveNor.ServiceLayer.Actions.TypeProviders;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.ConfigurationStorage.Attributes;
-using TorveNor.Design.Flow.CoreSteps.DataManipulation;
+using TorveNor.Design.Flow.CoreSteps;
 
 namespace FenveLix
 {

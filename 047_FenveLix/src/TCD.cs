@@ -1,11 +1,11 @@
 namespace FenveLix{
 	using WelriFen.DataTypes;
-	using WelriFen.Code;
+	using FenveLix;
 	using System;
 	using System.Linq;
 	using System.Runtime.Serialization;
 	using TorveNor.Design.Properties;
-	using TorveNor.Design.Form.Attributes;
+	using TorveNor.Design;
 	
 
 		/// <summary>

@@ -38,7 +38,7 @@ namespace FenveLix
 			// initialize the MSH segment.   This can be overridden later.
 			if(this.MSH != null)
 			{
-				this.MSH.MessageType = new WelriFen.MSG() { MessageCode = "TCU", TriggerEvent = "U10" };
+				this.MSH.MessageType = new FenveLix.MSG() { MessageCode = "TCU", TriggerEvent = "U10" };
 			}
 		}
 		/// <summary>
@@ -55,7 +55,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "EQU" )]
 		[HL7Field( HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "EQU" )]
 		[HL7Field( HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "EQU" )]
-		public WelriFen.Segments.EQU EQU { get; set; }
+		public FenveLix.EQU EQU { get; set; }
 		/// <summary>
 		/// TCC carries a field attribute for v2.4 only, so it is read as its own segment only when
 		/// parsing that version.
@@ -63,7 +63,7 @@ namespace FenveLix
 		[DataMember]
 		[PropertyClassification("TCC", 4)]
 		[HL7Field( HL7Version.v24, 4, HL7Repeat.True, HL7Required.True, "TCC" )]
-		public WelriFen.Segments.TCC[] TCC { get; set; }
+		public FenveLix.TCC[] TCC { get; set; }
 		/// <summary>
 		/// ROL is declared for versions up to v2.7 and has no attribute for v2.8 or v2.8.1.
 		/// </summary>
@@ -74,7 +74,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v251, 8, HL7Repeat.False, HL7Required.False, "ROL" )]
 		[HL7Field( HL7Version.v26, 9, HL7Repeat.False, HL7Required.False, "ROL" )]
 		[HL7Field( HL7Version.v27, 9, HL7Repeat.False, HL7Required.False, "ROL" )]
-		public WelriFen.Segments.ROL ROL { get; set; }
+		public FenveLix.ROL ROL { get; set; }
 		[DataMember]
 		[PropertyClassification("SFT", 2)]
 		[HL7Field( HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT" )]
@@ -83,7 +83,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT" )]
 		[HL7Field( HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT" )]
 		[HL7Field( HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT" )]
-		public WelriFen.Segments.SFT[] SFT { get; set; }
+		public FenveLix.SFT[] SFT { get; set; }
 		/// <summary>
 		/// This group repeats, and each element consumes its own run of segments. It exists from
 		/// v2.5 on.
@@ -104,7 +104,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC" )]
 		[HL7Field( HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC" )]
 		[HL7Field( HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC" )]
-		public WelriFen.Segments.UAC UAC { get; set; }
+		public FenveLix.UAC UAC { get; set; }
 
 		/// <summary>
 		/// Pops segments from the top of the stack in the fixed order for the parsed version. The
@@ -116,17 +116,17 @@ namespace FenveLix
 					
 			if (HL7Version.v24 == options.Version)
 			{
-				this.EQU = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EQU>(availableData, options, "EQU");
+				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
 				// In v2.4, the repeating TCC segments come straight after EQU and before ROL.
-				this.TCC = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.TCC>(availableData, options, "TCC");
-				this.ROL = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.ROL>(availableData, options, "ROL");
+				this.TCC = this.PopSegmentParseAndCheckRequiredArray<FenveLix.TCC>(availableData, options, "TCC");
+				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
 			}
 
 			if (HL7Version.v25 == options.Version)
 			{
-				this.EQU = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EQU>(availableData, options, "EQU");
-				this.ROL = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
+				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				// From v2.5 on, the test configuration group is read after SFT. It consumes
 				// whatever segments the group type claims.
 				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
@@ -134,47 +134,47 @@ namespace FenveLix
 
 			if (HL7Version.v251 == options.Version)
 			{
-				this.EQU = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EQU>(availableData, options, "EQU");
-				this.ROL = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
+				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
 			}
 
 			if (HL7Version.v26 == options.Version)
 			{
-				this.EQU = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EQU>(availableData, options, "EQU");
-				this.ROL = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
+				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
 				// UAC first appears in v2.6 and is read last among the body segments.
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v27 == options.Version)
 			{
-				this.EQU = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EQU>(availableData, options, "EQU");
-				this.ROL = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
+				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v28 == options.Version)
 			{
-				this.EQU = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EQU>(availableData, options, "EQU");
+				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
 				// Versions v2.8 and v2.8.1 have no ROL step, so their sequence goes straight from
 				// EQU to SFT.
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v281 == options.Version)
 			{
-				this.EQU = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.EQU>(availableData, options, "EQU");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			// Anything still on the stack after the standard segments is handed to the custom
@@ -197,42 +197,42 @@ namespace FenveLix
 		/*
 		 * This defines the segment list for a given version. 
 		 */
-		public override string[] GetSegmentListForVersion(WelriFen.HL7Version version)
+		public override string[] GetSegmentListForVersion(FenveLix.HL7Version version)
 		{
 
-			if (WelriFen.HL7Version.v24 == version)
+			if (FenveLix.HL7Version.v24 == version)
 			{
 				// Lists the segment names allowed in each version. This list includes SPM and TCC
 				// from v2.5 on, where the parser reads them through the test configuration group.
 				return new string[] { "MSH","EQU","TCC","ROL" };
 			}
 				
-			else if (WelriFen.HL7Version.v25 == version)
+			else if (FenveLix.HL7Version.v25 == version)
 			{
 				return new string[] { "MSH","EQU","ROL","SFT","SPM","TCC" };
 			}
 				
-			else if (WelriFen.HL7Version.v251 == version)
+			else if (FenveLix.HL7Version.v251 == version)
 			{
 				return new string[] { "MSH","EQU","ROL","SFT","SPM","TCC" };
 			}
 				
-			else if (WelriFen.HL7Version.v26 == version)
+			else if (FenveLix.HL7Version.v26 == version)
 			{
 				return new string[] { "MSH","EQU","ROL","SFT","SPM","TCC","UAC" };
 			}
 				
-			else if (WelriFen.HL7Version.v27 == version)
+			else if (FenveLix.HL7Version.v27 == version)
 			{
 				return new string[] { "MSH","EQU","ROL","SFT","SPM","TCC","UAC" };
 			}
 				
-			else if (WelriFen.HL7Version.v28 == version)
+			else if (FenveLix.HL7Version.v28 == version)
 			{
 				return new string[] { "MSH","EQU","SFT","SPM","TCC","UAC" };
 			}
 				
-			else if (WelriFen.HL7Version.v281 == version)
+			else if (FenveLix.HL7Version.v281 == version)
 			{
 				return new string[] { "MSH","EQU","SFT","SPM","TCC","UAC" };
 			}

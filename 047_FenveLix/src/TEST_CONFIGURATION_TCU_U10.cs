@@ -20,12 +20,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("5 SPM", 5)]
-        [HL7Field(version = HL7Version.v25, index = 5, repeats = HL7Repeat.False, required = HL7Required.False, type = "SPM")]
-        [HL7Field(version = HL7Version.v251, index = 5, repeats = HL7Repeat.False, required = HL7Required.False, type = "SPM")]
-        [HL7Field(version = HL7Version.v26, index = 6, repeats = HL7Repeat.False, required = HL7Required.False, type = "SPM")]
-        [HL7Field(version = HL7Version.v27, index = 6, repeats = HL7Repeat.False, required = HL7Required.False, type = "SPM")]
-        [HL7Field(version = HL7Version.v28, index = 6, repeats = HL7Repeat.False, required = HL7Required.False, type = "SPM")]
-        [HL7Field(version = HL7Version.v281, index = 6, repeats = HL7Repeat.False, required = HL7Required.False, type = "SPM")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.False, "SPM")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "SPM")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "SPM")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.False, "SPM")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.False, "SPM")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.False, "SPM")]
         public SPM SPM { get; set; }
 
         /// <summary>
@@ -33,13 +33,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("4 TCC", 4)]
-        [HL7Field(version = HL7Version.v24, index = 4, repeats = HL7Repeat.True, required = HL7Required.True, type = "TCC")]
-        [HL7Field(version = HL7Version.v25, index = 6, repeats = HL7Repeat.True, required = HL7Required.True, type = "TCC")]
-        [HL7Field(version = HL7Version.v251, index = 6, repeats = HL7Repeat.True, required = HL7Required.True, type = "TCC")]
-        [HL7Field(version = HL7Version.v26, index = 7, repeats = HL7Repeat.True, required = HL7Required.True, type = "TCC")]
-        [HL7Field(version = HL7Version.v27, index = 7, repeats = HL7Repeat.True, required = HL7Required.True, type = "TCC")]
-        [HL7Field(version = HL7Version.v28, index = 7, repeats = HL7Repeat.True, required = HL7Required.True, type = "TCC")]
-        [HL7Field(version = HL7Version.v281, index = 7, repeats = HL7Repeat.True, required = HL7Required.True, type = "TCC")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.True, HL7Required.True, "TCC")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.True, "TCC")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.True, "TCC")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.True, "TCC")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.True, "TCC")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.True, HL7Required.True, "TCC")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.True, HL7Required.True, "TCC")]
         public TCC[] TCC { get; set; }
 
         internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)

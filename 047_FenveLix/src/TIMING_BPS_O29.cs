@@ -20,22 +20,22 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("16 TQ1", 16)]
-        [HL7Field(version = HL7Version.v25, index = 16, repeats = HL7Repeat.False, required = HL7Required.True, type = "TQ1")]
-        [HL7Field(version = HL7Version.v251, index = 16, repeats = HL7Repeat.False, required = HL7Required.True, type = "TQ1")]
-        [HL7Field(version = HL7Version.v26, index = 17, repeats = HL7Repeat.False, required = HL7Required.True, type = "TQ1")]
-        [HL7Field(version = HL7Version.v27, index = 18, repeats = HL7Repeat.False, required = HL7Required.True, type = "TQ1")]
-        [HL7Field(version = HL7Version.v28, index = 21, repeats = HL7Repeat.False, required = HL7Required.True, type = "TQ1")]
-        [HL7Field(version = HL7Version.v281, index = 21, repeats = HL7Repeat.False, required = HL7Required.True, type = "TQ1")]
+        [HL7Field(HL7Version.v25, 16, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [HL7Field(HL7Version.v251, 16, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [HL7Field(HL7Version.v26, 17, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [HL7Field(HL7Version.v27, 18, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [HL7Field(HL7Version.v28, 21, HL7Repeat.False, HL7Required.True, "TQ1")]
+        [HL7Field(HL7Version.v281, 21, HL7Repeat.False, HL7Required.True, "TQ1")]
         public TQ1 TQ1 { get; set; }
 
         [DataMember]
         [PropertyClassification("17 TQ2", 17)]
-        [HL7Field(version = HL7Version.v25, index = 17, repeats = HL7Repeat.True, required = HL7Required.False, type = "TQ2")]
-        [HL7Field(version = HL7Version.v251, index = 17, repeats = HL7Repeat.True, required = HL7Required.False, type = "TQ2")]
-        [HL7Field(version = HL7Version.v26, index = 18, repeats = HL7Repeat.True, required = HL7Required.False, type = "TQ2")]
-        [HL7Field(version = HL7Version.v27, index = 19, repeats = HL7Repeat.True, required = HL7Required.False, type = "TQ2")]
-        [HL7Field(version = HL7Version.v28, index = 22, repeats = HL7Repeat.True, required = HL7Required.False, type = "TQ2")]
-        [HL7Field(version = HL7Version.v281, index = 22, repeats = HL7Repeat.True, required = HL7Required.False, type = "TQ2")]
+        [HL7Field(HL7Version.v25, 17, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [HL7Field(HL7Version.v251, 17, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [HL7Field(HL7Version.v26, 18, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [HL7Field(HL7Version.v27, 19, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [HL7Field(HL7Version.v28, 22, HL7Repeat.True, HL7Required.False, "TQ2")]
+        [HL7Field(HL7Version.v281, 22, HL7Repeat.True, HL7Required.False, "TQ2")]
         public TQ2[] TQ2 { get; set; }
 
         internal override void ConsumeTextSegmentsForGroup(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)

@@ -33,12 +33,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(@"9 TQ1", 9)]
-        [HL7Field(HL7Version.v25, 9, HL7Repeat.@False, HL7Required.@True, @"TQ1")]
-        [HL7Field(HL7Version.v251, 9, HL7Repeat.@False, HL7Required.@True, @"TQ1")]
-        [HL7Field(HL7Version.v26, 10, HL7Repeat.@False, HL7Required.@True, @"TQ1")]
-        [HL7Field(HL7Version.v27, 10, HL7Repeat.@False, HL7Required.@True, @"TQ1")]
-        [HL7Field(HL7Version.v28, 10, HL7Repeat.@False, HL7Required.@True, @"TQ1")]
-        [HL7Field(HL7Version.v281, 10, HL7Repeat.@False, HL7Required.@True, @"TQ1")]
+        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, @"TQ1")]
+        [HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.True, @"TQ1")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, @"TQ1")]
+        [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, @"TQ1")]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.True, @"TQ1")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.True, @"TQ1")]
         public TQ1 TQ1 { get; set; }
 
         /// <summary>
@@ -47,12 +47,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification(@"10 TQ2", 10)]
-        [HL7Field(HL7Version.v25, 10, HL7Repeat.@True, HL7Required.@False, @"TQ2")]
-        [HL7Field(HL7Version.v251, 10, HL7Repeat.@True, HL7Required.@False, @"TQ2")]
-        [HL7Field(HL7Version.v26, 11, HL7Repeat.@True, HL7Required.@False, @"TQ2")]
-        [HL7Field(HL7Version.v27, 11, HL7Repeat.@True, HL7Required.@False, @"TQ2")]
-        [HL7Field(HL7Version.v28, 11, HL7Repeat.@True, HL7Required.@False, @"TQ2")]
-        [HL7Field(HL7Version.v281, 11, HL7Repeat.@True, HL7Required.@False, @"TQ2")]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.True, HL7Required.False, @"TQ2")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.True, HL7Required.False, @"TQ2")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.True, HL7Required.False, @"TQ2")]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.False, @"TQ2")]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.True, HL7Required.False, @"TQ2")]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.True, HL7Required.False, @"TQ2")]
         public TQ2[] TQ2 { get; set; }
 
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)

@@ -4,9 +4,9 @@ using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Services.Cache;
+using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Folder.Permissions;
+using TorveNor.ServiceLayer.Services.Folder;
 using WelriFen.DataTypes;
 
 namespace FenveLix

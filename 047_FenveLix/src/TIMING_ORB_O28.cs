@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.V251;
+using WelriFen.DataTypes;
 using FenveLix;
 using System;
 using System.Collections.Generic;

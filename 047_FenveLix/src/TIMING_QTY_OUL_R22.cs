@@ -6,9 +6,9 @@ using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Services.Content;
-using TorveNor.Utilities.Conversion;
-using TorveNor.Utilities.Reflection;
+using TorveNor.ServiceLayer.Services;
+using TorveNor.Utilities;
+using TorveNor.Utilities;
 
 using System.Runtime.Serialization;
 

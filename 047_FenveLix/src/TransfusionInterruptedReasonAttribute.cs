@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using TorveNor;
 using System.Drawing.Design;
-using WelriFen.Factory;
+using FenveLix;
 
 namespace FenveLix
 {

@@ -26,7 +26,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "CWE" )]
         [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "CWE" )]
         [UserAuthenticationCredentialTypeCode]
-        public WelriFen.DataTypes.CWE UserAuthenticationCredentialTypeCode {get; set;}
+        public FenveLix.CWE UserAuthenticationCredentialTypeCode {get; set;}
         /// <summary>
         /// This is field 2 in the same versions as field 1. Its position number must stay in step
         /// with the index used in ConsumeTextSegment and with the order in GetER7.
@@ -37,7 +37,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "ED" )]
         [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "ED" )]
         [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "ED" )]
-        public WelriFen.DataTypes.ED UserAuthenticationCredential {get; set;}
+        public FenveLix.ED UserAuthenticationCredential {get; set;}
 
         /// <summary>
         /// The additional values carry position 1 and are marked optional in a different set of

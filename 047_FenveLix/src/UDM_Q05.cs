@@ -35,7 +35,7 @@ namespace FenveLix
 			// initialize the MSH segment.   This can be overridden later.
 			if(this.MSH != null)
 			{
-				this.MSH.MessageType = new WelriFen.MSG() { MessageCode = "UDM", TriggerEvent = "Q05" };
+				this.MSH.MessageType = new FenveLix.MSG() { MessageCode = "UDM", TriggerEvent = "Q05" };
 			}
 		}
 		/// <summary>
@@ -53,7 +53,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "URD" )]
 		[HL7Field( HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "URD" )]
 		[HL7Field( HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "URD" )]
-		public WelriFen.Segments.URD URD { get; set; }
+		public FenveLix.URD URD { get; set; }
 		[DataMember]
 		[PropertyClassification("URS", 4)]
 		[HL7Field( HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "URS" )]
@@ -65,7 +65,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 5, HL7Repeat.False, HL7Required.False, "URS" )]
 		[HL7Field( HL7Version.v28, 5, HL7Repeat.False, HL7Required.False, "URS" )]
 		[HL7Field( HL7Version.v281, 5, HL7Repeat.False, HL7Required.False, "URS" )]
-		public WelriFen.Segments.URS URS { get; set; }
+		public FenveLix.URS URS { get; set; }
 		/// <summary>
 		/// DSP repeats and is required. Its position drops from 7 to 5 in v2.5, then rises to 6
 		/// from v2.6 on.
@@ -81,7 +81,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 6, HL7Repeat.True, HL7Required.True, "DSP" )]
 		[HL7Field( HL7Version.v28, 6, HL7Repeat.True, HL7Required.True, "DSP" )]
 		[HL7Field( HL7Version.v281, 6, HL7Repeat.True, HL7Required.True, "DSP" )]
-		public WelriFen.Segments.DSP[] DSP { get; set; }
+		public FenveLix.DSP[] DSP { get; set; }
 		/// <summary>
 		/// DSC is optional. Its position follows the same renumbering as DSP, one place after it:
 		/// 10, then 6, then 7.
@@ -97,7 +97,7 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 7, HL7Repeat.False, HL7Required.False, "DSC" )]
 		[HL7Field( HL7Version.v28, 7, HL7Repeat.False, HL7Required.False, "DSC" )]
 		[HL7Field( HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "DSC" )]
-		public WelriFen.Segments.DSC DSC { get; set; }
+		public FenveLix.DSC DSC { get; set; }
 		/// <summary>
 		/// SFT is declared from v2.5 on. In the text reading order it is taken after DSC, not right
 		/// after the header.
@@ -110,14 +110,14 @@ namespace FenveLix
 		[HL7Field( HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT" )]
 		[HL7Field( HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT" )]
 		[HL7Field( HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT" )]
-		public WelriFen.Segments.SFT[] SFT { get; set; }
+		public FenveLix.SFT[] SFT { get; set; }
 		[DataMember]
 		[PropertyClassification("UAC", 3)]
 		[HL7Field( HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC" )]
 		[HL7Field( HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC" )]
 		[HL7Field( HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC" )]
 		[HL7Field( HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC" )]
-		public WelriFen.Segments.UAC UAC { get; set; }
+		public FenveLix.UAC UAC { get; set; }
 
 		/// <summary>
 		/// Pops segments in the fixed order for the matching version. Each call consumes the next
@@ -130,88 +130,88 @@ namespace FenveLix
 			// v2.3, v2.3.1 and v2.4 share the same four-step sequence with no SFT or UAC.
 			if (HL7Version.v23 == options.Version)
 			{
-				this.URD = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URD>(availableData, options, "URD");
-				this.URS = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URS>(availableData, options, "URS");
+				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
+				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
 				// DSP is read as an array, so it takes every consecutive DSP segment.
-				this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DSP>(availableData, options, "DSP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.DSC>(availableData, options, "DSC");
+				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 			}
 
 			if (HL7Version.v231 == options.Version)
 			{
-				this.URD = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URD>(availableData, options, "URD");
-				this.URS = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URS>(availableData, options, "URS");
-				this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DSP>(availableData, options, "DSP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.DSC>(availableData, options, "DSC");
+				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
+				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
+				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 			}
 
 			if (HL7Version.v24 == options.Version)
 			{
-				this.URD = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URD>(availableData, options, "URD");
-				this.URS = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URS>(availableData, options, "URS");
-				this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DSP>(availableData, options, "DSP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.DSC>(availableData, options, "DSC");
+				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
+				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
+				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 			}
 
 			if (HL7Version.v25 == options.Version)
 			{
-				this.URD = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URD>(availableData, options, "URD");
-				this.URS = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URS>(availableData, options, "URS");
-				this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DSP>(availableData, options, "DSP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.DSC>(availableData, options, "DSC");
+				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
+				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
+				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 				// From v2.5 on, SFT is read after the trailer segment DSC, following the order
 				// given by GetSegmentListForVersion.
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 			}
 
 			if (HL7Version.v251 == options.Version)
 			{
-				this.URD = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URD>(availableData, options, "URD");
-				this.URS = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URS>(availableData, options, "URS");
-				this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DSP>(availableData, options, "DSP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
+				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
+				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 			}
 
 			if (HL7Version.v26 == options.Version)
 			{
-				this.URD = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URD>(availableData, options, "URD");
-				this.URS = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URS>(availableData, options, "URS");
-				this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DSP>(availableData, options, "DSP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
+				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
+				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
+				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				// UAC is added from v2.6 on and is read last.
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v27 == options.Version)
 			{
-				this.URD = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URD>(availableData, options, "URD");
-				this.URS = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URS>(availableData, options, "URS");
-				this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DSP>(availableData, options, "DSP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
+				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
+				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v28 == options.Version)
 			{
-				this.URD = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URD>(availableData, options, "URD");
-				this.URS = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URS>(availableData, options, "URS");
-				this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DSP>(availableData, options, "DSP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
+				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
+				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v281 == options.Version)
 			{
-				this.URD = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URD>(availableData, options, "URD");
-				this.URS = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.URS>(availableData, options, "URS");
-				this.DSP = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.DSP>(availableData, options, "DSP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<WelriFen.Segments.SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.UAC>(availableData, options, "UAC");
+				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
+				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
+				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			// Leftover segments go to the Z-segment reader. A null or empty stack skips it.
@@ -232,52 +232,52 @@ namespace FenveLix
 		/*
 		 * This defines the segment list for a given version. 
 		 */
-		public override string[] GetSegmentListForVersion(WelriFen.HL7Version version)
+		public override string[] GetSegmentListForVersion(FenveLix.HL7Version version)
 		{
 
 			// This per-version list matches the order ConsumeTextSegments pops segments for the
 			// same version.
-			if (WelriFen.HL7Version.v23 == version)
+			if (FenveLix.HL7Version.v23 == version)
 			{
 				return new string[] { "MSH","URD","URS","DSP","DSC" };
 			}
 				
-			else if (WelriFen.HL7Version.v231 == version)
+			else if (FenveLix.HL7Version.v231 == version)
 			{
 				return new string[] { "MSH","URD","URS","DSP","DSC" };
 			}
 				
-			else if (WelriFen.HL7Version.v24 == version)
+			else if (FenveLix.HL7Version.v24 == version)
 			{
 				return new string[] { "MSH","URD","URS","DSP","DSC" };
 			}
 				
-			else if (WelriFen.HL7Version.v25 == version)
+			else if (FenveLix.HL7Version.v25 == version)
 			{
 				return new string[] { "MSH","URD","URS","DSP","DSC","SFT" };
 			}
 				
-			else if (WelriFen.HL7Version.v251 == version)
+			else if (FenveLix.HL7Version.v251 == version)
 			{
 				return new string[] { "MSH","URD","URS","DSP","DSC","SFT" };
 			}
 				
-			else if (WelriFen.HL7Version.v26 == version)
+			else if (FenveLix.HL7Version.v26 == version)
 			{
 				return new string[] { "MSH","URD","URS","DSP","DSC","SFT","UAC" };
 			}
 				
-			else if (WelriFen.HL7Version.v27 == version)
+			else if (FenveLix.HL7Version.v27 == version)
 			{
 				return new string[] { "MSH","URD","URS","DSP","DSC","SFT","UAC" };
 			}
 				
-			else if (WelriFen.HL7Version.v28 == version)
+			else if (FenveLix.HL7Version.v28 == version)
 			{
 				return new string[] { "MSH","URD","URS","DSP","DSC","SFT","UAC" };
 			}
 				
-			else if (WelriFen.HL7Version.v281 == version)
+			else if (FenveLix.HL7Version.v281 == version)
 			{
 				return new string[] { "MSH","URD","URS","DSP","DSC","SFT","UAC" };
 			}

@@ -4,8 +4,8 @@ using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using WelriFen.Segment;
-using WelriFen.DataType;
+using FenveLix;
+using WelriFen.DataTypes;
 namespace FenveLix
 {
     [DataContract]

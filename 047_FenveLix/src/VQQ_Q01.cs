@@ -35,21 +35,21 @@ namespace FenveLix
 			// initialize the MSH segment.   This can be overridden later.
 			if(this.MSH != null)
 			{
-				this.MSH.MessageType = new WelriFen.MSG() { MessageCode = "VQQ", TriggerEvent = "Q01" };
+				this.MSH.MessageType = new FenveLix.MSG() { MessageCode = "VQQ", TriggerEvent = "Q01" };
 			}
 		}
 		[DataMember]
 		[PropertyClassification("VTQ", 2)]
 		[HL7Field( HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "VTQ" )]
-		public WelriFen.Segments.VTQ VTQ { get; set; }
+		public FenveLix.VTQ VTQ { get; set; }
 		[DataMember]
 		[PropertyClassification("RDF", 4)]
 		[HL7Field( HL7Version.v23, 4, HL7Repeat.False, HL7Required.False, "RDF" )]
-		public WelriFen.Segments.RDF RDF { get; set; }
+		public FenveLix.RDF RDF { get; set; }
 		[DataMember]
 		[PropertyClassification("DSC", 7)]
 		[HL7Field( HL7Version.v23, 7, HL7Repeat.False, HL7Required.False, "DSC" )]
-		public WelriFen.Segments.DSC DSC { get; set; }
+		public FenveLix.DSC DSC { get; set; }
 
 		/// <summary>
 		/// For v2.3, pops VTQ, RDF and DSC in that order. Only VTQ is marked required. Other
@@ -60,9 +60,9 @@ namespace FenveLix
 					
 			if (HL7Version.v23 == options.Version)
 			{
-				this.VTQ = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.VTQ>(availableData, options, "VTQ");
-				this.RDF = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.RDF>(availableData, options, "RDF");
-				this.DSC = this.PopSegmentParseAndCheckRequired<WelriFen.Segments.DSC>(availableData, options, "DSC");
+				this.VTQ = this.PopSegmentParseAndCheckRequired<FenveLix.VTQ>(availableData, options, "VTQ");
+				this.RDF = this.PopSegmentParseAndCheckRequired<FenveLix.RDF>(availableData, options, "RDF");
+				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 			}
 
 			// Leftover segments go to the Z-segment reader. A null or empty stack skips it.
@@ -82,10 +82,10 @@ namespace FenveLix
 		/*
 		 * This defines the segment list for a given version. 
 		 */
-		public override string[] GetSegmentListForVersion(WelriFen.HL7Version version)
+		public override string[] GetSegmentListForVersion(FenveLix.HL7Version version)
 		{
 
-			if (WelriFen.HL7Version.v23 == version)
+			if (FenveLix.HL7Version.v23 == version)
 			{
 				return new string[] { "MSH","VTQ","RDF","DSC" };
 			}

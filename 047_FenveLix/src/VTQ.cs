@@ -5,9 +5,9 @@ using System.Linq;
 
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
-using HL7Definitions;
+using FenveLix;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.Primitive;
+using WelriFen.DataTypes;
 namespace FenveLix
     {
     /// <summary>

@@ -5,15 +5,15 @@ using System.Linq;
 using System.Xml.Schema;
 using System.Runtime.Serialization;
 using WelriFen;
-using WelriFen.V23;
-using WelriFen.V24;
-using WelriFen.V25;
-using WelriFen.V251;
-using WelriFen.V26;
+using FenveLix;
+using FenveLix;
+using FenveLix;
+using FenveLix;
+using FenveLix;
 using WelriFen.DataTypes;
 using HL7RequiredAttribute = WelriFen.HL7Required;
 using HL7RepeatAttribute = WelriFen.HL7Repeat;
-using HL7VersionAttribute = WelriFen.HL7Version;
+using HL7VersionAttribute = FenveLix.HL7Version;
 using TorveNor.Design.Properties;
 
 namespace FenveLix
@@ -58,12 +58,12 @@ namespace FenveLix
         ///</summary>
         [DataMember]
         [PropertyClassification("MSA", 2)]
-		[HL7Field(HL7VersionAttribute.v23, 2, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "MSA")]
-		[HL7Field(HL7VersionAttribute.v231, 2, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "MSA")]
-		[HL7Field(HL7VersionAttribute.v24, 2, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "MSA")]
-		[HL7Field(HL7VersionAttribute.v25, 2, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "MSA")]
-		[HL7Field(HL7VersionAttribute.v251, 2, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "MSA")]
-		[HL7Field(HL7VersionAttribute.v26, 2, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "MSA")]
+		[HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "MSA")]
+		[HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "MSA")]
 		public MSA MSA
         {
             get;
@@ -75,12 +75,12 @@ namespace FenveLix
         ///</summary>
         [DataMember]
         [PropertyClassification("QRD", 3)]
-		[HL7Field(HL7VersionAttribute.v23, 3, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "QRD")]
-		[HL7Field(HL7VersionAttribute.v231, 3, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "QRD")]
-		[HL7Field(HL7VersionAttribute.v24, 3, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "QRD")]
-		[HL7Field(HL7VersionAttribute.v25, 4, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "QRD")]
-		[HL7Field(HL7VersionAttribute.v251, 4, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "QRD")]
-		[HL7Field(HL7VersionAttribute.v26, 5, HL7RepeatAttribute.False, HL7RequiredAttribute.True, "QRD")]
+		[HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "QRD")]
+		[HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "QRD")]
+		[HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "QRD")]
+		[HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "QRD")]
+		[HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "QRD")]
+		[HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "QRD")]
 		public QRD QRD
         {
             get;
@@ -92,12 +92,12 @@ namespace FenveLix
         ///</summary>
         [DataMember]
         [PropertyClassification("QRF", 5)]
-		[HL7Field(HL7VersionAttribute.v23, 5, HL7RepeatAttribute.False, HL7RequiredAttribute.False, "QRF")]
-		[HL7Field(HL7VersionAttribute.v231, 5, HL7RepeatAttribute.False, HL7RequiredAttribute.False, "QRF")]
-		[HL7Field(HL7VersionAttribute.v24, 5, HL7RepeatAttribute.False, HL7RequiredAttribute.False, "QRF")]
-		[HL7Field(HL7VersionAttribute.v25, 5, HL7RepeatAttribute.False, HL7RequiredAttribute.False, "QRF")]
-		[HL7Field(HL7VersionAttribute.v251, 5, HL7RepeatAttribute.False, HL7RequiredAttribute.False, "QRF")]
-		[HL7Field(HL7VersionAttribute.v26, 6, HL7RepeatAttribute.False, HL7RequiredAttribute.False, "QRF")]
+		[HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.False, "QRF")]
+		[HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.False, "QRF")]
+		[HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.False, "QRF")]
+		[HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.False, "QRF")]
+		[HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.False, "QRF")]
+		[HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.False, "QRF")]
 		public QRF QRF
         {
             get;
@@ -109,12 +109,12 @@ namespace FenveLix
         ///</summary>
         [DataMember]
         [PropertyClassification("PATIENT", 7)]
-		[HL7Field(HL7VersionAttribute.v23, 7, HL7RepeatAttribute.True, HL7RequiredAttribute.False, "PATIENT_VXX_V02")]
-		[HL7Field(HL7VersionAttribute.v231, 7, HL7RepeatAttribute.True, HL7RequiredAttribute.False, "PATIENT_VXX_V02")]
-		[HL7Field(HL7VersionAttribute.v24, 7, HL7RepeatAttribute.True, HL7RequiredAttribute.False, "PATIENT_VXX_V02")]
-		[HL7Field(HL7VersionAttribute.v25, 6, HL7RepeatAttribute.True, HL7RequiredAttribute.False, "PATIENT_VXX_V02")]
-		[HL7Field(HL7VersionAttribute.v251, 6, HL7RepeatAttribute.True, HL7RequiredAttribute.True, "PATIENT_VXX_V02")]
-		[HL7Field(HL7VersionAttribute.v26, 7, HL7RepeatAttribute.True, HL7RequiredAttribute.False, "PATIENT_VXX_V02")]
+		[HL7Field(HL7Version.v23, 7, HL7Repeat.True, HL7Required.False, "PATIENT_VXX_V02")]
+		[HL7Field(HL7Version.v231, 7, HL7Repeat.True, HL7Required.False, "PATIENT_VXX_V02")]
+		[HL7Field(HL7Version.v24, 7, HL7Repeat.True, HL7Required.False, "PATIENT_VXX_V02")]
+		[HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, "PATIENT_VXX_V02")]
+		[HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.True, "PATIENT_VXX_V02")]
+		[HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, "PATIENT_VXX_V02")]
 		public PATIENT_VXX_V02[] PATIENT
         {
             get;
@@ -126,9 +126,9 @@ namespace FenveLix
         ///</summary>
         [DataMember]
         [PropertyClassification("SFT", 3)]
-		[HL7Field(HL7VersionAttribute.v25, 3, HL7RepeatAttribute.True, HL7RequiredAttribute.False, "SFT")]
-		[HL7Field(HL7VersionAttribute.v251, 3, HL7RepeatAttribute.True, HL7RequiredAttribute.False, "SFT")]
-		[HL7Field(HL7VersionAttribute.v26, 3, HL7RepeatAttribute.True, HL7RequiredAttribute.False, "SFT")]
+		[HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.False, "SFT")]
+		[HL7Field(HL7Version.v26, 3, HL7Repeat.True, HL7Required.False, "SFT")]
 		public SFT[] SFT
         {
             get;
@@ -140,7 +140,7 @@ namespace FenveLix
         ///</summary>
         [DataMember]
         [PropertyClassification("UAC", 4)]
-		[HL7Field(HL7VersionAttribute.v26, 4, HL7RepeatAttribute.False, HL7RequiredAttribute.False, "UAC")]
+		[HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.False, "UAC")]
 		public UAC UAC
         {
             get;

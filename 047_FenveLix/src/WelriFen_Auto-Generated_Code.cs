@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using WelriFen;
 using WelriFen.DataTypes;
-using HL7Field = WelriFen.HL7FieldAttribute;
+using HL7FieldAttribute = WelriFen.HL7FieldAttribute;
 
 /**********************************************************************************
  * Do not modify this generated code! Changes will be overwritten.

@@ -21,13 +21,13 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("1 Telephone Number", 1)]
-        [HL7Field(HL7Version.v23, sequence: 1, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "TN")]
-        [HL7Field(HL7Version.v231, sequence: 1, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "TN")]
-        [HL7Field(HL7Version.v24, sequence: 1, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "TN")]
-        [HL7Field(HL7Version.v25, sequence: 1, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v251, sequence: 1, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v28, sequence: 1, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "XTN")]
-        [HL7Field(HL7Version.v281, sequence: 1, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "XTN")]
+        [HL7Field(HL7Version.v23, 1, HL7Repeat.False, HL7Required.True, "TN")]
+        [HL7Field(HL7Version.v231, 1, HL7Repeat.False, HL7Required.True, "TN")]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "TN")]
+        [HL7Field(HL7Version.v25, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 1, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 1, HL7Repeat.False, HL7Required.True, "XTN")]
+        [HL7Field(HL7Version.v281, 1, HL7Repeat.False, HL7Required.True, "XTN")]
         public string TelephoneNumber { get; set; }
 
         /// <summary>
@@ -36,15 +36,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassification("2 Telecommunication Use Code", 2)]
-        [HL7Field(HL7Version.v23, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v231, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v24, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v25, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v251, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v26, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v27, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v28, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v281, sequence: 2, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
+        [HL7Field(HL7Version.v23, 2, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v231, 2, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v24, 2, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v25, 2, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v251, 2, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v26, 2, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v27, 2, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v28, 2, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v281, 2, HL7Repeat.False, HL7Required.True, "ID")]
         [TelecommunicationUseCode]
         public string TelecommunicationUseCode { get; set; }
 
@@ -53,15 +53,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("3 Telecommunication Equipment Type", 3)]
-        [HL7Field(HL7Version.v23, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v231, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v24, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v25, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v251, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v26, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v27, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v28, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
-        [HL7Field(HL7Version.v281, sequence: 3, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ID")]
+        [HL7Field(HL7Version.v23, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v231, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v24, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v25, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v251, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.True, "ID")]
+        [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "ID")]
         [TelecommunicationEquipmentType]
         public string TelecommunicationEquipmentType { get; set; }
 
@@ -70,15 +70,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("4 Email Address", 4)]
-        [HL7Field(HL7Version.v23, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v231, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v24, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v25, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v251, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v26, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v27, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v28, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v281, sequence: 4, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
+        [HL7Field(HL7Version.v23, 4, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 4, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v25, 4, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 4, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v26, 4, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v27, 4, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "ST")]
         public string EmailAddress { get; set; }
 
         /// <summary>
@@ -87,15 +87,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("5 Country Code", 5)]
-        [HL7Field(HL7Version.v23, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v231, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v24, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v25, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v251, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v26, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v27, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
-        [HL7Field(HL7Version.v28, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
-        [HL7Field(HL7Version.v281, sequence: 5, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
+        [HL7Field(HL7Version.v23, 5, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v231, 5, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, "SNM")]
+        [HL7Field(HL7Version.v28, 5, HL7Repeat.False, HL7Required.True, "SNM")]
+        [HL7Field(HL7Version.v281, 5, HL7Repeat.False, HL7Required.True, "SNM")]
         public string CountryCode { get; set; }
 
         /// <summary>
@@ -103,15 +103,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("6 Area/City Code", 6)]
-        [HL7Field(HL7Version.v23, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v231, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v24, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v25, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v251, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v26, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v27, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
-        [HL7Field(HL7Version.v28, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
-        [HL7Field(HL7Version.v281, sequence: 6, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v231, 6, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v24, 6, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v25, 6, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v251, 6, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.False, HL7Required.True, "SNM")]
+        [HL7Field(HL7Version.v28, 6, HL7Repeat.False, HL7Required.True, "SNM")]
+        [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "SNM")]
         public string AreaCityCode { get; set; }
 
         /// <summary>
@@ -119,15 +119,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("7 Phone number", 7)]
-        [HL7Field(HL7Version.v23, sequence: 7, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v231, sequence: 7, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v24, sequence: 7, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v25, sequence: 7, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v251, sequence: 7, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v26, sequence: 7, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v27, sequence: 7, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
-        [HL7Field(HL7Version.v28, sequence: 7, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
-        [HL7Field(HL7Version.v281, sequence: 7, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
+        [HL7Field(HL7Version.v23, 7, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "SNM")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "SNM")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "SNM")]
         public string Phonenumber { get; set; }
 
         /// <summary>
@@ -135,15 +135,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("8 Extension", 8)]
-        [HL7Field(HL7Version.v23, sequence: 8, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v231, sequence: 8, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v24, sequence: 8, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v25, sequence: 8, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v251, sequence: 8, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v26, sequence: 8, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v27, sequence: 8, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
-        [HL7Field(HL7Version.v28, sequence: 8, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
-        [HL7Field(HL7Version.v281, sequence: 8, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "SNM")]
+        [HL7Field(HL7Version.v23, 8, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v231, 8, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v24, 8, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "SNM")]
+        [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "SNM")]
+        [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "SNM")]
         public string Extension { get; set; }
 
         /// <summary>
@@ -151,15 +151,15 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("9 Any Text", 9)]
-        [HL7Field(HL7Version.v23, sequence: 9, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v231, sequence: 9, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v24, sequence: 9, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v25, sequence: 9, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v251, sequence: 9, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v26, sequence: 9, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v27, sequence: 9, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v28, sequence: 9, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v281, sequence: 9, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
+        [HL7Field(HL7Version.v23, 9, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v231, 9, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v24, 9, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v26, 9, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 9, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "ST")]
         public string AnyText { get; set; }
 
         /// <summary>
@@ -168,12 +168,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("10 Extension Prefix", 10)]
-        [HL7Field(HL7Version.v25, sequence: 10, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v251, sequence: 10, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v26, sequence: 10, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v27, sequence: 10, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v28, sequence: 10, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v281, sequence: 10, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.True, "ST")]
         public string ExtensionPrefix { get; set; }
 
         /// <summary>
@@ -181,12 +181,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("11 Speed Dial Code", 11)]
-        [HL7Field(HL7Version.v25, sequence: 11, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v251, sequence: 11, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v26, sequence: 11, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v27, sequence: 11, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v28, sequence: 11, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v281, sequence: 11, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
+        [HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.True, "ST")]
         public string SpeedDialCode { get; set; }
 
         /// <summary>
@@ -194,12 +194,12 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("12 Unformatted Telephone number", 12)]
-        [HL7Field(HL7Version.v25, sequence: 12, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v251, sequence: 12, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v26, sequence: 12, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v27, sequence: 12, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v28, sequence: 12, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
-        [HL7Field(HL7Version.v281, sequence: 12, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "ST")]
+        [HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v26, 12, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v27, 12, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 12, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v281, 12, HL7Repeat.False, HL7Required.True, "ST")]
         public string UnformattedTelephonenumber { get; set; }
 
         /// <summary>
@@ -208,10 +208,10 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("13 Effective Start Date", 13)]
-        [HL7Field(HL7Version.v26, sequence: 13, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "DTM")]
-        [HL7Field(HL7Version.v27, sequence: 13, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "DTM")]
-        [HL7Field(HL7Version.v28, sequence: 13, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "DTM")]
-        [HL7Field(HL7Version.v281, sequence: 13, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "DTM")]
+        [HL7Field(HL7Version.v26, 13, HL7Repeat.False, HL7Required.True, "DTM")]
+        [HL7Field(HL7Version.v27, 13, HL7Repeat.False, HL7Required.True, "DTM")]
+        [HL7Field(HL7Version.v28, 13, HL7Repeat.False, HL7Required.True, "DTM")]
+        [HL7Field(HL7Version.v281, 13, HL7Repeat.False, HL7Required.True, "DTM")]
         public DTM EffectiveStartDate { get; set; }
 
         /// <summary>
@@ -219,10 +219,10 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("14 Expiration Date", 14)]
-        [HL7Field(HL7Version.v26, sequence: 14, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "DTM")]
-        [HL7Field(HL7Version.v27, sequence: 14, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "DTM")]
-        [HL7Field(HL7Version.v28, sequence: 14, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "DTM")]
-        [HL7Field(HL7Version.v281, sequence: 14, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "DTM")]
+        [HL7Field(HL7Version.v26, 14, HL7Repeat.False, HL7Required.True, "DTM")]
+        [HL7Field(HL7Version.v27, 14, HL7Repeat.False, HL7Required.True, "DTM")]
+        [HL7Field(HL7Version.v28, 14, HL7Repeat.False, HL7Required.True, "DTM")]
+        [HL7Field(HL7Version.v281, 14, HL7Repeat.False, HL7Required.True, "DTM")]
         public DTM ExpirationDate { get; set; }
 
         /// <summary>
@@ -230,10 +230,10 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("15 Expiration Reason", 15)]
-        [HL7Field(HL7Version.v26, sequence: 15, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "CWE")]
-        [HL7Field(HL7Version.v27, sequence: 15, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "CWE")]
-        [HL7Field(HL7Version.v28, sequence: 15, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "CWE")]
-        [HL7Field(HL7Version.v281, sequence: 15, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "CWE")]
+        [HL7Field(HL7Version.v26, 15, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v27, 15, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v28, 15, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v281, 15, HL7Repeat.False, HL7Required.True, "CWE")]
         [TelecommunicationExpirationReason]
         public CWE ExpirationReason { get; set; }
 
@@ -242,10 +242,10 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("16 Protection Code", 16)]
-        [HL7Field(HL7Version.v26, sequence: 16, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "CWE")]
-        [HL7Field(HL7Version.v27, sequence: 16, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "CWE")]
-        [HL7Field(HL7Version.v28, sequence: 16, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "CWE")]
-        [HL7Field(HL7Version.v281, sequence: 16, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "CWE")]
+        [HL7Field(HL7Version.v26, 16, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v27, 16, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v28, 16, HL7Repeat.False, HL7Required.True, "CWE")]
+        [HL7Field(HL7Version.v281, 16, HL7Repeat.False, HL7Required.True, "CWE")]
         [ProtectionCode]
         public CWE ProtectionCode { get; set; }
         /// <summary>
@@ -253,10 +253,10 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("17 Shared Telecommunication Identifier", 17)]
-        [HL7Field(HL7Version.v26, sequence: 17, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "EI")]
-        [HL7Field(HL7Version.v27, sequence: 17, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "EI")]
-        [HL7Field(HL7Version.v28, sequence: 17, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "EI")]
-        [HL7Field(HL7Version.v281, sequence: 17, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "EI")]
+        [HL7Field(HL7Version.v26, 17, HL7Repeat.False, HL7Required.True, "EI")]
+        [HL7Field(HL7Version.v27, 17, HL7Repeat.False, HL7Required.True, "EI")]
+        [HL7Field(HL7Version.v28, 17, HL7Repeat.False, HL7Required.True, "EI")]
+        [HL7Field(HL7Version.v281, 17, HL7Repeat.False, HL7Required.True, "EI")]
         public EI SharedTelecommunicationIdentifier { get; set; }
         /// <summary>
         /// Component 18. It is typed NM, but unlike components 5 to 8 it is held as an NM object,
@@ -264,10 +264,10 @@ namespace FenveLix
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("18 Preference Order", 18)]
-        [HL7Field(HL7Version.v26, sequence: 18, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v27, sequence: 18, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v28, sequence: 18, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
-        [HL7Field(HL7Version.v281, sequence: 18, repeat: HL7Repeat.False, required: HL7Required.True, dataTypeName: "NM")]
+        [HL7Field(HL7Version.v26, 18, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v27, 18, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v28, 18, HL7Repeat.False, HL7Required.True, "NM")]
+        [HL7Field(HL7Version.v281, 18, HL7Repeat.False, HL7Required.True, "NM")]
         public NM PreferenceOrder { get; set; }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using WelriFen.Events;
+using FenveLix;
 using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;

@@ -10,7 +10,7 @@ namespace FenveLix {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="OBX", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class OBX : WelriFen.DataTypes.AbstractSegment {
+    public partial class OBX : WelriFen.DataTypes.AbstractSegment {
         
         private CWE[] AbnormalFlagsField;
         

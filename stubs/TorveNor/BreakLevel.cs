@@ -5,9 +5,11 @@ namespace TorveNor
     public enum BreakLevel
     {
         None,
+        NotSet = None,
         Recommended,
         /// <summary>A low-severity issue: it warns, as Recommended does.</summary>
         Low = Recommended,
+        Warning = Recommended,
         Fatal,
         Save = Fatal
     }

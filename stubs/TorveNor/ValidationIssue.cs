@@ -9,7 +9,17 @@ namespace TorveNor
         {
         }
 
-        public ValidationIssue(object source, string message, string detail, BreakLevel breakLevel, string propertyName)
+        public ValidationIssue(string message)
+            : this(null, message, null, BreakLevel.Warning, null)
+        {
+        }
+
+        public ValidationIssue(string message, string detail, BreakLevel breakLevel)
+            : this(null, message, detail, breakLevel, null)
+        {
+        }
+
+        public ValidationIssue(object source, string message, string detail, BreakLevel breakLevel, string propertyName = null)
         {
             Source = source;
             Message = message;

@@ -49,7 +49,7 @@ namespace WelriFen
             HL7Parser.ConsumeValuesIntoData(valueArray, this, options, whichSep, dataName);
         }
 
-        public string Output(Message.HL7Version version, string delimiter)
+        public string Output(FenveLix.HL7Version version, string delimiter)
         {
             return GetHL7DataForVersion(version, delimiter);
         }

@@ -1,4 +1,4 @@
-namespace WelriFen
+namespace FenveLix
 {
     using System;
     using System.Collections.Generic;
@@ -11,8 +11,6 @@ namespace WelriFen
     using TorveNor.Design.Properties;
     using TorveNor.Data;
 
-    namespace Message
-    {
         [DataContract]
         public class CRM_C05 : AbstractMessage
         {
@@ -146,5 +144,4 @@ namespace WelriFen
                 return String.Join("\r", segments.ToArray());
             }
         }
-    }
 }

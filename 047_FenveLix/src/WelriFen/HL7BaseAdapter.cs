@@ -1,6 +1,6 @@
 namespace WelriFen
 {
-	using TorveNor.DataTypes;
+	using TorveNor;
 
 	/// <summary>
 	/// This interface provides a framework for a class that will handle logging for HL7 operations.

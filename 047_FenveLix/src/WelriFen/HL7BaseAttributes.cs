@@ -17,7 +17,7 @@ namespace WelriFen
 		/// <summary>
 		/// The v23 initializer is always overwritten because the only constructors assign version.
 		/// </summary>
-		private readonly Message.HL7Version version = HL7.Message.HL7Version.v23;
+		private readonly FenveLix.HL7Version version = FenveLix.HL7Version.v23;
 		private readonly int position;
 		private readonly HL7Repeat repeat;
 		private readonly HL7Required required;
@@ -33,7 +33,7 @@ namespace WelriFen
 		/// <param name="position">numeric position within the message for this field or segment group</param>
 		/// <param name="repeat">whether the field repeats or not</param>
 		/// <param name="required">whether the field is required or not</param>
-        public HL7FieldAttribute(HL7.Message.HL7Version version, int position, HL7Repeat repeat, HL7Required required)
+        public HL7FieldAttribute(FenveLix.HL7Version version, int position, HL7Repeat repeat, HL7Required required)
             : this(version, position, repeat, required, null)
         {
         }
@@ -46,7 +46,7 @@ namespace WelriFen
 		/// <param name="repeat">whether the field repeats or not</param>
 		/// <param name="required">whether the field is required or not</param>
 		/// <param name="dataTypeCode">the data type code that exists on the field definition itself</param>
-		public HL7FieldAttribute(HL7.Message.HL7Version version, int position, HL7Repeat repeat, HL7Required required, string dataTypeCode)
+		public HL7FieldAttribute(FenveLix.HL7Version version, int position, HL7Repeat repeat, HL7Required required, string dataTypeCode)
 		{
 			this.version = version;
 			this.position = position;
@@ -66,9 +66,9 @@ namespace WelriFen
 
 		/// <summary>
 		/// Gets the version this HL7 field or group belongs to
-		/// <value><seealso cref="Message.HL7Version"/></value>
+		/// <value><seealso cref="FenveLix.HL7Version"/></value>
 		/// </summary>
-		public Message.HL7Version Version
+		public FenveLix.HL7Version Version
 		{
 			get { return this.version; }
 		}
@@ -142,9 +142,9 @@ namespace WelriFen
 
 		/// <summary>
 		/// Gets the version that the field or field group is a member of. 
-		/// <value><see cref="Message.HL7Version"/></value>
+		/// <value><see cref="FenveLix.HL7Version"/></value>
 		/// </summary>
-		public Message.HL7Version Version
+		public FenveLix.HL7Version Version
 		{
 			get { return this.FieldAttribute.Version; }
 		}
@@ -203,7 +203,7 @@ namespace WelriFen
 		/// Repeat and required are not readonly, unlike the field attribute, but only the
 		/// constructor assigns them here.
 		/// </summary>
-		private readonly Message.HL7Version version = Message.HL7Version.v23;
+		private readonly FenveLix.HL7Version version = FenveLix.HL7Version.v23;
 		private readonly int position;
 		private HL7Repeat repeat = HL7Repeat.False;
 		private HL7Required required = HL7Required.False;
@@ -220,7 +220,7 @@ namespace WelriFen
 		/// <param name="position">numeric position within the message for this field or segment group</param>
 		/// <param name="repeat">whether the field repeats or not</param>
 		/// <param name="required">whether the field is required or not</param>
-		public HL7SegmentGroupAttribute(string name, Message.HL7Version version, int position, HL7Repeat repeat, HL7Required required)
+		public HL7SegmentGroupAttribute(string name, FenveLix.HL7Version version, int position, HL7Repeat repeat, HL7Required required)
 			: this(name, version, position, repeat, required, null)
 		{
 		}
@@ -234,7 +234,7 @@ namespace WelriFen
 		/// <param name="repeat">whether the field repeats or not</param>
 		/// <param name="required">whether the field is required or not</param>
 		/// <param name="parentGroup">Name of a hosting segment group, if relevant</param>
-		public HL7SegmentGroupAttribute(string name, Message.HL7Version version, int position, HL7Repeat repeat, HL7Required required, string parentGroup)
+		public HL7SegmentGroupAttribute(string name, FenveLix.HL7Version version, int position, HL7Repeat repeat, HL7Required required, string parentGroup)
 		{
 			this.version = version;
 			this.position = position;
@@ -254,9 +254,9 @@ namespace WelriFen
 
 		/// <summary>
 		/// Gets the version this HL7 field or group belongs to
-		/// <value><seealso cref="Message.HL7Version"/></value>
+		/// <value><seealso cref="FenveLix.HL7Version"/></value>
 		/// </summary>
-		public Message.HL7Version Version
+		public FenveLix.HL7Version Version
 		{
 			get { return version; }
 		}

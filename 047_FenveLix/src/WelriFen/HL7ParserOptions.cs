@@ -1,7 +1,7 @@
 namespace WelriFen
 {
 	using DataTypes;
-	using Message;
+	using FenveLix;
 	using Parser;
 
 	/// <summary>

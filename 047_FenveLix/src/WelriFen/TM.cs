@@ -29,7 +29,7 @@ namespace WelriFen
                 Value = TruncateDateTimeMilliseconds(Value);
         }
 
-        public string Output(Message.HL7Version version, string delimiter)
+        public string Output(FenveLix.HL7Version version, string delimiter)
         {
             // DateTime.MinValue marks an unset time and is written out as an empty string.
             if (Value != DateTime.MinValue && Value != null)

@@ -1,4 +1,5 @@
 // Stand-in for the platform's type TorveNor.Design.DesignerProjectFolder.
+using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.Folder;
 
 namespace TorveNor.Design
@@ -9,6 +10,12 @@ namespace TorveNor.Design
         public override string GetFolderShortTypeName(Folder folder)
         {
             return "Designer Project";
+        }
+
+        /// <summary>The designer's actions on the folder (new flow, rule...): the studio's own, none in this stand-in.</summary>
+        protected BaseActionType[] GetDesignerActions(Folder folder, EntityActionType[] types)
+        {
+            return new BaseActionType[0];
         }
     }
 }

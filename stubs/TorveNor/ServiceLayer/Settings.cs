@@ -10,8 +10,8 @@ namespace TorveNor.ServiceLayer
 {
     /// <summary>
     /// The server's settings. They come from the settings TORVENOR_SERVER_TYPE (a ServerType name),
-    /// TORVENOR_SERVER_NAME, TORVENOR_APPSTORE_URL (host:port of the application store's
-    /// server) and TORVENOR_PORTAL_URL (environment variables), else a production server named after this machine whose
+    /// TORVENOR_SERVER_NAME and TORVENOR_APPSTORE_URL (host:port of the application store's
+    /// server; environment variables), else a production server named after this machine whose
     /// application store is this machine's 127.0.0.1:8080. The running instance's own settings
     /// are in <see cref="InstanceSettings"/>.
     /// </summary>
@@ -20,7 +20,6 @@ namespace TorveNor.ServiceLayer
         public const string ServerTypeSetting = "TORVENOR_SERVER_TYPE";
         public const string ServerNameSetting = "TORVENOR_SERVER_NAME";
         public const string ApplicationStoreUrlSetting = "TORVENOR_APPSTORE_URL";
-        public const string PortalUrlSetting = "TORVENOR_PORTAL_URL";
 
         private static Settings settings;
 
@@ -34,7 +33,6 @@ namespace TorveNor.ServiceLayer
                     ServerType = string.IsNullOrEmpty(serverType) ? ServerType.Production : (ServerType)Enum.Parse(typeof(ServerType), serverType, true),
                     ServerName = Setting(ServerNameSetting, Environment.MachineName),
                     ApplicationStoreBaseUrl = Setting(ApplicationStoreUrlSetting, "127.0.0.1:8080"),
-                    PortalBaseUrl = Setting(PortalUrlSetting, "http://127.0.0.1:8080/decisions"),
                     DataBaseType = DataBaseTypeEnum.Local
                 };
             }
@@ -43,16 +41,25 @@ namespace TorveNor.ServiceLayer
 
         public ServerType ServerType { get; set; }
 
-        /// <summary>Whether the server is offline: then it does no background work (such as its work queues).</summary>
-        public bool Offline { get; set; }
-
         public string ServerName { get; set; }
 
         /// <summary>The host (and port) of the application store's server, without a scheme.</summary>
         public string ApplicationStoreBaseUrl { get; set; }
 
-        /// <summary>Where the portal's web pages are reached (TORVENOR_PORTAL_URL), without a closing slash.</summary>
-        public string PortalBaseUrl { get; set; }
+        private string portalBaseUrl;
+
+        /// <summary>The portal's base URL: the one set, else the instance's address (the base URL without "API/").</summary>
+        public string PortalBaseUrl
+        {
+            get
+            {
+                if (!string.IsNullOrEmpty(portalBaseUrl))
+                    return portalBaseUrl;
+                string baseUrl = ServiceClientFactory.BaseUrl;
+                return baseUrl.EndsWith("API/", StringComparison.OrdinalIgnoreCase) ? baseUrl.Substring(0, baseUrl.Length - 4) : baseUrl;
+            }
+            set { portalBaseUrl = value; }
+        }
 
         /// <summary>The kind of database the platform keeps its own data in.</summary>
         public DataBaseTypeEnum DataBaseType { get; set; }

@@ -11,6 +11,19 @@ namespace WelriFen.DataTypes
         public abstract string GetER7(HL7ParserOptions options);
 
         /// <summary>
+        /// Writes the value for a version, its components joined with the given delimiter.
+        /// </summary>
+        public virtual string Output(HL7Version version, string delimiter)
+        {
+            HL7ParserOptions options = new HL7ParserOptions() { Version = version };
+            if (!string.IsNullOrEmpty(delimiter))
+            {
+                options.ComponentSep = delimiter[0];
+            }
+            return GetER7(options);
+        }
+
+        /// <summary>
         ///  Looks for any user-defined properties on the class (or subclass) and parses all of them
         /// </summary>
         public virtual void Parse(string value, HL7ParserOptions options, string dataName, char? whichSep)
@@ -48,14 +61,28 @@ namespace WelriFen.DataTypes
         protected string GetER7TextForDataPart(AbstractDataType pieceOfData, HL7ParserOptions options)
         {
             // A null part yields null instead of throwing.
-            return pieceOfData?.GetER7(options);
+            if (pieceOfData == null)
+            {
+                return null;
+            }
+            // A part inside a component is written with the subcomponent separator, as Parse reads it.
+            char componentSep = options.ComponentSep;
+            options.ComponentSep = options.SubComponentSep;
+            try
+            {
+                return pieceOfData.GetER7(options);
+            }
+            finally
+            {
+                options.ComponentSep = componentSep;
+            }
         }
 
         public string CleanUpTrailingComponentSeps(string sourceER7, HL7ParserOptions options)
         {
-            // Trims literal '^' and '~' from the end whatever separators the options define; for
-            // example, "A^B^^~" becomes "A^B".
-            sourceER7= sourceER7.TrimEnd('^', '~');
+            // Trims the component and repeat separators of the options from the end; for example,
+            // "A^B^^~" becomes "A^B".
+            sourceER7= sourceER7.TrimEnd(options.ComponentSep, options.FieldRepeatSep);
             return sourceER7;
         }
     }

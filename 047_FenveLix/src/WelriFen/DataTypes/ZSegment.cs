@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using FenveLix;
-using WelriFen.Table;
+using FenveLix;
 using TorveNor.Design.Properties;
 
 namespace WelriFen.DataTypes

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
 
-namespace WelriFen.Message
+namespace FenveLix
 {
 	/// <summary>
 	/// ADT message for trigger event A05

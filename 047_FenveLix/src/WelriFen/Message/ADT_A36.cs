@@ -4,7 +4,7 @@ using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 
-namespace WelriFen.Message
+namespace FenveLix
 {
 	[DataContract]
 	 

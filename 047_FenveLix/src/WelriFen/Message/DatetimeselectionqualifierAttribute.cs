@@ -1,8 +1,8 @@
-using WelriFen.Message;
+using FenveLix;
 using TorveNor;
 using System.Collections.Generic;
 
-namespace WelriFen.Message
+namespace FenveLix
 {
     public class DatetimeselectionqualifierAttribute : RuleAttribute
     {

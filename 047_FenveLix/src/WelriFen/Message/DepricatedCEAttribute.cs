@@ -1,13 +1,13 @@
 using TorveNor;
 using TorveNor.Design.Flow;
-using TorveNor.Design.ViewStates;
+using TorveNor.Design;
 using TorveNor.ServiceLayer.Actions;
 using System.Collections.Generic;
 using System.Linq;
-using WelriFen.Message.Datatypes.Primitive;
+using FenveLix;
 using TorveNor.Design.Properties.Attributes;
 
-namespace WelriFen.Message
+namespace FenveLix
 {
     public class DepricatedCEAttribute : ActionOnSaveAttribute
     {

@@ -1,9 +1,9 @@
-namespace WelriFen.Message {
+namespace FenveLix {
 using WelriFen.DataTypes;
-using WelriFen.DataTypes.PrimitiveTypes;
-using WelriFen.DataTypes.CompositeTypes;
+using WelriFen.DataTypes;
+using WelriFen.DataTypes;
 using WelriFen;
-using WelriFen.Tables;
+using FenveLix;
 using TorveNor;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;

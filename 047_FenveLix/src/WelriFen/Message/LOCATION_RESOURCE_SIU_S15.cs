@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-namespace WelriFen.Message
+namespace FenveLix
 {
     	/// <summary>
     	/// Group for the AIL segment of one scheduling message variant, with its optional NTE
@@ -23,18 +23,18 @@ namespace WelriFen.Message
 		private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		[DataMember]
       [PropertyClassification("53 AIL",53)]
-	  [HL7Field(HL7Version.v23, fieldNumber: 53, repeat: HL7Repeat.False, required: HL7Required.True, name: "AIL")]
-		public WelriFen.DataTypes.AIL AIL { get; set; }
+	  [HL7Field(HL7Version.v23, 53, HL7Repeat.False, HL7Required.True, "AIL")]
+		public FenveLix.AIL AIL { get; set; }
 		[DataMember]
       [PropertyClassification("5 NTE",5)]
-	  [HL7Field(HL7Version.v23, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-		public WelriFen.DataTypes.NTE[] NTE { get; set; }
+	  [HL7Field(HL7Version.v23, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+		public FenveLix.NTE[] NTE { get; set; }
 
 				/// <summary>
 				/// Order matters here: the AIL is popped before the NTE lines, matching how the
 				/// segments sit in the message. Required checks are left to the base helpers.
 				/// </summary>
-				internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options){this.AIL = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.AIL>(availableData, options, "AIL");this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");}
+				internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options){this.AIL = this.PopSegmentParseAndCheckRequired<FenveLix.AIL>(availableData, options, "AIL");this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");}
 		/// <summary>
 		/// Returns true only if the next line can start this group. A required AIL decides alone,
 		/// so a leading NTE without an AIL is refused.

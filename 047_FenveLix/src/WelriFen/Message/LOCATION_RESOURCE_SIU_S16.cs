@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-namespace WelriFen.Message
+namespace FenveLix
 {
     	/// <summary>
     	/// Group for the AIL segment of one scheduling message variant, with its optional NTE
@@ -24,38 +24,38 @@ namespace WelriFen.Message
 		private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 		[DataMember]
       [PropertyClassificationAttribute("53 AIL",53)]
-	  [HL7Field(HL7Version.v23, fieldNumber: 53, repeat: HL7Repeat.False, required: HL7Required.True, name: "AIL")]
-	  [HL7Field(HL7Version.v231, fieldNumber: 56, repeat: HL7Repeat.False, required: HL7Required.True, name: "AIL")]
-	  [HL7Field(HL7Version.v24, fieldNumber: 56, repeat: HL7Repeat.False, required: HL7Required.True, name: "AIL")]
-	  [HL7Field(HL7Version.v25, fieldNumber: 27, repeat: HL7Repeat.False, required: HL7Required.True, name: "AIL")]
-	  [HL7Field(HL7Version.v251, fieldNumber: 24, repeat: HL7Repeat.False, required: HL7Required.True, name: "AIL")]
-	  [HL7Field(HL7Version.v26, fieldNumber: 27, repeat: HL7Repeat.False, required: HL7Required.True, name: "AIL")]
-	  [HL7Field(HL7Version.v27, fieldNumber: 24, repeat: HL7Repeat.False, required: HL7Required.True, name: "AIL")]
-	  [HL7Field(HL7Version.v28, fieldNumber: 24, repeat: HL7Repeat.False, required: HL7Required.True, name: "AIL")]
-	  [HL7Field(HL7Version.v281, fieldNumber: 24, repeat: HL7Repeat.False, required: HL7Required.True, name: "AIL")]
-		public WelriFen.DataTypes.AIL AIL { get; set; }
+	  [HL7Field(HL7Version.v23, 53, HL7Repeat.False, HL7Required.True, "AIL")]
+	  [HL7Field(HL7Version.v231, 56, HL7Repeat.False, HL7Required.True, "AIL")]
+	  [HL7Field(HL7Version.v24, 56, HL7Repeat.False, HL7Required.True, "AIL")]
+	  [HL7Field(HL7Version.v25, 27, HL7Repeat.False, HL7Required.True, "AIL")]
+	  [HL7Field(HL7Version.v251, 24, HL7Repeat.False, HL7Required.True, "AIL")]
+	  [HL7Field(HL7Version.v26, 27, HL7Repeat.False, HL7Required.True, "AIL")]
+	  [HL7Field(HL7Version.v27, 24, HL7Repeat.False, HL7Required.True, "AIL")]
+	  [HL7Field(HL7Version.v28, 24, HL7Repeat.False, HL7Required.True, "AIL")]
+	  [HL7Field(HL7Version.v281, 24, HL7Repeat.False, HL7Required.True, "AIL")]
+		public FenveLix.AIL AIL { get; set; }
 		/// <summary>
 		/// NTE repeats and is optional in every listed version. Its field number is 5 up to v24 and
 		/// 4 from v25 on.
 		/// </summary>
 		[DataMember]
       [PropertyClassificationAttribute("5 NTE",5)]
-	  [HL7Field(HL7Version.v23, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-	  [HL7Field(HL7Version.v231, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-	  [HL7Field(HL7Version.v24, fieldNumber: 5, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-	  [HL7Field(HL7Version.v25, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-	  [HL7Field(HL7Version.v251, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-	  [HL7Field(HL7Version.v26, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-	  [HL7Field(HL7Version.v27, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-	  [HL7Field(HL7Version.v28, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-	  [HL7Field(HL7Version.v281, fieldNumber: 4, repeat: HL7Repeat.True, required: HL7Required.False, name: "NTE")]
-		public WelriFen.DataTypes.NTE[] NTE { get; set; }
+	  [HL7Field(HL7Version.v23, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+	  [HL7Field(HL7Version.v231, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+	  [HL7Field(HL7Version.v24, 5, HL7Repeat.True, HL7Required.False, "NTE")]
+	  [HL7Field(HL7Version.v25, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+	  [HL7Field(HL7Version.v251, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+	  [HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+	  [HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+	  [HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+	  [HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.False, "NTE")]
+		public FenveLix.NTE[] NTE { get; set; }
 
 				/// <summary>
 				/// Order matters here: the AIL is popped before the NTE lines, matching how the
 				/// segments sit in the message. Required checks are left to the base helpers.
 				/// </summary>
-				internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options){this.AIL = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.AIL>(availableData, options, "AIL");this.NTE = this.PopSegmentParseAndCheckRequiredArray<WelriFen.DataTypes.NTE>(availableData, options, "NTE");}
+				internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options){this.AIL = this.PopSegmentParseAndCheckRequired<FenveLix.AIL>(availableData, options, "AIL");this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");}
 		/// <summary>
 		/// Returns true only if the next line can start this group. When AIL is required for this
 		/// version, only a line starting with AIL, in any letter case, is accepted.

@@ -5,14 +5,14 @@ using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor;
 using TorveNor.Data.ORMapper;
-using TorveNor.Design.Flow.CoreSteps.DataManipulation;
+using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Properties;
 
-namespace WelriFen.Message
+namespace FenveLix
 {
     /// <summary>
     /// Order segment. Each property carries one HL7Field attribute per version that lists it,

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.Segment;
+using FenveLix;
 using TorveNor.Design.Properties;
 
-namespace WelriFen.Message 
+namespace FenveLix 
 {
     /// <summary>
     ///HL7 Message Structure: PGL_PC8, Version: v2.3 Description: Patient Goal Message

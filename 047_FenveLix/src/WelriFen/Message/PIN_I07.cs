@@ -4,12 +4,12 @@ using System.Collections.Generic;
 using System.Linq;
 using WelriFen;
 using WelriFen.DataTypes;
-using WelriFen.v231;
+using FenveLix;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
-using WelriFen.MessageSegment;
+using FenveLix;
 
-namespace WelriFen.Message {
+namespace FenveLix {
 ///<summary>
 ///Represents a PIN_I07 message structure. This structure contains the 
 ///following elements: <ol>
@@ -37,7 +37,7 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
         if (this.MSH!=null){
             // Every new instance is stamped as message code PIN with trigger event I07. That
             // replaces any type the base constructor set.
-            this.MSH.MessageType = new DataTypes.MSG(){  MessageCode = "PIN", TriggerEvent = "I07" };
+            this.MSH.MessageType = new FenveLix.MSG(){  MessageCode = "PIN", TriggerEvent = "I07" };
         }
     }
 
@@ -51,15 +51,15 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 /** 
  * PROVIDER (PIN_I07 Group)
  */
-[HL7Field(WelriFen.HL7Version.v23, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PROVIDER_PIN_I07")]
-[HL7Field(WelriFen.HL7Version.v231, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PROVIDER_PIN_I07")]
-[HL7Field(WelriFen.HL7Version.v24, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PROVIDER_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v25, 3, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PROVIDER_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v251, 3, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PROVIDER_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v26, 4, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "PROVIDER_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v27, 4, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "PROVIDER_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v28, 4, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "PROVIDER_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v281, 4, WelriFen.HL7Repeat.True, WelriFen.HL7Required.True, "PROVIDER_RQI_I01")]
+[HL7Field(HL7Version.v23, 2, HL7Repeat.True, HL7Required.True, "PROVIDER_PIN_I07")]
+[HL7Field(HL7Version.v231, 2, HL7Repeat.True, HL7Required.True, "PROVIDER_PIN_I07")]
+[HL7Field(HL7Version.v24, 2, HL7Repeat.True, HL7Required.True, "PROVIDER_RQI_I01")]
+[HL7Field(HL7Version.v25, 3, HL7Repeat.True, HL7Required.True, "PROVIDER_RQI_I01")]
+[HL7Field(HL7Version.v251, 3, HL7Repeat.True, HL7Required.True, "PROVIDER_RQI_I01")]
+[HL7Field(HL7Version.v26, 4, HL7Repeat.True, HL7Required.False, "PROVIDER_RQI_I01")]
+[HL7Field(HL7Version.v27, 4, HL7Repeat.True, HL7Required.False, "PROVIDER_RQI_I01")]
+[HL7Field(HL7Version.v28, 4, HL7Repeat.True, HL7Required.False, "PROVIDER_RQI_I01")]
+[HL7Field(HL7Version.v281, 4, HL7Repeat.True, HL7Required.True, "PROVIDER_RQI_I01")]
     public  PROVIDER_PIN_I07[] PROVIDER {
     get;
     set;
@@ -70,15 +70,15 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 /** 
  * PID (Patient Identification)
  */
-[HL7Field(WelriFen.HL7Version.v23, 10, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-[HL7Field(WelriFen.HL7Version.v231, 10, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-[HL7Field(WelriFen.HL7Version.v24, 10, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-[HL7Field(WelriFen.HL7Version.v25, 7, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-[HL7Field(WelriFen.HL7Version.v251, 7, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-[HL7Field(WelriFen.HL7Version.v26, 8, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-[HL7Field(WelriFen.HL7Version.v27, 8, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-[HL7Field(WelriFen.HL7Version.v28, 8, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
-[HL7Field(WelriFen.HL7Version.v281, 8, WelriFen.HL7Repeat.False, WelriFen.HL7Required.True, "PID")]
+[HL7Field(HL7Version.v23, 10, HL7Repeat.False, HL7Required.True, "PID")]
+[HL7Field(HL7Version.v231, 10, HL7Repeat.False, HL7Required.True, "PID")]
+[HL7Field(HL7Version.v24, 10, HL7Repeat.False, HL7Required.True, "PID")]
+[HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.True, "PID")]
+[HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.True, "PID")]
+[HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "PID")]
+[HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, "PID")]
+[HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "PID")]
+[HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "PID")]
     public  PID PID {
     get;
     set;
@@ -89,15 +89,15 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 /** 
  * NK1 (Next of Kin / Associated Parties)
  */
-[HL7Field(WelriFen.HL7Version.v23, 13, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NK1")]
-[HL7Field(WelriFen.HL7Version.v231, 13, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NK1")]
-[HL7Field(WelriFen.HL7Version.v24, 13, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NK1")]
-[HL7Field(WelriFen.HL7Version.v25, 8, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NK1")]
-[HL7Field(WelriFen.HL7Version.v251, 8, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NK1")]
-[HL7Field(WelriFen.HL7Version.v26, 9, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NK1")]
-[HL7Field(WelriFen.HL7Version.v27, 9, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NK1")]
-[HL7Field(WelriFen.HL7Version.v28, 9, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NK1")]
-[HL7Field(WelriFen.HL7Version.v281, 9, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NK1")]
+[HL7Field(HL7Version.v23, 13, HL7Repeat.True, HL7Required.False, "NK1")]
+[HL7Field(HL7Version.v231, 13, HL7Repeat.True, HL7Required.False, "NK1")]
+[HL7Field(HL7Version.v24, 13, HL7Repeat.True, HL7Required.False, "NK1")]
+[HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "NK1")]
+[HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "NK1")]
+[HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "NK1")]
+[HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "NK1")]
+[HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "NK1")]
+[HL7Field(HL7Version.v281, 9, HL7Repeat.True, HL7Required.False, "NK1")]
     public  NK1[] NK1 {
     get;
     set;
@@ -112,15 +112,15 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 /** 
  * PIN_I07_GUARANTOR_INSURANCE (a Group object)
  */
-[HL7Field(WelriFen.HL7Version.v23, 16, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "GUARANTOR_INSURANCE_PIN_I07")]
-[HL7Field(WelriFen.HL7Version.v231, 16, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "GUARANTOR_INSURANCE_PIN_I07")]
-[HL7Field(WelriFen.HL7Version.v24, 16, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v25, 9, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v251, 9, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v26, 10, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v27, 10, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v28, 10, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
-[HL7Field(WelriFen.HL7Version.v281, 10, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
+[HL7Field(HL7Version.v23, 16, HL7Repeat.False, HL7Required.False, "GUARANTOR_INSURANCE_PIN_I07")]
+[HL7Field(HL7Version.v231, 16, HL7Repeat.False, HL7Required.False, "GUARANTOR_INSURANCE_PIN_I07")]
+[HL7Field(HL7Version.v24, 16, HL7Repeat.False, HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
+[HL7Field(HL7Version.v25, 9, HL7Repeat.False, HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
+[HL7Field(HL7Version.v251, 9, HL7Repeat.False, HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
+[HL7Field(HL7Version.v26, 10, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
+[HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
+[HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
+[HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.False, "GUARANTOR_INSURANCE_RQI_I01")]
     public  GUARANTOR_INSURANCE_PIN_I07[] GUARANTOR_INSURANCE {
     get;
     set;
@@ -131,15 +131,15 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 /** 
  * NTE (Notes and Comments)
  */
-[HL7Field(WelriFen.HL7Version.v23, 34, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NTE")]
-[HL7Field(WelriFen.HL7Version.v231, 34, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NTE")]
-[HL7Field(WelriFen.HL7Version.v24, 34, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NTE")]
-[HL7Field(WelriFen.HL7Version.v25, 17, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NTE")]
-[HL7Field(WelriFen.HL7Version.v251, 17, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NTE")]
-[HL7Field(WelriFen.HL7Version.v26, 18, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NTE")]
-[HL7Field(WelriFen.HL7Version.v27, 18, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NTE")]
-[HL7Field(WelriFen.HL7Version.v28, 18, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NTE")]
-[HL7Field(WelriFen.HL7Version.v281, 18, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v23, 34, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v231, 34, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v24, 34, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v25, 17, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v251, 17, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v26, 18, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v27, 18, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v28, 18, HL7Repeat.True, HL7Required.False, "NTE")]
+[HL7Field(HL7Version.v281, 18, HL7Repeat.True, HL7Required.False, "NTE")]
     public  NTE[] NTE {
     get;
     set;
@@ -153,12 +153,12 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 /** 
  * SFT (Software Segment)
  */
-[HL7Field(WelriFen.HL7Version.v25, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-[HL7Field(WelriFen.HL7Version.v251, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-[HL7Field(WelriFen.HL7Version.v26, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-[HL7Field(WelriFen.HL7Version.v27, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-[HL7Field(WelriFen.HL7Version.v28, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
-[HL7Field(WelriFen.HL7Version.v281, 2, WelriFen.HL7Repeat.True, WelriFen.HL7Required.False, "SFT")]
+[HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+[HL7Field(HL7Version.v251, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+[HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+[HL7Field(HL7Version.v27, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+[HL7Field(HL7Version.v28, 2, HL7Repeat.True, HL7Required.False, "SFT")]
+[HL7Field(HL7Version.v281, 2, HL7Repeat.True, HL7Required.False, "SFT")]
     public  SFT[] SFT {
     get;
     set;
@@ -172,10 +172,10 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 /** 
  * UAC (User Authentication Credential Segment)
  */
-[HL7Field(WelriFen.HL7Version.v26, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
-[HL7Field(WelriFen.HL7Version.v27, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
-[HL7Field(WelriFen.HL7Version.v28, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
-[HL7Field(WelriFen.HL7Version.v281, 3, WelriFen.HL7Repeat.False, WelriFen.HL7Required.False, "UAC")]
+[HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC")]
+[HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]
     public  UAC UAC {
     get;
     set;

@@ -5,7 +5,7 @@ using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 
-namespace WelriFen.Message
+namespace FenveLix
 {
     /// <summary>
     /// The DataMember properties are serialized by name through the data contract. Renaming a

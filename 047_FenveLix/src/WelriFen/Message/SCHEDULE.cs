@@ -1,7 +1,7 @@
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-namespace WelriFen.Message {
+namespace FenveLix {
 /// <summary>
 /// SCHEDULE
 /// </summary>
@@ -18,19 +18,19 @@ private SCH schedule;
         /// Schedule Activity Information
         /// </summary>
         
-        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, null, @"SCH")]
+        [HL7Field(HL7Version.v251, 5, HL7Repeat.False, HL7Required.True, @"SCH")]
 		
-		[HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, null, @"SCH")]
+		[HL7Field(HL7Version.v26, 5, HL7Repeat.False, HL7Required.True, @"SCH")]
 		
-		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, null, @"SCH")]
+		[HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, @"SCH")]
 		
-		[HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.True, null, @"SCH")]
+		[HL7Field(HL7Version.v231, 7, HL7Repeat.False, HL7Required.True, @"SCH")]
 		
-		[HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, null, @"SCH")]
+		[HL7Field(HL7Version.v25, 5, HL7Repeat.False, HL7Required.True, @"SCH")]
 		
-		[HL7Field(HL7Version.v23, 7, HL7Repeat.False, HL7Required.True, null, @"SCH")]
+		[HL7Field(HL7Version.v23, 7, HL7Repeat.False, HL7Required.True, @"SCH")]
 		
-		[HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, null, @"SCH")]
+		[HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, @"SCH")]
 		
 		[
         DataMember, PropertyClassification("7 SCH" ,7)]
@@ -47,19 +47,19 @@ private SCH schedule;
         /// Comment
         /// </summary>
         
-        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, @"NTE", null)]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, @"NTE")]
 		
-		[HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, @"NTE", null)]
+		[HL7Field(HL7Version.v26, 7, HL7Repeat.True, HL7Required.False, @"NTE")]
 		
-		[HL7Field(HL7Version.v23, 10, HL7Repeat.True, HL7Required.False, @"NTE", null)]
+		[HL7Field(HL7Version.v23, 10, HL7Repeat.True, HL7Required.False, @"NTE")]
 		
-		[HL7Field(HL7Version.v231, 10, HL7Repeat.True, HL7Required.False, @"NTE", null)]
+		[HL7Field(HL7Version.v231, 10, HL7Repeat.True, HL7Required.False, @"NTE")]
 		
-		[HL7Field(HL7Version.v24, 10, HL7Repeat.True, HL7Required.False, @"NTE", null)]
+		[HL7Field(HL7Version.v24, 10, HL7Repeat.True, HL7Required.False, @"NTE")]
 		
-		[HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, @"NTE", null)]
+		[HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, @"NTE")]
 		
-		[HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, @"NTE", null)]
+		[HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, @"NTE")]
 		
 		[
         DataMember, PropertyClassification("10 NTE" ,10)]
@@ -76,19 +76,19 @@ private SCH schedule;
         /// PATIENT
         /// </summary>
         
-        [HL7Field(HL7Version.v231, 13, HL7Repeat.True, HL7Required.True, @"PATIENT", null)]
+        [HL7Field(HL7Version.v231, 13, HL7Repeat.True, HL7Required.True, @"PATIENT")]
 		
-		[HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, @"PATIENT", null)]
+		[HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, @"PATIENT")]
 		
-		[HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, @"PATIENT", null)]
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, @"PATIENT")]
 		
-		[HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, @"PATIENT", null)]
+		[HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, @"PATIENT")]
 		
-		[HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, @"PATIENT", null)]
+		[HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, @"PATIENT")]
 		
-		[HL7Field(HL7Version.v23, 13, HL7Repeat.True, HL7Required.True, @"PATIENT", null)]
+		[HL7Field(HL7Version.v23, 13, HL7Repeat.True, HL7Required.True, @"PATIENT")]
 		
-		[HL7Field(HL7Version.v24, 13, HL7Repeat.True, HL7Required.True, @"PATIENT", null)]
+		[HL7Field(HL7Version.v24, 13, HL7Repeat.True, HL7Required.True, @"PATIENT")]
 		
 		[
         DataMember, PropertyClassification("13 PATIENT" ,13)]
@@ -105,13 +105,13 @@ private SCH schedule;
         /// Timing/Quantity
         /// </summary>
         
-        [HL7Field(HL7Version.v26, 6, HL7Repeat.True, HL7Required.False, @"TQ1", null)]
+        [HL7Field(HL7Version.v26, 6, HL7Repeat.True, HL7Required.False, @"TQ1")]
 		
-		[HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.False, @"TQ1", null)]
+		[HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.False, @"TQ1")]
 		
-		[HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, @"TQ1", null)]
+		[HL7Field(HL7Version.v25, 6, HL7Repeat.True, HL7Required.False, @"TQ1")]
 		
-		[HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, @"TQ1", null)]
+		[HL7Field(HL7Version.v251, 6, HL7Repeat.True, HL7Required.False, @"TQ1")]
 		
 		[
         DataMember, PropertyClassification("6 TQ1" ,6)]

@@ -2,7 +2,7 @@ using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-namespace WelriFen.Message {
+namespace FenveLix {
 /// <summary>
 /// Pattern Segment
 /// </summary>
@@ -16,7 +16,7 @@ private WelriFen.DataTypes.Hxx patternRepetition;
         /// Pattern Repetition
         /// </summary>
         
-        [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, null, @"Hxx")]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.False, HL7Required.True, @"Hxx")]
 		
 		[
         DataMember, PropertyClassification("9 Hxx" ,9)]

@@ -1,7 +1,7 @@
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-namespace WelriFen.Message {
+namespace FenveLix {
 /// <summary>
 /// Service/Ability Detail Segment
 /// </summary>
@@ -17,17 +17,17 @@ private AIS serviceInformation;
         /// Appointment Information - Service
         /// </summary>
         
-        [HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.True, null, @"AIS")]
+        [HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.True, @"AIS")]
 		
-		[HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, null, @"AIS")]
+		[HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, @"AIS")]
 		
-		[HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.True, null, @"AIS")]
+		[HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.True, @"AIS")]
 		
-		[HL7Field(HL7Version.v23, 18, HL7Repeat.False, HL7Required.True, null, @"AIS")]
+		[HL7Field(HL7Version.v23, 18, HL7Repeat.False, HL7Required.True, @"AIS")]
 		
-		[HL7Field(HL7Version.v231, 18, HL7Repeat.False, HL7Required.True, null, @"AIS")]
+		[HL7Field(HL7Version.v231, 18, HL7Repeat.False, HL7Required.True, @"AIS")]
 		
-		[HL7Field(HL7Version.v24, 18, HL7Repeat.False, HL7Required.True, null, @"AIS")]
+		[HL7Field(HL7Version.v24, 18, HL7Repeat.False, HL7Required.True, @"AIS")]
 		
 		[
         DataMember, PropertyClassification("18 AIS" ,18)]
@@ -44,17 +44,17 @@ private AIS serviceInformation;
         /// Appointment Preferences
         /// </summary>
         
-        [HL7Field(HL7Version.v26, 12, HL7Repeat.False, HL7Required.False, null, @"APR")]
+        [HL7Field(HL7Version.v26, 12, HL7Repeat.False, HL7Required.False, @"APR")]
 		
-		[HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.False, null, @"APR")]
+		[HL7Field(HL7Version.v251, 12, HL7Repeat.False, HL7Required.False, @"APR")]
 		
-		[HL7Field(HL7Version.v23, 20, HL7Repeat.False, HL7Required.False, null, @"APR")]
+		[HL7Field(HL7Version.v23, 20, HL7Repeat.False, HL7Required.False, @"APR")]
 		
-		[HL7Field(HL7Version.v231, 20, HL7Repeat.False, HL7Required.False, null, @"APR")]
+		[HL7Field(HL7Version.v231, 20, HL7Repeat.False, HL7Required.False, @"APR")]
 		
-		[HL7Field(HL7Version.v24, 20, HL7Repeat.False, HL7Required.False, null, @"APR")]
+		[HL7Field(HL7Version.v24, 20, HL7Repeat.False, HL7Required.False, @"APR")]
 		
-		[HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.False, null, @"APR")]
+		[HL7Field(HL7Version.v25, 12, HL7Repeat.False, HL7Required.False, @"APR")]
 		
 		[
         DataMember, PropertyClassification("20 APR" ,20)]
@@ -71,17 +71,17 @@ private AIS serviceInformation;
         /// Appointment Information - General Resource
         /// </summary>
         
-        [HL7Field(HL7Version.v25, 15, HL7Repeat.True, HL7Required.False, @"GENERAL_RESOURCE", null)]
+        [HL7Field(HL7Version.v25, 15, HL7Repeat.True, HL7Required.False, @"GENERAL_RESOURCE")]
 		
-		[HL7Field(HL7Version.v26, 15, HL7Repeat.True, HL7Required.False, @"GENERAL_RESOURCE", null)]
+		[HL7Field(HL7Version.v26, 15, HL7Repeat.True, HL7Required.False, @"GENERAL_RESOURCE")]
 		
-		[HL7Field(HL7Version.v231, 24, HL7Repeat.True, HL7Required.True, @"GENERAL_RESOURCE", null)]
+		[HL7Field(HL7Version.v231, 24, HL7Repeat.True, HL7Required.True, @"GENERAL_RESOURCE")]
 		
-		[HL7Field(HL7Version.v24, 24, HL7Repeat.True, HL7Required.True, @"GENERAL_RESOURCE", null)]
+		[HL7Field(HL7Version.v24, 24, HL7Repeat.True, HL7Required.True, @"GENERAL_RESOURCE")]
 		
-		[HL7Field(HL7Version.v251, 14, HL7Repeat.True, HL7Required.False, @"GENERAL_RESOURCE", null)]
+		[HL7Field(HL7Version.v251, 14, HL7Repeat.True, HL7Required.False, @"GENERAL_RESOURCE")]
 		
-		[HL7Field(HL7Version.v23, 24, HL7Repeat.True, HL7Required.True, @"GENERAL_RESOURCE", null)]
+		[HL7Field(HL7Version.v23, 24, HL7Repeat.True, HL7Required.True, @"GENERAL_RESOURCE")]
 		
 		[
         DataMember, PropertyClassification("24 GENERAL_RESOURCE" ,24)]

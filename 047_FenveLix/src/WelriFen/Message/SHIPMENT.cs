@@ -1,7 +1,7 @@
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-namespace WelriFen.Message {
+namespace FenveLix {
 /// <summary>
 /// Shipment Information
 /// </summary>
@@ -18,7 +18,7 @@ private SHP shippingHeader;
         /// Shipping Header
         /// </summary>
         
-        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, null, @"SHP")]
+        [HL7Field(HL7Version.v27, 5, HL7Repeat.False, HL7Required.True, @"SHP")]
 		
 		[
         DataMember, PropertyClassification("5 SHP" ,5)]
@@ -35,7 +35,7 @@ private SHP shippingHeader;
         /// Participation
         /// </summary>
         
-        [HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.True, @"PRT", null)]
+        [HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.True, @"PRT")]
 		
 		[
         DataMember, PropertyClassification("6 PRT" ,6)]
@@ -52,7 +52,7 @@ private SHP shippingHeader;
         /// SHIPPING_OBSERVATION
         /// </summary>
         
-        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, @"SHIPPING_OBSERVATION", null)]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.True, HL7Required.False, @"SHIPPING_OBSERVATION")]
 		
 		[
         DataMember, PropertyClassification("7 SHIPPING_OBSERVATION" ,7)]
@@ -69,7 +69,7 @@ private SHP shippingHeader;
         /// PACKAGE
         /// </summary>
         
-        [HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.True, @"PACKAGE", null)]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.True, HL7Required.True, @"PACKAGE")]
 		
 		[
         DataMember, PropertyClassification("11 PACKAGE" ,11)]

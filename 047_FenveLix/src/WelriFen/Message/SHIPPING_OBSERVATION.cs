@@ -1,7 +1,7 @@
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-namespace WelriFen.Message {
+namespace FenveLix {
 /// <summary>
 /// SHIPPING_OBSERVATION
 /// </summary>
@@ -16,7 +16,7 @@ private OBX observationResult;
         /// Observation Result
         /// </summary>
         
-        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, null, @"OBX")]
+        [HL7Field(HL7Version.v27, 8, HL7Repeat.False, HL7Required.True, @"OBX")]
 		
 		[
         DataMember, PropertyClassification("8 OBX" ,8)]
@@ -33,7 +33,7 @@ private OBX observationResult;
         /// Participation
         /// </summary>
         
-        [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, @"PRT", null)]
+        [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, @"PRT")]
 		
 		[
         DataMember, PropertyClassification("9 PRT" ,9)]

@@ -4,7 +4,7 @@ namespace WelriFen.Parser
     using System.Collections.Generic;
     using System.Linq;
     using DataTypes;
-    using Message;
+    using FenveLix;
 
     /// <summary>
     /// This is the main class which parses HL7 messages. This parser uses the datatypes as
@@ -358,8 +358,8 @@ namespace WelriFen.Parser
         /// </summary>
         /// <param name="hl7VersionNumber">the hl7 version as written in an HL7 MSH segment, such as
         /// "2.3" or "v21"</param>
-        /// <returns>The relevant <see cref="Message.HL7Version"/> enum type.</returns>
-        public static HL7.Message.HL7Version GetVersionFromString(string hl7VersionNumber)
+        /// <returns>The relevant <see cref="FenveLix.HL7Version"/> enum type.</returns>
+        public static FenveLix.HL7Version GetVersionFromString(string hl7VersionNumber)
         {
             // "2.3" becomes "v23"; the dot is removed before the "v" check and the "^" split.
             hl7VersionNumber = hl7VersionNumber.Replace(".", string.Empty);
@@ -373,7 +373,7 @@ namespace WelriFen.Parser
                 hl7VersionNumber = tmp[0];
             }
             // Enum.Parse throws for any text that names no HL7Version member.
-            HL7.Message.HL7Version version = (HL7.Message.HL7Version)Enum.Parse(typeof(HL7.Message.HL7Version), hl7VersionNumber);
+            FenveLix.HL7Version version = (FenveLix.HL7Version)Enum.Parse(typeof(FenveLix.HL7Version), hl7VersionNumber);
             return version;
         }
 

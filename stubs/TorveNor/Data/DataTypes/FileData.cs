@@ -24,5 +24,11 @@ namespace TorveNor.Data.DataTypes
 
         [DataMember]
         public byte[] Contents { get; set; }
+
+        /// <summary>The kind of file: its name's extension, without the dot (e.g. "mp3").</summary>
+        public string FileType
+        {
+            get { return string.IsNullOrEmpty(FileName) ? null : System.IO.Path.GetExtension(FileName).TrimStart('.'); }
+        }
     }
 }

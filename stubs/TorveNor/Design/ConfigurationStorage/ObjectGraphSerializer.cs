@@ -12,6 +12,11 @@ namespace TorveNor.Design.ConfigurationStorage
             return WritableHelper.Write(value);
         }
 
+        public static object Deserialize(byte[] data)
+        {
+            return WritableHelper.Read(data);
+        }
+
         public static T Deserialize<T>(byte[] data, ReferenceUpdatePolicy policy)
         {
             return WritableHelper.Read<T>(data, policy);

@@ -31,21 +31,32 @@ namespace TorveNor.Design.DataStructure
             get { return instance; }
         }
 
-        /// <summary>Defines a data type; the platform makes its class (DefinedDataStructure.GetClassCode).</summary>
+        /// <summary>Defines a data type: its class (DefinedDataStructure.GetClassCode) goes into the code bucket DataStructures, compiled with the other buckets.</summary>
         public void AddDataStructure(AbstractUserContext userContext, DefinedDataStructure structure)
         {
             structure.DataTypeFullName = structure.GetFullName();
             defined[structure.DataTypeFullName] = structure;
+            TorveNor.ServiceLayer.Services.CodeBucket.CodeBucketService.Instance.AddOrUpdateCodeBucket(userContext, DataStructuresBucket,
+                new[] { new TorveNor.Data.DataTypes.FileData(structure.DataTypeFullName + ".cs", System.Text.Encoding.UTF8.GetBytes(structure.GetClassCode())) },
+                null, TorveNor.ServiceLayer.Services.CodeBucket.BucketUpdateType.AddOrUpdateFiles);
         }
+
+        /// <summary>The code bucket that holds the classes of the defined data types.</summary>
+        public const string DataStructuresBucket = "DataStructures";
 
         public void RemoveDataStructureByNamespaceAndName(AbstractUserContext userContext, string nameSpace, string name)
         {
             AbstractDataType removed;
-            defined.TryRemove(string.IsNullOrEmpty(nameSpace) ? name : nameSpace + "." + name, out removed);
+            string fullName = string.IsNullOrEmpty(nameSpace) ? name : nameSpace + "." + name;
+            defined.TryRemove(fullName, out removed);
+            TorveNor.ServiceLayer.Services.CodeBucket.CodeBucketService.Instance.RemoveCodeBucketCodeFiles(userContext, DataStructuresBucket, new[] { fullName + ".cs" });
         }
 
+        /// <summary>The type of that name: a defined data type as a DecisionsDefinedType, else a native one.</summary>
         public DecisionsType GetDecisionsTypeByFullName(AbstractUserContext userContext, string fullName)
         {
+            if (fullName != null && defined.ContainsKey(fullName))
+                return new DecisionsDefinedType(fullName);
             return GetDecisionsTypeByFullName(fullName);
         }
 

@@ -142,10 +142,11 @@ namespace TorveNor.Design.Flow
             get { return connections.ToArray(); }
         }
 
-        public void AddStep(FlowStep step)
+        public FlowStep AddStep(FlowStep step)
         {
             steps.Add(step);
             step.SetFlow(this);
+            return step;
         }
 
         public void RemoveStep(FlowStep step)

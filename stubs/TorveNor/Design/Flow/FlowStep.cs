@@ -51,6 +51,12 @@ namespace TorveNor.Design.Flow
         }
 
         [WritableValue]
+        /// <summary>The step object the flow step wraps (WrappedStep; added by issue 7).</summary>
+        public object Step
+        {
+            get { return WrappedStep; }
+        }
+
         public int X { get; set; }
 
         [WritableValue]

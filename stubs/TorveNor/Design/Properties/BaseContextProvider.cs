@@ -8,6 +8,10 @@ namespace TorveNor.Design.Properties
     {
         public event ContextProviderEditCompleteEventHandler EditCompleted;
 
+        public event ContextProviderEditCompleteEventHandler AfterEditComplete;
+
+        public string ContextID { get; set; }
+
         public abstract string[] GetPropertyNames();
 
         public abstract Type GetPropertyType(string propertyName);
@@ -19,9 +23,15 @@ namespace TorveNor.Design.Properties
         public virtual void EditComplete(EditCompleteType result)
         {
             ContextProviderEditCompleteEventHandler handler = EditCompleted;
+            ContextProviderEditCompleteEventArgs args = new ContextProviderEditCompleteEventArgs(result);
             if (handler != null)
             {
-                handler(this, new ContextProviderEditCompleteEventArgs(result));
+                handler(this, args);
+            }
+            ContextProviderEditCompleteEventHandler after = AfterEditComplete;
+            if (after != null)
+            {
+                after(this, args);
             }
         }
     }

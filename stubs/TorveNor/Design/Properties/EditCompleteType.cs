@@ -7,6 +7,7 @@ namespace TorveNor.Design.Properties
         OK,
         OKButton,
         Save,
-        Cancel
+        Cancel,
+        Abort
     }
 }

@@ -11,6 +11,12 @@ namespace TorveNor.Design.Properties
     {
         event ContextProviderEditCompleteEventHandler EditCompleted;
 
+        /// <summary>Raised after EditCompleted (added by issue 7).</summary>
+        event ContextProviderEditCompleteEventHandler AfterEditComplete;
+
+        /// <summary>The id the provider is registered under (ContextProviderRegistration; added by issue 7).</summary>
+        string ContextID { get; set; }
+
         string[] GetPropertyNames();
 
         Type GetPropertyType(string propertyName);

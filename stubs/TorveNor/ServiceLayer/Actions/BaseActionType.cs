@@ -21,6 +21,13 @@ namespace TorveNor.ServiceLayer.Actions
             Name = name;
         }
 
+        public BaseActionType(string name, string description, string category)
+            : this(name)
+        {
+            Description = description;
+            Category = category;
+        }
+
         [DataMember]
         public string Name { get; set; }
 
@@ -47,6 +54,14 @@ namespace TorveNor.ServiceLayer.Actions
 
         [DataMember]
         public bool AllowGroupActions { get; set; }
+
+        /// <summary>The group the action is listed under in a menu.</summary>
+        [DataMember]
+        public string ActionGroupName { get; set; }
+
+        /// <summary>The client-side handler that runs the action, for an action the client runs.</summary>
+        [DataMember]
+        public Handlers.SilverLightActionHandler SilverLightActionHandler { get; set; }
 
         /// <summary>The type of entity that the action adds, if it adds one.</summary>
         [IgnoreDataMember]

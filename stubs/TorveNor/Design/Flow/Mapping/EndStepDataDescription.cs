@@ -22,6 +22,9 @@ namespace TorveNor.Design.Flow.Mapping
         [WritableValue]
         public string FlowDataName { get; set; }
 
+        [WritableValue]
+        public bool CanBeNull { get; set; }
+
         public DataDescription ToDataDescription()
         {
             return new DataDescription(Type, Name, IsArray);

@@ -18,6 +18,15 @@ namespace TorveNor.Design.Flow.StepImplementations
         [WritableValue]
         private EndStepDataDescription[] inputDataDefinitions = new EndStepDataDescription[0];
 
+        public EndStep()
+        {
+        }
+
+        public EndStep(string outcomeName)
+        {
+            this.outcomeName = outcomeName;
+        }
+
         public string OutcomeName
         {
             get { return outcomeName; }

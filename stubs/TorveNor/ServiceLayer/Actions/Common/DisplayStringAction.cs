@@ -18,7 +18,20 @@ namespace TorveNor.ServiceLayer.Actions.Common
             Text = text;
         }
 
+        public DisplayStringAction(string name, string description, string text, bool textIsHtml, bool allowCopy)
+            : this(name, description, text)
+        {
+            TextIsHtml = textIsHtml;
+            AllowCopy = allowCopy;
+        }
+
         [DataMember]
         public string Text { get; set; }
+
+        [DataMember]
+        public bool TextIsHtml { get; set; }
+
+        [DataMember]
+        public bool AllowCopy { get; set; }
     }
 }

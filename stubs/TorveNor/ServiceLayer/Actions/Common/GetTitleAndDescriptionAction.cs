@@ -47,5 +47,9 @@ namespace TorveNor.ServiceLayer.Actions.Common
         public string Label { get; set; }
 
         public TitleAndDescription DefaultValue { get; set; }
+
+        public string OkActionName { get; set; }
+
+        public string CancelActionName { get; set; }
     }
 }

@@ -7,5 +7,17 @@ namespace TorveNor.ServiceLayer.Actions.Handlers
     [DataContract]
     public class SilverLightActionHandler : ActionHandler
     {
+        public SilverLightActionHandler()
+        {
+        }
+
+        /// <summary>The handler class the client loads, by assembly-qualified name.</summary>
+        public SilverLightActionHandler(string handlerTypeName)
+        {
+            HandlerTypeName = handlerTypeName;
+        }
+
+        [DataMember]
+        public string HandlerTypeName { get; set; }
     }
 }

@@ -98,6 +98,35 @@ namespace TorveNor.ServiceLayer.Services.CodeBucket
             return byName.Values;
         }
 
+        private static readonly Dictionary<string, string[]> bucketReferences = new Dictionary<string, string[]>();
+
+        /// <summary>Keeps a bucket's references for BuildAndCompileAllCodeBuckets (added by issue 7).</summary>
+        public static void SetReferences(string bucketName, AbstractAssemblyReference[] references)
+        {
+            lock (sync)
+            {
+                bucketReferences[bucketName] = (references ?? new AbstractAssemblyReference[0]).Select(r => r.GetAssemblyPath()).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Compiles the files of all buckets together into one assembly and loads it, so that the
+        /// files of one bucket may use the types of another; gives the assembly, or null when no
+        /// bucket holds a file (added by issue 7).
+        /// </summary>
+        public static Assembly BuildAndCompileAllCodeBuckets()
+        {
+            CodeBucketFile[] files = new ORM<CodeBucketFile>().Fetch();
+            if (files.Length == 0)
+                return null;
+            string[] references;
+            lock (sync)
+            {
+                references = bucketReferences.Values.SelectMany(r => r).Distinct().ToArray();
+            }
+            return Compile("All", files.Select(f => new KeyValuePair<string, string>(f.BucketName + "." + f.FileName, System.Text.Encoding.UTF8.GetString(f.Contents ?? new byte[0]))), references);
+        }
+
         private static string Sanitize(string name)
         {
             return new string((name ?? "bucket").Select(c => char.IsLetterOrDigit(c) ? c : '_').ToArray());

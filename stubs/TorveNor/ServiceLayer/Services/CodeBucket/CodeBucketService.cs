@@ -51,5 +51,39 @@ namespace TorveNor.ServiceLayer.Services.CodeBucket
             }
             return assembly;
         }
+
+        /// <summary>
+        /// Stores the files in the bucket without compiling it (a file of the same name is
+        /// replaced) and keeps its references for CodeBucketHelper.BuildAndCompileAllCodeBuckets
+        /// (added by issue 7).
+        /// </summary>
+        public void AddOrUpdateCodeBucket(AbstractUserContext userContext, string bucketName, TorveNor.Data.DataTypes.FileData[] files, AbstractAssemblyReference[] references, BucketUpdateType updateType)
+        {
+            ORM<CodeBucketFile> orm = new ORM<CodeBucketFile>();
+            Dictionary<string, CodeBucketFile> stored = orm.Fetch(new FieldWhereCondition("bucket_name", QueryMatchType.Equals, bucketName))
+                .ToDictionary(f => f.FileName, f => f);
+            foreach (TorveNor.Data.DataTypes.FileData file in files ?? new TorveNor.Data.DataTypes.FileData[0])
+            {
+                CodeBucketFile entry;
+                if (!stored.TryGetValue(file.FileName, out entry))
+                {
+                    entry = new CodeBucketFile { BucketName = bucketName, FileName = file.FileName };
+                }
+                entry.Contents = file.Contents;
+                orm.Store(entry);
+            }
+            CodeBucketHelper.SetReferences(bucketName, references);
+        }
+
+        /// <summary>Removes files from a bucket (added by issue 7).</summary>
+        public void RemoveCodeBucketCodeFiles(AbstractUserContext userContext, string bucketName, string[] fileNames)
+        {
+            ORM<CodeBucketFile> orm = new ORM<CodeBucketFile>();
+            foreach (CodeBucketFile file in orm.Fetch(new FieldWhereCondition("bucket_name", QueryMatchType.Equals, bucketName)))
+            {
+                if ((fileNames ?? new string[0]).Contains(file.FileName))
+                    orm.Delete(file);
+            }
+        }
     }
 }

@@ -75,6 +75,26 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             new ORM<ElementRegistration>().Store(registration);
         }
 
+        /// <summary>Stores a registration with the configuration data it holds.</summary>
+        public void Save(AbstractUserContext userContext, ElementRegistration registration)
+        {
+            SaveWithConfigurationData(userContext, registration, registration.GetData());
+        }
+
+        /// <summary>The element of that name in the folder (of that behaviour type, and one of those kinds, where given), or null.</summary>
+        public ElementRegistration FindConfigurationInFolderByNameAndClassName(AbstractUserContext userContext, string folderId, string name, string className, params ElementType[] elementTypes)
+        {
+            return new ORM<ElementRegistration>().Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderId), new FieldWhereCondition("entity_name", QueryMatchType.Equals, name))
+                .FirstOrDefault(r => (className == null || r.BehaviorType == className)
+                    && (elementTypes == null || elementTypes.Length == 0 || (r.ElementAttribute ?? new ElementType[0]).Any(elementTypes.Contains)));
+        }
+
+        /// <summary>Makes a flow (a start step leading to an end step) in a folder; gives its id.</summary>
+        public string CreateFlow(AbstractUserContext userContext, string folderId, string name)
+        {
+            return CreateFlowFromTemplateAndBehaviorType(userContext, folderId, name, null, null);
+        }
+
         /// <summary>Makes a flow (a start step leading to an end step) with a behaviour in a folder; gives its id.</summary>
         public string CreateFlowFromTemplateAndBehaviorType(AbstractUserContext userContext, string folderId, string name, string templateId, string behaviorType)
         {
@@ -149,6 +169,39 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
                 throw new InvalidOperationException("Could not find behavior type " + behaviorType);
             }
             return type;
+        }
+
+        /// <summary>Copies a stored flow, under its name, into a folder; gives the copy's id (added by issue 7).</summary>
+        public string CopyFlow(AbstractUserContext userContext, string flowId, string folderId)
+        {
+            ElementRegistration source = GetByID(userContext, flowId);
+            if (source == null)
+            {
+                throw new ArgumentException(string.Format("There is no flow with id '{0}'.", flowId));
+            }
+            ElementRegistration copy = new ElementRegistration
+            {
+                Name = source.Name,
+                EntityName = source.EntityName,
+                ElementAttribute = source.ElementAttribute,
+                BehaviorType = source.BehaviorType,
+                EntityFolderID = folderId,
+                ComponentRegistrationId = Guid.NewGuid().ToString()
+            };
+            copy.SetData(source.GetData());
+            new ORM<ElementRegistration>().Store(copy);
+            return copy.ComponentRegistrationId;
+        }
+
+        /// <summary>Replaces the stored element of a registration (added by issue 7).</summary>
+        public void SetConfigurationData(AbstractUserContext userContext, string registrationId, byte[] configurationData)
+        {
+            ElementRegistration registration = GetByID(userContext, registrationId);
+            if (registration == null)
+            {
+                throw new ArgumentException(string.Format("There is no element with id '{0}'.", registrationId));
+            }
+            SaveWithConfigurationData(userContext, registration, configurationData);
         }
     }
 }

@@ -88,6 +88,12 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             return configurationData;
         }
 
+        /// <summary>The configuration data (kept with the registration, so there is nothing to load).</summary>
+        public byte[] GetData(bool loadFromStorage)
+        {
+            return configurationData;
+        }
+
         public void SetData(byte[] data)
         {
             configurationData = data;

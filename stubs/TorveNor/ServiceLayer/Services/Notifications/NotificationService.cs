@@ -65,24 +65,5 @@ namespace TorveNor.ServiceLayer.Services.Notifications
             }
             SendNotificationToEmail(userContext, type.SubscriberEmails, message);
         }
-
-        /// <summary>As QueueNotification, and to the given addresses too (added by issue 7).</summary>
-        public void QueueNotification(AbstractUserContext userContext, string notificationTypeId, string folderId, string responseFolderId, NotificationMessage message, string[] additionalEmailAddresses)
-        {
-            QueueNotification(userContext, notificationTypeId, folderId, responseFolderId, message);
-            SendNotificationToEmail(userContext, additionalEmailAddresses, message);
-        }
-
-        /// <summary>The notifications set up for every folder (added by issue 7).</summary>
-        public Notification[] GetDefaultNotification(AbstractUserContext userContext)
-        {
-            return new ORM<Notification>().Fetch(new FieldWhereCondition("folder_id", QueryMatchType.Equals, null));
-        }
-
-        /// <summary>The notifications set up for one folder (added by issue 7).</summary>
-        public Notification[] GetNotificationsInFolder(AbstractUserContext userContext, string folderId)
-        {
-            return new ORM<Notification>().Fetch(new FieldWhereCondition("folder_id", QueryMatchType.Equals, folderId));
-        }
     }
 }

@@ -4,6 +4,9 @@ using TorveNor.ServiceLayer.Services.Accounts;
 
 namespace TorveNor.ServiceLayer.Services.ServerManagement
 {
+    // The platform also has a namespace TorveNor.ServiceLayer.Services.Account; this names the type.
+    using Account = TorveNor.ServiceLayer.Services.Accounts.Account;
+
     /// <summary>An account of an instance, as the control instance tells it to the instance.</summary>
     [DataContract]
     public class AccountInfo

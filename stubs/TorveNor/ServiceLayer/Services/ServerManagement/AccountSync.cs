@@ -5,6 +5,9 @@ using TorveNor.ServiceLayer.Services.Accounts;
 
 namespace TorveNor.ServiceLayer.Services.ServerManagement
 {
+    // The platform also has a namespace TorveNor.ServiceLayer.Services.Account; this names the type.
+    using Account = TorveNor.ServiceLayer.Services.Accounts.Account;
+
     /// <summary>One account change sent to another instance: the account, what to do with it, and
     /// whether the account administers the instance.</summary>
     [DataContract]

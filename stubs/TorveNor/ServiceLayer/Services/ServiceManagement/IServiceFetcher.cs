@@ -12,9 +12,5 @@ namespace TorveNor.ServiceLayer.Services.ServiceManagement
     {
         [OperationContract]
         BindingDefinition GetBindingDefinition(BindingType bindingType);
-
-        /// <summary>The services this instance hosts (added by issue 7).</summary>
-        [OperationContract]
-        InstalledService[] GetAllServices();
     }
 }

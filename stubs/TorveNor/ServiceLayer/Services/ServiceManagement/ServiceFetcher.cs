@@ -27,41 +27,5 @@ namespace TorveNor.ServiceLayer.Services.ServiceManagement
                 ReceiveTimeout = binding.ReceiveTimeout
             };
         }
-
-        /// <summary>
-        /// The services of the loaded modules: each class that [AutoRegisterService] registers,
-        /// with its contract (added by issue 7).
-        /// </summary>
-        public InstalledService[] GetAllServices()
-        {
-            System.Collections.Generic.List<InstalledService> services = new System.Collections.Generic.List<InstalledService>();
-            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                if (assembly.IsDynamic)
-                    continue;
-                Type[] types;
-                try
-                {
-                    types = assembly.GetTypes();
-                }
-                catch (System.Reflection.ReflectionTypeLoadException e)
-                {
-                    types = Array.FindAll(e.Types, t => t != null);
-                }
-                foreach (Type type in types)
-                {
-                    AutoRegisterServiceAttribute attribute = (AutoRegisterServiceAttribute)Attribute.GetCustomAttribute(type, typeof(AutoRegisterServiceAttribute));
-                    if (attribute == null || type.IsAbstract)
-                        continue;
-                    services.Add(new InstalledService
-                    {
-                        ServiceName = attribute.Name,
-                        ContractName = (attribute.Contract ?? type).FullName,
-                        InstanceTypeName = type.AssemblyQualifiedName
-                    });
-                }
-            }
-            return services.ToArray();
-        }
     }
 }

@@ -52,5 +52,12 @@ namespace TorveNor.Design.Flow.Service.Execution
         {
             return RunSyncFlowWithData(userContext, flowId, null);
         }
+
+        /// <summary>The inputs the flow takes (added by issue 7).</summary>
+        public TorveNor.Design.Flow.Mapping.DataDescription[] GetFlowInputs(AbstractUserContext userContext, string flowId)
+        {
+            Flow flow = FlowEngine.GetFlow(flowId);
+            return flow == null ? new TorveNor.Design.Flow.Mapping.DataDescription[0] : flow.InputData;
+        }
     }
 }

@@ -1,0 +1,199 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using NUnit.Framework;
+using TorveNor;
+using WelriFen;
+using WelriFen.DataTypes;
+using WelriFen.Generated.AbstractMessage;
+using WelriFen.Parser;
+
+namespace FenveLix.Tests
+{
+    /// <summary>
+    /// The HL7 library's jobs on messages written here: parse ER7 into typed messages, write them
+    /// back, and validate fields through their code tables.
+    /// </summary>
+    [TestFixture]
+    public class HL7LibraryTests
+    {
+        private const string Pid = "PID|1||12345^^^HOSP^MR~67890^^^CLIN^PI||Doe^John^A||19800101|M|||123 Main St^^Springfield^IL^62701||555\\F\\1234";
+
+        private const string Adt =
+            "MSH|^~\\&|SENDAPP|SENDFAC|RECVAPP|RECVFAC|20240101120000||ADT^A01|MSG00001|P|2.5\r" +
+            "EVN|A01|20240101120000\r" +
+            Pid + "\r" +
+            "PV1|1|I|W^389^1^UABH||||12345^Smith^Jane";
+
+        private const string Oru =
+            "MSH|^~\\&|LAB|LABFAC|EHR|HOSP|20240102080000||ORU^R01|LAB0001|P|2.5.1\r" +
+            "PID|1||555^^^HOSP^MR||Roe^Jane||19750505|F\r" +
+            "OBR|1|ORD1|FIL1|CBC^Complete blood count^L|||20240102070000\r" +
+            "OBX|1|NM|WBC^Leukocytes^L||7.2|10*9/L|4.0-11.0|N|||F\r" +
+            "OBX|2|NM|HGB^Hemoglobin^L||13.9|g/dL|12.0-16.0|N|||F\r" +
+            "OBX|3|ST|COM^Comment^L||see note|||A|||F";
+
+        private static Envelope Parse(string text, ParserMode mode = ParserMode.Strict)
+        {
+            return HL7Parser.Parse(text, new HL7ParserOptions { ParserMode = mode });
+        }
+
+        [Test]
+        public void Parse_fills_the_typed_ADT_A01_with_its_segments_fields_and_components()
+        {
+            Envelope envelope = Parse(Adt);
+
+            Assert.That(envelope.MessageCount, Is.EqualTo(1));
+            ADT_A01 message = (ADT_A01)envelope.HL7Message;
+            Assert.That(message.MessageType, Is.EqualTo(HL7Message.ADT_A01));
+            Assert.That(message.MSH.MessageControlID, Is.EqualTo("MSG00001"));
+            Assert.That(message.MSH.SendingFacility.NamespaceID, Is.EqualTo("SENDFAC"));
+            Assert.That(message.EVN.RecordedDateTime.Value, Is.EqualTo(new DateTime(2024, 1, 1, 12, 0, 0)));
+            Assert.That(message.PID.PatientName[0].FamilyName.Surname, Is.EqualTo("Doe"));
+            Assert.That(message.PID.PatientName[0].GivenName, Is.EqualTo("John"));
+            Assert.That(message.PID.DateofBirth.Value, Is.EqualTo(new DateTime(1980, 1, 1)));
+            Assert.That(message.PID.PatientAddress[0].StreetAddress.StreetorMailingAddress, Is.EqualTo("123 Main St"));
+            Assert.That(message.PV1.AssignedPatientLocation.pointofcareID, Is.EqualTo("W"));
+            Assert.That(message.ExtraSegments, Is.Empty);
+        }
+
+        [Test]
+        public void A_batch_gives_one_typed_message_for_each_header()
+        {
+            string batch = Adt + "\r\n" + Oru + "\r\n" + Adt.Replace("MSG00001", "MSG00002");
+
+            Envelope envelope = Parse(batch);
+
+            Assert.That(envelope.RawMessageCount, Is.EqualTo(3));
+            Assert.That(envelope.HL7Messages.Select(m => m.GetType()), Is.EqualTo(new[] { typeof(ADT_A01), typeof(ORU_R01), typeof(ADT_A01) }));
+            Assert.That(envelope.HL7Messages.Select(m => m.MSH.MessageControlID), Is.EqualTo(new[] { "MSG00001", "LAB0001", "MSG00002" }));
+
+            Envelope again = Parse(envelope.GetER7(new HL7ParserOptions()));
+            Assert.That(again.HL7Messages.Select(m => m.MSH.MessageControlID), Is.EqualTo(new[] { "MSG00001", "LAB0001", "MSG00002" }));
+        }
+
+        [Test]
+        public void An_ORU_R01_keeps_each_OBX_in_its_observation_and_writes_them_back()
+        {
+            ORU_R01 message = (ORU_R01)Parse(Oru).HL7Message;
+
+            ORDER_OBSERVATION_ORU_R01 order = message.PATIENT_RESULT[0].ORDER_OBSERVATION[0];
+            Assert.That(order.OBR.UniversalServiceIdentifier.Identifier, Is.EqualTo("CBC"));
+            OBX[] results = order.OBSERVATION.SelectMany(o => o.OBX).ToArray();
+            Assert.That(results.Select(o => o.ObservationIdentifier.Identifier), Is.EqualTo(new[] { "WBC", "HGB", "COM" }));
+            Assert.That(results[1].ValueType, Is.EqualTo("NM"));
+            Assert.That(results[1].Units.Identifier, Is.EqualTo("g/dL"));
+            Assert.That(results[2].AbnormalFlags[0].Identifier, Is.EqualTo("A"));
+
+            string written = message.GetER7(new HL7ParserOptions());
+            Assert.That(written.Split('\r').Count(s => s.StartsWith("OBX|")), Is.EqualTo(3));
+            ORU_R01 again = (ORU_R01)Parse(written).HL7Message;
+            OBX[] back = again.PATIENT_RESULT[0].ORDER_OBSERVATION[0].OBSERVATION.SelectMany(o => o.OBX).ToArray();
+            Assert.That(back.Select(o => o.ObservationValue[0].GetER7(new HL7ParserOptions())), Is.EqualTo(new[] { "7.2", "13.9", "see note" }));
+            Assert.That(back.Select(o => o.ObservationResultStatus), Is.EqualTo(new[] { "F", "F", "F" }));
+        }
+
+        private static readonly HL7Version[] Versions =
+        {
+            HL7Version.v23, HL7Version.v231, HL7Version.v24, HL7Version.v25, HL7Version.v251,
+            HL7Version.v26, HL7Version.v27, HL7Version.v28, HL7Version.v281
+        };
+
+        [TestCaseSource(nameof(Versions))]
+        public void A_built_message_is_written_and_parses_back_to_the_same_values(HL7Version version)
+        {
+            ADT_A01 message = new ADT_A01();
+            message.EVN = new EVN { RecordedDateTime = new DTM { Value = new DateTime(2024, 3, 4, 5, 6, 7) } };
+            message.PID = new PID
+            {
+                SetIDPatientID = "1",
+                PatientIdentifierListInternal = new[] { new CX { ID = "123" }, new CX { ID = "456" } },
+                PatientName = new[] { new XPN { FamilyName = new FN { Surname = "Doe" }, GivenName = "John" } },
+            };
+            message.PV1 = new PV1 { SetIDPatientVisit = "1", PatientClass = new CWE { Identifier = "I" } };
+            HL7ParserOptions options = new HL7ParserOptions { Version = version };
+            message.SetValuesOnMSH(options);
+
+            string text = message.GetER7(options);
+            ADT_A01 back = (ADT_A01)Parse(text).HL7Message;
+
+            Assert.That(back.MSH.VersionID.VersionID, Is.EqualTo(HL7VersionUtil.GetVersionText(version)));
+            Assert.That(back.MSH.MessageType.MessageCode + "^" + back.MSH.MessageType.TriggerEvent, Is.EqualTo("ADT^A01"));
+            Assert.That(back.EVN.RecordedDateTime.Value, Is.EqualTo(new DateTime(2024, 3, 4, 5, 6, 7)));
+            Assert.That(back.PID.PatientIdentifierListInternal.Select(c => c.ID), Is.EqualTo(new[] { "123", "456" }));
+            Assert.That(back.PID.PatientName[0].FamilyName.Surname, Is.EqualTo("Doe"));
+            Assert.That(back.PV1.PatientClass.Identifier, Is.EqualTo("I"));
+            Assert.That(back.GetER7(options), Is.EqualTo(text));
+        }
+
+        [Test]
+        public void A_missing_required_segment_fails_a_strict_parse_and_is_reported_by_a_tolerant_one()
+        {
+            string withoutPid = Adt.Replace(Pid + "\r", "");
+
+            SegmentRequiredException error = Assert.Throws<SegmentRequiredException>(() => Parse(withoutPid, ParserMode.Strict));
+            Assert.That(error.Message, Does.Contain("PID"));
+
+            Envelope envelope = Parse(withoutPid, ParserMode.Tolerant);
+            ADT_A01 message = (ADT_A01)envelope.HL7Message;
+            Assert.That(envelope.HadParserErrors(), Is.True);
+            Assert.That(envelope.GetParserErrors(), Has.Some.Contains("REQUIRED PID"));
+            Assert.That(message.PID, Is.Null);
+            Assert.That(message.PV1.PatientClass.Identifier, Is.EqualTo("I"));
+        }
+
+        [Test]
+        public void A_tolerant_parse_takes_a_required_segment_found_out_of_order()
+        {
+            string outOfOrder = Adt.Replace("EVN|A01|20240101120000\r" + Pid, Pid + "\rEVN|A01|20240101120000");
+
+            ADT_A01 message = (ADT_A01)Parse(outOfOrder, ParserMode.Tolerant).HL7Message;
+
+            Assert.That(message.EVN.EventTypeCode, Is.EqualTo("A01"));
+            Assert.That(message.PID.PatientName[0].FamilyName.Surname, Is.EqualTo("Doe"));
+        }
+
+        [Test]
+        public void Repeats_are_split_and_an_escaped_delimiter_stays_inside_its_field()
+        {
+            ADT_A01 message = (ADT_A01)Parse(Adt).HL7Message;
+
+            Assert.That(message.PID.PatientIdentifierListInternal.Select(c => c.ID + "/" + c.IdentifierTypeCode), Is.EqualTo(new[] { "12345/MR", "67890/PI" }));
+            Assert.That(message.PID.PhoneNumberHome, Has.Length.EqualTo(1));
+            Assert.That(message.PID.PhoneNumberHome[0].TelephoneNumber, Is.EqualTo("555\\F\\1234"));
+
+            string[] written = message.GetER7(new HL7ParserOptions()).Split('\r').Single(s => s.StartsWith("PID|")).Split('|');
+            Assert.That(written[3], Is.EqualTo("12345^^^HOSP^MR~67890^^^CLIN^PI"));
+            Assert.That(written[13], Is.EqualTo("555\\F\\1234"));
+        }
+
+        [Test]
+        public void Subcomponents_and_the_header_separators_are_kept_when_written()
+        {
+            string custom = Adt.Replace("HOSP^MR", "HOSP&1.2.3&ISO^MR").Replace("|", "#").Replace("^", "!").Replace("~", "*").Replace("&", "$");
+
+            ADT_A01 message = (ADT_A01)Parse(custom).HL7Message;
+            HD authority = message.PID.PatientIdentifierListInternal[0].AssigningAuthority;
+            Assert.That(new[] { authority.NamespaceID, authority.UniversalID, authority.UniversalIDType }, Is.EqualTo(new[] { "HOSP", "1.2.3", "ISO" }));
+            Assert.That(message.PID.PatientName[0].GivenName, Is.EqualTo("John"));
+
+            string written = message.GetER7(new HL7ParserOptions(message));
+            Assert.That(written, Does.Contain("#SENDFAC#"));
+            Assert.That(written, Does.Contain("PID#1##12345!!!HOSP$1.2.3$ISO!MR*67890!!!CLIN!PI##Doe!John!A#"));
+            HD again = ((ADT_A01)Parse(written).HL7Message).PID.PatientIdentifierListInternal[0].AssigningAuthority;
+            Assert.That(again.UniversalID, Is.EqualTo("1.2.3"));
+        }
+
+        [Test]
+        public void A_field_table_attribute_is_a_platform_rule_that_validates_the_field()
+        {
+            PropertyInfo sex = typeof(PID).GetProperty("Sex");
+            RuleAttribute table = sex.GetCustomAttributes(typeof(RuleAttribute), true).Cast<RuleAttribute>().Single();
+            Assert.That(table, Is.InstanceOf<AdministrativeSexAttribute>());
+
+            PID pid = ((ADT_A01)Parse(Adt).HL7Message).PID;
+            Assert.That(ValidationEngine.RunRulesOnObject(pid), Is.Empty);
+            Assert.That(table.RunRule("Sex", pid, pid.Sex), Is.Empty);
+        }
+    }
+}
