@@ -1,4 +1,3 @@
-using TorveNor.ServiceLayer.Services.ConfigurationStorage.Attributes;
 using TorveNor.Utilities.Data;
 using System;
 using TorveNor.Data.ORMapper;

@@ -11,21 +11,16 @@ using System.ComponentModel;
 using TorveNor.Design.Flow;
 using TorveNor.Utilities;
 using TorveNor.Design.DataStructure;
-using Decisions.FlowSets.Results;
 using TorveNor.ServiceLayer.Services.CodeBucket;
 using TorveNor.ServiceLayer.Utilities;
-using Decisions.FlowSets.Data;
 using TorveNor.Design.Flow.Mapping;
-using TorveNor.StandardLibrary.Runtime.Utilities;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.ConfigurationStorage;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using TorveNor.Design.ConfigurationStorage.DataGraph;
-using TorveNor.ServiceLayer.Services.Folder.Behaviors;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.ServiceLayer.Runtime.ExtensionFinders;
 
 namespace Decisions.FlowSets
 {

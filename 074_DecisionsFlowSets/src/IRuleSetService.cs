@@ -1,5 +1,4 @@
 using TorveNor.Data.ORMapper;
-using TorveNor.Design.ConfigurationStorage.BaseClasses;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;

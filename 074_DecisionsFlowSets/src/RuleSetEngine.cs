@@ -1,17 +1,14 @@
-using Decisions.FlowSets.ComputerScoringFlows;
 using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.Flow.Service.Execution;
-using TorveNor.Module.Services.ExecLogging;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Tagging;
-using TorveNor.ServiceLayer.SimpleTypes;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;
 using TorveNor.Utilities.Data;
@@ -241,7 +238,7 @@ namespace Decisions.FlowSets
             // A record is written whenever the run is intercepted, even when detail storage is
             // turned off, because RerunInterceptRules needs the saved start data to replay the
             // run.
-            if (isIntercepted || d.ResultDetailStorage != RunResultDetails.NonSaved)
+            if (isIntercepted || d.ResultDetailStorage != RunResultDetails.None)
             {
                 ctx = currentResult ?? new RuleSetResultData();
                 // The Id is the flow tracking id, so one tracking id has at most one result
@@ -277,7 +274,7 @@ namespace Decisions.FlowSets
                 else
                 {
                     // This branch covers any other storage setting that reaches here. In practice
-                    // that means NonSaved on an intercepted run, where only the intercepting
+                    // that means None on an intercepted run, where only the intercepting
                     // results are kept.
                     storableResults = storableResults.Where(s => s.Intercept).ToArray();
                 }

@@ -77,7 +77,7 @@ namespace Decisions.FlowSets {
         /// </summary>
         public BaseActionType[] GetEntityActions(AbstractUserContext userContext, EntityActionType[] types) {
             List<BaseActionType> actions = new List<BaseActionType>();
-            if (RuleType == RulesSetRuleType.ActionRule || RuleType == RulesSetRuleType.Flow || RuleType == RulesSetRuleType.TruthTable || RuleType == RulesSetRuleType.InterceptRule) {
+            if (RuleType == RulesSetRuleType.ActionRule || RuleType == RulesSetRuleType.EvaluationRule || RuleType == RulesSetRuleType.TruthTable || RuleType == RulesSetRuleType.InterceptRule) {
                 actions.Add(new EditRuleAction(this.Id) {
                     SampleId = RuleSetRunId
                 });

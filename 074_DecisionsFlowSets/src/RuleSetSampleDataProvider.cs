@@ -1,6 +1,5 @@
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow.Service.Debugging.Samples;
-using TorveNor.ProjectConversion;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.Utilities;
 

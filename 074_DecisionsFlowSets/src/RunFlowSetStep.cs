@@ -1,4 +1,3 @@
-using Decisions.Silverlight.UI.Utilities;
 using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.ConfigurationStorage.Attributes;
@@ -240,7 +239,7 @@ namespace Decisions.FlowSets
 
                 if (this.GetData() != null)
                 {
-                    if (this.GetData().FlowSetType == FlowSetTypes.RuleFlowSet)
+                    if (this.GetData().FlowSetType == FlowSetTemplateType.Parameterized)
                     {
                         if (!AutoMapData)
                         {
@@ -260,7 +259,7 @@ namespace Decisions.FlowSets
                     }
 
                     // The run name and description are only needed when result details are stored.
-                    if (GetData().ResultDetailStorage != FlowSetTemplateFolderData.ResultStorage.None)
+                    if (GetData().ResultDetailStorage != RunResultDetails.None)
                     {
                         dds.Add(new DataDescription(typeof(string), RULE_SET_RUN_NAME));
                         dds.Add(new DataDescription(typeof(string), RULE_SET_RUN_DESCRIPTION));

@@ -6,11 +6,18 @@ namespace TorveNor
     {
         None,
         NotSet = None,
+        Unset = None,
         Recommended,
         /// <summary>A low-severity issue: it warns, as Recommended does.</summary>
         Low = Recommended,
         Warning = Recommended,
         Fatal,
-        Save = Fatal
+        /// <summary>A serious issue: it blocks, as Fatal does.</summary>
+        High = Fatal,
+        Save = Fatal,
+        /// <summary>The first level: it blocks, as Fatal does.</summary>
+        Level1 = Fatal,
+        /// <summary>Notifies, and warns when the user saves by hand: as Recommended.</summary>
+        NotifyAndWarnOnManual = Recommended
     }
 }

@@ -131,6 +131,12 @@ namespace TorveNor
         /// <summary>A file that every line, debug and info too, is added to (a program's own log); null for none.</summary>
         public static string FilePath { get; set; }
 
+        /// <summary>The platform's log file: FilePath, else Logs/platform.log beside the program.</summary>
+        public static string LogFilePath
+        {
+            get { return FilePath ?? System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "platform.log"); }
+        }
+
         private static readonly object fileLock = new object();
 
         private void Write(bool shown, string level, Exception exception, string message, object[] args)

@@ -25,5 +25,11 @@ namespace TorveNor
         public static string BaseUrl { get; set; }
 
         public static Binding Binding { get; set; }
+
+        /// <summary>The name of the instance the clients talk to: the instance segment of BaseUrl (.../decisions/&lt;name&gt;/API/).</summary>
+        public static string InstanceName
+        {
+            get { return TorveNor.ServiceLayer.Settings.InstanceSettings.AppDomainName; }
+        }
     }
 }

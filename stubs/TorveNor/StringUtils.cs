@@ -6,6 +6,25 @@ namespace TorveNor
 {
     public static class StringUtils
     {
+        /// <summary>
+        /// The characters that hex codes in 0x notation give, one after another: "0x0B" gives
+        /// vertical tab, "0x1C0x0D" gives file separator and carriage return.
+        /// </summary>
+        public static char[] ConvertHexCodeStringToCharacterArray(string hexCodes)
+        {
+            if (string.IsNullOrEmpty(hexCodes))
+            {
+                return new char[0];
+            }
+            string[] codes = hexCodes.Replace(" ", string.Empty).Split(new[] { "0x", "0X" }, StringSplitOptions.RemoveEmptyEntries);
+            char[] result = new char[codes.Length];
+            for (int i = 0; i < codes.Length; i++)
+            {
+                result[i] = (char)Convert.ToInt32(codes[i], 16);
+            }
+            return result;
+        }
+
         /// <summary>The name with only the characters a language identifier may hold (letters, digits, '_').</summary>
         public static string StripInvalidCharactersFromLanguageName(string name)
         {

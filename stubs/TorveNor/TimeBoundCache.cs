@@ -20,8 +20,8 @@ namespace TorveNor
             this.absolute = absolute;
         }
 
-        /// <summary>A cache with a name (the platform lists its caches by name).</summary>
-        public TimeBoundCache(TimeSpan sliding, TimeSpan absolute, string name) : this(sliding, absolute)
+        /// <summary>A cache with a name (the platform lists its caches by name); entries end at the latest after <paramref name="timeoutToRemoveStale"/>.</summary>
+        public TimeBoundCache(TimeSpan sliding, TimeSpan timeoutToRemoveStale, string name = null) : this(sliding, timeoutToRemoveStale)
         {
         }
 
@@ -48,6 +48,25 @@ namespace TorveNor
                 lock (entries)
                 {
                     entries[key] = new Entry { Value = value, Stored = DateTime.UtcNow, Used = DateTime.UtcNow };
+                }
+            }
+        }
+
+        /// <summary>The keys of the entries that have not ended.</summary>
+        public TKey[] AllKeys
+        {
+            get
+            {
+                lock (entries)
+                {
+                    DateTime now = DateTime.UtcNow;
+                    List<TKey> keys = new List<TKey>();
+                    foreach (KeyValuePair<TKey, Entry> entry in entries)
+                    {
+                        if (now - entry.Value.Used <= sliding && now - entry.Value.Stored <= absolute)
+                            keys.Add(entry.Key);
+                    }
+                    return keys.ToArray();
                 }
             }
         }

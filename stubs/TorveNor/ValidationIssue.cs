@@ -9,6 +9,11 @@ namespace TorveNor
         {
         }
 
+        public ValidationIssue(object source, string message, string detail)
+            : this(source, message, detail, BreakLevel.Fatal, null)
+        {
+        }
+
         public ValidationIssue(string message)
             : this(null, message, null, BreakLevel.Warning, null)
         {
@@ -19,7 +24,7 @@ namespace TorveNor
         {
         }
 
-        public ValidationIssue(object source, string message, string detail, BreakLevel breakLevel, string propertyName = null)
+        public ValidationIssue(object source, string message, string detail = null, BreakLevel breakLevel = BreakLevel.Fatal, string propertyName = null)
         {
             Source = source;
             Message = message;
@@ -31,6 +36,12 @@ namespace TorveNor
         public object Source { get; private set; }
 
         public string Message { get; private set; }
+
+        /// <summary>Why the issue is raised (its Message).</summary>
+        public string Reason
+        {
+            get { return Message; }
+        }
 
         public string Detail { get; private set; }
 

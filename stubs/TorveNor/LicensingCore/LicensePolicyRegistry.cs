@@ -12,6 +12,12 @@ namespace TorveNor.LicensingCore
             get { return false; }
         }
 
+        /// <summary>The platform licence's policy (which allows nothing here).</summary>
+        public static LicensePolicy GetLicensePolicy()
+        {
+            return new LicensePolicy();
+        }
+
         public static ModuleLicenseDetail[] ModuleLicenses
         {
             get { return new ModuleLicenseDetail[0]; }

@@ -58,6 +58,12 @@ namespace TorveNor.ServiceLayer
         }
 
         /// <summary>A short name of the entity for lists.</summary>
+        /// <summary>The entity's primary key as text.</summary>
+        public string GetPrimaryKeyValue()
+        {
+            return TorveNor.Data.ORMapper.ORMPrimaryKeyFieldAttribute.GetKeyOnObject(this, false);
+        }
+
         public virtual string GetEntityShortName()
         {
             return ToString();

@@ -13,8 +13,30 @@ namespace TorveNor.ServiceLayer
     /// (entity_id). Columns: entity_id, extension_id, extension_id_type, entity_type_name.
     /// </summary>
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/TorveNor.ServiceLayer")]
+    [KnownType("GetKnownTypes")]
     public abstract class AbstractEntityExtensionData : BaseORMEntity
     {
+        private static System.Type[] knownTypes;
+
+        // A service that takes or gives extension data passes any loaded module's kind of it (such
+        // as an asset's computer), as the platform does.
+        private static System.Collections.Generic.IEnumerable<System.Type> GetKnownTypes()
+        {
+            if (knownTypes == null)
+            {
+                knownTypes = System.AppDomain.CurrentDomain.GetAssemblies()
+                    .Where(a => !a.IsDynamic)
+                    .SelectMany(a =>
+                    {
+                        try { return a.GetTypes(); }
+                        catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+                    })
+                    .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && typeof(AbstractEntityExtensionData).IsAssignableFrom(t) && t.IsDefined(typeof(DataContractAttribute), false))
+                    .ToArray();
+            }
+            return knownTypes;
+        }
+
         [ORMPrimaryKeyField]
         private string entityId;
 

@@ -9,8 +9,17 @@ namespace TorveNor.ServiceLayer
     /// <see cref="ModuleSettingsAccessor{T}"/>. Its key column is module_settings_id.
     /// </summary>
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/TorveNor.ServiceLayer")]
-    public abstract class AbstractModuleSettings : AbstractFolderEntity
+    public abstract class AbstractModuleSettings : AbstractFolderEntity, TorveNor.Design.ConfigurationStorage.IWritable
     {
+        /// <summary>Writes what the settings keep outside their [WritableValue] members (nothing, here).</summary>
+        public virtual void Save(TorveNor.Design.ConfigurationStorage.WriteStream stream)
+        {
+        }
+
+        public virtual void Read(TorveNor.Design.ConfigurationStorage.ReadStream stream)
+        {
+        }
+
         /// <summary>The folder module settings are kept in.</summary>
         public const string SettingsFolderId = "SETTINGS_SYSTEM_FOLDER";
 

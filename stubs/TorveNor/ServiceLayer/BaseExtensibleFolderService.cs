@@ -45,6 +45,16 @@ namespace TorveNor.ServiceLayer
             return FolderService.Instance.GetByID(context, folderId);
         }
 
+        public virtual Folder[] GetSubFolders(AbstractUserContext userContext, string id)
+        {
+            return FolderService.Instance.GetSubFolders(userContext, id);
+        }
+
+        public virtual Folder GetFolderByParentIDAndName(AbstractUserContext userContext, string parentFolderId, string folderName)
+        {
+            return FolderService.Instance.GetFolderByParentIDAndName(userContext, parentFolderId, folderName);
+        }
+
         public virtual bool Exists(AbstractUserContext context, string folderId)
         {
             return FolderService.Instance.Exists(context, folderId);

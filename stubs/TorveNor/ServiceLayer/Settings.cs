@@ -23,6 +23,12 @@ namespace TorveNor.ServiceLayer
 
         private static Settings settings;
 
+        /// <summary>The server's settings file: Settings/Settings.xml in the instance's base folder.</summary>
+        public static string SettingsFilePath
+        {
+            get { return System.IO.Path.Combine(InstanceSettings.BaseDirectory, "Settings", "Settings.xml"); }
+        }
+
         public static Settings GetSettings()
         {
             if (settings == null)
@@ -41,6 +47,11 @@ namespace TorveNor.ServiceLayer
 
         public ServerType ServerType { get; set; }
 
+        public ServerType GetServerType()
+        {
+            return ServerType;
+        }
+
         public string ServerName { get; set; }
 
         /// <summary>The host (and port) of the application store's server, without a scheme.</summary>
@@ -48,21 +59,38 @@ namespace TorveNor.ServiceLayer
 
         private string portalBaseUrl;
 
-        /// <summary>The portal's base URL: the one set, else the instance's address (the base URL without "API/").</summary>
+        public const string PortalUrlSetting = "TORVENOR_PORTAL_URL";
+
+        /// <summary>
+        /// The portal's base URL: the one set, else the setting TORVENOR_PORTAL_URL (an environment
+        /// variable), else the instance's address (the base URL without "API/").
+        /// </summary>
         public string PortalBaseUrl
         {
             get
             {
                 if (!string.IsNullOrEmpty(portalBaseUrl))
                     return portalBaseUrl;
+                string configured = Environment.GetEnvironmentVariable(PortalUrlSetting);
+                if (!string.IsNullOrEmpty(configured))
+                    return configured;
                 string baseUrl = ServiceClientFactory.BaseUrl;
                 return baseUrl.EndsWith("API/", StringComparison.OrdinalIgnoreCase) ? baseUrl.Substring(0, baseUrl.Length - 4) : baseUrl;
             }
             set { portalBaseUrl = value; }
         }
 
+        /// <summary>Whether the server hosts the instances of many customers (a multi-tenant server).</summary>
+        public bool IsMultiTenantServer { get; set; }
+
+        /// <summary>Whether the server accepts any certificate of the servers it calls.</summary>
+        public bool IgnoreAllCertificateErrors { get; set; }
+
         /// <summary>The kind of database the platform keeps its own data in.</summary>
         public DataBaseTypeEnum DataBaseType { get; set; }
+
+        /// <summary>True while the server is taken off line (work queues stop handing out work); false by default.</summary>
+        public bool Offline { get; set; }
 
         private static string Setting(string name, string defaultValue)
         {
@@ -88,6 +116,12 @@ namespace TorveNor.ServiceLayer
             }
 
             public static InstanceType TypeOfInstance { get; set; }
+
+            /// <summary>The folder of the running program (where the platform's assemblies are).</summary>
+            public static string BaseDirectory
+            {
+                get { return AppDomain.CurrentDomain.BaseDirectory; }
+            }
 
             public static string AppDomainName
             {

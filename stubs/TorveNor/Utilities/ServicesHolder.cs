@@ -34,6 +34,20 @@ namespace TorveNor.Utilities
             return GetService(typeof(T)) as T;
         }
 
+        /// <summary>The service registered for the contract; when there is none, the one <paramref name="create"/> makes, registered.</summary>
+        public static T GetService<T>(Func<T> create) where T : class
+        {
+            lock (services)
+            {
+                object service;
+                if (services.TryGetValue(typeof(T), out service))
+                    return (T)service;
+                T created = create();
+                services[typeof(T)] = created;
+                return created;
+            }
+        }
+
         public static object GetService(Type contract)
         {
             lock (services)

@@ -8,8 +8,19 @@ namespace TorveNor.Data.DataTypes
     [DataContract]
     public class Date
     {
+        public Date()
+        {
+        }
+
+        /// <summary>The date of a DateTime.</summary>
+        public Date(DateTime value)
+        {
+            Value = value.Date;
+        }
+
+        /// <summary>The date, or null when there is none.</summary>
         [DataMember]
-        public DateTime Value { get; set; }
+        public DateTime? Value { get; set; }
 
         /// <summary>The date of a DateTime (added by issue 7).</summary>
         public static explicit operator Date(DateTime value)

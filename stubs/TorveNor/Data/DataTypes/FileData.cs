@@ -7,6 +7,10 @@ namespace TorveNor.Data.DataTypes
     [DataContract]
     public class FileData
     {
+        public FileData()
+        {
+        }
+
         public FileData(string fileName, byte[] contents)
         {
             FileName = fileName;

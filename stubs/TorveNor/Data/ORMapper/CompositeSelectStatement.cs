@@ -238,8 +238,18 @@ namespace TorveNor.Data.ORMapper
             if (PrimaryTable == null)
                 throw new InvalidOperationException("The select has no primary table.");
             string sql = PrimaryTable.FromSql();
-            foreach (JoinDefinition join in JoinList)
-                sql += " " + join.ToSql(context);
+            // In a join's condition a value "alias.column" of one of the select's tables names that column.
+            context.ColumnReferencePrefixes = new[] { PrimaryTable }.Concat(JoinList.Select(j => j.Table)).Where(t => t != null)
+                .Select(t => (t.Alias ?? t.TableName) + ".").ToArray();
+            try
+            {
+                foreach (JoinDefinition join in JoinList)
+                    sql += " " + join.ToSql(context);
+            }
+            finally
+            {
+                context.ColumnReferencePrefixes = null;
+            }
             return sql;
         }
 

@@ -420,6 +420,9 @@ namespace TorveNor.Data.ORMapper
                 hooks.BeforeSave();
             ORMColumnInfo key = info.Key;
             bool assignRowId = false;
+            // The audit's listeners hear of stored platform entities (as added or updated).
+            bool audited = entity is TorveNor.ServiceLayer.AbstractEntity && TorveNor.ServiceLayer.Services.AuditService.AuditService.Instance.HasListeners;
+            bool added = audited && (key == null || ORMEntityKey.Get(entity) == null || FetchById(entity.GetType(), ORMEntityKey.Get(entity).ToString()) == null);
             if (key != null)
             {
                 object keyValue = key.GetValue(entity);
@@ -471,6 +474,8 @@ namespace TorveNor.Data.ORMapper
                 baseEntity.OnReadOrStored();
                 baseEntity.OnStored();
             }
+            if (audited)
+                TorveNor.ServiceLayer.Services.AuditService.AuditService.Instance.EntityChanged((IORMEntity)entity, added ? TorveNor.ServiceLayer.Services.AuditService.ChangeType.Add : TorveNor.ServiceLayer.Services.AuditService.ChangeType.Update);
         }
 
         /// <summary>A related entity that was set but never stored is stored first, so its key can be written.</summary>
@@ -571,6 +576,8 @@ namespace TorveNor.Data.ORMapper
             BaseORMEntity baseEntity = entity as BaseORMEntity;
             if (baseEntity != null)
                 baseEntity.OnDeleted();
+            if (entity is TorveNor.ServiceLayer.AbstractEntity && TorveNor.ServiceLayer.Services.AuditService.AuditService.Instance.HasListeners)
+                TorveNor.ServiceLayer.Services.AuditService.AuditService.Instance.EntityChanged((IORMEntity)entity, TorveNor.ServiceLayer.Services.AuditService.ChangeType.Delete);
         }
 
         /// <summary>The items of one-to-many fields that cascade deletes go with their owner.</summary>

@@ -16,6 +16,18 @@ namespace TorveNor.Data.ORMapper
             return cache;
         }
 
+        /// <summary>The stored entity with the id, or null.</summary>
+        public T GetById(string id)
+        {
+            return string.IsNullOrEmpty(id) ? null : new DynamicORM().Fetch(typeof(T), id) as T;
+        }
+
+        /// <summary>The stored entities that match.</summary>
+        public T[] FindAll(System.Predicate<T> match)
+        {
+            return AllEntities.Where(e => match(e)).ToArray();
+        }
+
         public T[] AllEntities
         {
             get { return new DynamicORM().Fetch(typeof(T)).OfType<T>().ToArray(); }

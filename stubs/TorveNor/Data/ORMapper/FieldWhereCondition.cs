@@ -43,6 +43,8 @@ namespace TorveNor.Data.ORMapper
                 case QueryMatchType.FieldToField:
                     return column + " = " + SqlBuildContext.QuoteName(Convert.ToString(Value));
             }
+            if (MatchType == QueryMatchType.Equals && context.IsColumnReference(Value))
+                return column + " = " + SqlBuildContext.QuoteName((string)Value);
             if (Value == null)
             {
                 if (MatchType == QueryMatchType.NotEquals || MatchType == QueryMatchType.NotEqual)

@@ -36,6 +36,20 @@ namespace TorveNor.Data.ORMapper
             return key != null ? key.Member : null;
         }
 
+        /// <summary>The primary key of an entity as text, or null (no key, or <paramref name="throwIfMissing"/> false and none set).</summary>
+        public static string GetKeyOnObject(object entity)
+        {
+            return GetKeyOnObject(entity, false);
+        }
+
+        public static string GetKeyOnObject(object entity, bool throwIfMissing)
+        {
+            object key = entity == null ? null : ORMEntityKey.Get(entity);
+            if (key == null && throwIfMissing)
+                throw new InvalidOperationException("The entity has no primary key value.");
+            return key != null ? key.ToString() : null;
+        }
+
         /// <summary>The primary key attribute of an entity type, or null.</summary>
         public static ORMPrimaryKeyFieldAttribute GetPrimaryKeyAttribute(Type type)
         {

@@ -7,6 +7,7 @@ namespace TorveNor.Data.ORMapper
     {
         ForeignKey,
         Parent,
-        Lazy
+        Lazy,
+        OneToOne
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in helper of the platform's ORM (TorveNor.Data.ORMapper): collects SQL parameters.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace TorveNor.Data.ORMapper
@@ -20,6 +21,15 @@ namespace TorveNor.Data.ORMapper
         }
 
         internal ORMTypeInfo Entity { get; set; }
+
+        /// <summary>While a join's condition is written: the "alias." prefixes whose values name columns.</summary>
+        internal string[] ColumnReferencePrefixes { get; set; }
+
+        internal bool IsColumnReference(object value)
+        {
+            string text = value as string;
+            return text != null && ColumnReferencePrefixes != null && ColumnReferencePrefixes.Any(p => text.StartsWith(p, StringComparison.OrdinalIgnoreCase) && text.Length > p.Length && text.IndexOf(' ') < 0);
+        }
 
         internal List<KeyValuePair<string, object>> Parameters { get; private set; }
 

@@ -17,7 +17,7 @@ namespace TorveNor.Design.ConfigurationStorage
             return WritableHelper.Read(data);
         }
 
-        public static T Deserialize<T>(byte[] data, ReferenceUpdatePolicy policy)
+        public static T Deserialize<T>(byte[] data, ReferenceUpdatePolicy policy = default(ReferenceUpdatePolicy))
         {
             return WritableHelper.Read<T>(data, policy);
         }

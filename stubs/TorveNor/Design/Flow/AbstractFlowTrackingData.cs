@@ -40,6 +40,12 @@ namespace TorveNor.Design.Flow
         /// <summary>The flow's data as it is now.</summary>
         public FlowStateData LastFlowStateData { get; private set; }
 
+        /// <summary>The flow data of the run (LastFlowStateData): a step that changes it changes what later steps get.</summary>
+        public FlowStateData GetFlowStateData()
+        {
+            return LastFlowStateData;
+        }
+
         public Flow GetFlow()
         {
             return flow;

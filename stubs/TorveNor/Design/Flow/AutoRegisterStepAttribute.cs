@@ -15,7 +15,25 @@ namespace TorveNor.Design.Flow
             Categories = categories ?? new string[0];
         }
 
+        /// <summary>A step offered for data of one type: the input that takes the data, its type and whether it is a list.</summary>
+        public AutoRegisterStepAttribute(string name, string inputName, Type inputType, bool inputIsList, params string[] categories)
+            : this(name, categories)
+        {
+            InputName = inputName;
+            InputType = inputType;
+            InputIsList = inputIsList;
+        }
+
         public string Name { get; private set; }
+
+        public string InputName { get; private set; }
+
+        public Type InputType { get; private set; }
+
+        public bool InputIsList { get; private set; }
+
+        /// <summary>The category path the step was listed under before (kept for flows that name it so).</summary>
+        public string[] OldCategory { get; set; }
 
         public string[] Categories { get; private set; }
     }

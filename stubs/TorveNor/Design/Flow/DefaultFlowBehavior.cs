@@ -9,7 +9,7 @@ namespace TorveNor.Design.Flow
     /// A flow's behaviour: what the designer shows, the inputs and outputs the flow declares, and
     /// the input values it gets before it runs. This default changes nothing.
     /// </summary>
-    public class DefaultFlowBehavior
+    public class DefaultFlowBehavior : IFlowBehavior
     {
         /// <summary>The behaviour's name: its class name in words.</summary>
         public virtual string Name
@@ -20,6 +20,12 @@ namespace TorveNor.Design.Flow
         public virtual bool IsUserSettable
         {
             get { return true; }
+        }
+
+        /// <summary>Whether the flow may hold only synchronous steps.</summary>
+        public virtual bool OnlySyncSteps
+        {
+            get { return false; }
         }
 
         public virtual bool ShowFlowInputs

@@ -154,6 +154,30 @@ namespace TorveNor.Design.Flow
             return Start(flow, data, false, Guid.NewGuid().ToString()).FlowTrackingID;
         }
 
+        private static readonly ConcurrentDictionary<string, PrimaryFlowTrackingData> started = new ConcurrentDictionary<string, PrimaryFlowTrackingData>();
+
+        /// <summary>
+        /// Starts a flow and returns its tracking id; what it has to tell its caller (it completed,
+        /// failed or waits) is then read once with GetInstructionForCurrentUser.
+        /// </summary>
+        public static string Start(Flow flow, FlowStateData data, bool inDebugMode)
+        {
+            PrimaryFlowTrackingData tracking = Start(flow, data, inDebugMode, Guid.NewGuid().ToString());
+            started[tracking.FlowTrackingID] = tracking;
+            return tracking.FlowTrackingID;
+        }
+
+        /// <summary>The instruction of a run started with Start(flow, data, inDebugMode): how it ended, or null while it waits.</summary>
+        public static FlowExecutionStateInstruction GetInstructionForCurrentUser(string flowTrackingId, bool wait)
+        {
+            PrimaryFlowTrackingData tracking;
+            if (!started.TryRemove(flowTrackingId, out tracking))
+            {
+                tracking = GetTopFlowTrackingData(flowTrackingId);
+            }
+            return tracking == null ? null : tracking.GetInstructionForCurrentUser();
+        }
+
         /// <summary>
         /// Starts a flow under the given tracking id and runs it as far as it goes on this thread;
         /// the tracking data tells how it ended (GetLastInstruction) or where it waits.

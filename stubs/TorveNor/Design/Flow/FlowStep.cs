@@ -44,6 +44,27 @@ namespace TorveNor.Design.Flow
             set { stepId = value; }
         }
 
+        /// <summary>The step's id in its flow (StepId).</summary>
+        public string Id
+        {
+            get { return StepId; }
+        }
+
+        [WritableValue]
+        private string description;
+
+        public string Description
+        {
+            get { return description; }
+            set { description = value; }
+        }
+
+        /// <summary>Adds a mapping of one of the step's inputs (replacing one for the same input).</summary>
+        public void AddInputMapping(IInputMapping mapping)
+        {
+            InputMapping = (InputMapping ?? new IInputMapping[0]).Where(m => m.InputDataName != mapping.InputDataName).Concat(new[] { mapping }).ToArray();
+        }
+
         public override string Name
         {
             get { return name ?? (wrappedStep == null ? null : wrappedStep.GetType().Name); }

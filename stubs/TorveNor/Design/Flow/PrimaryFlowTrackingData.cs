@@ -11,6 +11,26 @@ namespace TorveNor.Design.Flow
         {
         }
 
+        private readonly System.Collections.Concurrent.ConcurrentDictionary<string, object> executionData = new System.Collections.Concurrent.ConcurrentDictionary<string, object>();
+
+        /// <summary>A value a step keeps for the run (a loop's position...), by name; null when there is none.</summary>
+        public object GetExecutionData(string name)
+        {
+            object value;
+            return executionData.TryGetValue(name, out value) ? value : null;
+        }
+
+        public void SetExecutionData(string name, object value)
+        {
+            executionData[name] = value;
+        }
+
+        public void RemoveExecutionData(string name)
+        {
+            object value;
+            executionData.TryRemove(name, out value);
+        }
+
         public override PrimaryFlowTrackingData GetTopTrackingData()
         {
             return this;

@@ -20,6 +20,15 @@ namespace TorveNor.Design.Flow
             }
         }
 
+        /// <summary>An outcome with the outputs of these pairs (name and value).</summary>
+        public ResultData(string exitPointName, params TorveNor.ServiceLayer.Services.ContextData.DataPair[] data) : this(exitPointName)
+        {
+            foreach (TorveNor.ServiceLayer.Services.ContextData.DataPair pair in data ?? new TorveNor.ServiceLayer.Services.ContextData.DataPair[0])
+            {
+                Data[pair.Name] = pair.OutputValue;
+            }
+        }
+
         public ResultData(string exitPointName, IDictionary<string, object> data) : this(exitPointName)
         {
             foreach (KeyValuePair<string, object> pair in data ?? new Dictionary<string, object>())

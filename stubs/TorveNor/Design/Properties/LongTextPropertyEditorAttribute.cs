@@ -7,6 +7,10 @@ namespace TorveNor.Design.Properties
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public class LongTextPropertyEditorAttribute : Attribute
     {
+        public LongTextPropertyEditorAttribute() : this(0)
+        {
+        }
+
         public LongTextPropertyEditorAttribute(int height)
         {
             Height = height;

@@ -1,4 +1,5 @@
 // Stand-in for the platform's type TorveNor.Design.Report.ReportDefinition.
+using System.Linq;
 
 namespace TorveNor.Design.Report
 {
@@ -8,6 +9,13 @@ namespace TorveNor.Design.Report
         public IReportFilter[] Filters { get; set; }
 
         public ReportColumn[] Columns { get; set; }
+
+        /// <summary>The fields the report's sources give.</summary>
+        public ReportFieldData[] GetAvailableFields()
+        {
+            return (Filters ?? new IReportFilter[0]).OfType<IReportDataSource>()
+                .SelectMany(source => source.ReportFields ?? new ReportFieldData[0]).ToArray();
+        }
 
         public bool HasDataSourcesOrFilters()
         {

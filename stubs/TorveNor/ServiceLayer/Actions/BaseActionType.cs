@@ -21,6 +21,12 @@ namespace TorveNor.ServiceLayer.Actions
             Name = name;
         }
 
+        public BaseActionType(string name, string description)
+            : this(name)
+        {
+            Description = description;
+        }
+
         public BaseActionType(string name, string description, string category)
             : this(name)
         {
@@ -63,9 +69,20 @@ namespace TorveNor.ServiceLayer.Actions
         [DataMember]
         public Handlers.SilverLightActionHandler SilverLightActionHandler { get; set; }
 
+        /// <summary>The web client's handler (view) that runs the action, for an action the web client runs.</summary>
+        [DataMember]
+        public Handlers.MvcActionHandler MvcActionHandler { get; set; }
+
         /// <summary>The type of entity that the action adds, if it adds one.</summary>
         [IgnoreDataMember]
         public Type ActionAddsType { get; set; }
+
+        /// <summary>The entity the action runs on when it is not the one it is offered on (its id and type name).</summary>
+        [DataMember]
+        public string InvokeEntityId { get; set; }
+
+        [DataMember]
+        public string InvokeEntityType { get; set; }
 
         public override string ToString()
         {

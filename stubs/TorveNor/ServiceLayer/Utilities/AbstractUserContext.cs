@@ -39,6 +39,9 @@ namespace TorveNor.ServiceLayer.Utilities
             return TorveNor.ServiceLayer.Services.Accounts.AccountService.Instance.GetAccountForContext(this);
         }
 
+        /// <summary>Whether the user works in the studio (the designer's portal); designer folders show there only.</summary>
+        public bool StudioPortal { get; set; }
+
         /// <summary>The user the context stands for, as text (for logs and audit).</summary>
         public virtual string GetCurrentUserString()
         {

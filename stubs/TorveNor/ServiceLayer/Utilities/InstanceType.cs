@@ -9,12 +9,15 @@ namespace TorveNor.ServiceLayer.Utilities
     public enum InstanceType
     {
         Standalone,
+        Default = Standalone,
         User,
         Control,
         Controller = Control,
         ControlInstance = Control,
         AppStore = Control,
         ApplicationStoreSite = Control,
-        InternetSale = Control
+        InternetSale = Control,
+        /// <summary>An instance that serves the web API only.</summary>
+        WebApi
     }
 }

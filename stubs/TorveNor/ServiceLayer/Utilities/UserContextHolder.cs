@@ -18,10 +18,10 @@ namespace TorveNor.ServiceLayer.Utilities
         }
 
         /// <summary>Registers the context; disposing what it returns unregisters it again.</summary>
-        public static System.IDisposable Register(AbstractUserContext userContext)
+        public static DisposableUserContext Register(AbstractUserContext userContext)
         {
             Contexts.Add(userContext);
-            return new Registration(userContext);
+            return new DisposableUserContext(userContext);
         }
 
         private class Registration : System.IDisposable

@@ -58,6 +58,12 @@ namespace TorveNor.Utilities.Data
             return Target is FieldInfo ? ((FieldInfo)Target).GetValue(instance) : ((PropertyInfo)Target).GetValue(instance, null);
         }
 
+        /// <summary>The member's attributes of a type (and, with inherit, those of the members it overrides).</summary>
+        public object[] GetCustomAttributes(Type attributeType, bool inherit)
+        {
+            return Target.GetCustomAttributes(attributeType, inherit);
+        }
+
         public void SetValue(object instance, object value)
         {
             if (Target is FieldInfo)

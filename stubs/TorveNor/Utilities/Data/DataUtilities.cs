@@ -49,6 +49,36 @@ namespace TorveNor.Utilities.Data
         }
 
         /// <summary>
+        /// Sets the member at a path of members of an object ("Address.City": the City of the
+        /// object's Address); a text value is converted to the member's type where it is a simple
+        /// type. A member on the way that is null stops it with an error.
+        /// </summary>
+        public static void SetValue(object target, string path, object value)
+        {
+            if (target == null)
+            {
+                throw new System.ArgumentNullException("target");
+            }
+            string[] names = path.Split('.');
+            object owner = target;
+            foreach (string name in names.Take(names.Length - 1))
+            {
+                owner = new DataMemberAccessor(owner.GetType(), name).GetValue(owner);
+                if (owner == null)
+                {
+                    throw new System.InvalidOperationException("The value of '" + name + "' in '" + path + "' is null");
+                }
+            }
+            DataMemberAccessor member = new DataMemberAccessor(owner.GetType(), names[names.Length - 1]);
+            System.Type type = System.Nullable.GetUnderlyingType(member.DataType) ?? member.DataType;
+            if (value != null && !type.IsInstanceOfType(value) && value is System.IConvertible && typeof(System.IConvertible).IsAssignableFrom(type))
+            {
+                value = type.IsEnum ? System.Enum.Parse(type, value.ToString(), true) : System.Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
+            }
+            member.SetValue(owner, value);
+        }
+
+        /// <summary>
         /// The value at a data path among the pairs: a pair's name, then, after each '.', a
         /// property of the value before it ("Order.Customer.Name"). False when the path leads
         /// nowhere.

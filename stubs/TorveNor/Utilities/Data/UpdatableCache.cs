@@ -40,6 +40,37 @@ namespace TorveNor.Utilities.Data
                     return items[key];
                 }
             }
+            set
+            {
+                lock (items)
+                {
+                    items[key] = value;
+                }
+            }
+        }
+
+        public bool TryGetValue(string key, out T value)
+        {
+            lock (items)
+            {
+                return items.TryGetValue(key, out value);
+            }
+        }
+
+        public void Remove(string key)
+        {
+            lock (items)
+            {
+                items.Remove(key);
+            }
+        }
+
+        public void Clear()
+        {
+            lock (items)
+            {
+                items.Clear();
+            }
         }
     }
 }

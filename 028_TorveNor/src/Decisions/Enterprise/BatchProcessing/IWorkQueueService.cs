@@ -2,13 +2,10 @@ using System;
 using System.ServiceModel;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services.ContextData;
-using TorveNor.ServiceLayer.Utilities.Exceptions;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow.FlowQueues;
 using TorveNor;
 using TorveNor.Utilities;
-using TorveNor.ServiceLayer.Services.RuleBrowser;
-using TorveNor.ServiceLayer.Services.Users;
 
 namespace Decisions.Enterprise.BatchProcessing
 {

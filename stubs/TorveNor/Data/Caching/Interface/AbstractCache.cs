@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace TorveNor.Data.Caching.Interface
 {
-    /// <summary>A cache kept in this process's memory; a missing key reads as the type's default.</summary>
+    /// <summary>A cache kept in this process's memory.</summary>
     public class AbstractCache<T> : ICache<T>
     {
         private readonly ConcurrentDictionary<string, T> items = new ConcurrentDictionary<string, T>();
@@ -22,18 +22,6 @@ namespace TorveNor.Data.Caching.Interface
         public void Put(string key, T value)
         {
             items[key] = value;
-        }
-
-        public T Get(string key)
-        {
-            T value;
-            return items.TryGetValue(key, out value) ? value : default(T);
-        }
-
-        public void Remove(string key)
-        {
-            T removed;
-            items.TryRemove(key, out removed);
         }
 
         public T[] GetAll()

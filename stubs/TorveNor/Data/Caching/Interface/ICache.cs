@@ -6,10 +6,6 @@ namespace TorveNor.Data.Caching.Interface
     {
         void Put(string key, T value);
 
-        T Get(string key);
-
-        void Remove(string key);
-
         T[] GetAll();
     }
 }

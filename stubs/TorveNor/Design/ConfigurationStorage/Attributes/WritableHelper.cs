@@ -22,6 +22,12 @@ namespace TorveNor.Design.ConfigurationStorage.Attributes
     /// </summary>
     public static class WritableHelper
     {
+        /// <summary>Whether values of the type are written this way (the type is [Writable]).</summary>
+        public static bool IsWritable(Type type)
+        {
+            return type != null && Attribute.IsDefined(type, typeof(WritableAttribute), true);
+        }
+
         public static byte[] Write(object value)
         {
             using (MemoryStream stream = new MemoryStream())

@@ -15,7 +15,7 @@ namespace TorveNor.Design.Flow.Mapping
         }
 
         public DataDescription(Type type, string name, bool isList)
-            : this(type == null ? null : new DecisionsNativeType(type), name, isList)
+            : this((DecisionsType)(type == null ? null : new DecisionsNativeType(type)), name, isList)
         {
         }
 

@@ -19,5 +19,10 @@ namespace TorveNor.ServiceLayer.Actions.Common
         }
 
         public Type EntityType { get; private set; }
+
+        /// <summary>The editor's smallest size, in pixels.</summary>
+        public int MinEditorHeight { get; set; }
+
+        public int MinEditorWidth { get; set; }
     }
 }

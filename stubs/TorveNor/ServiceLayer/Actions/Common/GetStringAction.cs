@@ -37,6 +37,9 @@ namespace TorveNor.ServiceLayer.Actions.Common
 
         public string DefaultValue { get; set; }
 
+        /// <summary>Whether the answer may not be empty.</summary>
+        public bool EnforceNotEmptyRule { get; set; }
+
         public GetTextType TextType { get; set; }
 
         public string OkActionName { get; set; }

@@ -7,5 +7,21 @@ namespace TorveNor.ServiceLayer.Actions.Handlers
     [DataContract]
     public class MvcActionHandler : ActionHandler
     {
+        public MvcActionHandler()
+        {
+        }
+
+        /// <summary>The view (action handler) the web client shows for the action, and whether it opens in a dialog.</summary>
+        public MvcActionHandler(string viewName, bool showInDialog)
+        {
+            ViewName = viewName;
+            ShowInDialog = showInDialog;
+        }
+
+        [DataMember]
+        public string ViewName { get; set; }
+
+        [DataMember]
+        public bool ShowInDialog { get; set; }
     }
 }

@@ -193,6 +193,12 @@ namespace TorveNor.ServiceLayer.Services.Accounts
         }
 
         /// <summary>Whether the password is the account's.</summary>
+        /// <summary>The account's password in clear: null, since the platform keeps only its hash.</summary>
+        public string GetPassword(Account account)
+        {
+            return null;
+        }
+
         public bool CheckPassword(string password)
         {
             return passwordHash != null && password != null && PasswordHash.Verify(password, passwordHash);

@@ -130,10 +130,10 @@ namespace TorveNor.ServiceLayer.Services.Accounts
             return Instance.GetByEmail(userContext, emailAddress) != null;
         }
 
-        /// <summary>Adds an account with its own groups (and All Users) and no password.</summary>
-        public static Account AddNewAccount(AbstractUserContext userContext, Account account)
+        /// <summary>Adds an account with its own groups (and All Users) and no password; gives its id.</summary>
+        public static string AddNewAccount(AbstractUserContext userContext, Account account)
         {
-            return Instance.AddNewAccount(userContext, account, null, null);
+            return Instance.AddNewAccount(userContext, account, null, null).AccountID;
         }
 
         public static void SaveAccount(AbstractUserContext userContext, Account account)
@@ -262,6 +262,19 @@ namespace TorveNor.ServiceLayer.Services.Accounts
             return new SessionUserContext(session.SessionId);
         }
 
+        /// <summary>Throws unless the context stands for an account (a session that is still open, right credentials, ...).</summary>
+        public void CheckUserContext(AbstractUserContext userContext)
+        {
+            if (GetAccountForContext(userContext) == null)
+                throw new UnauthorizedAccessException("The user context is not valid.");
+        }
+
+        /// <summary>Ends the context's session, if it is one.</summary>
+        public void Logout(AbstractUserContext userContext)
+        {
+            Logout(userContext as SessionUserContext);
+        }
+
         /// <summary>Ends a session.</summary>
         public void Logout(SessionUserContext userContext)
         {
@@ -282,6 +295,12 @@ namespace TorveNor.ServiceLayer.Services.Accounts
         public Account GetAccountForContext(AbstractUserContext userContext)
         {
             EnsureBuiltIns();
+            DisposableUserContext registered = userContext as DisposableUserContext;
+            if (registered != null)
+                userContext = registered.UserContext;
+            SsoUserContext sso = userContext as SsoUserContext;
+            if (sso != null)
+                return string.IsNullOrEmpty(sso.AccountId) ? null : GetByID(userContext, sso.AccountId);
             if (userContext == null || userContext is SystemUserContext)
                 return GetByID(userContext, SystemAccountId);
             SessionUserContext session = userContext as SessionUserContext;

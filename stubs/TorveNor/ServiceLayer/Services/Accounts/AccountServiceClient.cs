@@ -22,5 +22,33 @@ namespace TorveNor.ServiceLayer.Services.Accounts
                 factory.Abort();
             }
         }
+
+        private T Call<T>(Func<IAccountService, T> call)
+        {
+            ChannelFactory<IAccountService> factory = new ChannelFactory<IAccountService>(ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + "AccountService"));
+            try
+            {
+                return call(factory.CreateChannel());
+            }
+            finally
+            {
+                factory.Abort();
+            }
+        }
+
+        public Account GetByID(AbstractUserContext userContext, string accountId)
+        {
+            return Call(service => service.GetByID(userContext, accountId));
+        }
+
+        public void CheckUserContext(AbstractUserContext userContext)
+        {
+            Call(service => { service.CheckUserContext(userContext); return true; });
+        }
+
+        public void Logout(AbstractUserContext userContext)
+        {
+            Call(service => { service.Logout(userContext); return true; });
+        }
     }
 }

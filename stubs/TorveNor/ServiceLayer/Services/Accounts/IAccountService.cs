@@ -14,5 +14,19 @@ namespace TorveNor.ServiceLayer.Services.Accounts
         [System.ServiceModel.OperationContract]
         [System.ServiceModel.FaultContract(typeof(FrameworkFault))]
         Account GetByUserIdentifier(AbstractUserContext userContext, string userIdentifier, bool throwIfMissing);
+
+        [System.ServiceModel.OperationContract]
+        [System.ServiceModel.FaultContract(typeof(FrameworkFault))]
+        Account GetByID(AbstractUserContext userContext, string accountId);
+
+        /// <summary>Throws unless the context stands for an account (e.g. a session that is still open).</summary>
+        [System.ServiceModel.OperationContract]
+        [System.ServiceModel.FaultContract(typeof(FrameworkFault))]
+        void CheckUserContext(AbstractUserContext userContext);
+
+        /// <summary>Ends the context's session.</summary>
+        [System.ServiceModel.OperationContract]
+        [System.ServiceModel.FaultContract(typeof(FrameworkFault))]
+        void Logout(AbstractUserContext userContext);
     }
 }

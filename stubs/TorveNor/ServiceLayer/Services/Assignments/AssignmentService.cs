@@ -78,6 +78,12 @@ namespace TorveNor.ServiceLayer.Services.Assignments
             AddMember(assignmentId, AssignmentMemberKind.FolderRights, null, all);
         }
 
+        /// <summary>Adds a role to the assignment's roles: the accounts that have the role get it.</summary>
+        public void AddAssignmentForRole(AbstractUserContext userContext, string assignmentId, string role)
+        {
+            AddMember(assignmentId, AssignmentMemberKind.Role, role, AssignmentFolderRights.None);
+        }
+
         /// <summary>Makes the role the assignment's only role.</summary>
         public void SetAssignmentRoleForAssignment(AbstractUserContext userContext, string assignmentId, string role)
         {

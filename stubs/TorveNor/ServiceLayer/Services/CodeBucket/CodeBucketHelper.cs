@@ -1,22 +1,28 @@
 // Stand-in for the platform's type TorveNor.ServiceLayer.Services.CodeBucket.CodeBucketHelper.
 using System;
 using System.CodeDom.Compiler;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using Microsoft.CSharp;
 using TorveNor.Data.ORMapper;
 
 namespace TorveNor.ServiceLayer.Services.CodeBucket
 {
     /// <summary>
-    /// Compiles C# source files at run time with the C# compiler that Mono ships (through CodeDom)
-    /// against the assemblies the process has loaded, and loads the result.
+    /// Compiles the code buckets' C# files, all together into one assembly, with the C# compiler
+    /// that Mono ships (mcs, through CodeDom) against the assemblies the process has loaded and
+    /// the buckets' references, and loads it.
     /// </summary>
     public static class CodeBucketHelper
     {
+        private const string AssemblyPrefix = "CodeBucket.";
+
         private static readonly object sync = new object();
+        private static readonly ConcurrentDictionary<string, string[]> references = new ConcurrentDictionary<string, string[]>();
         private static int compiled;
 
         /// <summary>Where compiled buckets are written: "codebuckets" beside the platform database.</summary>
@@ -25,44 +31,65 @@ namespace TorveNor.ServiceLayer.Services.CodeBucket
             get { return Path.Combine(Path.GetDirectoryName(Path.GetFullPath(DynamicORM.DatabaseFile)) ?? ".", "codebuckets"); }
         }
 
+        /// <summary>Compiles every stored bucket and loads the result.</summary>
+        public static Assembly BuildAndCompileAllCodeBuckets()
+        {
+            return Compile(new CodeBucketFile[0]);
+        }
+
+        internal static void SetReferences(string bucketName, AbstractAssemblyReference[] bucketReferences)
+        {
+            references[bucketName] = (bucketReferences ?? new AbstractAssemblyReference[0]).Select(r => r.GetAssemblyPath()).ToArray();
+        }
+
         /// <summary>
-        /// Compiles the sources into an assembly named after the bucket and loads it; a compile
-        /// error is thrown with the compiler's messages.
+        /// Compiles the stored buckets' files, with these files in place of stored ones of the same
+        /// bucket and name, and loads the assembly; a compile error is thrown with the compiler's
+        /// messages.
         /// </summary>
-        public static Assembly Compile(string bucketName, IEnumerable<KeyValuePair<string, string>> sources, IEnumerable<string> extraReferences)
+        internal static Assembly Compile(IEnumerable<CodeBucketFile> changed)
         {
             lock (sync)
             {
+                Dictionary<string, CodeBucketFile> files = new ORM<CodeBucketFile>().Fetch().ToDictionary(f => f.BucketName + "/" + f.FileName, f => f);
+                foreach (CodeBucketFile file in changed)
+                {
+                    files[file.BucketName + "/" + file.FileName] = file;
+                }
+                if (files.Count == 0)
+                {
+                    return null;
+                }
+
                 string folder = Path.Combine(OutputFolder, Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(folder);
-                List<string> files = new List<string>();
-                foreach (KeyValuePair<string, string> source in sources)
+                List<string> sources = new List<string>();
+                foreach (CodeBucketFile file in files.Values)
                 {
-                    string file = Path.Combine(folder, Path.GetFileName(source.Key));
-                    File.WriteAllText(file, source.Value);
-                    files.Add(file);
+                    string path = Path.Combine(folder, Sanitize(file.BucketName) + "." + Path.GetFileName(file.FileName));
+                    File.WriteAllText(path, Encoding.UTF8.GetString(file.Contents ?? new byte[0]));
+                    sources.Add(path);
                 }
-                string assemblyName = "CodeBucket." + Sanitize(bucketName) + "." + (++compiled);
                 CompilerParameters parameters = new CompilerParameters
                 {
                     GenerateInMemory = false,
                     GenerateExecutable = false,
-                    OutputAssembly = Path.Combine(folder, assemblyName + ".dll"),
+                    OutputAssembly = Path.Combine(folder, AssemblyPrefix + (++compiled) + ".dll"),
                     IncludeDebugInformation = false
                 };
-                foreach (string reference in References(extraReferences))
+                foreach (string reference in References())
                 {
                     parameters.ReferencedAssemblies.Add(reference);
                 }
                 CompilerResults results;
                 using (CSharpCodeProvider provider = new CSharpCodeProvider())
                 {
-                    results = provider.CompileAssemblyFromFile(parameters, files.ToArray());
+                    results = provider.CompileAssemblyFromFile(parameters, sources.ToArray());
                 }
                 CompilerError[] errors = results.Errors.Cast<CompilerError>().Where(e => !e.IsWarning).ToArray();
                 if (errors.Length > 0 || !File.Exists(parameters.OutputAssembly))
                 {
-                    throw new InvalidOperationException("Code bucket " + bucketName + " does not compile: "
+                    throw new InvalidOperationException("The code buckets do not compile: "
                         + string.Join("; ", errors.Select(e => Path.GetFileName(e.FileName) + "(" + e.Line + "): " + e.ErrorText))
                         + (errors.Length == 0 ? string.Join(" ", results.Output.Cast<string>()) : ""));
                 }
@@ -70,11 +97,11 @@ namespace TorveNor.ServiceLayer.Services.CodeBucket
             }
         }
 
-        /// <summary>The loaded assemblies (one per name, the last loaded) and the extra ones, as files.</summary>
-        private static IEnumerable<string> References(IEnumerable<string> extraReferences)
+        /// <summary>The loaded assemblies (one per name; earlier compiled buckets left out) and the buckets' references, as files.</summary>
+        private static IEnumerable<string> References()
         {
             Dictionary<string, string> byName = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic))
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic && !a.GetName().Name.StartsWith(AssemblyPrefix, StringComparison.Ordinal)))
             {
                 string location;
                 try
@@ -90,41 +117,12 @@ namespace TorveNor.ServiceLayer.Services.CodeBucket
                     byName[assembly.GetName().Name] = location;
                 }
             }
-            foreach (string reference in extraReferences ?? new string[0])
+            foreach (string reference in references.Values.SelectMany(r => r))
             {
                 byName[Path.GetFileNameWithoutExtension(reference)] = reference;
             }
             byName.Remove("mscorlib");
             return byName.Values;
-        }
-
-        private static readonly Dictionary<string, string[]> bucketReferences = new Dictionary<string, string[]>();
-
-        /// <summary>Keeps a bucket's references for BuildAndCompileAllCodeBuckets (added by issue 7).</summary>
-        public static void SetReferences(string bucketName, AbstractAssemblyReference[] references)
-        {
-            lock (sync)
-            {
-                bucketReferences[bucketName] = (references ?? new AbstractAssemblyReference[0]).Select(r => r.GetAssemblyPath()).ToArray();
-            }
-        }
-
-        /// <summary>
-        /// Compiles the files of all buckets together into one assembly and loads it, so that the
-        /// files of one bucket may use the types of another; gives the assembly, or null when no
-        /// bucket holds a file (added by issue 7).
-        /// </summary>
-        public static Assembly BuildAndCompileAllCodeBuckets()
-        {
-            CodeBucketFile[] files = new ORM<CodeBucketFile>().Fetch();
-            if (files.Length == 0)
-                return null;
-            string[] references;
-            lock (sync)
-            {
-                references = bucketReferences.Values.SelectMany(r => r).Distinct().ToArray();
-            }
-            return Compile("All", files.Select(f => new KeyValuePair<string, string>(f.BucketName + "." + f.FileName, System.Text.Encoding.UTF8.GetString(f.Contents ?? new byte[0]))), references);
         }
 
         private static string Sanitize(string name)

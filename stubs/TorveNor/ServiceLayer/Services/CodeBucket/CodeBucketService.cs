@@ -2,16 +2,16 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Text;
+using TorveNor.Data.DataTypes;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Utilities;
 
 namespace TorveNor.ServiceLayer.Services.CodeBucket
 {
     /// <summary>
-    /// Code buckets: named sets of C# source files, kept in the platform database. Adding or
-    /// updating files compiles the whole bucket (CodeBucketHelper) and loads it, so that its types
-    /// can be found by name.
+    /// Code buckets: named sets of C# source files, kept in the platform database. Adding,
+    /// updating or removing files compiles all the buckets (CodeBucketHelper) and loads the result,
+    /// so that their types can be found by name.
     /// </summary>
     public class CodeBucketService
     {
@@ -23,67 +23,54 @@ namespace TorveNor.ServiceLayer.Services.CodeBucket
         }
 
         /// <summary>
-        /// Stores the files in the bucket (a file of the same name is replaced) and compiles and
-        /// loads the bucket; gives the loaded assembly. A compile error is thrown and nothing is stored.
+        /// Puts the files into the bucket (a file of the same name is replaced), compiles all the
+        /// buckets and loads them; gives the loaded assembly. A compile error is thrown and the
+        /// bucket is left as it was.
         /// </summary>
         public Assembly AddOrUpdateCodeBucket(AbstractUserContext userContext, string bucketName, CodeFileData[] files, AbstractAssemblyReference[] references)
+        {
+            return Update(bucketName, (files ?? new CodeFileData[0]).Select(f => new KeyValuePair<string, byte[]>(f.FileName, f.Contents)), references);
+        }
+
+        public Assembly AddOrUpdateCodeBucket(AbstractUserContext userContext, string bucketName, FileData[] files, AbstractAssemblyReference[] references, BucketUpdateType updateType)
+        {
+            return Update(bucketName, (files ?? new FileData[0]).Select(f => new KeyValuePair<string, byte[]>(f.FileName, f.Contents)), references);
+        }
+
+        /// <summary>Takes files out of a bucket and compiles the buckets again.</summary>
+        public void RemoveCodeBucketCodeFiles(AbstractUserContext userContext, string bucketName, string[] fileNames)
+        {
+            ORM<CodeBucketFile> orm = new ORM<CodeBucketFile>();
+            foreach (CodeBucketFile file in orm.Fetch(new FieldWhereCondition("bucket_name", QueryMatchType.Equals, bucketName)).Where(f => (fileNames ?? new string[0]).Contains(f.FileName)))
+            {
+                orm.Delete(file);
+            }
+            CodeBucketHelper.BuildAndCompileAllCodeBuckets();
+        }
+
+        private static Assembly Update(string bucketName, IEnumerable<KeyValuePair<string, byte[]>> files, AbstractAssemblyReference[] references)
         {
             ORM<CodeBucketFile> orm = new ORM<CodeBucketFile>();
             Dictionary<string, CodeBucketFile> stored = orm.Fetch(new FieldWhereCondition("bucket_name", QueryMatchType.Equals, bucketName))
                 .ToDictionary(f => f.FileName, f => f);
-            foreach (CodeFileData file in files ?? new CodeFileData[0])
+            List<CodeBucketFile> changed = new List<CodeBucketFile>();
+            foreach (KeyValuePair<string, byte[]> file in files)
             {
                 CodeBucketFile entry;
-                if (!stored.TryGetValue(file.FileName, out entry))
+                if (!stored.TryGetValue(file.Key, out entry))
                 {
-                    entry = new CodeBucketFile { BucketName = bucketName, FileName = file.FileName };
-                    stored[file.FileName] = entry;
+                    entry = new CodeBucketFile { BucketName = bucketName, FileName = file.Key };
                 }
-                entry.Contents = file.Contents;
+                entry.Contents = file.Value;
+                changed.Add(entry);
             }
-            Assembly assembly = CodeBucketHelper.Compile(
-                bucketName,
-                stored.Values.Select(f => new KeyValuePair<string, string>(f.FileName, Encoding.UTF8.GetString(f.Contents ?? new byte[0]))),
-                (references ?? new AbstractAssemblyReference[0]).Select(r => r.GetAssemblyPath()));
-            foreach (CodeBucketFile entry in stored.Values)
+            CodeBucketHelper.SetReferences(bucketName, references);
+            Assembly assembly = CodeBucketHelper.Compile(changed);
+            foreach (CodeBucketFile entry in changed)
             {
                 orm.Store(entry);
             }
             return assembly;
-        }
-
-        /// <summary>
-        /// Stores the files in the bucket without compiling it (a file of the same name is
-        /// replaced) and keeps its references for CodeBucketHelper.BuildAndCompileAllCodeBuckets
-        /// (added by issue 7).
-        /// </summary>
-        public void AddOrUpdateCodeBucket(AbstractUserContext userContext, string bucketName, TorveNor.Data.DataTypes.FileData[] files, AbstractAssemblyReference[] references, BucketUpdateType updateType)
-        {
-            ORM<CodeBucketFile> orm = new ORM<CodeBucketFile>();
-            Dictionary<string, CodeBucketFile> stored = orm.Fetch(new FieldWhereCondition("bucket_name", QueryMatchType.Equals, bucketName))
-                .ToDictionary(f => f.FileName, f => f);
-            foreach (TorveNor.Data.DataTypes.FileData file in files ?? new TorveNor.Data.DataTypes.FileData[0])
-            {
-                CodeBucketFile entry;
-                if (!stored.TryGetValue(file.FileName, out entry))
-                {
-                    entry = new CodeBucketFile { BucketName = bucketName, FileName = file.FileName };
-                }
-                entry.Contents = file.Contents;
-                orm.Store(entry);
-            }
-            CodeBucketHelper.SetReferences(bucketName, references);
-        }
-
-        /// <summary>Removes files from a bucket (added by issue 7).</summary>
-        public void RemoveCodeBucketCodeFiles(AbstractUserContext userContext, string bucketName, string[] fileNames)
-        {
-            ORM<CodeBucketFile> orm = new ORM<CodeBucketFile>();
-            foreach (CodeBucketFile file in orm.Fetch(new FieldWhereCondition("bucket_name", QueryMatchType.Equals, bucketName)))
-            {
-                if ((fileNames ?? new string[0]).Contains(file.FileName))
-                    orm.Delete(file);
-            }
         }
     }
 }

@@ -108,6 +108,12 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             return Save(userContext, folderId, name, ElementType.Flow, WritableHelper.Write(flow));
         }
 
+        /// <summary>Makes an empty rule in a folder; gives its id.</summary>
+        public string CreateRule(AbstractUserContext userContext, string folderId, string name)
+        {
+            return CreateRuleFromTemplateAndBehavior(userContext, folderId, name, null, null);
+        }
+
         /// <summary>Makes an empty rule with a behaviour in a folder; gives its id.</summary>
         public string CreateRuleFromTemplateAndBehavior(AbstractUserContext userContext, string folderId, string name, string templateId, string behaviorType)
         {

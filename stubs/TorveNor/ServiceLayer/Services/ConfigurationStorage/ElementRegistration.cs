@@ -62,6 +62,12 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             set { behaviorType = value; }
         }
 
+        /// <summary>The behaviour type that BehaviorType names, or null.</summary>
+        public Type GetBehaviorType()
+        {
+            return string.IsNullOrEmpty(BehaviorType) ? null : TorveNor.Utilities.TypeUtilities.FindTypeByFullName(BehaviorType, true);
+        }
+
         public bool IsFlow
         {
             get { return ElementAttribute.Contains(ElementType.Flow); }

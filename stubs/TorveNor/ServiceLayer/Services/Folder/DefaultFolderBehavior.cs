@@ -116,6 +116,12 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return null;
         }
 
+        /// <summary>What the folder's menu entry shows under it.</summary>
+        public virtual SubMenuBehavior GetSubMenuBehavior()
+        {
+            return SubMenuBehavior.Default;
+        }
+
         public virtual bool? ShowInTreeView()
         {
             return null;
@@ -182,6 +188,24 @@ namespace TorveNor.ServiceLayer.Services.Folder
         protected virtual string GetDefaultCacheConfigurationName()
         {
             return null;
+        }
+
+        /// <summary>The cache the entities of a type in these folders are kept in (this stand-in keeps none).</summary>
+        protected virtual string GetCacheConfigurationNameForType(Type t)
+        {
+            return GetDefaultCacheConfigurationName();
+        }
+
+        /// <summary>Whether the folders are shown to the current user.</summary>
+        public virtual bool IsVisible(Folder folder)
+        {
+            return true;
+        }
+
+        /// <summary>The behaviour's display name.</summary>
+        public virtual string FolderBehaviorName
+        {
+            get { return GetType().Name; }
         }
 
         public virtual IORMEntity[] ProcessExportEntities(string folderId, IORMEntity[] entities)

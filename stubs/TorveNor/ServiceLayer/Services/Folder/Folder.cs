@@ -102,6 +102,12 @@ namespace TorveNor.ServiceLayer.Services.Folder
         }
 
         /// <summary>An instance of the folder's behaviour type, if it is loaded.</summary>
+        /// <summary>Whether the folder keeps the history of an element (ConfigurationStorageService.GetHistoryFolder: id "&lt;element id&gt;.history").</summary>
+        public bool IsHistoryFolder()
+        {
+            return FolderID != null && FolderID.EndsWith(".history");
+        }
+
         public IFolderBehavior GetFolderBehavior()
         {
             Type type = FindType(folderBehaviorType);
@@ -126,6 +132,15 @@ namespace TorveNor.ServiceLayer.Services.Folder
         public object[] GetEntitiesOfType(Type type)
         {
             return GetFolderEntities(type);
+        }
+
+        /// <summary>The stored entities of type T in this folder (and, if asked, in its sub-folders).</summary>
+        public T[] GetFolderObjects<T>(bool includeSubFolders, bool useCache)
+        {
+            System.Collections.Generic.IEnumerable<T> objects = GetEntitiesOfType<T>();
+            if (includeSubFolders)
+                objects = objects.Concat(GetSubFolders().SelectMany(f => f.GetFolderObjects<T>(true, useCache)));
+            return objects.ToArray();
         }
 
         public T[] GetFolderEntities<T>()

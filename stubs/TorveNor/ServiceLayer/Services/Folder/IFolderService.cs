@@ -1,5 +1,6 @@
 // Stand-in for the platform's type TorveNor.ServiceLayer.Services.Folder.IFolderService.
 using System.ServiceModel;
+using TorveNor.ServiceLayer.Utilities;
 
 namespace TorveNor.ServiceLayer.Services.Folder
 {
@@ -7,5 +8,12 @@ namespace TorveNor.ServiceLayer.Services.Folder
     [ServiceContract]
     public interface IFolderService : IBaseEntityService<Folder>
     {
+        /// <summary>The folders directly under a folder.</summary>
+        [OperationContract]
+        Folder[] GetSubFolders(AbstractUserContext userContext, string id);
+
+        /// <summary>The folder of that name directly under a folder, or null.</summary>
+        [OperationContract]
+        Folder GetFolderByParentIDAndName(AbstractUserContext userContext, string parentFolderId, string folderName);
     }
 }

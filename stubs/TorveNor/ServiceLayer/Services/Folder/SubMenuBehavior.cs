@@ -3,9 +3,11 @@ using System.Runtime.Serialization;
 
 namespace TorveNor.ServiceLayer.Services.Folder
 {
-    /// <summary>A folder behaviour that clients exchange by name.</summary>
+    /// <summary>What a folder's entry in the menu tree shows under it (clients exchange it by name).</summary>
     [DataContract]
-    public class SubMenuBehavior
+    public enum SubMenuBehavior
     {
+        [EnumMember] Default,
+        [EnumMember] OnlyChildFolders
     }
 }

@@ -50,9 +50,36 @@ namespace TorveNor.ServiceLayer.Services.Notifications
         }
 
         /// <summary>The notification type of that name, or null when none is set up.</summary>
+        /// <summary>
+        /// Shows a message to a user in the portal, as a pop-up. This stand-in has no portal: the
+        /// message goes to the log.
+        /// </summary>
+        public void SendPopupNotificationToAccount(AbstractUserContext userContext, string userIdentifier, UserIdentifierType identifierType, NotificationMessage message)
+        {
+            new Log("Notifications").Info("Pop-up for {0} {1}: {2}", identifierType, userIdentifier, message);
+        }
+
         public NotificationType GetNotificationTypeByName(AbstractUserContext userContext, string name)
         {
             return new ORM<NotificationType>().Fetch(new FieldWhereCondition("type_name", QueryMatchType.Equals, name)).FirstOrDefault();
+        }
+
+        /// <summary>The notifications set up for every folder (those without a folder).</summary>
+        public Notification[] GetDefaultNotification(AbstractUserContext userContext)
+        {
+            return new ORM<Notification>().Fetch(new FieldWhereCondition("folder_id", QueryMatchType.Equals, null));
+        }
+
+        public Notification[] GetNotificationsInFolder(AbstractUserContext userContext, string folderId)
+        {
+            return new ORM<Notification>().Fetch(new FieldWhereCondition("folder_id", QueryMatchType.Equals, folderId));
+        }
+
+        /// <summary>Sends the message to the subscribers of the notification type and to the other recipients given.</summary>
+        public void QueueNotification(AbstractUserContext userContext, string notificationTypeId, string folderId, string responseFolderId, NotificationMessage message, string[] otherRecipients)
+        {
+            QueueNotification(userContext, notificationTypeId, folderId, responseFolderId, message);
+            SendNotificationToEmail(userContext, otherRecipients, message);
         }
 
         /// <summary>Sends the message to the subscribers of the notification type.</summary>

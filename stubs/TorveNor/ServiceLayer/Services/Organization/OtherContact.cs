@@ -31,5 +31,9 @@ namespace TorveNor.ServiceLayer.Services.Organization
         [ORMField]
         [DataMember]
         public string Password { get; set; }
+
+        [ORMField]
+        [DataMember]
+        public bool RequiresPassword { get; set; }
     }
 }

@@ -20,6 +20,15 @@ namespace TorveNor.ServiceLayer.Services.Organization
             return new ORM<OtherContact>().Fetch(new FieldWhereCondition("owner_id", QueryMatchType.Equals, ownerId));
         }
 
+        /// <summary>Stores a contact (new or changed) of the owner.</summary>
+        public void UpdateOtherContact(AbstractUserContext userContext, OtherContact contact, string ownerId)
+        {
+            if (contact == null)
+                throw new ArgumentNullException("contact");
+            contact.OwnerId = ownerId;
+            new ORM<OtherContact>().Store(contact);
+        }
+
         /// <summary>Stores a new contact for the owner; gives its id.</summary>
         public string AddOtherContact(AbstractUserContext userContext, OtherContact contact, string ownerId)
         {

@@ -5,6 +5,12 @@ namespace TorveNor.ServiceLayer.Services.Portal
     public static class PortalHelper
     {
         /// <summary>The portal's base address (Settings.PortalBaseUrl).</summary>
+        /// <summary>The address of a page of the portal: the base address and the path.</summary>
+        public static string MakePortalUrl(string path, bool includeSession)
+        {
+            return GetBaseUrl().TrimEnd('/') + "/" + (path ?? string.Empty).TrimStart('/');
+        }
+
         public static string GetBaseUrl()
         {
             return Settings.GetSettings().PortalBaseUrl;

@@ -2,6 +2,7 @@
 using System;
 using System.Linq;
 using TorveNor.Data.ORMapper;
+using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 
 namespace TorveNor.ServiceLayer.Services.ServerManagement
@@ -20,7 +21,11 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
             get { return instance; }
         }
 
-        /// <summary>Adds an instance to a folder and gives its id; the name must be new.</summary>
+        /// <summary>
+        /// Adds an instance to a folder (the customer's contract folder) and gives its id; the name
+        /// must be new. The instance gets a folder of its own there, with the instance's data
+        /// (InstanceData); the folder's id is the instance's id.
+        /// </summary>
         public string AddInstance(AbstractUserContext userContext, string folderId, string instanceName, string databaseName, string databaseServerName, bool isTestInstance, string description)
         {
             if (string.IsNullOrEmpty(instanceName))
@@ -31,8 +36,11 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
             {
                 throw new Exception(string.Format("Instance '{0}' exists already", instanceName));
             }
+            string instanceFolderId = FolderService.Instance.CreateSubFolder(userContext, null, instanceName, null, folderId);
+            new ORM<InstanceData>().Store(new InstanceData { EntityId = instanceFolderId, InstanceName = instanceName, DatabaseName = databaseName });
             Instance added = new Instance
             {
+                InstanceID = instanceFolderId,
                 EntityFolderID = folderId,
                 InstanceName = instanceName,
                 DatabaseName = databaseName,

@@ -13,6 +13,8 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
     [ORMEntity("server_instance")]
     public class ServerInstance : BaseORMEntity
     {
+        private static readonly Log log = new Log(typeof(ServerInstance));
+
         [ORMPrimaryKeyField]
         [DataMember]
         public string ServerInstanceID { get; set; }
@@ -43,6 +45,18 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
         public Instance Instance
         {
             get { return string.IsNullOrEmpty(InstanceID) ? null : new ORM<Instance>().Fetch(InstanceID); }
+        }
+
+        /// <summary>Runs once the instance has started on the server (the platform records it).</summary>
+        public void AfterStarted()
+        {
+            log.LogInfo(this, "Instance {0} started on {1}", InstanceID, ServerName);
+        }
+
+        /// <summary>Runs once the instance has failed on the server (the platform records it).</summary>
+        public void AfterFailed()
+        {
+            log.LogWarn(this, "Instance {0} failed on {1}: {2}", InstanceID, ServerName, StatusComment);
         }
 
         public void SetStatus(InstanceStatus status, bool store, string comment)

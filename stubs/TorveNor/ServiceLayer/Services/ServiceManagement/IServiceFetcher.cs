@@ -12,5 +12,9 @@ namespace TorveNor.ServiceLayer.Services.ServiceManagement
     {
         [OperationContract]
         BindingDefinition GetBindingDefinition(BindingType bindingType);
+
+        /// <summary>The services the instance hosts.</summary>
+        [OperationContract]
+        InstalledService[] GetAllServices();
     }
 }

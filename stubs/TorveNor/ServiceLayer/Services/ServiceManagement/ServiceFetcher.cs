@@ -12,6 +12,42 @@ namespace TorveNor.ServiceLayer.Services.ServiceManagement
     [AutoRegisterService("ServiceFetcher", typeof(IServiceFetcher))]
     public class ServiceFetcher : IServiceFetcher
     {
+        /// <summary>The services of the loaded modules and of the platform: every class registered with [AutoRegisterService].</summary>
+        public InstalledService[] GetAllServices()
+        {
+            System.Collections.Generic.List<InstalledService> services = new System.Collections.Generic.List<InstalledService>();
+            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (assembly.IsDynamic || (assembly != typeof(ServiceFetcher).Assembly && !System.Linq.Enumerable.Any(assembly.GetReferencedAssemblies(), r => r.Name == typeof(ServiceFetcher).Assembly.GetName().Name)))
+                {
+                    continue;
+                }
+                Type[] types;
+                try
+                {
+                    types = assembly.GetTypes();
+                }
+                catch (System.Reflection.ReflectionTypeLoadException e)
+                {
+                    types = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(e.Types, t => t != null));
+                }
+                foreach (Type type in types)
+                {
+                    AutoRegisterServiceAttribute registration = (AutoRegisterServiceAttribute)Attribute.GetCustomAttribute(type, typeof(AutoRegisterServiceAttribute), false);
+                    if (registration != null && type.IsClass && !type.IsAbstract)
+                    {
+                        services.Add(new InstalledService
+                        {
+                            ServiceName = registration.Name,
+                            ContractName = (registration.Contract ?? type).FullName,
+                            InstanceTypeName = type.AssemblyQualifiedName
+                        });
+                    }
+                }
+            }
+            return services.ToArray();
+        }
+
         public BindingDefinition GetBindingDefinition(BindingType bindingType)
         {
             BasicHttpBinding binding = ServiceClientFactory.Binding as BasicHttpBinding;

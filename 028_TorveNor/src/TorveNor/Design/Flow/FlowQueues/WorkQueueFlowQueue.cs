@@ -14,7 +14,6 @@ using Decisions.Enterprise.BatchProcessing;
 using TorveNor.ServiceLayer.Services.Portal;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Utilities.validation.Rules;
-using TorveNor.ServiceLayer.Autocomplete;
 using System.Runtime.Serialization;
 using TorveNor.Design.Flow.FlowQueues;
 

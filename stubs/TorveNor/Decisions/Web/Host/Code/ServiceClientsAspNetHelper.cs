@@ -20,5 +20,18 @@ namespace Decisions.Web.Host.Code
                 ServiceClientFactory.BaseUrl = baseUrl;
             }
         }
+
+        /// <summary>Connects the clients to an instance; the stand-in web host serves only the instance its base address names.</summary>
+        public static void Setup(string instanceName)
+        {
+            Setup();
+            if (!string.Equals(instanceName, GetCurrentInstanceName(), System.StringComparison.OrdinalIgnoreCase))
+                throw new System.InvalidOperationException("Unknown instance '" + instanceName + "'");
+        }
+
+        public static string GetCurrentInstanceName()
+        {
+            return ServiceClientFactory.InstanceName;
+        }
     }
 }

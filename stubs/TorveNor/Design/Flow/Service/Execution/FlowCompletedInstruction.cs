@@ -15,5 +15,11 @@ namespace TorveNor.Design.Flow.Service.Execution
         public string OutcomeName { get; private set; }
 
         public DataPair[] ResultData { get; private set; }
+
+        /// <summary>The end step's outcome name (OutcomeName).</summary>
+        public string ResultName
+        {
+            get { return OutcomeName; }
+        }
     }
 }

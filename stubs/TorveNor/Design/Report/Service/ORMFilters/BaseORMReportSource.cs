@@ -10,7 +10,7 @@ namespace TorveNor.Design.Report.Service.ORMFilters
     /// A report data source over the table of an ORM entity type: Apply shapes the select (its
     /// table, joins, columns), and GetData runs it.
     /// </summary>
-    public abstract class BaseORMReportSource<T>
+    public abstract class BaseORMReportSource<T> : IReportDataSource
     {
         protected BaseORMReportSource()
         {
@@ -38,6 +38,15 @@ namespace TorveNor.Design.Report.Service.ORMFilters
                     .Select(c => new ReportFieldData(TableName, c.Name, StringUtils.SplitCamelCaseString(c.Member.Name.TrimStart('_')), c.MemberType))
                     .ToArray();
             }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null)
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
 
         /// <summary>The report's rows: the select that Apply shapes, run on the platform database.</summary>

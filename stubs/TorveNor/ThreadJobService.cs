@@ -1,9 +1,10 @@
-// Stand-in for the platform's type TorveNor.Utilities.ThreadJobService.
+// Stand-in for the platform's type TorveNor.ThreadJobService.
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using TorveNor.Utilities;
 
-namespace TorveNor.Utilities
+namespace TorveNor
 {
     /// <summary>
     /// Runs jobs on threads: each named queue (a ThreadJobBase) has its own thread and runs its

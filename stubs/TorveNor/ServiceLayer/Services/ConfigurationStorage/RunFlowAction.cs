@@ -1,0 +1,21 @@
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.ConfigurationStorage.RunFlowAction.
+using TorveNor.ServiceLayer.Actions;
+
+namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
+{
+    /// <summary>An action that runs the stored flow FlowId (with no inputs); Title names the window it shows in.</summary>
+    public class RunFlowAction : BaseActionType
+    {
+        public RunFlowAction(string name, string category, string flowId, string title)
+            : base(name)
+        {
+            Category = category;
+            FlowId = flowId;
+            Title = title;
+        }
+
+        public string FlowId { get; private set; }
+
+        public string Title { get; private set; }
+    }
+}
