@@ -206,6 +206,7 @@ namespace BelraTia.Service
 	[KnownType(typeof (Play))]
 	[KnownType(typeof (Record))]
 	[KnownType(typeof (Reject))]
+	[KnownType(typeof (RespondWithoutGather))]
 	[KnownType(typeof (Say))]
 	[KnownType(typeof (SMSResponse))]
 	public abstract class AbstractTelephonyResponseType

@@ -1,5 +1,4 @@
 using System.Xml;
-using BelraTia.Service.CallOutput;
 
 namespace BelraTia.Service
 {
@@ -36,5 +35,7 @@ namespace BelraTia.Service
         void Visit(SMSResponse callOutput, XmlWriter xmlWriter);
 
         void Visit(Reject callOutput, XmlWriter xmlWriter);
+
+        void Visit(RespondWithoutGather callOutput, XmlWriter xmlWriter);
     }
 }

@@ -1,6 +1,6 @@
 namespace BelraTia.Service
 {
-    using System; using System.Net; using System.Collections.Generic; using System.ServiceModel; using System.ServiceModel.Channels; using TorveNor; using TorveNor.ServiceLayer; using TorveNor.ServiceLayer.Utilities; using TorveNor.Utilities; using TorveNor.Utilities.Caching; using TorveNor.Utilities.Compilers; using TorveNor.Utilities.Cryptography; using TorveNor.Utilities.ErrorHandling; using TorveNor.Utilities.Extensions; using TorveNor.Utilities.Formatting; using TorveNor.Utilities.IO; using TorveNor.Utilities.Timing; using TorveNor.Utilities.Xml.Query; using System.Runtime.Serialization; using TorveNor.SL; using System.Reflection; using TorveNor.Design.Properties ; using TorveNor.Design.Properties.Attributes ; using TorveNor.Design;
+    using System; using System.Net; using System.Collections.Generic; using System.ServiceModel; using System.ServiceModel.Channels; using TorveNor; using TorveNor.ServiceLayer; using TorveNor.ServiceLayer.Utilities; using TorveNor.Utilities; using System.Runtime.Serialization; using TorveNor.SL; using System.Reflection; using TorveNor.Design.Properties ; using TorveNor.Design.Properties.Attributes ; using TorveNor.Design;
 
     
     /// <summary>

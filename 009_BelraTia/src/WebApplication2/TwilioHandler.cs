@@ -73,7 +73,7 @@ namespace WebApplication2
             var client = new TelephonyServiceClient();
             var requestParms = new Dictionary<object, object>();
             var urlCalled = context.Request.Url.AbsoluteUri;
-            foreach (string p in context.Request.Params.Keys)
+            foreach (string p in context.Request.Params.AllKeys)
             {
                 requestParms.Add(p, context.Request.Params.GetValues(p)[0]);
             }

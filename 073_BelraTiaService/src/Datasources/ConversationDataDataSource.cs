@@ -4,7 +4,6 @@ using TorveNor.Design.Report;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using System.Data;
 using TorveNor.Design.Properties;
-using TorveNor.Data.Queries;
 using TorveNor;
 using TorveNor.Data.Caching.Interface;
 

@@ -218,6 +218,15 @@ namespace BelraTia.Service.Plivo
             xmlWriter.WriteEndElement();
         }
 
+        public void Visit(RespondWithoutGather callOutput, XmlWriter xmlWriter)
+        {
+            WriteOutput(callOutput, xmlWriter);
+            xmlWriter.WriteStartElement("Redirect");
+            xmlWriter.WriteAttributeString("method", "GET");
+            xmlWriter.WriteString(callOutput.Url);
+            xmlWriter.WriteEndElement();
+        }
+
         /// <summary>
         /// Writes the output portion of an abstract response
         /// </summary>

@@ -24,7 +24,6 @@ using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design;
 using TorveNor;
-using TorveNor.Design.Flow.CoreSteps.Data;
 using TorveNor.ServiceLayer.Services.Portal;
 
 namespace BelraTia.Service.Service

@@ -57,8 +57,18 @@ namespace BelraTia.Service.Service
         [PropertyClassification(new[] { "Twilio account" }, 1)]
         public string AccountToken { get => this.accountToken; set => this.accountToken = value; }
 
+        /// <summary>
+        /// The address of Twilio's REST API; empty for Twilio's own (https://api.twilio.com).
+        /// </summary>
+        [DataMember]
+        [PropertyClassification(new[] { "Twilio account" }, 2)]
+        public string ApiUrl { get => this.apiUrl; set => this.apiUrl = value; }
+
         [ORMField]
         private string accountSID;
+
+        [ORMField]
+        private string apiUrl;
 
         [ORMField]
         private string accountToken;

@@ -10,8 +10,6 @@ using TorveNor.Design.Properties;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer;
-using 
-TorveNor.ServiceLayer.Services.MultiTenant;
 using TorveNor.Design.Properties.Attributes;
 using BelraTia.Service.Service;
 namespace BelraTia.Service.Steps
@@ -63,7 +61,7 @@ namespace BelraTia.Service.Steps
 			var twilio = ModuleSettingsAccessor<TwilioAccountSettings>.Instance;
 			// Init runs on every Run, so changes to the account settings apply from the next
 			// dequeue.
-			global::Twilio.TwilioClient.Init(twilio.AccountSid, twilio.AccountToken);
+			Decisions.TwilioApi.TwilioApiClient.Init(twilio.AccountSid, twilio.AccountToken);
 			// Updating the call's Url makes Twilio request that URL by POST for the live call.
 			// Appending with '&' relies on GetHandleCallUrl returning a URL that already has a
 			// query string.

@@ -14,7 +14,6 @@ using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;
 using TorveNor.Design.Flow.Service.Execution;
 using System.Runtime.Serialization;
-using TorveNor.Design.FlowRunning.FlowController;
 using System.Linq;
 using TorveNor.Design.DataStructure;
 using BelraTia.Service.Adapter;
@@ -124,7 +123,7 @@ namespace BelraTia.Service.Steps
 		public override void Start(StepStartData data)
 		{
 			log.Debug("Step start");
-			ITelephonyAdapter currentAdapter = BelraTia.Service.Steps.TelephonySettings.GetCurrentAdapter();
+			ITelephonyAdapter currentAdapter = BelraTia.Service.TelephonySettings.GetCurrentAdapter();
 
 			bool detectMachine = this.DetectAnsweringMachine;
 

@@ -7,7 +7,6 @@ using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.ServiceLayer.Services.UDT;
 using TorveNor.Utilities;
 
 namespace BelraTia.Service.Steps
@@ -62,9 +61,8 @@ namespace BelraTia.Service.Steps
 			// We can just return back a response.
 			var step = new RespondWithoutGather();
 			step.Output = GetPreOutput(data);
-			// HtmlEncode is needed because the URL sits inside the response markup, so each '&' in
-			// the query string becomes '&amp;'.
-			step.Url = HttpUtility.HtmlEncode(string.Format("{0}", TelephonyService.GetHandleCallUrl(FlowEngine.CurrentFlow.Id, data.FlowTrackingID, null)));
+			// The URL sits inside the response markup; the markup writers escape it.
+			step.Url = string.Format("{0}", TelephonyService.GetHandleCallUrl(FlowEngine.CurrentFlow.Id, data.FlowTrackingID, null));
 
 			CurrentResponse = step;
 

@@ -316,15 +316,15 @@ namespace BelraTia.Service.Steps
             }
 
             // When counting unexpected replies, the count goes into the callback URL as an extra
-            // query parameter. For example, 2 gives "...&AttemptsUnexpectedResp=2". HtmlEncode
-            // then turns "&" into "&amp;".
+            // query parameter. For example, 2 gives "...&AttemptsUnexpectedResp=2". The markup
+            // writers escape the URL themselves.
             GatherIVR ivr = new GatherIVR()
             {
                 FinishOnKey = finishOnKey,
                 Output = base.GetPreOutput(data),
                 NumberOfDigits = numberOfDigits,
                 Timeout = timeoutVal,
-                Url = trackAttemptsWithUnexpectedResponse ? HttpUtility.HtmlEncode(string.Format("{0}&{1}={2}", TelephonyService.GetHandleCallUrl(FlowEngine.CurrentFlow.Id, data.FlowTrackingID), "AttemptsUnexpectedResp", unexpectedResponseAttempts)) : HttpUtility.HtmlEncode(TelephonyService.GetHandleCallUrl(FlowEngine.CurrentFlow.Id, data.FlowTrackingID)),
+                Url = trackAttemptsWithUnexpectedResponse ? string.Format("{0}&{1}={2}", TelephonyService.GetHandleCallUrl(FlowEngine.CurrentFlow.Id, data.FlowTrackingID), "AttemptsUnexpectedResp", unexpectedResponseAttempts) : TelephonyService.GetHandleCallUrl(FlowEngine.CurrentFlow.Id, data.FlowTrackingID),
                 AttemptsWithNoResponse = attemtsWithNoResponse
             };
             // This runs after every default has been set, so a subclass can change any of them.

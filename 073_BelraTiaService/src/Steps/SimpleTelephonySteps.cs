@@ -1,10 +1,7 @@
 using System;
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow.CoreSteps.Connectors;
-using TorveNor.Design.Flow.CoreSteps.Connectors.Web;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services.Connector;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Document;
 using TorveNor.ServiceLayer.Utilities;
@@ -12,7 +9,6 @@ using TorveNor.Utilities;
 using TorveNor;
 using TorveNor.Design.Properties;
 using System.Xml.Serialization;
-using TorveNor.Utilities.Xml;
 
 namespace BelraTia.Service.Steps
 {

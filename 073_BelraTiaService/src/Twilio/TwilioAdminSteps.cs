@@ -1,5 +1,4 @@
 using TorveNor.Design.Flow;
-using TorveNor.Design.FlowStormIntegration;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer;
 using BelraTia.Service.Adapter;
@@ -27,7 +26,7 @@ namespace BelraTia.Service.Twilio
         internal static void SetupClient()
         {
             TelephonySettings settings = ModuleSettingsAccessor<TelephonySettings>.Instance;
-            TwilioClient.Init(settings.AuthenticationToken, settings.SecretAuthToken);
+            Decisions.TwilioApi.TwilioApiClient.Init(settings.AuthenticationToken, settings.SecretAuthToken);
         }
         #endregion
 

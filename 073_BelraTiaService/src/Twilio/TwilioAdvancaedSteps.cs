@@ -1,5 +1,4 @@
 using TorveNor.Design.Flow;
-using TorveNor.Design.FlowStormIntegration;
 using TorveNor.ServiceLayer;
 using Twilio;
 using Twilio.Rest.Api.V2010.Account;
@@ -18,7 +17,7 @@ namespace BelraTia.Service.Twilio
         private static void SetupClient()
         {
             TelephonySettings settings = ModuleSettingsAccessor<TelephonySettings>.Instance;
-            TwilioClient.Init(settings.AuthenticationToken, settings.SecretAuthToken);
+            Decisions.TwilioApi.TwilioApiClient.Init(settings.AuthenticationToken, settings.SecretAuthToken);
         }
 
         /// <summary>

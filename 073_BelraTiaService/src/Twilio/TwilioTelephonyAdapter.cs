@@ -58,7 +58,8 @@ namespace BelraTia.Service.Twilio
         {
             get
             {
-                return "https://api.twilio.com";
+                string apiUrl = ModuleSettingsAccessor<TwilioAccountSettings>.GetSettings().ApiUrl;
+                return string.IsNullOrEmpty(apiUrl) ? "https://api.twilio.com" : apiUrl.TrimEnd('/');
             }
         }
 

@@ -32,6 +32,14 @@ namespace TorveNor.ServiceLayer
                         catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
                     })
                     .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && typeof(AbstractEntityExtensionData).IsAssignableFrom(t) && t.IsDefined(typeof(DataContractAttribute), false))
+                    // A server module and its .NET client in one process hold the same contract:
+                    // one type per data contract name (two would make the serializer refuse both).
+                    .GroupBy(t =>
+                    {
+                        DataContractAttribute c = (DataContractAttribute)System.Attribute.GetCustomAttribute(t, typeof(DataContractAttribute), false);
+                        return (c.Namespace ?? "http://schemas.datacontract.org/2004/07/" + t.Namespace) + ":" + (c.Name ?? t.Name);
+                    })
+                    .Select(g => g.First())
                     .ToArray();
             }
             return knownTypes;

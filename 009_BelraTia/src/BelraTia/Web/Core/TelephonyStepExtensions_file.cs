@@ -7,11 +7,11 @@ using TorveNor.Design.Properties.Attributes ;
 using TorveNor.Design.Flow.Mapping ;
 using TorveNor.Design.Properties ;
 using TorveNor.ServiceLayer.Services.ContextData ;
-using TorveNor.Design.Flow.CoreSteps.System ;
 using System.Web ;
 
 using BelraTia.Service ;
 using Microsoft.AspNetCore.Http;
+using HttpContext = Microsoft.AspNetCore.Http.HttpContext;
 using Microsoft.Extensions.Primitives ;
 using System.Security.Claims;
 
