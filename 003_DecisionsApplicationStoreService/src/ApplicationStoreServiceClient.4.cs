@@ -5,7 +5,6 @@ using System.ServiceModel.Description;
 
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services.Form;
 
 namespace Decisions.ApplicationStore.Service.AppStore {
     /// <summary>

@@ -5,11 +5,9 @@ using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Services.Contracts;
-using TorveNor.ServiceLayer.Services.Data;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Data.DataTypes;
-using TorveNor.ServiceLayer.Services.Security;
 
 
 namespace Decisions.ApplicationStore.Service.AppStore

@@ -1,4 +1,3 @@
-using CoreServicesClients.Net;
 using System;
 using System.ServiceModel.Channels;
 namespace Decisions.ApplicationStore.Service.AppStore

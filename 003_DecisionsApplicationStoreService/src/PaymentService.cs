@@ -2,27 +2,9 @@ using System;
 using TorveNor.ServiceLayer;
 using TorveNor;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Actions.StoredProcedures;
-using TorveNor.ServiceLayer.Actions.CacheStore;
-using TorveNor.ServiceLayer.Actions.FileStorage;
-using TorveNor.ServiceLayer.Actions.Renderer;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Actions.ObjectDatabase;
-using TorveNor.ServiceLayer.Actions.EDMIQueries;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Actions.InvokeWebService;
-using TorveNor.ServiceLayer.Actions.TypedEDIStore;
-using TorveNor.ServiceLayer.Actions.Scheduling;
-using TorveNor.ServiceLayer.Actions.Approvals;
-using TorveNor.ServiceLayer.Actions.Interface;
-using TorveNor.ServiceLayer.Actions.Elasticsearch;
 using TorveNor.Data.ORMapper;
-using TorveNor.Data.Messaging;
-using TorveNor.Data.Messaging.EmailProvider;
-using TorveNor.Data.Caching;
-using TorveNor.Data.ORMapper.MogrifiedObjects;
-using TorveNor.Data.Types;
-using TorveNor.Data.Security;
 
 
 

@@ -21,6 +21,11 @@ namespace TorveNor.ServiceLayer.Services.Accounts
             return AccountService.Instance.GetByID(userContext, accountId);
         }
 
+        public SessionUserContext LoginUser(AbstractUserContext userContext)
+        {
+            return AccountService.Instance.LoginUser(userContext);
+        }
+
         public void CheckUserContext(AbstractUserContext userContext)
         {
             AccountService.Instance.CheckUserContext(userContext);

@@ -169,7 +169,7 @@ namespace TorveNor.Host
             {
                 ServiceHost serviceHost = new ServiceHost(service.Implementation, new Uri(ServiceClientFactory.BaseUrl + service.Name));
                 serviceHost.Description.Name = service.Name;
-                serviceHost.AddServiceEndpoint(service.Contract, ServiceClientFactory.Binding, "");
+                PlatformServiceBehavior.UseDotNetGenericContractNames(serviceHost.AddServiceEndpoint(service.Contract, ServiceClientFactory.Binding, ""));
                 serviceHost.Description.Behaviors.Add(new PlatformServiceBehavior());
                 serviceHost.Open();
                 serviceHosts.Add(serviceHost);

@@ -417,6 +417,15 @@ namespace Decisions.ApplicationStore.Service.AppStore
 		}
 
         /// <summary>
+        /// Makes sure the item's released module is in the Modules folder, unpacked, so that the
+        /// instances of a contract that gets the application can install it.
+        /// </summary>
+        public void EnsureModuleFileIsAvailable()
+        {
+            ApplicationStoreService.SyncApplication(this);
+        }
+
+        /// <summary>
         /// Deleting an item also removes every ContractApplication row whose application_id equals
         /// this entity's ID, so no contracts point at a missing application.
         /// </summary>

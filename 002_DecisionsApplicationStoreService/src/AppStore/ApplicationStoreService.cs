@@ -6,7 +6,7 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Settings;
+using static TorveNor.ServiceLayer.Settings;
 using TorveNor.Utilities;
 using TorveNor.Utilities.Notification;
 using TorveNor.Data.DataTypes;
@@ -17,9 +17,7 @@ using System.IO;
 using TorveNor.ServiceLayer.Services.KnowledgeBase;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Modules;
-using TorveNor.ServiceLayer.Services.DecisionResource;
 using TorveNor.ServiceLayer.Services.Groups;
-using TorveNor.ServiceLayer.ContentReference;
 
 namespace Decisions.ApplicationStore.Service.AppStore
 {

@@ -1,10 +1,8 @@
 using TorveNor;
 using TorveNor.Data.DataTypes;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Services.ContentRepository;
 using TorveNor.ServiceLayer.Services.Document;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Security;
 using TorveNor.ServiceLayer.Utilities;
 using System.Runtime.Serialization;
 

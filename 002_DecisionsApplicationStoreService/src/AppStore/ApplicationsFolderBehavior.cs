@@ -4,11 +4,8 @@ using System.Linq;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Security;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Services.CustomPage;
-using TorveNor.ServiceLayer.Services.ContentRepository;
 using TorveNor.ServiceLayer.Services.Document;
 
 namespace Decisions.ApplicationStore.Service.AppStore

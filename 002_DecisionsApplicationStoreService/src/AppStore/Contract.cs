@@ -279,6 +279,31 @@ namespace Decisions.ApplicationStore.Service.AppStore
         }
 
         /// <summary>
+        /// How many store applications the contract has; UpdateNumberOfModules counts them again.
+        /// </summary>
+        [ORMField]
+        int numberOfModules;
+
+        [DataMember]
+        [PropertyHidden]
+        public int NumberOfModules
+        {
+            get
+            {
+                return numberOfModules;
+            }
+            set
+            {
+                numberOfModules = value;
+            }
+        }
+
+        public void UpdateNumberOfModules()
+        {
+            numberOfModules = new ORM<ContractApplication>().Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, EntityId)).Length;
+        }
+
+        /// <summary>
         /// The contract data cannot be set by users directly; it changes through the folder
         /// actions.
         /// </summary>

@@ -69,7 +69,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                                         "Adds an instance",
                                         null,
                                         "Add Instance",
-                                        new ContractService.AddInstance(),
+                                        new ContractService.AddInstance(new string[0], new[] { TorveNor.ServiceLayer.Settings.GetSettings().ServerName }),
                                         (context, obj) => ContractService.CreateInstanceItem(context, folder.FolderID, obj)));
 
 

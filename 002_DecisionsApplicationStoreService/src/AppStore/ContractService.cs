@@ -3,6 +3,7 @@ using Decisions.ApplicationStore.Service.Synchronization;
 using TorveNor;
 using TorveNor.Data;
 using TorveNor.Data.ORMapper;
+using TorveNor.Data.ORMapper.DatabaseDrivers;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
@@ -10,7 +11,6 @@ using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Administration;
-using TorveNor.ServiceLayer.Services.ContentRepository;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Groups;
 using TorveNor.ServiceLayer.Services.ServerManagement;
@@ -21,6 +21,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Group = TorveNor.ServiceLayer.Services.Accounts.Group;
 
 namespace Decisions.ApplicationStore.Service.AppStore
 {
@@ -132,9 +133,9 @@ namespace Decisions.ApplicationStore.Service.AppStore
 
             // Dedicated is used whenever PerUserCloud is false. The DedicatedCloud flag itself is
             // never read here because the two flags are kept opposite in AddContract.
-            var type = Contract.ContractType.Dedicated;
+            var type = Contract.ContractType.DedicatedCloud;
             if (addContract.PerUserCloud)
-                type = Contract.ContractType.PerUserCloud;
+                type = Contract.ContractType.UserCloud;
 
             var contract = new Contract
             {
@@ -585,6 +586,8 @@ namespace Decisions.ApplicationStore.Service.AppStore
 
             if (!AccountsSynchronizationServices.Initialized)
                 AccountsSynchronizationServices.Start();
+            if (!Decisions.Hosting.Service.Synchronization.InstanceCommunicationServices.Initialized)
+                Decisions.Hosting.Service.Synchronization.InstanceCommunicationServices.Start();
 
             if (Settings.InstanceSettings.TypeOfInstance == InstanceType.AppStore && !ModulesSynchronizationServices.Initialized)
             {

@@ -101,7 +101,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 Company = instance.Company,
                 Payment = instance.PaymentType,
-                Type = instance.PerUserCloud ? Contract.ContractType.UserPlan : Contract.ContractType.Dedicated,
+                Type = instance.PerUserCloud ? Contract.ContractType.UserCloud : Contract.ContractType.DedicatedCloud,
                 HasMaxUsers = instance.HasMaxUsers,
                 MaxUsersOnUserPlan = instance.MaxUsersOnUserPlan,
                 FirstName = instance.FirstName,
@@ -118,7 +118,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             // than treated as an error.
             if (instance.CreateInstance && instance.ContractInstance != null)
             {
-                InstanceFolderBehavior.CreateInstanceItem(userContext, contractId, instance.ContractInstance);
+                ContractService.CreateInstanceItem(userContext, contractId, instance.ContractInstance);
             }
 
             // A null list grants nothing, and the call is skipped entirely. An empty array is
@@ -162,7 +162,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
         private string jobTittle;
 
         private bool createInstance;
-        private AddEditInstance instance;
+        private ContractService.AddInstance instance;
 
         private string[] applications;
         
@@ -298,7 +298,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 
         [PropertyClassification(new string[] { "Instance" }, "Instance", 1)]
         [PropertyHiddenByValue("CreateInstance", true, false)]
-        public AddEditInstance ContractInstance
+        public ContractService.AddInstance ContractInstance
         {
             get { return instance; }
             set { instance = value; }

@@ -9,11 +9,8 @@ namespace Decisions.ApplicationStore.Service.AppStore
     using TorveNor.Utilities;
     using TorveNor.ServiceLayer;
     using TorveNor.ServiceLayer.Services.Accounts;
-    using TorveNor.ServiceLayer.Services.Content;
     using TorveNor.ServiceLayer.Services.Folder;
     using TorveNor.ServiceLayer.Utilities;
-    using TorveNor.Design.ConfigSets;
-    using TorveNor.Design.ConfigSets.Attributes;
     using TorveNor.ServiceLayer.Actions;
     using TorveNor.ServiceLayer.Actions.Common;
     using TorveNor.Design.Properties;

@@ -10,7 +10,6 @@ namespace Decisions.ApplicationStore.Service.AppStore
     using TorveNor.ServiceLayer.Actions;
     using TorveNor.Design.Flow;
     using TorveNor.ServiceLayer.Actions.Common;
-    using TorveNor.Zip;
     using Decisions.ApplicationStore.Service.Forwarder;
 
     /// <summary>

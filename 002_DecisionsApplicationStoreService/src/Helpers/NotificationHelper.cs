@@ -1,4 +1,5 @@
 using TorveNor.Data.DataTypes;
+using TorveNor;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Groups;

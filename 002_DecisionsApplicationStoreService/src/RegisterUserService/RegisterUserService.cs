@@ -1,4 +1,5 @@
 using System;
+using TorveNor;
 using TorveNor.ServiceLayer;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer.Services.Accounts;

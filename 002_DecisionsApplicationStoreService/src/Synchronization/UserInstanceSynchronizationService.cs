@@ -1,6 +1,6 @@
 using TorveNor;
 using TorveNor.ServiceLayer.Services.ServerManagement;
-using TorveNor.ServiceLayer.Settings;
+using static TorveNor.ServiceLayer.Settings;
 using TorveNor.ServiceLayer.Utilities;
 using DecisionsWCFServices.Utilities;
 using System;

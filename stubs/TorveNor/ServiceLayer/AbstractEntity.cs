@@ -42,6 +42,12 @@ namespace TorveNor.ServiceLayer
         }
 
         /// <summary>The entity's extension data if it is a T, else null.</summary>
+        /// <summary>The extension data set on (or already read for) this entity, without reading it (added by issue 7).</summary>
+        internal AbstractEntityExtensionData ExtensionDataIfKnown
+        {
+            get { return extensionDataRead ? extensionData : null; }
+        }
+
         public T GetExtensionData<T>() where T : class
         {
             T data = ExtensionData as T;

@@ -57,6 +57,37 @@ namespace TorveNor.ServiceLayer
         [ORMField]
         private string entityTypeName;
 
+        // deleted, deleted_by, deleted_on: marks of logically deleted data (093; issue 12)
+        [ORMField]
+        private bool deleted;
+
+        [ORMField]
+        private string deletedBy;
+
+        [ORMField]
+        private System.DateTime? deletedOn;
+
+        [DataMember]
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
+        [DataMember]
+        public string DeletedBy
+        {
+            get { return deletedBy; }
+            set { deletedBy = value; }
+        }
+
+        [DataMember]
+        public System.DateTime? DeletedOn
+        {
+            get { return deletedOn; }
+            set { deletedOn = value; }
+        }
+
         /// <summary>The id of the extended entity (for a folder, its FolderID).</summary>
         [DataMember]
         public virtual string EntityId

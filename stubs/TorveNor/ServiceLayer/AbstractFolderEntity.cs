@@ -34,6 +34,16 @@ namespace TorveNor.ServiceLayer
         [ORMField]
         private bool hidden;
 
+        // archived, deleted_by, deleted_on: marks of archived and logically deleted entities (093; issue 12)
+        [ORMField]
+        private bool archived;
+
+        [ORMField]
+        private string deletedBy;
+
+        [ORMField]
+        private DateTime? deletedOn;
+
         [ORMField]
         private DateTime createdOnDate;
 
@@ -79,6 +89,30 @@ namespace TorveNor.ServiceLayer
         {
             get { return deleted; }
             set { deleted = value; }
+        }
+
+        /// <summary>Whether the entity is archived (kept, no longer current).</summary>
+        [DataMember]
+        public bool Archived
+        {
+            get { return archived; }
+            set { archived = value; }
+        }
+
+        /// <summary>Who marked the entity deleted.</summary>
+        [DataMember]
+        public string DeletedBy
+        {
+            get { return deletedBy; }
+            set { deletedBy = value; }
+        }
+
+        /// <summary>When the entity was marked deleted.</summary>
+        [DataMember]
+        public DateTime? DeletedOn
+        {
+            get { return deletedOn; }
+            set { deletedOn = value; }
         }
 
         /// <summary>Whether the entity is hidden from lists.</summary>

@@ -10,7 +10,8 @@ namespace TorveNor.ServiceLayer
         where T : AbstractEntityExtensionData
         where B : IFolderBehavior
     {
-        protected DynamicORM orm = new DynamicORM();
+        /// <summary>The ORM of the service's folders (093 fetches folders through it; its base DynamicORM serves the extension data).</summary>
+        protected ORM<Folder> orm = new ORM<Folder>();
 
         /// <summary>Runs when the platform starts the module.</summary>
         public virtual void Initialize()

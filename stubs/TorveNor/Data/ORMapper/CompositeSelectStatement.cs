@@ -116,9 +116,12 @@ namespace TorveNor.Data.ORMapper
                 get { return string.IsNullOrEmpty(Alias) ? TableName : Alias; }
             }
 
+            /// <summary>Whether TableName holds a query (joined as "(query) AS alias") rather than a table's name (093; issue 12).</summary>
+            public bool IsSubQuery { get; set; }
+
             internal string FromSql()
             {
-                string sql = SqlBuildContext.QuoteName(TableName);
+                string sql = IsSubQuery ? "(" + TableName + ")" : SqlBuildContext.QuoteName(TableName);
                 if (!string.IsNullOrEmpty(Alias))
                     sql += " AS " + SqlBuildContext.QuoteName(Alias);
                 return sql;

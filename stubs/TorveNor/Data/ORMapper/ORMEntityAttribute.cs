@@ -40,5 +40,12 @@ namespace TorveNor.Data.ORMapper
         {
             return ORMTypeInfo.Get(type).TableName;
         }
+
+        /// <summary>The key column of the given type's table, or null (093; issue 12).</summary>
+        public string GetKeyName(Type type)
+        {
+            ORMColumnInfo key = ORMTypeInfo.Get(type).Key;
+            return key == null ? null : key.Name;
+        }
     }
 }

@@ -148,6 +148,12 @@ namespace TorveNor.Design.Flow
             return Start(flow, new FlowStateData(data));
         }
 
+        /// <summary>Starts a flow on its data (a FlowStateData) and returns its tracking id.</summary>
+        public static string Start(Flow flow, FlowMutableData data)
+        {
+            return Start(flow, (FlowStateData)data);
+        }
+
         /// <summary>Starts a flow and returns its tracking id.</summary>
         public static string Start(Flow flow, FlowStateData data)
         {

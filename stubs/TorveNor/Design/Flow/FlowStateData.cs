@@ -8,7 +8,7 @@ namespace TorveNor.Design.Flow
 {
     /// <summary>The data of a running flow, by name. A name that is not there reads as null.</summary>
     [Writable]
-    public class FlowStateData
+    public class FlowStateData : FlowMutableData
     {
         [WritableValue]
         private Dictionary<string, object> data = new Dictionary<string, object>();

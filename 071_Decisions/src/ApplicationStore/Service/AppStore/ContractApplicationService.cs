@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
+using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;
-using Decisions.Hosting.Service.AppStore;
 using Decisions.Hosting.Service;
 using Decisions.Hosting.Service.Contract;
 
@@ -67,7 +67,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 if(folder==null)
                     throw new FolderNotFoundException(string.Format("Folder '{0}' does not exist", contractFolderId)){FolderID = contractFolderId};
                 if (folder.FolderBehaviorType != typeof (ContractFolderBehavior).FullName
-                    || folder.GetExtensionData<Contract.Contract>()==null)
+                    || folder.GetExtensionData<Contract>()==null)
                     throw new Exception(string.Format("There is no contract on folder '{0}'",contractFolderId));
 
                 var appFolder = (Folder)orm.Fetch(typeof(Folder), applicationFolderId);
@@ -140,7 +140,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             if (folder == null)
                 throw new FolderNotFoundException(string.Format("Folder '{0}' does not exist", contractFolderId)) { FolderID = contractFolderId };
             if (folder.FolderBehaviorType != typeof(ContractFolderBehavior).FullName
-                || folder.GetExtensionData<Contract.Contract>() == null)
+                || folder.GetExtensionData<Contract>() == null)
                 throw new Exception(string.Format("There is no contract on folder '{0}'", contractFolderId));
 
 
@@ -157,7 +157,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             if (applicationNames == null)
                 throw new ArgumentNullException("applicationNames");
             //throw when contract is not found
-            Contract.Contract contractData = ContractService.GetContract(contractFolderId);
+            Contract contractData = ContractService.GetContract(contractFolderId);
             if (contractData == null)
                 throw new Exception(String.Format("Folder {0} has no contract data", contractFolderId));
 
@@ -222,7 +222,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                     throw new FolderNotFoundException(string.Format("Folder '{0}' does not exist", contractFolderId)) { FolderID = contractFolderId };
 
                 if (folder.FolderBehaviorType != typeof(ContractFolderBehavior).FullName
-                    || folder.GetExtensionData<Contract.Contract>() == null)
+                    || folder.GetExtensionData<Contract>() == null)
                     throw new Exception(string.Format("There is no contract on folder '{0}'", contractFolderId));
 
                 var moduleFolder = (Folder)orm.Fetch(typeof(Folder), moduleFolderId);
@@ -266,7 +266,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             if (installableModules == null)
                 throw new ArgumentNullException("installableModules");
             //throw when contract is not found
-            Contract.Contract contractData = ContractService.GetContract(contractFolderId);
+            Contract contractData = ContractService.GetContract(contractFolderId);
             if (contractData == null)
                 throw new Exception(String.Format("Folder {0} has no contract data", contractFolderId));
 
@@ -312,7 +312,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             if (folder == null)
                 throw new FolderNotFoundException(string.Format("Folder '{0}' does not exist", contractFolderId)) { FolderID = contractFolderId };
             if (folder.FolderBehaviorType != typeof(ContractFolderBehavior).FullName
-                || folder.GetExtensionData<Contract.Contract>() == null)
+                || folder.GetExtensionData<Contract>() == null)
                 throw new Exception(string.Format("There is no contract on folder '{0}'", contractFolderId));
 
             var moduleOrm = new ORM<ContractInstallableModule>();

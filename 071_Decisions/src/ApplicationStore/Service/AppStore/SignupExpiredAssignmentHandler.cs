@@ -1,4 +1,3 @@
-using Decisions.ApplicationStore.Service.Assignments.ExpiredSignups;
 using Decisions.ApplicationStore.Service.Helpers;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using TorveNor.Data.ORMapper;
-using TorveNor.Design.SolutionItemSettings;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;

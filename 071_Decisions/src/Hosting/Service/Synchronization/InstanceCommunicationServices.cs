@@ -2,7 +2,8 @@ using System;
 using System.ServiceModel;
 using TorveNor;
 using TorveNor.ServiceLayer.Services.ServerManagement;
-using TorveNor.ServiceLayer.Settings;
+using TorveNor.ServiceLayer.Services.ServerManagement.Communication;
+using static TorveNor.ServiceLayer.Settings;
 using TorveNor.ServiceLayer.Utilities;
 using DecisionsWCFServices.Utilities;
 
@@ -33,16 +34,16 @@ namespace Decisions.Hosting.Service.Synchronization
 				{
 					// the server behind this is the one that is used by other processes to communicate with the control instance service. We also register behaviors
 					// to ensure that exceptions behave correctly and User Context is set correctly on the executing thread.
-					serviceHost = new ServiceHost(typeof(ControlInstanceCommunication));
+					serviceHost = new ServiceHost(typeof(LocalControlInstanceCommunicationService));
 
 					serviceHost.Description.Behaviors.Add(new UnHandledErrorCatcherBehavior());
 					serviceHost.Description.Behaviors.Add(new CleanUserContextOnExitBehavior());
-					serviceHost.AddServiceEndpoint(typeof(IControlInstanceCommunication), new BasicHttpBinding { MaxReceivedMessageSize = Int32.MaxValue }, url);   //Important we use basicHttpBinding for cross platform use
+					serviceHost.AddServiceEndpoint(typeof(ILocalControlInstanceCommunication), new BasicHttpBinding { MaxReceivedMessageSize = Int32.MaxValue }, url);   //Important we use basicHttpBinding for cross platform use
 				}
 				else
 				{
 					// the server behind this is the one that is used by other processes to communicate with the user instance service.
-					serviceHost = new ServiceHost(typeof(UserInstanceCommunication));
+					serviceHost = new ServiceHost(typeof(UserInstanceAccounts));
 
 					serviceHost.Description.Behaviors.Add(new UnHandledErrorCatcherBehavior());
 					serviceHost.Description.Behaviors.Add(new CleanUserContextOnExitBehavior());

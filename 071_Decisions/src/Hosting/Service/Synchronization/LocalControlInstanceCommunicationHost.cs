@@ -3,7 +3,7 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using TorveNor;
 using TorveNor.ServiceLayer.Services.ServerManagement.Communication;
-using TorveNor.ServiceLayer.Settings;
+using static TorveNor.ServiceLayer.Settings;
 using TorveNor.ServiceLayer.Utilities;
 using DecisionsWCFServices.Utilities;
 

@@ -190,7 +190,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// Returns the entities in the given folder. Whether an empty folder comes back as null or
         /// as an empty array is up to the service; this code passes either through.
         /// </summary>
-        public virtual Decisions.ApplicationStore.Service.ContractApplication[] GetByFolderID(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String folderID){
+        public virtual Decisions.ApplicationStore.Service.AppStore.ContractApplication[] GetByFolderID(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String folderID){
     string profilerMemberName = ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IContractApplicationService", "GetByFolderID");
             var binding = Binding != null ? Binding : ServiceClientFactory.Binding;
             var endpointAddress = Url != null ? Url : ServiceClientFactory.BaseUrl + "ContractApplicationService";
@@ -201,14 +201,14 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 var callInfo = new WCFCallInfo();
                 callInfo.ServiceUrl = endpointAddress;
                 callInfo.MethodName = "GetByFolderID";
-                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.ContractApplication[]);
+                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.AppStore.ContractApplication[]);
                 List<WCFCallParameterInfo> parameterInfos = new List<WCFCallParameterInfo>();
                 WCFCallParameterInfo userContextParameterInfo = new WCFCallParameterInfo("userContext", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), userContext);
                 parameterInfos.Add(userContextParameterInfo);
                 WCFCallParameterInfo folderIDParameterInfo = new WCFCallParameterInfo("folderID", typeof(System.String), folderID);
                 parameterInfos.Add(folderIDParameterInfo);
                 callInfo.ParameterInfos = parameterInfos.ToArray();
-                return (Decisions.ApplicationStore.Service.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
+                return (Decisions.ApplicationStore.Service.AppStore.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
             } catch (Exception x) {
                 log.Error(x, "[CLIENT] [GetByFolderID] error calling");
                 throw;
@@ -222,7 +222,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// empty or duplicate entries left as they are. This code does not match the reply to the
         /// ids by position.
         /// </summary>
-        public virtual Decisions.ApplicationStore.Service.ContractApplication[] GetByIDs(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String[] ids){
+        public virtual Decisions.ApplicationStore.Service.AppStore.ContractApplication[] GetByIDs(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String[] ids){
     string profilerMemberName = ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IContractApplicationService", "GetByIDs");
             var binding = Binding != null ? Binding : ServiceClientFactory.Binding;
             var endpointAddress = Url != null ? Url : ServiceClientFactory.BaseUrl + "ContractApplicationService";
@@ -233,7 +233,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 var callInfo = new WCFCallInfo();
                 callInfo.ServiceUrl = endpointAddress;
                 callInfo.MethodName = "GetByIDs";
-                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.ContractApplication[]);
+                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.AppStore.ContractApplication[]);
                 List<WCFCallParameterInfo> parameterInfos = new List<WCFCallParameterInfo>();
                 WCFCallParameterInfo userContextParameterInfo = new WCFCallParameterInfo("userContext", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), userContext);
                 parameterInfos.Add(userContextParameterInfo);
@@ -242,7 +242,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 WCFCallParameterInfo idsParameterInfo = new WCFCallParameterInfo("ids", typeof(System.String[]), ids);
                 parameterInfos.Add(idsParameterInfo);
                 callInfo.ParameterInfos = parameterInfos.ToArray();
-                return (Decisions.ApplicationStore.Service.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
+                return (Decisions.ApplicationStore.Service.AppStore.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
             } catch (Exception x) {
                 log.Error(x, "[CLIENT] [GetByIDs] error calling");
                 throw;
@@ -254,7 +254,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// <summary>
         /// Fetches a single entity by id. A null reply passes through unchanged.
         /// </summary>
-        public virtual Decisions.ApplicationStore.Service.ContractApplication GetByID(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String id){
+        public virtual Decisions.ApplicationStore.Service.AppStore.ContractApplication GetByID(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String id){
     string profilerMemberName = ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IContractApplicationService", "GetByID");
             var binding = Binding != null ? Binding : ServiceClientFactory.Binding;
             var endpointAddress = Url != null ? Url : ServiceClientFactory.BaseUrl + "ContractApplicationService";
@@ -265,14 +265,14 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 var callInfo = new WCFCallInfo();
                 callInfo.ServiceUrl = endpointAddress;
                 callInfo.MethodName = "GetByID";
-                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.ContractApplication);
+                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.AppStore.ContractApplication);
                 List<WCFCallParameterInfo> parameterInfos = new List<WCFCallParameterInfo>();
                 WCFCallParameterInfo userContextParameterInfo = new WCFCallParameterInfo("userContext", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), userContext);
                 parameterInfos.Add(userContextParameterInfo);
                 WCFCallParameterInfo idParameterInfo = new WCFCallParameterInfo("id", typeof(System.String), id);
                 parameterInfos.Add(idParameterInfo);
                 callInfo.ParameterInfos = parameterInfos.ToArray();
-                return (Decisions.ApplicationStore.Service.ContractApplication)WCFCallHelper.MakeWCFCall(callInfo);
+                return (Decisions.ApplicationStore.Service.AppStore.ContractApplication)WCFCallHelper.MakeWCFCall(callInfo);
             } catch (Exception x) {
                 log.Error(x, "[CLIENT] [GetByID] error calling");
                 throw;
@@ -285,7 +285,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// Returns every entity visible to the given user context. The whole array comes back in
         /// one reply.
         /// </summary>
-        public virtual Decisions.ApplicationStore.Service.ContractApplication[] GetAll(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext){
+        public virtual Decisions.ApplicationStore.Service.AppStore.ContractApplication[] GetAll(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext){
     string profilerMemberName = ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IContractApplicationService", "GetAll");
             var binding = Binding != null ? Binding : ServiceClientFactory.Binding;
             var endpointAddress = Url != null ? Url : ServiceClientFactory.BaseUrl + "ContractApplicationService";
@@ -296,12 +296,12 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 var callInfo = new WCFCallInfo();
                 callInfo.ServiceUrl = endpointAddress;
                 callInfo.MethodName = "GetAll";
-                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.ContractApplication[]);
+                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.AppStore.ContractApplication[]);
                 List<WCFCallParameterInfo> parameterInfos = new List<WCFCallParameterInfo>();
                 WCFCallParameterInfo userContextParameterInfo = new WCFCallParameterInfo("userContext", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), userContext);
                 parameterInfos.Add(userContextParameterInfo);
                 callInfo.ParameterInfos = parameterInfos.ToArray();
-                return (Decisions.ApplicationStore.Service.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
+                return (Decisions.ApplicationStore.Service.AppStore.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
             } catch (Exception x) {
                 log.Error(x, "[CLIENT] [GetAll] error calling");
                 throw;
@@ -314,7 +314,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// Saves one entity. The operation returns nothing, so no ReturnType is set below and any
         /// reply is discarded.
         /// </summary>
-        public virtual void Save(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, Decisions.ApplicationStore.Service.ContractApplication entity){
+        public virtual void Save(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, Decisions.ApplicationStore.Service.AppStore.ContractApplication entity){
     string profilerMemberName = ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IContractApplicationService", "Save");
             var binding = Binding != null ? Binding : ServiceClientFactory.Binding;
             var endpointAddress = Url != null ? Url : ServiceClientFactory.BaseUrl + "ContractApplicationService";
@@ -328,7 +328,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 List<WCFCallParameterInfo> parameterInfos = new List<WCFCallParameterInfo>();
                 WCFCallParameterInfo userContextParameterInfo = new WCFCallParameterInfo("userContext", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), userContext);
                 parameterInfos.Add(userContextParameterInfo);
-                WCFCallParameterInfo entityParameterInfo = new WCFCallParameterInfo("entity", typeof(Decisions.ApplicationStore.Service.ContractApplication), entity);
+                WCFCallParameterInfo entityParameterInfo = new WCFCallParameterInfo("entity", typeof(Decisions.ApplicationStore.Service.AppStore.ContractApplication), entity);
                 parameterInfos.Add(entityParameterInfo);
                 callInfo.ParameterInfos = parameterInfos.ToArray();
                 // The result is ignored. Failures surface only as exceptions, which the catch logs
@@ -376,7 +376,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// Searches by text. The match type is sent with its declared QueryMatchType type so that
         /// the service receives the enum itself.
         /// </summary>
-        public virtual Decisions.ApplicationStore.Service.ContractApplication[] Search(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String searchFor, TorveNor.Data.ORMapper.QueryMatchType matchType){
+        public virtual Decisions.ApplicationStore.Service.AppStore.ContractApplication[] Search(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String searchFor, TorveNor.Data.ORMapper.QueryMatchType matchType){
     string profilerMemberName = ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IContractApplicationService", "Search");
             var binding = Binding != null ? Binding : ServiceClientFactory.Binding;
             var endpointAddress = Url != null ? Url : ServiceClientFactory.BaseUrl + "ContractApplicationService";
@@ -387,7 +387,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 var callInfo = new WCFCallInfo();
                 callInfo.ServiceUrl = endpointAddress;
                 callInfo.MethodName = "Search";
-                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.ContractApplication[]);
+                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.AppStore.ContractApplication[]);
                 List<WCFCallParameterInfo> parameterInfos = new List<WCFCallParameterInfo>();
                 WCFCallParameterInfo userContextParameterInfo = new WCFCallParameterInfo("userContext", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), userContext);
                 parameterInfos.Add(userContextParameterInfo);
@@ -398,7 +398,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 WCFCallParameterInfo matchTypeParameterInfo = new WCFCallParameterInfo("matchType", typeof(TorveNor.Data.ORMapper.QueryMatchType), matchType);
                 parameterInfos.Add(matchTypeParameterInfo);
                 callInfo.ParameterInfos = parameterInfos.ToArray();
-                return (Decisions.ApplicationStore.Service.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
+                return (Decisions.ApplicationStore.Service.AppStore.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
             } catch (Exception x) {
                 log.Error(x, "[CLIENT] [Search] error calling");
                 throw;
@@ -411,7 +411,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// Saves several entities in one call and returns the array the service sends back. Callers
         /// should use that returned array rather than the one they passed in.
         /// </summary>
-        public virtual Decisions.ApplicationStore.Service.ContractApplication[] SaveList(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, Decisions.ApplicationStore.Service.ContractApplication[] entities){
+        public virtual Decisions.ApplicationStore.Service.AppStore.ContractApplication[] SaveList(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, Decisions.ApplicationStore.Service.AppStore.ContractApplication[] entities){
     string profilerMemberName = ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IContractApplicationService", "SaveList");
             var binding = Binding != null ? Binding : ServiceClientFactory.Binding;
             var endpointAddress = Url != null ? Url : ServiceClientFactory.BaseUrl + "ContractApplicationService";
@@ -422,14 +422,14 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 var callInfo = new WCFCallInfo();
                 callInfo.ServiceUrl = endpointAddress;
                 callInfo.MethodName = "SaveList";
-                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.ContractApplication[]);
+                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.AppStore.ContractApplication[]);
                 List<WCFCallParameterInfo> parameterInfos = new List<WCFCallParameterInfo>();
                 WCFCallParameterInfo userContextParameterInfo = new WCFCallParameterInfo("userContext", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), userContext);
                 parameterInfos.Add(userContextParameterInfo);
-                WCFCallParameterInfo entitiesParameterInfo = new WCFCallParameterInfo("entities", typeof(Decisions.ApplicationStore.Service.ContractApplication[]), entities);
+                WCFCallParameterInfo entitiesParameterInfo = new WCFCallParameterInfo("entities", typeof(Decisions.ApplicationStore.Service.AppStore.ContractApplication[]), entities);
                 parameterInfos.Add(entitiesParameterInfo);
                 callInfo.ParameterInfos = parameterInfos.ToArray();
-                return (Decisions.ApplicationStore.Service.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
+                return (Decisions.ApplicationStore.Service.AppStore.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
             } catch (Exception x) {
                 log.Error(x, "[CLIENT] [SaveList] error calling");
                 throw;
@@ -479,7 +479,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// Looks up the single link between a contract folder and an application folder. The two
         /// ids are sent in contract-then-application order, matching the service signature.
         /// </summary>
-        public virtual Decisions.ApplicationStore.Service.ContractApplication GetContractApplication(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String contractFolderId, System.String applicationFolderId){
+        public virtual Decisions.ApplicationStore.Service.AppStore.ContractApplication GetContractApplication(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String contractFolderId, System.String applicationFolderId){
     string profilerMemberName = ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IContractApplicationService", "GetContractApplication");
             var binding = Binding != null ? Binding : ServiceClientFactory.Binding;
             var endpointAddress = Url != null ? Url : ServiceClientFactory.BaseUrl + "ContractApplicationService";
@@ -490,7 +490,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 var callInfo = new WCFCallInfo();
                 callInfo.ServiceUrl = endpointAddress;
                 callInfo.MethodName = "GetContractApplication";
-                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.ContractApplication);
+                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.AppStore.ContractApplication);
                 List<WCFCallParameterInfo> parameterInfos = new List<WCFCallParameterInfo>();
                 WCFCallParameterInfo userContextParameterInfo = new WCFCallParameterInfo("userContext", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), userContext);
                 parameterInfos.Add(userContextParameterInfo);
@@ -499,7 +499,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 WCFCallParameterInfo applicationFolderIdParameterInfo = new WCFCallParameterInfo("applicationFolderId", typeof(System.String), applicationFolderId);
                 parameterInfos.Add(applicationFolderIdParameterInfo);
                 callInfo.ParameterInfos = parameterInfos.ToArray();
-                return (Decisions.ApplicationStore.Service.ContractApplication)WCFCallHelper.MakeWCFCall(callInfo);
+                return (Decisions.ApplicationStore.Service.AppStore.ContractApplication)WCFCallHelper.MakeWCFCall(callInfo);
             } catch (Exception x) {
                 log.Error(x, "[CLIENT] [GetContractApplication] error calling");
                 throw;
@@ -511,7 +511,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// <summary>
         /// Lists every link for one contract folder.
         /// </summary>
-        public virtual Decisions.ApplicationStore.Service.ContractApplication[] GetContractApplications(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String contractFolderId){
+        public virtual Decisions.ApplicationStore.Service.AppStore.ContractApplication[] GetContractApplications(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String contractFolderId){
     string profilerMemberName = ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IContractApplicationService", "GetContractApplications");
             var binding = Binding != null ? Binding : ServiceClientFactory.Binding;
             var endpointAddress = Url != null ? Url : ServiceClientFactory.BaseUrl + "ContractApplicationService";
@@ -522,14 +522,14 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 var callInfo = new WCFCallInfo();
                 callInfo.ServiceUrl = endpointAddress;
                 callInfo.MethodName = "GetContractApplications";
-                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.ContractApplication[]);
+                callInfo.ReturnType = typeof(Decisions.ApplicationStore.Service.AppStore.ContractApplication[]);
                 List<WCFCallParameterInfo> parameterInfos = new List<WCFCallParameterInfo>();
                 WCFCallParameterInfo userContextParameterInfo = new WCFCallParameterInfo("userContext", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), userContext);
                 parameterInfos.Add(userContextParameterInfo);
                 WCFCallParameterInfo contractFolderIdParameterInfo = new WCFCallParameterInfo("contractFolderId", typeof(System.String), contractFolderId);
                 parameterInfos.Add(contractFolderIdParameterInfo);
                 callInfo.ParameterInfos = parameterInfos.ToArray();
-                return (Decisions.ApplicationStore.Service.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
+                return (Decisions.ApplicationStore.Service.AppStore.ContractApplication[])WCFCallHelper.MakeWCFCall(callInfo);
             } catch (Exception x) {
                 log.Error(x, "[CLIENT] [GetContractApplications] error calling");
                 throw;

@@ -4,7 +4,6 @@ using System.ServiceModel.Channels;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Security;
 
 namespace Decisions.Hosting.Service.InstanceCommunication
 {

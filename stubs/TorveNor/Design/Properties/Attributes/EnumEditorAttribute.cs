@@ -7,6 +7,10 @@ namespace TorveNor.Design.Properties.Attributes
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public class EnumEditorAttribute : Attribute
     {
+        public EnumEditorAttribute()
+        {
+        }
+
         public EnumEditorAttribute(SelectStringEditorType editorType, bool useDescriptions)
         {
             EditorType = editorType;

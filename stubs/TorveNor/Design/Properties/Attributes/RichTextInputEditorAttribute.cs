@@ -7,5 +7,16 @@ namespace TorveNor.Design.Properties.Attributes
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public class RichTextInputEditorAttribute : Attribute
     {
+        public RichTextInputEditorAttribute()
+        {
+        }
+
+        /// <summary>The editor's height.</summary>
+        public RichTextInputEditorAttribute(int height)
+        {
+            Height = height;
+        }
+
+        public int Height { get; private set; }
     }
 }

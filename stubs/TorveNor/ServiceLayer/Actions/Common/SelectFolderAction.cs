@@ -25,5 +25,8 @@ namespace TorveNor.ServiceLayer.Actions.Common
         public string RootFolderId { get; set; }
 
         public string[] FolderTypes { get; set; }
+
+        /// <summary>Which folders the picker shows (issue 12).</summary>
+        public TorveNor.Design.Properties.Attributes.PickerFolderVisibility FolderVisibility { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts
     /// SYSTEM ACCOUNT (in ADMINISTRATORS GROUP) are made on first use; the administrator's password
     /// comes from the setting TORVENOR_ADMIN_PASSWORD (without it, it cannot sign in).
     /// </summary>
-    public class AccountService : IAccountService
+    public class AccountService : IAccountService, IBaseEntityService<Account>
     {
         public const string AdministratorAccountId = "ADMINISTRATOR ACCOUNT";
         public const string SystemAccountId = "SYSTEM ACCOUNT";
@@ -313,7 +313,13 @@ namespace TorveNor.ServiceLayer.Services.Accounts
             if (credentials != null)
             {
                 Account account = GetByEmail(userContext, credentials.UserID) ?? GetByID(userContext, credentials.UserID);
-                return account != null && account.CheckPassword(credentials.Password) ? account : null;
+                if (account != null && account.CheckPassword(credentials.Password))
+                    return account;
+                // A password the platform does not keep: the loaded modules' password handlers are
+                // asked (added by issue 16).
+                return TorveNor.Utilities.TypeUtilities.FindAllPublicTypes(typeof(IPasswordHandler))
+                    .Select(t => ((IPasswordHandler)Activator.CreateInstance(t)).GetAccount(credentials.UserID, credentials.Password))
+                    .FirstOrDefault(a => a != null);
             }
             return null;
         }

@@ -48,6 +48,43 @@ namespace TorveNor.ServiceLayer.Services.Association
             new ORM<Association>().Store(association);
         }
 
+        /// <summary>
+        /// Links one entity to another with the kind of link whose role is roleName, and the other
+        /// back with the kind whose role is relatedRoleName, both under the name and description
+        /// given; gives the first link's id (093; issue 12).
+        /// </summary>
+        public string AddEntityAssociationWithName(AbstractUserContext userContext, string roleName, string relatedRoleName, string fromEntityId, string toEntityId, string name, string description)
+        {
+            Association forward = NewAssociation(roleName, fromEntityId, toEntityId, name, description);
+            new ORM<Association>().Store(forward);
+            if (!string.IsNullOrEmpty(relatedRoleName))
+                new ORM<Association>().Store(NewAssociation(relatedRoleName, toEntityId, fromEntityId, name, description));
+            return forward.AssociationId;
+        }
+
+        private static Association NewAssociation(string roleName, string fromEntityId, string toEntityId, string name, string description)
+        {
+            AssociationType type = new ORM<AssociationType>().Fetch(new FieldWhereCondition("role_name", QueryMatchType.Equals, roleName)).FirstOrDefault();
+            if (type == null)
+                throw new System.ArgumentException("No kind of link with the role " + roleName, "roleName");
+            return new Association
+            {
+                AssociationId = System.Guid.NewGuid().ToString(),
+                TypeofAssociation = type,
+                AssociationFromID = fromEntityId,
+                AssociationToID = toEntityId,
+                EntityFolderID = fromEntityId,
+                EntityName = name,
+                EntityDescription = description
+            };
+        }
+
+        /// <summary>The links from the entity (093; issue 12).</summary>
+        public Association[] GetAssociationsFromEntity(AbstractUserContext userContext, string entityId)
+        {
+            return new ORM<Association>().Fetch(new FieldWhereCondition("association_from_id", QueryMatchType.Equals, entityId));
+        }
+
         /// <summary>Links the entity to the folder under the role name; gives the link's id.</summary>
         public string AddFolderLinkAssociation(AbstractUserContext userContext, string roleName, string entityTypeName, string folderId, string entityId)
         {

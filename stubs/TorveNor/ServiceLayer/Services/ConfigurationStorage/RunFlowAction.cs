@@ -14,6 +14,13 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             Title = title;
         }
 
+        /// <summary>An action that runs the flow; its name and the rest are set after (093; issue 12).</summary>
+        public RunFlowAction(string flowId)
+            : base(null)
+        {
+            FlowId = flowId;
+        }
+
         public string FlowId { get; private set; }
 
         public string Title { get; private set; }

@@ -17,6 +17,18 @@ namespace TorveNor.ServiceLayer.Services.Folder
         Button,
         NonPublic,
         Universal,
-        Record
+        Record,
+        // the device and placement names 093's view pages give (issue 12)
+        desktop,
+        iPad,
+        iPhone,
+        Inline,
+        Modal,
+        GridItem,
+        ListItem,
+        ThumbnailItem,
+        Edit,
+        Create,
+        Drill
     }
 }

@@ -57,8 +57,6 @@ namespace TorveNor.ServiceLayer.Services.Folder
             set { folderBehaviorType = value; }
         }
 
-        /// <summary>The names of the folder and its parents, from the root, joined by '/'.</summary>
-        [DataMember]
         /// <summary>The short type name its behaviour gives (added by issue 7).</summary>
         public string FolderTypeName
         {
@@ -75,6 +73,8 @@ namespace TorveNor.ServiceLayer.Services.Folder
             get { return !new TorveNor.Data.ORMapper.ORM<FolderPermissionEntry>().Fetch(new TorveNor.Data.ORMapper.FieldWhereCondition("folder_id", TorveNor.Data.ORMapper.QueryMatchType.Equals, FolderID)).Any(); }
         }
 
+        /// <summary>The names of the folder and its parents, from the root, joined by '/'.</summary>
+        [DataMember]
         public string FullPath
         {
             get { return fullPath; }
@@ -173,6 +173,22 @@ namespace TorveNor.ServiceLayer.Services.Folder
             Folder parent = string.IsNullOrEmpty(EntityFolderID) ? null : new ORM<Folder>().Fetch(EntityFolderID);
             fullPath = parent != null && !string.IsNullOrEmpty(parent.FullPath) ? parent.FullPath + "/" + EntityName : EntityName;
             base.OnStoring();
+        }
+
+        /// <summary>
+        /// Storing a folder stores the extension data set on it too, keyed by the folder's id, as
+        /// the platform's ORM does (083's TaskHelper stores task folders with ORM&lt;Folder&gt;;
+        /// added by issue 7).
+        /// </summary>
+        internal override void OnStored()
+        {
+            base.OnStored();
+            AbstractEntityExtensionData data = ExtensionDataIfKnown;
+            if (data != null && !string.IsNullOrEmpty(folderID))
+            {
+                data.EntityId = folderID;
+                new DynamicORM().Store(data);
+            }
         }
 
         internal static Type FindType(string fullName)

@@ -13,6 +13,21 @@ namespace TorveNor.ServiceLayer.Services.Notifications
     [ORMEntity("notification_type")]
     public class NotificationType : BaseORMEntity
     {
+        public NotificationType()
+        {
+        }
+
+        /// <summary>A kind of notification by name; a system kind is one a module sets up (093; issue 12).</summary>
+        public NotificationType(string typeName, bool isSystemType)
+        {
+            TypeName = typeName;
+            IsSystemType = isSystemType;
+        }
+
+        [ORMField]
+        [DataMember]
+        public bool IsSystemType { get; set; }
+
         [ORMPrimaryKeyField]
         [DataMember]
         public string NotificationTypeID { get; set; }

@@ -1,8 +1,8 @@
-// Stand-in for the platform's type TorveNor.ServiceLayer.EntityIDService.
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.EntityID.EntityIDService.
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Utilities;
 
-namespace TorveNor.ServiceLayer
+namespace TorveNor.ServiceLayer.Services.EntityID
 {
     /// <summary>Gives numbered ids (a prefix and a counter per prefix, padded).</summary>
     public class EntityIDService

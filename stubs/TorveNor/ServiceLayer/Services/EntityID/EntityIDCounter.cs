@@ -1,7 +1,7 @@
-// Stand-in for the platform's type TorveNor.ServiceLayer.EntityIDCounter.
+// Stand-in for the platform's type TorveNor.ServiceLayer.Services.EntityID.EntityIDCounter.
 using TorveNor.Data.ORMapper;
 
-namespace TorveNor.ServiceLayer
+namespace TorveNor.ServiceLayer.Services.EntityID
 {
     /// <summary>The last number EntityIDService gave for a prefix.</summary>
     public class EntityIDCounter : BaseORMEntity
