@@ -1,7 +1,5 @@
 using TorveNor;
 using TorveNor.Data.ORMapper;
-using TorveNor.Design.ProcessData;
-using TorveNor.Design.ProcessData.Helpers;
 using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;

@@ -6,7 +6,6 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Organization;
-using TorveNor.ServiceLayer.Services.GroupPortal;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 
 namespace Decisions.RepositoryClient

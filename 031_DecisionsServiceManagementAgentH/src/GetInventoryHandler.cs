@@ -1,4 +1,3 @@
-using TorveNor.Design.Flow.Mapping.DecisionTypes;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer.Agent;
 using System;
@@ -6,8 +5,6 @@ using TorveNor;
 using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Mapping;
-using TorveNor.Design.Flow.Service.Accounts;
-using TorveNor.Design.ProjectStorage;
 using TorveNor.ServiceLayer.Actions;
 using Decisions.Agent.Handlers.Helpers;
 using QuanoLin;
@@ -15,7 +12,6 @@ using Decisions.TaskTracking.Service.Asset;
 using Decisions.Tasks.Service.CMDB;
 using TorveNor.ServiceLayer.Utilities;
 using Decisions.Agent.Handlers;
-using Decisions.ServiceManagement.ServicesClients.Client;
 
 namespace Decisions.ServiceManagement.AgentHandlers
 {
@@ -65,7 +61,7 @@ namespace Decisions.ServiceManagement.AgentHandlers
             comp.Domain = ci.Domain;
             comp.IdentifyingNumber = ci.IdentifyingNumber;
             comp.ManufacturerName = ci.Manufacturer;
-            comp.ModelName = ci.Model;
+            comp.Model = ci.Model;
             comp.Name = ci.Name;
             // The logical processor count fills the core count.
             comp.NumberOfCores = ci.NumberOfLogicalProcs;

@@ -5,8 +5,6 @@ using System.Xml.Serialization;
 using Decisions.Repository.Service.Data;
 using TorveNor.Data.ORMapper;
 using System.Security.Cryptography;
-using Decisions.Repository.Service.Util;
-using Decisions.Repository.Service.DataModifiers;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Actions;

@@ -4,7 +4,6 @@ using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Services.AuditService;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services.Accounts;
-using TorveNor.ServiceLayer.Actions.Reporting;
 using TorveNor.ServiceLayer;
 
 namespace Decisions.Repository.Service

@@ -2,7 +2,6 @@ using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Actions.Rules;
 using TorveNor.ServiceLayer.Utilities;
 using System;
 using System.Runtime.Serialization;

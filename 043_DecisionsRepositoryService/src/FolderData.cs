@@ -1,6 +1,5 @@
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Services.ContentRepository;
 using TorveNor.ServiceLayer.Utilities;
 using System;
 using System.Runtime.Serialization;

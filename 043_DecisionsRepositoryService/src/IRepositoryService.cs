@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using Decisions.Repository.Service.Data;
-using Decisions.Repository.Service.Util;
 using System.ServiceModel;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Actions;

@@ -3,6 +3,7 @@ using TorveNor;
 using TorveNor.Design;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
+using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using Decisions.Repository.Service.Data;
@@ -59,6 +60,9 @@ namespace Decisions.Repository.Service
             {
                 FolderService.Instance.SetGroupPermission(systemUserContext, RepositoryConstants.CONFIGURATION_FOLDER_ID, ALL_USERS_GROUP_ID, FolderPermission.List);
             }
+
+            // The repository's check-in and checkout actions are offered on folders and the entities in them.
+            EntityActionFactoriesHolder.GetInstance().RegisterObjectForType(typeof(AbstractFolderEntity), new Actions.RepositoryActionFactory());
 
             // Seeds the first label so GetLatest has a result on a new store.
             if (VersionLabel.Exists(RepositoryConstants.INITIAL_VERSION_LABEL) == false)

@@ -3,7 +3,6 @@ using TorveNor.Data.ORMapper;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Actions.Rules;
 using TorveNor.ServiceLayer.Utilities;
 using System;
 using System.Runtime.Serialization;

@@ -9,9 +9,7 @@ using System.IO;
 using QuanoLin;
 using TorveNor;
 using TorveNor.ServiceLayer.Actions.Common;
-using CoreServices;
 using TorveNor.ServiceLayer;
-using TorveNor.Utilities.Logging;
 using TorveNor.Data.DataTypes;
 
 namespace Decisions.Agent.Handlers

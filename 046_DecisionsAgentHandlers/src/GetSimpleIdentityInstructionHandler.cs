@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using TorveNor.ServiceLayer.Agent;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.ServiceLayer.Actions;
-using CoreServices.Utilities;
 using System.Management;
 
 namespace Decisions.Agent.Handlers

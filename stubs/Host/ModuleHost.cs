@@ -167,7 +167,8 @@ namespace TorveNor.Host
             List<ServiceHost> serviceHosts = new List<ServiceHost>();
             foreach (RegisteredService service in Services)
             {
-                ServiceHost serviceHost = new ServiceHost(service.Implementation, new Uri(ServiceClientFactory.BaseUrl + service.Name));
+                // A name with spaces ("Initial Landing") is hosted without them, where its clients call it.
+                ServiceHost serviceHost = new ServiceHost(service.Implementation, new Uri(ServiceClientFactory.BaseUrl + service.Name.Replace(" ", "")));
                 serviceHost.Description.Name = service.Name;
                 PlatformServiceBehavior.UseDotNetGenericContractNames(serviceHost.AddServiceEndpoint(service.Contract, ServiceClientFactory.Binding, ""));
                 serviceHost.Description.Behaviors.Add(new PlatformServiceBehavior());

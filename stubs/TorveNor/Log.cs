@@ -93,6 +93,11 @@ namespace TorveNor
             Debug(message, args);
         }
 
+        public void LogInfo(string message)
+        {
+            Info(message);
+        }
+
         public void LogInfo(object source, string message, params object[] args)
         {
             Info(message, args);

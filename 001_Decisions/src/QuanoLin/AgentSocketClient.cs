@@ -179,7 +179,7 @@ namespace QuanoLin
             {
                 if (e.BytesTransferred > 0)
                 {
-                    ProcessReceivedBytes(e.Buffer);
+                    ProcessReceivedBytes(e.Buffer, e.BytesTransferred);
                     // A synchronous completion is handled by recursion; a long run of immediate
                     // receives deepens the stack.
                     if (!this.socket.ReceiveAsync(e)) ProcessReceive(e);

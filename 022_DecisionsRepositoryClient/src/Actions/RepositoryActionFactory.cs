@@ -24,7 +24,7 @@ namespace Decisions.RepositoryClient.Actions
         private static Log log = new Log(typeof(RepositoryActionFactory));
 
         #region IEntityActionFactory Members
-        public BaseActionType[] GetActions(AbstractUserContext userContext, EntityActionType[] actionTypes, IPlatformEntity target)
+        public BaseActionType[] GetActions(AbstractUserContext userContext, EntityActionType[] actionTypes, IPlatformEntity target, string targetId)
         {
             List<BaseActionType> actions = new List<BaseActionType>(); 
             

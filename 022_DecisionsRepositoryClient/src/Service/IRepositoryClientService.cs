@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using Decisions.Repository.Data;
 using Decisions.RepositoryClient.Data;
-using TorveNor.ServiceLayer.Services.Filter;
 using TorveNor.ServiceLayer.Services.ImportExport;
 using TorveNor.ServiceLayer.Utilities;
 

@@ -861,7 +861,7 @@ namespace Decisions.RepositoryClient.Service
 
                     i.LocalModified = false;
                     i.RemoteModified = false;
-                    i.ObjectState = CheckedOutObjectState.ModifiedOnServer;
+                    i.ObjectState = CheckedOutObjectState.RemoteModifiedLocalNotModifiedOrMissing;
                 }
                 else
                 {
@@ -897,13 +897,13 @@ namespace Decisions.RepositoryClient.Service
                         }
 
                         if (i.RemoteModified && i.LocalModified)
-                            i.ObjectState = CheckedOutObjectState.ModifiedOnServerAndModifiedLocally;
+                            i.ObjectState = CheckedOutObjectState.RemoteModifiedLocalModified;
                         else if (i.RemoteModified && !i.LocalModified)
-                            i.ObjectState = CheckedOutObjectState.ModifiedOnServer;
+                            i.ObjectState = CheckedOutObjectState.RemoteModifiedLocalNotModifiedOrMissing;
                         else if (!i.RemoteModified && i.LocalModified)
-                            i.ObjectState = CheckedOutObjectState.ModifiedLocally;
+                            i.ObjectState = CheckedOutObjectState.RemoteNotModifiedLocalModified;
                         else if (!i.RemoteModified && !i.LocalModified)
-                            i.ObjectState = CheckedOutObjectState.Downloaded;                        
+                            i.ObjectState = CheckedOutObjectState.RemoteNotModifiedLocalNotModified;                        
                     }                    
                 }
 
@@ -925,7 +925,7 @@ namespace Decisions.RepositoryClient.Service
                         i.ParentFolderMissing = false;
                 }
 
-                if (i.ObjectState == CheckedOutObjectState.ModifiedLocally) 
+                if (i.ObjectState == CheckedOutObjectState.RemoteNotModifiedLocalModified) 
                     i.EntityName += " [locally modified]";
 
                 //populate the list of destination folders

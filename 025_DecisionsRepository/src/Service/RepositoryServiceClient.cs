@@ -357,7 +357,7 @@ namespace Decisions.Repository.Service
         /// The return type is the serializer-generated pair type named in the contract. Its name
         /// must match IRepositoryService exactly, so it is used here as it stands.
         /// </summary>
-        public virtual System.Collections.Generic.KeyValuePairOfstringRepositoryItemQDk74uYw[] ListModuleContent(AbstractUserContext userContext, string repositoryPath, string version, ItemState[] states, bool recurseSubmodules)
+        public virtual System.Collections.Generic.KeyValuePair<string, Decisions.Repository.Service.Data.RepositoryItem>[] ListModuleContent(AbstractUserContext userContext, string repositoryPath, string version, ItemState[] states, bool recurseSubmodules)
         {
             string apiName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Repository.Service.IRepositoryService", "ListModuleContent");
             Binding currentBinding = this.Binding ?? TorveNor.ServiceClientFactory.Binding;
@@ -370,7 +370,7 @@ namespace Decisions.Repository.Service
                 TorveNor.ClientsProfiler.CallingApi(apiName);
                 // The version and the states array are forwarded unchanged. Any filtering by them
                 // happens on the server.
-                System.Collections.Generic.KeyValuePairOfstringRepositoryItemQDk74uYw[] ret = channel.ListModuleContent(userContext, repositoryPath, version, states, recurseSubmodules);
+                System.Collections.Generic.KeyValuePair<string, Decisions.Repository.Service.Data.RepositoryItem>[] ret = channel.ListModuleContent(userContext, repositoryPath, version, states, recurseSubmodules);
                 return ret;
             }
             catch (Exception ex)

@@ -66,7 +66,7 @@ namespace Decisions.Repository.Service {
             return base.Channel.ListItemsInModule(context, id, includeSubModules);
         }
         
-        public System.Collections.Generic.KeyValuePairOfstringRepositoryItemQDk74uYw[] ListModuleContent(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string repositoryPath, string version, ItemState[] states, bool recurseSubmodules) {
+        public System.Collections.Generic.KeyValuePair<string, Decisions.Repository.Service.Data.RepositoryItem>[] ListModuleContent(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string repositoryPath, string version, ItemState[] states, bool recurseSubmodules) {
             return base.Channel.ListModuleContent(userContext, repositoryPath, version, states, recurseSubmodules);
         }
         

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TorveNor.Design.ConfigurationStorage.Attributes;
-using TorveNor.Design.ProcessActions;
-using TorveNor.Design.SilverlightContracts;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.Accounts;
@@ -24,7 +22,7 @@ namespace Decisions.Repository.Service.Actions
     {
         #region IEntityActionFactory Members
 
-        public BaseActionType[] GetActions(AbstractUserContext userContext, EntityActionType[] actionTypes, IPlatformEntity target)
+        public BaseActionType[] GetActions(AbstractUserContext userContext, EntityActionType[] actionTypes, IPlatformEntity target, string targetId)
         {
             List<BaseActionType> actions = new List<BaseActionType>();
 

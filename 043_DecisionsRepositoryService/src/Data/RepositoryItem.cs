@@ -4,7 +4,6 @@ using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.DataProperties;
 using TorveNor.ServiceLayer.Services.Folder;
 using System.Linq;
 using TorveNor.ServiceLayer.Actions.Common;
@@ -96,22 +95,20 @@ namespace Decisions.Repository.Service.Data
             List<BaseActionType> actionList = new List<BaseActionType>();
 
             ItemState state;
-            // A missing or unrecognised State is treated as New, so such items still get the state
+            // A missing or unrecognised State is treated as Development, so such items still get the state
             // action.
             if (!Enum.TryParse<ItemState>(this.State, out state))
-                state = ItemState.@New;
+                state = ItemState.Development;
 
-            // Only New and Revised items may have their state changed; other states get no state
+            // Only Development and Hotfix items may have their state changed; other states get no state
             // selector.
             switch(state)
             {
-	            case ItemState.@New:
-                case ItemState.Revised:
+	            case ItemState.Development:
+                case ItemState.Hotfix:
                     {
                         var allStates = ((ItemState[])Enum.GetValues(typeof(ItemState))).Cast<ItemState>();
-                        // NotUploaded is left out of the choices because a stored item cannot be
-                        // set back to that state.
-                        var stateString = allStates.Except(new ItemState[]{ItemState.NotUploaded}).ToArray();
+                        var stateString = allStates.ToArray();
                         var remainingStates = stateString.ToArray().Select(s => s.ToString()).ToArray();
                         actionList.Add(new MakeStringSelectionAction(
                                 "Set item state",
@@ -129,9 +126,9 @@ namespace Decisions.Repository.Service.Data
 
                     break;
             }
-            // Delete and remove-from-version are offered only for New, Revised or Approved items,
+            // Delete and remove-from-version are offered only for Development, Hotfix or Release items,
             // and only to users holding the matching folder permission bit.
-            if (state == ItemState.@New || state == ItemState.Revised || state == ItemState.Approved)
+            if (state == ItemState.Development || state == ItemState.Hotfix || state == ItemState.Release)
             {
                 // some permission check
                 FolderPermission perm = FolderService.Instance.GetAccountEffectivePermission(userContext, EntityFolderID, userContext.GetAccount().AccountID);

@@ -32,9 +32,9 @@ namespace Decisions.Repository.Service.Data
         public TagVersionEditObject(string modulePath)
             :base(modulePath)
         {
-            // The dropdown offers only these three states, and new tagging defaults to Test.
-            States = new string[] { ItemState.Approved.ToString(), ItemState.Development.ToString(), ItemState.Test.ToString() };
-            TargetState = ItemState.Test.ToString();
+            // The dropdown offers only these three states, and new tagging defaults to Beta.
+            States = new string[] { ItemState.Release.ToString(), ItemState.Development.ToString(), ItemState.Beta.ToString() };
+            TargetState = ItemState.Beta.ToString();
         }
 
 

@@ -1,10 +1,7 @@
 using TorveNor.Design.ConfigurationStorage.Attributes;
-using TorveNor.Design.ConfigurationStorage.Settings;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Actions.Reporting;
-using TorveNor.ServiceLayer.Services.ContentRepository;
 using TorveNor.Utilities;
 using System;
 using System.Linq;

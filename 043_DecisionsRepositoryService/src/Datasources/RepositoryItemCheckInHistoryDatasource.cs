@@ -1,4 +1,3 @@
-using TorveNor.ServiceContracts.Data;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
@@ -44,7 +43,7 @@ namespace Decisions.Repository.Service.Datasources
             repositoryItemTable.Fields.Add(new CompositeSelectStatement.FieldDefinition("modified_on_host"));
             repositoryItemTable.Fields.Add(new CompositeSelectStatement.FieldDefinition("version_tag"));
             repositoryItemTable.Fields.Add(new CompositeSelectStatement.FieldDefinition("revision"));
-            repositoryItemTable.Fields.Add(new CompositeSelectStatement.FieldDefinition("size"));
+            repositoryItemTable.Fields.Add(new CompositeSelectStatement.FieldDefinition("item_size"));
             repositoryItemTable.Fields.Add(new CompositeSelectStatement.FieldDefinition("session_id"));
             repositoryItemTable.Fields.Add(new CompositeSelectStatement.FieldDefinition("last_modified_by"));
             repositoryItemTable.Fields.Add(new CompositeSelectStatement.FieldDefinition("last_modified_date"));
@@ -174,7 +173,7 @@ namespace Decisions.Repository.Service.Datasources
                     new ReportFieldData("ri", "modified_on_host", "Uploaded from Host", typeof(string)),
                     new ReportFieldData("ri", "version_tag", "Version", typeof(string)),
                     new ReportFieldData("ri", "revision", "Revision", typeof(int)),
-                    new ReportFieldData("ri", "size", "Size", typeof(int)),
+                    new ReportFieldData("ri", "item_size", "Size", typeof(int)),
                     new ReportFieldData("ri", "session_id", "Session Id", typeof(string)),
                     new ReportFieldData("ri", "last_modified_by", "Modified By", typeof(string)),
                     new ReportFieldData("ri", "last_modified_date", "Modified Date", typeof(System.DateTime)),

@@ -1,4 +1,3 @@
-using TorveNor.ServiceContracts.Data;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Report;

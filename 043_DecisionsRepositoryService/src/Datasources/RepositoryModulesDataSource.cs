@@ -4,7 +4,6 @@ using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Report;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceContracts.Data;
 using Decisions.Repository.Service.Data;
 
 

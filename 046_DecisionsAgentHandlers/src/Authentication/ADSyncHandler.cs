@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Decisions.Agent.ServiceClient.Agent;
 using TorveNor.ServiceLayer.Agent;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Accounts.ActiveDirectory;

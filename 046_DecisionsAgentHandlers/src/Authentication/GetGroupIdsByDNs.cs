@@ -13,8 +13,6 @@ using TorveNor.ServiceLayer.Agent;
 using TorveNor.ServiceLayer.Services.Accounts.ActiveDirectory;
 using TorveNor.ServiceLayer.Services.Accounts.ActiveDirectory.ADSearchDataTypes;
 using TorveNor.ServiceLayer.Services.ContextData;
-using TorveNor.Utilities.DataStructures;
-using TorveNor.Utilities.DirectoryServices;
 
 namespace Decisions.Agent.Handlers.Authentication
 {

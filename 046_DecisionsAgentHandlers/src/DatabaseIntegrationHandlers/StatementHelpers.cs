@@ -1,6 +1,5 @@
 using TorveNor;
 using TorveNor.Data.ORMapper;
-using TorveNor.Data.ORMapper.Transactions;
 using TorveNor.ServiceLayer.Services.ContextData;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Decisions.ServiceManagement.TasksUtilities;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer;

@@ -38,7 +38,16 @@ namespace TorveNor.ServiceLayer
             {
                 extensionData = value;
                 extensionDataRead = true;
+                extensionDataSet = true;
             }
+        }
+
+        private bool extensionDataSet;
+
+        /// <summary>The extension data set on this object (not read from storage), or null (issue 12).</summary>
+        internal AbstractEntityExtensionData ExtensionDataSetOnEntity
+        {
+            get { return extensionDataSet ? extensionData : null; }
         }
 
         /// <summary>The entity's extension data if it is a T, else null.</summary>

@@ -56,6 +56,11 @@ namespace TorveNor.ServiceLayer
             return FolderService.Instance.GetFolderByParentIDAndName(userContext, parentFolderId, folderName);
         }
 
+        public virtual FolderForTree[] GetSubFoldersForTree(AbstractUserContext userContext, string id)
+        {
+            return FolderService.Instance.GetSubFoldersForTree(userContext, id);
+        }
+
         public virtual bool Exists(AbstractUserContext context, string folderId)
         {
             return FolderService.Instance.Exists(context, folderId);

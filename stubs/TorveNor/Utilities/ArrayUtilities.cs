@@ -4,6 +4,14 @@ namespace TorveNor.Utilities
     public static class ArrayUtilities
     {
         /// <summary>True for a null or empty array.</summary>
+        /// <summary>Whether two arrays hold the same items in the same order (both null counts as equal) (issue 12).</summary>
+        public static bool AreEqual<T>(T[] first, T[] second)
+        {
+            if (first == null || second == null)
+                return first == null && second == null;
+            return System.Linq.Enumerable.SequenceEqual(first, second);
+        }
+
         public static bool IsEmpty<T>(this T[] array)
         {
             return array == null || array.Length == 0;

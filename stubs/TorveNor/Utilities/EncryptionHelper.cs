@@ -13,6 +13,21 @@ namespace TorveNor.Utilities
             Scheme = scheme;
         }
 
+        /// <summary>A helper of the platform's default scheme (added by issue 16).</summary>
+        public EncryptionHelper()
+            : this(EncryptionScheme.Encrypted)
+        {
+        }
+
+        /// <summary>
+        /// Decrypts what the platform encrypted with its default key (as its encrypted columns are:
+        /// AES, the IV first, key from the setting TORVENOR_ENCRYPTION_KEY) to text (added by issue 16).
+        /// </summary>
+        public string DefaultDecryptString(byte[] encrypted)
+        {
+            return (string)new TorveNor.Data.ORMapper.EncryptedConverter().FromDatabase(Convert.ToBase64String(encrypted), typeof(string));
+        }
+
         public EncryptionScheme Scheme { get; private set; }
 
         /// <summary>The hash of the text's UTF-8 bytes.</summary>

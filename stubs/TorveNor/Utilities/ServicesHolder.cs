@@ -70,7 +70,7 @@ namespace TorveNor.Utilities
 
         private static Type FindRegisteredImplementation(Type contract)
         {
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic))
+            foreach (Assembly assembly in TorveNor.ServiceLayer.Services.CodeBucket.CodeBucketHelper.LoadedAssembliesNewestBucketsFirst().Where(a => !a.IsDynamic))
             {
                 Type[] types;
                 try

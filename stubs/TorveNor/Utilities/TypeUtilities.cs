@@ -124,5 +124,14 @@ namespace TorveNor.Utilities
             found.CopyTo(all, 1);
             return all;
         }
+
+        /// <summary>The public classes that carry the attribute (added by issue 18: the unit-test runner's NUnit fixtures).</summary>
+        public static Type[] FindAllPublicTypeWithAttribute(Type attributeType)
+        {
+            return AppDomain.CurrentDomain.GetAssemblies()
+                .SelectMany(GetTypes)
+                .Where(t => t.IsPublic && t.IsClass && !t.ContainsGenericParameters && t.IsDefined(attributeType, false))
+                .ToArray();
+        }
     }
 }

@@ -7,22 +7,13 @@ using System.Xml.Serialization;
 using TorveNor;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.Utilities.Xml;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Actions.System;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Data;
 using TorveNor.Data;
 using TorveNor.Data.ORMapper;
-using TorveNor.Data.Security;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer.Services.Context;
-using TorveNor.ServiceLayer.Services.ConfigurationStorage.Sys;
-using TorveNor.ServiceLayer.Services.Registry;
-using TorveNor.ServiceLayer.Services.Resource;
-using TorveNor.ServiceLayer.Services.ServiceTransport;
 
 namespace Decisions.TaskTracking.Service{
 	public partial class TaskServiceOf_BasicTaskDataClient{

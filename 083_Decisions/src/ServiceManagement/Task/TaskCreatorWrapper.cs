@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 
 using TorveNor.Design.ConfigurationStorage.Attributes;
 
-using TorveNor.ServiceLayer.WebApiSupport;
 
 
 namespace Decisions.ServiceManagement.Task

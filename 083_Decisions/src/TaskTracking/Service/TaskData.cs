@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Text; 
 using TorveNor.Data.ORMapper;
-using TorveNor.Design.FlowMapping;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities; 
 using System.Runtime.Serialization;  
@@ -11,7 +10,6 @@ using TorveNor;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Folder; 
-using TorveNor.Data.ORMapper.Expressions; 
 namespace Decisions.TaskTracking.Service
 { 
 	[ExtensionForType(typeof(Folder))]

@@ -145,6 +145,13 @@ namespace TorveNor.Data.ORMapper
             StoreEntity(entity);
         }
 
+        /// <summary>Stores each of the entities (issue 12: 068 stores a run's records together).</summary>
+        public void Store(IORMEntity[] entities)
+        {
+            foreach (IORMEntity entity in entities ?? new IORMEntity[0])
+                StoreEntity(entity);
+        }
+
         public void Store(object entity, bool ignoreCache)
         {
             StoreEntity(entity);

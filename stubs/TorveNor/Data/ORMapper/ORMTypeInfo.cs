@@ -190,7 +190,10 @@ namespace TorveNor.Data.ORMapper
                         if (!entityTypesByAssembly.ContainsKey(assembly))
                             entityTypesByAssembly[assembly] = EntityTypesIn(assembly);
                     }
-                    entityTypes = entityTypesByAssembly.Values.SelectMany(t => t).ToArray();
+                    // The compiled code buckets first, newest first: a bucket type compiled again
+                    // is read as its newest compile (issue 7).
+                    entityTypes = TorveNor.ServiceLayer.Services.CodeBucket.CodeBucketHelper.LoadedAssembliesNewestBucketsFirst()
+                        .Where(a => entityTypesByAssembly.ContainsKey(a)).SelectMany(a => entityTypesByAssembly[a]).ToArray();
                     scannedAssemblyCount = assemblies.Length;
                     concreteTypes.Clear();
                 }
@@ -433,7 +436,7 @@ namespace TorveNor.Data.ORMapper
             if (type != null)
                 return type;
             string fullName = assemblyQualifiedName.Split(',')[0].Trim();
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            foreach (Assembly assembly in TorveNor.ServiceLayer.Services.CodeBucket.CodeBucketHelper.LoadedAssembliesNewestBucketsFirst())
             {
                 type = assembly.GetType(fullName, false);
                 if (type != null)

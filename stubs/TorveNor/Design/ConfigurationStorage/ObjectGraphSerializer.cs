@@ -12,6 +12,12 @@ namespace TorveNor.Design.ConfigurationStorage
             return WritableHelper.Write(value);
         }
 
+        /// <summary>A deep copy of the object, written and read back (issue 12).</summary>
+        public static T Clone<T>(T value)
+        {
+            return (T)WritableHelper.Read(WritableHelper.Write(value));
+        }
+
         public static object Deserialize(byte[] data)
         {
             return WritableHelper.Read(data);

@@ -1,4 +1,5 @@
 // Stand-in for the platform's type TorveNor.Design.Flow.DefaultRuleBehavior.
+using System.Linq;
 using TorveNor.Design.Flow.Mapping;
 
 namespace TorveNor.Design.Flow
@@ -78,6 +79,13 @@ namespace TorveNor.Design.Flow
                 if (string.IsNullOrEmpty(statement.DataName))
                 {
                     issues.Add(new ValidationIssue(rule, "A statement of rule " + rule.Name + " names no data", null, BreakLevel.Fatal, null));
+                }
+            }
+            foreach (RuleStep step in rule.Steps.Where(s => !s.IsGroup))
+            {
+                if (!RuleStep.IsToolboxStep(step.ToolboxStepId) || string.IsNullOrEmpty(step.AnchorDataPath))
+                {
+                    issues.Add(new ValidationIssue(rule, "A step of rule " + rule.Name + " has no condition on data", null, BreakLevel.Fatal, null));
                 }
             }
             return issues.ToArray();

@@ -107,6 +107,19 @@ namespace TorveNor.Design.Flow
             Run(() => Next(step, result));
         }
 
+        /// <summary>Ends a run where it waits, without an outcome (added by issue 16: a custom form's CancelFlow).</summary>
+        public static void Cancel(string flowTrackingId)
+        {
+            FlowEngine removed;
+            if (flowTrackingId != null && runs.TryRemove(flowTrackingId, out removed))
+            {
+                lock (removed.tracking.Sync)
+                {
+                    removed.tracking.CurrentSteps.Clear();
+                }
+            }
+        }
+
         /// <summary>The engine of a run that is still going (or waits), without making one; null where there is none.</summary>
         public static FlowEngine GetFlowEngineWithoutCreate(string flowTrackingId, bool checkStorage)
         {
@@ -117,6 +130,20 @@ namespace TorveNor.Design.Flow
         public bool IsRunning()
         {
             return GetEngine(tracking.FlowTrackingID) == this;
+        }
+
+        /// <summary>The placed step of the run that a step run (by its tracking id) is of, or null (068; issue 12).</summary>
+        public FlowStep GetFlowStep(string flowTrackingId, string stepTrackingId)
+        {
+            AbstractFlowTrackingData data = GetTrackingDataForFlowID(flowTrackingId);
+            RunningStepData run = data == null ? null : data.GetFlowStepRunData(stepTrackingId, false);
+            return run == null ? null : run.Step;
+        }
+
+        /// <summary>The tracking data of the run (068; issue 12).</summary>
+        public AbstractFlowTrackingData GetTrackingDataForFlowID(string flowTrackingId)
+        {
+            return flowTrackingId == tracking.FlowTrackingID ? tracking : GetFlowTrackingData(flowTrackingId);
         }
 
         public static FlowEngine GetEngine(string flowTrackingId)
@@ -333,6 +360,7 @@ namespace TorveNor.Design.Flow
                 startData[input.Key] = input.Value;
             }
             RunningStepData run = new RunningStepData(tracking.FlowTrackingID, startData.StepTrackingID, step, startData);
+            run.FlowDataAtStepStart = tracking.LastFlowStateData.Clone();
             lock (tracking.Sync)
             {
                 tracking.StepRuns.Add(run);

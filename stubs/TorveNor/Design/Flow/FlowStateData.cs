@@ -74,6 +74,18 @@ namespace TorveNor.Design.Flow
             data.Remove(name);
         }
 
+        /// <summary>The values as pairs (ToDataPairs) (issue 12).</summary>
+        public DataPair[] ToDataPairArray()
+        {
+            return ToDataPairs();
+        }
+
+        /// <summary>The values by name (issue 12).</summary>
+        public Dictionary<string, object> ToDictionary()
+        {
+            return data.ToDictionary(d => d.Key, d => d.Value);
+        }
+
         public DataPair[] ToDataPairs()
         {
             return data.Select(d => new DataPair(d.Key, d.Value)).ToArray();

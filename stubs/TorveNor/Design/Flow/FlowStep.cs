@@ -27,6 +27,9 @@ namespace TorveNor.Design.Flow
         [WritableValue]
         private IInputMapping[] inputMapping = new IInputMapping[0];
 
+        /// <summary>How the step's outputs are put into the flow's data (none: by their names).</summary>
+        public TorveNor.Design.Flow.Mapping.IOutputMapping[] OutputMapping { get; set; }
+
         private Flow flow;
 
         public FlowStep()
@@ -156,7 +159,7 @@ namespace TorveNor.Design.Flow
         /// </summary>
         public DataDescription[] GetDataDescriptionsForStep(DataDescriptionType type, bool includeFlowInputs, bool includeStepOutputs, bool includeConstants)
         {
-            if (type == DataDescriptionType.Out)
+            if (type == DataDescriptionType.Out || type == DataDescriptionType.Output)
             {
                 return OutcomeScenarios.SelectMany(o => o.OutputData).ToArray();
             }

@@ -39,6 +39,15 @@ namespace TorveNor.Design.Flow
 
         public string ExitPointName { get; private set; }
 
+        /// <summary>Adds these outputs to the result (issue 12).</summary>
+        public void SetDataValues(KeyValuePairDataStructure[] values)
+        {
+            foreach (KeyValuePairDataStructure value in values ?? new KeyValuePairDataStructure[0])
+            {
+                Data[value.Key] = value.Value;
+            }
+        }
+
         public Dictionary<string, object> Data { get; private set; }
 
         public object this[string name]

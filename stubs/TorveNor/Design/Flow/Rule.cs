@@ -19,8 +19,17 @@ namespace TorveNor.Design.Flow
     /// stored (written with WritableHelper) as the configuration data of its ElementRegistration.
     /// </summary>
     [Writable]
-    public class Rule : IValidationSource
+    public class Rule : IValidationSource, System.ComponentModel.INotifyPropertyChanged
     {
+        // the steps the rule designer builds (RuleStep; issue 12)
+        [WritableValue]
+        private List<RuleStep> steps = new List<RuleStep>();
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>Raised when a step is taken out of the rule.</summary>
+        public event EventHandler<FlowStepEventArgs<RuleStep>> FlowStepRemoved;
+
         [WritableValue]
         private string ruleBehaviorType;
 
@@ -150,6 +159,85 @@ namespace TorveNor.Design.Flow
             get { return ruleBehaviorType; }
         }
 
+        /// <summary>The designer's steps of the rule.</summary>
+        public RuleStep[] Steps
+        {
+            get { return steps.ToArray(); }
+        }
+
+        /// <summary>The group with no parent that holds the rule's other steps, or null.</summary>
+        public RuleStep GetRootStep()
+        {
+            return steps.FirstOrDefault(s => s.IsGroup && string.IsNullOrEmpty(s.ParentGroupId));
+        }
+
+        public RuleStep GetStepById(string stepId)
+        {
+            return steps.FirstOrDefault(s => s.Id == stepId);
+        }
+
+        public IEnumerable<RuleStep> GetStepsByParentId(string parentGroupId)
+        {
+            return steps.Where(s => s.ParentGroupId == parentGroupId).ToArray();
+        }
+
+        public void AddStep(RuleStep step)
+        {
+            steps.Add(step);
+            OnPropertyChanged("Steps");
+        }
+
+        /// <summary>Takes a step (and the steps in it) out of the rule.</summary>
+        public void RemoveStep(RuleStep step)
+        {
+            foreach (RuleStep child in GetStepsByParentId(step.Id))
+            {
+                RemoveStep(child);
+            }
+            if (steps.Remove(step))
+            {
+                EventHandler<FlowStepEventArgs<RuleStep>> removed = FlowStepRemoved;
+                if (removed != null)
+                    removed(this, new FlowStepEventArgs<RuleStep>(step));
+                OnPropertyChanged("Steps");
+            }
+        }
+
+        /// <summary>Tells the listeners that a part of the rule changed.</summary>
+        public void OnPropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler changed = PropertyChanged;
+            if (changed != null)
+                changed(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// The rule as text: its statements and its designer steps joined by "and" (or "or" for
+        /// MatchAny statements); with data, each statement shows the value it is on.
+        /// </summary>
+        public string GetRuleText(FlowStateData data, bool includeDesignerSteps)
+        {
+            List<string> parts = Statements.Select(s => s.DataName + " " + SplitVerb(s.Verb) + (s.Value == null ? string.Empty : " " + Convert.ToString(s.Value, System.Globalization.CultureInfo.InvariantCulture))
+                + (data != null && data.ContainsKey(s.DataName ?? string.Empty) ? " (" + Convert.ToString(data[s.DataName], System.Globalization.CultureInfo.InvariantCulture) + ")" : string.Empty)).ToList();
+            RuleStep root = GetRootStep();
+            if (includeDesignerSteps && root != null && GetStepsByParentId(root.Id).Any(s => s.IsGroup || s.ToolboxStepId != null))
+            {
+                parts.Add(root.GetText(this));
+            }
+            return string.Join(MatchAny ? " or " : " and ", parts);
+        }
+
+        private static string SplitVerb(RuleVerb verb)
+        {
+            return "is " + StringUtils.SplitCamelCaseString(verb.ToString()).ToLowerInvariant();
+        }
+
+        /// <summary>Whether the date is in the rule's active range.</summary>
+        public bool IsValidPerDates(DateTime date)
+        {
+            return (!ActiveFrom.HasValue || ActiveFrom.Value.Date <= date) && (!ActiveTo.HasValue || date < ActiveTo.Value.Date.AddDays(1));
+        }
+
         public object GetExtraData(string key)
         {
             object value;
@@ -180,7 +268,13 @@ namespace TorveNor.Design.Flow
         /// <summary>The outcome (null for missing data) of the statements on the data.</summary>
         internal bool? EvaluateOutcome(IDictionary<string, object> data)
         {
-            bool?[] results = Statements.Select(s => s.Evaluate(data)).ToArray();
+            IEnumerable<bool?> statementResults = Statements.Select(s => s.Evaluate(data));
+            RuleStep root = GetRootStep();
+            if (root != null && GetStepsByParentId(root.Id).Any(s => s.IsGroup || s.ToolboxStepId != null))
+            {
+                statementResults = statementResults.Concat(new[] { root.Evaluate(this, data) });
+            }
+            bool?[] results = statementResults.ToArray();
             if (results.Length == 0)
             {
                 return true;

@@ -11,7 +11,7 @@ namespace TorveNor.Design.Flow
     /// belongs to. A name that is not there reads as null.
     /// </summary>
     [Writable]
-    public class StepStartData : KeyValueDictionary
+    public class StepStartData : KeyValueDictionary, IDictionary<string, object>
     {
         [WritableValue]
         private Dictionary<string, object> data = new Dictionary<string, object>();
@@ -23,6 +23,17 @@ namespace TorveNor.Design.Flow
         public StepStartData(KeyValuePairDataStructure[] data, string flowTrackingId, string stepTrackingId)
         {
             foreach (KeyValuePairDataStructure pair in data ?? new KeyValuePairDataStructure[0])
+            {
+                this.data[pair.Key] = pair.Value;
+            }
+            FlowTrackingID = flowTrackingId;
+            StepTrackingID = stepTrackingId;
+        }
+
+        /// <summary>Start data of these values (issue 12).</summary>
+        public StepStartData(IDictionary<string, object> data, string flowTrackingId, string stepTrackingId)
+        {
+            foreach (KeyValuePair<string, object> pair in data ?? new Dictionary<string, object>())
             {
                 this.data[pair.Key] = pair.Value;
             }
@@ -69,6 +80,77 @@ namespace TorveNor.Design.Flow
         public DataPair[] ToDataPairArray()
         {
             return data.Select(d => new DataPair(d.Key, d.Value)).ToArray();
+        }
+
+        // The start data is a dictionary of the step's inputs, by name.
+        public ICollection<string> Keys
+        {
+            get { return data.Keys; }
+        }
+
+        public ICollection<object> Values
+        {
+            get { return data.Values; }
+        }
+
+        public int Count
+        {
+            get { return data.Count; }
+        }
+
+        bool ICollection<KeyValuePair<string, object>>.IsReadOnly
+        {
+            get { return false; }
+        }
+
+        public void Add(string key, object value)
+        {
+            data.Add(key, value);
+        }
+
+        public bool Remove(string key)
+        {
+            return data.Remove(key);
+        }
+
+        public bool TryGetValue(string key, out object value)
+        {
+            return data.TryGetValue(key, out value);
+        }
+
+        void ICollection<KeyValuePair<string, object>>.Add(KeyValuePair<string, object> item)
+        {
+            data.Add(item.Key, item.Value);
+        }
+
+        void ICollection<KeyValuePair<string, object>>.Clear()
+        {
+            data.Clear();
+        }
+
+        bool ICollection<KeyValuePair<string, object>>.Contains(KeyValuePair<string, object> item)
+        {
+            return ((ICollection<KeyValuePair<string, object>>)data).Contains(item);
+        }
+
+        void ICollection<KeyValuePair<string, object>>.CopyTo(KeyValuePair<string, object>[] array, int arrayIndex)
+        {
+            ((ICollection<KeyValuePair<string, object>>)data).CopyTo(array, arrayIndex);
+        }
+
+        bool ICollection<KeyValuePair<string, object>>.Remove(KeyValuePair<string, object> item)
+        {
+            return ((ICollection<KeyValuePair<string, object>>)data).Remove(item);
+        }
+
+        public IEnumerator<KeyValuePair<string, object>> GetEnumerator()
+        {
+            return data.GetEnumerator();
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return data.GetEnumerator();
         }
     }
 }

@@ -14,6 +14,15 @@ namespace TorveNor.Design.Properties
             EditorType = editorType;
         }
 
+        /// <summary>Picks one of these values (a data description's editor, set in code).</summary>
+        public SelectStringEditorAttribute(string[] values)
+        {
+            Values = values;
+        }
+
+        /// <summary>The values to pick from, when given as such rather than by a property.</summary>
+        public string[] Values { get; private set; }
+
         public SelectStringEditorAttribute(string valuesPropertyName)
         {
             ValuesPropertyName = valuesPropertyName;
@@ -28,6 +37,14 @@ namespace TorveNor.Design.Properties
         {
             AllowEmpty = allowEmpty;
         }
+
+        /// <summary>Chooses among the values of another property, the empty value allowed or not, and typed-in values allowed or not (068; issue 12).</summary>
+        public SelectStringEditorAttribute(string valuesPropertyName, bool allowEmpty, SelectStringEditorType editorType, bool allowCustomValue) : this(valuesPropertyName, editorType, allowEmpty)
+        {
+            AllowCustomValue = allowCustomValue;
+        }
+
+        public bool AllowCustomValue { get; private set; }
 
         public string ValuesPropertyName { get; private set; }
 

@@ -34,6 +34,13 @@ namespace TorveNor.ServiceLayer.Actions
             Category = category;
         }
 
+        /// <summary>An action that refreshes the scope given when it is done (issue 12).</summary>
+        public BaseActionType(string name, string description, string category, ActionRefreshScope refreshScope)
+            : this(name, description, category)
+        {
+            RefreshScope = refreshScope;
+        }
+
         [DataMember]
         public string Name { get; set; }
 

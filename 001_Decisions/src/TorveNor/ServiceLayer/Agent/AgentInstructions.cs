@@ -54,6 +54,11 @@ namespace TorveNor.ServiceLayer.Agent
         /// </summary>
         [DataMember]
         public string OnlyForAgentId { get; set; }
+        /// <summary>
+        /// Display name of the instruction (e.g. "Collect Inventory from Client"). Optional.
+        /// </summary>
+        [DataMember]
+        public string EntityName { get; set; }
     }
 
 }

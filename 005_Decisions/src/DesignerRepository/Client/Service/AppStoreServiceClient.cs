@@ -5,8 +5,6 @@ using TorveNor.Net;
 using TorveNor.ServiceLayer.Utilities;
 using System.ServiceModel.Channels;
 using Decisions.DesignerRepository.Client.Service;
-using Decisions.DesignerRepository.Types;
-using Decisions.DesignerRepository.Types.Application;
 
 namespace Decisions.DesignerRepository.Client.Service
 {

@@ -90,7 +90,7 @@ namespace Decisions.DesignerRepository.Client.Service {
             base.Channel.CopyAppFolderByContextId(userContext, contextId);
         }
         
-        public Decisions.DesignerRepository.Client.Service.CheckoutResources GetModuleResources(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string storageName, string appName) {
+        public Decisions.DesignerRepository.Client.CheckoutResources GetModuleResources(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string storageName, string appName) {
             return base.Channel.GetModuleResources(context, storageName, appName);
         }
         

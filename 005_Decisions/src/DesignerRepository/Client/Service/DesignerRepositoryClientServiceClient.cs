@@ -484,7 +484,7 @@ namespace Decisions.DesignerRepository.Client.Service
       /// The returned string is passed back unchanged. CommitCheckout and CancelCheckout each take
       /// a checkoutId string. accessInfo is sent under its abstract declared type.
       /// </summary>
-      public virtual System.String StartCheckout(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, System.String moduleName, System.String branchName, System.String revisionId, Decisions.DesignerRepository.Client.AbstractRepositoryProxyAccessInfo accessInfo)
+      public virtual System.String StartCheckout(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, System.String moduleName, System.String branchName, System.String revisionId, Decisions.DesignerRepository.Client.Service.AbstractRepositoryProxyAccessInfo accessInfo)
       {
          String ApiClientCallerId = TorveNor.ClientsProfiler.CreateApiCall("Decisions.DesignerRepository.Client.Service.IDesignerRepositoryClientService", "StartCheckout");
          System.ServiceModel.Channels.Binding binding = ((this.Binding == null) ? TorveNor.ServiceClientFactory.Binding : this.Binding);
@@ -505,7 +505,7 @@ namespace Decisions.DesignerRepository.Client.Service
                                                new WCFCallParameterInfo("moduleName", typeof(System.String), moduleName),
                                                new WCFCallParameterInfo("branchName", typeof(System.String), branchName),
                                                new WCFCallParameterInfo("revisionId", typeof(System.String), revisionId),
-                                               new WCFCallParameterInfo("accessInfo", typeof(Decisions.DesignerRepository.Client.AbstractRepositoryProxyAccessInfo), accessInfo)
+                                               new WCFCallParameterInfo("accessInfo", typeof(Decisions.DesignerRepository.Client.Service.AbstractRepositoryProxyAccessInfo), accessInfo)
                                          }.ToArray()
                    });
          }
@@ -566,7 +566,7 @@ namespace Decisions.DesignerRepository.Client.Service
       /// Nothing comes back from this call. If it returns, the remote call completed, and if it
       /// fails, the exception propagates after being logged.
       /// </summary>
-      public virtual void CommitCheckout(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, System.String checkoutId, Decisions.DesignerRepository.Client.AbstractRepositoryProxyAccessInfo accessInfo)
+      public virtual void CommitCheckout(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, System.String checkoutId, Decisions.DesignerRepository.Client.Service.AbstractRepositoryProxyAccessInfo accessInfo)
       {
          String ApiClientCallerId = TorveNor.ClientsProfiler.CreateApiCall("Decisions.DesignerRepository.Client.Service.IDesignerRepositoryClientService", "CommitCheckout");
          System.ServiceModel.Channels.Binding binding = ((this.Binding == null) ? TorveNor.ServiceClientFactory.Binding : this.Binding);
@@ -586,7 +586,7 @@ namespace Decisions.DesignerRepository.Client.Service
                                           {
                                                new WCFCallParameterInfo("context", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), context),
                                                new WCFCallParameterInfo("checkoutId", typeof(System.String), checkoutId),
-                                               new WCFCallParameterInfo("accessInfo", typeof(Decisions.DesignerRepository.Client.AbstractRepositoryProxyAccessInfo), accessInfo)
+                                               new WCFCallParameterInfo("accessInfo", typeof(Decisions.DesignerRepository.Client.Service.AbstractRepositoryProxyAccessInfo), accessInfo)
                                          }.ToArray()
                    });
             // The explicit return leaves the try on success, and the finally still runs after it,
@@ -609,7 +609,7 @@ namespace Decisions.DesignerRepository.Client.Service
       /// errorMessage is forwarded as given, including null or empty. This side adds no text of its
       /// own to the message.
       /// </summary>
-      public virtual void CancelCheckout(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, System.String checkoutId, System.String errorMessage, Decisions.DesignerRepository.Client.AbstractRepositoryProxyAccessInfo accessInfo)
+      public virtual void CancelCheckout(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, System.String checkoutId, System.String errorMessage, Decisions.DesignerRepository.Client.Service.AbstractRepositoryProxyAccessInfo accessInfo)
       {
          String ApiClientCallerId = TorveNor.ClientsProfiler.CreateApiCall("Decisions.DesignerRepository.Client.Service.IDesignerRepositoryClientService", "CancelCheckout");
          System.ServiceModel.Channels.Binding binding = ((this.Binding == null) ? TorveNor.ServiceClientFactory.Binding : this.Binding);
@@ -628,7 +628,7 @@ namespace Decisions.DesignerRepository.Client.Service
                                                new WCFCallParameterInfo("context", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), context),
                                                new WCFCallParameterInfo("checkoutId", typeof(System.String), checkoutId),
                                                new WCFCallParameterInfo("errorMessage", typeof(System.String), errorMessage),
-                                               new WCFCallParameterInfo("accessInfo", typeof(Decisions.DesignerRepository.Client.AbstractRepositoryProxyAccessInfo), accessInfo)
+                                               new WCFCallParameterInfo("accessInfo", typeof(Decisions.DesignerRepository.Client.Service.AbstractRepositoryProxyAccessInfo), accessInfo)
                                          }.ToArray()
                    });
             return;
@@ -650,7 +650,7 @@ namespace Decisions.DesignerRepository.Client.Service
       /// an importSessionId string: IsCheckoutCompleted, GetCheckoutRepositoryResourcesStats,
       /// RetryCheckoutResources, AddMergedIssues, AddRemovedIssues and FinishImportResources.
       /// </summary>
-      public virtual System.String StartImportResources(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String moduleName, System.String branchName, System.String destinationFolderId, Decisions.DesignerRepository.Client.CheckoutResources resources, Decisions.DesignerRepository.Client.AbstractRepositoryProxyAccessInfo accessInfo)
+      public virtual System.String StartImportResources(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String moduleName, System.String branchName, System.String destinationFolderId, Decisions.DesignerRepository.Client.CheckoutResources resources, Decisions.DesignerRepository.Client.Service.AbstractRepositoryProxyAccessInfo accessInfo)
       {
          String ApiClientCallerId = TorveNor.ClientsProfiler.CreateApiCall("Decisions.DesignerRepository.Client.Service.IDesignerRepositoryClientService", "StartImportResources");
          System.ServiceModel.Channels.Binding binding = ((this.Binding == null) ? TorveNor.ServiceClientFactory.Binding : this.Binding);
@@ -672,7 +672,7 @@ namespace Decisions.DesignerRepository.Client.Service
                                                new WCFCallParameterInfo("branchName", typeof(System.String), branchName),
                                                new WCFCallParameterInfo("destinationFolderId", typeof(System.String), destinationFolderId),
                                                new WCFCallParameterInfo("resources", typeof(Decisions.DesignerRepository.Client.CheckoutResources), resources),
-                                               new WCFCallParameterInfo("accessInfo", typeof(Decisions.DesignerRepository.Client.AbstractRepositoryProxyAccessInfo), accessInfo)
+                                               new WCFCallParameterInfo("accessInfo", typeof(Decisions.DesignerRepository.Client.Service.AbstractRepositoryProxyAccessInfo), accessInfo)
                                          }.ToArray()
                    });
          }
@@ -729,7 +729,7 @@ namespace Decisions.DesignerRepository.Client.Service
       /// <summary>
       /// Returns the stats object as the service sends it. A null result passes through as null.
       /// </summary>
-      public virtual Decisions.DesignerRepository.Client.CheckoutRepositoryResourcesStats GetCheckoutRepositoryResourcesStats(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String importSessionId)
+      public virtual Decisions.DesignerRepository.Client.Service.CheckoutRepositoryResourcesStats GetCheckoutRepositoryResourcesStats(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String importSessionId)
       {
          String ApiClientCallerId = TorveNor.ClientsProfiler.CreateApiCall("Decisions.DesignerRepository.Client.Service.IDesignerRepositoryClientService", "GetCheckoutRepositoryResourcesStats");
          System.ServiceModel.Channels.Binding binding = ((this.Binding == null) ? TorveNor.ServiceClientFactory.Binding : this.Binding);
@@ -739,11 +739,11 @@ namespace Decisions.DesignerRepository.Client.Service
          {
             log.Debug("[CLIENT] [GetCheckoutRepositoryResourcesStats] calling");
             TorveNor.ClientsProfiler.CallingApi(ApiClientCallerId);
-            return (Decisions.DesignerRepository.Client.CheckoutRepositoryResourcesStats) WCFCallHelper.MakeWCFCall(new WCFCallInfo
+            return (Decisions.DesignerRepository.Client.Service.CheckoutRepositoryResourcesStats) WCFCallHelper.MakeWCFCall(new WCFCallInfo
                    {
                       ServiceUrl = url,
                       MethodName = "GetCheckoutRepositoryResourcesStats",
-                      ReturnType = typeof(Decisions.DesignerRepository.Client.CheckoutRepositoryResourcesStats),
+                      ReturnType = typeof(Decisions.DesignerRepository.Client.Service.CheckoutRepositoryResourcesStats),
                       ParameterInfos = new List<WCFCallParameterInfo>
                                           {
                                                new WCFCallParameterInfo("userContext", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), userContext),
@@ -767,7 +767,7 @@ namespace Decisions.DesignerRepository.Client.Service
       /// moduleName, branchName and accessInfo are sent again together with importSessionId.
       /// Nothing here checks that they match the values used when the session was started.
       /// </summary>
-      public virtual void RetryCheckoutResources(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String importSessionId, System.String moduleName, System.String branchName, Decisions.DesignerRepository.Client.AbstractRepositoryProxyAccessInfo accessInfo)
+      public virtual void RetryCheckoutResources(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String importSessionId, System.String moduleName, System.String branchName, Decisions.DesignerRepository.Client.Service.AbstractRepositoryProxyAccessInfo accessInfo)
       {
          String ApiClientCallerId = TorveNor.ClientsProfiler.CreateApiCall("Decisions.DesignerRepository.Client.Service.IDesignerRepositoryClientService", "RetryCheckoutResources");
          System.ServiceModel.Channels.Binding binding = ((this.Binding == null) ? TorveNor.ServiceClientFactory.Binding : this.Binding);
@@ -787,7 +787,7 @@ namespace Decisions.DesignerRepository.Client.Service
                                                new WCFCallParameterInfo("importSessionId", typeof(System.String), importSessionId),
                                                new WCFCallParameterInfo("moduleName", typeof(System.String), moduleName),
                                                new WCFCallParameterInfo("branchName", typeof(System.String), branchName),
-                                               new WCFCallParameterInfo("accessInfo", typeof(Decisions.DesignerRepository.Client.AbstractRepositoryProxyAccessInfo), accessInfo)
+                                               new WCFCallParameterInfo("accessInfo", typeof(Decisions.DesignerRepository.Client.Service.AbstractRepositoryProxyAccessInfo), accessInfo)
                                          }.ToArray()
                    });
             return;
@@ -1369,7 +1369,7 @@ namespace Decisions.DesignerRepository.Client.Service
       /// Sends only the user context and returns the DiffModuleClientInfo as the service sends it.
       /// Null passes through.
       /// </summary>
-      public virtual Decisions.DesignerRepository.Client.DiffModuleClientInfo GetLastModuleDifferences(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext)
+      public virtual Decisions.DesignerRepository.Client.Service.DiffModuleClientInfo GetLastModuleDifferences(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext)
       {
          String ApiClientCallerId = TorveNor.ClientsProfiler.CreateApiCall("Decisions.DesignerRepository.Client.Service.IDesignerRepositoryClientService", "GetLastModuleDifferences");
          System.ServiceModel.Channels.Binding binding = ((this.Binding == null) ? TorveNor.ServiceClientFactory.Binding : this.Binding);
@@ -1379,11 +1379,11 @@ namespace Decisions.DesignerRepository.Client.Service
          {
             log.Debug("[CLIENT] [GetLastModuleDifferences] calling");
             TorveNor.ClientsProfiler.CallingApi(ApiClientCallerId);
-            return (Decisions.DesignerRepository.Client.DiffModuleClientInfo) WCFCallHelper.MakeWCFCall(new WCFCallInfo
+            return (Decisions.DesignerRepository.Client.Service.DiffModuleClientInfo) WCFCallHelper.MakeWCFCall(new WCFCallInfo
                    {
                       ServiceUrl = url,
                       MethodName = "GetLastModuleDifferences",
-                      ReturnType = typeof(Decisions.DesignerRepository.Client.DiffModuleClientInfo),
+                      ReturnType = typeof(Decisions.DesignerRepository.Client.Service.DiffModuleClientInfo),
                       ParameterInfos = new List<WCFCallParameterInfo>
                                           {
                                                new WCFCallParameterInfo("userContext", typeof(TorveNor.ServiceLayer.Utilities.AbstractUserContext), userContext)

@@ -31,7 +31,8 @@ namespace Decisions.Repository.Service {
             set { showRepositoryActions = value; }
         }
 
-        [ORMField] private string serviceLocation = "http://localhost/decisions/Primary/API/RepositoryService";
+        // The default is the repository service beside this platform's own services (the setting TORVENOR_BASE_URL, by default on 127.0.0.1).
+        [ORMField] private string serviceLocation = TorveNor.ServiceClientFactory.BaseUrl + "RepositoryService";
 
         [PropertyClassification(new string[] {"Repository Server"}, "Repository Server (Full URL to Repository Service)",
             1)]

@@ -6,16 +6,6 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Account;
-using TorveNor.ServiceLayer.Services.ProcessData.Interface;
-using TorveNor.Utilities.MappingLayers;
-using TorveNor.Utilities.MappingLayers.Exceptions;
-using TorveNor.Data.DataTypes.InternalTypes;
-using TorveNor.ServiceLayer.Utilities.Storage;
-using TorveNor.Tasks;
-using Decisions.TaskTracking.Data;
-using Decisions.TaskTracking.Data.Client;
-using Decisions.TaskTracking.Logic;
 namespace Decisions.TaskTracking.Service.Asset 
 {
 

@@ -15,21 +15,7 @@ namespace Decisions.TaskTracking.Service.Asset
     using TorveNor.ServiceLayer.Services.Folder;
     using TorveNor.ServiceLayer.Utilities;
     using TorveNor.Utilities;
-    using TorveNor.Utilities.Collections;
 
-using PermissionType = TorveNor.ServiceLayer.Services.Folder.PermissionType;
-using DBType = TorveNor.ServiceLayer.Services.ConfigurationStorage.DBType;
-using FieldAPIMap = TorveNor.Data.Messaging.FieldAPIMap;
-using FieldMap = TorveNor.Data.ORMapper.FieldMap;
-using FieldMappingType = TorveNor.ServiceLayer.Services.ConfigurationStorage.FieldMappingType;
-using FieldType = TorveNor.ServiceLayer.Services.ConfigurationStorage.FieldType;
-using JoinCondition = TorveNor.Data.ORMapper.JoinCondition;
-using LoggingType = TorveNor.ServiceLayer.Services.Logging.LoggingType;
-using ORMDataMapping = TorveNor.ServiceLayer.Services.ConfigurationStorage.ORMDataMapping;
-using TableAlias = TorveNor.Data.ORMapper.TableAlias;
-using WebServiceMethod = TorveNor.ServiceLayer.Services.ConfigurationStorage.WebServiceMethod;
-using WebServiceParameter = TorveNor.ServiceLayer.Services.ConfigurationStorage.WebServiceParameter;
-using Where = TorveNor.Data.ORMapper.Where;
 
     #endregion
 

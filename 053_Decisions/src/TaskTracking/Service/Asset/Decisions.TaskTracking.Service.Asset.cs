@@ -2,11 +2,7 @@ using System;
 using System.ServiceModel;
 using Decisions.TaskTracking.Service.Asset;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Actions.Users;
-using TorveNor.ServiceLayer.Actions.Groups;
-using TorveNor.ServiceLayer.Actions.Roles;
 using TorveNor.ServiceLayer;
-using TorveNor.Security;
 namespace Decisions.TaskTracking.Service.Asset {
     public partial class AssetServiceClient {
         /// <summary>

@@ -5,9 +5,6 @@ using TorveNor;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.SL;
 using TorveNor.Utilities;
-using TorveNor.Utilities.JSON;
-using TorveNor.Utilities.Logging;
-using TorveNor.Utilities.XML;
 
 namespace Decisions.Tasks.Service.CMDB
 {

@@ -3,7 +3,7 @@ namespace Decisions.Tasks.Service.CMDB {
   /// <summary>
   /// Auto Generated WebService CMDB.Tasks/CellPhoneService
   /// </summary>
-  public class CellPhoneServiceClient {
+  public partial class CellPhoneServiceClient {
     /// <summary>
     /// When null, each call builds its address from ServiceClientFactory.BaseUrl with
     /// "CellPhoneService" appended. Set it to point this client at another endpoint.

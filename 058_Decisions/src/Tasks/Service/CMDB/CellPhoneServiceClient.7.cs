@@ -1,11 +1,7 @@
 using System;
 using TorveNor;
-using TorveNor.ServiceLayer.Services.ConfigurationStorage.Common;
-using TorveNor.ServiceLayer.Services.Context;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;
-using TorveNor.Utilities.Json;
-using TorveNor.Utilities.Xml;
 using System.ServiceModel.Channels;
 using System.ServiceModel;
 using Decisions.Tasks.Service.CMDB;

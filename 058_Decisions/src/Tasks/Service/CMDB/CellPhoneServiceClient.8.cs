@@ -5,11 +5,9 @@ namespace Decisions.Tasks.Service.CMDB
     using System.ServiceModel;
     using TorveNor.ServiceLayer;
     using TorveNor.ServiceLayer.Actions;
-    using TorveNor.ServiceLayer.Ping;
     using TorveNor.ServiceLayer.Services.Accounts;
     using TorveNor.ServiceLayer.Services.Folder;
     using TorveNor.ServiceLayer.Utilities;
-    using TorveNor.Security;
     using TorveNor.ServiceLayer.Services.ConfigurationStorage;
     using TorveNor.Data.ORMapper;
 

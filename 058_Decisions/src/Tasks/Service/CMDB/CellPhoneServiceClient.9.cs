@@ -10,7 +10,7 @@ namespace Decisions.Tasks.Service.CMDB
     /// Each method follows the same steps: pick the endpoint, build a client, log and profile, make
     /// a blocking call, then log the time and close the profiler entry.
     /// </summary>
-    public class CellPhoneServiceClient
+    public partial class CellPhoneServiceClient
     {
         private TorveNor.Log log = new TorveNor.Log("CellPhoneServiceClient");
         public virtual string Url { get; set; }

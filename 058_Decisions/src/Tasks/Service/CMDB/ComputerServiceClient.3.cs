@@ -1,6 +1,5 @@
 namespace Decisions.Tasks.Service.CMDB {
     using System.ServiceModel;
-    using Decisions.Tasks.Service.Proxies;
 
     public partial class ComputerServiceClient {
 

@@ -2,25 +2,14 @@ namespace Decisions.Tasks.Service.CMDB {
 	using System;
 	using System.ServiceModel.Channels;
 	using System.ServiceModel;
-	using System.Net.Browser;
 	
 	//Deciosions Framework Imports
 	using TorveNor;
 	using TorveNor.Data.ORMapper;
 	using TorveNor.ServiceLayer;
-	using TorveNor.ServiceLayer.Actions.ConfigurationStorage;
-	using TorveNor.ServiceLayer.Actions.ConfigurationStorage.RoleBased;
-	using TorveNor.ServiceLayer.Actions.Role;
-	using TorveNor.ServiceLayer.Actions.Type;
 	using TorveNor.ServiceLayer.Services;
-	using TorveNor.ServiceLayer.Services.Authentication;
-	using TorveNor.ServiceLayer.Services.Context;
 	using TorveNor.ServiceLayer.Services.Folder;
-	using TorveNor.ServiceLayer.Services.Form;
-	using TorveNor.ServiceLayer.Services.Record;
 	using TorveNor.ServiceLayer.Services.RootNodes;
-	using TorveNor.ServiceLayer.Services.Task;
-	using TorveNor.ServiceLayer.Services.Type;
 	using TorveNor.ServiceLayer.Utilities;
 	using TorveNor.Utilities;
 	

@@ -4,8 +4,6 @@ using TorveNor.ServiceLayer;
 using System.ServiceModel;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Folder.EntitySearch;
-using TorveNor.ServiceLayer.Services.Group;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.Data.ORMapper;
 using TorveNor.Utilities;

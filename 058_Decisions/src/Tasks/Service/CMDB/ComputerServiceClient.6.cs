@@ -1,8 +1,5 @@
 using System;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.ServiceModel;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.SL;

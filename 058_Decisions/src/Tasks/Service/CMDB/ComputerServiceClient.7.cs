@@ -2,7 +2,6 @@ namespace Decisions.Tasks.Service.CMDB
 {
     using System;
     using System.ServiceModel;
-using CoreServicesClients.SL;
 using TorveNor;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.SL;
@@ -18,7 +17,7 @@ using TorveNor.ServiceLayer.Utilities;
     /// to one method's steps should be made to all of them so the logs and profiler stay
     /// consistent.
     /// </summary>
-    public class ComputerServiceClient
+    public partial class ComputerServiceClient
     {
         
         private Log log;

@@ -21,7 +21,7 @@ namespace Decisions.Tasks.Service.CMDB {
 	/// <summary>
     /// Client implementation class for the ComputerService Service
 	/// </summary>
-    public class ComputerServiceClient
+    public partial class ComputerServiceClient
     {
 		private string url;
 		

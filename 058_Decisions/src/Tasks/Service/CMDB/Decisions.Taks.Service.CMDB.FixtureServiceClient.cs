@@ -1,22 +1,11 @@
 using System;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.ServiceModel;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Services.CMDB;
-using TorveNor.ServiceLayer.Services.Utility;
 using TorveNor.ServiceLayer.Actions.Common;
 using Decisions.Tasks.Service.CMDB;
-using TorveNor.ServiceLayer.Services.NaturalLanguage;
-using TorveNor.ServiceLayer.Services.Parameter;
-using TorveNor.ServiceLayer.Services.System;
-using TorveNor.ServiceLayer.Services.Data.DataStores;
-using TorveNor.ServiceLayer.Services.Localization;
-using TorveNor.Utilities.SystemConfiguration;
 using TorveNor.Utilities;
 
 namespace Decisions.Tasks.Service.CMDB

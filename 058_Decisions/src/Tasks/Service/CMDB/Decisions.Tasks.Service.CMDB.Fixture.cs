@@ -4,7 +4,6 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
 using TorveNor;
-using TorveNor.ServiceLayer.Service;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.Data.ORMapper;

@@ -6,12 +6,9 @@ using System.ServiceModel.Channels;
 using TorveNor;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Services.ContentManagement;
-using TorveNor.ServiceLayer.Services.Routing;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer;
 using TorveNor.Data.ORMapper;
-using TorveNor.ServiceLayer.Services.Validation;
 namespace Decisions.Tasks.Service.CMDB {
     public partial class UPSServiceClient{
         /// <summary>

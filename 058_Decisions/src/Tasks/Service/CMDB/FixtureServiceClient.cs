@@ -4,17 +4,9 @@ using System.ServiceModel.Description;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
 using System.ServiceModel.Channels;
-using TorveNor.Utilities.Caching;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.Utilities;
-using TorveNor.Json;
 using TorveNor.ServiceLayer.Services.Folder;
-using System.ServiceModel.Web;
-using TorveNor.ServiceLayer.Utilities.CMDB;
-using Decisions.Tasks.Service.Entities;
-using TorveNor.ServiceLayer.Data.DataSearch;
-using TorveNor.ServiceLayer.Services.Group;
-using Decisions.Tasks.Service.Actions;
 using TorveNor.ServiceLayer.Actions;
 
 namespace Decisions.Tasks.Service.CMDB

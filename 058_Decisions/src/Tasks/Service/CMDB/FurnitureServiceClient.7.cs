@@ -5,9 +5,6 @@ using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Actions.ActionResults;
-using TorveNor.ServiceLayer.Actions.FileStream;
-using TorveNor.ServiceLayer.Services.Context;
 using System.Xml.Serialization;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.SL;
@@ -15,7 +12,7 @@ using TorveNor.SL;
 namespace Decisions.Tasks.Service.CMDB
 {
     [ApplicationServicesClient("FurnitureService")]
-	public class FurnitureServiceClient
+	public partial class FurnitureServiceClient
 	{
 	
 	    TorveNor.Log log = new TorveNor.Log("FurnitureServiceClient");

@@ -4,7 +4,6 @@ namespace Decisions.Tasks.Service.CMDB
 	using TorveNor.ServiceLayer.Utilities;
 
 	using TorveNor.ServiceLayer;
-	using TorveNor.ServiceLayer.Services.Type;
 	using TorveNor;
 
 	

@@ -5,9 +5,6 @@ namespace Decisions.Tasks.Service.CMDB
     using TorveNor;
     using TorveNor.Utilities;
     using TorveNor.ServiceLayer.Services;
-    using TorveNor.ServiceLayer.Services.ContentRepository;
-    using TorveNor.ServiceLayer.Service;
-    using TorveNor.ServiceLayer.Services.AccountManagement;
     using TorveNor.ServiceLayer;
     using TorveNor.ServiceLayer.Utilities;
 #pragma warning disable

@@ -6,7 +6,6 @@ using Decisions.Tasks.Service.CMDB;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Data.ORMapper;
-using TorveNor.Data.ORMapper.Linq;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Folder;
 

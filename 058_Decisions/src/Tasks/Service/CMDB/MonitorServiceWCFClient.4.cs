@@ -4,7 +4,6 @@ namespace Decisions.Tasks.Service.CMDB {
     using TorveNor.ServiceLayer.Utilities;
     using TorveNor.ServiceLayer.Services.Folder;
     using TorveNor.ServiceLayer.Actions;
-    using TorveNor.Data.ORMapper.Query;
     using TorveNor.ServiceLayer.Services.ContextData;
     using TorveNor.ServiceLayer.Services.RootNodes;
     

@@ -1,5 +1,4 @@
 namespace Decisions.Tasks.Service.CMDB {
-    using Decisions.Tasks.CMDB;
     
     
     public partial class MonitorServiceWCFClient : System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IMonitorService>, Decisions.Tasks.Service.CMDB.IMonitorService {

@@ -3,7 +3,6 @@ namespace Decisions.Tasks.Service.CMDB {
     using System.ServiceModel;
     using System.ServiceModel.Channels;
     using TorveNor.ServiceLayer.Utilities;
-    using TorveNor.ServiceLayer.Services.AppSettings;
     using TorveNor.ServiceLayer; 
     using TorveNor.Data;
     

@@ -6,7 +6,6 @@ using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services.ContextData;
-using TorveNor.ServiceLayer.Services.Account;
 using TorveNor.ServiceLayer.Actions;
 
 namespace Decisions.Tasks.Service.CMDB {

@@ -4,7 +4,6 @@ using System.ServiceModel.Activation;
 using System.ServiceModel.Channels;
 using Decisions.Tasks.Service.CMDB;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Services.Entities;
 using TorveNor.Data.ORMapper;
 using System.Runtime.Serialization.Json;
 using TorveNor.ServiceLayer.Services.Folder;
@@ -14,26 +13,12 @@ using TorveNor;
 using System.Security.Cryptography;
 using TorveNor.Utilities;
 using TorveNor.Data.Messaging;
-using TorveNor.ServiceLayer.Services.ContentManagement;
-using TorveNor.ServiceLayer.GT.API;
-using TorveNor.Design.ObjectPersistence;
-using TorveNor.Utilities.Security;
 using TorveNor.Design.Flow;
 using TorveNor.Design.ConfigurationStorage.Attributes;
-using TorveNor.Utilities.Logging;
 using TorveNor.Design.ConfigurationStorage;
-using TorveNor.Design.ConfigurationStorage.Exceptions;
-using TorveNor.ServiceLayer.Services.Security;
-using TorveNor.ServiceLayer.Services.Folder.Types;
-using TorveNor.ServiceLayer.PlatformAdapters;
-using TorveNor.Data.RestInterfaces;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using TorveNor.ServiceLayer.Services.RootNodes;
-using TorveNor.Workflow;
-using TorveNor.Data.ORMapper.Handlers;
-using TorveNor.Data.ORMapper.MappingEngine.Loaders;
-using DataColumn = TorveNor.Data.ORMapper.DataColumn;
 
 namespace Decisions.Tasks.Service.CMDB
 {

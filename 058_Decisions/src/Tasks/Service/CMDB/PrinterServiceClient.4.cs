@@ -1,12 +1,9 @@
-using Core.iServices.cs;
 using TorveNor;
 using TorveNor.Data.DataTypes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services.Context;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Lookups;
 using TorveNor.ServiceLayer.Utilities;
 using System;
 

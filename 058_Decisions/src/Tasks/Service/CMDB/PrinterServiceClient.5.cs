@@ -1,13 +1,11 @@
 using System;
 using System.ServiceModel.Channels;
 using TorveNor;
-using TorveNor.Sockets;
 using TorveNor.Utilities;
 using TorveNor.SL;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
 using System.ServiceModel;
-using TorveNor.ServiceLayer.Actions.SockJs;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Accounts;
 

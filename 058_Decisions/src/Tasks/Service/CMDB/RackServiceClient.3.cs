@@ -3,7 +3,6 @@ using System.ServiceModel;
 using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.ConfigurationStorage.Attributes;
-using TorveNor.Design.Form;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
@@ -11,7 +10,6 @@ using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer.Actions;
-using ActionsForEntity = TorveNor.ServiceLayer.Services.Folder.ActionsForEntity;
 using FolderSummary = TorveNor.ServiceLayer.Services.Folder.FolderSummary;
 using FolderStateSummary = TorveNor.ServiceLayer.Services.Folder.FolderStateSummary;
 

@@ -7,14 +7,11 @@ using System.Xml.Serialization;
 using AbstractUserContext = TorveNor.ServiceLayer.Utilities.AbstractUserContext;
 using TorveNor;
 using TorveNor.ServiceLayer;
-using AbstractElement =  TorveNor.Design.ConfigurationStorage.BaseClasses.AbstractElement;
-using RootFolder = TorveNor.Design.ConfigurationStorage.Folders.RootFolder;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.Design.Properties;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Actions;
 using EntityHeaderData = TorveNor.Data.ORMapper.EntityHeaderData;
-using TorveNor.Utilities.Security;
 using TorveNor.Utilities;
 using Rack = Decisions.Tasks.Service.CMDB.Rack;
 

@@ -19,7 +19,7 @@ namespace Decisions.Tasks.Service.CMDB
     /// method follows the same steps in the same order, so a change to one usually belongs in all
     /// of them.
     /// </summary>
-    public class ScannerServiceClient
+    public partial class ScannerServiceClient
     {
         Log log;
         /// <summary>

@@ -3,12 +3,10 @@ using System.ServiceModel;
 using TorveNor.ServiceLayer;
 using TorveNor.SL;
 using System.ServiceModel.Channels;
-using TorveNor.ServiceLayer.Data;
 using TorveNor;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.Data.ORMapper;
-using TorveNor.Service;
 using TorveNor.ServiceLayer.Services;
 namespace Decisions.Tasks.Service.CMDB{
     public partial class ScannerServiceClient

@@ -15,7 +15,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 
 namespace Decisions.Tasks.Service.CMDB {
-    public partial class ScannerServiceClient : IScannerService
+    public partial class ScannerServiceClient
     {
         /// <summary>
         /// Fetches the global action headers for the given action types. Like every member of this

@@ -4,7 +4,6 @@ using System.ServiceModel;
 
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Services.TreeSearcher;
 using TorveNor.Data.ORMapper;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer.Services.Folder;

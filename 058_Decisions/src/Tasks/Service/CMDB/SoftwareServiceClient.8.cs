@@ -13,18 +13,9 @@ using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer.Services.ConfigurationStorage.Legacy;
-using TorveNor.ServiceLayer.Services.ConfigurationStorage.Persistence;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Log;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Data.ORMapper;
-using TorveNor.ServiceLayer.Services.General.TypedEnum;
-using TorveNor.ServiceLayer.Services.FileStorage;
-using TorveNor.ServiceLayer.Services.Query;
-using TorveNor.ServiceLayer.Services.Folder.Types;
-using TorveNor.ServiceLayer.Services.Search;
-using TorveNor.ServiceLayer.Services.Security;
 
 
 

@@ -1,7 +1,6 @@
 using System;
 using Decisions.Tasks.Service.CMDB;
 using TorveNor.Data.ORMapper;
-using TorveNor.Utilities.Xml;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using TorveNor;

@@ -6,32 +6,12 @@ using TorveNor.ServiceLayer.Services.ContextData;
 using System.Runtime.Serialization.Json;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Actions.Cache;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Actions.ContextData;
-using TorveNor.ServiceLayer.Actions.MembershipProvider;
-using TorveNor.ServiceLayer.Actions.OptionSet;
-using TorveNor.ServiceLayer.Actions.RecentlyAccessed;
-using TorveNor.ServiceLayer.Actions.Security;
-using TorveNor.ServiceLayer.Actions.System;
-using TorveNor.ServiceLayer.Actions.Tenant;
-using TorveNor.ServiceLayer.Services.Cache;
-using TorveNor.ServiceLayer.Services.CachedData;
-using TorveNor.ServiceLayer.Services.Common;
-using TorveNor.ServiceLayer.Services.CustomRequest;
-using TorveNor.ServiceLayer.Services.MembershipProvider;
-using TorveNor.ServiceLayer.Services.OptionSet;
-using TorveNor.ServiceLayer.Services.RecentlyAccessed;
-using TorveNor.ServiceLayer.Services.Security;
-using TorveNor.ServiceLayer.Services.System;
-using TorveNor.ServiceLayer.Services.Tenant;
-using TorveNor.ServiceLayer.Services.Favorite;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Data.ORMapper;
 using TorveNor;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer.Services.Folder;
-using System.ComponentModel.DataAnnotations;
 
 
 namespace Decisions.Tasks.Service.CMDB
@@ -41,7 +21,7 @@ namespace Decisions.Tasks.Service.CMDB
     /// logs and profiles the call, and rethrows any failure after logging it. No channel is cached
     /// between calls, so changing Url or Binding takes effect on the next call.
     /// </summary>
-    public class SoftwareServiceClient
+    public partial class SoftwareServiceClient
     {
         /// <summary>
         /// Null means the service address is derived from ServiceClientFactory.BaseUrl on every

@@ -1,11 +1,7 @@
 using TorveNor;
 using System;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.ServiceModel.Channels;
-using TorveNor.ServiceLayer.Services.ServerNode;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;

@@ -3,13 +3,11 @@ using Decisions.Tasks.Service.CMDB                     ;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
 using System;
-using TorveNor.ServiceLayer.Services.ContentRepository;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer.Services.Folder;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using TorveNor.SL;
-using Decisions.Tasks.Service.CMDB.DataContracts                     ;
 
 
 namespace Decisions.Tasks.Service.CMDB                     

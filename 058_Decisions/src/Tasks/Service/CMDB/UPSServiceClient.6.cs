@@ -5,32 +5,13 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.Accounts;
-using TorveNor.ServiceLayer.Services.ContentManagement;
-using TorveNor.ServiceLayer.Services.Diagram;
-using TorveNor.ServiceLayer.Services.Essentials;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.JavascriptAPI;
-using TorveNor.ServiceLayer.Services.Log;
-using TorveNor.ServiceLayer.Services.MetaData;
-using TorveNor.ServiceLayer.Services.Scheduled;
-using TorveNor.ServiceLayer.Services.Security;
-using TorveNor.ServiceLayer.Services.Security.Permissions;
-using TorveNor.ServiceLayer.Services.XPathUtils;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;
-using TorveNor.Utilities.Data.Search;
-using TorveNor.Utilities.Math;
-using TorveNor.Utilities.Security.Encryption;
-using TorveNor.Utilities.ServiceLocation;
-using TorveNor.Utilities.Xml;
-using TorveNor.Utilities.Xml.Serialization;
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using TorveNor.Data;
-using TorveNor.ServiceLayer.Services.Base;
-using TorveNor.ServiceLayer.Services.Common;
-using TorveNor.ServiceLayer.Services.State;
 
 
 #endregion

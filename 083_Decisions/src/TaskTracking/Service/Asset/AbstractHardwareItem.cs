@@ -8,7 +8,9 @@ using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Utilities.validation.Rules;
 using TorveNor.ServiceLayer;
 
-namespace Decisions.TaskTracking.Service.Asset
+using Decisions.TaskTracking.Service.Asset;
+
+namespace Decisions.Tasks.Service.CMDB
 {
 	/// <summary>
 	/// Defines abstract base properties of a hardware item in an asset management system.

@@ -9,7 +9,9 @@ using TorveNor.ServiceLayer.Entities;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 
-namespace Decisions.TaskTracking.Service.Asset
+using Decisions.TaskTracking.Service.Asset;
+
+namespace Decisions.Tasks.Service.CMDB
 {
 	/// <summary>
 	/// Adds the operation status to the folder description of any hardware asset.

@@ -1,6 +1,6 @@
+using TorveNor.ServiceLayer.Services.Association;
 using TorveNor;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Services.Association;
 using TorveNor.ServiceLayer.Services.Contracts;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Location;

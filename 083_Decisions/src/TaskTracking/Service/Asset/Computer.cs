@@ -10,7 +10,9 @@ using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Utilities.validation.Rules;
 
-namespace Decisions.TaskTracking.Service.Asset
+using Decisions.TaskTracking.Service.Asset;
+
+namespace Decisions.Tasks.Service.CMDB
 {
 	/// <summary>
 	/// Defines the physical properties of a computer as it lives in the reality.

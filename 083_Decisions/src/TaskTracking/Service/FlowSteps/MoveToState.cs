@@ -10,7 +10,6 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Comment;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Design.Flow.Mapping.InputImpl;
-using Decisions.ServiceManagement.BRMSProcessStateHistory;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.Utilities;
 using System.Linq;

@@ -19,7 +19,7 @@ namespace Decisions.TaskTracking.Service.FlowSteps
         /// </summary>
         protected override string[] GetValues(object target, MemberInformation member)
         {
-            System.Type[] allTaskTypes = TypeUtilities.FindAllPublicTypes(typeof(TaskTracking.Service.Task.TaskData), true);
+            System.Type[] allTaskTypes = TypeUtilities.FindAllPublicTypes(typeof(TaskTracking.Service.TaskData), true);
             if (allTaskTypes != null)
                 return allTaskTypes.Select(t => t.FullName).ToArray();
             return null;

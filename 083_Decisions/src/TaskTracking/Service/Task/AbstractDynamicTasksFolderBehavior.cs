@@ -1,3 +1,4 @@
+using TorveNor.ServiceLayer.Services.Association;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +11,6 @@ using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Assignments;
 using TorveNor.ServiceLayer.Services.Comment;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer.Services.Association;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Location;
@@ -22,7 +22,6 @@ using TorveNor;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Priority;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.SLADefinition;
 using TorveNor.Design.Flow.CoreSteps;
-using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Trigger;
 using TorveNor.Design.Flow.Service.Execution;
 using System.Threading.Tasks;
 using TorveNor.Utilities;
@@ -324,7 +323,7 @@ namespace Decisions.TaskTracking.Service.Task
                             slaDefinition.WarnDateSpan, slaDefinition.LateDateSpan);
                     }
                     //UseCurrentUsersLocation -> might not be set for non user context flows
-                    else if (slaDefinition.SlaLocationType == SLALocationType.UseCurrentUsersLocation && !String.IsNullOrEmpty(UserContextHolder.GetCurrent().GetAccount().LocationId))
+                    else if (slaDefinition.SlaLocationType == SLALocationType.SubmittingUsersLocation && !String.IsNullOrEmpty(UserContextHolder.GetCurrent().GetAccount().LocationId))
                     {
                         SetTaskDatesForLocation(ref taskData, UserContextHolder.GetCurrent().GetAccount().LocationId,
                             slaDefinition.TargetDateSpan, slaDefinition.WarnDateSpan, slaDefinition.LateDateSpan);

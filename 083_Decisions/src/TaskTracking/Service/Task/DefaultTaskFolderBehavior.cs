@@ -1,3 +1,4 @@
+using TorveNor.ServiceLayer.Services.Association;
 using Decisions.Tasks.Service.CMDB;
 using TorveNor;
 using TorveNor.Data.ORMapper;
@@ -6,8 +7,8 @@ using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Assignments;
-using TorveNor.ServiceLayer.Services.Association;
 using TorveNor.ServiceLayer.Services.Comment;
+using TorveNor.ServiceLayer.Services.EntityID;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Services.Folder;
@@ -21,8 +22,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition;
-using TorveNor.ServiceLayer.Services.EntityID;
-using TorveNor.ServiceLayer.Services.Users;
 
 namespace Decisions.TaskTracking.Service.Task
 {

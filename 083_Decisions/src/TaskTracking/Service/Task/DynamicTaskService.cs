@@ -4,19 +4,13 @@ using TorveNor.Data.DataTypes;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow.CoreSteps.Tasks;
-using TorveNor.Design.Form.FormControls.FormPropertyGroup;
-using TorveNor.Design.Form.Settings;
-using TorveNor.Design.Form.StepEditors;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Actions.DataSources;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer.Services.Context;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;
@@ -25,7 +19,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition;
-using Decisions.TaskTracking.Service.Task.PropertyGridObjects;
 
 namespace Decisions.TaskTracking.Service.Task
 {

@@ -5,7 +5,6 @@ using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.ServiceCatalog;
-using TorveNor.ServiceLayer.Services.ServiceCatalog.ServiceCatalogItemHandlers;
 using TorveNor.ServiceLayer.Utilities;
 using Decisions.TaskTracking.Service.Task;
 using TorveNor.ServiceLayer;

@@ -1,25 +1,18 @@
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Data;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Assignments;
-using TorveNor.ServiceLayer.Services.Context;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Priority;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.StateDefinition;
-using Decisions.TaskTracking.Service.TaskTrackingSetup;
-using Decisions.TaskTracking.Service.TaskTrackingSetup.AssignmentHelper;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Entities;
 using System.Linq;
 using System;
 using System.Collections.Generic;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition;
-using TorveNor.ServiceLayer.StepTypes;
-using TorveNor.ServiceLayer.Utilities.BackgroundProcessing;
 using TorveNor.Utilities;
-using TorveNor.Utilities.Sql;
 using TorveNor.Data;
 
 namespace Decisions.TaskTracking.Service.Task

@@ -1,3 +1,4 @@
+using TorveNor.ServiceLayer.Services.Association;
 using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Properties;
@@ -5,7 +6,6 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Accounts;
-using TorveNor.ServiceLayer.Services.Association;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using System;

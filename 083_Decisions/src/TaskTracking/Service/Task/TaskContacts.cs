@@ -1,3 +1,4 @@
+using TorveNor.ServiceLayer.Services.Organization;
 using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow.Mapping;
@@ -6,9 +7,7 @@ using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Security;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition;
-using TorveNor.ServiceLayer.Services.Organization;
 using TorveNor.ServiceLayer.Utilities;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 #pragma warning disable 0162
+using TorveNor.ServiceLayer.Services.Organization;
+using TorveNor.ServiceLayer.Services.Association;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,12 +14,9 @@ using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Comment;
-using TorveNor.ServiceLayer.Services.Association;
 using TorveNor.ServiceLayer.Services.Document;
-using TorveNor.ServiceLayer.Services.Organization;
 using TorveNor.ServiceLayer.Services.Notifications;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Actions.Common.Types;
 using TorveNor.Utilities;
 using Decisions.TaskTracking.Service.Asset;
 using Decisions.TaskTracking.Service.Task;

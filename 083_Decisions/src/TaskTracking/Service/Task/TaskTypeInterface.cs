@@ -7,8 +7,6 @@ using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Folder;
 using System.Runtime.Serialization;
-using Decisions.TaskTracking.Service.Job.TaskCreation;
-using TorveNor.ServiceLayer.Services.Account;
 
 namespace Decisions.TaskTracking.Service.Task
 {

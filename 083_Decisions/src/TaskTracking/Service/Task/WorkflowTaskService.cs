@@ -1,29 +1,21 @@
+using TorveNor.ServiceLayer.Services.Organization;
 using System;
 using System.Collections.Generic;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition;
 using TorveNor.ServiceLayer;
 using TorveNor.Data.DataTypes;
-using TorveNor.ServiceLayer.Services.Category;
 
-using Decisions.Holidays;
 using TorveNor.ServiceLayer.Utilities;
 using System.Linq;
 using TorveNor.ServiceLayer.Services.Accounts;
-using TorveNor.ServiceLayer.Services.Contact;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor;
-using TorveNor.Security;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.Document;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Organization;
-using Decisions.TaskTracking.Service.Common;
-using Decisions.TaskTracking.Service.Common.JsonWriter;
-using TorveNor.Utilities.ServiceLocator;
 using TorveNor.ServiceLayer.Services.ContextData;
-using TorveNor.ServiceLayer.Services.Context;
 
 namespace Decisions.TaskTracking.Service.Task
 {

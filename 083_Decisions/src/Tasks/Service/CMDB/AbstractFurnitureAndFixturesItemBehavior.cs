@@ -4,8 +4,6 @@ using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Web;
-using TorveNor.Web.Images;
 
 #endregion
 namespace Decisions.Tasks.Service.CMDB

@@ -1,10 +1,8 @@
 using TorveNor;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Data;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Utilities.UI;
 
 namespace Decisions.Tasks.Service.CMDB
 {

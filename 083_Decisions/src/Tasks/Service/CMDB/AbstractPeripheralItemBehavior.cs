@@ -3,7 +3,6 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.Utilities.Logging;
 
 namespace Decisions.Tasks.Service.CMDB
 {

@@ -3,19 +3,15 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.Utilities.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using TorveNor.Design.Form;
 using System.Linq.Expressions;
-using TorveNor.Security.Cryptography;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Notification;
 namespace Decisions.Tasks.Service.CMDB
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using TorveNor.ServiceLayer;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.ServiceLayer.Services.Folder.Extensions;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.ConfigurationStorage;
 namespace Decisions.Tasks.Service.CMDB

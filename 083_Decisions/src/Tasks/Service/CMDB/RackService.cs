@@ -7,9 +7,6 @@ using TorveNor.Data.ORMapper;
 using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.ServiceLayer.Services.Folder.DBEntities;
-using TorveNor.ServiceLayer.Services.Folder.Extensions;
-using TorveNor.Utilities.Logging;
 namespace Decisions.Tasks.Service.CMDB
 {
     /// <summary>

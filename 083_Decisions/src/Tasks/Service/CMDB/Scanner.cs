@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.ServiceLayer.Services.Folder.Extensions;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.ConfigurationStorage;
 namespace Decisions.Tasks.Service.CMDB

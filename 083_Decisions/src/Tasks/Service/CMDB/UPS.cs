@@ -2,7 +2,6 @@ using System;
 using TorveNor.Data.ORMapper;
 using System.Runtime.Serialization;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Services.ContextStore;
 using TorveNor;
 using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.Properties;

@@ -19,6 +19,12 @@ namespace TorveNor.Design.Flow.Mapping
         {
         }
 
+        /// <summary>An input that may be left out (not required) or is added by the step at design time (dynamic).</summary>
+        public DataDescription(DecisionsType type, string name, bool isRequired, bool isDynamic)
+            : this(type, name, false, !isRequired, !isRequired)
+        {
+        }
+
         public DataDescription(DecisionsType type, string name, bool isList = false, bool canBeNull = false, bool isOptional = false)
         {
             Type = type;
@@ -36,7 +42,19 @@ namespace TorveNor.Design.Flow.Mapping
 
         public bool IsOptional { get; private set; }
 
-        public string Name { get; private set; }
+        public string Name { get; set; }
+
+        /// <summary>A copy of the description (068; issue 12).</summary>
+        public DataDescription CloneData()
+        {
+            return new DataDescription(Type, Name, IsList, CanBeNull, IsOptional) { DisplayName = DisplayName, EditorAttribute = EditorAttribute };
+        }
+
+        /// <summary>The descriptions of the members of the described type (for Fields or PARAMETER) (068; issue 12).</summary>
+        public DataDescription[] GetDataDescriptions(DataDescriptionType type)
+        {
+            return Type == null || Type.GetNativeType() == null ? new DataDescription[0] : TorveNor.Utilities.Data.DataUtilities.GetDataDescriptionsForType(Type, type);
+        }
 
         /// <summary>The full name of the described type.</summary>
         public string FullTypeName

@@ -10,6 +10,15 @@ namespace TorveNor.Design.Flow.Mapping
         Group,
         Gettable,
         /// <summary>The public fields and properties of a type.</summary>
-        Fields
+        Fields,
+        // the names 068 asks with (issue 12): Input, Available, InputData and ExpressibleData are
+        // the data a step can take in at its place (as In), Output its outputs (as Out),
+        // PARAMETER the members of a type (as Fields)
+        Input,
+        Output,
+        Available,
+        InputData,
+        ExpressibleData,
+        PARAMETER
     }
 }

@@ -5,6 +5,7 @@ using TorveNor.Utilities;
 namespace TorveNor.Design.Flow.Mapping
 {
     /// <summary>The type of a data type defined in the platform (DataStructureService), named by DefinitionId (its full name).</summary>
+    [System.Runtime.Serialization.DataContract]
     public class DecisionsDefinedType : DecisionsType
     {
         public DecisionsDefinedType(string definitionId)
@@ -12,6 +13,7 @@ namespace TorveNor.Design.Flow.Mapping
             DefinitionId = definitionId;
         }
 
+        [System.Runtime.Serialization.DataMember]
         public string DefinitionId { get; private set; }
 
         public override Type GetNativeType()

@@ -4,8 +4,17 @@ using System;
 namespace TorveNor.Design.Flow.Mapping
 {
     /// <summary>A data type that is a .NET type.</summary>
+    [System.Runtime.Serialization.DataContract]
     public class DecisionsNativeType : DecisionsType
     {
+        /// <summary>The type's name as services send it (the type is found again by it) (issue 12).</summary>
+        [System.Runtime.Serialization.DataMember(Name = "TypeName")]
+        private string TypeNameForService
+        {
+            get { return Type == null ? null : Type.AssemblyQualifiedName; }
+            set { Type = value == null ? null : (System.Type.GetType(value, false) ?? TorveNor.Utilities.TypeUtilities.FindTypeByFullName(value.Split(',')[0], true)); }
+        }
+
         public DecisionsNativeType(Type type)
         {
             Type = type;

@@ -7,6 +7,10 @@ namespace TorveNor.Design.Flow.Mapping
     /// The type of a piece of flow data. It stands for a .NET type, which it converts to where a
     /// Type is wanted.
     /// </summary>
+    [System.Runtime.Serialization.DataContract]
+    [System.Runtime.Serialization.KnownType(typeof(DecisionsNativeType))]
+    [System.Runtime.Serialization.KnownType(typeof(DecisionsDefinedType))]
+    [System.Runtime.Serialization.KnownType(typeof(DecisionsEnumType))]
     public abstract class DecisionsType
     {
         public abstract Type GetNativeType();

@@ -12,7 +12,7 @@ namespace TorveNor.Design.Flow.Mapping
 
         public string ExitPointName { get; private set; }
 
-        public DataDescription[] OutputData { get; private set; }
+        public DataDescription[] OutputData { get; set; }
 
         public void AddOutputData(DataDescription outputData)
         {

@@ -288,6 +288,21 @@ namespace TorveNor.ServiceLayer.Services.Accounts
             return account != null ? account.AccountID : null;
         }
 
+        /// <summary>The password handlers of the loaded modules (assemblies built against the platform; added by issue 16).</summary>
+        private static IEnumerable<IPasswordHandler> PasswordHandlers()
+        {
+            string platform = typeof(AccountService).Assembly.GetName().Name;
+            return AppDomain.CurrentDomain.GetAssemblies()
+                .Where(a => !a.IsDynamic && a.GetReferencedAssemblies().Any(r => r.Name == platform))
+                .SelectMany(a =>
+                {
+                    try { return a.GetTypes(); }
+                    catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+                })
+                .Where(t => t.IsClass && !t.IsAbstract && typeof(IPasswordHandler).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null)
+                .Select(t => (IPasswordHandler)Activator.CreateInstance(t));
+        }
+
         /// <summary>
         /// The account a user context stands for: a session's account, the account of an e-mail
         /// address and right password, the system account for the system, else null.
@@ -317,9 +332,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts
                     return account;
                 // A password the platform does not keep: the loaded modules' password handlers are
                 // asked (added by issue 16).
-                return TorveNor.Utilities.TypeUtilities.FindAllPublicTypes(typeof(IPasswordHandler))
-                    .Select(t => ((IPasswordHandler)Activator.CreateInstance(t)).GetAccount(credentials.UserID, credentials.Password))
-                    .FirstOrDefault(a => a != null);
+                return PasswordHandlers().Select(h => h.GetAccount(credentials.UserID, credentials.Password)).FirstOrDefault(a => a != null);
             }
             return null;
         }

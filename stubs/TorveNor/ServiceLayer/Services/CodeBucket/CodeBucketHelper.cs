@@ -31,6 +31,23 @@ namespace TorveNor.ServiceLayer.Services.CodeBucket
             get { return Path.Combine(Path.GetDirectoryName(Path.GetFullPath(DynamicORM.DatabaseFile)) ?? ".", "codebuckets"); }
         }
 
+        /// <summary>
+        /// The loaded assemblies, the compiled code buckets first, newest first: each compile
+        /// holds every bucket again, so a type defined in the buckets is taken from the newest
+        /// compile, where it matches the other bucket types it is used with (added by issue 7).
+        /// </summary>
+        public static Assembly[] LoadedAssembliesNewestBucketsFirst()
+        {
+            Assembly[] loaded = AppDomain.CurrentDomain.GetAssemblies();
+            return loaded.Where(IsBucketAssembly).Reverse()
+                .Concat(loaded.Where(a => !IsBucketAssembly(a))).ToArray();
+        }
+
+        private static bool IsBucketAssembly(Assembly assembly)
+        {
+            return !assembly.IsDynamic && assembly.GetName().Name.StartsWith(AssemblyPrefix, StringComparison.Ordinal);
+        }
+
         /// <summary>Compiles every stored bucket and loads the result.</summary>
         public static Assembly BuildAndCompileAllCodeBuckets()
         {

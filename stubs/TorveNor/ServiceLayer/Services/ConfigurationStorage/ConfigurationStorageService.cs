@@ -73,6 +73,44 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             }
             registration.SetData(configurationData);
             new ORM<ElementRegistration>().Store(registration);
+            // extension data set on the registration (such as a rule's interceptor handler) is
+            // stored for it, in place of the data it had (issue 12)
+            AbstractEntityExtensionData extension = registration.ExtensionDataSetOnEntity;
+            if (extension != null)
+            {
+                DynamicORM orm = new DynamicORM();
+                orm.Delete(typeof(AbstractEntityExtensionData), new FieldWhereCondition("entity_id", QueryMatchType.Equals, registration.ComponentRegistrationId));
+                extension.EntityId = registration.ComponentRegistrationId;
+                extension.EntityTypeName = typeof(ElementRegistration).FullName;
+                orm.Store(extension);
+            }
+        }
+
+        private static readonly System.Collections.Generic.List<ElementRegistration> toolboxElements = new System.Collections.Generic.List<ElementRegistration>();
+
+        /// <summary>Registers a designer element (such as an editor of a module's UI) under a toolbox category (issue 12).</summary>
+        public static void RegisterToolboxElement(string name, string typeName, string category, ElementType elementType)
+        {
+            lock (toolboxElements)
+            {
+                toolboxElements.RemoveAll(e => e.Name == name);
+                toolboxElements.Add(new ElementRegistration { ComponentRegistrationId = typeName, Name = name, EntityDescription = category, ElementAttribute = new[] { elementType } });
+            }
+        }
+
+        /// <summary>The registered toolbox elements (Name, the type name as ComponentRegistrationId, the category as EntityDescription) (issue 12).</summary>
+        public static ElementRegistration[] GetToolboxElements()
+        {
+            lock (toolboxElements)
+            {
+                return toolboxElements.ToArray();
+            }
+        }
+
+        /// <summary>The elements registered in a folder (issue 12).</summary>
+        public ElementRegistration[] GetByFolderID(AbstractUserContext userContext, string folderId)
+        {
+            return new ORM<ElementRegistration>().Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderId));
         }
 
         /// <summary>Stores a registration with the configuration data it holds.</summary>

@@ -28,6 +28,22 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
         [ORMField]
         private byte[] configurationData;
 
+        [ORMField]
+        private bool disabled;
+
+        /// <summary>Whether the element may run (issue 12).</summary>
+        public bool Enabled
+        {
+            get { return !disabled; }
+            set { disabled = !value; }
+        }
+
+        /// <summary>The stored element (its configuration data read back), as a T, or null (issue 12).</summary>
+        public T CreateObject<T>() where T : class
+        {
+            return HasConfiguratonData ? TorveNor.Design.ConfigurationStorage.Attributes.WritableHelper.Read(configurationData) as T : null;
+        }
+
         [DataMember]
         public string ComponentRegistrationId
         {

@@ -13,6 +13,7 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
         Form,
         InterceptorRule,
         IterativeSubFlow,
+        IterativeSubFlow_OtherAllowed,
         LocalValueType,
         Locked,
         MatrixRule,

@@ -9,7 +9,7 @@ using TorveNor.ServiceLayer.Utilities;
 namespace TorveNor.ServiceLayer.Services.Document
 {
     /// <summary>Keeps documents (files with a title and description) in folders.</summary>
-    public class DocumentService
+    public partial class DocumentService
     {
         private static readonly DocumentService instance = new DocumentService();
 

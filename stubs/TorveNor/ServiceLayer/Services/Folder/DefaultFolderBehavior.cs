@@ -212,5 +212,29 @@ namespace TorveNor.ServiceLayer.Services.Folder
         {
             return entities;
         }
+
+        /// <summary>Whether a user may make the folder the portal's default folder (added by issue 16).</summary>
+        public virtual bool CanBeDefaultFolder
+        {
+            get { return true; }
+        }
+
+        /// <summary>Whether a user may choose the page the folder opens on (added by issue 16).</summary>
+        public virtual bool CanUserChangeDefaultPage()
+        {
+            return true;
+        }
+
+        /// <summary>The name of the folder's create action where it is not "Add" (added by issue 16).</summary>
+        public virtual string OverrideCreateActionName
+        {
+            get { return null; }
+        }
+
+        /// <summary>The group the folder's actions are shown under in its menu (added by issue 16).</summary>
+        public virtual string SubMenuGroupName
+        {
+            get { return null; }
+        }
     }
 }

@@ -36,6 +36,13 @@ namespace TorveNor.ServiceLayer.Services.Folder
         {
         }
 
+        /// <summary>A folder with its own id.</summary>
+        public Folder(string folderId, string name, string parentFolderID)
+            : this(name, parentFolderID)
+        {
+            folderID = folderId;
+        }
+
         public Folder(string name, string parentFolderID)
         {
             EntityName = name;
@@ -128,6 +135,12 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return GetFolderEntities(typeof(T)).OfType<T>().ToArray();
         }
 
+        /// <summary>The stored entities of type T in this folder whose extension data is an X (issue 12).</summary>
+        public T[] GetEntitiesOfTypeWithExtension<T, X>() where T : AbstractEntity where X : class
+        {
+            return GetEntitiesOfType<T>().Where(e => e.ExtensionData is X).ToArray();
+        }
+
         /// <summary>The stored entities of a type that are in this folder (an array of that type).</summary>
         public object[] GetEntitiesOfType(Type type)
         {
@@ -168,10 +181,19 @@ namespace TorveNor.ServiceLayer.Services.Folder
 
         internal override void OnStoring()
         {
+            bool isNew = string.IsNullOrEmpty(folderID) || new ORM<Folder>().Fetch(folderID) == null;
             if (string.IsNullOrEmpty(folderID))
                 folderID = Guid.NewGuid().ToString();
             Folder parent = string.IsNullOrEmpty(EntityFolderID) ? null : new ORM<Folder>().Fetch(EntityFolderID);
             fullPath = parent != null && !string.IsNullOrEmpty(parent.FullPath) ? parent.FullPath + "/" + EntityName : EntityName;
+            // A folder first stored with a behaviour has been given it: the behaviour sets it up
+            // (a task folder gets its number and first state) before it is written (added by issue 7).
+            if (isNew && !string.IsNullOrEmpty(folderBehaviorType))
+            {
+                DefaultFolderBehavior behavior = GetFolderBehavior() as DefaultFolderBehavior;
+                if (behavior != null)
+                    behavior.AfterBehaviorAssigned(this);
+            }
             base.OnStoring();
         }
 
@@ -198,7 +220,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
             Type type = Type.GetType(fullName, false);
             if (type != null)
                 return type;
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            foreach (Assembly assembly in TorveNor.ServiceLayer.Services.CodeBucket.CodeBucketHelper.LoadedAssembliesNewestBucketsFirst())
             {
                 try
                 {

@@ -3,10 +3,12 @@ using System.Runtime.Serialization;
 
 namespace TorveNor.ServiceLayer.Services.Folder
 {
-    /// <summary>Data the platform's folder services exchange; the built parts name it only in
-    /// service signatures.</summary>
+    /// <summary>A folder as a folder tree shows it.</summary>
     [DataContract]
     public class FolderForTree
     {
+        /// <summary>The folder (added by issue 16).</summary>
+        [DataMember]
+        public Folder Folder { get; set; }
     }
 }

@@ -62,6 +62,21 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return folder.FolderID;
         }
 
+        /// <summary>
+        /// The folder at a path of names ("a/b") under a parent, made where missing (with no
+        /// behaviour); gives its id (issue 12).
+        /// </summary>
+        public static string CreateSubPath(AbstractUserContext userContext, string parentFolderId, string path)
+        {
+            string current = parentFolderId;
+            foreach (string name in (path ?? string.Empty).Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                Folder existing = Instance.GetFolderByParentIDAndName(userContext, current, name);
+                current = existing != null ? existing.FolderID : Instance.CreateSubFolder(userContext, null, name, null, current);
+            }
+            return current;
+        }
+
         public string CreateRootFolder(AbstractUserContext userContext, string folderId, string folderName, string folderBehaviorType)
         {
             if (!string.IsNullOrEmpty(folderId) && orm.Exists(folderId))
@@ -136,6 +151,13 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return orm.Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderId));
         }
 
+        /// <summary>The folders directly under a folder, in their order, as a folder tree shows them (added by issue 16).</summary>
+        public FolderForTree[] GetSubFoldersForTree(AbstractUserContext userContext, string folderId)
+        {
+            return GetSubFolders(userContext, folderId).OrderBy(f => f.FolderOrder).ThenBy(f => f.EntityName)
+                .Select(f => new FolderForTree { Folder = f }).ToArray();
+        }
+
         /// <summary>Deletes a folder, its sub-folders, the entities in them and their extension data.</summary>
         public void Delete(AbstractUserContext userContext, string folderId)
         {
@@ -160,8 +182,11 @@ namespace TorveNor.ServiceLayer.Services.Folder
             Delete(userContext, folderId);
         }
 
+        /// <summary>Sets a folder's state; no id (data not yet tied to a folder) names no folder to change.</summary>
         public void SetFolderState(AbstractUserContext userContext, string folderId, string state)
         {
+            if (string.IsNullOrEmpty(folderId))
+                return;
             Folder folder = GetByID(userContext, folderId);
             if (folder == null)
                 throw new InvalidOperationException("No folder '" + folderId + "'.");

@@ -15,5 +15,9 @@ namespace TorveNor.ServiceLayer.Services.Folder
         /// <summary>The folder of that name directly under a folder, or null.</summary>
         [OperationContract]
         Folder GetFolderByParentIDAndName(AbstractUserContext userContext, string parentFolderId, string folderName);
+
+        /// <summary>The folders directly under a folder, as a folder tree shows them (added by issue 16).</summary>
+        [OperationContract]
+        FolderForTree[] GetSubFoldersForTree(AbstractUserContext userContext, string id);
     }
 }

@@ -30,10 +30,6 @@ namespace TorveNor.ServiceLayer.Services.Folder
             DisplayType = displayTypes;
         }
 
-        /// <summary>The page's name among the folder's views (added by issue 7).</summary>
-        [DataMember]
-        public string ViewPageName { get; set; }
-
         [DataMember]
         public string Title { get; set; }
 

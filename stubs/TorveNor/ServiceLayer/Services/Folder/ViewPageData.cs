@@ -3,10 +3,12 @@ using System.Runtime.Serialization;
 
 namespace TorveNor.ServiceLayer.Services.Folder
 {
-    /// <summary>Data the platform's folder services exchange; the built parts name it only in
-    /// service signatures.</summary>
+    /// <summary>A view (page) a folder offers.</summary>
     [DataContract]
     public class ViewPageData
     {
+        /// <summary>The page's name among the folder's views (added by issue 7; moved here from SilverlightPortalPage by issue 16).</summary>
+        [DataMember]
+        public string ViewPageName { get; set; }
     }
 }

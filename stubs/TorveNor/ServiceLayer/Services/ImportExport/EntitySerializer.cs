@@ -19,7 +19,7 @@ namespace TorveNor.ServiceLayer.Services.ImportExport
 
         /// <summary>
         /// Exports the entity of the type with the id into a new file in <paramref name="exportDirectory"/>
-        /// (null: a new temporary folder) and gives the file. With <paramref name="includeContents"/> a
+        /// (null: a file of its own in the temporary folder, which the caller deletes) and gives the file. With <paramref name="includeContents"/> a
         /// folder's entities and sub-folders go into the same file.
         /// </summary>
         public static FileInfo[] ExportEntities(string typeName, string entityId, bool includeContents, string exportDirectory, bool compress, bool includeHistory)
@@ -33,9 +33,12 @@ namespace TorveNor.ServiceLayer.Services.ImportExport
             List<object> entities = new List<object> { entity };
             if (includeContents && entity is Folder.Folder)
                 entities.AddRange(ImportExportService.Contents(entityId).Select(h => DynamicORM.FetchById(TorveNor.Utilities.TypeUtilities.FindTypeByFullName(h.EntityTypeName, true), h.EntityId)).Where(e => e != null));
-            if (exportDirectory == null)
-                exportDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"))).FullName;
             string name = string.Concat(((entity is AbstractFolderEntity ? ((AbstractFolderEntity)entity).EntityName : null) ?? entityId).Split(Path.GetInvalidFileNameChars()));
+            if (exportDirectory == null)
+            {
+                exportDirectory = Path.GetTempPath();
+                name += "." + Guid.NewGuid().ToString("N");
+            }
             FileInfo file = new FileInfo(Path.Combine(exportDirectory, name + FILE_EXTENSION));
             File.WriteAllBytes(file.FullName, Serialize(entities));
             return new[] { file };

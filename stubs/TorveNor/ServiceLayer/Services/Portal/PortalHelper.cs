@@ -6,6 +6,11 @@ namespace TorveNor.ServiceLayer.Services.Portal
     {
         /// <summary>The portal's base address (Settings.PortalBaseUrl).</summary>
         /// <summary>The address of a page of the portal: the base address and the path.</summary>
+        public static string MakePortalUrl(string path)
+        {
+            return MakePortalUrl(path, false);
+        }
+
         public static string MakePortalUrl(string path, bool includeSession)
         {
             return GetBaseUrl().TrimEnd('/') + "/" + (path ?? string.Empty).TrimStart('/');

@@ -16,7 +16,7 @@ namespace TorveNor.ServiceLayer.Services.ServiceManagement
         public InstalledService[] GetAllServices()
         {
             System.Collections.Generic.List<InstalledService> services = new System.Collections.Generic.List<InstalledService>();
-            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            foreach (System.Reflection.Assembly assembly in TorveNor.ServiceLayer.Services.CodeBucket.CodeBucketHelper.LoadedAssembliesNewestBucketsFirst())
             {
                 if (assembly.IsDynamic || (assembly != typeof(ServiceFetcher).Assembly && !System.Linq.Enumerable.Any(assembly.GetReferencedAssemblies(), r => r.Name == typeof(ServiceFetcher).Assembly.GetName().Name)))
                 {

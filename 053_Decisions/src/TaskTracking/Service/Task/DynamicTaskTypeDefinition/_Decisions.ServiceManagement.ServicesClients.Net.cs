@@ -46,7 +46,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
             return base.Channel.SetTaskClassification(userContext, taskFolderId, path);
         }
         
-        public Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskContact[] GetContactforTask(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string taskFolderId) {
+        public Decisions.TaskTracking.Service.Task.TaskContact[] GetContactforTask(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string taskFolderId) {
             return base.Channel.GetContactforTask(userContext, taskFolderId);
         }
         
@@ -58,7 +58,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
             return base.Channel.GetAccountAssetsNotLinkedToTask(userContext, taskFolderID, accountID);
         }
         
-        public Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskContact[] GetTaskContacts(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string taskFolderId) {
+        public Decisions.TaskTracking.Service.Task.TaskContact[] GetTaskContacts(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string taskFolderId) {
             return base.Channel.GetTaskContacts(userContext, taskFolderId);
         }
         
@@ -70,7 +70,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
             base.Channel.RemoveAssetAssociation(userContext, entityid, assetId);
         }
         
-        public Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskContacts[] GetTaskContactsforTask(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId) {
+        public Decisions.TaskTracking.Service.Task.TaskContacts[] GetTaskContactsforTask(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId) {
             return base.Channel.GetTaskContactsforTask(userContext, folderId);
         }
     }

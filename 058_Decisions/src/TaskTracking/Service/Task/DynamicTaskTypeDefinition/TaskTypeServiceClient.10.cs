@@ -7,7 +7,6 @@ using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.SLADefinitio
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Priority;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Utilities.Data.ORMapping;
 using System.ServiceModel.Dispatcher;
 
 namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition

@@ -3,18 +3,10 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.Utilities.Caching;
-using TorveNor.Utilities.Data.SQL;
-using TorveNor.Utilities.Data.Query;
-using TorveNor.ServiceLayer.Utilities.Parameters;
-using TorveNor.ServiceLayer.Security.Accounts.Permissions;
-using TorveNor.Data.Security.Statistics;
-using TorveNor.Data.Security.Statistics.API;
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
-using TorveNor.ServiceLayer.Error;
 using TorveNor.Utilities;
 
 namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition

@@ -20,7 +20,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 	/// profiler handle, build a fresh WCF client, call Begin and then End, log and rethrow any
 	/// failure, and in finally log the elapsed time and close the handle.
 	/// </summary>
-	public class TaskTypeServiceClient
+	public partial class TaskTypeServiceClient
 	{
 		#region Fields and Properties
 		private Log log;

@@ -7,22 +7,11 @@ using TorveNor.Utilities;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Data.ORMapper;
-using TorveNor.Data.ORMapper.Query;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition;
 
-using System.Windows.Browser;
-using TorveNor.ServiceLayer.Actions.Assignment;
-using TorveNor.ServiceLayer.Services.Permission;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Actions.Deadline;
-using TorveNor.ServiceLayer.Services.Account;
-using TorveNor.ServiceLayer.Services.Options;
 using Decisions.TaskTracking.Service.Task;
-using TorveNor.ServiceLayer.Utilities.Assignment;
-using TorveNor.ServiceLayer.Utilities.WCF;
-using TorveNor.ServiceLayer.WidgetDefinition.SubscriptionManagement;
-using TorveNor.ServiceLayer.WidgetDefinitionServices;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.RootNodes;
 

@@ -2,13 +2,10 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
     using TorveNor.ServiceLayer.Utilities;
     using TorveNor.ServiceLayer;
     using TorveNor.ServiceLayer.Services.Folder;
-    using TorveNor.ServiceLayer.Services.Account;
-    using TorveNor.ServiceLayer.Services.Group;
     using TorveNor.ServiceLayer.Services.Portal;
     using TorveNor.ServiceLayer.Services.ContextData;
     using TorveNor.Data.ORMapper;
     using TorveNor.ServiceLayer.Actions;
-    using Decisions.TaskTracking.Service.Task.TaskType;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -4,11 +4,9 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 	using TorveNor.Utilities;
 	using System;
 	using System.Xml.Serialization;
-	using TorveNor.ClientAccess;
 	using System.ServiceModel;
 	using System.ServiceModel.Channels;
 	using TorveNor.ServiceLayer;
-	using TorveNor.ServiceLayer.DataAccess.DataDesignHelpers;
 	using TorveNor.ServiceLayer.Services.Folder;
 	using TorveNor.Data.ORMapper;
 

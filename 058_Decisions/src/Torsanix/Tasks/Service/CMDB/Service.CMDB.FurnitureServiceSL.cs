@@ -1,4 +1,4 @@
-namespace Torsanix.Tasks.Service.CMDB
+namespace Decisions.Tasks.Service.CMDB
 {
     using System;
     using System.ServiceModel;
@@ -65,7 +65,7 @@ namespace Torsanix.Tasks.Service.CMDB
 		{
             // The profiler entry is created before any other step, so the finally block can always
             // close it by this name once the try has been entered.
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "GetSessionUserContext");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetSessionUserContext");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -132,7 +132,7 @@ namespace Torsanix.Tasks.Service.CMDB
 			string userId, 
 			string password)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "GetPasswordUserContext");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetPasswordUserContext");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -179,7 +179,7 @@ namespace Torsanix.Tasks.Service.CMDB
 		/// </summary>
 		public virtual GuestUserContext GetGuestUserContext()
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "GetGuestUserContext");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetGuestUserContext");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -229,7 +229,7 @@ namespace Torsanix.Tasks.Service.CMDB
 			AbstractUserContext userContext, 
 			string id)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "Exists");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "Exists");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -279,7 +279,7 @@ namespace Torsanix.Tasks.Service.CMDB
 			AbstractUserContext userContext, 
 			string folderID)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "GetByFolderID");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetByFolderID");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -329,7 +329,7 @@ namespace Torsanix.Tasks.Service.CMDB
 			AbstractUserContext userContext, 
 			string id)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "GetByID");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetByID");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -377,7 +377,7 @@ namespace Torsanix.Tasks.Service.CMDB
 		/// </summary>
 		public virtual Folder[] GetAll(AbstractUserContext userContext)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "GetAll");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetAll");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -427,7 +427,7 @@ namespace Torsanix.Tasks.Service.CMDB
 			AbstractUserContext userContext, 
 			Folder entity)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "Save");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "Save");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -478,7 +478,7 @@ namespace Torsanix.Tasks.Service.CMDB
 			AbstractUserContext userContext, 
 			string id)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "Delete");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "Delete");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -530,7 +530,7 @@ namespace Torsanix.Tasks.Service.CMDB
 			string searchFor, 
 			QueryMatchType matchType)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "Search");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "Search");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -577,7 +577,7 @@ namespace Torsanix.Tasks.Service.CMDB
 		/// </summary>
 		public virtual FolderForTree[] GetMyRecentFoldersForTree(AbstractUserContext userContext)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "GetMyRecentFoldersForTree");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetMyRecentFoldersForTree");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -627,7 +627,7 @@ namespace Torsanix.Tasks.Service.CMDB
 			AbstractUserContext userContext, 
 			string folderId)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "AddFolderToFavorites");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "AddFolderToFavorites");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -676,7 +676,7 @@ namespace Torsanix.Tasks.Service.CMDB
 			AbstractUserContext userContext, 
 			string folderId)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "RemoveFolderFromFavorites");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "RemoveFolderFromFavorites");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -726,7 +726,7 @@ namespace Torsanix.Tasks.Service.CMDB
 			AbstractUserContext userContext, 
 			string folderId)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "FolderInFavorites");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "FolderInFavorites");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -774,7 +774,7 @@ namespace Torsanix.Tasks.Service.CMDB
 		/// </summary>
 		public virtual Folder[] GetMyFavorites(AbstractUserContext userContext)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "GetMyFavorites");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetMyFavorites");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -818,7 +818,7 @@ namespace Torsanix.Tasks.Service.CMDB
 
 		public virtual FolderForTree[] GetMyFavoritesForTree(AbstractUserContext userContext)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "GetMyFavoritesForTree");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetMyFavoritesForTree");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -869,7 +869,7 @@ namespace Torsanix.Tasks.Service.CMDB
 			EntityTypeInfo[] types, 
 			string[] filterNames)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "GetMyFavoriteEntities");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetMyFavoriteEntities");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;
@@ -917,7 +917,7 @@ namespace Torsanix.Tasks.Service.CMDB
 		/// </summary>
 		public virtual bool RecentIsEmpty(AbstractUserContext userContext)
 		{
-            string apiProfilerName = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.IFurnitureService", "RecentIsEmpty");
+            string apiProfilerName = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "RecentIsEmpty");
 			Binding bnd;
 			string serviceUrl;
 			IFurnitureService client;

@@ -2,8 +2,6 @@ using System;
 using TorveNor;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services.Context;
-using TorveNor.ServiceLayer.Services.ContextStore;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
@@ -11,7 +9,7 @@ using TorveNor.Utilities;
 using System.ServiceModel;
 using TorveNor.SL;
 
-namespace Torsanix.Tasks.Service.CMDB {
+namespace Decisions.Tasks.Service.CMDB {
 #region service client
 public partial class SoftwareServiceClient
 {
@@ -25,7 +23,7 @@ public partial class SoftwareServiceClient
 		// The profiler handle is created before the try block so that the finally block can always
 		// pass the same handle to Done. The interface and operation names given here are plain
 		// strings, so they must be edited by hand if the operation is renamed.
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "GetGlobalActionHeaders");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "GetGlobalActionHeaders");
 		// An instance Binding takes precedence over the factory-wide default. This lets one client
 		// be pointed at a different transport without touching any other client.
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
@@ -73,7 +71,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual void AddSubFolder(AbstractUserContext userContext, string parentFolderId, string subFolderId)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "AddSubFolder");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "AddSubFolder");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -109,7 +107,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual Folder GetFolderByParentIDAndName(AbstractUserContext userContext, string parentFolderId, string folderName)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "GetFolderByParentIDAndName");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "GetFolderByParentIDAndName");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -139,7 +137,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual bool ExistsFolderByParentIDAndName(AbstractUserContext userContext, string parentFolderId, string folderName)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "ExistsFolderByParentIDAndName");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "ExistsFolderByParentIDAndName");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -168,7 +166,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual Folder GetRootFolderByName(AbstractUserContext userContext, string folderName)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "GetRootFolderByName");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "GetRootFolderByName");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -197,7 +195,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual Folder GetFolderByPath(AbstractUserContext userContext, string folderPath)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "GetFolderByPath");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "GetFolderByPath");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -226,7 +224,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual FolderForTree GetFolderForTreeByPath(AbstractUserContext userContext, string folderPath)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "GetFolderForTreeByPath");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "GetFolderForTreeByPath");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -255,7 +253,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual FolderForTree GetFolderForTreeById(AbstractUserContext userContext, string folderId)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "GetFolderForTreeById");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "GetFolderForTreeById");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -285,7 +283,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual Folder GetFolderByPathIfHaveAccess(AbstractUserContext userContext, string folderPath)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "GetFolderByPathIfHaveAccess");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "GetFolderByPathIfHaveAccess");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -315,7 +313,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual bool VerifyFolderPathExistsAndHaveAccess(AbstractUserContext userContext, string folderPath)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "VerifyFolderPathExistsAndHaveAccess");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "VerifyFolderPathExistsAndHaveAccess");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -345,7 +343,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual bool VerifyIHavePermissionToFolder(AbstractUserContext userContext, string folderId, FolderPermission permission)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "VerifyIHavePermissionToFolder");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "VerifyIHavePermissionToFolder");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -375,7 +373,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual SubFolderData[] GetFoldersByPath(AbstractUserContext userContext, string path)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "GetFoldersByPath");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "GetFoldersByPath");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -405,7 +403,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual string CreateRootFolder(AbstractUserContext userContext, string folderId, string name, string folderBehaviorType)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "CreateRootFolder");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "CreateRootFolder");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -436,7 +434,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual string CreateSubFolder(AbstractUserContext userContext, string folderId, string name, string folderBehaviorType, string parentFolderId)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "CreateSubFolder");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "CreateSubFolder");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -468,7 +466,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual void AddAccountPermission(AbstractUserContext userContext, string folderId, string accountId, FolderPermission permissionType)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "AddAccountPermission");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "AddAccountPermission");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -502,7 +500,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual void AddGroupPermission(AbstractUserContext userContext, string folderId, string groupId, FolderPermission permissionType)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "AddGroupPermission");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "AddGroupPermission");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));
@@ -534,7 +532,7 @@ public partial class SoftwareServiceClient
 	/// </summary>
 	public virtual void RevokeAccountPermission(AbstractUserContext userContext, string folderId, string accountId)
 	{
-		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Torsanix.Tasks.Service.CMDB.ISoftwareService", "RevokeAccountPermission");
+		var mthbinsnXXcCN = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.ISoftwareService", "RevokeAccountPermission");
 		var bindingfclNXXcCN = Binding != null ? Binding : ServiceClientFactory.Binding;
 		var urlfclNXXcCN = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 		ISoftwareService svcfclNXXcCN = new SoftwareServiceWCFClient(bindingfclNXXcCN, new System.ServiceModel.EndpointAddress(urlfclNXXcCN));

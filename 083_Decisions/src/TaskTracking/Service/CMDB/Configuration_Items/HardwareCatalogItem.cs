@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
-using TorveNor.ServiceLayer.Services.Content.FormData;
 using Decisions.Tasks.Service.CMDB;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer.Services.Folder;
@@ -19,7 +18,6 @@ using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Data.ORMapper;
 using TorveNor.Utilities.validation.Rules;
 using Decisions.TaskTracking.Service.Asset;
-using Decisions.TaskTracking.Service.DTO;
 
 namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 {

@@ -4,7 +4,6 @@ using TorveNor;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
-using TorveNor.ServiceLayer.Services.Content.FormData;
 using Decisions.TaskTracking.Service.CMDB.Configuration_Items;
 using System;
 using Decisions.Tasks.Service.CMDB;

@@ -23,20 +23,4 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
         void SetSettings(AbstractUserContext user, HardwareRequestSettings newSettings);
 
     }
-
-    public class HardwareCatalogItemBehevior : SystemFolderBehavior
-    {
-        public override BaseActionType[] GetFolderActions(Folder folder, BaseActionType[] proposedActions, EntityActionType[] types)
-        {
-            var ret = new List<BaseActionType>(base.GetFolderActions(folder, proposedActions, types));
-            Account account = UserContextHolder.GetCurrent().GetAccount();
-            FolderPermission perm = FolderService.Instance.GetAccountEffectivePermission(new SystemUserContext(), folder.FolderID, account.AccountID);
-            bool allowed = CRUDPermissions.Delete == (CRUDPermissions.Delete & perm);
-            if (allowed)
-            {
-                ret.Add(new AddEntityAction(typeof(HardwareCatalogItem), "Add Hardware Catalog Item", "Adds a hardware catalog item", "Add Hardware Catalog Item"));
-            }
-            return ret.ToArray();
-        }
-    }
 }

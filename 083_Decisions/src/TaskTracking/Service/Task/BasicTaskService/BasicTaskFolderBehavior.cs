@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Net;
 using Decisions.ServiceManagement;
-using Decisions.TaskTracking.Service.Interface;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Priority;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.SLADefinition;
 using TorveNor.Data.ORMapper;

@@ -1,3 +1,4 @@
+using TorveNor.ServiceLayer.Services.Association;
 using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer;
@@ -13,7 +14,6 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
-using TorveNor.ServiceLayer.Services.Association;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.ServiceManagement;
 

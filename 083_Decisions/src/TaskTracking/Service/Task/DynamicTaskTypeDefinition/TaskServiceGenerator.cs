@@ -1,15 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Decisions.TaskTracking.Service.Task.InboxWorkflow;
-using Decisions.TaskTracking.Service.Task.AssignedWorkflow;
-using Decisions.TaskTracking.Service.Task.NotificationWorkflow;
 using Decisions.TaskTracking.Service.Task;
 using NVelocity;
 using TorveNor.Utilities;
 using TorveNor.Data.DataTypes;
 using TorveNor;
-using TorveNor.Utilities.CodeGeneration.CodeBucket;
 using TorveNor.ServiceLayer.Services.CodeBucket;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Data.ORMapper;

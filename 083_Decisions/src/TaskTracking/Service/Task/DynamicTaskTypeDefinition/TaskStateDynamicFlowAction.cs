@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Script;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities.Data;
 using TorveNor.ServiceLayer.Services.Folder;
@@ -12,31 +11,18 @@ using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow;
 using TorveNor.Design;
-using TorveNor.Design.Form;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.Flow.Service.Execution;
-using TorveNor.Design.Flow.CoreSteps.SubFlow.StepData;
 using System.ServiceModel;
-using TorveNor.Design.Flow.Service.FlowImplementation;
 using System.Runtime.Serialization;
-using TorveNor.Design.Flow.Service.SystemUpgrades;
-using TorveNor.Design.Flow.Service.FlowRunner;
-using TorveNor.Design.ConfigurationStorage.Impl;
 using TorveNor.Design.ConfigurationStorage.Attributes;
-using TorveNor.ServiceLayer.Services.Task;
-using TorveNor.Security;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using TorveNor.ServiceLayer.Services.ContextData;
-using TorveNor.ServiceLayer.Services.File;
-using TorveNor.ServiceLayer.Services.Version;
-using TorveNor.Data.ORMapper.Trackability;
 
 #region dont use framework
 using System.Net.Mail;
-using TorveNor.ServiceLayer.Services.Notification;
-using TorveNor.ServiceLayer.Services.Cultures;
 #endregion
 
 

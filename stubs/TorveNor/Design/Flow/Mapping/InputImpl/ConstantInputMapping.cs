@@ -13,6 +13,19 @@ namespace TorveNor.Design.Flow.Mapping.InputImpl
         [WritableValue]
         public object Value { get; set; }
 
+        /// <summary>Whether the input is a list (068; issue 12).</summary>
+        [WritableValue]
+        public bool InputDataIsList { get; set; }
+
+        /// <summary>The name of the input's type (068; issue 12).</summary>
+        [WritableValue]
+        public string InputDataTypeName { get; set; }
+
+        public override string ToString()
+        {
+            return Value == null ? "null" : System.Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         public object GetValue(FlowStateData flowData)
         {
             return Value;

@@ -3,7 +3,8 @@ using System;
 
 namespace TorveNor.Design.Flow.Service.Execution
 {
-    /// <summary>The flow ended because a step threw.</summary>
+    /// <summary>The flow ended because a step threw (a service passes it without the exception).</summary>
+    [System.Runtime.Serialization.DataContract]
     public class ExceptionResultInstruction : FlowExecutionStateInstruction
     {
         public ExceptionResultInstruction(Exception exceptionValue)

@@ -4,6 +4,7 @@ using TorveNor.ServiceLayer.Services.ContextData;
 namespace TorveNor.Design.Flow.Service.Execution
 {
     /// <summary>The flow reached an end step: the end's outcome name and the flow's outputs.</summary>
+    [System.Runtime.Serialization.DataContract]
     public class FlowCompletedInstruction : FlowExecutionStateInstruction
     {
         public FlowCompletedInstruction(string outcomeName, DataPair[] resultData)
@@ -12,8 +13,10 @@ namespace TorveNor.Design.Flow.Service.Execution
             ResultData = resultData ?? new DataPair[0];
         }
 
+        [System.Runtime.Serialization.DataMember]
         public string OutcomeName { get; private set; }
 
+        [System.Runtime.Serialization.DataMember]
         public DataPair[] ResultData { get; private set; }
 
         /// <summary>The end step's outcome name (OutcomeName).</summary>

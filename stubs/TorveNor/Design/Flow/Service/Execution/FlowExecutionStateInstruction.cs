@@ -1,9 +1,39 @@
 // Stand-in for the platform's type TorveNor.Design.Flow.Service.Execution.FlowExecutionStateInstruction.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+
 namespace TorveNor.Design.Flow.Service.Execution
 {
-    /// <summary>What a flow run tells its caller: that it completed, failed, or what it waits for.</summary>
+    /// <summary>
+    /// What a flow run tells its caller: that it completed, failed, or what it waits for. A
+    /// service passes any loaded kind of it (data contracts; added by issue 16).
+    /// </summary>
+    [DataContract]
+    [KnownType("GetKnownTypes")]
     public abstract class FlowExecutionStateInstruction
     {
+        private static Type[] knownTypes;
+
+        private static IEnumerable<Type> GetKnownTypes()
+        {
+            if (knownTypes == null)
+            {
+                knownTypes = AppDomain.CurrentDomain.GetAssemblies()
+                    .Where(a => !a.IsDynamic)
+                    .SelectMany(a =>
+                    {
+                        try { return a.GetTypes(); }
+                        catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+                    })
+                    .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && typeof(FlowExecutionStateInstruction).IsAssignableFrom(t) && t.IsDefined(typeof(DataContractAttribute), false))
+                    .ToArray();
+            }
+            return knownTypes;
+        }
+
+        [DataMember]
         public string FlowTrackingId { get; set; }
     }
 }

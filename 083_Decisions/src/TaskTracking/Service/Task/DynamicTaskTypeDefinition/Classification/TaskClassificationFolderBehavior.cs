@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Decisions.TaskTracking.Service.Task;
-using TorveNor.Design.Form.FormControls.FormPropertyGroup;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions.Common;
@@ -14,10 +13,8 @@ using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Report;
 using TorveNor.Data.ORMapper;
-using TorveNor.ServiceLayer.Expressions;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Reports;
-using TorveNor.Developer.Application;
+using TorveNor.Utilities;
 
 namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Classification
 {

@@ -18,6 +18,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.SLADefin
     public enum SLALocationType
     {
         SubmittingUsersLocation,
-        SpecifyLocation
+        SpecifyLocation,
+        DefaultLocation
     }
 }

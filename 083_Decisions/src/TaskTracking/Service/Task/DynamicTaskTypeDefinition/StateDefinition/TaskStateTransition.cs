@@ -30,6 +30,15 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.StateDef
         /// Column names shared by the ORM field and the lazy relationships declared under Data
         /// Access.
         /// </summary>
+        /// <summary>The side of a state's box a transition's arrow leaves or meets.</summary>
+        public enum Port
+        {
+            Top,
+            Right,
+            Bottom,
+            Left
+        }
+
         internal const string Field_CurrentStateId = "current_state_id";
         internal const string Field_NextStateId = "next_state_id";
         internal const string Field_FolderId = "folder_id";

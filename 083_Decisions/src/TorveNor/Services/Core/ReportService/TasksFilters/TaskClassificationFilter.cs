@@ -5,7 +5,6 @@ using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Report;
-using TorveNor.Services.Core.ReportService.GenericFilters;
 
 
 namespace TorveNor.Services.Core.ReportService.TasksFilters

@@ -52,7 +52,7 @@ namespace TorveNor.Services.Core.ReportService.TasksFilters
             var primary = new TorveNor.Data.ORMapper.CompositeSelectStatement.TableDefinition(GetTableName(type));
             statement.PrimaryTable = primary;
 
-            var historyTable = new TorveNor.Data.ORMapper.CompositeSelectStatement.TableDefinition(GetTableName(typeof(Task.TaskStatusChangeHistory)));
+            var historyTable = new TorveNor.Data.ORMapper.CompositeSelectStatement.TableDefinition(GetTableName(typeof(TaskStatusChangeHistory)));
             var commentTable = new TorveNor.Data.ORMapper.CompositeSelectStatement.TableDefinition(GetTableName(typeof(TorveNor.ServiceLayer.Services.Comment.Comment)));
             // Only the join is wanted from the comment table; no comment columns are selected, and
             // it serves only as the bridge between a task and its history rows.
@@ -76,7 +76,7 @@ namespace TorveNor.Services.Core.ReportService.TasksFilters
             // table definition in the statement by its table name.
             AddFieldList(type, statement);
 
-            AddFieldList(typeof(Task.TaskStatusChangeHistory), statement);
+            AddFieldList(typeof(TaskStatusChangeHistory), statement);
 
         }
 
@@ -99,7 +99,7 @@ namespace TorveNor.Services.Core.ReportService.TasksFilters
             {
                 List<ReportFieldData> fields = new List<ReportFieldData>();
                 fields.AddRange(GetFields(type));
-                fields.AddRange(GetFields(typeof(Task.TaskStatusChangeHistory)));
+                fields.AddRange(GetFields(typeof(TaskStatusChangeHistory)));
                 return fields.ToArray();
 
             }
@@ -136,7 +136,7 @@ namespace TorveNor.Services.Core.ReportService.TasksFilters
         /// </summary>
         private void CheckTypes()
         {
-            ORM<Task.TaskStatusChangeHistory> orm = new ORM<Task.TaskStatusChangeHistory>();
+            ORM<TaskStatusChangeHistory> orm = new ORM<TaskStatusChangeHistory>();
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace TorveNor.Services.Core.ReportService.TasksFilters
         {
             if (!String.IsNullOrEmpty(DynamicType.Name))
             {
-                var origName = typeof(Task.TaskStatusChangeHistory).Name + "[" + DynamicType.Name + "]";
+                var origName = typeof(TaskStatusChangeHistory).Name + "[" + DynamicType.Name + "]";
                 return StringUtils.SplitCamelCaseString(origName); 
             }
             else

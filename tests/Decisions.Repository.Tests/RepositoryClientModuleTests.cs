@@ -1,0 +1,124 @@
+extern alias client;
+using System;
+using System.Linq;
+using System.ServiceModel;
+using Decisions.Repository.Data;
+using NUnit.Framework;
+using TorveNor.ServiceLayer;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Services.Accounts;
+using TorveNor.ServiceLayer.Services.Folder;
+using TorveNor.ServiceLayer.Utilities;
+using ClientActionFactory = client::Decisions.RepositoryClient.Actions.RepositoryActionFactory;
+using ClientService = client::Decisions.RepositoryClient.Service.RepositoryClientService;
+using ClientSettings = client::Decisions.Repository.Service.RepositorySettings;
+using Server = Decisions.Repository.Service;
+
+namespace Decisions.Repository.Tests
+{
+    /// <summary>
+    /// The repository client module (022) of this host sending a folder's content to the repository
+    /// server on 127.0.0.1 (the fixture's) and bringing it back, for a designer whose account keeps
+    /// the server's credentials.
+    /// </summary>
+    [TestFixture]
+    public class RepositoryClientModuleTests
+    {
+        private const string Password = "secret-2";
+        private Account repositoryUser;
+        private Account designer;
+        private SessionUserContext designerContext;
+        private string designsFolderId;
+
+        [OneTimeSetUp]
+        public void Prepare()
+        {
+            SystemUserContext system = new SystemUserContext();
+            ClientSettings settings = TorveNor.ServiceLayer.ModuleSettingsAccessor<ClientSettings>.GetSettings();
+            settings.ShowRepositoryActions = true;
+            TorveNor.ServiceLayer.ModuleSettingsAccessor<ClientSettings>.SaveSettings();
+            Assert.That(settings.ServiceLocation, Is.EqualTo(TorveNor.ServiceClientFactory.BaseUrl + "RepositoryService"));
+
+            Account admin = RepositoryFixture.NewAccount("server-admin", Password, AccountService.AdministratorsGroupId);
+            repositoryUser = RepositoryFixture.NewAccount("repository-user", Password);
+            Server.RepositoryService.Instance.SetUserAccessToRepository(RepositoryFixture.Credentials(admin, Password), repositoryUser.AccountID, true, new[] { Server.ItemState.Development, Server.ItemState.Release });
+
+            designer = RepositoryFixture.NewAccount("designer", Password);
+            RepositoryFixture.StoreRepositoryCredentials(designer, repositoryUser.EmailAddress, Password);
+            designerContext = RepositoryFixture.SignIn(designer, Password);
+            designsFolderId = FolderService.Instance.CreateRootFolder(system, null, "Designs " + Guid.NewGuid().ToString("N").Substring(0, 6), null);
+            FolderService.Instance.SetAccountPermission(system, designsFolderId, designer.AccountID, FolderPermission.AllPermissions);
+        }
+
+        [Test]
+        public void Checkin_sends_a_folders_content_to_the_server_and_checkout_brings_it_back()
+        {
+            // The service runs for its caller ([RegisterUser]), as the host runs it.
+            using (UserContextHolder.Register(designerContext))
+            {
+                CheckinAndCheckout();
+            }
+        }
+
+        private void CheckinAndCheckout()
+        {
+            Tuple<Folder, TestNote> content = RepositoryFixture.NewFolderWithNote(designsFolderId, "Orders", "ship on Friday");
+            Folder folder = content.Item1;
+            ClientActionFactory factory = new ClientActionFactory();
+            Assert.That(factory.GetActions(designerContext, new EntityActionType[0], folder, folder.FolderID).Select(a => a.Name),
+                Is.EqualTo(new[] { "Checkout", "Checkout from user repository" }));
+            Assert.That(factory.GetActions(designerContext, new EntityActionType[0], content.Item2, content.Item2.Id).Select(a => a.Name),
+                Is.EqualTo(new[] { "Add to Repository" }));
+            FolderData module = ClientService.Instance.CreateBaseModule(designerContext, "Client Module " + Guid.NewGuid().ToString("N").Substring(0, 6));
+
+            CheckinObjectInfo[] toCheckin = ClientService.Instance.GetCheckinItemObjectInfo(designerContext, folder.FolderID, false);
+            Assert.That(toCheckin.Select(i => i.EntityID), Is.EqualTo(new[] { folder.FolderID, content.Item2.Id }));
+            Assert.That(toCheckin.All(i => i.IsNew), Is.True);
+            ClientService.Instance.CheckinLocalItemsInSession(designerContext, toCheckin.Select(i => i.EntityID).ToArray(), module.FullPath, false, ItemState.Development, null, "first check-in");
+
+            Assert.That(factory.GetActions(designerContext, new EntityActionType[0], content.Item2, content.Item2.Id).Select(a => a.Name),
+                Is.EqualTo(new[] { "Checkin", "View Info" }));
+            RepositoryItemReturn[] stored = new RepositoryServiceClient().ListItemsInModule(RepositoryFixture.Credentials(repositoryUser, Password), module.Id, false);
+            Assert.That(stored.Select(s => s.EntityId), Is.EquivalentTo(new[] { folder.FolderID, content.Item2.Id }));
+            Assert.That(stored.All(s => s.State == "Development" && s.Tags.SequenceEqual(new[] { "0.0" })), Is.True);
+
+            FolderService.Instance.Delete(new SystemUserContext(), folder.FolderID);
+            CheckoutObjectInfo[] toCheckout = ClientService.Instance.GetCheckoutObjectsInfo(designerContext, module.FullPath, null, null, new[] { ItemState.Development }, true);
+            CheckoutObjectInfo folderInfo = toCheckout.Single();
+            Assert.That(folderInfo.EntityId, Is.EqualTo(folder.FolderID));
+            Assert.That(folderInfo.ParentFolderMissing, Is.False);
+            CheckoutObjectInfo noteInfo = folderInfo.FolderContents.Single();
+            Assert.That(noteInfo.EntityId, Is.EqualTo(content.Item2.Id));
+            ClientService.Instance.CheckoutRepositoryItem(designerContext, folderInfo.Item.Id, designsFolderId);
+            ClientService.Instance.CheckoutRepositoryItem(designerContext, noteInfo.Item.Id, folder.FolderID);
+
+            Folder back = FolderService.Instance.GetByID(designerContext, folder.FolderID);
+            Assert.That(back.EntityFolderID, Is.EqualTo(designsFolderId));
+            TestNote note = back.GetEntitiesOfType<TestNote>().Single();
+            Assert.That(note.Id, Is.EqualTo(content.Item2.Id));
+            Assert.That(note.Text, Is.EqualTo("ship on Friday"));
+            Assert.That(ClientService.Instance.IsLocalEntityFromRepository(designerContext, note.Id), Is.True);
+            Assert.That(ClientService.Instance.GetCheckinItemObjectInfo(designerContext, folder.FolderID, true), Is.Empty, "nothing changed since the checkout");
+        }
+
+        [Test]
+        public void Wrong_or_missing_stored_credentials_give_the_modules_error()
+        {
+            Account wrong = RepositoryFixture.NewAccount("wrong", Password);
+            RepositoryFixture.StoreRepositoryCredentials(wrong, repositoryUser.EmailAddress, "not the password");
+            SessionUserContext wrongContext = RepositoryFixture.SignIn(wrong, Password);
+            SessionUserContext noneContext = RepositoryFixture.SignIn(RepositoryFixture.NewAccount("none", Password), Password);
+
+            Assert.That(ClientService.Instance.UserHasValidCredentialsForRepository(designerContext), Is.True);
+            Assert.That(ClientService.Instance.UserHasValidCredentialsForRepository(wrongContext), Is.False);
+            Assert.That(ClientService.Instance.UserHasValidCredentialsForRepository(noneContext), Is.False);
+            Assert.That(Assert.Throws<FaultException<FrameworkFault>>(() => ClientService.Instance.GetModules(wrongContext, null)).Message, Does.Contain("Invalid user name or password"));
+            Assert.That(Assert.Throws<Exception>(() => ClientService.Instance.GetModules(noneContext, null)).Message, Is.EqualTo("User doesn't have credentials for remote server"));
+
+            ClientService.Instance.UpdateUserCredentials(wrongContext, repositoryUser.EmailAddress, Password, false);
+            Assert.That(ClientService.Instance.UserHasValidCredentialsForRepository(wrongContext), Is.True, "the credentials given this session win");
+            ClientService.Instance.ResetCachedCredentials(wrongContext);
+            Assert.That(ClientService.Instance.UserHasValidCredentialsForRepository(wrongContext), Is.False);
+        }
+    }
+}

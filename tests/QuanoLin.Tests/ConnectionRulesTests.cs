@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using NUnit.Framework;
+using TorveNor.ServiceLayer.Services.Agent;
+
+namespace QuanoLin.Tests
+{
+    /// <summary>The live connection's rules: heartbeats are answered, and a server that comes back gets a restarted agent.</summary>
+    [TestFixture]
+    public class ConnectionRulesTests
+    {
+        [Test]
+        public void Each_heartbeat_is_answered_with_a_ping_to_the_agent_service()
+        {
+            AgentServerFixture.WaitUntilConnected();
+            DateTime before = DateTime.UtcNow;
+            Thread.Sleep(2500);
+            Assert.That(AgentService.Instance.GetLastSeen(AgentServerFixture.AgentId), Is.GreaterThan(before));
+        }
+
+        [Test]
+        public void When_the_server_comes_back_the_agent_ends_itself_and_is_started_again()
+        {
+            AgentServerFixture.WaitUntilConnected();
+            int starts = Starts();
+            AgentServerInitializer.Stop();
+            Thread.Sleep(2000);
+            AgentServerInitializer.Start();
+
+            AgentServerFixture.WaitUntilConnected();
+            Assert.That(Starts(), Is.EqualTo(starts + 1));
+            Assert.That(AgentServerFixture.Instruct("Decisions.Agent.Handlers.PingHandler"), Is.Not.Null);
+        }
+
+        private static int Starts()
+        {
+            string log = Path.Combine(AgentServerFixture.Folder, "Logs", "QuanoLin.exe.log");
+            using (FileStream file = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                return Regex.Matches(new StreamReader(file).ReadToEnd(), "Agent " + AgentServerFixture.AgentId + " starting").Count;
+            }
+        }
+    }
+}
