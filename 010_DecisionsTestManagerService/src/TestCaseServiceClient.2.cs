@@ -3,7 +3,6 @@ using TorveNor.ServiceLayer;
 using System.ServiceModel.Channels;
 using TorveNor.ServiceLayer.Services;
 using TorveNor;
-using TorveNor.ServiceLayer.Services.Files;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;

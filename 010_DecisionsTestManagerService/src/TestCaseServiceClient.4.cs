@@ -2,11 +2,9 @@ using System;
 
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using CoreServicesClients.Net;
 using System.ServiceModel.Channels;
 using TorveNor;
 using TorveNor.Utilities;
-using TorveNor.ServiceLayer.Services.Form;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Data.ORMapper;

@@ -8,13 +8,8 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.License;
 using TorveNor.ServiceLayer.Services.Account;
-using TorveNor.ServiceLayer.Services.Membership;
-using TorveNor.ServiceLayer.Services.Storage;
-using TorveNor.ServiceLayer.Services.Resource;
 using WebServices = TorveNor.ServiceLayer.Services;
-using TorveNor.Module;
 using TorveNor.Utilities;
 using Decisions.TestManager.Service;
 

@@ -2,31 +2,14 @@ using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using TorveNor;
-using TorveNor.Security;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services.FileStore;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Branch;
-using TorveNor.ServiceLayer.Services.Content;
-using TorveNor.ServiceLayer.Services.ContentData;
-using TorveNor.ServiceLayer.Services.Module;
-using TorveNor.ServiceLayer.Services.Query;
-using TorveNor.ServiceLayer.Services.Sleet;
-using TorveNor.ServiceLayer.Services.Validation;
 using TorveNor.ServiceLayer.Services.Association;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer.Services.ContextStore;
-using TorveNor.ServiceLayer.Services.EntityStore;
-using TorveNor.ServiceLayer.Services.Security;
-using TorveNor.ServiceLayer.Services.ServerProcess;
 using TorveNor.ServiceLayer.Services.Theme;
-using TorveNor.ServiceLayer.Services.TypeConversion;
-using TorveNor.ServiceLayer.Services.TypeDefinition;
 using TorveNor.Data.ORMapper;
-using CoreServicesClients.Net.System.Xml;
-using CoreServicesClients.Net.Decisions.WorkflowTracking.Domain;
 namespace Decisions.TestManager.Service {
 	public partial class TestCaseServiceClient {
 

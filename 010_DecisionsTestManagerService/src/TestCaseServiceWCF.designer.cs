@@ -3,6 +3,7 @@ namespace Decisions.TestManager.Service {
     using System;
     
     
+#if TESTCASE_AS_ENTITYDATA // a copy of TestCase under another contract; the client uses the service's TestCase (093)
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="TestCase", Namespace="http://schemas.datacontract.org/2004/07/Decisions.TestManager")]
@@ -15,6 +16,7 @@ namespace Decisions.TestManager.Service {
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(TestCase))]
     public partial class TestCase : TorveNor.ServiceLayer.Services.Entity.EntityData {
     }
+#endif
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -8,7 +8,6 @@ using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using Silverlight;
 
 namespace Decisions.Tasks.UI {
 	/// <summary>

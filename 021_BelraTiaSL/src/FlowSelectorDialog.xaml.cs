@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using Decisions.Silverlight.UI.SilverClientUtilities;
 using Decisions.Silverlight.UI.Controls;
 
 namespace BelraTia.SL

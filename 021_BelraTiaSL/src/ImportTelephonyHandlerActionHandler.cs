@@ -14,19 +14,12 @@ using Welnotec.Host.Actions.Handlers;
 using Decisions.Silverlight.UI;
 using Decisions.Silverlight.UI.Controls;
 using Decisions.Silverlight.UI.Controls.Workers;
-using Decisions.Silverlight.UI.Layers;
 using Decisions.Silverlight.UI.LocalServices;
-using Decisions.Silverlight.UI.SilverClientUtilities;
 using Decisions.Silverlight.UI.Dialogs;
 using Decisions.Silverlight.UI.Workers;
 using BelraTia.Service;
 using TorveNor.SL;
 using TorveNor.Utilities;
-using TorveNor.Utilities.Conversion;
-using TorveNor.ComponentModel;
-using TorveNor.UIUtilities;
-using TorveNor.ComponentModel.Attributes;
-using TorveNor.Utilities.XmlConversion;
 using System.Collections.Generic;
 
 namespace BelraTia.SL

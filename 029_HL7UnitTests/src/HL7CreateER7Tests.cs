@@ -15,14 +15,14 @@ namespace HL7UnitTests
 			adt.MSH = new MSH();
 			adt.MSH.SendingFacility = new HD { UniversalID = "Test123" };
 			HL7ParserOptions options = new HL7ParserOptions();
-			options.Version = HL7Version.V27;
+			options.Version = HL7Version.v27;
 			// Only the sending facility is set, so every other MSH field is written out empty.
 			string ER7 = adt.GetER7( options );
 			FrameworkUnitTestAssertion.AssertNotNull( ER7, "ER7 version string should not be null." );
 			// The sending facility is an HD with only UniversalID set, so it lands in the second
 			// component: "^Test123".
 			FrameworkUnitTestAssertion.Assert( ER7.StartsWith( "MSH|^~\\&||^Test123|||" ), "MSH does not start with correct format." );
-			// Version V27 is written as "2.7", followed by one separator for each MSH field after
+			// Version v27 is written as "2.7", followed by one separator for each MSH field after
 			// it, all empty.
 			FrameworkUnitTestAssertion.Assert( ER7.EndsWith( "|2.7|||||||||||||" ), "MSH does not end with correct format." );
 		}

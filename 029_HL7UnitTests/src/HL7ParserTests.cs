@@ -17,7 +17,7 @@ namespace HL7UnitTests
 			string message = "MSH|^~\\&|HQ|E||MCM|201410201459||ADT^A11|090787900P1088163201|P|2.4\r\nEVN|A01|201410201459|201410201459|PAT|TESTUSER\r\nPID|||1003^^^MRN^MR~2103^^^EID^PI|2103^^^EID|SAMPLE^ALEX^A^||19640927|M||AA|100 MAIN ST^^SPRINGFIELD^MI^49000-0001^US^H||(555)010-0001|(555)010-0002|ENG|S|BAH|1003|900-00-0001|\r\nNK1|01|SAMPLE^CHRIS^|ASC|200 OAK AVE^^RIVERTON^ME^04000-0002^US^H^^SL|(555)010-0003|(555)010-0003|1||||||||M|19451125||||ENG|||||BAH||||||||||AA\r\nPV1|||ADMIT|E|||1234^Doctor^Pat||8888^Physician^Lee|CADLY||||7||N|1234^Doctor^Pat|OBS|1003|MED01||||||||||||||||||||||||201410201459|\r\nPV2||6||||||201410201459\r\nAL1|01||^MILK ALLERGY||BLISTERS|\r\nDG1|01||^LEUKEMIA|\r\nPR1|||BT^Blood Transfusion|Blood Transfusion|201410201459\r\nIN1|001|ABC||AMERICAN FAMILY INSURANCE|300 ELM RD^^LAKESIDE^ND^58000-0003|AGENT^TERRY|(555)010-0004^PRN^^^^^|21402||101302|EMPLOYER|||||SAMPLE^ALEX^|SEL|19640927|100 MAIN ST^^SPRINGFIELD^MI^49000-0001|||1||||||||||||||ABD0023452";
 
 			HL7ParserOptions options = new HL7ParserOptions();
-			options.ParserMode = ParserMode.Lenient;
+			options.ParserMode = ParserMode.Tolerant;
 			// No assertion follows, so this test fails only if Parse throws in lenient mode.
 			Envelope env = HL7Parser.Parse( message, options );
 		}
@@ -27,7 +27,7 @@ namespace HL7UnitTests
 			// The same three-argument options are used for the ORU test; lenient mode is set on
 			// top of them.
 			HL7ParserOptions options = new HL7ParserOptions( false, true, true );
-			options.ParserMode = ParserMode.Lenient;
+			options.ParserMode = ParserMode.Tolerant;
 			Envelope env = HL7Parser.Parse( FileHelper.GetMessageFromResource( "HL7UnitTests.Messages.msgALL.er7" ), options);
 
 			FrameworkUnitTestAssertion.Assert( env != null, "Envelope should not be null" );
@@ -83,7 +83,7 @@ namespace HL7UnitTests
 			FrameworkUnitTestAssertion.Assert( env.HL7Messages[0] is DFT_P03, "Message should be a DFT^P03" );
 			// DFT_P03 holds its FT1 segments inside repeating FINANCIAL groups; the charge code is
 			// read from the first group.
-			FINANCIAL[] finGroups = ((DFT_P03) env.HL7Messages[0]).FINANCIAL;
+			FINANCIAL_DFT_P03[] finGroups = ((DFT_P03) env.HL7Messages[0]).FINANCIAL;
 			FrameworkUnitTestAssertion.AssertNotNull( finGroups, "Financial group should not be null." );
 			FrameworkUnitTestAssertion.AssertNotNull( finGroups[0].FT1, "FT1 segment should not be null." );
 			FrameworkUnitTestAssertion.Assert( finGroups[0].FT1.TransactionCode.Identifier == "10120", "FT1 ID is not ok." );
@@ -102,7 +102,7 @@ namespace HL7UnitTests
 		public void ParseSimpleORU( )
 		{
 			HL7ParserOptions options = new HL7ParserOptions( false, true, true );
-			options.ParserMode = ParserMode.Lenient;
+			options.ParserMode = ParserMode.Tolerant;
 			Envelope env = HL7Parser.Parse( FileHelper.GetMessageFromResource( "HL7UnitTests.Messages.ORU.txt" ), options );
 			FrameworkUnitTestAssertion.Assert( env != null, "Message envelope is not null" );
 			FrameworkUnitTestAssertion.Assert( "ORU" == env.HL7Messages[0].MSH.MessageType.MessageCode, "Message type should be ORU but is not." );
@@ -147,7 +147,7 @@ namespace HL7UnitTests
 						{
 							string messageFromTest = FileHelper.GetMessageFromResource( messageFileName );
 							HL7ParserOptions options = new HL7ParserOptions( );
-							options.ParserMode = ParserMode.Lenient;
+							options.ParserMode = ParserMode.Tolerant;
 							Envelope env = HL7Parser.Parse( messageFromTest, options );
 							FrameworkUnitTestAssertion.AssertNotNull( env, "Envelope should not be null." );
 						}

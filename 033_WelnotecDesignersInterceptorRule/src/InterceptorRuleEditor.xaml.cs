@@ -4,21 +4,15 @@ using System.Linq;
 
 
 using Decisions.Silverlight.UI;
-using Decisions.Silverlight.UI.Serialization;
 using TorveNor;
 using TorveNor.Data.ORMapper;
-using TorveNor.Design.Flow.CoreSteps.Activity;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.SL;
 using TorveNor.Utilities.Data;
 using TorveNor.Utilities.Messaging;
-using Decisions.Silverlight.UI.Components;
 using Decisions.Silverlight.UI.Controls;
-using Decisions.Silverlight.UI.Controls.PropertyGrid.Utility;
-using Decisions.Silverlight.UI.Forms.MinimalFormFramework;
 using Decisions.Silverlight.UI.Forms;
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow.CoreSteps.Data;
 using TorveNor.Design.Flow.InterceptorRules;
 using TorveNor.Design.Flow.Service;
 using Decisions.Silverlight.UI.Adorners;
@@ -28,18 +22,13 @@ using Decisions.Silverlight.UI.Controls.Timber;
 using Decisions.Silverlight.UI.Core;
 using Decisions.Silverlight.UI.Core.FormDesignerModel;
 using Decisions.Silverlight.UI.LocalServices;
-using Decisions.Silverlight.UI.Resources;
 using Decisions.Silverlight.UI.Themes;
 using Decisions.Silverlight.UI.Tree;
 using Decisions.Silverlight.UI.Workers;
 using Welnotec.Components.Page;
-using Welnotec.Composite;
 using Welnotec.Designers.Common;
-using Welnotec.Designers.Common.DataSelector;
 using Welnotec.Designers.Common.Mapping;
-using Welnotec.Designers.Common.SchemaReference;
 using Welnotec.Designers.InterceptorRules.Models;
-using Welnotec.Framework;
 using Decisions.Silverlight.UI.Providers;
 using System.Windows;
 using System.Windows.Controls;
@@ -237,7 +226,7 @@ namespace Welnotec.Designers.InterceptorRules
                 this.clientEventsBusName = string.Format("rule.designer.{0}", this.ruleSessionId);
                 // Notifications are delivered synchronously on the main thread, so the handler can
                 // touch tree models directly.
-                listenerIds = new[] { NotificationBusRepository.GetBus(this.clientEventsBusName).AddListener<RuleServiceStepNotification>(OnRuleServiceNotificationReceived, MessageThreadOption.SynchronousOnMainThread) };
+                listenerIds = new[] { NotificationBusRepository.GetBus(this.clientEventsBusName).AddListener<RuleServiceStepNotification>(OnRuleServiceNotificationReceived, MessageThreadOption.UIThread) };
                 ClientEventsHandler.Register(this.ruleSessionId, this.clientEventsBusName);
                 // Building the tree touches UI controls, so it is marshalled back to the UI thread
                 // with the root data and context id.

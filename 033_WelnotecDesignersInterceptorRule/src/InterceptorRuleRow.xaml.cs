@@ -522,8 +522,8 @@ namespace Welnotec.Designers.InterceptorRules
 			{
 				// Moving focus to the root visual makes the focused editor commit its pending
 				// value before EditComplete is called.
-				if (Application.Current.RootVisual is Control)
-					((Control)Application.Current.RootVisual).Focus();
+				if (Application.Current.MainWindow is Control)
+					((Control)Application.Current.MainWindow).Focus();
 
 				IContextProvider ctxProv = ((ContextEditor)ui).Context;
 				if (ctxProv != null)

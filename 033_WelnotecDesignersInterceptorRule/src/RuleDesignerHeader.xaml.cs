@@ -2,7 +2,6 @@ using Decisions.Silverlight.UI.Contexts;
 using Decisions.Silverlight.UI.Controls.PropertyGrid;
 using Decisions.Silverlight.UI.Core;
 using Decisions.Silverlight.UI.Providers;
-using Decisions.Silverlight.UI.SilverUI.ObjectBrowser;
 using Decisions.Silverlight.UI.Tree;
 using Decisions.Silverlight.UI.Workers;
 using TorveNor.Design.Flow.InterceptorRules;

@@ -7,20 +7,15 @@ using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Flow.Mapping;
 using System.ComponentModel;
 using TorveNor.ServiceLayer;
-using TorveNor.Design.Flow.Service.Diagram;
-using TorveNor.Design.Authorization;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services;
-using TorveNor.Design.Flow.CoreSteps.Logging;
 using System.Linq;
 using TorveNor.Design.Flow.StepImplementations;
-using TorveNor.Design.Flow.Service.Design;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.CMS.Content;
 using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.ConfigurationStorage.Attributes;
-using TorveNor.Design.Flow.Service.Data;
 using Decisions.Welcome;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Folder;
@@ -31,11 +26,9 @@ using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.Utilities;
 using TorveNor.Utilities.Notification;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.Design.Form;
 using TorveNor.Data;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using TorveNor.ServiceLayer.Utilities.CloudStorage;
 
 namespace Decisions.Welcome.Services
 {

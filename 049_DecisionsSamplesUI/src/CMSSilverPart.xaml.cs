@@ -16,7 +16,6 @@ using Decisions.Silverlight.UI.Controls.Layers;
 using Decisions.Silverlight.UI.Core.FormDesignerModel;
 using Decisions.Silverlight.UI.Forms;
 using Decisions.Silverlight.UI.LocalServices;
-using Decisions.Silverlight.UI.SilverServices;
 using Decisions.Samples.Services;
 using TorveNor.SL;
 using TorveNor.Utilities.Messaging;
@@ -290,7 +289,7 @@ namespace Decisions.Samples.UI
                 this,
                 KnownNotificationBuses.FolderNotificationBus,
                 new Action<FolderChangedMessage>(this.OnFolderChanged),
-                MessageThreadOption.UI
+                MessageThreadOption.UIThread
             );//NotificationBusUtils
         }//SubscribeToNotificationBus
 

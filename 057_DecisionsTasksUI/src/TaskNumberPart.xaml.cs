@@ -145,12 +145,12 @@ namespace Decisions.Tasks.UI
         {
             base.InitializePart(context);
 
-            // Outside Form and Ready the part shows placeholder text and ignores clicks, so the
+            // Outside Runtime and DebugRuntime the part shows placeholder text and ignores clicks, so the
             // designer cannot navigate or open the hover card.
             switch (this.EnvironmentState)
             {
-                case SilverEnvironmentState.Form:
-                case SilverEnvironmentState.Ready:
+                case SilverEnvironmentState.Runtime:
+                case SilverEnvironmentState.DebugRuntime:
                     InitializeTaskNumberPart();
                     break;
 

@@ -4,7 +4,6 @@ namespace Decisions.SAML
 {    
     using System.ComponentModel;
 
-    using TorveNor.Data.Validation;
     using TorveNor.Design.ConfigurationStorage.Attributes;
 
     public enum LogoutSignatureAlgorithm

@@ -1,5 +1,4 @@
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow.CoreSteps.Actions;
 using TorveNor.ServiceLayer.Services.SearchFilters;
 using TorveNor.Design.Flow.Mapping;
 

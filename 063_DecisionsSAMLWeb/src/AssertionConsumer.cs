@@ -3,7 +3,7 @@ using System.Web;
 using System.Web.Security;
 using System.Web.SessionState;
 using TorveNor;
-using Decisions.SAML.ServicesClients.Net;
+using Decisions.SAML.Service;
 
 #pragma warning disable CS1573 // Parameter has no matching param tag in the XML comment (but other parameters do)
 
@@ -35,7 +35,7 @@ namespace Decisions.SAML.Web
             if (ServicesHolder.IsMultiInstances())
             {
                 //find what instance was it requested for
-                var samlAuthRequest = ServicesHolder.LoginService.GetAuthRequestFromResponse(ServicesHolder.LocalUserContext, samlResponse);
+                var samlAuthRequest = ServicesHolder.LoginService.GetAuthRequestFromResponse(samlResponse);
                 // A response that matches no recorded request is rejected rather than being sent
                 // to a guessed instance.
                 if (samlAuthRequest == null)

@@ -5,6 +5,7 @@ using TorveNor;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.ServerManagement;
 using TorveNor.Utilities;
+using TorveNor.ServiceLayer.Utilities;
 using Decisions.SAML.Service;
 using Decisions.Web.Host;
 using Decisions.Web.Host.Code;
@@ -28,8 +29,8 @@ namespace Decisions.SAML.Web
 		public void SendRequest()
 		{
 			// The last argument records whether the browser asked for a specific instance.
-			AuthRequest authRequest = ServicesHolder.LoginService.RegisterNewAuthRequest(ServicesHolder.LocalUserContext, request[SAMLConstants.SAMLIDP_ID_KEY], request["InstanceName"] != null);
-			string url = ServicesHolder.LoginService.GetAuthRequestUrl(ServicesHolder.LocalUserContext, authRequest.Id);
+			AuthRequest authRequest = ServicesHolder.LoginService.RegisterNewAuthRequest(request[SAMLConstants.SAMLIDP_ID_KEY], request["InstanceName"] != null);
+			string url = ServicesHolder.LoginService.GetAuthRequestUrl(authRequest.Id);
 
 			if (ServicesHolder.IsMultiInstances())
 			{
@@ -40,7 +41,7 @@ namespace Decisions.SAML.Web
 				if (instanceName != ServicesHolder.GetDefaultInstanceName())//If not a login to the control instance
 				{
 					MultiInstanceHelper.ConnectToControlInstance();
-					ServicesHolder.LoginService.RegisterAuthRequest(ServicesHolder.LocalUserContext, authRequest);
+					ServicesHolder.LoginService.RegisterAuthRequest(authRequest);
 					MultiInstanceHelper.ConnectToInstance(instanceName);
 				}
 			}
@@ -50,15 +51,15 @@ namespace Decisions.SAML.Web
 
 		public string HandleResponse(string rawSamlResponse)
 		{
-			AuthResponse authResponse = ServicesHolder.LoginService.GetAuthResponse(ServicesHolder.LocalUserContext, rawSamlResponse, true);
+			AuthResponse authResponse = ServicesHolder.LoginService.GetAuthResponse(rawSamlResponse, true);
 
 			if (!authResponse.IsValid) throw new Exception("Received SAML Login response is not valid");
 
-			SAMLIdentityProvider idP = ServicesHolder.SAMLHandlerService.GetIdentityProvider(ServicesHolder.LocalUserContext, authResponse.IdProviderId);
+			SAMLIdentityProvider idP = ServicesHolder.SAMLHandlerService.GetIdentityProvider(authResponse.IdProviderId);
 
 			if (idP == null) throw new Exception("Identity Provider is not found with Id: " + authResponse.IdProviderId);
 
-			Account account = ServicesHolder.SAMLHandlerService.GetAccountByUserIdAndFormat(ServicesHolder.LocalUserContext, authResponse.UserId, authResponse.NameIdFormat);
+			Account account = ServicesHolder.SAMLHandlerService.GetAccountByUserIdAndFormat(authResponse.UserId, authResponse.NameIdFormat);
 
 			// An unknown user goes to the provider's no-user handling. A known user is signed in
 			// directly.
@@ -79,15 +80,15 @@ namespace Decisions.SAML.Web
 			// empty id gives null and no session. Any other flow type throws.
 			switch (idP.ProcessFlowType)
 			{
-				case ProcessFlowType.Error:
+				case ProcessFlowType.Open:
 					if(idP.IncludeUserIdUrlParameter)
 						RedirectToNoUserUrl(idP.NoUserUrl, idP.UserIdUrlParameter, authResponse.UserId);
 					else
 						RedirectToNoUserUrl(idP.NoUserUrl);
 					break;
 
-				case ProcessFlowType.SubProcess:
-					accountId = ServicesHolder.SAMLHandlerService.RunIdentityProviderNoUserFlow(ServicesHolder.LocalUserContext, idP.Id, authResponse.UserId, authResponse.Xml);
+				case ProcessFlowType.RunInBackground:
+					accountId = ServicesHolder.SAMLHandlerService.RunIdentityProviderNoUserFlow(idP.Id, authResponse.UserId, authResponse.Xml);
 					if (!string.IsNullOrEmpty(accountId))
 					{
 						return AuthorizeAccount(idP, accountId, authResponse);
@@ -145,8 +146,8 @@ namespace Decisions.SAML.Web
 				MultiInstanceHelper.ConnectToInstance(instanceName);
 			}
 
-			return ServicesHolder.LoginService.LoginSAMLSession(ServicesHolder.LocalUserContext,
-				 idP.Id, accountId, authResponse.SessionIndex, authResponse.InResponseTo, authResponse.UserId);
+			return ServicesHolder.LoginService.LoginSAMLSession(new SsoUserContext(accountId),
+				 idP.Id, authResponse.SessionIndex, authResponse.InResponseTo, authResponse.UserId, authResponse.NameId);
 		}
 
 		private string AuthorizeAccountInMT(SAMLIdentityProvider idP, string accountId, AuthResponse authResponse)
@@ -162,7 +163,7 @@ namespace Decisions.SAML.Web
 
 			if (ServerConfigurationClient.CheckAccountIsInstanceUser(account.EmailAddress))
 			{
-				AuthRequest request = ServicesHolder.LoginService.GetAuthRequest(ServicesHolder.LocalUserContext, authResponse.InResponseTo);
+				AuthRequest request = ServicesHolder.LoginService.GetAuthRequest(authResponse.InResponseTo);
 				if (request == null) throw new Exception("Received response is for unknown request");
 
 				string[] runningInstances = ServerConfigurationClient.GetRunningUserInstances(account.EmailAddress);

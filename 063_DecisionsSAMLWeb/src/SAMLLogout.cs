@@ -36,21 +36,21 @@ namespace Decisions.SAML.Web
 				return false;
 			}
 
-			if (!ServicesHolder.LogoutService.CheckSAMLSessionIsActive(ServicesHolder.LocalUserContext, sessionId))
+			if (!ServicesHolder.LogoutService.CheckSAMLSessionIsActive(sessionId))
 			{
 				log.LogError(this, "SAML session does not exist or not active for the current Decisions session");
 				return false;
 			}
 
-			LogoutRequest logoutRequest = ServicesHolder.LogoutService.RegisterNewLogoutRequest(ServicesHolder.LocalUserContext, providerId, sessionId, false);
-			string url = ServicesHolder.LogoutService.GetLogoutRequestUrl(ServicesHolder.LocalUserContext, logoutRequest.Id);
+			LogoutRequest logoutRequest = ServicesHolder.LogoutService.RegisterNewLogoutRequest(providerId, sessionId, false);
+			string url = ServicesHolder.LogoutService.GetLogoutRequestUrl(logoutRequest.Id);
 			
 			// In multi-instance mode the request is also stored on the control instance, where the
 			// returning response is looked up.
 			if (ServicesHolder.IsMultiInstances())
 			{
 				MultiInstanceHelper.ConnectToControlInstance();
-				ServicesHolder.LogoutService.RegisterLogoutRequest(ServicesHolder.LocalUserContext, logoutRequest);
+				ServicesHolder.LogoutService.RegisterLogoutRequest(logoutRequest);
 			}
 			
 			log.LogInfo(this, "Sending Logout request to IdP");
@@ -65,7 +65,7 @@ namespace Decisions.SAML.Web
 			// instance.
 			if (ServicesHolder.IsMultiInstances())
 			{
-				LogoutRequest req = ServicesHolder.LogoutService.GetLogoutRequestFromResponse(ServicesHolder.LocalUserContext, rawLogoutResponse);
+				LogoutRequest req = ServicesHolder.LogoutService.GetLogoutRequestFromResponse(rawLogoutResponse, request.HttpMethod == "POST");
 				if (req == null) throw new Exception("Received response is for unknown request");
 
 				string instanceToRedirect = req.InstanceName;
@@ -96,7 +96,7 @@ namespace Decisions.SAML.Web
 				return false;
 			}
 
-			LogoutResponse response = ServicesHolder.LogoutService.GetLogoutResponse(ServicesHolder.LocalUserContext, sessionId, rawLogoutResponse);
+			LogoutResponse response = ServicesHolder.LogoutService.GetLogoutResponse(sessionId, rawLogoutResponse, request.HttpMethod == "POST");
 
 			if (response == null) throw new Exception("Error reading a logout response");
 			if (!response.IsValid) throw new Exception("Received SAML Logout response is not valid");
@@ -114,7 +114,7 @@ namespace Decisions.SAML.Web
 				if (response.Status == SAMLResponseStatus.Success)
 				{
 					log.LogInfo(this, "Received Success Logout response. Logging out the SAML session");
-					ServicesHolder.LogoutService.LogoutSAMLSession(ServicesHolder.LocalUserContext, sessionId);
+					ServicesHolder.LogoutService.LogoutSAMLSession(sessionId);
 
 					DecisionsSignout(sessionId);
 				}
@@ -128,8 +128,8 @@ namespace Decisions.SAML.Web
 
 		private void RedirectWithRequestAfterResponse(string sessionId)
 		{
-			LogoutRequest request = ServicesHolder.LogoutService.RegisterNewLogoutRequest(ServicesHolder.LocalUserContext, providerId, sessionId, true);
-			string url = ServicesHolder.LogoutService.GetLogoutRequestUrl(UserContextHolder.GetCurrentUserContext(), request.Id);
+			LogoutRequest request = ServicesHolder.LogoutService.RegisterNewLogoutRequest(providerId, sessionId, true);
+			string url = ServicesHolder.LogoutService.GetLogoutRequestUrl(request.Id);
 
 			if (string.IsNullOrEmpty(url)) throw new Exception("LogoutRequest Url is undefined");
 

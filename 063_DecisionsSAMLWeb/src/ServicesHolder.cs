@@ -90,7 +90,7 @@ namespace Decisions.SAML.Web
 
 		internal static bool IsSAMLEnabled()
 		{
-			return SAMLHandlerService.IsSAMLEnabled(LocalUserContext);
+			return SAMLHandlerService.IsSAMLEnabled();
 		}
 	}
 }

@@ -10,18 +10,14 @@ namespace TorveNor.Design.Flow.InterceptorRules
 	using TorveNor.Data.Messaging;
 	using TorveNor.ServiceLayer;
 	using TorveNor.ServiceLayer.Actions;
-	using TorveNor.ServiceLayer.Actions.ContextData;
 	using TorveNor.ServiceLayer.Services;
 	using TorveNor.ServiceLayer.Services.ContextData;
 	using TorveNor.ServiceLayer.Utilities;
 	using TorveNor.Design;
 	using TorveNor.Design.ConfigurationStorage;
 	using TorveNor.Design.ConfigurationStorage.Attributes;
-	using TorveNor.Design.ConfigurationStorage.Data;
-	using TorveNor.Data.ORMapper.SchemaManagement;
 	using TorveNor.Design.Properties;
 	using TorveNor.Design.Properties.Attributes;
-	using TorveNor.Utilities.Storage;
 	using TorveNor.Design.Flow;
 	using TorveNor.Design.Flow.InterceptorRules;
 	using TorveNor.Design.Flow.Service;

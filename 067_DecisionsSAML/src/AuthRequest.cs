@@ -1,5 +1,4 @@
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Services.Authentication;
 
 
 namespace Decisions.SAML

@@ -10,7 +10,7 @@ using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Utilities.ORMapper;
+using Decisions.Interceptors;
 
 namespace TorveNor.Design.Flow.InterceptorRules
 {

@@ -10,6 +10,8 @@ namespace TorveNor.Design.Flow.InterceptorRules
     /// </summary>
     [Writable]
     [DataContract]
+    [KnownType(typeof(Mapping.InputImpl.ConstantInputMapping))]
+    [KnownType(typeof(Mapping.InputImpl.SelectValueInputMapping))]
     public class AddItemChangeInstruction : AbstractChangeInstruction
     {
         /// <summary>

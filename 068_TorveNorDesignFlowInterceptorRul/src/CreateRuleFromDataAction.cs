@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Handlers;
-using TorveNor.ServiceLayer.Actions.Types;
 using System.Runtime.Serialization;
-using TorveNor.CoreConstants;
 
 namespace TorveNor.Design.Flow.InterceptorRules
 {

@@ -9,7 +9,7 @@ namespace TorveNor.Design.Flow.InterceptorRules
     /// Condition handler. Kind prefix 3 places it between change-data (1) and assign (5): RuleOrder
     /// 0 gives 31000.
     /// </summary>
-    [ORMEntity("ir_intercept_handler")]
+    [ORMEntity("ir_evaluate_handler")]
     [DataContract]
     public class EvaluateInterceptorHandler : AbstractInterceptorRuleHandler
     {

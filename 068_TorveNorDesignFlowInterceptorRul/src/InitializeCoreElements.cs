@@ -14,7 +14,7 @@ namespace TorveNor.Design.Flow.InterceptorRules
         {
             // The type string names the editor's type and assembly; the editor appears in the
             // "Advanced" toolbox category.
-            ConfigurationStorageService.RegisterToolboxElement("Interceptor Rule Editor", "Welnotec.Designers.InterceptorRules.InterceptorRuleEditor, Torsanix.InterceptorRules.UI.SL, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "Advanced", ElementType.DesignerSupportingWorkspace);
+            ConfigurationStorageService.RegisterToolboxElement("Interceptor Rule Editor", "Welnotec.Designers.InterceptorRules.InterceptorRuleEditor, Decisions.InterceptorRules.UI.SL, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "Advanced", ElementType.DesignerSupportingWorkspace);
         }
     }
 }

@@ -3,18 +3,13 @@ using System.ServiceModel.Channels;
 using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow.CoreSteps.Assign;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.Flow.Service;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Handlers;
-using TorveNor.ServiceLayer.Actions.Types;
-using TorveNor.ServiceLayer.Services.FolderData;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.TypeConversions;
 using TorveNor.Design.ConfigurationStorage;
-using TorveNor.Design.Flow.Runtime;
 using System.ServiceModel.Activation;
 namespace TorveNor.Design.Flow.InterceptorRules
 {

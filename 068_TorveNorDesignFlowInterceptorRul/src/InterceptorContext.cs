@@ -10,7 +10,6 @@ using TorveNor.Design.Flow.Service.Contexts;
 using TorveNor.Design.Flow.StepImplementations;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Services.Caching.CacheManager;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Services.Folder;

@@ -9,9 +9,8 @@ using TorveNor.Design.Flow.Service;
 using TorveNor.Design.Report;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Handlers;
-using TorveNor.ServiceLayer.Actions.Types;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Services.UserSettings;
+using TorveNor.ServiceLayer;
 using TorveNor.Design.Properties;
 
 namespace TorveNor.Design.Flow.InterceptorRules

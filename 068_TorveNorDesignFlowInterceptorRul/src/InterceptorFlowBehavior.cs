@@ -1,8 +1,6 @@
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow.CoreSteps.Subflow;
 using TorveNor.Design.Flow.InterceptorRules;
 using TorveNor.Design.Flow.Mapping;
-using TorveNor.Design.ProjectStorage;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;

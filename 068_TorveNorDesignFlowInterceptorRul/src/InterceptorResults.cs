@@ -5,7 +5,7 @@ using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.Utilities.Data;
-using TorveNor.Utilities.Data.Extenders;
+using Decisions.Interceptors;
 
 namespace TorveNor.Design.Flow.InterceptorRules
 {

@@ -1,43 +1,27 @@
 using System;
 using Decisions.Interceptors;
 using TorveNor;
-using TorveNor.BlockInternal;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Mapping;
-using TorveNor.Design.ProjectStorage;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Actions.ORM;
-using TorveNor.ServiceLayer.Actions.Scheduled;
-using TorveNor.ServiceLayer.Actions.TimedActions;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Utilities;
 using System.Collections.Generic;
 using System.Linq;
-using TorveNor.Design.Flow.Runtime;
 using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Data.ORMapper;
 using System.Security.Principal;
-using TorveNor.Security;
 using System.Data;
-using TorveNor.ServiceLayer.DataAccess;
 using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Flow.Service;
-using TorveNor.Design.Flow.Service.FlowSecurity;
 using TorveNor.Design.Properties;
 using TorveNor.Utilities.Data;
-using TorveNor.ServiceLayer.Security;
-using TorveNor.ServiceLayer.Services.Property;
-using TorveNor.Data.DataResolver;
-using TorveNor.Design.ExecutionTracking;
-using TorveNor.Utilities.Data.Extensions;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Data.DataTypes;
 using TorveNor.Design.Flow.Service.Execution;
 using TorveNor.Utilities;
-using TorveNor.Design.Flow.Service.Tracking;
-using TorveNor.ServiceLayer.Services.EntitySearch;
 using TorveNor.ServiceLayer.Services.Tagging;
 
 namespace TorveNor.Design.Flow.InterceptorRules
@@ -112,7 +96,7 @@ namespace TorveNor.Design.Flow.InterceptorRules
                     Rule newDefaultRule = new Rule();
                     newDefaultRule.Id = Guid.NewGuid().ToString();
                     newDefaultRule.SetRuleBehaviorType(typeof(InterceptorRuleBehavior));
-                    newDefaultRule.RuleType = RuleType.Default;
+                    newDefaultRule.RuleType = TorveNor.Design.Flow.RuleType.Default;
 
                     ElementRegistration reg = new ElementRegistration();
                     reg.EntityFolderID = f.FolderID;

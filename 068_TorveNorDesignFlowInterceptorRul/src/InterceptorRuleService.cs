@@ -12,8 +12,6 @@ using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Linq;
 using TorveNor.Design.Properties;
-using TorveNor.Utilities.ORMapping;
-using TorveNor.Design.Flow.Messaging;
 
 namespace TorveNor.Design.Flow.InterceptorRules
 {

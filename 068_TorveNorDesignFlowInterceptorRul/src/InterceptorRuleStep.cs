@@ -248,7 +248,7 @@ namespace TorveNor.Design.Flow.InterceptorRules
             parm["_overrideAssignGroups"] = groups;
             parm["_overrideAssignUsers"] = users;
             if (!String.IsNullOrEmpty(overrideAssignmentName)) parm["_overrideAssignName"] = overrideAssignmentName;
-            if (!String.IsNullOrEmpty(overideAssignmentDescription)) parm["_overrideAssignName"] = overideAssignmentDescription;
+            if (!String.IsNullOrEmpty(overideAssignmentDescription)) parm["_overrideAssignDescription"] = overideAssignmentDescription;
             base.Start(new StepStartData(parm, flowTrackingId, stepTrackingId));
         }
 

@@ -4,9 +4,7 @@ using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Mapping;
-using TorveNor.Design.Flow.CoreSteps.Stages;
 using TorveNor.Design.Flow.CoreSteps;
-using TorveNor.Design.Flow.Domain;
 
 namespace TorveNor.Design.Flow.InterceptorRules
 {

@@ -2,10 +2,8 @@ using System;
 
 using TorveNor;
 using TorveNor.Design.Flow.Mapping;
-using TorveNor.Design.Flow.Runtime;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow.Service.Debugger.ExecutionData;
 using TorveNor.ServiceLayer;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,6 +14,7 @@ using System.Runtime.Serialization;
 using TorveNor.Utilities.Data;
 using System.Collections.Concurrent;
 using TorveNor.Data.ORMapper;
+using Decisions.Interceptors;
 
 namespace TorveNor.Design.Flow.InterceptorRules
 {

@@ -7,6 +7,7 @@ using TorveNor.Data.DataTypes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Document;
 using TorveNor.ServiceLayer.Utilities;
+using TorveNor.Utilities;
 using Decisions.Web.Host.Code;
 using System.IO;
 

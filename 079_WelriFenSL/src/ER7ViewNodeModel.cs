@@ -11,7 +11,6 @@ using Decisions.Silverlight.UI.Tree;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.SL;
 
-using Welnotec.Host.Actions.UI;
 
 namespace WelriFen.SL
 {
@@ -260,7 +259,7 @@ namespace WelriFen.SL
         void EditCallBack()
         {
             StringEditDialog dlg = new StringEditDialog();
-            dlg.SetupDialog("Edit", string.Empty, ER7, GetTextType.String);
+            dlg.SetupDialog("Edit", string.Empty, ER7, GetTextType.ShortText);
             dlg.Show();
             // Closed is hooked up after Show. The text is changed only when the dialog returns a
             // true result.
@@ -277,7 +276,7 @@ namespace WelriFen.SL
         private void AddChild()
         {
             StringEditDialog dlg = new StringEditDialog();
-            dlg.SetupDialog("New Child Node", string.Empty, string.Empty, GetTextType.String);
+            dlg.SetupDialog("New Child Node", string.Empty, string.Empty, GetTextType.ShortText);
             dlg.Show();
             dlg.Closed += (sender, e) =>
             {

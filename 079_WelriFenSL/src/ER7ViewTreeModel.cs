@@ -5,7 +5,6 @@ using Decisions.Silverlight.UI;
 using Decisions.Silverlight.UI.Dialogs;
 using Decisions.Silverlight.UI.Tree;
 using TorveNor.SL;
-using TorveNor.SL.Extensions.DataStore;
 
 namespace WelriFen.SL
 {

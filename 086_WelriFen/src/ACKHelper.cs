@@ -10,7 +10,7 @@ using WelriFen.DataTypes;
 using WelriFen.FlowSteps;
 using FenveLix;
 using TorveNor.Design.ConfigurationStorage;
-using WelriFen.Logging.LoggingStrategies;
+using TorveNor.Design.Properties;
 using TorveNor.Utilities;
 
 namespace WelriFen
@@ -35,7 +35,7 @@ namespace WelriFen
         )
         {
             HL7TextParsingSteps steps = new HL7TextParsingSteps();
-            List<string> allSegments = steps.SplitMessageIntoSegments(originalMessage);
+            string[] allSegments = steps.SplitMessageIntoSegments(originalMessage);
             // Only the first MSH is used; it supplies the receiving application and facility when
             // those are not overridden.
             string mshSegment = steps.GetSegmentsByType(allSegments, HL7Segment.MSH.ToString())[0];
@@ -107,6 +107,8 @@ namespace WelriFen
 
             message.MSH.FieldSeparator = "|";
             message.MSA = new FenveLix.MSA();
+            // MSA-2 names the message acknowledged: its MSH-10.
+            message.MSA.MessageControlID = steps.GetDataFromSegmentByPosition(mshSegment, 9);
             if (success)
             {
                 // AA means the message was accepted; AE marks an application error.

@@ -3,8 +3,8 @@ using FenveLix;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
 using System;
-using TorveNor.Data.Versioning;
-using TorveNor.ServiceLayer.Services.Policy;
+using TorveNor.Data;
+using TorveNor.ServiceLayer;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
@@ -20,10 +20,10 @@ namespace WelriFen
     public class BaseHL7InterfaceData : TorveNor.ServiceLayer.AbstractEntityExtensionData
     {
 		/// <summary>
-		/// New interfaces output V2_7_1 unless changed.
+		/// New interfaces output v27 unless changed.
 		/// </summary>
 		[ORMField]
-		private HL7Version version = HL7Version.V2_7_1;
+		private HL7Version version = HL7Version.v27;
 
 		[PropertyClassification(0, "Output Version", new string[] { "Settings" })]
 		[WritableValue]

@@ -1,5 +1,5 @@
 using WelriFen.DataTypes;
-using WelriFen.FlowProcessors;
+using WelriFen;
 using WelriFen;
 using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.DataStructure;
@@ -43,7 +43,7 @@ namespace WelriFen {
             EndStep done = new EndStep("Done");
             // Done must return a non-null string named "Result".
             done.InputDataDefinitions = new EndStepDataDescription[]{
-                new EndStepDataDescription(){ Name="Result", CanBeNull=false, IsArray=false, Type=typeof(string) }
+                new EndStepDataDescription(){ Name="Result", CanBeNull=false, IsArray=false, Type=new DecisionsNativeType(typeof(string)) }
             };
 
             EndStep abort = new EndStep("Abort");
@@ -164,7 +164,7 @@ namespace WelriFen {
 
             EndStep done = new EndStep("Done");
             done.InputDataDefinitions = new EndStepDataDescription[]{
-                new EndStepDataDescription(){ Name="Result", CanBeNull=false, IsArray=false, Type=typeof(string) }
+                new EndStepDataDescription(){ Name="Result", CanBeNull=false, IsArray=false, Type=new DecisionsNativeType(typeof(string)) }
             };
 
             flow.AddStep(new FlowStep(done) { X = 200, Y = 200 });

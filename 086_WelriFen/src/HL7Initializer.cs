@@ -61,9 +61,9 @@ namespace WelriFen
 
 		private void OverridePluggableHL7CoreClasses()
 		{
-			Parser.TypeCreatorRegistry.Creator = new HL7FlowCore.HL7CoreOverrides.DecisionsTypeCreator();
-			LogRegistry.Logger = new HL7FlowCore.HL7CoreOverrides.DecisionsLoggingAdapter();
-			Parser.MSHDataGeneratorRegistry.Generator = new HL7FlowCore.HL7CoreOverrides.HL7FlowMSHGenerator();
+			Parser.TypeCreatorRegistry.Creator = new Decisions.HL7FlowCore.HL7CoreOverrides.DecisionsTypeCreator();
+			LogRegistry.Logger = new Decisions.HL7FlowCore.HL7CoreOverrides.DecisionsLoggingAdapter();
+			Parser.MSHDataGeneratorRegistry.Generator = new Decisions.HL7FlowCore.HL7CoreOverrides.HL7FlowMSHGenerator();
 		}
 
 		#region Licensing
@@ -159,7 +159,7 @@ namespace WelriFen
 
         private void ConfigureSearchFilters()
         {
-            ServiceLayer.Services.SearchFilters.EntitySearchFiltersRegistry.RegisterBehaviorFilter(typeof(Services.Processing.ProcessingFlowBehavior).FullName, typeof(ProcessingFlowBehaviorFilter).FullName);
+            ServiceLayer.Services.SearchFilters.EntitySearchFiltersRegistry.RegisterBehaviorFilter(typeof(ProcessingFlowBehavior).FullName, typeof(ProcessingFlowBehaviorFilter).FullName);
         }
 
 		#endregion

@@ -6,10 +6,10 @@ using WelriFen.Interface;
 using TorveNor.ServiceLayer;
 using System.Collections.Generic;
 using System.ComponentModel;
-using WelriFen.Services.Processing;
+using WelriFen;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Parsing;
+using TorveNor.ServiceLayer.Services;
 using WelriFen.DataTypes;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
@@ -173,6 +173,18 @@ namespace WelriFen
 		int index = 1;
 
 		public override bool IsUserSettable => false;
+
+		/// <summary>
+		/// The name of the interface folder this data belongs to, or null when the folder is gone.
+		/// </summary>
+		public string FolderName
+		{
+			get
+			{
+				Folder folder = FolderService.Instance.GetByID(new SystemUserContext(), EntityId);
+				return folder == null ? null : folder.EntityName;
+			}
+		}
 
 		// Throws ArgumentNullException for a null or empty id and FolderNotFoundException for an
 		// unknown folder. It throws Exception when the folder holds no interface data.

@@ -28,8 +28,8 @@ namespace WelriFen
     [RegisterUser]
     [LogCallStart]
     [LogCallEnd]
-    [ServiceKnownType(typeof(Message.HL7Message))]
-    [ServiceKnownType(typeof(Message.HL7Version))]
+    [ServiceKnownType(typeof(FenveLix.HL7Message))]
+    [ServiceKnownType(typeof(FenveLix.HL7Version))]
     [AutoRegisterService("HL7InterfaceService", typeof(IHL7InterfaceService))]
     public class HL7InterfaceService : BaseExtensibleFolderService<HL7InterfaceData, HL7InterfaceFolderBehavior>, IHL7InterfaceService
     {
@@ -189,11 +189,11 @@ namespace WelriFen
                 var data = HL7InterfaceData.GetHL7InterfaceData(hl7InterfaceId);
                 if (data.ParseIntoGenericStructure)
                 {
-                    options.ParserMode = data.ParseIntoGenericStructure ? ParserMode.GenericStructure : ParserMode.Structured;
+                    options.ParserMode = data.ParseIntoGenericStructure ? ParserMode.Generic : ParserMode.Tolerant;
                 }
                 else
                 {
-                    options.ParserMode = data.RaiseErrorWhenMessageIsNotPerfect ? ParserMode.Verified : ParserMode.Structured;
+                    options.ParserMode = data.RaiseErrorWhenMessageIsNotPerfect ? ParserMode.Strict : ParserMode.Tolerant;
                 }
                 options.AllowExtraSegments = true;
                 OPTIONS_CACHE[hl7InterfaceId] = options;
@@ -254,7 +254,7 @@ namespace WelriFen
         /// <summary>
         /// Given a flow id, and message process the flow's message through the corresponding HL7 interface id
         /// </summary>
-        public void ProcessMessageFromFlow(AbstractUserContext userContext, string hl7InterfaceId, HL7.DataTypes.AbstractMessage hl7Message, string flowId, string sourceDescription, ProcessingStage stage, SimpleKeyValuePair[] additionalDataForFlow)
+        public void ProcessMessageFromFlow(AbstractUserContext userContext, string hl7InterfaceId, WelriFen.DataTypes.AbstractMessage hl7Message, string flowId, string sourceDescription, ProcessingStage stage, SimpleKeyValuePair[] additionalDataForFlow)
         {
             if (hl7Message == null)
             {
@@ -263,16 +263,16 @@ namespace WelriFen
 
             // Wraps the single message in a one-message envelope so it goes through the same
             // validation and processing as a full envelope.
-            ProcessEnvelopeFromFlow(userContext, hl7InterfaceId, new HL7.DataTypes.Envelope()
+            ProcessEnvelopeFromFlow(userContext, hl7InterfaceId, new WelriFen.DataTypes.Envelope()
             {
-                HL7Messages = new HL7.DataTypes.AbstractMessage[] {hl7Message}
+                HL7Messages = new WelriFen.DataTypes.AbstractMessage[] {hl7Message}
             }, flowId, sourceDescription, stage, additionalDataForFlow);
         }
 
         /// <summary>
         /// Given a flow id, and message process the flow's message through the corresponding HL7 interface id
         /// </summary>
-        public void ProcessEnvelopeFromFlow(AbstractUserContext userContext, string hl7InterfaceId, HL7.DataTypes.Envelope hl7MessageEnvelope, string flowId, string sourceDescription, ProcessingStage stage, SimpleKeyValuePair[] additionalDataForFlow)
+        public void ProcessEnvelopeFromFlow(AbstractUserContext userContext, string hl7InterfaceId, WelriFen.DataTypes.Envelope hl7MessageEnvelope, string flowId, string sourceDescription, ProcessingStage stage, SimpleKeyValuePair[] additionalDataForFlow)
         {
             if (string.IsNullOrEmpty(hl7InterfaceId))
             {
@@ -699,7 +699,7 @@ namespace WelriFen
                 // The segment type list is fetched once from the creator registry and kept for the
                 // process lifetime.
                 return segmentTypes ?? (segmentTypes =
-                    HL7.Parser.TypeCreatorRegistry.Creator.GetAllSegmentTypes());
+                    Parser.TypeCreatorRegistry.Creator.GetAllSegmentTypes());
             }
         }
         #endregion

@@ -1,7 +1,7 @@
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using FenveLix;
-using WelriFen.Receivers.FileReceiver;
-using WelriFen.Validation;
+using static WelriFen.Receivers.FileReceiver;
+using WelriFen;
 using TorveNor.Design;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
@@ -17,20 +17,20 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen.Interface;
 using TorveNor;
-using WelriFen.Receivers.FlowReceiver;
+using static WelriFen.Receivers.FlowReceiver;
 using WelriFen.Receivers;
 using TorveNor.Design.Report;
 using WelriFen.DataTypes;
-using WelriFen.Flows;
+using WelriFen;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Services.ScheduledJob;
 using System.IO;
 using TorveNor.Design.ConfigurationStorage;
-using WelriFen.Senders;
+using WelriFen.Emitters;
 using TorveNor.Utilities;
-using TorveNor.ServiceLayer.Workflow;
+using TorveNor.ServiceLayer;
 
 namespace WelriFen {
     #region HL7InterfacesFolderBehavior
@@ -49,7 +49,7 @@ namespace WelriFen {
             private bool enabled = true;
             private HL7DataStorageMode storeMessageBodyOnReceive;
             private HL7DataStorageMode storeMessageBodyOnSend;
-            private FenveLix.HL7Version version = HL7Version.V26;
+            private FenveLix.HL7Version version = HL7Version.v26;
             private string[] allMessageTypes = null;
 
             [TorveNor.Utilities.validation.Rules.EmptyStringRule("HL7 Interface Name must be supplied")]

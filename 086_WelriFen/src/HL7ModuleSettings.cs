@@ -21,6 +21,11 @@ namespace WelriFen
 		[PropertyClassification(0, "Default Sending Facility", new string[] { "General" })]
 		public string DefaultSendingFacility { get; set; }
 
+		[DataMember]
+		[ORMField]
+		[PropertyClassification(0, "Default Sending Application", new string[] { "General" })]
+		public string DefaultSendingApplication { get; set; }
+
 		/// <summary>
 		/// The ORM writes this field directly, so loading never reaches the setter.
 		/// EnsureGlobalMillis copies it instead.

@@ -16,7 +16,7 @@ namespace WelriFen
         private Envelope messageEnvelope;
 		private string interfaceId;
 		private HL7ReceivedMessageHeader messageHeader;
-		private Services.Processing.ProcessingStage stage;
+		private ProcessingStage stage;
 		private SimpleKeyValuePair[] additionalDataForFlow;
 
 		static Log log = new TorveNor.Log("HL7");
@@ -30,7 +30,7 @@ namespace WelriFen
             this.jobId = SequentialGuid.NewGuid().ToString();
         }
 
-		public HL7ProcessingThreadJob(string hl7InterfaceId, Envelope hl7MessageEnvelope, HL7ReceivedMessageHeader statusHeader, Services.Processing.ProcessingStage stageToStart, SimpleKeyValuePair[] additionalDataForFlow) 
+		public HL7ProcessingThreadJob(string hl7InterfaceId, Envelope hl7MessageEnvelope, HL7ReceivedMessageHeader statusHeader, ProcessingStage stageToStart, SimpleKeyValuePair[] additionalDataForFlow) 
 			: this()
         {
 			this.messageEnvelope = hl7MessageEnvelope;

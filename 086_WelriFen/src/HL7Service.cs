@@ -38,7 +38,7 @@ namespace WelriFen
 
 		public static HL7Version GetMessageVersion(string message)
         {
-			return HL7Version.V2_3_1;
+			return HL7Version.v231;
 		}
 
 		public static string EncodeMessage(Envelope message)

@@ -1,4 +1,4 @@
-using WelriFen.Services.Processing;
+using WelriFen;
 using TorveNor.ServiceLayer.Services.SearchFilters;
 
 namespace WelriFen

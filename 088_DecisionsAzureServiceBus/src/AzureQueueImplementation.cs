@@ -10,7 +10,7 @@ using TorveNor.Data.ORMapper;
 using TorveNor.Data.Messaging;
 using TorveNor.Data.Messaging.Implementations;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Services.Contexts;
+using TorveNor.Utilities;
 
 namespace Decisions.AzureServiceBus
 {

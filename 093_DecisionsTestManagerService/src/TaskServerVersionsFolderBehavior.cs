@@ -3,7 +3,6 @@ using System.Linq;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer.Services.ConfigurationStorage.Folder;
 
 namespace Decisions.TestManager.Service
 {

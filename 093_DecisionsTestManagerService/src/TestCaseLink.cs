@@ -10,7 +10,6 @@ using TorveNor.ServiceLayer;
 using TorveNor.Data.ORMapper;
 
 using TorveNor.Data.DataTypes;
-using TorveNor.Utilities.DbSchema;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Notifications;
 using TorveNor.ServiceLayer.Services.ContextData;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.ServiceModel;
-using Decisions.ServiceManagement.Service.TransactionWrapperService;
 using Decisions.TaskTracking.Service.Task.BasicTaskService;
 using Decisions.TestManager.Service;
 using TorveNor;

@@ -9,7 +9,6 @@ using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using System.Net.Mail;
-using TorveNor.ServiceLayer.Actions.System;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor;
@@ -46,7 +45,9 @@ namespace Decisions.TestManager.Service {
             this.EntityFolderID = testSessionId;
         }
 
+        [DataMember]
         public string TestExecutionId { get { return _testExecutionId; } set { _testExecutionId = value; } }
+        [DataMember]
         public string TestCaseId { 
             get { 
                 return _testCaseId; 
@@ -64,6 +65,7 @@ namespace Decisions.TestManager.Service {
             }
         }
 
+        [DataMember]
         public TestRunStatusType TestRunStatus { 
             get {
                 return _testRunStatus;
@@ -89,6 +91,7 @@ namespace Decisions.TestManager.Service {
             
         }
 
+        [DataMember]
         public string TestActualResults { get { return testActualResults; } set { testActualResults = value; } }
 
         public override BaseActionType[] GetActions(AbstractUserContext userContext, EntityActionType[] types)

@@ -24,6 +24,7 @@ namespace TorveNor.ServiceLayer.Services.ClientEvents
             lock (sessions)
             {
                 sessions.Remove(sessionId);
+                pending.Remove(sessionId);
             }
         }
 
@@ -34,6 +35,21 @@ namespace TorveNor.ServiceLayer.Services.ClientEvents
                 HashSet<string> events;
                 if (!sessions.TryGetValue(sessionId, out events)) sessions[sessionId] = events = new HashSet<string>();
                 events.Add(eventId);
+            }
+        }
+
+        private static readonly Dictionary<string, List<ClientEvent>> pending = new Dictionary<string, List<ClientEvent>>();
+
+        /// <summary>The events sent to the session since it last asked (added by issue 19).</summary>
+        public ClientEvent[] GetEvents(AbstractUserContext userContext, string sessionId)
+        {
+            lock (sessions)
+            {
+                List<ClientEvent> events;
+                if (sessionId == null || !pending.TryGetValue(sessionId, out events))
+                    return new ClientEvent[0];
+                pending.Remove(sessionId);
+                return events.ToArray();
             }
         }
 
@@ -49,8 +65,8 @@ namespace TorveNor.ServiceLayer.Services.ClientEvents
         private static readonly TorveNor.Log log = new TorveNor.Log(typeof(ClientEventsService));
 
         /// <summary>
-        /// Sends an event to the sessions that listen for it (the portal shows it there; this
-        /// stand-in has no portal and logs it) and gives how many sessions it went to.
+        /// Sends an event to the sessions that listen for it (queued for each until it asks,
+        /// GetEvents; also logged) and gives how many sessions it went to.
         /// </summary>
         /// <summary>Sends an event meant for one account's sessions (this stand-in does not key sessions by account: it goes to the sessions that listen for it).</summary>
         public static int SendEvent(string accountId, string eventId, object eventData) { return SendEvent(eventId, eventData); }
@@ -58,6 +74,16 @@ namespace TorveNor.ServiceLayer.Services.ClientEvents
         public static int SendEvent(string eventId, object eventData)
         {
             string[] listening = GetSessionsFor(eventId);
+            lock (sessions)
+            {
+                foreach (string session in listening)
+                {
+                    List<ClientEvent> events;
+                    if (!pending.TryGetValue(session, out events))
+                        pending[session] = events = new List<ClientEvent>();
+                    events.Add(new ClientEvent { EventId = eventId, Data = new TorveNor.ServiceLayer.Services.ContextData.DataPair(eventId, eventData) });
+                }
+            }
             log.LogInfo(null, "event {0} to {1} session(s): {2}", eventId, listening.Length, eventData);
             return listening.Length;
         }

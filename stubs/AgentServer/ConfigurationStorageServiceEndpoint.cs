@@ -12,5 +12,10 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             ElementRegistration registration = ConfigurationStorageService.Instance.GetByID(userContext, id);
             return registration == null ? null : registration.GetData();
         }
+
+        public ElementRegistration[] FindConfigurationsInFolder(AbstractUserContext userContext, string folderId, ElementType[] elementTypes)
+        {
+            return ConfigurationStorageService.Instance.FindConfigurationsInFolder(userContext, folderId, elementTypes);
+        }
     }
 }

@@ -54,6 +54,11 @@ namespace TorveNor.Host
                 foreach (EndpointDispatcher endpoint in channel.Endpoints)
                 {
                     ServiceEndpoint described = serviceDescription.Endpoints.FirstOrDefault(e => e.Contract.Name == endpoint.ContractName && e.Contract.Namespace == endpoint.ContractNamespace);
+                    if (described != null)
+                    {
+                        endpoint.DispatchRuntime.OperationSelector = new ByOperationName(described.Contract);
+                        endpoint.ContractFilter = new MatchAllMessageFilter();
+                    }
                     foreach (DispatchOperation operation in endpoint.DispatchRuntime.Operations)
                     {
                         OperationDescription description = described == null ? null : described.Contract.Operations.FirstOrDefault(o => o.Name == operation.Name);
@@ -80,6 +85,35 @@ namespace TorveNor.Host
             }
             FaultException<FrameworkFault> frameworkFault = new FaultException<FrameworkFault>(new FrameworkFault(error.Message), error.Message);
             fault = Message.CreateMessage(version, frameworkFault.CreateMessageFault(), FaultAction);
+        }
+
+        /// <summary>
+        /// Picks the operation by the last part of the call's action. The generated clients send an
+        /// inherited operation under the contract that declares it (IFolderService/GetByID,
+        /// IExtensibleFolderServiceOf_AssetData/Create), where Mono names it after the hosted one.
+        /// </summary>
+        private class ByOperationName : IDispatchOperationSelector
+        {
+            private readonly System.Collections.Generic.Dictionary<string, string> actions;
+
+            public ByOperationName(ContractDescription contract)
+            {
+                actions = contract.Operations.ToDictionary(o => o.Name, o => o.Messages[0].Action);
+            }
+
+            public string SelectOperation(ref Message message)
+            {
+                string action = message.Headers.Action ?? "";
+                string name = action.Substring(action.LastIndexOf('/') + 1);
+                string expected;
+                if (!actions.TryGetValue(name, out expected))
+                {
+                    return "";
+                }
+                // The operation's formatter checks the action too: give it the one it expects.
+                message.Headers.Action = expected;
+                return name;
+            }
         }
 
         /// <summary>

@@ -216,7 +216,7 @@ namespace TorveNor.Host
         /// </summary>
         private static string Describe(object value, string indent)
         {
-            if (value == null || value is string || value.GetType().IsPrimitive || value is decimal || value is DateTime || value.GetType().IsEnum)
+            if (value == null || value is string || value.GetType().IsPrimitive || value is decimal || value is DateTime || value.GetType().IsEnum || value is Type)
             {
                 return Convert.ToString(value, CultureInfo.InvariantCulture);
             }

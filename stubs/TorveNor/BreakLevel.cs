@@ -12,6 +12,8 @@ namespace TorveNor
         Low = Recommended,
         Warning = Recommended,
         Fatal,
+        /// <summary>An error: it blocks, as Fatal does (the rule designer's name; issue 19).</summary>
+        Error = Fatal,
         /// <summary>A serious issue: it blocks, as Fatal does.</summary>
         High = Fatal,
         Save = Fatal,

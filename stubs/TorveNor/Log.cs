@@ -123,6 +123,12 @@ namespace TorveNor
             Error(exception);
         }
 
+        /// <summary>Logs the exception at error level (issue 18).</summary>
+        public void LogException(object source, Exception exception)
+        {
+            Error(exception);
+        }
+
         public void LogError(object source, string message, params object[] args)
         {
             Error(message, args);

@@ -47,7 +47,26 @@ namespace TorveNor
 
         public BreakLevel BreakLevel { get; private set; }
 
+        /// <summary>BreakLevel, as the rule designer reads it (added by issue 19).</summary>
+        public BreakLevel Level
+        {
+            get { return BreakLevel; }
+        }
+
+        /// <summary>Detail, as the rule designer reads it (added by issue 19).</summary>
+        public string Details
+        {
+            get { return Detail; }
+        }
+
         public string PropertyName { get; private set; }
+
+        /// <summary>The property the issue is about: another name of PropertyName (issue 18).</summary>
+        public string ReferenceProperty
+        {
+            get { return PropertyName; }
+            set { PropertyName = value; }
+        }
 
         public override string ToString()
         {

@@ -7,11 +7,8 @@ namespace Decisions.Demos.QuestionAnswer
     using System.ServiceModel.Channels;
     using TorveNor.Design.ConfigurationStorage.Attributes;
     using TorveNor.Utilities;
-    using TorveNor.Utilities.Extensions;
     using TorveNor;using TorveNor.Design.Flow.Service.Execution;
-    using TorveNor.ServiceLayer.Services.FormData;
     using TorveNor.ServiceLayer.Services.ContextData;
-    using TorveNor.ServiceLayer.Services.Navigation;
     using TorveNor.ServiceLayer.Utilities;
 
     public class MyCustomFormServiceClient

@@ -12,6 +12,7 @@ using TorveNor.ServiceLayer.Services.CMS.Content;
 using TorveNor.ServiceLayer.Services.CMS.Editing;
 
 using TorveNor.ServiceLayer.Services.Folder;
+using TorveNor.ServiceLayer.Utilities;
 using System.Web.Security;
 using System.Web.UI.WebControls;
 

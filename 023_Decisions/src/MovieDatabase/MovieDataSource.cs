@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using TorveNor;
-using TorveNor.Utilities.ORM;
-using TorveNor.Utilities.ORM.DataFilters;
+using JaltaTec.UnitTests.Tests.Design.Reporting;
 using TorveNor.Design.Report.Service.ORMFilters;
 using TorveNor.Design.Report.Service;
 using TorveNor.Design.Report;

@@ -6,9 +6,7 @@ using Decisions.Silverlight.UI.Actions.Interfaces;
 using Decisions.Silverlight.UI.Controls;
 using TorveNor;
 using TorveNor.Design.Flow.InterceptorRules;
-using TorveNor.Design.ViewModel;
 using TorveNor.SL;
-using TorveNor.Design.Flow.Messaging;
 using TorveNor.Design.Flow.Service;
 
 namespace Welnotec.Designers.InterceptorRules.ActionHandlers

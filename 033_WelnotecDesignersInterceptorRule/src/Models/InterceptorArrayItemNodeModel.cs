@@ -5,7 +5,6 @@ using Decisions.Silverlight.UI.Tree;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
-using Decisions.Utils.SL;
 
 namespace Welnotec.Designers.InterceptorRules.Models
 {

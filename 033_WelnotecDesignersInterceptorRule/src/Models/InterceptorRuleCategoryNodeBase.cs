@@ -3,7 +3,6 @@ using System.Windows;
 
 using System.Windows.Controls;
 using TorveNor.Design.Flow.InterceptorRules;
-using Decisions.Silverlight.UI.Tree.Default;
 using Decisions.Silverlight.UI.Tree;
 using Decisions.Silverlight.UI.Controls.Timber;
 using Decisions.Silverlight.UI.Providers;

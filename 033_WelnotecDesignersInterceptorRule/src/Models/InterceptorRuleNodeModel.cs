@@ -1,4 +1,3 @@
-using Decisions.Silverlight.UI.Tree.Default;
 using Decisions.Silverlight.UI.Tree;
 using TorveNor.Design.Flow.InterceptorRules;
 using System.Windows.Controls;

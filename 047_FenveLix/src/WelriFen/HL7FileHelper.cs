@@ -28,7 +28,7 @@ namespace WelriFen
                 Directory.CreateDirectory(archiveDirectory);
             // The tick prefix keeps two files with the same name archived on the same day from
             // colliding.
-            string archiveFilename = archiveDirectory + "\\" + DateUtilities.Now().Ticks + "." + Path.GetFileName(file.Name);  // Timestamp at the start for easier sorting
+            string archiveFilename = Path.Combine(archiveDirectory, DateUtilities.Now().Ticks + "." + Path.GetFileName(file.Name));  // Timestamp at the start for easier sorting
             try
             {
                 log.LogDebug(null, "Writing HL7 File to folder with timestamp: {0}", archiveFilename);

@@ -7,7 +7,6 @@ using TorveNor.ServiceLayer.Utilities;
 using TorveNor;
 using TorveNor.Net;
 using TorveNor.Utilities;
-using TorveNor.Data.Security;
 using System.Linq;
 using TorveNor.ServiceLayer.Services.Accounts;
 
@@ -395,43 +394,6 @@ namespace Decisions.SAML.Service
     }
     #endregion
     #region Interface and WCF Client - SAMLLogoutService
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="Decisions.SAML.Service.ISAMLLogoutService")]
-    public interface ISAMLLogoutService {
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISAMLLogoutService/RegisterNewLogoutRequest", ReplyAction="http://tempuri.org/ISAMLLogoutService/RegisterNewLogoutRequestRespo" +
-            "nse")]
-        LogoutRequest RegisterNewLogoutRequest(string providerId, string sessionId, bool afterIdPResponse);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISAMLLogoutService/RegisterLogoutRequest", ReplyAction="http://tempuri.org/ISAMLLogoutService/RegisterLogoutRequestResponse")]
-        void RegisterLogoutRequest(LogoutRequest request);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISAMLLogoutService/GetLogoutRequest", ReplyAction="http://tempuri.org/ISAMLLogoutService/GetLogoutRequestResponse")]
-        LogoutRequest GetLogoutRequest(string logoutRequestId);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISAMLLogoutService/GetLogoutRequestFromResponse", ReplyAction="http://tempuri.org/ISAMLLogoutService/GetLogoutRequestFromResp" +
-            "onseResponse")]
-        LogoutRequest GetLogoutRequestFromResponse(string rawLogoutResponse, bool httpPost);
-
-        [System.ServiceModel.OperationContractAttribute(Action = "http://tempuri.org/ISAMLLogoutService/GetLogoutRequestUrl", ReplyAction = "http://tempuri.org/ISAMLLogoutService/GetLogoutRequestUrlResponse")]
-        string GetLogoutRequestUrl(string sessionId);
-
-        [System.ServiceModel.OperationContractAttribute(Action = "http://tempuri.org/ISAMLLogoutService/GetLogoutResponse", ReplyAction = "http://tempuri.org/ISAMLLogoutService/GetLogoutResponseResponse")]
-        LogoutResponse GetLogoutResponse(string sessionId, string samlResponse, bool httpPost);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISAMLLogoutService/GetRequestIdFromResponse", ReplyAction="http://tempuri.org/ISAMLLogoutService/GetRequestIdFromRespo" +
-            "nseResponse")]
-        string GetRequestIdFromResponse(string samlResponse, bool httpPost);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISAMLLogoutService/CheckSAMLSessionIsActive", ReplyAction="http://tempuri.org/ISAMLLogoutService/CheckSAMLSessionIsActiveResp" +
-            "onse")]
-        bool CheckSAMLSessionIsActive(string sessionId);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISAMLLogoutService/LogoutSAMLSession", ReplyAction="http://tempuri.org/ISAMLLogoutService/LogoutSAMLSessionResp" +
-            "onse")]
-        void LogoutSAMLSession(string sessionId);
-    }
-    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class SAMLLogoutServiceWCFClient: System.ServiceModel.ClientBase<ISAMLLogoutService>, ISAMLLogoutService {

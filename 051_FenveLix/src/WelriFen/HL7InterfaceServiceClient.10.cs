@@ -17,18 +17,8 @@ namespace WelriFen
     /// strings. Renaming a method or parameter here without the same change on the service side
     /// breaks the call at run time, not at compile time.
     /// </summary>
-    public class HL7InterfaceServiceClient
+    public partial class HL7InterfaceServiceClient
     {
-        private Log log;
-
-        /// <summary>
-        /// Endpoint override. Only null selects the default address built from the factory's base
-        /// URL. Any other value, even an empty string, is used unchanged. It is read on every call,
-        /// so a change applies to the next call.
-        /// </summary>
-        public virtual String Url { get; set; }
-
-        public virtual Binding Binding { get; set; }
 
         /// <summary>
         /// Asks the service for the permission the given group holds on the folder at path.

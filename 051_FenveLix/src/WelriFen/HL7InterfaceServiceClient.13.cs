@@ -7,7 +7,7 @@ using TorveNor.Net;
 using TorveNor.Design.Flow;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Services.Resource;
+using TorveNor.ServiceLayer.Services;
 
 
 namespace WelriFen

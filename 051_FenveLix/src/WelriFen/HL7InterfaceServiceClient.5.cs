@@ -8,7 +8,7 @@ using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.Design.Report;
-using TorveNor.ServiceLayer.Services.Authentication;
+using TorveNor.ServiceLayer.Services;
 using TorveNor.Utilities;
 
 namespace WelriFen

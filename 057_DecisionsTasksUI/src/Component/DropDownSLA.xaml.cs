@@ -56,12 +56,12 @@ DependencyProperty.Register("HideIfEmpty", typeof(bool), typeof(DropDownSLA), ne
         public override void InitializePart(PageContext context)
         {
             base.InitializePart(context);
-            // Edit and ReadOnly load the SLA list and listen for folder changes. Design and any
+            // Runtime and DebugRuntime load the SLA list and listen for folder changes. Design and any
             // other state only block hit testing, so the combo stays empty.
             switch (this.EnvironmentState)
             {
-                case Decisions.Silverlight.UI.Core.FormDesignerModel.SilverEnvironmentState.Edit:
-                case Decisions.Silverlight.UI.Core.FormDesignerModel.SilverEnvironmentState.ReadOnly:
+                case Decisions.Silverlight.UI.Core.FormDesignerModel.SilverEnvironmentState.Runtime:
+                case Decisions.Silverlight.UI.Core.FormDesignerModel.SilverEnvironmentState.DebugRuntime:
                     this.InitializeDropDownSLAPart();
                     this.SubscribeToNotificationBusEvents();
                     break;
@@ -129,7 +129,7 @@ DependencyProperty.Register("HideIfEmpty", typeof(bool), typeof(DropDownSLA), ne
 
         protected override void SubscribeToNotificationBusEvents()
         {
-            Decisions.Silverlight.UI.NotificationBusUtils.AddListener<FolderChangedMessage>(this, KnownNotificationBuses.FolderNotificationBus, OnFolderChanged, MessageThreadOption.Immediate);
+            Decisions.Silverlight.UI.NotificationBusUtils.AddListener<FolderChangedMessage>(this, KnownNotificationBuses.FolderNotificationBus, OnFolderChanged, MessageThreadOption.CurrentThread);
         }
 
         private void OnFolderChanged(FolderChangedMessage message)

@@ -12,12 +12,9 @@ using Welnotec.Editors.Controls;
 using System.ComponentModel;
 using Decisions.Silverlight.UI;
 using TorveNor.ServiceLayer.Services.Folder;
-using Welnotec.Language.Base;
 using Decisions.Silverlight.UI.Providers;
 using Decisions.Silverlight.UI.Controls;
 using TorveNor;
-using Decisions.Silverlight.UI.Services;
-using StateViewTasksAppPartLibrarySL;
 using Decisions.Silverlight.UI.Utilities;
 using TorveNor.SL;
 
@@ -42,8 +39,8 @@ namespace Decisions.Tasks.UI.Component
 			// and the check box can't be used there.
 			switch (base.EnvironmentState)
 			{
-				case SilverEnvironmentState.Designer:
-				case SilverEnvironmentState.RuntimeForm:
+				case SilverEnvironmentState.Runtime:
+				case SilverEnvironmentState.DebugRuntime:
 
 					LoadData();
 					SubscribeToNotificationBusEvents();

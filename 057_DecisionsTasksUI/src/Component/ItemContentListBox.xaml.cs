@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using TorveNor.ServiceLayer.Services.Localization;
 using Welnotec.Controls.Helpers;
 
 namespace Decisions.Tasks.UI.Component

@@ -12,12 +12,9 @@ using Decisions.Silverlight.UI.Forms;
 using TorveNor.ServiceLayer.Services.ContextData;
 using Decisions.Silverlight.UI.LocalServices;
 using System.Resources;
-using Decisions.Silverlight.UI.Services;
-using StateViewTasksAppPartLibrarySL;
 using TorveNor.Utilities.Messaging;
 using TorveNor.ServiceLayer.Services.Folder;
 using System.ComponentModel;
-using Welnotec.Language.Base;
 using Decisions.Silverlight.UI.Providers;
 using Decisions.Silverlight.UI.Controls;
 using TorveNor;
@@ -46,8 +43,8 @@ namespace Decisions.Tasks.UI.Component
 			base.InitializePart(context);
 			switch (base.EnvironmentState)
 			{
-				case SilverEnvironmentState.Designer:
-				case SilverEnvironmentState.RuntimeForm:
+				case SilverEnvironmentState.Runtime:
+				case SilverEnvironmentState.DebugRuntime:
 					InitializeStateViewPart();
 					SubscribeToNotificationBusEvents();
 					break;
@@ -109,7 +106,7 @@ namespace Decisions.Tasks.UI.Component
 			currentStateView = ((TaskState[])allStates.OutputValue).FirstOrDefault(v => v.EntityName == (string)currentStateData.OutputValue);
 			// Controls are only touched inside the Send callback, because this method also runs
 			// from the folder notification.
-			SilverDispatcher.Send(new Action(() =>
+			SilverDispatcher.Send(new System.Action(() =>
 			{
 				UpdateControls();
 			}));

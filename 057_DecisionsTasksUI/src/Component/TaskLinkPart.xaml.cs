@@ -10,15 +10,11 @@ using System.Windows.Media.Animation;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.Design.UI;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.Utilities;
-using TorveNor.Utilities.Interaction;
 using TorveNor.Utilities.Messaging;
 using Decisions.Silverlight.UI.Controls;
-using Decisions.Silverlight.UI.Controls.TabbedEditor;
 using TorveNor.ServiceLayer;
-using Decisions.Silverlight.UI.Forms.BoundForm;
 using Decisions.Silverlight.UI.Providers;
 using Decisions.Silverlight.UI;
 using Decisions.Silverlight.UI.Forms;
@@ -59,12 +55,12 @@ namespace Decisions.Tasks.UI.Component
         public override void InitializePart(Decisions.Silverlight.UI.Forms.PageContext context)
         {
             base.InitializePart(context);
-            // Links load and the bus listener is added only in Form and Ready. In any other state
+            // Links load and the bus listener is added only in Runtime and DebugRuntime. In any other state
             // hit testing is off, so designer clicks never reach a link.
             switch (base.EnvironmentState)
             {
-                case SilverEnvironmentState.Form:
-                case SilverEnvironmentState.Ready:
+                case SilverEnvironmentState.Runtime:
+                case SilverEnvironmentState.DebugRuntime:
                     this.InitializeTaskLinkPart();
                     this.SubscribeToNotificationBusEvents();
                     break;
@@ -86,7 +82,7 @@ namespace Decisions.Tasks.UI.Component
         }
         protected override void SubscribeToNotificationBusEvents()
         {
-            NotificationBusUtils.AddListener<FolderChangedMessage>(this, KnownNotificationBuses.FolderNotificationBus, new Action<FolderChangedMessage>(this.OnFolderChanged), MessageThreadOption.BroadcastOnSilverThread);
+            NotificationBusUtils.AddListener<FolderChangedMessage>(this, KnownNotificationBuses.FolderNotificationBus, new Action<FolderChangedMessage>(this.OnFolderChanged), MessageThreadOption.UIThread);
         }
         private void OnFolderChanged(FolderChangedMessage message)
         {

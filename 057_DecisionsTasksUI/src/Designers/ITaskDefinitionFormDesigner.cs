@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Decisions.Silverlight.UI;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition;
-using Decisions.Tasks.UI.Dialogs;
+using StateDefinition = Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.StateDefinition;
 using TorveNor;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;

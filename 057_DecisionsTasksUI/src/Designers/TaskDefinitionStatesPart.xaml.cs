@@ -103,7 +103,7 @@ namespace Decisions.Tasks.UI.Designers
 				// The bus id includes a fresh Guid, so each initialization listens on its own
 				// channel and notifications meant for an earlier instance of this designer are not
 				// delivered here.
-				serverNotificationListenerId = NotificationBusUtils.AddListener<TaskTypeServiceNotification>(this, serverNotificationBusId, OnServerNotificationReceived, MessageThreadOption.SilverlightUI);
+				serverNotificationListenerId = NotificationBusUtils.AddListener<TaskTypeServiceNotification>(this, serverNotificationBusId, OnServerNotificationReceived, MessageThreadOption.UIThread);
 
 				//Update events
 				ClientEventsHandler.Register(folderId, serverNotificationBusId);
@@ -123,7 +123,7 @@ namespace Decisions.Tasks.UI.Designers
 					.FirstOrDefault(v => v.TaskStateDisplayData.Id == stateNotification.TaskStateId);
 
 				//Figure out what this is.
-				if (stateNotification.NotificationType == TaskTypeServiceNotificationType.AddedOrChanged)
+				if (stateNotification.NotificationType == TaskTypeServiceNotificationType.Update)
 				{
 					//Handle depending on whether or not the view exists already.
 					if (existingStateView != null)
@@ -141,7 +141,7 @@ namespace Decisions.Tasks.UI.Designers
 						panel.Children.Add(existingStateView);
 					}
 				}
-				else if (stateNotification.NotificationType == TaskTypeServiceNotificationType.Deleted)
+				else if (stateNotification.NotificationType == TaskTypeServiceNotificationType.Delete)
 				{
 					//Handle depending on whether or not the view exists already.
 					if (existingStateView != null)
@@ -166,7 +166,7 @@ namespace Decisions.Tasks.UI.Designers
 					.FirstOrDefault(v => v.TaskStateTransition.TransitionId == transitionNotification.TaskStateTransitionId);
 
 				//Figure out what this is.
-				if (transitionNotification.NotificationType == TaskTypeServiceNotificationType.AddedOrChanged)
+				if (transitionNotification.NotificationType == TaskTypeServiceNotificationType.Update)
 				{
 					//Handle depending on whether or not the view exists already.
 					if (existingTransitionView != null)
@@ -185,7 +185,7 @@ namespace Decisions.Tasks.UI.Designers
 						AddNewStateTransition(transitionNotification.DisplayData);
 					}
 				}
-				else if (transitionNotification.NotificationType == TaskTypeServiceNotificationType.Deleted)
+				else if (transitionNotification.NotificationType == TaskTypeServiceNotificationType.Delete)
 				{
 					//Handle depending on whether or not the view exists already.
 					if (existingTransitionView != null)
@@ -357,7 +357,7 @@ namespace Decisions.Tasks.UI.Designers
 		}
 		public void AddNewStateTransition(TaskStateDisplayData start, int startPort, int endPort, TaskStateDisplayData end)
 		{
-			Action action = () =>
+			System.Action action = () =>
 			{
 				//Call the server.
 				TaskTypeServiceClient client = new TaskTypeServiceClient();
@@ -377,7 +377,6 @@ namespace Decisions.Tasks.UI.Designers
 							FromStatePort = startPort,
 							ToStateId = end.Id,
 							ToStatePort = endPort,
-							Waypoints = new TaskStateTransitionWaypointData[0],
 						}
 					});
 				//Tell the client events handler to fire events now.

@@ -189,7 +189,7 @@ namespace Decisions.Tasks.UI.Designers
 		{
 			// Copies the children first, because removing adorners while enumerating Children
 			// would change the collection being looped over.
-			System.Collections.Generic.List<UIElement> children = new System.Collections.Generic.List<UIElement>(this.Children);
+			System.Collections.Generic.List<UIElement> children = new System.Collections.Generic.List<UIElement>(this.Children.Cast<UIElement>());
 			
 			foreach (UIElement element in children)
 			{
@@ -221,7 +221,7 @@ namespace Decisions.Tasks.UI.Designers
 
 			// Candidates are grouped by distance from the point, so ports at equal distance share
 			// a key. The arrow is never a candidate.
-			var points = this.Children.Where(ui => ui != this.arrow && ui is ContentControl).Cast<ContentControl>().
+			var points = this.Children.Cast<UIElement>().Where(ui => ui != this.arrow && ui is ContentControl).Cast<ContentControl>().
 				ToLookup(cc => cc.CenterOf(this).DistanceToPoint(localPoint));
 
 			var orderedPoints = from p in points

@@ -17,6 +17,7 @@ using System.Windows.Controls;
 using Decisions.Silverlight.UI;
 using Decisions.Silverlight.UI.LocalServices;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition;
+using MenuItem = Decisions.Silverlight.UI.Controls.MenuItem;
 
 namespace Decisions.Tasks.UI.Parts
 {

@@ -1,5 +1,4 @@
 using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services.User;
 using TorveNor.ServiceLayer.Utilities;
 using System.ServiceModel;
 
@@ -14,7 +13,7 @@ namespace Decisions.SAML.Service
     /// the wire contract seen by existing clients.
     /// </summary>
     [ServiceContract]
-    public interface ISAMLLoginService
+    public partial interface ISAMLLoginService
     {
         /// <summary>
         /// Creates a new auth request in a temporary session store.

@@ -14,33 +14,8 @@ namespace Decisions.SAML.Service
     ///  - http://same.codeplex.com
     ///  - http://sustainsys.codeplex.com
     /// </summary>
-    [ServiceContract]
-    public interface ISAMLLoginService
+    public partial interface ISAMLLoginService
     {
-        [OperationContract]
-        AuthRequest RegisterNewAuthRequest(string providerId, bool forceInstance);
-
-        [OperationContract]
-        void RegisterAuthRequest(AuthRequest request);
-
-        [OperationContract]
-        AuthRequest GetAuthRequest(string samlRequestId);
-
-        [OperationContract]
-        AuthRequest GetAuthRequestFromResponse(string rawAuthResponse);
-
-        [OperationContract]
-        string GetRequestIdFromResponse(string rawAuthResponse);
-
-        [OperationContract]
-        string GetAuthRequestUrl(string samlRequestId);
-
-        [OperationContract]
-        AuthResponse GetAuthResponse(string samlResponse, bool writeLog);
-
-        [OperationContract]
-        string LoginSAMLSession(SsoUserContext ssoUserContext, string providerId, string samlSessionId, string authRequestId, string userId, string nameId);
-
         [OperationContract]
         SAMLSessionData GetSAMLSessionData(AbstractUserContext userContext, string sessionId);
     }

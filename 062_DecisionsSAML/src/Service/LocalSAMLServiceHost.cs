@@ -1,7 +1,7 @@
 using System;
 using System.ServiceModel;
 using TorveNor;
-using TorveNor.ServiceLayer.Settings;
+using static TorveNor.ServiceLayer.Settings;
 using DecisionsWCFServices.Utilities;
 
 namespace Decisions.SAML.Service

@@ -6,7 +6,7 @@ using System.Xml;
 
 namespace Decisions.SAML.Service
 {
-	public class LogoutRequest : AbstractSAMLRequest
+	public partial class LogoutRequest : AbstractSAMLRequest
 	{
 		private string userId;
 		private string samlSessionId;
@@ -44,7 +44,7 @@ namespace Decisions.SAML.Service
 						xmlWriter.WriteAttributeString("ID", this.Id);
 						xmlWriter.WriteAttributeString("Version", "2.0");
 						xmlWriter.WriteAttributeString("IssueInstant", this.IssueInstant);
-						xmlWriter.WriteAttributeString("Destination", SAMLHandlerService.GetLogoutConsumerServiceUrl());
+						xmlWriter.WriteAttributeString("Destination", SAMLLogoutService.GetLogoutConsumerServiceUrl());
 						xmlWriter.WriteAttributeString("InResponseTo", this.inResponseTo);
 						xmlWriter.WriteStartElement("saml", "Issuer", "urn:oasis:names:tc:SAML:2.0:assertion");
 						xmlWriter.WriteString(idP.Issuer);
@@ -62,7 +62,7 @@ namespace Decisions.SAML.Service
 						xmlWriter.WriteAttributeString("ID", this.Id);
 						xmlWriter.WriteAttributeString("Version", "2.0");
 						xmlWriter.WriteAttributeString("IssueInstant", this.IssueInstant);
-						xmlWriter.WriteAttributeString("Destination", SAMLHandlerService.GetLogoutConsumerServiceUrl());
+						xmlWriter.WriteAttributeString("Destination", SAMLLogoutService.GetLogoutConsumerServiceUrl());
 						xmlWriter.WriteAttributeString("notonorafter", this.IssueInstant);
 						xmlWriter.WriteAttributeString("reason", "urn:oasis:names:tc:SAML:2.0:logout:admin");
 						xmlWriter.WriteAttributeString("ProtocolBinding", "urn:oasis:names:tc:SAML:2.0:bindings:HTTP-Redirect");

@@ -10,7 +10,7 @@ namespace Decisions.SAML.Service
     public class SAMLApiCallRestrictionAttribute : AspectMethodAttribute
     {
         private static Log log = new Log("Security");
-        public override AspectMethodAttribute.BeforeMethodInstructions BeforeInvoke(AspectMethodAttribute.BeforeInvokeData beforeInvokeData)
+        public override BeforeMethodInstructions BeforeInvoke(AspectMethodAttribute.BeforeInvokeData beforeInvokeData)
         {
             string ipAddress = UserContextHolder.GetCallerIpAddress();
             if (!string.IsNullOrEmpty(ipAddress))

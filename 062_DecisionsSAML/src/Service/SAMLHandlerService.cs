@@ -10,7 +10,7 @@ using TorveNor.Design.Flow.Service.Execution;
 using TorveNor.Design.Flow;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Services.Accounts;
-using TorveNor.ServiceLayer.Settings;
+using static TorveNor.ServiceLayer.Settings;
 using System.ServiceModel;
 using TorveNor.ServiceLayer.Services.Portal;
 using TorveNor.ServiceLayer.Services.Groups;

@@ -1,7 +1,6 @@
 using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Services.Triggers;
 using System;
 using System.Linq;
 

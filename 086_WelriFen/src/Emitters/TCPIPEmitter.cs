@@ -108,7 +108,7 @@ namespace WelriFen.Emitters
                     // before and after the message.
                     if(OverrideStandardMessageHeaderAndFooter)
                     {
-                        textEnvelope = $"{StringUtils.ConvertHexCodeStringToCharacterArray(StartMessageFrame)}{textEnvelope}{StringUtils.ConvertHexCodeStringToCharacterArray(EndMessageFrame)}";
+                        textEnvelope = $"{new string(StringUtils.ConvertHexCodeStringToCharacterArray(StartMessageFrame))}{textEnvelope}{new string(StringUtils.ConvertHexCodeStringToCharacterArray(EndMessageFrame))}";
                     }
                     else
                     {

@@ -7,10 +7,10 @@ using TorveNor.Design.Flow;
 using TorveNor.Design.Properties;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 
-using WelriFen.Message;
+using FenveLix;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.Design.Properties.Providers.Primitives;
+using TorveNor.Design.Properties;
 using TorveNor;
 
 

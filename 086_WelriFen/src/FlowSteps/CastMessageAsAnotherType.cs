@@ -6,7 +6,7 @@ using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.Flow;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
-using WelriFen.Message;
+using FenveLix;
 using WelriFen.DataTypes;
 using WelriFen.Parser;
 using TorveNor.Design.Properties.Attributes;
@@ -18,7 +18,7 @@ namespace WelriFen.FlowSteps
     public class CastMessageAsAnotherType : BaseFlowAwareStep, ISyncStep, IDataConsumer
     {
         [WritableValue]
-        private WelriFen.Message.HL7Message _outputMessageType;
+        private FenveLix.HL7Message _outputMessageType;
 
         private const string INPUT_MESSAGE = "Abstract Message";
         private const string OUTPUT_MESSAGE_DATA = "Message Data";
@@ -46,7 +46,7 @@ namespace WelriFen.FlowSteps
             }
         }
         [PropertyClassification("Configuration")]
-        public WelriFen.Message.HL7Message OutputMessageType
+        public FenveLix.HL7Message OutputMessageType
         {
             get { return _outputMessageType; }
             set { 

@@ -5,11 +5,11 @@ using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.Flow;
 using TorveNor.Design.ConfigurationStorage.Attributes;
-using WelriFen.Message;
+using FenveLix;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
-using TorveNor.Data.Validators;
+using TorveNor.Data;
 
 namespace WelriFen.FlowSteps
 {
@@ -18,7 +18,7 @@ namespace WelriFen.FlowSteps
     public class ForEachGroupInMessage : BaseFlowAwareStep, ISyncStep, IDataConsumer
     {
         [WritableValue]
-        private WelriFen.Message.HL7Group _outputGroup;
+        private FenveLix.HL7Group _outputGroup;
 
         public static string DONE = "Done";
         private const string INPUT_MESSAGE = "Message";
@@ -39,7 +39,7 @@ namespace WelriFen.FlowSteps
                     scenarios.Add(
                         new OutcomeScenarioData(
                             _outputGroup.ToString(),
-                            new DataDescription(new DecisionsNativeType(type), "Message Data")));
+                            new DataDescription(new DecisionsNativeType(type), OUTPUT_MESSAGE_DATA)));
 
                 scenarios.Add(new OutcomeScenarioData(DONE));
 
@@ -47,9 +47,9 @@ namespace WelriFen.FlowSteps
             }
         }
 
-        [EnumList(typeof(WelriFen.Message.HL7Message))]
+        [EnumList(typeof(FenveLix.HL7Message))]
         [PropertyClassification("Configuration")]
-        public WelriFen.Message.HL7Group OutputGroupTypes
+        public FenveLix.HL7Group OutputGroupTypes
         {
             get { return _outputGroup; }
             set { 
@@ -68,7 +68,7 @@ namespace WelriFen.FlowSteps
 
             object curInd = topPath.GetExecutionData(currentIndexKey);
 
-            //	get the current message number to process.
+            //	get the current group number to process.
             if (curInd == null)
             {
 
@@ -82,18 +82,20 @@ namespace WelriFen.FlowSteps
                 topPath.SetExecutionData(currentIndexKey, currentIndex);
             }
 
-            Envelope msg = (Envelope)data.Data[INPUT_MESSAGE];
+            // The message's groups of the configured kind: its property of that name, one group or
+            // a list of them.
+            AbstractMessage msg = data.Data[INPUT_MESSAGE] as AbstractMessage;
+            object groups = msg == null ? null : msg.GetType().GetProperty(_outputGroup.ToString())?.GetValue(msg, null);
+            AbstractGroup[] groupList = groups as AbstractGroup[] ?? (groups is AbstractGroup ? new[] { (AbstractGroup)groups } : new AbstractGroup[0]);
 
-            if (msg != null && msg.MessageCount > currentIndex)
+            if (groupList.Length > currentIndex)
             {
-                string origMessageType = msg.HL7Messages[currentIndex].GetType().Name;
-
                 Dictionary<string, object> outputData = new Dictionary<string, object>
                 {
-                    { OUTPUT_MESSAGE_DATA, msg.HL7Messages[currentIndex] }
+                    { OUTPUT_MESSAGE_DATA, groupList[currentIndex] }
                 };
 
-                return new ResultData(origMessageType, outputData);
+                return new ResultData(_outputGroup.ToString(), outputData);
             }
             else
             {

@@ -2,6 +2,7 @@ using WelriFen.DataTypes;
 using TorveNor;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Flow;
+using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Flow.Mapping;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@ using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.ConfigurationStorage.Attributes;
-using TorveNor.ComponentModel.Rendering;
+using TorveNor;
 using TorveNor.ServiceLayer;
 using System.Linq;
 using System.Collections.Generic;
@@ -67,7 +67,7 @@ namespace WelriFen.FlowSteps
             {
                 foreach (PropertyInfo propertyInfo in message.GetType().GetProperties())
                 {
-                    if (propertyInfo.GetType().Name == Group.ToString())
+                    if (propertyInfo.Name == Group.ToString())
                     {
                         Dictionary<string, object> outputs = new Dictionary<string, object>();
                         // Returns the first matching property's value, in the order reflection

@@ -1,6 +1,6 @@
 using WelriFen.DataTypes;
 using FenveLix;
-using WelriFen.Segments;
+using FenveLix;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -9,11 +9,11 @@ using TorveNor.Design.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FenveLix.Conversion;
+using FenveLix;
 using TorveNor.Design.Properties.Attributes;
-using MSH;
-using TorveNor.Design.Flow.CoreSteps.Vault;
-using TorveNor.Utilities.Security;
+using FenveLix;
+using TorveNor.Design.Flow.CoreSteps;
+using TorveNor.Utilities;
 
 namespace WelriFen.FlowSteps {
     /// <summary>
@@ -60,12 +60,16 @@ namespace WelriFen.FlowSteps {
         }
 
         public ResultData Run(StepStartData data) {
-            var r = new Dictionary<string, object> {
-                { "HL7 Message", null }
-            };
-            // The returned outcome name "nameofmsg" and the "HL7 Message" key do not match any
-            // declared outcome or output, and the input is not read.
-            return new ResultData("nameofmsg", r);
+            AbstractMessage message = data["message"] as AbstractMessage;
+            // The first configured type the message is of gives the outcome; any other message
+            // leaves through "Other Message" with its type name.
+            foreach (HL7Message messageType in _outputMessages) {
+                Type subtype = StepUtils.GetMessageType(messageType);
+                if (subtype != null && subtype.IsInstanceOfType(message)) {
+                    return new ResultData(messageType.ToString(), new Dictionary<string, object> { { "message_data", message } });
+                }
+            }
+            return new ResultData(OTHER_MESSAGE, new Dictionary<string, object> { { "message_type", message == null ? null : message.GetType().Name } });
         }
 
         public DataDescription[] InputData => new DataDescription[] { new DataDescription(new DecisionsNativeType(typeof(AbstractMessage)), "message") };

@@ -1,8 +1,8 @@
 using TorveNor.Data.DataTypes;
 using TorveNor.Design.Flow;
 using WelriFen.Emitters;
-using WelriFen.FlowSteps.Handlers;
-using WelriFen.Handlers;
+using WelriFen.FlowSteps;
+using WelriFen;
 
 namespace WelriFen.FlowSteps
 {

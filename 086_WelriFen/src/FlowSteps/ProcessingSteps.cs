@@ -6,12 +6,12 @@ using System.ServiceModel;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Utilities;
-using TorveNor.Utilities.Security;
-using Create = TorveNor.Design.Flow.CoreSteps.Create;
+using TorveNor.Utilities;
+using Create = TorveNor.Design.Flow.CoreSteps;
 using TorveNor.ServiceLayer.Utilities;
 
 using WelriFen.DataTypes;
-using WelriFen.Interfaces;
+using WelriFen.Interface;
 using FenveLix;
 using WelriFen.Parser;
 

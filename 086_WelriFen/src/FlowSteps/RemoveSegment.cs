@@ -13,7 +13,7 @@ using TorveNor;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.ContextData;
-using TorveNor.Utilities.Reflection;
+using TorveNor.Utilities;
 
 using WelriFen;
 using WelriFen.DataTypes;
@@ -51,6 +51,14 @@ namespace WelriFen.FlowSteps
 		
         public ResultData Run(StepStartData data)
         {
+            // The message's segment of the configured type is taken out of it (the property of
+            // that name is emptied).
+            AbstractMessage message = data["message"] as AbstractMessage;
+            System.Reflection.PropertyInfo segmentProperty = message == null ? null : message.GetType().GetProperty(Segment.ToString());
+            if (segmentProperty != null && segmentProperty.CanWrite)
+            {
+                segmentProperty.SetValue(message, null, null);
+            }
             return new ResultData("Done");
         }
                 

@@ -6,10 +6,10 @@ using System.ServiceModel;
 using TorveNor.Design.Flow;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer;
-using TorveNor.Utilities.Security;
-using Create = TorveNor.Design.Flow.CoreSteps.Create;
+using TorveNor.Utilities;
+using Create = TorveNor.Design.Flow.CoreSteps;
 using TorveNor.ServiceLayer.Utilities;
-using WelriFen.Interfaces;
+using WelriFen.Interface;
 using WelriFen.DataTypes;
 
 using FenveLix;

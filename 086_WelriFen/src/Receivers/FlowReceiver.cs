@@ -8,7 +8,7 @@ using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer.Services.Screens;
+using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Utilities;
 using System.Runtime.Serialization;
 

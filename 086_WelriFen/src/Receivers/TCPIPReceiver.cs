@@ -11,7 +11,7 @@ using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
-using TorveNor.Design.ValidationRules;
+using TorveNor.Design;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
@@ -476,10 +476,9 @@ namespace WelriFen.Receivers
         }
         byte[] myListeningSocket_GetResponse(string message)
         {
-            // The control id fills both MSH-10 and MSA-2. The timestamp, sender fields and version
-            // 2.3 are fixed. Start and end frames wrap the reply.
-            const string ackMessageFormat = "{1}MSH|^~\\&|ACKAPP|ACKFAC|ACKAPP|ACKAPP|20061019172719||ACK|{0}|T|2.3\r\nMSA|AA|{0}{2}";
-            string ackMsg = string.Format(ackMessageFormat, GetOriginalControlId(message), GetMessageStartFrameCharacters(), GetMessageEndFrameCharacters());
+            // The reply acknowledges the message (MSA-2 is its control id): AA when the receiver
+            // took it, AE when handling it failed. Start and end frames wrap the reply.
+            string ackMsg = GetMessageStartFrameCharacters() + ACKHelper.CreateAckFor(message, State != "Failed", null, null, null, null, null) + GetMessageEndFrameCharacters();
             return Encoding.ASCII.GetBytes(ackMsg);
         }
         internal string GetMessageEndFrameCharacters()

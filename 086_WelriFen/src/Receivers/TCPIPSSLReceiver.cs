@@ -7,21 +7,21 @@ using System.Text;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Security.Authentication;
-using WelriFen.Codes;
+using WelriFen;
 using WelriFen.FlowSteps;
 using FenveLix;
 using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.ConfigurationStorage.Attributes;
-using TorveNor.Design.Flow.CoreSteps.Connector;
+using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Properties;
-using TorveNor.Design.ValidationRules;
+using TorveNor.Design;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Services.Connector;
+using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Settings;
+using static TorveNor.ServiceLayer.Settings;
 using TorveNor.ServiceLayer.Utilities;
 #endregion
 
@@ -184,8 +184,8 @@ namespace WelriFen.Receivers
 
 		byte[] myListeningSocket_GetResponse(string message)
 		{
-			const string ackMessageFormat = "{1}MSH|^~\\&|ACKAPP|ACKFAC|ACKAPP|ACKAPP|20061019172719||ACK|{0}|T|2.3\r\nMSA|AA|{0}{2}";
-			string ackMsg = string.Format(ackMessageFormat, GetOriginalControlId(message), GetMessageStartFrameCharacters(), GetMessageEndFrameCharacters());
+			// The same ACK as the base receiver: AA, or AE when handling the message failed.
+			string ackMsg = GetMessageStartFrameCharacters() + ACKHelper.CreateAckFor(message, State != "Failed", null, null, null, null, null) + GetMessageEndFrameCharacters();
 			return Encoding.ASCII.GetBytes(ackMsg);
 		}
 

@@ -32,6 +32,18 @@ namespace TorveNor.ServiceLayer
             return orm.Fetch();
         }
 
+        /// <summary>The entities whose folder (entity_folder_id) is the one given.</summary>
+        public virtual T[] GetByFolderID(AbstractUserContext userContext, string folderID)
+        {
+            return orm.Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderID));
+        }
+
+        /// <summary>The entities whose name (entity_name) matches the text in the way given.</summary>
+        public virtual T[] Search(AbstractUserContext userContext, string searchFor, QueryMatchType matchType)
+        {
+            return orm.Fetch(new FieldWhereCondition("entity_name", matchType, searchFor));
+        }
+
         public virtual void Save(AbstractUserContext userContext, T entity)
         {
             orm.Store(entity);

@@ -61,6 +61,26 @@ namespace TorveNor.ServiceLayer
             return FolderService.Instance.GetSubFoldersForTree(userContext, id);
         }
 
+        public virtual EntityHeaderData GetEntityByID(AbstractUserContext userContext, string entityId)
+        {
+            return FolderService.Instance.GetEntityByID(userContext, entityId);
+        }
+
+        public virtual EntitySearchReturn GetEntitiesForFolder(AbstractUserContext userContext, string folderid, EntityTypeInfo[] typeNames, int desiredCount)
+        {
+            return FolderService.Instance.GetEntitiesForFolder(userContext, folderid, typeNames, desiredCount);
+        }
+
+        public virtual FolderViewData GetFolderViewData(AbstractUserContext userContext, string folderID, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes)
+        {
+            return FolderService.Instance.GetFolderViewData(userContext, folderID, actionTypes);
+        }
+
+        public virtual void CommitAdditionalFolderData(AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Services.ContextData.DataPair[] data)
+        {
+            FolderService.Instance.CommitAdditionalFolderData(userContext, folderId, data);
+        }
+
         public virtual bool Exists(AbstractUserContext context, string folderId)
         {
             return FolderService.Instance.Exists(context, folderId);
@@ -70,6 +90,18 @@ namespace TorveNor.ServiceLayer
         public virtual Folder[] GetAll(AbstractUserContext context)
         {
             return new ORM<Folder>().Fetch(new FieldWhereCondition("folder_behavior_type", QueryMatchType.Equals, typeof(B).FullName));
+        }
+
+        /// <summary>The folders of the service's behaviour in the folder (issue 18).</summary>
+        public virtual Folder[] GetByFolderID(AbstractUserContext context, string folderID)
+        {
+            return new ORM<Folder>().Fetch(new FieldWhereCondition("folder_behavior_type", QueryMatchType.Equals, typeof(B).FullName), new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderID));
+        }
+
+        /// <summary>The folders of the service's behaviour whose name matches (issue 18).</summary>
+        public virtual Folder[] Search(AbstractUserContext context, string searchFor, QueryMatchType matchType)
+        {
+            return new ORM<Folder>().Fetch(new FieldWhereCondition("folder_behavior_type", QueryMatchType.Equals, typeof(B).FullName), new FieldWhereCondition("entity_name", matchType, searchFor));
         }
 
         public virtual void Delete(AbstractUserContext context, string folderId)

@@ -1,5 +1,6 @@
 // Stand-in for the platform's type TorveNor.ServiceLayer.IBaseEntityService.
 using System.ServiceModel;
+using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Utilities;
 
 namespace TorveNor.ServiceLayer
@@ -13,6 +14,14 @@ namespace TorveNor.ServiceLayer
 
         [OperationContract]
         T GetByID(AbstractUserContext userContext, string id);
+
+        /// <summary>The entities in the folder (added by issue 18: 012's generated clients call it).</summary>
+        [OperationContract]
+        T[] GetByFolderID(AbstractUserContext userContext, string folderID);
+
+        /// <summary>The entities whose name matches (added by issue 18: 012's generated clients call it).</summary>
+        [OperationContract]
+        T[] Search(AbstractUserContext userContext, string searchFor, QueryMatchType matchType);
 
         [OperationContract]
         T[] GetAll(AbstractUserContext userContext);

@@ -6,25 +6,25 @@ using TorveNor;
 using TorveNor.Data.ORMapper;
 using System.ComponentModel;
 using TorveNor.Design.Properties;
-using TorveNor.Utilities.Ioc;
-using TorveNor.Utilities.Storage;
-using TorveNor.Utilities.Xml;
 using TorveNor.Utilities;
-using TorveNor.Utilities.Storage.Block;
+using TorveNor.Utilities;
+using TorveNor.Utilities;
+using TorveNor.Utilities;
+using TorveNor.Utilities;
 using TorveNor.Utilities.validation.Rules;
 using WelriFen.Parser;
-using TorveNor.Data.Database;
+using TorveNor.Data;
 using TorveNor.Data;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Permission;
+using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.ScheduledJob;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.Design.ConfigurationStorage.Support;
+using TorveNor.Design.ConfigurationStorage;
 
 namespace WelriFen.Receivers
 {
@@ -111,6 +111,28 @@ namespace WelriFen.Receivers
                 }
                 UpdateStateDueToEnabled();
                 OnPropertyChanged("Enabled");
+            }
+        }
+
+        [WritableValue]
+        [ORMField()]
+        private Boolean cleanLineStarts;
+
+        /// <summary>
+        /// Whether the parser cleans what stands before the segment name at the start of each line
+        /// of the messages this receiver gets.
+        /// </summary>
+        [PropertyClassification(new string[] { "Configuration" }, "Clean Line Starts", 3)]
+        public Boolean CleanLineStarts
+        {
+            get
+            {
+                return cleanLineStarts;
+            }
+            set
+            {
+                cleanLineStarts = value;
+                OnPropertyChanged("CleanLineStarts");
             }
         }
 

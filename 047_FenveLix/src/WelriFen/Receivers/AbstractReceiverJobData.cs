@@ -8,8 +8,8 @@ using TorveNor.Design.Properties;
 using System.Xml.Serialization;
 using TorveNor.Utilities;
 using TorveNor.Utilities.validation.Rules;
-using TorveNor.Utilities.Xml;
-using TorveNor.Utilities.Storage.Block;
+using TorveNor.Utilities;
+using TorveNor.Utilities;
 
 namespace WelriFen.Receivers
 {

@@ -2,7 +2,7 @@ using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.ScheduledJob;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Utilities.Attributes;
+using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using Decisions.Silverlight.UI;
 using Decisions.Silverlight.UI.Actions.Interfaces;
 using Decisions.Silverlight.UI.LocalServices;
-using Decisions.Silverlight.UI.SilverServices;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.Chat;
 using TorveNor.ServiceLayer.Services.ContextData;
@@ -36,7 +35,7 @@ namespace Decisions.Tasks.UI.Action.Handler
             {
                 // Only the first match is needed, so the query asks for at most one folder
                 // carrying chat data under this folder.
-                var folders = FolderService.GetEntitiesForFolder(userContext, folderID, new[] { typeInfo }, 1);
+                var folders = SilverServices.FolderService.GetEntitiesForFolder(userContext, folderID, new[] { typeInfo }, 1);
 
                 string entityId = string.Empty;
 
@@ -50,7 +49,7 @@ namespace Decisions.Tasks.UI.Action.Handler
                 {
                     // No chat exists yet for this folder, so one is created here and its returned
                     // id is opened below.
-                    entityId = ChatService.CreateChat(userContext, "Chat", ChatType.Folder, ChatClosingOptions.NoClosing, folderID, "30");
+                    entityId = SilverServices.ChatService.CreateChat(userContext, "Chat", ChatType.Folder, ChatClosingOptions.NoClosing, folderID, "30");
                 }
 
                 // Runs on the worker thread started above; the window always opens, on either the

@@ -46,7 +46,7 @@ namespace Decisions.Tasks.UI.Component.Asset
 
             // In the form designer nothing is subscribed or loaded, so no folder data is read at
             // design time.
-            if (EnvironmentState != SilverEnvironmentState.FormDesignerEnvironment)
+            if (EnvironmentState != SilverEnvironmentState.Design)
             {
                 SubscribeToNotificationBusEvents();
                 UpdateUILayout();
@@ -92,7 +92,7 @@ namespace Decisions.Tasks.UI.Component.Asset
 
         private void OnButton_Click(object sender, RoutedEventArgs e)
         {
-            if (EnvironmentState == SilverEnvironmentState.FormDesignerEnvironment) return;
+            if (EnvironmentState == SilverEnvironmentState.Design) return;
 
             entityPickerDialog = new EntityPickerDialog(typeof(Account));
             entityPickerDialog.Closed += entityPickerDialog_Closed;

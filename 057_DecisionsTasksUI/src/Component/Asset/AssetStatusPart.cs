@@ -41,7 +41,7 @@ namespace Decisions.Tasks.UI.Component.Asset
             context = this.GetProvidedStuff<PageContext>();
             TypedContent.IsHitTestVisible = !IsInDesignMode;
 
-            if (EnvironmentState != SilverEnvironmentState.FormDesignerEnvironment)
+            if (EnvironmentState != SilverEnvironmentState.Design)
             {
                 SubscribeToNotificationBusEvents();
                 UpdateUILayout();

@@ -44,7 +44,7 @@ namespace Decisions.Tasks.UI.Component.Asset
             context = this.GetProvidedStuff<PageContext>();
             TypedContent.IsHitTestVisible = !IsInDesignMode;
 
-            if (EnvironmentState != SilverEnvironmentState.FormDesignerEnvironment)
+            if (EnvironmentState != SilverEnvironmentState.Design)
             {
                 SubscribeToNotificationBusEvents();
                 UpdateUILayout();
@@ -88,7 +88,7 @@ namespace Decisions.Tasks.UI.Component.Asset
 
         private void OnButton_Click(object sender, RoutedEventArgs e)
         {
-            if (EnvironmentState == SilverEnvironmentState.FormDesignerEnvironment) return;
+            if (EnvironmentState == SilverEnvironmentState.Design) return;
 
             // The picker offers folders with any of these asset extensions; an asset kind missing
             // from this list cannot be picked.

@@ -44,7 +44,7 @@ namespace Decisions.Tasks.UI.Component.Asset
             context = this.GetProvidedStuff<PageContext>();
             TypedContent.IsHitTestVisible = !IsInDesignMode;
 
-            if (EnvironmentState != SilverEnvironmentState.FormDesignerEnvironment)
+            if (EnvironmentState != SilverEnvironmentState.Design)
             {
                 SubscribeToNotificationBusEvents();
                 UpdateUILayout();
@@ -87,7 +87,7 @@ namespace Decisions.Tasks.UI.Component.Asset
 
         private void OnButton_Click(object sender, RoutedEventArgs e)
         {
-            if (EnvironmentState == SilverEnvironmentState.FormDesignerEnvironment) return;
+            if (EnvironmentState == SilverEnvironmentState.Design) return;
 
             // The dialog shows Contract entities starting from the folder named by
             // "CONTRACT_FOLDER_ID".

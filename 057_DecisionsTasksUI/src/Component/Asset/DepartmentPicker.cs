@@ -69,7 +69,7 @@ namespace Decisions.Tasks.UI.Component.Asset
         }
         private void SubscribeToNotificationBusEvents()
         {
-            this.listenerId = NotificationBusRepository.GetBus(KnownNotificationBuses.FolderNotificationBus).AddListener<FolderChangedMessage>(this.OnFolderChanged, MessageThreadOption.Immediate);
+            this.listenerId = NotificationBusRepository.GetBus(KnownNotificationBuses.FolderNotificationBus).AddListener<FolderChangedMessage>(this.OnFolderChanged, MessageThreadOption.CurrentThread);
             Decisions.Silverlight.UI.Core.ClientEventsHandler.Register(this.listenerId, KnownNotificationBuses.FolderNotificationBus);
         }
         private void OnFolderChanged(FolderChangedMessage obj)

@@ -70,7 +70,7 @@ namespace Decisions.Tasks.UI.Component.Asset
         }
         private void SubscribeToNotificationBusEvents()
         {
-            this.listenerId = TorveNor.Utilities.Messaging.NotificationBusRepository.GetBus(Decisions.Silverlight.UI.LocalServices.KnownNotificationBuses.FolderNotificationBus).AddListener<FolderChangedMessage>(this.OnFolderChanged, MessageThreadOption.Immediate);
+            this.listenerId = TorveNor.Utilities.Messaging.NotificationBusRepository.GetBus(Decisions.Silverlight.UI.LocalServices.KnownNotificationBuses.FolderNotificationBus).AddListener<FolderChangedMessage>(this.OnFolderChanged, MessageThreadOption.CurrentThread);
             Decisions.Silverlight.UI.Core.ClientEventsHandler.Register(this.listenerId, Decisions.Silverlight.UI.LocalServices.KnownNotificationBuses.FolderNotificationBus);
         }
         private void OnFolderChanged(FolderChangedMessage obj)

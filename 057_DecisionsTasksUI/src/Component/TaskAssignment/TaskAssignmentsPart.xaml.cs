@@ -66,7 +66,7 @@ namespace Decisions.Tasks.UI.Component.TaskAssignment
         }
 
         /// <summary>
-        /// Design mode and live both load data and listen for changes. Preview and any other state
+        /// Runtime and DebugRuntime both load data and listen for changes. Preview and any other state
         /// only turn off hit testing, so no service calls are made.
         /// </summary>
         public override void InitializePart(PageContext context)
@@ -74,8 +74,8 @@ namespace Decisions.Tasks.UI.Component.TaskAssignment
             base.InitializePart(context);
             switch (EnvironmentState)
             {
-                case SilverEnvironmentState.DesignMode:
-                case SilverEnvironmentState.Live:
+                case SilverEnvironmentState.Runtime:
+                case SilverEnvironmentState.DebugRuntime:
                     this.InitializeAssignmentPart();
                     this.SubscribeToNotificationBusEvents();
                     break;
@@ -146,7 +146,7 @@ namespace Decisions.Tasks.UI.Component.TaskAssignment
                             {
                                 // Users are named by email address because RemoveAssignmentForUser
                                 // looks them up with UserIdentifierType.EmailAddress.
-                                assigneeList.Add(new AssigneeItem() { AssigneeName = account.EmailAddress, AssignmentID = assignmentItem.AssignmentID, TaskID = base.Context.FolderId, ItemType = AssignmentItemType.User });
+                                assigneeList.Add(new AssigneeItem(account.EmailAddress, assignmentItem.AssignmentID, base.Context.FolderId, AssignmentItemType.Account));
                             }
                         }
                         // Serching groups
@@ -157,7 +157,7 @@ namespace Decisions.Tasks.UI.Component.TaskAssignment
                             {
                                 // Groups are named by EntityName, which removal matches with
                                 // GroupIdentifierType.Name.
-                                assigneeList.Add(new AssigneeItem() { AssigneeName = group.EntityName, AssignmentID = assignmentItem.AssignmentID, TaskID = base.Context.FolderId, ItemType = AssignmentItemType.Group });
+                                assigneeList.Add(new AssigneeItem(group.EntityName, assignmentItem.AssignmentID, base.Context.FolderId, AssignmentItemType.Group));
                             }
                         }
                         // Searching rights
@@ -171,13 +171,7 @@ namespace Decisions.Tasks.UI.Component.TaskAssignment
                             {
                                 // RemoveAssignment strips the "Can " prefix again to parse the
                                 // enum, so changing this text breaks removal of rights.
-                                assigneeList.Add(new AssigneeItem
-                                {
-                                    AssigneeName = string.Format("Can {0}", right),
-                                    AssignmentID = assignmentItem.AssignmentID,
-                                    TaskID = base.Context.FolderId,
-                                    ItemType = AssignmentItemType.Rights
-                                });
+                                assigneeList.Add(new AssigneeItem(string.Format("Can {0}", right), assignmentItem.AssignmentID, base.Context.FolderId, AssignmentItemType.FolderRight));
                             }
                         }
 
@@ -187,7 +181,7 @@ namespace Decisions.Tasks.UI.Component.TaskAssignment
                         {
                             foreach (string role in assignmentRoles)
                             {
-                                assigneeList.Add(new AssigneeItem() { AssigneeName = role, AssignmentID = assignmentItem.AssignmentID, TaskID = base.Context.FolderId, ItemType = AssignmentItemType.Role });
+                                assigneeList.Add(new AssigneeItem(role, assignmentItem.AssignmentID, base.Context.FolderId, AssignmentItemType.Role));
                             }
                         }
                         assignmentItem.Assignees = assigneeList.ToArray();
@@ -269,7 +263,7 @@ namespace Decisions.Tasks.UI.Component.TaskAssignment
                                                  // Exactly one branch runs for a given ItemType. Each
                                                  // one removes first and then comments, so an
                                                  // exception from the removal skips the comment.
-                                                 if (removedItem.ItemType == AssignmentItemType.User)
+                                                 if (removedItem.ItemType == AssignmentItemType.Account)
                                                  {
                                                      SilverServices.AssignmentService.RemoveAssignmentForUser(base.Context.UserContext, removedItem.AssignmentID, removedItem.AssigneeName, UserIdentifierType.EmailAddress);
                                                      // Joining a single name just yields that name,
@@ -292,7 +286,7 @@ namespace Decisions.Tasks.UI.Component.TaskAssignment
                                                          CommentDescription = string.Format("Assignment removed {0}", string.Join(".", new[] { removedItem.AssigneeName }))
                                                      });
                                                  }
-                                                 if (removedItem.ItemType == AssignmentItemType.Rights)
+                                                 if (removedItem.ItemType == AssignmentItemType.FolderRight)
                                                  {
                                                      // For example, "Can X" loses its four-character
                                                      // prefix and leaves "X", which is parsed

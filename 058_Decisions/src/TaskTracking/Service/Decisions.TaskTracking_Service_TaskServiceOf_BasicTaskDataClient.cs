@@ -3,7 +3,6 @@ namespace Decisions.TaskTracking.Service {
     using TorveNor;
     using System.ServiceModel.Channels;
     using TorveNor.ServiceLayer;
-    using TorveNor.ServiceLayer.Services.Account;
     using TorveNor.ServiceLayer.Services.Folder;
     using System.ServiceModel;
     using TorveNor.ServiceLayer.Actions;

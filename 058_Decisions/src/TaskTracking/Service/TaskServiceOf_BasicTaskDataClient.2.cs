@@ -8,7 +8,6 @@ namespace Decisions.TaskTracking.Service
     using TorveNor.ServiceLayer.Services.RootNodes;
     using TorveNor.ServiceLayer.Utilities;
     using TorveNor.Utilities;
-    using TorveNor.Utilities.Extensions;
     using global::System;
     using global::System.ComponentModel;
     using global::System.ServiceModel;

@@ -1,9 +1,5 @@
 using System;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-using Decisions.ServiceManagement.ServicesClients.Interfaces;
 using TorveNor.ServiceLayer.Utilities;
 using System.ServiceModel;
 using System.ServiceModel.Channels;

@@ -20,7 +20,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -35,7 +35,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -72,7 +72,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -87,7 +87,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -124,7 +124,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -139,7 +139,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -176,7 +176,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -191,7 +191,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -228,7 +228,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -243,7 +243,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -280,7 +280,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -295,7 +295,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -333,7 +333,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -348,7 +348,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -385,7 +385,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -400,7 +400,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -437,7 +437,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -452,7 +452,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -489,7 +489,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -504,7 +504,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -541,7 +541,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -556,7 +556,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -593,7 +593,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -608,7 +608,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -645,7 +645,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -660,7 +660,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -697,7 +697,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -712,7 +712,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -749,7 +749,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -764,7 +764,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));
@@ -801,7 +801,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 binding = TorveNor.SL.ServiceClientFactory.Binding;
             #else
-                binding = TorveNor.NL.ServiceClientFactory.Binding;
+                binding = TorveNor.ServiceClientFactory.Binding;
             #endif
             }
 
@@ -816,7 +816,7 @@ namespace Decisions.TaskTracking.Service
             #if SILVERLIGHT
                 endpointUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #else
-                endpointUrl = TorveNor.NL.ServiceClientFactory.BaseUrl + "BasicTaskService";
+                endpointUrl = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             #endif
             }
             ITaskServiceOf_BasicTaskData channel = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(endpointUrl));

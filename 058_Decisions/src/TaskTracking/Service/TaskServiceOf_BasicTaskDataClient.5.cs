@@ -2,9 +2,6 @@ namespace Decisions.TaskTracking.Service
 { 
     using System;
     using System.Windows;
-    using System.Windows.Controls;
-    using System.Windows.Ink;
-    using System.Windows.Media.Animation;
     using System.ServiceModel;
     using System.ServiceModel.Description;
     using Decisions.TaskTracking.Service;
@@ -13,6 +10,7 @@ namespace Decisions.TaskTracking.Service
     using TorveNor;
     using TorveNor.ServiceLayer.Services.Folder;
     using TorveNor.SL;
+    using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
     public partial class TaskServiceOf_BasicTaskDataClient
     {
         

@@ -41,7 +41,7 @@ namespace Decisions.TaskTracking.Service {
             // A new WCF client is built for every call from the binding and address read just
             // above. A change to Binding or Url takes effect on the next call, and no client state
             // is shared between calls.
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             // The start time is taken before the try, so the finally block always has a value to
             // subtract from.
             DateTime before = DateUtilities.Now();
@@ -83,7 +83,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "GetTypeEntities");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [GetTypeEntities] calling");
@@ -107,7 +107,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "HasSubFoldersInTree");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] calling");
@@ -131,7 +131,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "GetActionByUniqueName");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] calling");
@@ -155,7 +155,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "GetMyRecentFolders");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] calling");
@@ -179,7 +179,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "Create");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [Create] calling");
@@ -203,7 +203,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "FetchData");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [FetchData] calling");
@@ -226,7 +226,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "DeleteFolderWithData");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [DeleteFolderWithData] calling");
@@ -252,7 +252,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "SaveFolderWithData");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [SaveFolderWithData] calling");
@@ -278,7 +278,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "CreateSimpleTask");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [CreateSimpleTask] calling");
@@ -302,7 +302,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "CreateTask");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [CreateTask] calling");
@@ -326,7 +326,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "CreateTaskWithDates");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [CreateTaskWithDates] calling");
@@ -352,7 +352,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "ChangeTaskState");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [ChangeTaskState] calling");
@@ -377,7 +377,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "GetTaskState");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [GetTaskState] calling");
@@ -401,7 +401,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "GetTaskContacts");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [GetTaskContacts] calling");
@@ -425,7 +425,7 @@ namespace Decisions.TaskTracking.Service {
             string identifier = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "GetPrimaryTaskContacts");
             System.ServiceModel.Channels.Binding binding = (Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             string url = (Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "BasicTaskService" : Url;
-            Decisions.TaskTracking.Service.Task.BasicTaskService.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.Task.BasicTaskService.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData theClient = new Decisions.TaskTracking.Service.TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             DateTime before = DateUtilities.Now();
             try {
           log.LogDebug(null, "[CLIENT] [GetPrimaryTaskContacts] calling");

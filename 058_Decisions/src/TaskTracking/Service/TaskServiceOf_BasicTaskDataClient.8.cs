@@ -17,7 +17,7 @@ namespace Decisions.TaskTracking.Service
         /// same pattern: resolve binding and address, open a fresh channel, call, then log and time
         /// the call.
         /// </summary>
-        public virtual TaskIdentifer CreateFullTask(AbstractUserContext context, String folderId, String title, String description, Boolean currentUserIsContact, String[] contactAccountIDs, String[] contactEmailAddresses, String initialPriority, Decisions.TaskTracking.Service.Task.TaskContact[] otherContacts, String[] assetIDs, TorveNor.Data.DataTypes.FileData[] documents, TorveNor.ServiceLayer.Actions.Common.TitleAndDescription initialComment, BasicTaskService.BasicTaskData taskData)
+        public virtual TaskIdentifer CreateFullTask(AbstractUserContext context, String folderId, String title, String description, Boolean currentUserIsContact, String[] contactAccountIDs, String[] contactEmailAddresses, String initialPriority, Decisions.TaskTracking.Service.Task.TaskContact[] otherContacts, String[] assetIDs, TorveNor.Data.DataTypes.FileData[] documents, TorveNor.ServiceLayer.Actions.Common.TitleAndDescription initialComment, Task.BasicTaskService.BasicTaskData taskData)
         {
             // The key names the interface and the operation. It must be passed to the Done call in
             // the finally block so that every profiled call is closed, whether it succeeded or
@@ -614,7 +614,7 @@ namespace Decisions.TaskTracking.Service
         /// Fetches the task's BasicTaskData, the same type passed to CreateFullTask when the task
         /// is created.
         /// </summary>
-        public virtual BasicTaskService.BasicTaskData GetTaskData(AbstractUserContext context, String taskFolderID)
+        public virtual Task.BasicTaskService.BasicTaskData GetTaskData(AbstractUserContext context, String taskFolderID)
         {
             String __profilerKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData", "GetTaskData");
             System.ServiceModel.Channels.Binding __binding = null;

@@ -365,11 +365,11 @@ namespace Decisions.TaskTracking.Service {
         /// UserState are copied out, because an open produces no results.
         /// </summary>
         private void OnOpenCompleted(object state) {
-            // When ai is null the completion is dropped, along with any Error from a failed open.
+            // When OpenCompleted is null the completion is dropped, along with any Error from a failed open.
             // Nothing is thrown back to the code that called OpenAsync.
-            if ((this.ai != null)) {
+            if ((this.OpenCompleted != null)) {
                 System.ServiceModel.ClientBase<ITaskServiceOf_BasicTaskData>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ITaskServiceOf_BasicTaskData>.InvokeAsyncCompletedEventArgs)(state));
-                this.ai(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.OpenCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -429,10 +429,10 @@ namespace Decisions.TaskTracking.Service {
         /// context and forwards only Error, Cancelled and UserState.
         /// </summary>
         private void OnCloseCompleted(object state) {
-            // When aj is null the completion is dropped, so a failed close goes unreported.
-            if ((this.aj != null)) {
+            // When CloseCompleted is null the completion is dropped, so a failed close goes unreported.
+            if ((this.CloseCompleted != null)) {
                 System.ServiceModel.ClientBase<ITaskServiceOf_BasicTaskData>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ITaskServiceOf_BasicTaskData>.InvokeAsyncCompletedEventArgs)(state));
-                this.aj(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.CloseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -3,8 +3,6 @@
 namespace Decisions.TaskTracking.Service {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class TaskServiceOf_BasicTaskDataWCFClient : System.ServiceModel.ClientBase<ITaskServiceOf_BasicTaskData>, ITaskServiceOf_BasicTaskData {
         
         private partial class TaskServiceOf_BasicTaskDataClientChannel : System.ServiceModel.ClientBase<ITaskServiceOf_BasicTaskData>.ChannelBase<ITaskServiceOf_BasicTaskData>, ITaskServiceOf_BasicTaskData {

@@ -6,13 +6,10 @@ namespace Decisions.TaskTracking.Service {
     using TorveNor.Data.ORMapper;
     using TorveNor.ServiceLayer.Utilities;
     using TorveNor.ServiceLayer.Services.Folder;
-    using TorveNor.ServiceLayer.Services.Account;
     using TorveNor.ServiceLayer.Actions;
     using TorveNor.ServiceLayer.Services;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class TaskServiceOf_BasicTaskDataWCFClient : System.ServiceModel.ClientBase<ITaskServiceOf_BasicTaskData>, ITaskServiceOf_BasicTaskData {
         
         private BeginOperationDelegate onBeginOpenDelegate;

@@ -17,7 +17,7 @@ using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities.Data;
 
-namespace Torsanix.SAML
+namespace Decisions.SAML
 {
     /// <summary>
     /// One identity provider record. It is persisted through the ORM fields, exchanged through the

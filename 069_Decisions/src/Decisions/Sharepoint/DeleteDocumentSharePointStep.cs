@@ -4,7 +4,6 @@ using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Properties;
-using TorveNor.Design.Properties.ComboBoxData;
 using System.Runtime.CompilerServices;
 using TorveNor;
 using TorveNor.Design.Flow.CoreSteps.Sharepoint;
@@ -17,7 +16,7 @@ namespace Decisions.Sharepoint
     /// </summary>
     [Writable]
     [AutoRegisterStep("SharePoint Delete Document Step", "Integration", "Sharepoint")] 
-    public class DeleteDocumentSharePointStep : BaseSharepointStep, ISyncStep
+    public partial class DeleteDocumentSharePointStep : BaseSharepointStep, ISyncStep
     {
         public const string PATH_ERROR = "Error";
         public const string PATH_SUCCESS = "Success";

@@ -10,7 +10,6 @@ using System.Linq;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using TorveNor.Data.DataTypes;
-using TorveNor.Data.DataTypes.Providers;
 using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.CoreSteps;
@@ -20,7 +19,7 @@ using TorveNor.Design.Flow.Mapping.InputImpl;
 namespace Decisions.Sharepoint
 {
 	[Writable]
-	public class FetchListItems : BaseSharePointListStep, IDataConsumer, IDataProducer, ISyncStep
+	public partial class FetchListItems : BaseSharePointListStep, IDataConsumer, IDataProducer, ISyncStep
 	{
 		public const string PATH_SUCCESS = "Success";
 		const string PATH_ERROR = "Error";

@@ -48,6 +48,12 @@ namespace TorveNor.Data.ORMapper
             set { entityId = value; }
         }
 
+        /// <summary>The entity's id (EntityId; the name the portal's screens read, added by issue 19).</summary>
+        public string Id
+        {
+            get { return entityId; }
+        }
+
         [DataMember]
         public string EntityTypeName
         {

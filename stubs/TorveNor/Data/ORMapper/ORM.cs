@@ -134,9 +134,21 @@ namespace TorveNor.Data.ORMapper
             DeleteEntity(entity);
         }
 
+        /// <summary>Deletes the entity (the stand-in keeps no cache to clear; issue 18).</summary>
+        public void Delete(T entity, bool ignoreCache)
+        {
+            Delete(entity);
+        }
+
         public void Delete(string id)
         {
             Delete(typeof(T), id);
+        }
+
+        /// <summary>Deletes the entity with this key (the stand-in keeps no cache to clear; issue 18).</summary>
+        public void Delete(string id, bool ignoreCache)
+        {
+            Delete(id);
         }
 
         public void Delete(params WhereCondition[] whereConditions)

@@ -292,7 +292,7 @@ namespace TorveNor.Data.ORMapper
                 return "DOUBLE";
             if (type == typeof(decimal))
                 return "DECIMAL";
-            if (type == typeof(DateTime))
+            if (type == typeof(DateTime) || type == typeof(TorveNor.Data.DataTypes.Date))
                 return "DATETIME";
             if (type == typeof(byte[]))
                 return "BLOB";
@@ -311,6 +311,8 @@ namespace TorveNor.Data.ORMapper
                 return value.ToString();
             if (value is DateTimeOffset)
                 return ((DateTimeOffset)value).UtcDateTime;
+            if (value is TorveNor.Data.DataTypes.Date)
+                return ((TorveNor.Data.DataTypes.Date)value).Value;
             if (value is string || value is bool || value is DateTime || value is byte[] || value is decimal || value.GetType().IsPrimitive)
                 return value;
             if (value is Type)
@@ -354,6 +356,8 @@ namespace TorveNor.Data.ORMapper
             }
             if (target == typeof(DateTimeOffset))
                 return new DateTimeOffset((DateTime)DefaultFromDatabase(value, typeof(DateTime)));
+            if (target == typeof(TorveNor.Data.DataTypes.Date))
+                return new TorveNor.Data.DataTypes.Date((DateTime)DefaultFromDatabase(value, typeof(DateTime)));
             if (target == typeof(TimeSpan))
             {
                 if (value is string)

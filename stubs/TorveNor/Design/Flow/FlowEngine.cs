@@ -175,6 +175,12 @@ namespace TorveNor.Design.Flow
             return Start(flow, new FlowStateData(data));
         }
 
+        /// <summary>Starts the stored flow with this id without inputs and returns its tracking id (issue 18).</summary>
+        public static string Start(string flowId)
+        {
+            return Start(flowId, new TorveNor.ServiceLayer.Services.ContextData.DataPair[0]);
+        }
+
         /// <summary>Starts a flow on its data (a FlowStateData) and returns its tracking id.</summary>
         public static string Start(Flow flow, FlowMutableData data)
         {
@@ -252,6 +258,17 @@ namespace TorveNor.Design.Flow
                 throw new InvalidOperationException("Flow " + flow.Name + " did not complete at once");
             }
             return completed;
+        }
+
+        /// <summary>Runs the stored flow with this id on these inputs; it must complete at once (issue 18).</summary>
+        public static FlowCompletedInstruction StartSyncFlow(string flowId, TorveNor.ServiceLayer.Services.ContextData.DataPair[] data = null)
+        {
+            Flow flow = GetFlow(flowId);
+            if (flow == null)
+            {
+                throw new ArgumentException("No flow with id " + flowId);
+            }
+            return StartSyncFlow(flow, new FlowStateData(data ?? new TorveNor.ServiceLayer.Services.ContextData.DataPair[0]));
         }
 
         /// <summary>The stored flow of a registration (its configuration data), or null.</summary>
@@ -350,7 +367,7 @@ namespace TorveNor.Design.Flow
             EndStep end = step.WrappedStep as EndStep;
             if (end != null)
             {
-                Complete(end);
+                Complete(step, end);
                 return null;
             }
 
@@ -423,10 +440,13 @@ namespace TorveNor.Design.Flow
             return next;
         }
 
-        private void Complete(EndStep end)
+        private void Complete(FlowStep step, EndStep end)
         {
             FlowStateData data = tracking.LastFlowStateData;
-            DataPair[] outputs = end.InputDataDefinitions.Select(d => new DataPair(d.Name, data[d.FlowDataName ?? d.Name])).ToArray();
+            // An output that the end step maps (an input mapping of its name) takes the mapped value.
+            Dictionary<string, object> mapped = step.BuildInputs(data);
+            HashSet<string> mappedNames = new HashSet<string>((step.InputMapping ?? new IInputMapping[0]).Where(m => m != null).Select(m => m.InputDataName));
+            DataPair[] outputs = end.InputDataDefinitions.Select(d => new DataPair(d.Name, mappedNames.Contains(d.Name) ? mapped[d.Name] : data[d.FlowDataName ?? d.Name])).ToArray();
             tracking.PushInstruction(new FlowCompletedInstruction(end.OutcomeName, outputs));
             foreach (IFlowExecutionAction action in tracking.GetExecutionActions())
             {

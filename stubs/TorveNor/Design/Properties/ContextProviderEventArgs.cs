@@ -12,6 +12,16 @@ namespace TorveNor.Design.Properties
             Path = path ?? new string[0];
         }
 
+        /// <summary>The event about a node (added by issue 19).</summary>
+        public ContextProviderEventArgs(ContextProviderEventType eventType, ContextNode node, params string[] path)
+            : this(eventType, path)
+        {
+            Node = node;
+        }
+
+        /// <summary>The node the event is about, where there is one.</summary>
+        public ContextNode Node { get; private set; }
+
         public ContextProviderEventType EventType { get; private set; }
 
         public string[] Path { get; private set; }

@@ -26,5 +26,22 @@ namespace TorveNor.Design.Properties
         void SetValue(string propertyName, object value);
 
         void EditComplete(EditCompleteType result);
+
+        /// <summary>A node (at a path of node names) was changed, removed or submitted (members below added by issue 19: the editors' view of the properties as a tree of nodes).</summary>
+        event ContextProviderEventHandler NodeChanged;
+
+        ContextNode[] GetRootNodes();
+
+        ContextNode[] GetChildrenNodes(string[] path);
+
+        object GetValue(string[] path);
+
+        void SetValue(string[] path, object value);
+
+        /// <summary>A setting of the editor of the node (for example "values": the choices it offers), or the type's default.</summary>
+        T GetEditorConfigurationValue<T>(string[] path, string key);
+
+        /// <summary>Takes the values being edited as the provider's (tells NodeChanged, SubmitCompleted).</summary>
+        void Submit();
     }
 }

@@ -10,7 +10,7 @@ namespace TorveNor.Design.Report
     /// A report data source over objects that the source gives itself (GetObjectsForReport): a row
     /// per object, a column per public property of a simple type.
     /// </summary>
-    public abstract class ObjectCustomDataSource<T>
+    public abstract class ObjectCustomDataSource<T> : IReportDataSource
     {
         public abstract object[] GetObjectsForReport();
 

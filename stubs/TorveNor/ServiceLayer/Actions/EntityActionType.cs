@@ -6,6 +6,7 @@ namespace TorveNor.ServiceLayer.Actions
     {
         ListedAction,
         Folder,
+        Folder_Edit,
         Delete,
         EntityBrowser,
         FrameworkExtensionAction,

@@ -20,15 +20,7 @@ namespace TorveNor.ServiceLayer.Utilities
         {
             if (knownTypes == null)
             {
-                knownTypes = AppDomain.CurrentDomain.GetAssemblies()
-                    .Where(a => !a.IsDynamic)
-                    .SelectMany(a =>
-                    {
-                        try { return a.GetTypes(); }
-                        catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
-                    })
-                    .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && typeof(AbstractUserContext).IsAssignableFrom(t))
-                    .ToArray();
+                knownTypes = TorveNor.Utilities.TypeUtilities.FindAllPublicTypes(typeof(AbstractUserContext));
             }
             return knownTypes;
         }
@@ -41,6 +33,10 @@ namespace TorveNor.ServiceLayer.Utilities
 
         /// <summary>Whether the user works in the studio (the designer's portal); designer folders show there only.</summary>
         public bool StudioPortal { get; set; }
+
+        /// <summary>The id of the portal session whose client events the calls of this context go to (issue 18).</summary>
+        [DataMember]
+        public string ClientEventSessionId { get; set; }
 
         /// <summary>The user the context stands for, as text (for logs and audit).</summary>
         public virtual string GetCurrentUserString()

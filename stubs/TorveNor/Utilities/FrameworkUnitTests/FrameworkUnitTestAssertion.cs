@@ -11,14 +11,14 @@ namespace TorveNor.Utilities.FrameworkUnitTests
     /// </summary>
     public static class FrameworkUnitTestAssertion
     {
-        public static void Assert(bool condition)
+        public static void Assert(bool actualExpression)
         {
-            Assert(condition, "Assertion failed");
+            Assert(actualExpression, "Assertion failed");
         }
 
-        public static void Assert(bool condition, string message, params object[] args)
+        public static void Assert(bool actualExpression, string message, params object[] args)
         {
-            if (!condition)
+            if (!actualExpression)
             {
                 AssertAlways(message, args);
             }

@@ -148,6 +148,18 @@ namespace TorveNor.Utilities.FrameworkUnitTests
             return tokens.TryGetValue(name, out value) ? value : null;
         }
 
+        /// <summary>The token's value in the context with this id (else any test's), or null when there is none.</summary>
+        public static string GetTokenValue(string contextId, string name)
+        {
+            string value;
+            TestContext context = GetContextById(contextId);
+            if (context != null && context.Tokens.TryGetValue(name, out value))
+            {
+                return value;
+            }
+            return tokens.TryGetValue(name, out value) ? value : null;
+        }
+
         public static void ClearTokens()
         {
             TestContext context = current;

@@ -10,15 +10,13 @@ using TorveNor.Design.Report.Service.ORMFilters;
 using TorveNor.ServiceLayer;
 using TorveNor.Utilities.Data;
 using TorveNor.Data.ORMapper;
-using TorveNor.Utilities.Strings;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.Design.Report.Strategies;
-using TorveNor.Design.ConfigurationStorage.Categories;
+using TorveNor;
 
 
 namespace JaltaTec.UnitTests.Tests.Design.Reporting
@@ -147,7 +145,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Reporting
             ORM<MovieData> orm = new ORM<MovieData>();
             if (orm.GetCount() == 0)
             {
-                var filename = Path.Combine(".\\Modules", "Decisions.UnitTests", "Resources", "movies.psv");
+                var filename = Path.Combine("Modules", "Decisions.UnitTests", "Resources", "movies.psv");
                 int i = 0;
                 if (File.Exists(filename))
                 {

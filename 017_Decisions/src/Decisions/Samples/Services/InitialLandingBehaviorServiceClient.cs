@@ -5,19 +5,9 @@ using TorveNor.ServiceLayer.Utilities;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Services.Contract;
-using TorveNor.ServiceLayer.Services.Data;
-using TorveNor.ServiceLayer.Services.ServiceConsumer;
-using TorveNor.ServiceLayer.Utilities.Storage;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.ServiceController;
-using TorveNor.ServiceLayer.Services.Account;
-using TorveNor.ServiceLayer.Services.Cache;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer.Services.Authentication;
 using TorveNor.ServiceLayer.Services.CMS;
-using TorveNor.Data.Audit;
-using TorveNor.Utilities.Auditing;
 
 namespace Decisions.Samples.Services
 {

@@ -13,8 +13,6 @@ using TorveNor.ServiceLayer.Services.Portal;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.Design.Flow.CoreSteps;
 using System.ServiceModel;
-using TorveNor.ServiceLayer.Actions.ActionInputs;
-using TorveNor.ServiceLayer.Actions.ActionOutputs;
 using TorveNor.ServiceLayer.Actions;
 
 namespace Decisions.Demos.QuestionAnswer

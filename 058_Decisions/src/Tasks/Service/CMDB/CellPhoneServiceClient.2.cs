@@ -4,6 +4,7 @@ using System.ServiceModel.Channels;
 using TorveNor;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor.Utilities;
 
 namespace Decisions.Tasks.Service.CMDB

@@ -4,22 +4,6 @@ namespace Decisions.Tasks.Service.CMDB {
   /// Auto Generated WebService CMDB.Tasks/CellPhoneService
   /// </summary>
   public partial class CellPhoneServiceClient {
-    /// <summary>
-    /// When null, each call builds its address from ServiceClientFactory.BaseUrl with
-    /// "CellPhoneService" appended. Set it to point this client at another endpoint.
-    /// </summary>
-    public virtual System.String Url { get; set; }
-    /// <summary>
-    /// When null, each call uses ServiceClientFactory.Binding. The value is read per call and never
-    /// cached.
-    /// </summary>
-    public virtual System.ServiceModel.Channels.Binding Binding { get; set; }
-    
-    /// <summary>
-    /// Every method writes a debug line before and after the call and an error line on failure
-    /// through this log.
-    /// </summary>
-    private TorveNor.Log log;
     
     /// <summary>
     /// Invokes the CellPhoneService.SetNameAndDescription, which is mapped to the public method SetNameAndDescription

@@ -29,7 +29,7 @@ namespace Decisions.Tasks.Service.CMDB
 		
 			// A new client is built for each call. Changing Binding or Url between calls therefore
 			// takes effect without any rebuild step.
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			// The start time is taken outside the try block, so the finally block can always
 			// compute an elapsed time.
@@ -78,7 +78,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -114,7 +114,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -151,7 +151,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -186,7 +186,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -222,7 +222,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -257,7 +257,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -292,7 +292,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -326,7 +326,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -360,7 +360,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -394,7 +394,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -429,7 +429,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -466,7 +466,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -500,7 +500,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -534,7 +534,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -568,7 +568,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 
@@ -602,7 +602,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
 			var url = Url ?? (TorveNor.SL.ServiceClientFactory.BaseUrl + @"CellPhoneService");
 		
-			var client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
+			ICellPhoneService client = new Decisions.Tasks.Service.CMDB.CellPhoneServiceWCFClient(binding, new EndpointAddress(url));
 			
 			var startTime = DateUtilities.Now();	
 			try 

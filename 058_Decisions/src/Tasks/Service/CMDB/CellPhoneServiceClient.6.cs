@@ -4,6 +4,7 @@ using System;
 using TorveNor;
 using System.ServiceModel.Channels;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 namespace Decisions.Tasks.Service.CMDB
 {
 

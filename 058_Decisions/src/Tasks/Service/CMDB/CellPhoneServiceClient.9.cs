@@ -13,8 +13,6 @@ namespace Decisions.Tasks.Service.CMDB
     public partial class CellPhoneServiceClient
     {
         private TorveNor.Log log = new TorveNor.Log("CellPhoneServiceClient");
-        public virtual string Url { get; set; }
-        public virtual Binding Binding { get; set; } 
 
         public virtual string Create(AbstractUserContext context, string name, string description, string parentFolderID, CellPhone data)
         {

@@ -49,12 +49,12 @@ namespace Decisions.Tasks.Service.CMDB
         /// cancel flag and the caller's user state.
         /// </summary>
         private void OnCloseCompleted(object state) {
-            // When d is null, nothing is raised and the state is never read.
-            if ((this.d != null)) {
+            // When CloseCompleted is null, nothing is raised and the state is never read.
+            if ((this.CloseCompleted != null)) {
                 // The cast holds because this callback is only ever registered through InvokeAsync
                 // in CloseAsync, which always hands it the base class's completion args.
                 System.ServiceModel.ClientBase<ICellPhoneService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ICellPhoneService>.InvokeAsyncCompletedEventArgs)(state));
-                this.d(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.CloseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -4,8 +4,6 @@ namespace Decisions.Tasks.Service.CMDB {
     using System.CodeDom.Compiler;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class CellPhoneServiceWCFClient : System.ServiceModel.ClientBase<ICellPhoneService>, ICellPhoneService {
         
         private BeginOperationDelegate onBeginOpenDelegate;

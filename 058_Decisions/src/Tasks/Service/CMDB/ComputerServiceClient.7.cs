@@ -5,6 +5,7 @@ namespace Decisions.Tasks.Service.CMDB
 using TorveNor;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Utilities;
@@ -19,29 +20,6 @@ using TorveNor.ServiceLayer.Utilities;
     /// </summary>
     public partial class ComputerServiceClient
     {
-        
-        private Log log;
-        
-        /// <summary>
-        /// When null, each call falls back to ServiceClientFactory.BaseUrl plus "ComputerService".
-        /// The value is read at the start of every call, so setting it affects only later calls,
-        /// not one already in progress.
-        /// </summary>
-        public virtual string Url
-        {
-            get;
-            set;
-        }
-        
-        /// <summary>
-        /// When null, each call uses ServiceClientFactory.Binding instead. Like Url, it is read per
-        /// call, so a change takes effect on the next call.
-        /// </summary>
-        public virtual System.ServiceModel.Channels.Binding Binding
-        {
-            get;
-            set;
-        }
         
         /// <summary>
         /// Returns the accounts the server reports for the folder with the given id. Any exception

@@ -68,6 +68,5 @@ namespace Decisions.Tasks.Service.CMDB
 			}
 		}
 
-		private TorveNor.Log log = new TorveNor.Log("ComputerServiceClient");
 	}
 }

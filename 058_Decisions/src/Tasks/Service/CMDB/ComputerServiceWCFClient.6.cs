@@ -2,8 +2,6 @@ namespace Decisions.Tasks.Service.CMDB {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ComputerServiceWCFClient : System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IComputerService>, Decisions.Tasks.Service.CMDB.IComputerService {
         
         private partial class ComputerServiceClientChannel : System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IComputerService>.ChannelBase<Decisions.Tasks.Service.CMDB.IComputerService>, Decisions.Tasks.Service.CMDB.IComputerService {

@@ -4,8 +4,6 @@ namespace Decisions.Tasks.Service.CMDB
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ComputerServiceWCFClient : System.ServiceModel.ClientBase<IComputerService>, IComputerService
     {
         private partial class ComputerServiceClientChannel : System.ServiceModel.ClientBase<IComputerService>.ChannelBase<IComputerService>, IComputerService

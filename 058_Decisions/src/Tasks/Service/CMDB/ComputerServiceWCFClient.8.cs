@@ -10,8 +10,6 @@ using TorveNor.Data.ORMapper;
 
 namespace Decisions.Tasks.Service.CMDB
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ComputerServiceWCFClient : System.ServiceModel.ClientBase<IComputerService>, IComputerService
     {
         private partial class ComputerServiceClientChannel : ChannelBase<IComputerService>, IComputerService

@@ -2,8 +2,6 @@ namespace Decisions.Tasks.Service.CMDB {
     using System;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ComputerServiceWCFClient : System.ServiceModel.ClientBase<IComputerService>, IComputerService {
         
         private System.ServiceModel.ClientBase<IComputerService>.BeginOperationDelegate onBeginOpenDelegate;

@@ -27,7 +27,7 @@ namespace Decisions.Tasks.Service.CMDB
 
             // A new WCF client is built on every call from the values resolved above. Changing
             // Binding or Url between calls therefore affects the next call without any reset.
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             // The start time is taken before the try block so the finally block can always compute
             // the elapsed time. The measured span includes the debug log write and the profiler
             // notification, not just the remote call.
@@ -83,7 +83,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -121,7 +121,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -162,7 +162,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -198,7 +198,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -235,7 +235,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -271,7 +271,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -306,7 +306,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -342,7 +342,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -378,7 +378,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -414,7 +414,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -450,7 +450,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -486,7 +486,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -523,7 +523,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -561,7 +561,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -599,7 +599,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -640,7 +640,7 @@ namespace Decisions.Tasks.Service.CMDB
             if (Url == null) endpointAddress = TorveNor.SL.ServiceClientFactory.BaseUrl + "CellPhoneService";
             else endpointAddress = Url;
 
-            var client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
+            ICellPhoneService client = new CellPhoneServiceWCFClient(sLBinding, new System.ServiceModel.EndpointAddress(endpointAddress));
             var start = TorveNor.Utilities.DateUtilities.Now();
             try
             {

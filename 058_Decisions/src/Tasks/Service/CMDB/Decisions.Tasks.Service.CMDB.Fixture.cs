@@ -21,7 +21,6 @@ public partial  class FixtureServiceClient
 		/// binding.
 		/// </summary>
 		private Binding binding;
-		private Log log;
 
 /// <summary>
 /// A non-null value replaces the whole endpoint address, "FixtureService" suffix included, so it

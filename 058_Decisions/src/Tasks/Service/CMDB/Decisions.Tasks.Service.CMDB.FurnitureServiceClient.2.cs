@@ -2,6 +2,7 @@ using System;
 using System.ServiceModel;
 using TorveNor;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Folder;

@@ -19,7 +19,6 @@ namespace Decisions.Tasks.Service.CMDB
 {
     public partial class RackServiceClient
     {
-        private TorveNor.Log log;
         
         /// <summary>
         /// Asks the server whether the caller's favourites are empty. Each call builds its own WCF

@@ -45,7 +45,7 @@ namespace Decisions.Tasks.Service.CMDB
 			// A new WCF client is built for every call, so calls share no channel state. These
 			// set-up steps sit before the try block. If the address or client cannot be built, the
 			// exception reaches the caller without the error log or the END line below.
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			// Taken before the try block so the finally block always has a start time. The
 			// measured span covers the debug log, the profiler mark and the remote round trip.
 			DateTime startTime = DateUtilities.Now();
@@ -96,7 +96,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAllUsersIDs");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -131,7 +131,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAccountPermissionByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -166,7 +166,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAccountEffectivePermissionByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -200,7 +200,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetGroupPermissionByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -234,7 +234,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetGroupEffectivePermissionByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -268,7 +268,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAllUsersWithAccessByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -302,7 +302,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAllUsersIDsWithAccessByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -336,7 +336,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAllEffectiveUsersWithAccessByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -370,7 +370,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAllEffectiveUsersIDsWithAccessByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -403,7 +403,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAllEffectiveUsersByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -436,7 +436,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAllEffectiveUsersIDsByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -470,7 +470,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAllGroupsWithAccessByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -504,7 +504,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAllGroupsIDsWithAccessByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -537,7 +537,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAllGroupsByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{
@@ -570,7 +570,7 @@ namespace Decisions.Tasks.Service.CMDB
 			var apiTag = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFixtureService", "GetAllGroupsIDsByPath");
 			var actualBinding = this.Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 			var actualUrl = this.Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FixtureService" : this.Url;
-			var client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
+			IFixtureService client = new FixtureServiceWCFClient(actualBinding, new System.ServiceModel.EndpointAddress(actualUrl));
 			DateTime startTime = DateUtilities.Now();
 			try
 			{

@@ -537,7 +537,7 @@ public partial class FixtureServiceWCFClient : ClientBase<IFixtureService>, IFix
 
 	private void OnOpenCompleted(object state)
 	{
-		if ((g != null))
+		if ((OpenCompleted != null))
 		{
 			// InvokeAsync always hands its completion callback an InvokeAsyncCompletedEventArgs as
 			// the state, so this cast holds for every call routed through OpenAsync.
@@ -545,7 +545,7 @@ public partial class FixtureServiceWCFClient : ClientBase<IFixtureService>, IFix
 			// Only Error, Cancelled and UserState are carried over. Dropping Results loses nothing
 			// because OnEndOpen always returns null. A failed open shows up here in Error instead
 			// of being thrown.
-			g(this, new AsyncCompletedEventArgs(invokeAsyncCompletedEventArgs.Error, invokeAsyncCompletedEventArgs.Cancelled, invokeAsyncCompletedEventArgs.UserState));
+			OpenCompleted(this, new AsyncCompletedEventArgs(invokeAsyncCompletedEventArgs.Error, invokeAsyncCompletedEventArgs.Cancelled, invokeAsyncCompletedEventArgs.UserState));
 		}
 	}
 
@@ -597,14 +597,14 @@ public partial class FixtureServiceWCFClient : ClientBase<IFixtureService>, IFix
 
 	private void OnCloseCompleted(object state)
 	{
-		if ((h != null))
+		if ((CloseCompleted != null))
 		{
 			// This is the same cast as on open, since InvokeAsync's completion state is always an
 			// InvokeAsyncCompletedEventArgs.
 			ClientBase<IFixtureService>.InvokeAsyncCompletedEventArgs invokeAsyncCompletedEventArgs = (ClientBase<IFixtureService>.InvokeAsyncCompletedEventArgs)state;
 			// A close failure arrives here in Error. Results are dropped because OnEndClose always
 			// returns null.
-			h(this, new AsyncCompletedEventArgs(invokeAsyncCompletedEventArgs.Error, invokeAsyncCompletedEventArgs.Cancelled, invokeAsyncCompletedEventArgs.UserState));
+			CloseCompleted(this, new AsyncCompletedEventArgs(invokeAsyncCompletedEventArgs.Error, invokeAsyncCompletedEventArgs.Cancelled, invokeAsyncCompletedEventArgs.UserState));
 		}
 	}
 

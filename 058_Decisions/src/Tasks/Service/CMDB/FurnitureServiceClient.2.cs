@@ -41,7 +41,7 @@ namespace Decisions.Tasks.Service.CMDB
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
 				// A new channel client is built on every call, so changes to Binding or Url take
 				// effect on the very next call.
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				// The start time is taken before the request, so the logged duration includes both
 				// the round trip and the wait in End.
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -86,7 +86,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "SearchForActionsForAnyEntity");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -117,7 +117,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetDescriptionAndActionsForAnyEntity");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -147,7 +147,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetFolderUrl");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -176,7 +176,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetHistoryFolderId");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -205,7 +205,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "HasHistoryFolder");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -236,7 +236,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "CreateHistoryFolder");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -265,7 +265,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "CreateDefaultHistoryFolder");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -295,7 +295,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "CreateHistoryFolderWithId");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -326,7 +326,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetFoldersByBehaviorType");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -355,7 +355,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetCreateRootFolderActions");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -384,7 +384,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetCreateSubFolderActions");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -413,7 +413,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "CommitAdditionalFolderData");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -443,7 +443,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "GetTaggedEntities");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -472,7 +472,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "SearchTaggedEntities");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -501,7 +501,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "DeleteFolder");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{
@@ -531,7 +531,7 @@ namespace Decisions.Tasks.Service.CMDB
 			        string profileID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IFurnitureService", "DeleteFolderMoveChildFoldersToNewFolder");  
 				var binding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 				var url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "FurnitureService" : Url;
-				var client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+				IFurnitureService client = new FurnitureServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
 				try
 				{

@@ -17,14 +17,6 @@ namespace Decisions.Tasks.Service.CMDB
 	
 	    TorveNor.Log log = new TorveNor.Log("FurnitureServiceClient");
         
-		/// <summary>
-        /// To set a custom Url for the WCF service, set this property before calling the service method
-        /// </summary>
-        public virtual string Url { get; set; }
-        /// <summary>
-        /// To set a custom Binding for the WCF service, set this property before calling the service method.
-        /// </summary>
-        public virtual System.ServiceModel.Channels.Binding Binding { get; set; }
 	    /// <summary>
 	    /// Deletes the folder and its furniture data on the remote service for the given user
 	    /// context.

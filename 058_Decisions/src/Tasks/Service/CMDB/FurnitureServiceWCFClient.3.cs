@@ -494,15 +494,15 @@ namespace Decisions.Tasks.Service.CMDB {
         /// that context, not on the channel's callback thread.
         /// </summary>
         private void OnOpenCompleted(object state) {
-            // When i is null this method does nothing, including when the open failed. The Error
+            // When OpenCompleted is null this method does nothing, including when the open failed. The Error
             // is then not passed on from here.
-            if ((this.i != null)) {
+            if ((this.OpenCompleted != null)) {
                 // state is the InvokeAsyncCompletedEventArgs built by InvokeAsync, which is why
                 // this cast holds.
                 System.ServiceModel.ClientBase<IFurnitureService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IFurnitureService>.InvokeAsyncCompletedEventArgs)(state));
                 // Only Error, Cancelled and UserState are copied into a plain
                 // AsyncCompletedEventArgs, and this proxy is passed as the sender.
-                this.i(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.OpenCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

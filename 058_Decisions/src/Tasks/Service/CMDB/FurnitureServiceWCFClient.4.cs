@@ -8,16 +8,16 @@ namespace Decisions.Tasks.Service.CMDB {
         /// are then re-wrapped as plain AsyncCompletedEventArgs.
         /// </summary>
         private void OnCloseCompleted(object state) {
-            // When this.j is null, the completion is dropped and any close error in e.Error is
+            // When this.CloseCompleted is null, the completion is dropped and any close error in e.Error is
             // never seen by a caller.
-            if ((this.j != null)) {
+            if ((this.CloseCompleted != null)) {
                 // The cast only holds because this method is reached only through
                 // onCloseCompletedDelegate in CloseAsync. Any other state type would throw
                 // InvalidCastException here.
                 System.ServiceModel.ClientBase<IFurnitureService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IFurnitureService>.InvokeAsyncCompletedEventArgs)(state));
                 // Error, Cancelled and UserState are passed on unchanged, so a failed close still
                 // shows up here and not as a thrown exception.
-                this.j(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.CloseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

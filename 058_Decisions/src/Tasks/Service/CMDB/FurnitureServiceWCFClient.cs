@@ -2,8 +2,6 @@
 
 namespace Decisions.Tasks.Service.CMDB {
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class FurnitureServiceWCFClient : System.ServiceModel.ClientBase<IFurnitureService>, IFurnitureService {
         
         private System.ServiceModel.ClientBase<IFurnitureService>.BeginOperationDelegate onBeginOpenDelegate;

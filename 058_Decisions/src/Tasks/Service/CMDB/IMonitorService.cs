@@ -3,7 +3,7 @@ namespace Decisions.Tasks.Service.CMDB {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="IMonitorService")]
-    public interface IMonitorService {
+    public partial interface IMonitorService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMonitorService/GetAllEffectiveUsers", ReplyAction="http://tempuri.org/IMonitorService/GetAllEffectiveUsersResponse")]
         System.IAsyncResult BeginGetAllEffectiveUsers(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState);

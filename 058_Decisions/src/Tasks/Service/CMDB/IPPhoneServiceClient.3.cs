@@ -11,7 +11,6 @@ namespace Decisions.Tasks.Service.CMDB
     using TorveNor.ServiceLayer.Services.ContextData;
     using TorveNor.ServiceLayer.Services.Folder;
     using TorveNor.Utilities;
-    using TorveNor.ServiceLayer.Services.Action;
     
     
     public partial class IPPhoneServiceClient               

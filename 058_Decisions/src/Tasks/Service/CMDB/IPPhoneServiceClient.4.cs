@@ -7,8 +7,6 @@ namespace Decisions.Tasks.Service.CMDB
     using TorveNor.ServiceLayer.Services.RootNodes;
     using TorveNor.ServiceLayer.Utilities;
     using TorveNor.Utilities;
-    using TorveNor.CompilerServices;
-    using TorveNor.Interfaces;
     using TorveNor.Data.ORMapper;
     using System.ServiceModel;
     using System.ServiceModel.Channels;

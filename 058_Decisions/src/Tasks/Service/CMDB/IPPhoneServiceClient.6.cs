@@ -5,23 +5,16 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using TorveNor;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor.Utilities;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.Form;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Services.ContentManagement;
-using TorveNor.ServiceLayer.Services.Debug;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Form;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Workflow.Stage;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Services.Account;
-using TorveNor.ServiceLayer.Services.UserImpersonation;
-using TorveNor.ServiceLayer.Services.Group;
 
-using Decisions.Tasks.Services.CoreServicesClients;
 
 namespace Decisions.Tasks.Service.CMDB
 {

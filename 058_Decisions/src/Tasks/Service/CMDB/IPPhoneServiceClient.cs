@@ -1,10 +1,6 @@
 namespace Decisions.Tasks.Service.CMDB {
     using System;
     using System.Windows;
-    using System.Windows.Controls;
-    using System.Windows.Ink;
-    using System.Windows.Media.Animation;
-    using System.Windows.Controls.Primitives;
     using TorveNor.SL;
     
     
@@ -14,6 +10,8 @@ namespace Decisions.Tasks.Service.CMDB {
 		/// When null, the address is ServiceClientFactory.BaseUrl followed by "IPPhoneService". A
 		/// non-null value replaces that whole address rather than being combined with BaseUrl.
 		/// </summary>
+		private TorveNor.Log log = new TorveNor.Log(typeof(IPPhoneServiceClient));
+
 		private string url;
 		public virtual string Url {
 			get {

@@ -6,10 +6,6 @@ namespace Decisions.Tasks.Service.CMDB
     using System.ServiceModel.Channels;
     using TorveNor.ServiceLayer;
     using TorveNor.ServiceLayer.Services;
-    using TorveNor.ServiceLayer.Services.ActivityLog;
-    using TorveNor.ServiceLayer.Services.Authentication;
-    using TorveNor.ServiceLayer.Services.Content;
-    using TorveNor.Utilities.InversionOfControl;
     using TorveNor.ServiceLayer.Actions;
     using System.CodeDom.Compiler;
     

@@ -5,18 +5,8 @@ using System.ComponentModel;
 using System.ServiceModel.Description;
 using System.Security;
 using System.ServiceModel.Dispatcher;
-using TorveNor.ComponentModel;
-using TorveNor.ComponentModel.ClientComponents;
 using TorveNor.Data;
-using TorveNor.Data.FormattableData;
-using TorveNor.ServiceLayer.Services.Process;
-using TorveNor.Plugins;
-using TorveNor.Data.ADO;
 using TorveNor.Data.ORMapper;
-using TorveNor.Data.Notification;
-using TorveNor.Utilities.Media;
-using TorveNor.Utilities.Serialization;
-using TorveNor.Code;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Accounts;
@@ -635,9 +625,9 @@ namespace Decisions.Tasks.Service.CMDB
         
         private void OnOpenCompleted(object state)
         {
-            // k is checked before the state is cast, so when it is null the state argument is
+            // OpenCompleted is checked before the state is cast, so when it is null the state argument is
             // never inspected and nothing is raised or thrown.
-            if ((this.k != null))
+            if ((this.OpenCompleted != null))
             {
                 // The direct cast throws InvalidCastException for any state other than
                 // ClientBase's InvokeAsyncCompletedEventArgs, so this method only works as the
@@ -646,7 +636,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Only Error, Cancelled and UserState are carried over. The Results array is
                 // dropped, which loses nothing because OnEndOpen always returns null. A failed
                 // open arrives here as a non-null Error, not as a thrown exception.
-                this.k(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.OpenCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -51,16 +51,16 @@ namespace Decisions.Tasks.Service.CMDB {
         /// thread that finished the close.
         /// </summary>
         private void OnCloseCompleted(object state) {
-            // When l is null nothing is raised, and the Error carried in state goes nowhere from
+            // When CloseCompleted is null nothing is raised, and the Error carried in state goes nowhere from
             // this method.
-            if ((this.l != null)) {
+            if ((this.CloseCompleted != null)) {
                 // InvokeAsync always hands its completion callback an
                 // InvokeAsyncCompletedEventArgs, so this cast matches what CloseAsync sets up.
                 System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IIPPhoneService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IIPPhoneService>.InvokeAsyncCompletedEventArgs)(state));
                 // Only Error, Cancelled and UserState are copied across. Results are left out,
                 // which loses nothing because OnEndClose always returns null. UserState is the
                 // object given to CloseAsync(userState), or null from the parameterless overload.
-                this.l(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.CloseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

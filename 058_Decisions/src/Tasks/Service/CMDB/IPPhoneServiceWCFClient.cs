@@ -13,8 +13,6 @@ using TorveNor.ServiceLayer.Utilities;
 
 
 namespace Decisions.Tasks.Service.CMDB {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class IPPhoneServiceWCFClient : System.ServiceModel.ClientBase<IIPPhoneService>, IIPPhoneService {
         public IPPhoneServiceWCFClient() {
         }

@@ -9,6 +9,7 @@ using TorveNor;
 using TorveNor.Utilities;
 using System.ServiceModel.Channels;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using System.ServiceModel;
 
 namespace Decisions.Tasks.Service.CMDB

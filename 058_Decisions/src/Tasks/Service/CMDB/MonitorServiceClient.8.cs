@@ -2,6 +2,7 @@ namespace Decisions.Tasks.Service.CMDB
 {
     using TorveNor;
     using TorveNor.SL;
+    using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
     using System;
     using System.ServiceModel;
     using System.ServiceModel.Channels;

@@ -389,12 +389,12 @@ namespace Decisions.Tasks.Service.CMDB {
     private void OnOpenCompleted(object state) {
       // With m null, this method reports nothing, so an open error is not observed anywhere in
       // this class.
-      if ((this.m != null)) {
+      if ((this.OpenCompleted != null)) {
         // The cast holds because InvokeAsync always hands this callback that args type.
         System.ServiceModel.ClientBase<IMonitorService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IMonitorService>.InvokeAsyncCompletedEventArgs)(state));
         // Error, Cancelled and UserState are copied into a plain AsyncCompletedEventArgs. The
         // results array is dropped, and for open it is null anyway.
-        this.m(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+        this.OpenCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
       }
     }
     /// <summary>
@@ -443,10 +443,10 @@ namespace Decisions.Tasks.Service.CMDB {
     /// </summary>
     private void OnCloseCompleted(object state) {
       // With n null, nothing is reported, including any close error.
-      if ((this.n != null)) {
+      if ((this.CloseCompleted != null)) {
         // InvokeAsync always passes this args type as the state, so the cast holds.
         System.ServiceModel.ClientBase<IMonitorService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IMonitorService>.InvokeAsyncCompletedEventArgs)(state));
-        this.n(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+        this.CloseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
       }
     }
     /// <summary>

@@ -8,8 +8,6 @@ namespace Decisions.Tasks.Service.CMDB {
     using TorveNor.ServiceLayer.Services.RootNodes;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class MonitorServiceWCFClient : System.ServiceModel.ClientBase<IMonitorService>, IMonitorService {
         public void CloseAsync(object userState) {
             if ((this.onBeginCloseDelegate == null)) {

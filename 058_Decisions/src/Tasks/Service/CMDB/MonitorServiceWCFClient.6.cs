@@ -1,6 +1,4 @@
 namespace Decisions.Tasks.Service.CMDB {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class MonitorServiceWCFClient : System.ServiceModel.ClientBase<IMonitorService>, IMonitorService {
         public virtual TorveNor.Data.ORMapper.EntityHeaderData[] GetEntitiesEnsuringPermission(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string[] entityID) {
             System.IAsyncResult _result = ((IMonitorService)(this)).BeginGetEntitiesEnsuringPermission(userContext, entityID, null, null);

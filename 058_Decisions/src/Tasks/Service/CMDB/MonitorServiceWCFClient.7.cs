@@ -7,8 +7,6 @@ namespace Decisions.Tasks.Service.CMDB {
     using TorveNor.Data;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class MonitorServiceWCFClient : System.ServiceModel.ClientBase<IMonitorService>, IMonitorService {
         
         private partial class MonitorServiceClientChannel : System.ServiceModel.ClientBase<IMonitorService>.ChannelBase<IMonitorService>, IMonitorService

@@ -9,8 +9,6 @@ namespace Decisions.Tasks.Service.CMDB
     using System.ComponentModel;
     
     
-    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [DebuggerStepThroughAttribute()]
     public partial class MonitorServiceWCFClient : System.ServiceModel.ClientBase<IMonitorService>, IMonitorService
     {
         

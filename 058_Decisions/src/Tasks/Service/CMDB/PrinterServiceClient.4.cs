@@ -33,7 +33,7 @@ namespace Decisions.Tasks.Service.CMDB
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
             // A new WCF client is built for each call, so no channel state is shared between calls
             // or threads.
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             // The start time is taken before the try block, so the finally block can always
             // compute an elapsed time, even when the first logging call throws.
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
@@ -81,7 +81,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "AddSubFolder");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -117,7 +117,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "GetFolderByParentIDAndName");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -148,7 +148,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "ExistsFolderByParentIDAndName");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -179,7 +179,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "GetRootFolderByName");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -210,7 +210,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "GetFolderByPath");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -241,7 +241,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "GetFolderForTreeByPath");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -271,7 +271,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "GetFolderForTreeById");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -302,7 +302,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "GetFolderByPathIfHaveAccess");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -333,7 +333,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "VerifyFolderPathExistsAndHaveAccess");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -364,7 +364,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "VerifyIHavePermissionToFolder");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -395,7 +395,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "GetFoldersByPath");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -426,7 +426,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "CreateRootFolder");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -459,7 +459,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "CreateSubFolder");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -492,7 +492,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "AddAccountPermission");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -526,7 +526,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "AddGroupPermission");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {
@@ -560,7 +560,7 @@ namespace Decisions.Tasks.Service.CMDB
             var api = global::TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IPrinterService", "RevokeAccountPermission");
             var binding = Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             var url = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + @"PrinterService";
-            var sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IPrinterService sw = new PrinterServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             var dtStart = TorveNor.Utilities.DateUtilities.Now();
             try
             {

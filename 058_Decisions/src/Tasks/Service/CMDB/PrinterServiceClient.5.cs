@@ -3,6 +3,7 @@ using System.ServiceModel.Channels;
 using TorveNor;
 using TorveNor.Utilities;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;
 using System.ServiceModel;

@@ -35,7 +35,7 @@ namespace Decisions.Tasks.Service.CMDB
 
             // A new WCF client is built on every call. Binding or Url changes made between calls
             // therefore apply to the next call without any reset.
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             // The start time is taken before the try block so the finally block can always compute
@@ -84,7 +84,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -120,7 +120,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -156,7 +156,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -192,7 +192,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -227,7 +227,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -261,7 +261,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -295,7 +295,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -329,7 +329,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -362,7 +362,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -395,7 +395,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -429,7 +429,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -463,7 +463,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -496,7 +496,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -529,7 +529,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();
@@ -565,7 +565,7 @@ namespace Decisions.Tasks.Service.CMDB
             Binding ?? TorveNor.SL.ServiceClientFactory.Binding;
             string urlToUse = Url ?? TorveNor.SL.ServiceClientFactory.BaseUrl + "PrinterService";
 
-            var servicerClient = new PrinterServiceWCFClient(bindingToUse,
+            IPrinterService servicerClient = new PrinterServiceWCFClient(bindingToUse,
             new System.ServiceModel.EndpointAddress(urlToUse));
 
             DateTime startTime = TorveNor.Utilities.DateUtilities.Now();

@@ -4,6 +4,7 @@ using System.ServiceModel.Channels;
 using Decisions.Tasks.Service.CMDB;
 using TorveNor.Utilities;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using  TorveNor;
 using TorveNor.ServiceLayer.Utilities;
 

@@ -494,14 +494,14 @@ namespace Decisions.Tasks.Service.CMDB {
         /// the cast below fails for any other object.
         /// </summary>
         private void OnOpenCompleted(object state) {
-            // When o is null the completion is dropped without notice, and so is any Error raised
+            // When OpenCompleted is null the completion is dropped without notice, and so is any Error raised
             // while opening.
-            if ((this.o != null)) {
+            if ((this.OpenCompleted != null)) {
                 System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IPrinterService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IPrinterService>.InvokeAsyncCompletedEventArgs)(state));
                 // Only Error, Cancelled and UserState are carried over; the Results array is not.
                 // A failed open is reported through e.Error here rather than thrown to the code
                 // that called OpenAsync.
-                this.o(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.OpenCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -548,13 +548,13 @@ namespace Decisions.Tasks.Service.CMDB {
         }
         
         /// <summary>
-        /// This mirrors OnOpenCompleted. When p is null the close outcome is dropped, errors
+        /// This mirrors OnOpenCompleted. When CloseCompleted is null the close outcome is dropped, errors
         /// included; otherwise a close failure arrives as e.Error instead of being thrown.
         /// </summary>
         private void OnCloseCompleted(object state) {
-            if ((this.p != null)) {
+            if ((this.CloseCompleted != null)) {
                 System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IPrinterService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IPrinterService>.InvokeAsyncCompletedEventArgs)(state));
-                this.p(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.CloseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -3,8 +3,6 @@
 namespace Decisions.Tasks.Service.CMDB {
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrinterServiceWCFClient : System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IPrinterService>, Decisions.Tasks.Service.CMDB.IPrinterService {
 
         private partial class PrinterServiceClientChannel : System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IPrinterService>.ChannelBase<Decisions.Tasks.Service.CMDB.IPrinterService>, Decisions.Tasks.Service.CMDB.IPrinterService {

@@ -3,8 +3,6 @@ namespace Decisions.Tasks.Service.CMDB {
     using System;
     using System.ServiceModel;
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrinterServiceWCFClient : System.ServiceModel.ClientBase<IPrinterService>, IPrinterService {
         
         private partial class PrinterServiceClientChannel : System.ServiceModel.ClientBase<IPrinterService>.ChannelBase<IPrinterService>, IPrinterService {

@@ -18,12 +18,6 @@ namespace Decisions.Tasks.Service.CMDB
     public partial class RackServiceClient
     {
         
-        
-        /// <summary>
-        /// This logger is used by every method in this class, for the start line, the error line
-        /// and the timing line.
-        /// </summary>
-        Log log;
 
         /// <summary>
         /// Returns folder summaries for the given folder, and includeHidden is passed to the

@@ -11,11 +11,6 @@ using System.ServiceModel.Channels;
 namespace Decisions.Tasks.Service.CMDB
 {
     public partial class RackServiceClient {
-        /// <summary>
-        /// One Log instance per client object serves every method; each entry carries the method
-        /// name in brackets so lines from different calls can be told apart.
-        /// </summary>
-        private Log log = new Log();
 
         /// <summary>
         /// Fetches global action headers for the given action types; the array is returned exactly

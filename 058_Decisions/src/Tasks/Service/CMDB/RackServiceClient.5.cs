@@ -5,12 +5,6 @@ namespace Decisions.Tasks.Service.CMDB
 {
     public partial class RackServiceClient
     {
-        /// <summary>
-        /// Each client instance has its own logger, shared by every call below. Every message
-        /// passes a null source object, so entries are told apart only by the "[CLIENT]
-        /// [MethodName]" prefix.
-        /// </summary>
-        private TorveNor.Log log = new TorveNor.Log();
 
         /// <summary>
         /// Revokes a group's rights on a folder. It follows the same pattern as every method in

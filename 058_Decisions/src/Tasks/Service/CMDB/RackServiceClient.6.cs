@@ -8,11 +8,6 @@ namespace Decisions.Tasks.Service.CMDB
 {
 	public partial class RackServiceClient
 	{
-		/// <summary>
-		/// One logger per client instance, shared by every call below for the start, error and end
-		/// lines.
-		/// </summary>
-		TorveNor.Log log = new TorveNor.Log();
 
 		///<summary>
 		/// Gets all of the users as a flat list.

@@ -20,8 +20,6 @@ namespace Decisions.Tasks.Service.CMDB
     public partial class RackServiceClient
     {
 
-        private Log log;
-
 		public virtual System.String[] GetAllUsersIDsByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path)
 		{
 			string profilerCallName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IRackService", "GetAllUsersIDsByPath");

@@ -13,12 +13,6 @@ namespace Decisions.Tasks.Service.CMDB{
         /// that never set its own.
         /// </summary>
         private System.ServiceModel.Channels.Binding binding;
-        /// <summary>
-        /// Used by every method for the start, error and end messages. The messages hold only the
-        /// method name and elapsed seconds, never the arguments, so user ids, passwords and saved
-        /// entities are not written to the log.
-        /// </summary>
-        private TorveNor.Log log;
         /// <summary>            
         /// Sets the URL of the service endpoint.            
         /// </summary>            

@@ -2,12 +2,6 @@ namespace Decisions.Tasks.Service.CMDB {
     public partial class RackServiceClient {
         
         /// <summary>
-        /// Used by every call for a start line, an error line and an end line with the timing. The
-        /// shown code never assigns it, so it must be set before any method runs.
-        /// </summary>
-        private TorveNor.Log log;
-        
-        /// <summary>
         /// Sends the parent folder id, the name and the root flag to the service and returns its
         /// boolean answer. Any remote failure is logged and rethrown.
         /// </summary>

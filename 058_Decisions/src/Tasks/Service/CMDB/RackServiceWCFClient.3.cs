@@ -446,9 +446,9 @@ namespace Decisions.Tasks.Service.CMDB {
         /// and the Results array is dropped because OnEndOpen leaves it null.
         /// </summary>
         private void OnOpenCompleted(object state) {
-            if ((this.q != null)) {
+            if ((this.OpenCompleted != null)) {
                 System.ServiceModel.ClientBase<IRackService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IRackService>.InvokeAsyncCompletedEventArgs)(state));
-                this.q(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.OpenCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -499,9 +499,9 @@ namespace Decisions.Tasks.Service.CMDB {
         /// Error, Cancelled and UserState are passed on.
         /// </summary>
         private void OnCloseCompleted(object state) {
-            if ((this.r != null)) {
+            if ((this.CloseCompleted != null)) {
                 System.ServiceModel.ClientBase<IRackService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IRackService>.InvokeAsyncCompletedEventArgs)(state));
-                this.r(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.CloseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

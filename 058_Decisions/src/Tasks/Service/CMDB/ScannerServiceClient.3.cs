@@ -8,6 +8,7 @@ using TorveNor.ServiceLayer;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 
 namespace Decisions.Tasks.Service.CMDB
 {

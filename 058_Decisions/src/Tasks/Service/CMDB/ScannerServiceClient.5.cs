@@ -21,15 +21,6 @@ namespace Decisions.Tasks.Service.CMDB
     /// </summary>
     public partial class ScannerServiceClient
     {
-        Log log;
-        /// <summary>
-        /// When Url is null, the endpoint is built from the shared client factory at call time.
-        /// </summary>
-        public virtual string Url { get; set; }
-        /// <summary>
-        /// When Binding is null, the shared client factory binding is used at call time.
-        /// </summary>
-        public virtual System.ServiceModel.Channels.Binding Binding { get; set; }
 
         /// <summary>
         /// Returns folder summaries for the folder with the given id. includeHidden is passed to
@@ -51,7 +42,7 @@ namespace Decisions.Tasks.Service.CMDB
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
             // A new client is built for every call, so no channel state is shared between calls or
             // threads on this instance.
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             // The start time is taken before the try block. The logged duration therefore covers
             // the request, the wait in End and any fault handling, but not building the client.
             var callStart = DateUtilities.Now();
@@ -99,7 +90,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetFolderStateSummaryByVisibility");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -128,7 +119,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllMyFolders");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -157,7 +148,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllFoldersByAccountId");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -185,7 +176,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetRootFolders");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -214,7 +205,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetMyRootFolders");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -243,7 +234,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetMyRootFoldersForTree");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -271,7 +262,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetSubFolders");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -300,7 +291,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "SearchSubFolders");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -329,7 +320,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "SearchForSameFolderBehaviorType");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -358,7 +349,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetSubFoldersForTree");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -387,7 +378,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetParentFolders");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -416,7 +407,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllEntities");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -445,7 +436,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetDescriptionForAnyEntity");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -474,7 +465,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetActionsForAnyEntity");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -503,7 +494,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetGroupActionsForEntities");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {
@@ -531,7 +522,7 @@ namespace Decisions.Tasks.Service.CMDB
             var callStackString = ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetGlobalActions");
             var currentBinding = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
             var currentUrl = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url;
-            var client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
+            IScannerService client = new ScannerServiceWCFClient(currentBinding, new EndpointAddress(currentUrl));
             var callStart = DateUtilities.Now();
             try
             {

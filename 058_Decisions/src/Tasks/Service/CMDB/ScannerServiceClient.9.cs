@@ -21,7 +21,7 @@ string apiUri = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.
 			var url = (Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url);
 			// A new WCF client is built for each call, so changes to Binding or Url apply from the
 			// next call.
-			var client = new ScannerServiceWCFClient(binding, new EndpointAddress(url));
+			IScannerService client = new ScannerServiceWCFClient(binding, new EndpointAddress(url));
 			var startTime = DateUtilities.Now();
 			try
 			{
@@ -50,7 +50,7 @@ string apiUri = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.
         public virtual void SaveFolderWithData(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, String folderEntityID, Scanner data) {
 string apiUri = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService",  "SaveFolderWithData");var binding = (Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding);
 			var url = (Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : Url);
-			var client = new ScannerServiceWCFClient(binding, new EndpointAddress(url));
+			IScannerService client = new ScannerServiceWCFClient(binding, new EndpointAddress(url));
 			var startTime = DateUtilities.Now();
 			try
 			{

@@ -10,6 +10,7 @@ using TorveNor.ServiceLayer.Entities;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor.Utilities;
 using System.ServiceModel;
 using System.ServiceModel.Channels;

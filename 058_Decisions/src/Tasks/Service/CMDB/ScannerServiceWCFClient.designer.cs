@@ -1,7 +1,5 @@
 namespace Decisions.Tasks.Service.CMDB {
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ScannerServiceWCFClient : System.ServiceModel.ClientBase<IScannerService>, IScannerService {
         
         private partial class ScannerServiceClientChannel : System.ServiceModel.ClientBase<IScannerService>.ChannelBase<IScannerService>, IScannerService {

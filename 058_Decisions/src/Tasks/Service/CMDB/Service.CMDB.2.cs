@@ -1,8 +1,6 @@
 namespace Decisions.Tasks.Service.CMDB {
     
     
-    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class RackServiceWCFClient : global::System.ServiceModel.ClientBase<IRackService>, IRackService {
         
         private partial class RackServiceClientChannel : global::System.ServiceModel.ClientBase<IRackService>.ChannelBase<IRackService>, IRackService {

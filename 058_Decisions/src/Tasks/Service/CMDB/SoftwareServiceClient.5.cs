@@ -5,6 +5,7 @@ using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor.ServiceLayer.Utilities;
 using System.ServiceModel;
 using TorveNor.Utilities;

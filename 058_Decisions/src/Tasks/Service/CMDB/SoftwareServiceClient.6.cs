@@ -1,6 +1,7 @@
 using Decisions.Tasks.Service.CMDB;
 using TorveNor;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Folder;

@@ -7,6 +7,7 @@ using TorveNor.ServiceLayer.Utilities;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor;
 
 namespace Decisions.Tasks.Service.CMDB

@@ -46,7 +46,7 @@ namespace Decisions.Tasks.Service.CMDB
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
 			// A new WCF client is built for each call. No client instance is shared between
 			// methods or between calls.
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			// Captured before the try so the finally block times the whole call, including one
 			// that fails.
 			var start = TorveNor.Utilities.DateUtilities.Now();
@@ -92,7 +92,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -123,7 +123,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -157,7 +157,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -186,7 +186,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -216,7 +216,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -243,7 +243,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -274,7 +274,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -305,7 +305,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -336,7 +336,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -366,7 +366,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -396,7 +396,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -423,7 +423,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -454,7 +454,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try
 			{
@@ -485,7 +485,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try { 
 				log.LogDebug(null, "[CLIENT] [Create] calling");
@@ -517,7 +517,7 @@ namespace Decisions.Tasks.Service.CMDB
             
 			System.ServiceModel.Channels.Binding bindingToUse = Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding;
 			System.String url = Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "SoftwareService" : Url;
-			var service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
+			ISoftwareService service = new Decisions.Tasks.Service.CMDB.SoftwareServiceWCFClient(bindingToUse, new System.ServiceModel.EndpointAddress(url));
 			var start = TorveNor.Utilities.DateUtilities.Now();
 			try { 
 				log.LogDebug(null, "[CLIENT] [FetchData] calling");

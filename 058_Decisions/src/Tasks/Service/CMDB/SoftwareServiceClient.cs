@@ -2,6 +2,7 @@ using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor.ServiceLayer.Services.ContextData;
 using System.Runtime.Serialization.Json;
 using TorveNor.ServiceLayer;
@@ -32,11 +33,6 @@ namespace Decisions.Tasks.Service.CMDB
         /// Null means every call uses ServiceClientFactory.Binding at the time of that call.
         /// </summary>
         private Binding binding;
-        /// <summary>
-        /// Shared by all methods. Every message is tagged "[CLIENT]" plus the operation name so one
-        /// call's start, error and end lines can be matched.
-        /// </summary>
-        private Log log = Log.GetLogForCurrentAssembly();
 
         /// <summary>
         /// When set, this must be the full endpoint address including the service name. It replaces

@@ -61,9 +61,9 @@ namespace Decisions.Tasks.Service.CMDB {
         /// from the InvokeAsync result.
         /// </summary>
         private void OnOpenCompleted(object state) {
-            if ((this.u != null)) {
+            if ((this.OpenCompleted != null)) {
                 System.ServiceModel.ClientBase<ISoftwareService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ISoftwareService>.InvokeAsyncCompletedEventArgs)(state));
-                this.u(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.OpenCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -115,9 +115,9 @@ namespace Decisions.Tasks.Service.CMDB {
         /// completion and any error are dropped.
         /// </summary>
         private void OnCloseCompleted(object state) {
-            if ((this.v != null)) {
+            if ((this.CloseCompleted != null)) {
                 System.ServiceModel.ClientBase<ISoftwareService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ISoftwareService>.InvokeAsyncCompletedEventArgs)(state));
-                this.v(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.CloseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -3,8 +3,6 @@
 namespace Decisions.Tasks.Service.CMDB {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class SoftwareServiceWCFClient : System.ServiceModel.ClientBase<ISoftwareService>, ISoftwareService {
         
         private partial class SoftwareServiceClientChannel : System.ServiceModel.ClientBase<ISoftwareService>.ChannelBase<ISoftwareService>, ISoftwareService {

@@ -3,8 +3,6 @@ namespace Decisions.Tasks.Service.CMDB {
     using System.ServiceModel;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SoftwareServiceWCFClient : System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.ISoftwareService>, Decisions.Tasks.Service.CMDB.ISoftwareService {
         
         private System.ServiceModel.ClientBase<ISoftwareService>.BeginOperationDelegate onBeginOpenDelegate;

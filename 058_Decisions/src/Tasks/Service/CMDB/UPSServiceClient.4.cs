@@ -10,6 +10,7 @@ using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Services.RootNodes;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 
 
 namespace Decisions.Tasks.Service.CMDB

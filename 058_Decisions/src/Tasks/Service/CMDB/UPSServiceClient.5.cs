@@ -8,6 +8,7 @@ using TorveNor.ServiceLayer.Services.Folder;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 
 
 namespace Decisions.Tasks.Service.CMDB                     

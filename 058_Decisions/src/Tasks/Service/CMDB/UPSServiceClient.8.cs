@@ -18,7 +18,7 @@ namespace Decisions.Tasks.Service.CMDB
             String url = (Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "UPSService");
             // A new client is built on every call, so a change to Binding or Url takes effect on
             // the next call.
-            var client = new Decisions.Tasks.Service.CMDB.UPSServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IUPSService client = new Decisions.Tasks.Service.CMDB.UPSServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 
             DateTime start = TorveNor.Utilities.DateUtilities.Now();
 
@@ -63,7 +63,7 @@ namespace Decisions.Tasks.Service.CMDB
         	string key = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IUPSService", "SaveFolderWithData");
         	System.ServiceModel.Channels.Binding binding = (Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding);
             String url = (Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "UPSService");
-            var client = new Decisions.Tasks.Service.CMDB.UPSServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
+            IUPSService client = new Decisions.Tasks.Service.CMDB.UPSServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 
             DateTime start = TorveNor.Utilities.DateUtilities.Now();
 

@@ -6,6 +6,7 @@ namespace Decisions.Tasks.Service.CMDB {
     using TorveNor.ServiceLayer.Services.Folder;
     using TorveNor.ServiceLayer.Utilities;
     using TorveNor.SL;
+    using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
     
     
     public partial class UPSServiceClient {

@@ -2,8 +2,6 @@ using System.Diagnostics;
 
 namespace Decisions.Tasks.Service.CMDB
 {
-    [DebuggerStepThroughAttribute()]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class UPSServiceWCFClient : global::System.ServiceModel.ClientBase<IUPSService>, IUPSService
     {
         #region UPSServiceClientChannel

@@ -4,8 +4,6 @@ namespace Decisions.Tasks.Service.CMDB {
     using System.Diagnostics;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class UPSServiceWCFClient : System.ServiceModel.ClientBase<Decisions.Tasks.Service.CMDB.IUPSService>, Decisions.Tasks.Service.CMDB.IUPSService {
 
         public UPSServiceWCFClient() {

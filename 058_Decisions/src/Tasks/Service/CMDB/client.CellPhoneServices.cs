@@ -1,6 +1,4 @@
 namespace Decisions.Tasks.Service.CMDB {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class CellPhoneServiceWCFClient : System.ServiceModel.ClientBase<ICellPhoneService>, ICellPhoneService {
         private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> openCompleted;
 

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.Serialization;
 using Decisions.Tasks.Service.CMDB;
 using TorveNor.Data.DataTypes;
@@ -23,9 +24,19 @@ namespace Decisions.TaskTracking.Service.Asset
     /// </summary>
     [Writable]
     [DataContract]
-    [KnownType(typeof(Software))]
+    [KnownType("GetKnownAssetTypes")]
     public class AssetData : AbstractEntityExtensionData, INotifyPropertyChanged, IWritable
     {
+        /// <summary>
+        /// The asset classes (Software, Computer, Printer, ...) an AssetData sent over WCF may be
+        /// (the one KnownType of this class: Software, and every loaded subclass).
+        /// </summary>
+        private static Type[] GetKnownAssetTypes()
+        {
+            return new[] { typeof(Software) }.Concat(TorveNor.Utilities.TypeUtilities.FindAllPublicTypes(typeof(AssetData))
+                .Where(t => t != typeof(AssetData))).Distinct().ToArray();
+        }
+
         [WritableValue]
         [ORMField("name")]
         private string name;

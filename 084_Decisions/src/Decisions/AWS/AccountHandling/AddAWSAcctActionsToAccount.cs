@@ -7,6 +7,7 @@ using System.Runtime.Serialization;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Services.Organization;
+using TorveNor.ServiceLayer;
 
 namespace Decisions.AWS.AccountHandling
 {

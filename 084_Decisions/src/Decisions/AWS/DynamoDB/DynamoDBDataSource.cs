@@ -4,8 +4,6 @@ using TorveNor.Data.ORMapper;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Mapping;
-using TorveNor.Design.Flow.Mapping.StorageStrategies;
-using TorveNor.Design.Flow.Service.Data;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.Report;
@@ -13,7 +11,6 @@ using TorveNor.Design.Report.Service.Attributes;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;
 using TorveNor.Utilities.Data;
-using TorveNor.Utilities.Deployment;
 using TorveNor.Utilities.validation.Rules;
 using System;
 using System.Collections;
@@ -136,11 +133,11 @@ namespace Decisions.AWS.DynamoDB
                 OverrideTableName = TableName
             };
 
-            // The item type is picked at design time, so the generic ScanAsync overload is
+            // The item type is picked at design time, so the generic Scan overload is
             // resolved by reflection and closed over that type. The scan has no conditions and
             // reads the whole table lazily as it is enumerated.
             var func = typeof(DynamoDBContext)
-                .GetMethod("ScanAsync", new [] { typeof(IEnumerable<ScanCondition>), typeof(DynamoDBOperationConfig) })
+                .GetMethod("Scan", new [] { typeof(IEnumerable<ScanCondition>), typeof(DynamoDBOperationConfig) })
                 .MakeGenericMethod(MyType.GetNativeType());
             
             object result = func.Invoke(

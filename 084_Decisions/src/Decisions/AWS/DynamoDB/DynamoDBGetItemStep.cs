@@ -112,7 +112,7 @@ namespace Decisions.AWS.DynamoDB
 
             // The parameter-type array picks one overload and must match the SDK signature
             // exactly. The Sort Key is never checked, so it is passed as given, including null.
-            MethodInfo callMethod = typeof(DynamoDBContext).GetMethod("LoadAsync", new[] { typeof(object), typeof(object), typeof(DynamoDBOperationConfig) }).MakeGenericMethod(new[] { nativeType });
+            MethodInfo callMethod = typeof(DynamoDBContext).GetMethod("Load", new[] { typeof(object), typeof(object), typeof(DynamoDBOperationConfig) }).MakeGenericMethod(new[] { nativeType });
             object[] parameters = new[] { paritionKeyValue, data.Data[SORT_KEY_INPUT], operationConfig };
 
             object result = callMethod.Invoke(context, parameters);

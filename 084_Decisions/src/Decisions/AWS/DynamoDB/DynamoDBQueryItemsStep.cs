@@ -185,12 +185,12 @@ namespace Decisions.AWS.DynamoDB
             // the overload that takes a QueryOperator and a value list.
             if(sortKeyOp == SortKeyOperation.None)
             {
-                callMethod = typeof(DynamoDBContext).GetMethod("QueryAsync", new[] { typeof(object), typeof(DynamoDBOperationConfig) }).MakeGenericMethod(new[] { nativeType });
+                callMethod = typeof(DynamoDBContext).GetMethod("Query", new[] { typeof(object), typeof(DynamoDBOperationConfig) }).MakeGenericMethod(new[] { nativeType });
                 finalParameters = new[] { paritionKeyValue, operationConfig };
             }
             else
             {
-                callMethod = typeof(DynamoDBContext).GetMethod("QueryAsync", new[] { typeof(object), typeof(QueryOperator), typeof(IEnumerable<object>), typeof(DynamoDBOperationConfig) }).MakeGenericMethod(new[] { nativeType });
+                callMethod = typeof(DynamoDBContext).GetMethod("Query", new[] { typeof(object), typeof(QueryOperator), typeof(IEnumerable<object>), typeof(DynamoDBOperationConfig) }).MakeGenericMethod(new[] { nativeType });
                 // GetQueryOperator turns the step's SortKeyOperation into the SDK operator. The
                 // parameters array holds either one compare value or the two bounds.
                 finalParameters = new[] { paritionKeyValue, DynamoDBUtility.GetQueryOperator(sortKeyOp), parameters, operationConfig };

@@ -67,9 +67,9 @@ namespace Decisions.AWS.DynamoDB
             var itemType = item.GetType();
             // The table comes from the step input rather than from the item type's own mapping.
             var config = new DynamoDBOperationConfig { OverrideTableName = tableName };
-            // SaveAsync is generic, and the item arrives typed as object, so reflection closes the
+            // Save is generic, and the item arrives typed as object, so reflection closes the
             // method over the item's runtime type before invoking it with the item and config.
-            typeof(DynamoDBContext).GetMethod("SaveAsync").MakeGenericMethod(itemType).Invoke(context, new [] { item, config });
+            typeof(DynamoDBContext).GetMethods().First(m => m.Name == "Save" && m.GetParameters().Length == 2 && m.GetParameters()[1].ParameterType == typeof(DynamoDBOperationConfig)).MakeGenericMethod(itemType).Invoke(context, new [] { item, config });
             return new ResultData(PATH_DONE);
         }
     }

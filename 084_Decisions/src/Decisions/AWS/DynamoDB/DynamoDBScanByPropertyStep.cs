@@ -109,7 +109,7 @@ namespace Decisions.AWS.DynamoDB
 
             // The generic scan is built at run time because the record type is only known from
             // Type. The parameter-type array must match the SDK overload exactly.
-            MethodInfo callMethod = typeof(DynamoDBContext).GetMethod("ScanAsync", new[] { typeof(IEnumerable<ScanCondition>), typeof(DynamoDBOperationConfig) }).MakeGenericMethod(new[] { nativeType });
+            MethodInfo callMethod = typeof(DynamoDBContext).GetMethod("Scan", new[] { typeof(IEnumerable<ScanCondition>), typeof(DynamoDBOperationConfig) }).MakeGenericMethod(new[] { nativeType });
             object[] parameters = new object[]
             {
                 new List<ScanCondition>()

@@ -105,7 +105,9 @@ namespace Decisions.Web.Host
         {
             ServiceClientsAspNetHelper.Setup();
             ISSOHandler handler = PortalSession.GetHandler();
-            if (handler != null && handler.HandleLogoutRequest(context.Request))
+            // Under Mono a redirect's end of request can come back as a swallowed thread abort
+            // (the handler then answers false): a redirect it made stands.
+            if (handler != null && handler.HandleLogoutRequest(context.Request) || context.Response.IsRequestBeingRedirected)
                 return;
             string session = PortalSession.GetSession(context);
             if (session != null)

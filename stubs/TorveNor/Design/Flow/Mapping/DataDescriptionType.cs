@@ -19,6 +19,8 @@ namespace TorveNor.Design.Flow.Mapping
         Available,
         InputData,
         ExpressibleData,
-        PARAMETER
+        PARAMETER,
+        /// <summary>The data a mapping editor maps a step's inputs from (the interceptor rule editor's name, issue 19): as In.</summary>
+        InputMapping = In
     }
 }

@@ -62,6 +62,15 @@ namespace TorveNor.Design.Flow.Service
             rule.OnPropertyChanged("Steps");
         }
 
+        public virtual void RemoveStep(AbstractUserContext userContext, string ruleSessionId, string ruleStepId)
+        {
+            Rule rule = GetRule(ruleSessionId);
+            RuleStep step = rule.GetStepById(ruleStepId);
+            if (step == null)
+                throw new InvalidOperationException("Rule step " + ruleStepId + " is not a step of the rule");
+            rule.RemoveStep(step);
+        }
+
         private static Rule GetRule(string ruleSessionId)
         {
             Rule rule = GetFlowFromSession(ruleSessionId);

@@ -8,6 +8,7 @@ namespace TorveNor.ServiceLayer.Actions.Common
         Selection,
         StringList,
         ModalPopup,
-        MultiSelectionPrompt
+        MultiSelectionPrompt,
+        Checkbox
     }
 }

@@ -57,6 +57,40 @@ namespace TorveNor.ServiceLayer.Services.Accounts
         [ORMField]
         private AccountType userType;
 
+        // can_use_portal, user_culture, language_name: the portal settings of the account (issue 18)
+        [ORMField]
+        private bool canUsePortal;
+
+        [ORMField]
+        private string userCulture;
+
+        [ORMField]
+        private string languageName;
+
+        /// <summary>Whether the account may sign in to the portal.</summary>
+        [DataMember]
+        public bool CanUsePortal
+        {
+            get { return canUsePortal; }
+            set { canUsePortal = value; }
+        }
+
+        /// <summary>The culture the portal shows dates and numbers in for the account (e.g. "de-DE").</summary>
+        [DataMember]
+        public string UserCulture
+        {
+            get { return userCulture; }
+            set { userCulture = value; }
+        }
+
+        /// <summary>The language the portal's texts are translated to for the account, or null.</summary>
+        [DataMember]
+        public string LanguageName
+        {
+            get { return languageName; }
+            set { languageName = value; }
+        }
+
         [DataMember]
         public string AccountID
         {

@@ -72,6 +72,18 @@ namespace TorveNor.ServiceLayer.Services.Accounts
             return orm.Fetch();
         }
 
+        /// <summary>The accounts in the folder (issue 18).</summary>
+        public Account[] GetByFolderID(AbstractUserContext userContext, string folderID)
+        {
+            return new ORM<Account>().Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderID));
+        }
+
+        /// <summary>The accounts whose name matches (issue 18).</summary>
+        public Account[] Search(AbstractUserContext userContext, string searchFor, QueryMatchType matchType)
+        {
+            return new ORM<Account>().Fetch(new FieldWhereCondition("entity_name", matchType, searchFor));
+        }
+
         public Account GetByID(AbstractUserContext userContext, string accountId)
         {
             EnsureBuiltIns();
@@ -288,6 +300,9 @@ namespace TorveNor.ServiceLayer.Services.Accounts
             return account != null ? account.AccountID : null;
         }
 
+        [ThreadStatic]
+        private static bool askingPasswordHandlers;
+
         /// <summary>The password handlers of the loaded modules (assemblies built against the platform; added by issue 16).</summary>
         private static IEnumerable<IPasswordHandler> PasswordHandlers()
         {
@@ -332,7 +347,18 @@ namespace TorveNor.ServiceLayer.Services.Accounts
                     return account;
                 // A password the platform does not keep: the loaded modules' password handlers are
                 // asked (added by issue 16).
-                return PasswordHandlers().Select(h => h.GetAccount(credentials.UserID, credentials.Password)).FirstOrDefault(a => a != null);
+                // A handler's own work (reading and storing its settings) is not signed in again.
+                if (askingPasswordHandlers)
+                    return null;
+                askingPasswordHandlers = true;
+                try
+                {
+                    return PasswordHandlers().Select(h => h.GetAccount(credentials.UserID, credentials.Password)).FirstOrDefault(a => a != null);
+                }
+                finally
+                {
+                    askingPasswordHandlers = false;
+                }
             }
             return null;
         }

@@ -10,6 +10,8 @@ namespace TorveNor.ServiceLayer.Services.Accounts
         [EnumMember] BuiltIn,
         [EnumMember] LocalDatabase,
         [EnumMember] SAML,
-        [EnumMember] Both
+        [EnumMember] Both,
+        /// <summary>Another name of LocalDatabase (issue 18: 007's accounts name it so).</summary>
+        Local = LocalDatabase
     }
 }

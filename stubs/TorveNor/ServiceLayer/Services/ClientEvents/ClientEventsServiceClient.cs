@@ -30,6 +30,13 @@ namespace TorveNor.ServiceLayer.Services.ClientEvents
             Call(s => s.UnRegisterForEvent(userContext, sessionId, eventId));
         }
 
+        public ClientEvent[] GetEvents(AbstractUserContext userContext, string sessionId)
+        {
+            ClientEvent[] events = null;
+            Call(s => events = s.GetEvents(userContext, sessionId));
+            return events ?? new ClientEvent[0];
+        }
+
         private void Call(Action<IClientEventsService> call)
         {
             ChannelFactory<IClientEventsService> factory = new ChannelFactory<IClientEventsService>(ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + "ClientEventsService"));

@@ -23,5 +23,10 @@ namespace TorveNor.ServiceLayer.Services.ClientEvents
         [OperationContract]
         [FaultContract(typeof(FrameworkFault))]
         void UnRegisterForEvent(AbstractUserContext userContext, string sessionId, string eventId);
+
+        /// <summary>The events sent to the session since it last asked, oldest first (added by issue 19: the portal's screens poll).</summary>
+        [OperationContract]
+        [FaultContract(typeof(FrameworkFault))]
+        ClientEvent[] GetEvents(AbstractUserContext userContext, string sessionId);
     }
 }

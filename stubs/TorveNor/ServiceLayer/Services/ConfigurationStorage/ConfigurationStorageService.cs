@@ -108,6 +108,14 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
         }
 
         /// <summary>The elements registered in a folder (issue 12).</summary>
+        /// <summary>The elements of those types (any, when none are given) stored in the folder (added by issue 19).</summary>
+        public ElementRegistration[] FindConfigurationsInFolder(AbstractUserContext userContext, string folderId, params ElementType[] elementTypes)
+        {
+            return GetByFolderID(userContext, folderId)
+                .Where(e => elementTypes == null || elementTypes.Length == 0 || (e.ElementAttribute ?? new ElementType[0]).Any(elementTypes.Contains))
+                .ToArray();
+        }
+
         public ElementRegistration[] GetByFolderID(AbstractUserContext userContext, string folderId)
         {
             return new ORM<ElementRegistration>().Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderId));

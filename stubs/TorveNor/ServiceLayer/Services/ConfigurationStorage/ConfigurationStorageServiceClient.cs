@@ -9,6 +9,19 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
     {
         public string Url { get; set; }
 
+        public ElementRegistration[] FindConfigurationsInFolder(AbstractUserContext userContext, string folderId, ElementType[] elementTypes)
+        {
+            ChannelFactory<IConfigurationStorageService> factory = new ChannelFactory<IConfigurationStorageService>(ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + "ConfigurationStorageService"));
+            try
+            {
+                return factory.CreateChannel().FindConfigurationsInFolder(userContext, folderId, elementTypes);
+            }
+            finally
+            {
+                factory.Abort();
+            }
+        }
+
         public byte[] GetConfigurationData(AbstractUserContext userContext, string id)
         {
             ChannelFactory<IConfigurationStorageService> factory = new ChannelFactory<IConfigurationStorageService>(ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + "ConfigurationStorageService"));

@@ -78,10 +78,11 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             set { behaviorType = value; }
         }
 
-        /// <summary>The behaviour type that BehaviorType names, or null.</summary>
-        public Type GetBehaviorType()
+        /// <summary>The element's behaviour (an instance of the type BehaviorType names), or null.</summary>
+        public object GetBehaviorType()
         {
-            return string.IsNullOrEmpty(BehaviorType) ? null : TorveNor.Utilities.TypeUtilities.FindTypeByFullName(BehaviorType, true);
+            Type type = string.IsNullOrEmpty(BehaviorType) ? null : TorveNor.Utilities.TypeUtilities.FindTypeByFullName(BehaviorType, true);
+            return type == null ? null : Activator.CreateInstance(type, true);
         }
 
         public bool IsFlow

@@ -56,6 +56,18 @@ namespace TorveNor.ServiceLayer.Services.ContextData
             return (type.IsArray ? "[]" : "") + ns + ":" + name;
         }
 
+        private static bool IsReferenceAsBase(Type type)
+        {
+            DataContractAttribute own = (DataContractAttribute)Attribute.GetCustomAttribute(type, typeof(DataContractAttribute), false);
+            for (Type b = type.BaseType; b != null; b = b.BaseType)
+            {
+                DataContractAttribute inherited = (DataContractAttribute)Attribute.GetCustomAttribute(b, typeof(DataContractAttribute), false);
+                if (inherited != null)
+                    return inherited.IsReference == own.IsReference;
+            }
+            return true;
+        }
+
         private static IEnumerable<Type> GetKnownTypes()
         {
             if (knownTypes == null)
@@ -71,11 +83,15 @@ namespace TorveNor.ServiceLayer.Services.ContextData
                             catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
                         })
                         .Where(t => (t.IsClass || t.IsEnum) && !t.IsAbstract && !t.ContainsGenericParameters && t.IsDefined(typeof(DataContractAttribute), false))
+                        // A contract the serializer refuses (IsReference unlike its base's: two of
+                        // 047's HL7 groups) would make every DataPair fail: it is left out (issue 19).
+                        .Where(t => t.IsEnum || IsReferenceAsBase(t))
+                        // Two assemblies can hold the same contract (a server module and its client in
+                        // one process): one type per contract name (and its array with it: an array of
+                        // the other type would clash with it).
+                        .GroupBy(ContractName)
+                        .Select(g => g.First())
                         .SelectMany(t => t.IsClass ? new[] { t, t.MakeArrayType() } : new[] { t }))
-                    // Two assemblies can hold the same contract (a server module and its client in
-                    // one process): one type per contract name.
-                    .GroupBy(ContractName)
-                    .Select(g => g.First())
                     .ToArray();
             }
             return knownTypes;

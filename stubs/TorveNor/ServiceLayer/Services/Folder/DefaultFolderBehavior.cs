@@ -51,6 +51,12 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return new ViewPageData[0];
         }
 
+        /// <summary>The reports the folder lists (none by default; issue 18).</summary>
+        public virtual DefaultFolderReport[] GetFolderReports(Folder folder)
+        {
+            return new DefaultFolderReport[0];
+        }
+
         public virtual string GetDefaultPageName(Folder folder)
         {
             return null;

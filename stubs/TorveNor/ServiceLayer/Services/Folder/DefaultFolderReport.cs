@@ -3,10 +3,17 @@ using System.Runtime.Serialization;
 
 namespace TorveNor.ServiceLayer.Services.Folder
 {
-    /// <summary>Data the platform's folder services exchange; the built parts name it only in
-    /// service signatures.</summary>
+    /// <summary>A report a folder lists (by the report's id), in the order given.</summary>
     [DataContract]
     public class DefaultFolderReport
     {
+        [DataMember]
+        public int Order { get; set; }
+
+        [DataMember]
+        public string ReportId { get; set; }
+
+        [DataMember]
+        public string ReportName { get; set; }
     }
 }

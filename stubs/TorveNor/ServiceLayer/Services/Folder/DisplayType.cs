@@ -29,6 +29,10 @@ namespace TorveNor.ServiceLayer.Services.Folder
         ThumbnailItem,
         Edit,
         Create,
-        Drill
+        Drill,
+        // where a portal page opens (007's unit test dashboard; issue 18)
+        Page,
+        Window,
+        Tab
     }
 }

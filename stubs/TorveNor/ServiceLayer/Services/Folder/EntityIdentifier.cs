@@ -3,10 +3,17 @@ using System.Runtime.Serialization;
 
 namespace TorveNor.ServiceLayer.Services.Folder
 {
-    /// <summary>Data the platform's folder services exchange; the built parts name it only in
-    /// service signatures.</summary>
+    /// <summary>An entity a search found: its id, name and type (members added by issue 19).</summary>
     [DataContract]
     public class EntityIdentifier
     {
+        [DataMember]
+        public string Id { get; set; }
+
+        [DataMember]
+        public string EntityName { get; set; }
+
+        [DataMember]
+        public string EntityTypeName { get; set; }
     }
 }

@@ -3,10 +3,12 @@ using System.Runtime.Serialization;
 
 namespace TorveNor.ServiceLayer.Services.Folder
 {
-    /// <summary>Data the platform's folder services exchange; the built parts name it only in
-    /// service signatures.</summary>
+    /// <summary>The entities a search of the folder services found.</summary>
     [DataContract]
     public class EntitySearchReturn
     {
+        /// <summary>The entities found (added by issue 19).</summary>
+        [DataMember]
+        public EntityIdentifier[] EntityIdentifiers { get; set; }
     }
 }

@@ -108,6 +108,34 @@ namespace TorveNor.ServiceLayer.Services.Folder
             get { return EntityName; }
         }
 
+        /// <summary>Whether the folder's state was changed since it was last stored (added by issue 7).</summary>
+        private bool stateChanged;
+
+        /// <summary>
+        /// Setting another state tells the folder's behaviour (OnStateChange; the first state too,
+        /// with no old state), which may refuse the change by throwing: the state then stays as it
+        /// was. Once the folder is stored in its new state the behaviour hears it
+        /// (OnStateChangeCompleted). Added by issue 7.
+        /// </summary>
+        public override string State
+        {
+            get { return base.State; }
+            set
+            {
+                string oldState = base.State;
+                if (oldState != value)
+                {
+                    DefaultFolderBehavior behavior = GetFolderBehavior() as DefaultFolderBehavior;
+                    if (behavior != null)
+                    {
+                        behavior.OnStateChange(this, oldState, value);
+                        stateChanged = true;
+                    }
+                }
+                base.State = value;
+            }
+        }
+
         /// <summary>An instance of the folder's behaviour type, if it is loaded.</summary>
         /// <summary>Whether the folder keeps the history of an element (ConfigurationStorageService.GetHistoryFolder: id "&lt;element id&gt;.history").</summary>
         public bool IsHistoryFolder()
@@ -210,6 +238,13 @@ namespace TorveNor.ServiceLayer.Services.Folder
             {
                 data.EntityId = folderID;
                 new DynamicORM().Store(data);
+            }
+            if (stateChanged)
+            {
+                stateChanged = false;
+                DefaultFolderBehavior behavior = GetFolderBehavior() as DefaultFolderBehavior;
+                if (behavior != null)
+                    behavior.OnStateChangeCompleted(this, State);
             }
         }
 

@@ -222,6 +222,8 @@ namespace TorveNor.ServiceLayer.Services.Folder
                 new DynamicORM().Store(data);
             }
             behavior.OnBehaviorAssigned(folder);
+            // what the behaviour set on the folder (such as its first state) is kept (issue 12)
+            new ORM<Folder>().Store(folder);
         }
 
         /// <summary>The folders above a folder, nearest first.</summary>
@@ -248,6 +250,52 @@ namespace TorveNor.ServiceLayer.Services.Folder
             if (!baseUrl.EndsWith("/"))
                 baseUrl += "/";
             return baseUrl + "?FolderId=" + Uri.EscapeDataString(folderId ?? "");
+        }
+
+        /// <summary>The data a folder's view shows: what its behaviour adds (added by issue 19).</summary>
+        public FolderViewData GetFolderViewData(AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes)
+        {
+            Folder folder = GetByID(userContext, folderId);
+            if (folder == null)
+                throw new FolderNotFoundException { FolderID = folderId };
+            DefaultFolderBehavior behavior = folder.GetFolderBehavior() as DefaultFolderBehavior;
+            return new FolderViewData { FolderId = folderId, FolderData = behavior == null ? new TorveNor.ServiceLayer.Services.ContextData.DataPair[0] : behavior.GetAdditionalFolderViewData(folder) ?? new TorveNor.ServiceLayer.Services.ContextData.DataPair[0] };
+        }
+
+        /// <summary>Hands data that a client sends with the folder's view to the folder's behaviour, which stores what it knows (added by issue 19).</summary>
+        public void CommitAdditionalFolderData(AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Services.ContextData.DataPair[] data)
+        {
+            Folder folder = GetByID(userContext, folderId);
+            if (folder == null)
+                throw new FolderNotFoundException { FolderID = folderId };
+            DefaultFolderBehavior behavior = folder.GetFolderBehavior() as DefaultFolderBehavior;
+            if (behavior != null)
+                behavior.CommitAdditionalFolderData(folder, data ?? new TorveNor.ServiceLayer.Services.ContextData.DataPair[0]);
+        }
+
+        /// <summary>
+        /// The entities of those types in the folder (in any folder, when none is given), at most
+        /// desiredCount (none: all). A type with an ExtensionTypeName matches only entities that
+        /// have extension data of that type (added by issue 19).
+        /// </summary>
+        public EntitySearchReturn GetEntitiesForFolder(AbstractUserContext userContext, string folderId, EntityTypeInfo[] typeNames, int desiredCount)
+        {
+            EntityHeaderData[] headers = string.IsNullOrEmpty(folderId)
+                ? new ORM<EntityHeaderData>().Fetch()
+                : new ORM<EntityHeaderData>().Fetch(new FieldWhereCondition("folder_id", QueryMatchType.Equals, folderId));
+            DynamicORM orm = new DynamicORM();
+            IEnumerable<EntityHeaderData> found = headers.Where(h => typeNames == null || typeNames.Length == 0 || typeNames.Any(t =>
+            {
+                if (t.EntityTypeName != null && t.EntityTypeName != h.EntityTypeName)
+                    return false;
+                if (string.IsNullOrEmpty(t.ExtensionTypeName))
+                    return true;
+                Type extension = TorveNor.Utilities.TypeUtilities.FindTypeByFullName(t.ExtensionTypeName);
+                return extension != null && orm.Exists(extension, h.EntityId);
+            }));
+            if (desiredCount > 0)
+                found = found.Take(desiredCount);
+            return new EntitySearchReturn { EntityIdentifiers = found.Select(h => new EntityIdentifier { Id = h.EntityId, EntityName = h.EntityName, EntityTypeName = h.EntityTypeName }).ToArray() };
         }
 
         /// <summary>The header of a stored entity (a folder, or an entity in one).</summary>

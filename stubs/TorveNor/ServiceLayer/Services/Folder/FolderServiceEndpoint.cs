@@ -23,6 +23,18 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return new ORM<Folder>().Fetch();
         }
 
+        /// <summary>The folders in the folder.</summary>
+        public Folder[] GetByFolderID(AbstractUserContext userContext, string folderID)
+        {
+            return FolderService.Instance.GetSubFolders(userContext, folderID);
+        }
+
+        /// <summary>The folders whose name matches.</summary>
+        public Folder[] Search(AbstractUserContext userContext, string searchFor, QueryMatchType matchType)
+        {
+            return new ORM<Folder>().Fetch(new FieldWhereCondition("entity_name", matchType, searchFor));
+        }
+
         public void Save(AbstractUserContext userContext, Folder entity)
         {
             FolderService.Instance.Save(userContext, entity);
@@ -46,6 +58,26 @@ namespace TorveNor.ServiceLayer.Services.Folder
         public FolderForTree[] GetSubFoldersForTree(AbstractUserContext userContext, string id)
         {
             return FolderService.Instance.GetSubFoldersForTree(userContext, id);
+        }
+
+        public EntityHeaderData GetEntityByID(AbstractUserContext userContext, string entityId)
+        {
+            return FolderService.Instance.GetEntityByID(userContext, entityId);
+        }
+
+        public EntitySearchReturn GetEntitiesForFolder(AbstractUserContext userContext, string folderid, EntityTypeInfo[] typeNames, int desiredCount)
+        {
+            return FolderService.Instance.GetEntitiesForFolder(userContext, folderid, typeNames, desiredCount);
+        }
+
+        public FolderViewData GetFolderViewData(AbstractUserContext userContext, string folderID, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes)
+        {
+            return FolderService.Instance.GetFolderViewData(userContext, folderID, actionTypes);
+        }
+
+        public void CommitAdditionalFolderData(AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Services.ContextData.DataPair[] data)
+        {
+            FolderService.Instance.CommitAdditionalFolderData(userContext, folderId, data);
         }
     }
 }

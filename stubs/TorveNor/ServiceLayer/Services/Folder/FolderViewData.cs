@@ -3,10 +3,16 @@ using System.Runtime.Serialization;
 
 namespace TorveNor.ServiceLayer.Services.Folder
 {
-    /// <summary>Data the platform's folder services exchange; the built parts name it only in
-    /// service signatures.</summary>
+    /// <summary>The data of a folder's view, as the platform's folder services hand it out.</summary>
     [DataContract]
     public class FolderViewData
     {
+        /// <summary>The folder the view is of (added by issue 19).</summary>
+        [DataMember]
+        public string FolderId { get; set; }
+
+        /// <summary>The named values the folder's view shows (its behaviour's additional view data).</summary>
+        [DataMember]
+        public TorveNor.ServiceLayer.Services.ContextData.DataPair[] FolderData { get; set; }
     }
 }

@@ -8,5 +8,14 @@ namespace TorveNor.ServiceLayer.Services.ImportExport
     public class ImportResult
     {
         [DataMember] public string[] ImportedEntityIds { get; set; }
+
+        /// <summary>Whether the import stored anything (added by issue 19: the import of one entity by the portal).</summary>
+        [DataMember] public ImportResults Result { get; set; }
+
+        /// <summary>The first imported entity: the one the file was exported from.</summary>
+        [DataMember] public string EntityId { get; set; }
+
+        /// <summary>What failed while importing related entities.</summary>
+        [DataMember] public string[] Errors { get; set; }
     }
 }

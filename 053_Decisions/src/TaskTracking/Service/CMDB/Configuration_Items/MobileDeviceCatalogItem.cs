@@ -8,14 +8,18 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
         
         private MobilePhoneCarrier CarrierField;
         
+        [TorveNor.Data.ORMapper.ORMField("carrier_name")]
         private string CarrierNameField;
         
         private Decisions.Tasks.Service.CMDB.Contract ContractField;
         
+        [TorveNor.Data.ORMapper.ORMField("cost")]
         private double CostField;
         
+        [TorveNor.Data.ORMapper.ORMField("device_model")]
         private string DeviceModelField;
         
+        [TorveNor.Data.ORMapper.ORMPrimaryKeyField("mobile_phone_device_catalog_item_id")]
         private string MobilePhoneDeviceCatalogItemIdField;
         
         [DataMember]

@@ -5,12 +5,16 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0"), DebuggerStepThrough, DataContract(Name="MobilePhoneCarrier", Namespace="http://schemas.datacontract.org/2004/07/Decisions.TaskTracking.Service.CMDB.Configuration_Items")]
     public class MobilePhoneCarrier : TorveNor.ServiceLayer.AbstractFolderEntity {
         
+        [TorveNor.Data.ORMapper.ORMField("carrier_contact")]
         private string CarrierContactField;
         
+        [TorveNor.Data.ORMapper.ORMPrimaryKeyField("carrier_id")]
         private string CarrierIdField;
         
+        [TorveNor.Data.ORMapper.ORMField("carrier_web_site")]
         private string CarrierWebSiteField;
         
+        [TorveNor.Data.ORMapper.ORMField("contact_phone_number")]
         private string ContactPhoneNumberField;
         
         private Decisions.Tasks.Service.CMDB.Contract ContractField;

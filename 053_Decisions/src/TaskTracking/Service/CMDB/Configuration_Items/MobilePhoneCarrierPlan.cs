@@ -8,20 +8,28 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
         
         private MobilePhoneCarrier CarrierField;
         
+        [TorveNor.Data.ORMapper.ORMField("carrier_name")]
         private string CarrierNameField;
         
+        [TorveNor.Data.ORMapper.ORMPrimaryKeyField("carrier_plan_id")]
         private string CarrierPlanIdField;
         
+        [TorveNor.Data.ORMapper.ORMField("data_capable")]
         private bool DataCapableField;
         
+        [TorveNor.Data.ORMapper.ORMField("international")]
         private bool InternationalField;
         
+        [TorveNor.Data.ORMapper.ORMField("mms_capable")]
         private bool MMSCapableField;
         
+        [TorveNor.Data.ORMapper.ORMField("minutes_allowed")]
         private double MinutesAllowedField;
         
+        [TorveNor.Data.ORMapper.ORMField("monthly_cost_per_user")]
         private double MonthlyCostPerUserField;
         
+        [TorveNor.Data.ORMapper.ORMField("sms_capable")]
         private bool SMSCapableField;
         
         [DataMember]

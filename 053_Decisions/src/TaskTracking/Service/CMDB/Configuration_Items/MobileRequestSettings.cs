@@ -7,8 +7,10 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
         
         private TorveNor.ServiceLayer.Services.Approvals.ApprovalChain ApprovalChainField;
         
+        [TorveNor.Data.ORMapper.ORMField("approval_threshold")]
         private double ApprovalThresholdField;
         
+        [TorveNor.Data.ORMapper.ORMField("title")]
         private string TitleField;
         
         [DataMember]

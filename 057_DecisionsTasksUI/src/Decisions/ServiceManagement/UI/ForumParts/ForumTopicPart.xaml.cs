@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Decisions.Silverlight.UI.Converters;
 using Decisions.Silverlight.UI.Controls;
 using Decisions.Silverlight.UI.Controls.RichText;
 using Decisions.Silverlight.UI.Core.FormDesignerModel;
@@ -44,8 +43,8 @@ namespace Decisions.ServiceManagement.UI.ForumParts
             // subscribes to nothing.
             switch(EnvironmentState)
             {
-                case SilverEnvironmentState.ApiModifying:
-                case SilverEnvironmentState.DesignModelConfigure:
+                case SilverEnvironmentState.Runtime:
+                case SilverEnvironmentState.DebugRuntime:
                     InitializeForumPart();
                     break;
             }
@@ -94,7 +93,7 @@ namespace Decisions.ServiceManagement.UI.ForumParts
             focusOnToolbar = addPostEditor.IgnoreLostFocus;
             if (focusOnToolbar) return;
 
-            var focus = FocusManager.GetFocusedElement() as FrameworkElement;
+            var focus = Keyboard.FocusedElement as FrameworkElement;
             // Focus moving to an element inside the editor also keeps it expanded.
             if (focus.IsChildOf(addPostEditor)) return;
 

@@ -7,6 +7,7 @@ using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor.Utilities;
 using System;
 using System.ServiceModel;
@@ -22,21 +23,6 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 	/// </summary>
 	public partial class TaskTypeServiceClient
 	{
-		#region Fields and Properties
-		private Log log;
-
-		///<summary>
-		/// The URL of the service.
-		///</summary>
-		public virtual string Url { get; set; }
-
-		///<summary>
-		/// Binding to use when calling the service.
-		///</summary>
-		public virtual Binding Binding { get; set; }
-
-		#endregion
-
 		#region Service Methods
 		/// <summary>
 		/// Every service method here follows the same pattern; the comments in this method apply to
@@ -49,7 +35,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(ClearAccountDefaultFolder));
 			// A new client is built for every call and is never reused. Changing Url or Binding
 			// between calls needs no reset.
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			// The start time is taken after the client is built, so client setup is not counted in
 			// the logged duration.
 			var start = DateUtilities.Now();
@@ -90,7 +76,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual void SetNameAndDescription(AbstractUserContext userContext, String folderId, String name, String description)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(SetNameAndDescription));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -117,7 +103,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual BaseActionType[] SearchForActionsForAnyEntity(AbstractUserContext userContext, EntityActionType[] actionTypes, String typeName, String entityID, String[] searchActionText, ActionSearchType searchType)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(SearchForActionsForAnyEntity));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -145,7 +131,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual EntityDescriptionAndActions GetDescriptionAndActionsForAnyEntity(AbstractUserContext userContext, EntityActionType[] actionTypes, String typeName, String entityID)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(GetDescriptionAndActionsForAnyEntity));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -172,7 +158,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual string GetFolderUrl(AbstractUserContext userContext, String folderId)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(GetFolderUrl));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -199,7 +185,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual string GetHistoryFolderId(AbstractUserContext userContext, String entityId, String entityTypeName)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(GetHistoryFolderId));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -226,7 +212,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual bool HasHistoryFolder(AbstractUserContext userContext, String entityId, String entityTypeName)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(HasHistoryFolder));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -253,7 +239,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual string CreateHistoryFolder(AbstractUserContext userContext, String entityId, String entityTypeName, String folderBehaviorType)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(CreateHistoryFolder));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -279,7 +265,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual string CreateDefaultHistoryFolder(AbstractUserContext userContext, String entityId, String entityTypeName)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(CreateDefaultHistoryFolder));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -306,7 +292,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual string CreateHistoryFolderWithId(AbstractUserContext userContext, String entityId, String historyFolderId, String entityTypeName, String folderBehaviorType)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(CreateHistoryFolderWithId));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -333,7 +319,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual Folder[] GetFoldersByBehaviorType(AbstractUserContext userContext, String parentFolderId, String folderBehaviorTypeName)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(GetFoldersByBehaviorType));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -359,7 +345,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual BaseActionType[] GetCreateRootFolderActions(AbstractUserContext userContext, EntityActionType[] actionTypes)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(GetCreateRootFolderActions));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -385,7 +371,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual BaseActionType[] GetCreateSubFolderActions(AbstractUserContext userContext, EntityActionType[] actionTypes, String folderId)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(GetCreateSubFolderActions));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -411,7 +397,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual void CommitAdditionalFolderData(AbstractUserContext userContext, String folderId, DataPair[] data)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(CommitAdditionalFolderData));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -438,7 +424,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual EntityHeaderData[] GetTaggedEntities(AbstractUserContext userContext, String tagName)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(GetTaggedEntities));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{
@@ -464,7 +450,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 		public virtual EntityHeaderData[] SearchTaggedEntities(AbstractUserContext userContext, String tagToSearch)
 		{
 			var handle = ClientsProfiler.CreateApiCall(typeof(ITaskTypeService).FullName, nameof(SearchTaggedEntities));
-			var client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
+			ITaskTypeService client = new TaskTypeServiceWCFClient(Binding ?? ServiceClientFactory.Binding, new EndpointAddress(Url ?? ServiceClientFactory.BaseUrl + @"TaskTypeService"));
 			var start = DateUtilities.Now();
 			try
 			{

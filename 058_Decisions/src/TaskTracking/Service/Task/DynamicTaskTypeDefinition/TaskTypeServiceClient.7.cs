@@ -1,6 +1,7 @@
 using System;
 using System.ServiceModel;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor;
 using TorveNor.Utilities;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition;

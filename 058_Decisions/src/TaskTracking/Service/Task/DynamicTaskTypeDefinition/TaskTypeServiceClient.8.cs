@@ -29,7 +29,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 
 			// A new WCF client is built for every call, so no channel state is shared between
 			// calls or between the methods of this class.
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			// The start time is taken after the client and endpoint are built, so the logged
 			// duration covers only the remote call and not channel setup.
@@ -89,7 +89,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -133,7 +133,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -175,7 +175,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -215,7 +215,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -255,7 +255,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -296,7 +296,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -336,7 +336,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -378,7 +378,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -420,7 +420,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -461,7 +461,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -503,7 +503,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -544,7 +544,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -583,7 +583,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -624,7 +624,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			
@@ -663,7 +663,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			var _Binding = Binding != null ? Binding : TorveNor.SL.ServiceClientFactory.Binding;
 			var _Url = Url != null ? Url : TorveNor.SL.ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-			var _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
+			ITaskTypeService _ServiceClient = new Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeServiceWCFClient(_Binding, new System.ServiceModel.EndpointAddress(_Url));
 
 			var beginTime = DateUtilities.Now();
 			

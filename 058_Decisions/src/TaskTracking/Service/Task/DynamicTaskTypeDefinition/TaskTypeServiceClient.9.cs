@@ -4,6 +4,7 @@ using System.ServiceModel;
 using TorveNor;
 using TorveNor.Utilities;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 using TorveNor.ServiceLayer.Utilities;
 namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 {

@@ -127,12 +127,12 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
         /// InvokeAsync posts this callback with its InvokeAsyncCompletedEventArgs as state, through
         /// the operation context captured when OpenAsync was called. Only Error, Cancelled and
         /// UserState are copied into the raised args, and the null Results from OnEndOpen are
-        /// dropped. When ag is null the completion goes nowhere, including any Error.
+        /// dropped. When openCompletedHandler is null the completion goes nowhere, including any Error.
         /// </summary>
         private void OnOpenCompleted(object state) {
-            if ((this.ag != null)) {
+            if ((this.openCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ITaskTypeService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ITaskTypeService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ag(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.openCompletedHandler(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -179,13 +179,13 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
         }
         
         /// <summary>
-        /// Same unwrapping as OnOpenCompleted, raised through ah. When ah is null, a close error is
+        /// Same unwrapping as OnOpenCompleted, raised through closeCompletedHandler. When closeCompletedHandler is null, a close error is
         /// not reported.
         /// </summary>
         private void OnCloseCompleted(object state) {
-            if ((this.ah != null)) {
+            if ((this.closeCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ITaskTypeService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ITaskTypeService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ah(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.closeCompletedHandler(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -1,8 +1,6 @@
 namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class TaskTypeServiceWCFClient : System.ServiceModel.ClientBase<Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskTypeService>, Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskTypeService {
         
         public virtual TorveNor.ServiceLayer.Services.Folder.FolderPermission GetGroupPermissionByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string path, string groupId) {
@@ -135,12 +133,12 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
             return  ((ITaskTypeService)(this)).EndGetMyRecentFolders(inValue);
         }
         
-        public virtual string Create(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string name, string description, string parentFolderID, Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeData data) {
+        public virtual string Create(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string name, string description, string parentFolderID, Decisions.TaskTracking.Service.Task.TaskTypeData data) {
             System.IAsyncResult inValue = ((ITaskTypeService)(this)).BeginCreate(context, name, description, parentFolderID, data, null, null);
             return  ((ITaskTypeService)(this)).EndCreate(inValue);
         }
         
-        public virtual Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeData FetchData(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string folderEntityID) {
+        public virtual Decisions.TaskTracking.Service.Task.TaskTypeData FetchData(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string folderEntityID) {
             System.IAsyncResult inValue = ((ITaskTypeService)(this)).BeginFetchData(context, folderEntityID, null, null);
             return  ((ITaskTypeService)(this)).EndFetchData(inValue);
         }
@@ -150,7 +148,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
             ((ITaskTypeService)(this)).EndDeleteFolderWithData(inValue);
         }
         
-        public virtual void SaveFolderWithData(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string folderEntityID, Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeData data) {
+        public virtual void SaveFolderWithData(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string folderEntityID, Decisions.TaskTracking.Service.Task.TaskTypeData data) {
             System.IAsyncResult inValue = ((ITaskTypeService)(this)).BeginSaveFolderWithData(context, folderEntityID, data, null, null);
             ((ITaskTypeService)(this)).EndSaveFolderWithData(inValue);
         }

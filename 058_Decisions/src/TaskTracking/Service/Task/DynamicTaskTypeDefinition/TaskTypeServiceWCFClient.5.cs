@@ -1,6 +1,4 @@
 namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition{
-	[System.Diagnostics.DebuggerStepThroughAttribute()]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 	public partial class TaskTypeServiceWCFClient : System.ServiceModel.ClientBase<Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskTypeService>, Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskTypeService {
 		private partial class TaskTypeServiceClientChannel : System.ServiceModel.ClientBase<Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskTypeService>.ChannelBase<Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskTypeService>, Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskTypeService {
 			public TorveNor.ServiceLayer.Services.Folder.FolderForTree[] EndGetMyFavoritesForTree(System.IAsyncResult result) {

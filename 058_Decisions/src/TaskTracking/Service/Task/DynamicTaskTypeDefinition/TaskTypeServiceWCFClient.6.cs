@@ -5,8 +5,6 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
     using System.ServiceModel;
 
     
-    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [DebuggerStepThroughAttribute()]
     public partial class TaskTypeServiceWCFClient : System.ServiceModel.ClientBase<ITaskTypeService>, ITaskTypeService
     {
         

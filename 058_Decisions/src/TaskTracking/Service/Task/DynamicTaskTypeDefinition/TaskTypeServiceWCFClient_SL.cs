@@ -391,7 +391,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
             /// This operation names its first parameter context rather than userContext. It still
             /// occupies slot 0 like the user context of every other call.
             /// </summary>
-            public System.IAsyncResult BeginCreate(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string name, string description, string parentFolderID, Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeData data, System.AsyncCallback callback, object asyncState) {
+            public System.IAsyncResult BeginCreate(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string name, string description, string parentFolderID, Decisions.TaskTracking.Service.Task.TaskTypeData data, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[5];
                 _args[0] = context;
                 _args[1] = name;
@@ -425,9 +425,9 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
             /// <summary>
             /// The reply is cast to TaskTypeData. A null reply stays null.
             /// </summary>
-            public Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeData EndFetchData(System.IAsyncResult result) {
+            public Decisions.TaskTracking.Service.Task.TaskTypeData EndFetchData(System.IAsyncResult result) {
                 object[] _args = new object[0];
-                Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeData _result = ((Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeData)(base.EndInvoke("FetchData", _args, result)));
+                Decisions.TaskTracking.Service.Task.TaskTypeData _result = ((Decisions.TaskTracking.Service.Task.TaskTypeData)(base.EndInvoke("FetchData", _args, result)));
                 return _result;
             }
             
@@ -455,7 +455,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition {
             /// <summary>
             /// Three slots: context, folderEntityID and data, in that order.
             /// </summary>
-            public System.IAsyncResult BeginSaveFolderWithData(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string folderEntityID, Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.TaskTypeData data, System.AsyncCallback callback, object asyncState) {
+            public System.IAsyncResult BeginSaveFolderWithData(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string folderEntityID, Decisions.TaskTracking.Service.Task.TaskTypeData data, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
                 _args[0] = context;
                 _args[1] = folderEntityID;

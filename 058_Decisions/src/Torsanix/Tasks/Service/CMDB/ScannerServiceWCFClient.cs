@@ -480,13 +480,13 @@ namespace Decisions.Tasks.Service.CMDB {
         /// so the cast below depends on this method being used only as that callback.
         /// </summary>
         private void OnOpenCompleted(object state) {
-            // When s is null, the completion is dropped, and so is any open error held in e.Error.
-            if ((this.s != null)) {
+            // When OpenCompleted is null, the completion is dropped, and so is any open error held in e.Error.
+            if ((this.OpenCompleted != null)) {
                 System.ServiceModel.ClientBase<IScannerService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IScannerService>.InvokeAsyncCompletedEventArgs)(state));
                 // Only Error, Cancelled and UserState are forwarded. Results is not, since
                 // OnEndOpen always returns null. UserState is the object given to
                 // OpenAsync(object), or null from the parameterless overload.
-                this.s(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.OpenCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -540,10 +540,10 @@ namespace Decisions.Tasks.Service.CMDB {
         /// InvokeAsync, and the callback runs on the captured synchronization context.
         /// </summary>
         private void OnCloseCompleted(object state) {
-            // When t is null, close completion and any close error are dropped.
-            if ((this.t != null)) {
+            // When CloseCompleted is null, close completion and any close error are dropped.
+            if ((this.CloseCompleted != null)) {
                 System.ServiceModel.ClientBase<IScannerService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IScannerService>.InvokeAsyncCompletedEventArgs)(state));
-                this.t(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.CloseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

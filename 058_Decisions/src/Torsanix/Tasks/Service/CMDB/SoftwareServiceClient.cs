@@ -8,6 +8,7 @@ using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;
 using System.ServiceModel;
 using TorveNor.SL;
+using ServiceClientFactory = TorveNor.SL.ServiceClientFactory;
 
 namespace Decisions.Tasks.Service.CMDB {
 #region service client

@@ -49,6 +49,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
         {
             // call base.Initialize on BaseExtensibleFolderService
             base.Initialize();
+            CreateSystemFolders();
         }
         
         public TaskState GetDefaultTaskState(AbstractUserContext userContext, string taskTypeId)

@@ -35,5 +35,9 @@ namespace TorveNor.Design.Flow.Service.Execution
 
         [DataMember]
         public string FlowTrackingId { get; set; }
+
+        /// <summary>The run of the step that waits (a form's step: the form's screens ask the server about it; added by issue 19).</summary>
+        [DataMember]
+        public string StepTrackingId { get; set; }
     }
 }

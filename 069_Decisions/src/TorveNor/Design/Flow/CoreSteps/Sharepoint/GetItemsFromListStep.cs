@@ -19,7 +19,7 @@ namespace TorveNor.Design.Flow.CoreSteps.Sharepoint
     /// start position and hands back the position to pass into the next call.
     /// </summary>
     [Writable]
-    public class GetItemsFromListStep : BaseSharePointListStep, ISyncStep, IDataProducer, IValidationSource
+    public partial class GetItemsFromListStep : BaseSharePointListStep, ISyncStep, IDataProducer, IValidationSource
     {
         public const string PATH_ERROR = "Error";
         public const string PATH_SUCCESS = "Success";

@@ -10,7 +10,6 @@ using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Properties;
-using Decisions.Common;
 using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.ConfigurationStorage;
 using Amazon;

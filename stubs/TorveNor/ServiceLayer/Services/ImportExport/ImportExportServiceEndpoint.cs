@@ -1,0 +1,36 @@
+// Stand-in for the hosting of the platform's import/export service as "ImportExportService".
+using System.Linq;
+using TorveNor.Data.DataTypes;
+using TorveNor.Data.ORMapper;
+using TorveNor.ServiceLayer.Utilities;
+
+namespace TorveNor.ServiceLayer.Services.ImportExport
+{
+    /// <summary>
+    /// The import of an export file into a folder (ImportExportService.Import) over WCF. When every
+    /// entity of the file is stored already with the same values the import is not necessary and
+    /// stores nothing.
+    /// </summary>
+    [AutoRegisterService("ImportExportService", typeof(IImportExportService))]
+    public class ImportExportServiceEndpoint : IImportExportService
+    {
+        public ImportResult ImportEntityInFolder(AbstractUserContext userContext, byte[] data, string folderId)
+        {
+            object[] entities = EntitySerializer.Deserialize(data);
+            DynamicORM orm = new DynamicORM();
+            bool unchanged = entities.Length > 0 && entities.All(entity =>
+            {
+                object stored = orm.Fetch(entity.GetType(), System.Convert.ToString(ORMEntityKey.Get(entity)));
+                return stored != null && EntitySerializer.Serialize(new[] { stored }).SequenceEqual(EntitySerializer.Serialize(new[] { entity }));
+            });
+            string entityId = entities.Length == 0 ? null : System.Convert.ToString(ORMEntityKey.Get(entities[0]));
+            if (unchanged)
+                return new ImportResult { Result = ImportResults.ImportNotNecessary, EntityId = entityId, ImportedEntityIds = new string[0], Errors = new string[0] };
+            ImportResult result = ImportExportService.Instance.Import(userContext, new[] { new FileData("import" + EntitySerializer.FILE_EXTENSION, data) }, folderId, ImportOptions.NoOptions);
+            result.Result = ImportResults.ImportSuccessfull;
+            result.EntityId = entityId;
+            result.Errors = new string[0];
+            return result;
+        }
+    }
+}

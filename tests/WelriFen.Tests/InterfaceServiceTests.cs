@@ -1,0 +1,69 @@
+using System.Linq;
+using NUnit.Framework;
+using TorveNor.Data.DataTypes;
+using TorveNor.ServiceLayer.Services.Folder;
+using TorveNor.ServiceLayer.Utilities;
+using WelriFen.DataStorage;
+using WelriFen.Emitters;
+
+namespace WelriFen.Tests
+{
+    /// <summary>The interface service, hosted over WCF and called through the module's own client (051).</summary>
+    [TestFixture]
+    public class InterfaceServiceTests
+    {
+        [Test]
+        public void An_interface_is_created_found_by_name_disabled_and_enabled()
+        {
+            string id = Interfaces.Create("Admissions");
+            Interfaces.AddFileEmitter(id);
+            HL7InterfaceServiceClient client = Interfaces.Client;
+            string name = FolderService.Instance.GetByID(new SystemUserContext(), id).EntityName;
+            Assert.That(client.GetInterfaceIdByName(Interfaces.Session, name), Is.EqualTo(id));
+
+            client.DisableInterface(Interfaces.Session, id);
+            Assert.That(client.GetInterfaceByName(Interfaces.Session, name).Enabled, Is.False);
+            Assert.That(FolderService.Instance.GetByID(new SystemUserContext(), id).State, Is.EqualTo("Disabled"));
+            Assert.That(FolderService.Instance.GetByID(new SystemUserContext(), id).GetEntitiesOfType<FileEmitter>().Single().Enabled, Is.False, "its emitters are turned off with it");
+
+            client.EnableInterface(Interfaces.Session, id);
+            Assert.That(client.GetInterfaceByName(Interfaces.Session, name).Enabled, Is.True);
+            Assert.That(FolderService.Instance.GetByID(new SystemUserContext(), id).GetEntitiesOfType<FileEmitter>().Single().Enabled, Is.True);
+        }
+
+        [Test]
+        public void A_message_from_a_flow_is_stored_processed_and_emitted()
+        {
+            string id = Interfaces.Create("Lab");
+            string outFolder = Interfaces.AddFileEmitter(id);
+            string flowId = Interfaces.Data(id).ProcessingFlow;
+
+            Interfaces.Client.ProcessTextEnvelopeFromFlow(Interfaces.Session, id, Interfaces.LabResult, flowId, "from a test", ProcessingStage.PreProcessing,
+                new[] { new SimpleKeyValuePair("Ward", "4B") });
+
+            HL7Platform.WaitFor(() => Interfaces.Files(outFolder).Length == 1, "the emitted message");
+            StringAssert.StartsWith("MSH|^~\\&|LAB|NORTH|EHR|NORTH|", Interfaces.Files(outFolder)[0]);
+            StringAssert.Contains("OBX|2|NM|HGB^Hemoglobin||13.9|g/dL", Interfaces.Files(outFolder)[0]);
+            HL7ReceivedMessageHeader header = Interfaces.Received(id).Single();
+            Assert.That(new[] { header.SourceId, header.SourceDescription, header.SourceType.ToString() }, Is.EqualTo(new[] { flowId, "from a test", "Flow" }));
+            Assert.That(header.Status, Is.EqualTo("Received"));
+        }
+
+        [Test]
+        public void A_received_message_is_updated_and_reprocessed_through_the_service()
+        {
+            string id = Interfaces.Create("Reprocess");
+            string outFolder = Interfaces.AddFileEmitter(id);
+            Interfaces.Client.ProcessTextEnvelopeFromFlow(Interfaces.Session, id, Interfaces.Admission, Interfaces.Data(id).ProcessingFlow, "first", ProcessingStage.PreProcessing, null);
+            HL7Platform.WaitFor(() => Interfaces.Files(outFolder).Length == 1, "the first emission");
+            HL7ReceivedMessageHeader header = Interfaces.Received(id).Single();
+
+            Interfaces.Client.UpdateReceivedMessageData(Interfaces.Session, header.Id, Interfaces.Admission.Replace("ROE^JANE", "ROE^JOAN"));
+            Interfaces.Client.ReProcessReceivedHeader(Interfaces.Session, id, header.Id, ProcessingStage.PreProcessing);
+
+            HL7Platform.WaitFor(() => Interfaces.Files(outFolder).Length == 2, "the second emission");
+            Assert.That(Interfaces.Files(outFolder).Count(f => f.Contains("ROE^JOAN")), Is.EqualTo(1));
+            Assert.That(Interfaces.Received(id).Single().Id, Is.EqualTo(header.Id), "reprocessing stores no new message");
+        }
+    }
+}
