@@ -5,14 +5,13 @@ using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Services.Folder.Attribute;
 using TorveNor.Utilities;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit;
 using NUnit.Framework;
-using TorveNor.Design.ObjectPersistence.Classifications;
 using TorveNor;
 using TorveNor.Data.ORMapper;
+using TorveNor.ServiceLayer.Utilities;
 
 namespace JaltaTec.UnitTests.TestInfrastructure
 {

@@ -1,5 +1,4 @@
 using TorveNor.Data.ORMapper;
-using TorveNor.Design.Flow.Navigation;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Groups;
 using TorveNor.ServiceLayer.Utilities;

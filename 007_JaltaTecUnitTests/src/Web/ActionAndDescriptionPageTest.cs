@@ -28,7 +28,7 @@ namespace JaltaTec.UnitTests.Web
 
 	    private const string ENTITY_TYPE_NAME = "TorveNor.ServiceLayer.Services.Portal.PortalSettings";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -9,7 +9,6 @@ using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 using OpenQA.Selenium.Support.UI;
-using UTDataTypes2;
 
 namespace JaltaTec.UnitTests.Web
 {
@@ -21,7 +20,7 @@ namespace JaltaTec.UnitTests.Web
 	[SuppressMessage("ReSharper", "InconsistentNaming")]
     internal class ActionLocationsWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

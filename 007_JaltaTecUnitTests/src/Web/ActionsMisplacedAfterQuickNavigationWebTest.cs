@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web
 	[TestFixture]
 	class ActionsMisplacedAfterQuickNavigationWebTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web
         /// <summary>
         /// Checks once per fixture that Selenium is configured before any test runs.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

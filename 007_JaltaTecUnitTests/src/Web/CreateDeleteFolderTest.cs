@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class CreateDeleteFolderTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -29,7 +29,7 @@ namespace JaltaTec.UnitTests.Web
                 driver =>
                     {
                         // These tests are marked missing on Internet Explorer rather than run.
-                        if (driver.Capabilities.BrowserName.Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
+                        if (driver.Capabilities.GetBrowserName().Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
                         {
                             FrameworkUnitTestAssertion.AssertTestMissing("Test missing for IE.");    
                         }
@@ -88,7 +88,7 @@ namespace JaltaTec.UnitTests.Web
             WebTestRunner.LoginUserAndRunTest(
                 driver =>
                     {
-                        if (driver.Capabilities.BrowserName.Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
+                        if (driver.Capabilities.GetBrowserName().Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
                         {
                             FrameworkUnitTestAssertion.AssertTestMissing("Test missing for IE.");    
                         }
@@ -113,7 +113,7 @@ namespace JaltaTec.UnitTests.Web
             WebTestRunner.LoginUserAndRunTest(
                 driver =>
                     {
-                        if (driver.Capabilities.BrowserName.Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
+                        if (driver.Capabilities.GetBrowserName().Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
                         {
                             FrameworkUnitTestAssertion.AssertTestMissing("Test missing for IE.");
                         }

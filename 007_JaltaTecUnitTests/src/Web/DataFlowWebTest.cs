@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     class DataFlowWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before every test in the fixture, so none of them starts when Selenium is

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web
 	[TestFixture]
 	internal class DesignerPagingTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

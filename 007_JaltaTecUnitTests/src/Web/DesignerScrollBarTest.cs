@@ -8,9 +8,8 @@ using NUnit.Framework;
 using OpenQA.Selenium.Remote;
 using TorveNor;
 using TorveNor.Utilities.FrameworkUnitTests;
-using MultiTenantTesting;
 using OpenQA.Selenium.Firefox;
-using TestHelper = JaltaTec.UnitTests.Web.TestHelper;
+using TestHelper = JaltaTec.UnitTests.Web.WebTestsHelper;
 
 namespace JaltaTec.UnitTests.Web{
     /// <summary>
@@ -23,7 +22,7 @@ namespace JaltaTec.UnitTests.Web{
         /// NUnit runs this once for the whole fixture, so the configuration check runs before the
         /// first test and is not repeated for each one.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init(){
             WebTestsHelper.CheckIfSelenimumIsConfigured();
         }

@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class DigitsEditorWebtest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -8,9 +8,8 @@ using NUnit.Framework;
 using OpenQA.Selenium.Remote;
 using TorveNor;
 using TorveNor.Utilities.FrameworkUnitTests;
-using MultiTenantTesting;
 using OpenQA.Selenium.Firefox;
-using TestHelper = JaltaTec.UnitTests.Web.TestHelper;
+using TestHelper = JaltaTec.UnitTests.Web.WebTestsHelper;
 
 namespace JaltaTec.UnitTests.Web{
     /// <summary>
@@ -19,7 +18,7 @@ namespace JaltaTec.UnitTests.Web{
     /// </summary>
     [TestFixture]
     public class DynamicDataGridPortalSettingTest{
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init(){
             WebTestsHelper.CheckIfSelenimumIsConfigured();
         }

@@ -7,9 +7,8 @@ using NUnit.Framework;
 using OpenQA.Selenium.Remote;
 using TorveNor;
 using TorveNor.Utilities.FrameworkUnitTests;
-using MultiTenantTesting;
 using OpenQA.Selenium.Firefox;
-using TestHelper = JaltaTec.UnitTests.Web.TestHelper;
+using TestHelper = JaltaTec.UnitTests.Web.WebTestsHelper;
 
 namespace JaltaTec.UnitTests.Web{
     /// <summary>
@@ -18,7 +17,7 @@ namespace JaltaTec.UnitTests.Web{
     /// </summary>
     [TestFixture]
     internal class DynamicDataGridPortelSettingTest{
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init(){
             WebTestsHelper.CheckIfSelenimumIsConfigured();
         }

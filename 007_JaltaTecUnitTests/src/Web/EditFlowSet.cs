@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class EditFlowSet
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class ErroDialogFlowWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Stops the whole fixture before any test runs when Selenium is not configured, so

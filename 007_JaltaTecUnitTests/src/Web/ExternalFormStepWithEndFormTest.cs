@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web
         /// ID of the flow that is opened directly through the run-flow page.
         /// </summary>
         private const string EXTERNAL_FORM_STEP_WITH_END_FORM_FLOW = "d3dcfa7f-65b7-11e5-ad78-902b34b80ee3";
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web
         /// ID of the flow that is opened directly through the run-flow page.
         /// </summary>
         private const string EXTERNAL_FORM_STEP_WITH_NATIVE_FORM_FLOW = "7cab1e8d-75e8-462c-81e8-0099052b455d";
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     class FavoriteActionWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

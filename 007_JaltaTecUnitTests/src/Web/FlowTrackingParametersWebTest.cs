@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web {
 	[FrameworkUnitTestCategory("Smoke Test", "Flow", "Flow Tracking Parameter", "Step Tracking Ids In Url")]
 	[TestFixture]
 	class FlowTrackingParametersWebTest {
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init() {
 			// Check if selenium grid is active and browser opened.  
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

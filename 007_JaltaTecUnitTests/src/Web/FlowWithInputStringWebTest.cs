@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web
     public class FlowWithInputStringWebTest
     {
         /// <summary> Is called before the execution of the test cases of this class.</summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void  Init()
         {
             // Runs once before any test in this fixture so the browser tests fail early if

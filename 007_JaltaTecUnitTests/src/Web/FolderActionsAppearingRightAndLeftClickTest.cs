@@ -2,7 +2,6 @@ using System;
 using NUnit.Framework;
 using OpenQA.Selenium.Support.UI;
 using OpenQA.Selenium.Remote;
-using JaltaTec.UnitTests.Web.Constant;
 using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
@@ -17,7 +16,7 @@ namespace JaltaTec.UnitTests.Web
      [TestFixture]
     class FolderActionsAppearingRightAndLeftClickTest
     {
-         [TestFixtureSetUp]
+         [OneTimeSetUp]
          public void Init()
          {
              

@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web
 	[TestFixture]
 	internal class FolderActionsTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

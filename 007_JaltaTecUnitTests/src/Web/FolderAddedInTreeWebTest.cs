@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class FolderAddedInTreeWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so a missing Selenium setup stops the run
@@ -36,7 +36,7 @@ namespace JaltaTec.UnitTests.Web
              driver =>
                  {
                      // Under Internet Explorer the test is reported as missing instead of run.
-                     if (driver.Capabilities.BrowserName.Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
+                     if (driver.Capabilities.GetBrowserName().Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
                      {
                          // IE 11 is flakey when using the top-level cssSelector buttons... not sure why right now.
                          FrameworkUnitTestAssertion.AssertTestMissing("Test missing for IE.");

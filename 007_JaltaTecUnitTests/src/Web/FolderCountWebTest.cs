@@ -11,7 +11,7 @@ using TorveNor.Data.ORMapper;
 
 namespace JaltaTec.UnitTests.Web { 
 	public class FolderCountWebTest {
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init() {
 			// Check if selenium grid is active and browser opened.  
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -25,7 +25,7 @@ namespace JaltaTec.UnitTests.Web
 
         #endregion
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -11,7 +11,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     internal class GroupActionsOnReportWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Setup()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

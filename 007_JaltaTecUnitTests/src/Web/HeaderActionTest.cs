@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web
 	[TestFixture]
 	class HeaderActionTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

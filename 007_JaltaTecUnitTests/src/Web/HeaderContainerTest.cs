@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web
         /// <summary>
         /// This method is used to initialize Selenium and Drivers.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -51,7 +51,7 @@ namespace JaltaTec.UnitTests.Web
                 WebElementHelper.CheckVisibility(wait, "div#spinner");
 
                 //Get form having value of attribute showing as 'form'.
-                IWebElement formElement = driver.GetElementByCssSelector(wait, "div[showing=form]", false);
+                IWebElement formElement = wait.GetElementByCssSelector("div[showing=form]", false);
                 IWebElement gridContainer = wait.UntilWithoutTimeout(d =>
                 {
                     if (formElement.Displayed && formElement.Enabled)
@@ -110,7 +110,7 @@ namespace JaltaTec.UnitTests.Web
                 WebElementHelper.CheckVisibility(wait, "div#spinner");
 
                 //Get form having value of attribute showing as 'form'.
-                IWebElement formElement = driver.GetElementByCssSelector(wait, "div[showing=form]", false);
+                IWebElement formElement = wait.GetElementByCssSelector("div[showing=form]", false);
                 IWebElement gridContainer = wait.UntilWithoutTimeout(d =>
                 {
                     if (formElement.Displayed && formElement.Enabled)

@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web
 	[TestFixture]
 	public class HiddenFolderSelectionWebTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

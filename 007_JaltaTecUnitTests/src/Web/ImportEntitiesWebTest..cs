@@ -47,7 +47,7 @@ namespace JaltaTec.UnitTests.Web
         /// Runs once before all tests in the fixture, so the Selenium check and the base URL lookup
         /// are not repeated for each test.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -91,7 +91,7 @@ namespace JaltaTec.UnitTests.Web
                     WebDriverWait noTimeOutWebDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(3));
                     // The Start page link is visible only while the folder has no items, so its
                     // absence shows the import landed in this folder.
-                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", throwException: false);
+                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(startPage, "Fail : Start page on folder still visible even after flow entity is imported on the folder.");
 
                     // The portal's own navigation state is read through script. A folder with
@@ -103,7 +103,7 @@ namespace JaltaTec.UnitTests.Web
 
                     // The imported row is expected to be highlighted (ui-state-highlight). A plain
                     // row with the same name would not satisfy this selector.
-                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr.ui-state-highlight td a:contains('Sync Flow For Import')", throwException: false);
+                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr.ui-state-highlight td a:contains('Sync Flow For Import')", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importedEntity, "Fail : Imported entity does not found on list page.");
                 }
                 finally
@@ -140,7 +140,7 @@ namespace JaltaTec.UnitTests.Web
                 FrameworkUnitTestAssertion.AssertNotNull(newAddedFolder, string.Format("Fail : 'Import Test Folder' folder not visible in folder tree."));
                 // The more-link is searched inside the folder node itself, so the action menu that
                 // opens belongs to this folder and not to another tree node.
-                IWebElement folderMoreLinkElement = waitableDriver.GetElementByCssSelector(newAddedFolder, "div.jstree-node-container.firstchild a.jstree-more-link", throwException: false);
+                IWebElement folderMoreLinkElement = waitableDriver.GetElementByCssSelector(newAddedFolder, "div.jstree-node-container.firstchild a.jstree-more-link", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(folderMoreLinkElement, "Fail : Unable to find folder node on ");
                 folderMoreLinkElement.Click();
 
@@ -157,12 +157,12 @@ namespace JaltaTec.UnitTests.Web
                 // submenu item is not clickable by the driver.
                 driver.ExecuteScript(@"$('.temparory_sub_menu_container li a span.Action-text-center').filter(function(){return $.trim($(this).html())=='Import'}).click()");
                 IWebElement importEntitiesDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import Entities");
-                IWebElement importButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Import)", throwException: false);
+                IWebElement importButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Import)", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(importButton, "Fail : Import button on 'Import Entities' dialog does not found.");
                 // Pressing Import with no file uploaded must mark the upload control with
                 // validation-issues. That class is the only thing this test checks.
                 importButton.Click();
-                IWebElement fileUploadSilverElement = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "[data-component-name='SilverFileUpload'].validation-issues", throwException: false);
+                IWebElement fileUploadSilverElement = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "[data-component-name='SilverFileUpload'].validation-issues", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(fileUploadSilverElement, "Fail : Validation on file upload element does not found on 'Import Entities' dialog.");
             }, null, true, null, "admin@portal.example", "admin");
         }
@@ -202,7 +202,7 @@ namespace JaltaTec.UnitTests.Web
                     ImportItemWithResolution(waitableDriver, driver, expectedIssueValue, "Move To Current Folder", "ApplyToSimilar");
 
                     IWebElement confirmDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Submit Form");
-                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", throwException: false);
+                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(okButton, "Fail : Ok button on submit form dialog.");
                     okButton.Click();
 
@@ -212,7 +212,7 @@ namespace JaltaTec.UnitTests.Web
 
 
                     IWebElement entitiesImportDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import");
-                    IWebElement importOkButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Ok)", throwException: false);
+                    IWebElement importOkButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Ok)", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importOkButton, "Fail : Ok button on 'Import' dialog does not found.");
                     importOkButton.Click();
 
@@ -223,7 +223,7 @@ namespace JaltaTec.UnitTests.Web
                     WebDriverWait noTimeOutWebDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(2));
                     // The vi-bl-error class marks the grid as having unresolved issues. Its
                     // absence means every item now has a resolution.
-                    IWebElement validationStateDataGrid = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", throwException: false);
+                    IWebElement validationStateDataGrid = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(validationStateDataGrid, "Fail : Validation on data grid control found on import entities dialog even after resolving all the issues.");
 
                     ImportUploadedFile(waitableDriver, driver);
@@ -232,7 +232,7 @@ namespace JaltaTec.UnitTests.Web
                     WebElementHelper.CheckDesignerNotSupportedWarningDialog(waitableDriver, driver);
                     // This reuses the 2 second wait for an absence check. The page has just
                     // reloaded, so the Start page link may simply not have rendered yet.
-                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", throwException: false);
+                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(startPage, "Fail : Start page on folder still visible even after flow entity is imported on the folder.");
 
                     string currentPageName = (driver.ExecuteScript("return Decisions.Navigation.currentPageName")) as string;
@@ -241,7 +241,7 @@ namespace JaltaTec.UnitTests.Web
 
                     // The entity is looked up by its display name, which comes from the package
                     // and must stay in step with IMPORT_ASYNC_FLOW_ID.
-                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr.ui-state-highlight td a:contains('Async Imported Flow')", throwException: false);
+                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr.ui-state-highlight td a:contains('Async Imported Flow')", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importedEntity, "Fail : Imported entity does not found on list page.");
 
                 }
@@ -285,13 +285,13 @@ namespace JaltaTec.UnitTests.Web
                     WebElementHelper.DetectLoadingOverlay(waitableDriver, "div.ui-dialog-content-overlay");
 
                     IWebElement entitiesImportDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import");
-                    IWebElement importOkButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Ok)", throwException: false);
+                    IWebElement importOkButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Ok)", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importOkButton, "Fail : Ok button does not found on 'Import' dialog.");
                     importOkButton.Click();
 
                     // With the 60 second wait, the grid must still show errors because the flow
                     // was not covered by the single Apply.
-                    IWebElement validationStateDataGrid = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", throwException: false);
+                    IWebElement validationStateDataGrid = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(validationStateDataGrid, "Fail : Data grid control with validation does not found on import entities dialog.");
 
                     // The expected text is rebuilt for the flow. It keeps the same parent folder
@@ -300,7 +300,7 @@ namespace JaltaTec.UnitTests.Web
                     expectedIssueValue = string.Format("{0}'s Parent Folder {1} with ID {2} not found", entityName, parentFolderName, parentFolderId);
                     // This picks the remaining unresolved row by its name in the grid body, so
                     // that row can be selected before resolving it.
-                    IWebElement unResolvedEntity = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error .ui-jqgrid-btable td:contains('Async Imported Flow')", throwException: false);
+                    IWebElement unResolvedEntity = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error .ui-jqgrid-btable td:contains('Async Imported Flow')", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(unResolvedEntity, "Fail : The unresolved entity 'Async Imported Flow' does not found on 'Import Entities' dialog.");
 
                     WebElementHelper.ExecuteClickEvent(unResolvedEntity, driver);
@@ -312,21 +312,21 @@ namespace JaltaTec.UnitTests.Web
                     WebElementHelper.DetectLoadingOverlay(waitableDriver, "div.ui-dialog-content-overlay");
 
                     entitiesImportDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import");
-                    importOkButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Ok)", throwException: false);
+                    importOkButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Ok)", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importOkButton, "Fail : Ok button does not found on 'Import' dialog.");
                     importOkButton.Click();
 
                     WebElementHelper.DetectLoadingOverlay(waitableDriver, "div.ui-dialog-content-overlay");
 
                     WebDriverWait noTimeOutWebDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(2));
-                    validationStateDataGrid = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", throwException: false);
+                    validationStateDataGrid = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(validationStateDataGrid, "Fail : Validation on data grid control found on import entities dialog even after resolving all the issues.");
 
                     ImportUploadedFile(waitableDriver, driver);
 
                     driver.Navigate().Refresh();
                     WebElementHelper.CheckDesignerNotSupportedWarningDialog(waitableDriver, driver);
-                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", throwException: false);
+                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(startPage, "Fail : Start page on folder still visible even after flow entity is imported on the folder.");
 
                     string currentPageName = (driver.ExecuteScript("return Decisions.Navigation.currentPageName")) as string;
@@ -335,7 +335,7 @@ namespace JaltaTec.UnitTests.Web
 
                     // This selector does not require the highlighted class, only a visible row
                     // with the name.
-                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr td a:contains('Async Imported Flow'):visible", throwException: false);
+                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr td a:contains('Async Imported Flow'):visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importedEntity, "Fail : Imported entity does not found on list page.");
                 }
                 finally
@@ -372,7 +372,7 @@ namespace JaltaTec.UnitTests.Web
                     ImportItemWithResolution(waitableDriver, driver, expectedIssueValue, "Move To Folder", "ApplyToSimilar");
 
                     IWebElement confirmDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Submit Form");
-                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", throwException: false);
+                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(okButton, "Fail : Ok button on submit form dialog.");
                     okButton.Click();
 
@@ -380,20 +380,20 @@ namespace JaltaTec.UnitTests.Web
                     IWebElement entitiesImportDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import");
                     // My Designs is found by an id prefix, because the rendered anchor id carries
                     // extra text after MY__DESIGNS__FOLDER__ID.
-                    IWebElement myDesignFolder = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "a[id^='MY__DESIGNS__FOLDER__ID']", throwException: false);
+                    IWebElement myDesignFolder = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "a[id^='MY__DESIGNS__FOLDER__ID']", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(myDesignFolder, "Fail : 'My Design' folder does not found on the import dialog.");
                     myDesignFolder.Click();
 
                     // After a target folder is chosen, this Apply is on the folder picker in the
                     // Import dialog, separate from the resolution Apply.
-                    IWebElement applyButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, string.Format("button[value=Apply]"), throwException: false);
+                    IWebElement applyButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, string.Format("button[value=Apply]"), assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(applyButton, "Fail : Apply button element does not found on the 'Import' dialog");
                     applyButton.Click();
 
                     WebElementHelper.DetectLoadingOverlay(waitableDriver, "div.ui-dialog-content-overlay");
 
                     entitiesImportDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import");
-                    IWebElement okButton1 = waitableDriver.GetElementByCssSelector(entitiesImportDialog, string.Format("button[value=Ok]"), throwException: false);
+                    IWebElement okButton1 = waitableDriver.GetElementByCssSelector(entitiesImportDialog, string.Format("button[value=Ok]"), assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(okButton1, "Fail : Ok button  does not found on the 'Import' dialog");
                     okButton1.Click();
 
@@ -408,7 +408,7 @@ namespace JaltaTec.UnitTests.Web
 
                     // The tile is matched by its entityid attribute, not by its name, so a renamed
                     // entity would still be found.
-                    IWebElement tileElement = waitableDriver.GetElementByCssSelector(string.Format(".designerItem[entityid='{0}']", IMPORT_ASYNC_FLOW_ID), throwException: false);
+                    IWebElement tileElement = waitableDriver.GetElementByCssSelector(string.Format(".designerItem[entityid='{0}']", IMPORT_ASYNC_FLOW_ID), assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(tileElement, "Fail : Imported entity does not found on tiles page.");
 
                 }
@@ -448,7 +448,7 @@ namespace JaltaTec.UnitTests.Web
                     ValidationOnImportEntities(waitableDriver, driver, "2", false);
 
                     IWebElement importEntitiesDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import Entities");
-                    IWebElement uploadAnotherFileButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Upload Another File)", throwException: false);
+                    IWebElement uploadAnotherFileButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Upload Another File)", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(uploadAnotherFileButton, "Fail : 'Upload Another File' does not found on the 'Import Entities' dialog.");
 
                     // A script-driven click is used here, through the helper, instead of
@@ -468,7 +468,7 @@ namespace JaltaTec.UnitTests.Web
                     ImportItemWithResolution(waitableDriver, driver, expectedIssueValue, "Exclude From Import", "ApplyToSimilar");
 
                     IWebElement confirmDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Submit Form");
-                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", throwException: false);
+                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(okButton, "Fail : Ok button on submit form dialog.");
                     okButton.Click();
 
@@ -481,14 +481,14 @@ namespace JaltaTec.UnitTests.Web
                     WebElementHelper.DetectLoadingOverlay(waitableDriver, "#loading-overlay");
 
                     WebDriverWait noTimeOutWebDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(3));
-                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", throwException: false);
+                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(startPage, "Fail : Start page on folder still visible even after flow entity is imported on the folder.");
 
                     string currentPageName = (driver.ExecuteScript("return Decisions.Navigation.currentPageName")) as string;
                     FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(currentPageName) && currentPageName.IndexOf("List", StringComparison.OrdinalIgnoreCase) > -1,
                         string.Format("Fail : Current page name does not matched. Expected is 'List' and actual is '{0}'.", currentPageName));
 
-                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr.ui-state-highlight td a:contains('Sync Flow For Import')", throwException: false);
+                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr.ui-state-highlight td a:contains('Sync Flow For Import')", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importedEntity, "Fail : Imported entity does not found on list page.");
 
                 }
@@ -535,14 +535,14 @@ namespace JaltaTec.UnitTests.Web
                     ImportItemWithResolution(waitableDriver, driver, expectedIssueValue, "Move To Current Folder", "ApplyToSimilar");
 
                     IWebElement confirmDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Submit Form");
-                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", throwException: false);
+                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(okButton, "Fail : Ok button on submit form dialog.");
                     okButton.Click();
 
                     WebElementHelper.DetectLoadingOverlay(waitableDriver, "div.ui-dialog-content-overlay");
 
                     IWebElement entitiesImportDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import");
-                    IWebElement importOkButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Ok)", throwException: false);
+                    IWebElement importOkButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Ok)", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importOkButton, "Fail : Ok button on 'Import' dialog does not found.");
                     // The Ok click is sent by script, scoped to the dialog whose title contains
                     // "Import". The element found above is used only to assert that the button
@@ -552,7 +552,7 @@ namespace JaltaTec.UnitTests.Web
                     WebElementHelper.DetectLoadingOverlay(waitableDriver, "div.ui-dialog-content-overlay");
 
                     WebDriverWait noTimeOutWebDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(2));
-                    IWebElement validationStateDataGrid = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", throwException: false);
+                    IWebElement validationStateDataGrid = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(validationStateDataGrid, "Fail : Validation on data grid control found on import entities dialog even after resolving all the issues.");
 
                     ImportUploadedFile(waitableDriver, driver);
@@ -561,19 +561,19 @@ namespace JaltaTec.UnitTests.Web
                     WebElementHelper.CheckDesignerNotSupportedWarningDialog(waitableDriver, driver);
                     // This reuses the 2 second wait for the Start page absence check straight
                     // after the reload.
-                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", throwException: false);
+                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(startPage, "Fail : Start page on folder still visible even after flow entity is imported on the folder.");
 
                     string currentPageName = (driver.ExecuteScript("return Decisions.Navigation.currentPageName")) as string;
                     FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(currentPageName) && currentPageName.IndexOf("List", StringComparison.OrdinalIgnoreCase) > -1,
                         string.Format("Fail : Current page name does not matched. Expected is 'List' and actual is '{0}'.", currentPageName));
 
-                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr td a:contains('Async Imported Flow'):visible", throwException: false);
+                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr td a:contains('Async Imported Flow'):visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importedEntity, "Fail : Imported entity does not found on list page.");
 
                     // Both packages end up in the folder, so both names must appear. All three IDs
                     // are deleted afterwards.
-                    importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr td a:contains('Sync Flow For Import'):visible", throwException: false);
+                    importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr td a:contains('Sync Flow For Import'):visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importedEntity, "Fail : Imported entity does not found on list page.");
                 }
                 finally
@@ -603,7 +603,7 @@ namespace JaltaTec.UnitTests.Web
                     DoFileUpload(waitableDriver, driver, IMPORT_SYNC_FLOW_PATH);
 
                     IWebElement importEntitiesDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import Entities");
-                    IWebElement includeButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Include):visible", throwException: false);
+                    IWebElement includeButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Include):visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(includeButton, "Fail : Include button does not found on the 'Import Entities' dialog.");
                     // Right after upload, an overlay element must sit beside the Include button's
                     // container. UntilWithoutTimeout keeps polling until the script returns an
@@ -618,14 +618,14 @@ namespace JaltaTec.UnitTests.Web
                     });
                     FrameworkUnitTestAssertion.AssertNotNull(importEntityOverlay, "Fail : Overlay on include button does not found.");
 
-                    IWebElement excludeButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Exclude):visible", throwException: false);
+                    IWebElement excludeButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Exclude):visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(excludeButton, "Fail : Exclude button does not found on the 'Import Entities' dialog.");
                     // Pressing Exclude must show a Submit Form confirmation before the change
                     // takes effect.
                     WebElementHelper.ExecuteClickEvent(excludeButton, driver);
 
                     IWebElement confirmDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Submit Form");
-                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", throwException: false);
+                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(okButton, "Fail : Ok button on submit form dialog.");
                     okButton.Click();
 
@@ -640,14 +640,14 @@ namespace JaltaTec.UnitTests.Web
                     });
                     FrameworkUnitTestAssertion.AssertNotNull(importEntityOverlay, "Fail : Overlay on include button does not found.");
 
-                    includeButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Include):visible", throwException: false);
+                    includeButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Include):visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(includeButton, "Fail : Include button does not found on the 'Import Entities' dialog.");
                     // Including the item again restores it, so the import below still brings in
                     // the sync flow.
                     WebElementHelper.ExecuteClickEvent(includeButton, driver);
 
                     confirmDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Submit Form");
-                    okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", throwException: false);
+                    okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(okButton, "Fail : Ok button on submit form dialog.");
                     okButton.Click();
 
@@ -660,14 +660,14 @@ namespace JaltaTec.UnitTests.Web
                     WebElementHelper.DetectLoadingOverlay(waitableDriver, "#loading-overlay");
 
                     WebDriverWait noTimeOutWebDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(3));
-                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", throwException: false);
+                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(startPage, "Fail : Start page on folder still visible even after flow entity is imported on the folder.");
 
                     string currentPageName = (driver.ExecuteScript("return Decisions.Navigation.currentPageName")) as string;
                     FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(currentPageName) && currentPageName.IndexOf("List", StringComparison.OrdinalIgnoreCase) > -1,
                         string.Format("Fail : Current page name does not matched. Expected is 'List' and actual is '{0}'.", currentPageName));
 
-                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr.ui-state-highlight td a:contains('Sync Flow For Import')", throwException: false);
+                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr.ui-state-highlight td a:contains('Sync Flow For Import')", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importedEntity, "Fail : Imported entity does not found on list page.");
 
                 }
@@ -700,7 +700,7 @@ namespace JaltaTec.UnitTests.Web
                     DoFileUpload(waitableDriver, driver, IMPORT_SYNC_FLOW_PATH);
 
                     IWebElement importEntitiesDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import Entities");
-                    IWebElement uploadAnotherFileButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Upload Another File)", throwException: false);
+                    IWebElement uploadAnotherFileButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Upload Another File)", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(uploadAnotherFileButton, "Fail : 'Upload Another File' does not found on the 'Import Entities' dialog.");
 
                     WebElementHelper.ExecuteClickEvent(uploadAnotherFileButton, driver);
@@ -709,7 +709,7 @@ namespace JaltaTec.UnitTests.Web
                     // second, brings the two items with errors.
                     UploadFile(waitableDriver, driver, IMPORT_ASYNC_FLOW_PATH);
                     importEntitiesDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import Entities");
-                    IWebElement onlyWithErrorsCheckBox = waitableDriver.GetElementByCssSelector(importEntitiesDialog, ".dp-check-holder input[type=checkbox]", throwException: false);
+                    IWebElement onlyWithErrorsCheckBox = waitableDriver.GetElementByCssSelector(importEntitiesDialog, ".dp-check-holder input[type=checkbox]", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(onlyWithErrorsCheckBox, "Fail 'Only With Errors' checkbox does not found on the 'Import Entities' dialog.");
 
                     // Ticking Only With Errors should hide rows without issues, such as the sync
@@ -719,13 +719,13 @@ namespace JaltaTec.UnitTests.Web
                     WebDriverWait noTimeOutWebDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(3));
                     // This absence check uses the 3 second wait, so it depends on the grid having
                     // re-rendered within that window after the click.
-                    dataGridWithIssues = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error table.ui-jqgrid-btable tr.jqgrow td:contains(Sync Flow For Import)", throwException: false);
+                    dataGridWithIssues = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error table.ui-jqgrid-btable tr.jqgrow td:contains(Sync Flow For Import)", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(dataGridWithIssues, "Fail : Resolved 'Sync Flow For Import' entity is still visible even after checking the 'Only With Errors' checkbox");
 
-                    dataGridWithIssues = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", throwException: false);
+                    dataGridWithIssues = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(dataGridWithIssues, "Fail : Data grid control with validation does not found on import entities dialog.");
 
-                    dataGridWithIssues = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error table", throwException: false);
+                    dataGridWithIssues = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error table", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(dataGridWithIssues, "Fail : Data grid table does not found on the import entities.");
 
                     // This counts data rows (tr.jqgrow) in the error grid's body table. jQuery's
@@ -736,22 +736,22 @@ namespace JaltaTec.UnitTests.Web
 
                     // The checkbox is looked up again before each click because the dialog may
                     // have re-rendered after the filter change.
-                    onlyWithErrorsCheckBox = waitableDriver.GetElementByCssSelector(importEntitiesDialog, ".dp-check-holder input[type=checkbox]", throwException: false);
+                    onlyWithErrorsCheckBox = waitableDriver.GetElementByCssSelector(importEntitiesDialog, ".dp-check-holder input[type=checkbox]", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(onlyWithErrorsCheckBox, "Fail 'Only With Errors' checkbox does not found on the 'Import Entities' dialog.");
                     // Unticking the box must bring the resolved sync flow back. This is checked
                     // with the 60 second wait, so slow re-rendering still passes.
                     WebElementHelper.ExecuteClickEvent(onlyWithErrorsCheckBox, driver);
 
-                    dataGridWithIssues = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error table.ui-jqgrid-btable tr.jqgrow td:contains(Sync Flow For Import)", throwException: false);
+                    dataGridWithIssues = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error table.ui-jqgrid-btable tr.jqgrow td:contains(Sync Flow For Import)", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(dataGridWithIssues, "Fail : Resolved 'Sync Flow For Import' entity does not visible even after unchecking the 'Only With Errors' checkbox");
 
-                    onlyWithErrorsCheckBox = waitableDriver.GetElementByCssSelector(importEntitiesDialog, ".dp-check-holder input[type=checkbox]", throwException: false);
+                    onlyWithErrorsCheckBox = waitableDriver.GetElementByCssSelector(importEntitiesDialog, ".dp-check-holder input[type=checkbox]", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(onlyWithErrorsCheckBox, "Fail 'Only With Errors' checkbox does not found on the 'Import Entities' dialog.");
                     // The filter is switched on again before resolving, so the rows shown are only
                     // the two issued items.
                     WebElementHelper.ExecuteClickEvent(onlyWithErrorsCheckBox, driver);
 
-                    dataGridWithIssues = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error table.ui-jqgrid-btable tr.jqgrow td:contains(Sync Flow For Import)", throwException: false);
+                    dataGridWithIssues = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error table.ui-jqgrid-btable tr.jqgrow td:contains(Sync Flow For Import)", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(dataGridWithIssues, "Fail : Resolved 'Sync Flow For Import' entity is still visible even after checking the 'Only With Errors' checkbox");
 
                     string parentFolderId = "e6ad1120-ef6d-11e6-9be4-902b34b3f4ae";
@@ -766,7 +766,7 @@ namespace JaltaTec.UnitTests.Web
                     ImportItemWithResolution(waitableDriver, driver, expectedIssueValue, "Move To Current Folder", "ApplyToSimilar");
 
                     IWebElement confirmDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Submit Form");
-                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", throwException: false);
+                    IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(okButton, "Fail : Ok button on submit form dialog.");
                     okButton.Click();
 
@@ -774,20 +774,20 @@ namespace JaltaTec.UnitTests.Web
 
 
                     IWebElement entitiesImportDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import");
-                    IWebElement importOkButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Ok)", throwException: false);
+                    IWebElement importOkButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Ok)", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importOkButton, "Fail : Ok button on 'Import' dialog does not found.");
                     importOkButton.Click();
 
                     WebElementHelper.DetectLoadingOverlay(waitableDriver, "div.ui-dialog-content-overlay");
 
-                    dataGridWithIssues = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", throwException: false);
+                    dataGridWithIssues = noTimeOutWebDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(dataGridWithIssues, "Fail : Validation on data grid control found on import entities dialog even after resolving all the issues.");
 
                     ImportUploadedFile(waitableDriver, driver);
 
                     driver.Navigate().Refresh();
                     WebElementHelper.CheckDesignerNotSupportedWarningDialog(waitableDriver, driver);
-                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", throwException: false);
+                    IWebElement startPage = noTimeOutWebDriver.GetElementByCssSelector("div.CurrentFolderItems a[data-folder-page-name='Start']:visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertIsNull(startPage, "Fail : Start page on folder still visible even after flow entity is imported on the folder.");
 
                     string currentPageName = (driver.ExecuteScript("return Decisions.Navigation.currentPageName")) as string;
@@ -796,10 +796,10 @@ namespace JaltaTec.UnitTests.Web
 
                     // After the import both packages are in the folder, so both names must be
                     // visible.
-                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr td a:contains('Async Imported Flow'):visible", throwException: false);
+                    IWebElement importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr td a:contains('Async Imported Flow'):visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importedEntity, "Fail : Imported entity does not found on list page.");
 
-                    importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr td a:contains('Sync Flow For Import'):visible", throwException: false);
+                    importedEntity = waitableDriver.GetElementByCssSelector("div.reportViewerData tr td a:contains('Sync Flow For Import'):visible", assertNotNull: false);
                     FrameworkUnitTestAssertion.AssertNotNull(importedEntity, "Fail : Imported entity does not found on list page.");
 
                 }
@@ -832,7 +832,7 @@ namespace JaltaTec.UnitTests.Web
 
             IWebElement newAddedFolder = WebElementHelper.GetNewAddedFolderElement(waitableDriver, "Import Test Folder");
             FrameworkUnitTestAssertion.AssertNotNull(newAddedFolder, string.Format("Fail : 'Import Test Folder' folder not visible in folder tree."));
-            IWebElement folderMoreLinkElement = waitableDriver.GetElementByCssSelector(newAddedFolder, "div.jstree-node-container.firstchild a.jstree-more-link", throwException: false);
+            IWebElement folderMoreLinkElement = waitableDriver.GetElementByCssSelector(newAddedFolder, "div.jstree-node-container.firstchild a.jstree-more-link", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(folderMoreLinkElement, "Fail : Unable to find folder node on ");
             folderMoreLinkElement.Click();
 
@@ -861,7 +861,7 @@ namespace JaltaTec.UnitTests.Web
         private void UploadFile(WebDriverWait waitableDriver, RemoteWebDriver driver, string fileName)
         {
             IWebElement importEntitiesDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import Entities");
-            IWebElement fileUploadElement = waitableDriver.GetElementByCssSelector(importEntitiesDialog, ".FileUploadControl", throwException: false);
+            IWebElement fileUploadElement = waitableDriver.GetElementByCssSelector(importEntitiesDialog, ".FileUploadControl", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(fileUploadElement, "Fail : File Upload Element not found on 'Import Entities' dialog.");
             // Clicking the upload control opens a separate File Upload dialog. The file is dropped
             // there, not on the Import Entities dialog.
@@ -871,7 +871,7 @@ namespace JaltaTec.UnitTests.Web
             // The drop goes onto the File Upload dialog at offset 0,0, and the file path must
             // exist on the machine running the browser.
             WebElementHelper.DragAndDropFile(driver, fileUploadDialogElement, fileName, 0, 0);
-            IWebElement fileUploadOkButtonElement = waitableDriver.GetElementByCssSelector("#fileUploadbtnOk", throwException: false);
+            IWebElement fileUploadOkButtonElement = waitableDriver.GetElementByCssSelector("#fileUploadbtnOk", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(fileUploadOkButtonElement, "Fail : File upload ok button not found on file upload dialog.");
             fileUploadOkButtonElement.Click();
 
@@ -899,7 +899,7 @@ namespace JaltaTec.UnitTests.Web
 
 
             importEntitiesDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import Entities");
-            IWebElement fileUploadLabelElement = waitableDriver.GetElementByCssSelector(importEntitiesDialog, ".FileUpload-FileLabelContainer", throwException: false);
+            IWebElement fileUploadLabelElement = waitableDriver.GetElementByCssSelector(importEntitiesDialog, ".FileUpload-FileLabelContainer", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(fileUploadLabelElement, "Fail : Uploaded file element does not found on 'Import Entities' dialog.");
             // Only the file name is compared, because the label shows the name and not the full
             // path. For example, "C:\AsyncStuff.zip" becomes "AsyncStuff.zip".
@@ -909,7 +909,7 @@ namespace JaltaTec.UnitTests.Web
                     string.Format("Fail : Uploaded file name does not matched. Expected is '{0}' and actual is '{1}'.", fileName, uploadedFileName));
 
             importEntitiesDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import Entities");
-            IWebElement importFileButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Import)", throwException: false);
+            IWebElement importFileButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Import)", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(importFileButton, "Fail : Import button on 'Import Entities' dialog does not found.");
             // Here the Import button loads the uploaded package into the dialog's grid. A second
             // press, in ImportUploadedFile, performs the actual import.
@@ -926,7 +926,7 @@ namespace JaltaTec.UnitTests.Web
         private void ImportUploadedFile(WebDriverWait waitableDriver, RemoteWebDriver driver)
         {
             IWebElement importEntitiesDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import Entities");
-            IWebElement importButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Import)", throwException: false);
+            IWebElement importButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button:contains(Import)", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(importButton, "Fail : Import button on 'Import Entities' dialog does not found.");
 
             // The click is sent by script, scoped to the dialog titled "Import Entities", with
@@ -937,7 +937,7 @@ namespace JaltaTec.UnitTests.Web
             WebElementHelper.DetectLoadingOverlay(waitableDriver, "div.ui-dialog-content-overlay");
 
             IWebElement confirmDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Submit Form");
-            IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", throwException: false);
+            IWebElement okButton = waitableDriver.GetElementByCssSelector(confirmDialog, "#btnYesDialog", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(okButton, "Fail : Ok button on submit form dialog.");
             okButton.Click();
 
@@ -982,12 +982,12 @@ namespace JaltaTec.UnitTests.Web
         private void ValidationOnImportEntities(WebDriverWait waitableDriver, RemoteWebDriver driver, string issuedItemLength, bool wantToResolve = true, string issuedEntityType = "Form")
         {
             IWebElement importEntitiesDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import Entities");
-            IWebElement datagridWithIssues = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", throwException: false);
+            IWebElement datagridWithIssues = waitableDriver.GetElementByCssSelector("[data-component-name=SilverDynamicDataGrid].vi-bl-error", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(datagridWithIssues, "Fail : Data grid control with validation does not found on import entities dialog.");
 
             // The count is matched with :contains on any silverLabel inside .label-data, so this
             // is a substring match and not an exact count.
-            IWebElement issuedItemLengthElement = waitableDriver.GetElementByCssSelector(string.Format(".label-data .silverLabel:contains({0})", issuedItemLength), throwException: false);
+            IWebElement issuedItemLengthElement = waitableDriver.GetElementByCssSelector(string.Format(".label-data .silverLabel:contains({0})", issuedItemLength), assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(issuedItemLengthElement, "Fail : Issue length of item does not matched.");
 
             if (wantToResolve)
@@ -1036,7 +1036,7 @@ namespace JaltaTec.UnitTests.Web
 
                 // Details & Resolve acts on the selected row, which is why selection must be
                 // confirmed first.
-                IWebElement detailsAndResolveButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button.buttonControl:contains('Details & Resolve')", throwException: false);
+                IWebElement detailsAndResolveButton = waitableDriver.GetElementByCssSelector(importEntitiesDialog, "button.buttonControl:contains('Details & Resolve')", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(detailsAndResolveButton, "Fail : 'Details and Resolves' button does not found on the 'Import Entities' dialog.");
                 detailsAndResolveButton.Click();
                 // Wait for the dialog overlay to clear, so that the Import dialog and its Resolve
@@ -1058,7 +1058,7 @@ namespace JaltaTec.UnitTests.Web
         private void ImportItemWithResolution(WebDriverWait waitableDriver, RemoteWebDriver driver, string itemIssueDetails, string resolutionType, string applyButton)
         {
             IWebElement entitiesImportDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import");
-            IWebElement resolveButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Resolve)", throwException: false);
+            IWebElement resolveButton = waitableDriver.GetElementByCssSelector(entitiesImportDialog, "button:contains(Resolve)", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(resolveButton, "Fail : Resolve button does not found on 'Import' dialog.");
             WebElementHelper.ExecuteClickEvent(resolveButton, driver);
 
@@ -1067,9 +1067,9 @@ namespace JaltaTec.UnitTests.Web
 
             // Two lookups are made: the first waits for a visible rich text container, and the
             // second reads the inner display element's text.
-            IWebElement issueValueContainer = waitableDriver.GetElementByCssSelector("[data-component-name='SilverRichTextDisplay']:visible", throwException: false);
+            IWebElement issueValueContainer = waitableDriver.GetElementByCssSelector("[data-component-name='SilverRichTextDisplay']:visible", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(issueValueContainer, "Fail : Silver rich text display does not found for the description of issued item on 'Import Entities' dialog.");
-            IWebElement issueValueElement = waitableDriver.GetElementByCssSelector("[data-component-name='SilverRichTextDisplay'] .SilverRichTextDisplay", throwException: false);
+            IWebElement issueValueElement = waitableDriver.GetElementByCssSelector("[data-component-name='SilverRichTextDisplay'] .SilverRichTextDisplay", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(issueValueElement, "Fail : Element on which description of issued item does not found.");
             string issueValue = issueValueElement.Text;
             // The comparison is a case-insensitive substring match, so extra text around the
@@ -1077,18 +1077,18 @@ namespace JaltaTec.UnitTests.Web
             FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(issueValue) && issueValue.IndexOf(itemIssueDetails, StringComparison.OrdinalIgnoreCase) > -1,
                     string.Format("Fail : Description of issued item does not matched. Expected is '{0}' and actual is '{1}'.", itemIssueDetails, issueValue));
 
-            IWebElement resolutionTypeContainer = waitableDriver.GetElementByCssSelector("[id^=RadioButtonListContainer_]", throwException: false);
+            IWebElement resolutionTypeContainer = waitableDriver.GetElementByCssSelector("[id^=RadioButtonListContainer_]", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(resolutionTypeContainer, "Fail : Radio button list container does not found on the 'Import Entities' dialog.");
             // The resolution label is matched with :contains. A resolution type whose text also
             // contains another one would match whichever comes first.
-            IWebElement resolutionTypeElement = waitableDriver.GetElementByCssSelector(resolutionTypeContainer, string.Format("label span:contains({0})", resolutionType), throwException: false);
+            IWebElement resolutionTypeElement = waitableDriver.GetElementByCssSelector(resolutionTypeContainer, string.Format("label span:contains({0})", resolutionType), assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(resolutionTypeElement, string.Format("Fail : '{0}' resolution element does not found on the radio button list contianer.", resolutionType));
             resolutionTypeElement.Click();
 
             IWebElement importEntitiesDialog = WebElementHelper.GetDialogByTitle(waitableDriver, "Import Entities");
             // The button is found by its value attribute inside the Import Entities dialog, not by
             // its caption.
-            IWebElement applyElement = waitableDriver.GetElementByCssSelector(importEntitiesDialog, string.Format("button[value='{0}']", applyButton), throwException: false);
+            IWebElement applyElement = waitableDriver.GetElementByCssSelector(importEntitiesDialog, string.Format("button[value='{0}']", applyButton), assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(applyElement, "Fail : Apply button element does not found on the 'Import Entities' dialog");
             applyElement.Click();
         }

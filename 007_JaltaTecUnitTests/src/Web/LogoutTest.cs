@@ -9,7 +9,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class LogoutTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class MultipleActionsWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so a missing Selenium setup stops every
@@ -238,8 +238,8 @@ namespace JaltaTec.UnitTests.Web
                    bool isDateEqual = dateOnTestAssignment11 == dateSetInactionsContainer;
                    FrameworkUnitTestAssertion.Assert(isDateEqual, "Set late date is not equal to the Late date on the Task 'Test Assignment 11'");
                },
-               null, enableJavascriptErrorChecking: true, debugDelayMilliseconds: null,
-               loginName: "admin@testsite.example", loginPass: "admin"
+               null, rootElementToLookFor: null,
+               userName: "admin@testsite.example", password: "admin"
            );
         }
     }

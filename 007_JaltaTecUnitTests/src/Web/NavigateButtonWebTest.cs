@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     class NavigateButtonWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -40,8 +40,8 @@ namespace JaltaTec.UnitTests.Web
                     System.Threading.Thread.Sleep(2000);
 
                     CheckIfNavigatedCorrectly(waitableDriver, "PrimaryAction");
-                }, null, enableJavascriptErrorChecking: true, debugDelayMilliseconds: null,
-                loginName: "admin@testsite.example", loginPass: "admin"
+                }, null, rootElementToLookFor: null,
+                userName: "admin@testsite.example", password: "admin"
                 );
         }
 
@@ -63,8 +63,8 @@ namespace JaltaTec.UnitTests.Web
                     System.Threading.Thread.Sleep(2000);
 
                     CheckIfNavigatedCorrectly(waitableDriver, "Image");
-                }, null, enableJavascriptErrorChecking: true, debugDelayMilliseconds: null,
-                loginName: "admin@testsite.example", loginPass: "admin"
+                }, null, rootElementToLookFor: null,
+                userName: "admin@testsite.example", password: "admin"
                 );
         }
 
@@ -86,8 +86,8 @@ namespace JaltaTec.UnitTests.Web
                     System.Threading.Thread.Sleep(2000);
 
                     CheckIfNavigatedCorrectly(waitableDriver, "Link");
-                }, null, enableJavascriptErrorChecking: true, debugDelayMilliseconds: null,
-                loginName: "admin@testsite.example", loginPass: "admin"
+                }, null, rootElementToLookFor: null,
+                userName: "admin@testsite.example", password: "admin"
                 );
         }
 

@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web
 		/// <summary>
 		/// Setup the Selenium Environment.
 		/// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

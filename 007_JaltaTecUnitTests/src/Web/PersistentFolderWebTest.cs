@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class PersistentFolderWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

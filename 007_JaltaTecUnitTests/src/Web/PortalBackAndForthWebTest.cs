@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class PortalBackAndForthWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test in this fixture needs a configured Selenium setup, so this check runs

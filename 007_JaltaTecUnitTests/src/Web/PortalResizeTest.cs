@@ -3,10 +3,8 @@ using NUnit.Framework;
 using OpenQA.Selenium.Firefox;
 using OpenQA.Selenium.Support.UI;
 using OpenQA.Selenium.Remote;
-using JaltaTec.UnitTests.Web.Constant;
 using JaltaTec.UnitTests.Web;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.Helper;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Internal;
@@ -22,7 +20,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     class PortalResizeTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
 

@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     class PortalSettingDialogTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

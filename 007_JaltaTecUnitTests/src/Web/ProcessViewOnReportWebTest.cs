@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class ProcessViewOnReportWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

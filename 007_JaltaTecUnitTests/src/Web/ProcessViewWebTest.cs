@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     class ProcessViewWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Checks once per fixture that Selenium is configured, before any of the tests start a
@@ -84,7 +84,7 @@ namespace JaltaTec.UnitTests.Web
                     folderORM.Delete(createdFolderPath, true);
                 }
 
-            }, silent: true);
+            });
         }
 
         [Test]
@@ -266,7 +266,7 @@ namespace JaltaTec.UnitTests.Web
                     folderORM.Delete(createdFolderPath, true);
                 }
 
-            }, silent: true);
+            });
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace JaltaTec.UnitTests.Web
                     folderORM.Delete(createdFolderPath, true);
                 }
 
-            }, silent: true);
+            });
         }
 
         /// <summary>

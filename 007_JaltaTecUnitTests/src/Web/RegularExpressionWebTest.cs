@@ -1,6 +1,4 @@
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.Modules.Dialogs;
-using JaltaTec.UnitTests.Web.Omnibox;
 using JaltaTec.UnitTests.Web.PageModels;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 using TorveNor.Utilities.FrameworkUnitTests;
@@ -26,7 +24,7 @@ namespace JaltaTec.UnitTests.Web
 	public class RegularExpressionWebTest 
 	{
 		#region Setup
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			// Check if selenium is configured in Tswmanager

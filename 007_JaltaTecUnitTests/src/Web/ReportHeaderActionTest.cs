@@ -11,7 +11,7 @@ namespace JaltaTec.UnitTests.Web
 	[TestFixture]
 	class ReportHeaderActionTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

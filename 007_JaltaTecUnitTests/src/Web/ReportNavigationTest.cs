@@ -11,7 +11,7 @@ namespace JaltaTec.UnitTests.Web
 	[TestFixture]
 	public class ReportNavigationTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -2,18 +2,14 @@ using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using System;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.Modules.Designer;
-using JaltaTec.UnitTests.Web.Omnibox;
 using JaltaTec.UnitTests.Web.PageModels;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 using OpenQA.Selenium.Support.UI;
 using OpenQA.Selenium.Interactions;
-using JaltaTec.UnitTests.Web.PageModels.WrappedControls.Buttons;
 using TorveNor.Design.Flow;
 using OpenQA.Selenium.Support.Extensions;
-using JaltaTec.UnitTests.Web.Modules.Dialogs;
 
 namespace JaltaTec.UnitTests.Web
 {
@@ -26,7 +22,7 @@ namespace JaltaTec.UnitTests.Web
 	public class RootFolderValidationBoxAlignmentTest 
 	{
 		#region Setup
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			// Check if selenium is configured in Tswmanager

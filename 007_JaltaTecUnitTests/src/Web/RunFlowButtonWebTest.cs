@@ -11,7 +11,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
    internal class RunFlowButtonWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

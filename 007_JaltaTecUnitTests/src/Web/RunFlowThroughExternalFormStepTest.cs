@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web
 
 		private const string EXTERNAL_FORM_STEP_WITH_ADDITIONAL_FLOW = "b8476da3-62bd-11e5-8ca8-902b34b80ee3";
 
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			// Check if selenium is configured in Tswmanager

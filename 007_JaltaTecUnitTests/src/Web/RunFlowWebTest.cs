@@ -1,5 +1,4 @@
 using JaltaTec.UnitTests.Web.Extenders;
-using TorveNor.Tests.Web;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using System;
@@ -13,13 +12,13 @@ using OpenQA.Selenium.Remote;
 
 namespace JaltaTec.UnitTests.Web
 {
-    [FrameworkUnitTestCategory(FrameworkUnitTestCategory.Level.SmokeTest)]
+    [FrameworkUnitTestCategory(WebTestConstants.SMOKE_TEST)]
     [TestFixture]
     public class RunFlowWebTest
     {
         private const string SIMPLE_FLOW_ID = "7acfb954-a861-11e4-9f9e-005056c00008";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Each test drives a real browser, so the whole fixture is checked first for Selenium

@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     class RunFolderActionButtonWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

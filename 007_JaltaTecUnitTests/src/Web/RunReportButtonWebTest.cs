@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     class RunReportButtonWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

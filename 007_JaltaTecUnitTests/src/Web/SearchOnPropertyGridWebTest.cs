@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web
     {
         #region " Test Fixture Methods "
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

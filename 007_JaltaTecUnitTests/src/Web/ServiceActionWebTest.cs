@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class ServiceActionWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -6,12 +6,10 @@ using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;
-using OpenQA.Selenium.PhantomJS;
 using OpenQA.Selenium.Remote;
 using OpenQA.Selenium.Support.Events;
 using OpenQA.Selenium.Support.Extensions;
 using OpenQA.Selenium.Support.UI;
-using WhiteElephant.PageObjects;
 using OpenQA.Selenium.Support.PageObjects;
 
 namespace JaltaTec.UnitTests.Web
@@ -19,7 +17,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class SilverCloseButtonTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

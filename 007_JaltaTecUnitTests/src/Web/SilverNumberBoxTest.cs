@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web
         /// <summary>
         /// Check if Selenimum is configured before the tests are run
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so a missing Selenium setup stops the

@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web
         /// <summary>
         /// Check if Selenimum is configured before the tests are run
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

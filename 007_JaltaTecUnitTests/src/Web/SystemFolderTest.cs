@@ -27,7 +27,7 @@ namespace JaltaTec.UnitTests.Web
         /// Runs once before the tests in this fixture and checks that the Selenium setup is in
         /// place.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web
         /// <summary>
         /// Runs once per fixture; the check has to pass before any test opens a browser.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -198,7 +198,7 @@ namespace JaltaTec.UnitTests.Web
 				}
 				catch(Exception e)
 				{
-					string browserName = WebTestsHelper.GetWebDriverCapabilityBrowserName(driver.Capabilities.BrowserName);
+					string browserName = WebTestsHelper.GetWebDriverCapabilityBrowserName(driver.Capabilities.GetBrowserName());
 					// Falls back to the plain message when no screenshot was saved, because
 					// CaptureScreenshotOnError returns null in that case.
 					string exceptionMessage = CaptureScreenshotOnError(browserName, driver, e) ?? WebTestsHelper.GetExceptionMessage(driver, e);
@@ -228,7 +228,7 @@ namespace JaltaTec.UnitTests.Web
 			// BrowserNames lists every browser that ran after filtering, not only the ones that
 			// failed.
 			if ( ex.Count > 0 )
-				throw new FrameworkSeleniumMultipleException( "Exception running Test", ex.ToArray() ) { BrowserNames = webDriverCapabilities.Select( bc => WebTestsHelper.GetWebDriverCapabilityBrowserName( bc.BrowserName ) ).ToArray() };
+				throw new FrameworkSeleniumMultipleException( "Exception running Test", ex.ToArray() ) { BrowserNames = webDriverCapabilities.Select( bc => WebTestsHelper.GetWebDriverCapabilityBrowserName( bc.GetBrowserName() ) ).ToArray() };
 		}
 
 		/// <summary>
@@ -260,7 +260,7 @@ namespace JaltaTec.UnitTests.Web
 					screenshotName = $"{GetRandomNumber()}.jpeg";
 					saveLocation = Path.Combine(saveLocation, screenshotName);
 					Screenshot screenShot = driver.GetScreenshot();
-					screenShot.SaveAsFile(saveLocation, System.Drawing.Imaging.ImageFormat.Jpeg);
+					screenShot.SaveAsFile(saveLocation, ScreenshotImageFormat.Jpeg);
 
 					return WebTestsHelper.GetExceptionMessageWithScreenshotName(driver, exception, screenshotName);
 				}
@@ -295,7 +295,7 @@ namespace JaltaTec.UnitTests.Web
 			{
 				WebTestsHelper.Login(driver, subUrl, closePopup, rootElementToLookFor, userName, password);
 				action.Invoke(driver);
-			}, caps => caps.BrowserName != WebTestConstants.FIREFOX_BROWSER_NAME);
+			}, caps => caps.GetBrowserName() != WebTestConstants.FIREFOX_BROWSER_NAME);
 		}
 
 		public static void ForceLoginUserAndRunTest(Action<RemoteWebDriver> action, string forceParam)
@@ -362,7 +362,7 @@ namespace JaltaTec.UnitTests.Web
 			sb.Append( " }, function() { throw 'error running script'; });" );
 
 			// The script must call back within 10 seconds, or the driver raises a timeout.
-			driver.Manage().Timeouts().SetScriptTimeout( TimeSpan.FromSeconds( 10 ) );
+			driver.Manage().Timeouts().AsynchronousJavaScript = TimeSpan.FromSeconds( 10 );
 
 			object returnValue = ( (IJavaScriptExecutor)driver ).ExecuteAsyncScript(sb.ToString(), args);
 
@@ -398,7 +398,7 @@ namespace JaltaTec.UnitTests.Web
 			sb.AppendFormat( "{0}.apply(window, args);", functionToCall );
 			sb.Append( " }, function() { throw 'error running script'; });" );
 
-			driver.Manage().Timeouts().SetScriptTimeout( TimeSpan.FromSeconds( 10 ) );
+			driver.Manage().Timeouts().AsynchronousJavaScript = TimeSpan.FromSeconds( 10 );
 
 			object returnValue = ( (IJavaScriptExecutor)driver ).ExecuteAsyncScript(sb.ToString(), args);
 

@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web
         /// <summary>
         /// Check if Selenium is configured or not
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
            // Checks before any test in this fixture runs that Selenium is configured.

@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web
     {
         private string portalBaseURL;
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

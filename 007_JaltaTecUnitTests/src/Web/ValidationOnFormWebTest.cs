@@ -7,7 +7,6 @@ using TorveNor;
 using TorveNor.ServiceLayer;
 using NUnit.Framework;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.Support;
 using TorveNor.ServiceLayer.Services;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
@@ -24,7 +23,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     class ValidationOnFormWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture so that the browser tests can reach a

@@ -13,16 +13,6 @@ namespace JaltaTec.UnitTests.Web
 {
     public partial class ViewIntegrationDetailsWebTest
     {
-        /// <summary>
-        /// Expected in the generated run URL for the UserId mode; the "@" must appear
-        /// percent-encoded as %40 there.
-        /// </summary>
-        private const string TEST_USER_ID = "test@testco.example";
-        /// <summary>
-        /// Serves both as the admin login password for every test and as the password typed into
-        /// the UserId form, so the UserId expectations contain password=admin.
-        /// </summary>
-        private const string TEST_PASSWORD = "admin";
 
         /// <summary>
         /// Login and Auth modes expect the same query string, but the Auth cases pass true for the

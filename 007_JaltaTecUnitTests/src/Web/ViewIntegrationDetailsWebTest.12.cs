@@ -1,7 +1,6 @@
 using JaltaTec.UnitTests.Tests.Utilities;
 using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer.Services.ExternalServiceReference.RESTService;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium;
@@ -23,9 +22,8 @@ namespace JaltaTec.UnitTests.Web
     /// drives one page with a 60 second WebDriverWait, and fails through FrameworkUnitTestAssertion
     /// rather than NUnit asserts.
     /// </summary>
-    public class ViewIntegrationDetailsWebTest
+    public partial class ViewIntegrationDetailsWebTest
     {
-        private const string TEST_PASSWORD = "admin";
         /// <summary>
         /// Holds the last generated UI code URL seen by AssertUiCodeGeneratedUrl. It is never set
         /// before that method reads it, so the first call must come after it has been assigned.

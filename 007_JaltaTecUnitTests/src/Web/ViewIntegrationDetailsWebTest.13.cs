@@ -6,22 +6,14 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
 using OpenQA.Selenium.Interactions;
 using OpenQA.Selenium.Support.UI;
-using JaltaTec.UnitTests.SharedSetup;
 using TorveNor;
 using TorveNor.Utilities.FrameworkUnitTests;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.ContextManagement;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Services.Authentication;
-using TorveNor.ServiceLayer.Services.Folder.Items;
-using TorveNor.Utilities.Storage;
-using TorveNor.Web;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.PageObjects;
 using System.Text.RegularExpressions;
 using System.Web;
-using TorveNor.Design.Flow.Service.VersionControl;
 using Newtonsoft.Json;
 
 namespace JaltaTec.UnitTests.Web

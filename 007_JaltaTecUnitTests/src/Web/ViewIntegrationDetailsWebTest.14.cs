@@ -6,7 +6,6 @@ using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;
 using OpenQA.Selenium.Support.UI;
-using JaltaTec.UnitTests.Web.PageObjects;
 using JaltaTec.UnitTests.Web.Extenders;
 using System.Threading;
 using System.Web;

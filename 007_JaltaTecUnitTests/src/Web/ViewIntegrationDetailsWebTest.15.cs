@@ -13,7 +13,6 @@ namespace JaltaTec.UnitTests.Web
 {
 	public partial class ViewIntegrationDetailsWebTest
 	{
-		private string generatedUiCodeUrl = string.Empty;
 
 		/// <summary>
 		/// Opens the integration-details screen for one fixed page and returns its display, sizing,

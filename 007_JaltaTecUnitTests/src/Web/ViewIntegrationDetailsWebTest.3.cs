@@ -15,10 +15,6 @@ namespace JaltaTec.UnitTests.Web
 {
     public partial class ViewIntegrationDetailsWebTest
     {
-        /// <summary>
-        /// This password is passed to every LoginUserAndRunTest call in this class.
-        /// </summary>
-        private const string TEST_PASSWORD = "admin";
 
         [Test]
         public void TestLoginIdWebsiteOnIntegrationDetailsForFlow()

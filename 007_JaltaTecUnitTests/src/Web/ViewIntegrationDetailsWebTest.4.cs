@@ -14,10 +14,6 @@ namespace JaltaTec.UnitTests.Web;
 
 public partial class ViewIntegrationDetailsWebTest
 {
-    /// <summary>
-    /// Password for the login account passed to LoginUserAndRunTest in every test in this class.
-    /// </summary>
-    private const string TEST_PASSWORD = "admin";
 
     /// <summary>
     /// Each test in this class follows the same pattern: pick one Refer-by option and one Embed

@@ -8,19 +8,12 @@
  using OpenQA.Selenium.Interactions;
  using NUnit.Framework;
  using JaltaTec.UnitTests.Web.Extenders;
- using JaltaTec.UnitTests.Web.Helpers;
 
  namespace JaltaTec.UnitTests.Web
  {
      public partial class ViewIntegrationDetailsWebTest
      {
 
-         /// <summary>
-         /// The ids in this test are example addresses. The user id also appears percent-encoded
-         /// inside the expected query strings below.
-         /// </summary>
-         private const string TEST_USER_ID = "test@company.example";
-         private const string TEST_PASSWORD = "admin";
 
          [Test]
          public void UiFormIntegrationDetailsForReport()
@@ -162,7 +155,7 @@
 
                  // The Website flag is set only on Website combinations. The other combinations
                  // use the helper's default for this flag.
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isWebsiteSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart);
                  #endregion
 
                  #region Combination 3
@@ -188,7 +181,7 @@
                  actions.Click(uiFormRadioButton).Click(loginCredentialsRadioButton).Click(referByPathRadioButtonUiForm).Click(websiteRadioButton).Build().Perform();
                  title = "On Report Integration Detail for combination:UI/Form-Login-Path-Website";
 
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isWebsiteSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart);
                  #endregion
 
                  #region Combination 6
@@ -216,7 +209,7 @@
                  EnterUserIdPasswordCredentials(wait, integrationPage, TEST_USER_ID, TEST_PASSWORD);
                  title = "On Report Integration Detail for combination:UI/Form-UserId-Id-Website";
 
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isWebsiteSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart);
                  #endregion
 
                  #region Combination 9
@@ -244,7 +237,7 @@
                  EnterUserIdPasswordCredentials(wait, integrationPage, TEST_USER_ID, TEST_PASSWORD);
                  title = "On Report Integration Detail for combination:UI/Form-UserId-Path-Website";
 
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isWebsiteSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart);
                  #endregion
 
                  #region Combination 12
@@ -270,7 +263,7 @@
                  actions.Click(uiFormRadioButton).Click(guestCredentialsRadioButton).Click(referByIdRadioButtonUiForm).Click(websiteRadioButton).Build().Perform();
                  title = "On Report Integration Detail for combination:UI/Form-Guest-Id-Website";
 
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isWebsiteSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart);
                  #endregion
 
                  #region Combination 15
@@ -294,7 +287,7 @@
                  actions.Click(uiFormRadioButton).Click(guestCredentialsRadioButton).Click(referByPathRadioButtonUiForm).Click(websiteRadioButton).Build().Perform();
                  title = "On Report Integration Detail for combination:UI/Form-Guest-Path-Website";
 
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isWebsiteSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart);
                  #endregion
 
                  #region Combination 18
@@ -315,7 +308,7 @@
                  // The current-user-auth flag is passed with a query that carries no userid,
                  // password or Guest part. Every combination in this group passes it, so the
                  // helper knows which variant to expect.
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isCurrentUserAuthSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart);
                  AssertUiFormIntructionsForFlow(wait);
                  #endregion
 
@@ -323,14 +316,14 @@
                  actions.Click(uiFormRadioButton).Click(currentUserAuthCredentialsRadioButton).Click(referByIdRadioButtonUiForm).Click(websiteRadioButton).Build().Perform();
                  title = "On Report Integration Detail for combination:UI/Form-User Auth-Id-Website";
 
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isWebsiteSelected: true, isCurrentUserAuthSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isUserAuth: true);
                  #endregion
 
                  #region Combination 21
                  actions.Click(uiFormRadioButton).Click(currentUserAuthCredentialsRadioButton).Click(referByIdRadioButtonUiForm).Click(directUrlRadioButton).Build().Perform();
                  title = "On Report Integration Detail for combination:UI/Form-User Auth-Id-Direct Url";
 
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isCurrentUserAuthSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart);
                  #endregion
 
                  #region Combination 22
@@ -338,7 +331,7 @@
                  title = "On Report Integration Detail for combination:UI/Form-User Auth-Path-Sharepoint";
                  urlPart = reportPathQuery;
 
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isCurrentUserAuthSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart);
                  AssertUiFormIntructionsForFlow(wait);
                  #endregion
 
@@ -346,14 +339,14 @@
                  actions.Click(uiFormRadioButton).Click(currentUserAuthCredentialsRadioButton).Click(referByPathRadioButtonUiForm).Click(websiteRadioButton).Build().Perform();
                  title = "On Report Integration Detail for combination:UI/Form-User Auth-Path-Website";
 
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isWebsiteSelected: true, isCurrentUserAuthSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isUserAuth: true);
                  #endregion
 
                  #region Combination 24
                  actions.Click(uiFormRadioButton).Click(currentUserAuthCredentialsRadioButton).Click(referByPathRadioButtonUiForm).Click(directUrlRadioButton).Build().Perform();
                  title = "On Report Integration Detail for combination:UI/Form-User Auth-Path-Direct Url";
 
-                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart, isCurrentUserAuthSelected: true);
+                 AssertUiFormUrlWithDisplayCombinationsForReport(title, wait, uiFormOptions, baseUrl, urlPart);
                  #endregion
 
 

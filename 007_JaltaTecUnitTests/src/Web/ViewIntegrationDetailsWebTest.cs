@@ -26,7 +26,7 @@ namespace JaltaTec.UnitTests.Web
         /// Runs once before any test in this fixture, so every browser test is skipped or failed up
         /// front when the Selenium setup is missing rather than each failing separately.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

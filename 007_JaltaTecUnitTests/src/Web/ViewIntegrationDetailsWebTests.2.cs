@@ -14,16 +14,6 @@ namespace JaltaTec.UnitTests.Web
 {
     public partial class ViewIntegrationDetailsWebTest
     {
-        /// <summary>
-        /// The user id and password expected verbatim in the generated addresses and bodies below.
-        /// Changing either means updating every literal expectation that spells them out.
-        /// </summary>
-        private const string TEST_USER_ID = "test@vendor.example";
-        /// <summary>
-        /// Also passed as the admin login password at the end of each test, so it must stay valid
-        /// for that account.
-        /// </summary>
-        private const string TEST_PASSWORD = "admin";
 
         /// <summary>
         /// Covers an operation with a single emailAddress input, in both GET and POST, across JSON
@@ -351,8 +341,7 @@ namespace JaltaTec.UnitTests.Web
                 #endregion
 
             },
-             loginAsAdmin: true,
-             userNameToSearch: "admin@vendor.example",
+             userName: "admin@vendor.example",
              password: TEST_PASSWORD);
 
         }
@@ -577,8 +566,7 @@ namespace JaltaTec.UnitTests.Web
                 AssertGeneratedElementsInContentForService(apiResponseDIV, new string[] { $"type:'POST',", $"async:true,", $"url:'{Helpers.GetBaseUrl()}/Primary/API/AccountService/js/AddAccountToGroups',", $"data:parameters,", $"contentType:'application/json;charset=utf-8',", $"dataType:'json',", $"success:function(data)" });
             #endregion
             },
-             loginAsAdmin: true,
-             userNameToSearch: "admin@vendor.example",
+             userName: "admin@vendor.example",
              password: TEST_PASSWORD);
         }
     }

@@ -12,12 +12,6 @@ namespace JaltaTec.UnitTests.Web
 {
     public partial class ViewIntegrationDetailsWebTest
     {
-        /// <summary>
-        /// These are the values entered for the UserId/PW credential option, not the account the
-        /// test logs in with.
-        /// </summary>
-        private const string TEST_USER_ID = "test@company.example";
-        private const string TEST_PASSWORD = "admin";
         
         [Test]
         public void IntegrationDetailsForFolder()

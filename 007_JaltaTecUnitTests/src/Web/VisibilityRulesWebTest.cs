@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class VisibilityRulesWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

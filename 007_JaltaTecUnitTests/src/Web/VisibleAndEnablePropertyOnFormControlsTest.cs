@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     class VisibleAndEnablePropertyOnFormControlsTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so no test starts a browser session before

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     public class WebFormTests
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -2,11 +2,6 @@ using System;
 using System.Threading;
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.Mobile;
-using JaltaTec.UnitTests.Web.Reports;
-using JaltaTec.UnitTests.Web.Reports.ApplicationReports;
-using JaltaTec.UnitTests.Web.Reports.Data;
-using JaltaTec.UnitTests.Web.Reports.DesignerReports;
-using JaltaTec.UnitTests.Web.Reports.ReportFolderTreeMapper;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium;
@@ -23,7 +18,7 @@ namespace JaltaTec.UnitTests.Web
         /// </summary>
         private const string FORCED_PARAMETER = "M";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once for the fixture and checks that Selenium is configured before any test

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web
     [TestFixture]
     class WebPropertyGridTests
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so no test starts without a configured

@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Mvc;
 using Decisions.Tasks.UI.Designers;
 using Decisions.Tasks.UI.Parts;
-using TorveNor.ServiceLayer.Services.Registration;
 using Decisions.Web.Security;
 using Decisions.TaskTracking.Service;
 
@@ -35,13 +34,13 @@ namespace Decisions.ServiceManagement.UI.MVC.Controllers
                     new TorveNor.ServiceLayer.Services.Comment.Comment(){ EntityFolderID = assignmentid, CommentName = "Assignment changed", CommentDescription = string.Format("Assignment removed {0}", String.Join(".",new []{assigneename}))});
 
             }
-            else if (assigneeType == Convert.ToString(Decisions.TaskTracking.Service.Task.AssignmentItemType.User))
+            else if (assigneeType == Convert.ToString(Decisions.TaskTracking.Service.Task.AssignmentItemType.Account))
             {
                 assignmentServices.RemoveAssignmentForUser(UserContextHolder.GetCurrentUserContext(), assignmentid, assigneename, TorveNor.ServiceLayer.Utilities.UserIdentifierType.UserName);
                 discussionService.AddComment(UserContextHolder.GetCurrentUserContext(), folderId, 
                     new TorveNor.ServiceLayer.Services.Comment.Comment(){ EntityFolderID = assignmentid, CommentName = "Assignment changed", CommentDescription = string.Format("Assignment removed {0}", String.Join(".",new []{assigneename}))});
             }
-            else if (assigneeType == Convert.ToString(Decisions.TaskTracking.Service.Task.AssignmentItemType.Folder))
+            else if (assigneeType == Convert.ToString(Decisions.TaskTracking.Service.Task.AssignmentItemType.FolderRight))
             {
                 assignmentServices.RemoveAssignmentForFolderRights(UserContextHolder.GetCurrentUserContext(), assignmentid, 
                     (TorveNor.ServiceLayer.Services.Assignments.AssignmentFolderRights)

@@ -1,12 +1,10 @@
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Services.Folder;
-using Decisions.ServiceManagement.ServicesClients.Net;
 using System.Collections.Generic;
 using Decisions.TaskTracking.Service.Task;
 using System;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Priority;
-using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Status;
 using Decisions.Web.Security;
 
 namespace Decisions.ServiceManagement.UI.MVC.Helpers

@@ -4,7 +4,6 @@ using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Document;
 using TorveNor.Design.Properties;
 using TorveNor.Utilities;
-using TorveNor.Design.Flow.CoreSteps.StringSteps;
 
 namespace Decisions.FlowSets
 {

@@ -1,8 +1,6 @@
 using System.Linq;
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow.CoreSteps.StringSteps;
 using TorveNor.Design.Flow.Mapping;
-using TorveNor.Design.Flow.StepRenderers;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer.Services.Document;
 using TorveNor.Utilities;

@@ -3,9 +3,7 @@ using TorveNor.Design.Flow.Mapping;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Document;
 using TorveNor.Design.Properties;
-using TorveNor.Design.Flow.CoreSteps.StringSteps;
 using TorveNor.Utilities;
-using TorveNor.Design.Flow.StepRenderers;
 using TorveNor.Data.ORMapper;
 
 namespace Decisions.FlowSets

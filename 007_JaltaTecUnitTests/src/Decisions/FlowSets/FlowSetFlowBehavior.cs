@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow.CoreSteps.StringSteps;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.Properties;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer.Services.Document;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.Design.Flow.StepRenderers;
 using TorveNor.Data.ORMapper;
 
 namespace Decisions.FlowSets

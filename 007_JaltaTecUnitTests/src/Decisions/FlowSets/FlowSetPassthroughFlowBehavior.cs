@@ -4,9 +4,7 @@ using TorveNor.ServiceLayer.Services.Folder;
 using System;
 using TorveNor.ServiceLayer.Services.Document;
 using TorveNor.Design.Properties;
-using TorveNor.Design.Flow.CoreSteps.StringSteps;
 using TorveNor.Utilities;
-using TorveNor.Design.Flow.StepRenderers;
 using TorveNor.Data.ORMapper;
 
 namespace Decisions.FlowSets

@@ -4,7 +4,6 @@ using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Service;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Comment;
-using TorveNor.ServiceLayer.Services.Entity;
 using TorveNor.ServiceLayer.Utilities;
 
 namespace JaltaTec.UnitTests.Tests.Design

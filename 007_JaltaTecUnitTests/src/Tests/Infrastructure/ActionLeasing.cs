@@ -1,10 +1,8 @@
 using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow.CoreSteps.Debug;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Services.RuleExecution;
 using TorveNor.Utilities.FrameworkUnitTests;
 
 namespace JaltaTec.UnitTests.Tests.Infrastructure

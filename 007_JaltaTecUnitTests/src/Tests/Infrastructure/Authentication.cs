@@ -5,7 +5,6 @@ using TorveNor.Design.Flow;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services.Security;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities.FrameworkUnitTests;
 

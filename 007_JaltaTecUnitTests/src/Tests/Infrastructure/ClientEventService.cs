@@ -1,7 +1,6 @@
 using JaltaTec.UnitTests.Tests.Utilities;
 using TorveNor.Data.DataTypes;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Services.ClientEvent;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities.FrameworkUnitTests;
 

@@ -4,7 +4,6 @@ using TorveNor.Utilities.FrameworkUnitTests;
 using Newtonsoft.Json;
 using TorveNor;
 using TorveNor.ServiceLayer.Services.ContextData;
-using Decisions.SchemaClasses;
 
 namespace JaltaTec.UnitTests.Tests.Portal
 {

@@ -1,9 +1,6 @@
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Actions.Common.Prompts;
-using TorveNor.ServiceLayer.Services.FormData;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.WebHooks;
 using TorveNor.Utilities.FrameworkUnitTests;
 
 namespace JaltaTec.UnitTests.Tests.Services

@@ -1,10 +1,5 @@
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Design.ObjectPersistence.Classifications;
-using TorveNor.ServiceLayer.Services.AuthorizationService;
-using TorveNor.ServiceLayer.Services.AssignmentRoles;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.ServiceLayer.Services.Folder.Attribute;
-using TorveNor.ServiceLayer.Services.AuthorizationService.Diff;
 using TorveNor;
 
 namespace JaltaTec.UnitTests.Tests.Services

@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.BackgroundForm_Controls
        /// <summary>
         /// The init.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -2,7 +2,6 @@ using System;
 using JaltaTec.UnitTests.Web.PageModels;
 using NUnit.Framework;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.PageObjects;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 using OpenQA.Selenium.Support.UI;
@@ -15,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.Containers
     [TestFixture]
     public class CanvasContainerOnPageWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

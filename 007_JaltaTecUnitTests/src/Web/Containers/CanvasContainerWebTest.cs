@@ -1,7 +1,5 @@
 using System.Collections.ObjectModel;
 using System.Threading;
-using JaltaTec.UnitTests.Web.Base;
-using JaltaTec.UnitTests.Web.Environments;
 using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
@@ -24,7 +22,7 @@ namespace JaltaTec.UnitTests.Web.Containers
         /// Runs once before any test in this fixture, so the Selenium configuration is checked a
         /// single time rather than per test.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -211,7 +209,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                         // last step in the lambda, or later checks would not be included.
                         exceptionHolder.Assert();
                     },
-                    user: "admin@company.example",
+                    userName: "admin@company.example",
                     password: "PASSWORD_PLACEHOLDER"
                     );
         }
@@ -434,7 +432,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                         exceptionHolder.Assert();
 
                     },
-                    user: "admin@company.example",
+                    userName: "admin@company.example",
                     password: "PASSWORD_PLACEHOLDER"
                 );
         }
@@ -532,7 +530,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                        exceptionHolder.Assert();
 
                    },
-                   user: "admin@company.example",
+                   userName: "admin@company.example",
                    password: "PASSWORD_PLACEHOLDER"
                );
         }
@@ -836,7 +834,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                         exceptionHolder.Assert();
                     },
 
-                    user: "admin@company.example",
+                    userName: "admin@company.example",
                     password: "PASSWORD_PLACEHOLDER"
                 );
         }

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.Containers
     [TestFixture]
     public class CurvePanelOnPageWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before the fixture so that every test needs a configured Selenium setup.
@@ -180,7 +180,7 @@ namespace JaltaTec.UnitTests.Web.Containers
 
                 // This must stay last. Any check added after it is executed but never reported.
                 exceptionHolder.Assert();
-            }, username: "admin@vendor.example", usernamePassword: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@vendor.example", password: "PASSWORD_PLACEHOLDER");
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 //Assert everything.
 
                 exceptionHolder.Assert();
-            }, username: "admin@vendor.example", usernamePassword: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@vendor.example", password: "PASSWORD_PLACEHOLDER");
         }
 
         /// <summary>
@@ -482,7 +482,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 #endregion
 
                 exceptionHolder.Assert();
-            }, username: "admin@vendor.example", usernamePassword: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@vendor.example", password: "PASSWORD_PLACEHOLDER");
         }
     }
 }

@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.Containers
         /// <summary>
         /// Runs once before any test in this fixture and checks that Selenium is configured first.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.Containers {
 
 
 		#region Set-up
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init() {
 			// This runs once for the fixture, before any browser test.
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -28,7 +28,7 @@ namespace JaltaTec.UnitTests.Web.Containers
 		/// Runs once before any test in the fixture, so a missing Selenium setup stops everything
 		/// before a browser is opened.
 		/// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			// Setting up test environment

@@ -86,7 +86,7 @@ namespace JaltaTec.UnitTests.Web.Containers
 		/// <summary>
 		/// Runs once before all tests and turns them off when Selenium is not configured.
 		/// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
         {
 			// Check to see if Selenium is Configured and Disable tests if not

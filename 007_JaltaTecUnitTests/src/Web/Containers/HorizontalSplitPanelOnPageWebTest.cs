@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.Containers
         /// <summary>
         /// Selenium must be set up before any test here runs.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -168,7 +168,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 // when checks failed.
                 exceptions.Assert();
 
-            }, customUsername: "admin@vendor.example", customPassword: "<PASSWORD>");
+            }, userName: "admin@vendor.example", password: "<PASSWORD>");
 
         }
 
@@ -223,7 +223,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 TestHorizontalAndVerticalAlignedImage(waitableDriver, horizontaSplitSectionIdOfTopLeftImage, exceptions, "50% 50%");
                 TestHorizontalAndVerticalAlignedImage(waitableDriver, horizontaSplitSectionIdOfBottomRightImage, exceptions, "100% 100%");
                 exceptions.Assert();
-            }, customUsername: "admin@vendor.example", customPassword: "<PASSWORD>");
+            }, userName: "admin@vendor.example", password: "<PASSWORD>");
         }
 
         //Desc: Verify background repeat and background position values by applying the panel's horizontal and vertical alignment configurations

@@ -1,19 +1,13 @@
 using System;
 using System.Linq;
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Test.WebDriverTests;
 using NUnit.Framework;
-using JaltaTec.UnitTests.Web.ActionRunners;
-using JaltaTec.UnitTests.Web.Flows;
-using JaltaTec.UnitTests.Utilities;
 using JaltaTec.UnitTests.Web.PageModels;
-using Decisions.Interfaces;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;
 using OpenQA.Selenium.Remote;
 using OpenQA.Selenium.Support.UI;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Entities;
 
 namespace JaltaTec.UnitTests.Web.Containers
 {
@@ -24,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.Containers
     [TestFixture]
     public class HorizontalStackOnPageWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once before any test in the fixture and checks that Selenium is configured

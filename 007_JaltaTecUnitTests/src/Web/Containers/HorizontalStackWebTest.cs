@@ -24,7 +24,7 @@ namespace JaltaTec.UnitTests.Web.Containers
         /// </summary>
         private const string SIMPLE_HORIZONTAL_STACK_FLOW_ID = "3e5eb7d5-0392-11e5-937e-902b34b3ba26";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once for the fixture, before any browser test, so a missing Selenium setup is

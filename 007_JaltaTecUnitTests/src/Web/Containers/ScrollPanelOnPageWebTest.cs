@@ -1,6 +1,4 @@
 using System;
-using TorveNor.Design.Ui;
-using JaltaTec.UnitTests.Web.Attributes;
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;
@@ -9,7 +7,6 @@ using OpenQA.Selenium.Support.UI;
 using JaltaTec.UnitTests.Web.PageModels;
 using TorveNor.Utilities.FrameworkUnitTests;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.ConfigTests;
 using JaltaTec.UnitTests.Web;
 
 namespace JaltaTec.UnitTests.Web.Containers
@@ -21,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.Containers
     [TestFixture]
     class ScrollPanelOnPageWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Fails the fixture early when Selenium is not configured, so no test tries to open a
@@ -122,8 +119,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 // Assert all exceptions at once.
                 exceptions.Assert();
 
-            },
-            autologout: true);
+            });
         }
 
         /* 8. Scrollbar test
@@ -186,8 +182,7 @@ namespace JaltaTec.UnitTests.Web.Containers
 
                 // Assert all exceptions at once.
                 exceptions.Assert();
-            },
-            autologout: true);
+            });
         }
 
         // Check nested scroll-panel rendered on page or not
@@ -233,8 +228,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(childScrollPanelWidth.Equals(200), $"width is not applied correctly on 'Child Scroll Panel' inside of 'Parent Scroll Panel', expected:'200px', but getting:{childScrollPanelWidth}px"));
                 // Failures in this test are collected with Execute like the others.
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(childScrollPanelHeight.Equals(200), string.Format($"height is not applied correctly on 'Child Scroll Panel' expected:'200px' inside of 'Parent Scroll Panel', but getting:{childScrollPanelHeight}px")));
-            },
-            autologout: true);
+            });
         }
 
         // Check Grid rendered on scroll-panel or not
@@ -278,8 +272,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(
                     parentScrollPanelHeight < gridContainerHeight,
                     "Failed : Vertical Scroll Bar is not apply to parent scroll panel when 'Grid' as child container."));
-            },
-            autologout: true);
+            });
         }
 
         // Check Vertical Stack rendered on scroll-panel or not
@@ -322,8 +315,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(
                     parentScrollPanelHeight <= verticalStackHeight,
                     "Failed : Vertical Scroll Bar is not apply to parent scroll panel when 'Vertical Stack' as child container."));
-            },
-            autologout: true);
+            });
         }
 
         // Check Horizontal Stack rendered on scroll-panel or not
@@ -372,8 +364,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(
                     parentScrollPanelHeight <= horizontalStackHeight,
                     "Failed : Vertical Scroll Bar is not apply to parent scroll panel when 'Horizontal Stack' as child container."));
-            },
-            autologout: true);
+            });
         }
 
         // Check Canvas child on scroll-panel as expected size 
@@ -402,8 +393,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 // The canvas must render at 550x400. The same canvas's size is used for the
                 // scrollbar checks in ScrollBarTestOfScrollPanel.
                 AssertSizeOfChildContainers(waitableDriver, parentScrollPanel, canvas, exceptions,550,400, "Canvas");
-            },
-            autologout: true);
+            });
         }
 
         // Check tab container child on scroll-panel as expected size 
@@ -452,8 +442,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(
                     parentScrollPanelHeight <= tabContainerHeight,
                     "Failed : Vertical Scroll Bar is not apply to parent scroll panel when 'Tab Container' as child container."));
-            },
-            autologout: true);
+            });
         }
 
         private void NavigateToScrollPanelPage(RemoteWebDriver driver)

@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.Containers
         /// This method is for test suite initialization. It checks that Selenium is configured before the unit tests run.
         /// The method will be called only once before running the test suite.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once for the whole fixture, so the Selenium setup is checked before the

@@ -26,7 +26,7 @@ namespace JaltaTec.UnitTests.Web.Containers
         /// Runs once before any test in the fixture, so each test can assume Selenium is
         /// configured.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -270,7 +270,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 // Every check above runs inside Execute so that one failure does not skip the
                 // rest. Assert throws here if any of them failed.
                 exceptions.Assert();
-            }, loginBeforeRun: true, sourceUserName: "admin@testcompany.example", sourcePassword: "admin");
+            }, userName: "admin@testcompany.example", password: "admin");
         }
 
         [Test]
@@ -375,7 +375,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 TestHorizontalAndVerticalAlignedImage(waitableDriver, bottomAlignedSectionId, exceptions, "100% 100%");
 
                 exceptions.Assert();
-            }, loginBeforeRun: true, sourceUserName: "admin@testcompany.example", sourcePassword: "admin");
+            }, userName: "admin@testcompany.example", password: "admin");
         }
 
         

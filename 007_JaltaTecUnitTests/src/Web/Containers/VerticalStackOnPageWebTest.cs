@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.Containers
     [TestFixture]
     public class VerticalStackOnPageWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test drives a browser, so the fixture stops here if Selenium is not

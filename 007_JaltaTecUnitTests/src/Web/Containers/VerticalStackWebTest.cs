@@ -1,4 +1,3 @@
-using JaltaTec.UnitTests.Design.Integration;
 using JaltaTec.UnitTests.Tests.Design.Integration;
 using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.Design.Flow;
@@ -25,7 +24,7 @@ namespace JaltaTec.UnitTests.Web.Containers
         /// This runs once before any test in the fixture, so a missing Selenium setup stops the
         /// whole fixture before any browser session is opened.
         /// </summary>
-        [TestFixtureSetUp()]
+        [OneTimeSetUp()]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.Containers
 
     public class WizardPanelOnPageWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

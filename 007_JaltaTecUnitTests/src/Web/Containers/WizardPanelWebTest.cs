@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.Containers
     [TestFixture]
     public class WizardPanelWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

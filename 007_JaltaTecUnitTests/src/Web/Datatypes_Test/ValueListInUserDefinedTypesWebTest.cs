@@ -2,7 +2,6 @@ using System;
 using NUnit.Framework;
 using JaltaTec.UnitTests.Web.PageModels;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.PageObjects;
 using System.Collections.Generic;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
@@ -14,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.Datatypes_Test
     [TestFixture]
     public class ValueListInUserDefinedTypesWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -8,6 +8,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
     using TorveNor.ServiceLayer.Actions;
     using TorveNor.ServiceLayer.Services.Folder;
     using TorveNor.ServiceLayer.Utilities;
+    using TorveNor.Design.Properties.Attributes;
 
     /// <summary>
     /// Entity holding a checkbox list whose choices come from AllListItems by name.

@@ -9,22 +9,27 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
     using TorveNor;
     using System.Collections.Generic;
     using TorveNor.Utilities.validation.Rules;
+    using System.Runtime.Serialization;
 	#endregion
 	/// <summary>
 	/// Properties classed under this category are shown in a dialog, expanded by default.
 	/// </summary>
 	[CategoryInDialog(new string [] { "ChildDummy Entity In Dialog" },Collapsed = false, InDialog = true)]
+    [DataContract]
     public class DummyEntity : AbstractFolderEntity, IValidationSource
     {
         #region "Editors"
 
         [ORMPrimaryKeyField("id")]
 		[PropertyHidden]
+        [DataMember]
         public string Id { get; set; }
          string _name = default;
 		
 		[PropertyClassification(new string [] { "ChildDummy Entity In Dialog" },"Name",0)]
         [EmptyStringRule]
+        [ORMField]
+        [DataMember]
         public string Name
         {
             get { return _name; }
@@ -33,6 +38,8 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
         int _age = default;
 
 		[PropertyClassification(new string [] { "ChildDummy Entity In Dialog" },"Age",1)]
+        [ORMField]
+        [DataMember]
         public int Age
         {
             get { return _age; }
@@ -44,6 +51,8 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
 		// 0 to 3 fix the display order.
 		[PropertyClassification(new string [] { "ChildDummy Entity In Dialog","Record" },"Percent",2)]
         [PropertyHiddenByValue("Occupation","Student",false)]
+        [ORMField]
+        [DataMember]
         public int Percent
         {
             get { return _percent; }
@@ -52,6 +61,8 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
         string _occupation = default;
 
 		[PropertyClassification(new string [] { "ChildDummy Entity In Dialog","Record" },"Occupation",3)]
+        [ORMField]
+        [DataMember]
         public string Occupation
         {
             get { return _occupation; }

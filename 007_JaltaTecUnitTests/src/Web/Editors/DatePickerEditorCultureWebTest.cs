@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.Editors
     class DatePickerEditorCultureWebTest : DatePickerEditorWebTest
     {
         private Account newUser;
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void AddNewAccount()
         {
             // Creates the account before the test logs in; the culture comes from the overridden
@@ -33,7 +33,7 @@ namespace JaltaTec.UnitTests.Web.Editors
         /// </summary>
         public override string TooltipStringFormat => "ddMMyyyy";
 
-        [TestFixtureTearDown]
+        [OneTimeTearDown]
         public void Teardown()
         {
             // Deletes the account created in setup.

@@ -49,7 +49,7 @@ namespace JaltaTec.UnitTests.Web.Editors
         #endregion
 
         #region Setup
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

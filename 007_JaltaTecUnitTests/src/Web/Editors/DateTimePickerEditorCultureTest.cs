@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.Editors
     class DateTimePickerEditorCultureTest : DateTimePickerEditorWebTest
     {
         private Account newUser;
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void AddNewAccount()
         {
             // Creates an account with the en-GB culture for the test to log in as.
@@ -28,7 +28,7 @@ namespace JaltaTec.UnitTests.Web.Editors
         /// </summary>
         public override string TooltipStringFormat => "ddMMyyyy";
         
-        [TestFixtureTearDown]
+        [OneTimeTearDown]
         public void Teardown()
         {
             // Deletes the account made in setup.

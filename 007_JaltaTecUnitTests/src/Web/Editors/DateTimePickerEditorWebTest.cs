@@ -11,6 +11,7 @@ using JaltaTec.UnitTests.Web.PageModels;
 using JaltaTec.UnitTests.Web.PageModels.Report;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors;
+using Welnotec.Components;
 
 namespace JaltaTec.UnitTests.Web.Editors
 {
@@ -48,7 +49,7 @@ namespace JaltaTec.UnitTests.Web.Editors
         #endregion
 
         #region Setup
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

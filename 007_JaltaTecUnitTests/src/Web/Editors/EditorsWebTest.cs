@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.Editors
 		/// 1. Validation - Checking if selenium configs are available
 		/// 2. Setups - Creates the test folder if it does not exist
 		/// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

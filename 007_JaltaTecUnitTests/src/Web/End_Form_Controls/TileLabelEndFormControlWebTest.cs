@@ -22,7 +22,7 @@ namespace JaltaTec.UnitTests.Web.End_Form_Controls
         /// <summary>
         /// Runs once before the test and fails the fixture early if Selenium is not configured.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -45,13 +45,13 @@ namespace JaltaTec.UnitTests.Web.End_Form_Controls
                 // With throwExceptionWhenNotFound false, a missing element comes back as null, so
                 // the following AssertNotNull gives the failure message instead of a lookup
                 // exception.
-                IWebElement formElement = wait.GetElementByCssSelector("div.form-surface-view:visible", throwExceptionWhenNotFound: false);
+                IWebElement formElement = wait.GetElementByCssSelector("div.form-surface-view:visible", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(formElement, "Fail : Form is not loaded.");
 
-                IWebElement tilelabelEForm = wait.GetElementByCssSelector("section.SilverTileLabel-1", throwExceptionWhenNotFound: false);
+                IWebElement tilelabelEForm = wait.GetElementByCssSelector("section.SilverTileLabel-1", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(tilelabelEForm, $"Fail : 'Tilelabel' not found on the form");
 
-                IWebElement textElement = wait.GetElementByCssSelector("section.SilverTileLabel-1 .labelSpan", throwExceptionWhenNotFound: false);
+                IWebElement textElement = wait.GetElementByCssSelector("section.SilverTileLabel-1 .labelSpan", assertNotNull: false);
                 string textValue = textElement.Text;
                 FrameworkUnitTestAssertion.Assert(textValue.Equals("Test Tile Label"), $"Fail : Value given as Text on the Tile Source Return Flow does not match with the value displayed on the Tile Label. Expected 'Test Tile Label' but Getting '{textValue}'.");
 
@@ -81,7 +81,7 @@ namespace JaltaTec.UnitTests.Web.End_Form_Controls
         /// </summary>
         private IWebElement CheckTileLabel(WebDriverWait waitableDriver, string tileLabelSelector, string assertionMessage)
         {
-            IWebElement tilelabel = waitableDriver.GetElementByCssSelector(tileLabelSelector ?? "", throwExceptionWhenNotFound: false);
+            IWebElement tilelabel = waitableDriver.GetElementByCssSelector(tileLabelSelector ?? "", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(tilelabel, $"Fail : {assertionMessage}");
             return tilelabel;
         }
@@ -90,7 +90,7 @@ namespace JaltaTec.UnitTests.Web.End_Form_Controls
         {
             // Matches only the span that holds the expected text, so a wrong text fails here
             // before any style is read.
-            IWebElement tilelabelText = waitableDriver.GetElementByCssSelector("section.SilverTileLabel-1 .labelSpan:contains('Test Tile Label')", throwExceptionWhenNotFound: false);
+            IWebElement tilelabelText = waitableDriver.GetElementByCssSelector("section.SilverTileLabel-1 .labelSpan:contains('Test Tile Label')", assertNotNull: false);
             FrameworkUnitTestAssertion.AssertNotNull(tilelabelText, $"Fail : Value given as Text on the Tile Source Return Flow does not match with the value displayed on the Tile Label.");
             string actualFormat = tilelabelText.GetCssValue(cssValueOfControl ?? "");
             // A contains match is accepted because the computed font-family can be a quoted list,

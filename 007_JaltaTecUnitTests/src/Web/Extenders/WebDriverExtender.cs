@@ -1,5 +1,4 @@
 using System;
-using TorveNor.ServiceLayer.Actions.FlowInputData;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium;
@@ -7,7 +6,6 @@ using OpenQA.Selenium.Interactions;
 using OpenQA.Selenium.Remote;
 using OpenQA.Selenium.Support.Extensions;
 using OpenQA.Selenium.Support.UI;
-using FlowInputOption = TorveNor.ServiceLayer.Actions.FlowInputData.FlowInputOption;
 
 namespace JaltaTec.UnitTests.Web.Extenders
 {
@@ -50,7 +48,7 @@ namespace JaltaTec.UnitTests.Web.Extenders
 			return returned;
 		}
 
-		public static IWebElement GetElementByJavaScript(this WebDriverWait driver, string javascript, object[] args, bool assertNotNull, string assertNullMessage)
+		public static IWebElement GetElementByJavaScript(this WebDriverWait driver, string javascript, object[] args, bool assertNotNull = false, string assertNullMessage = null)
 		{
 			var element =
 				driver.UntilWithoutTimeout(
@@ -178,7 +176,7 @@ namespace JaltaTec.UnitTests.Web.Extenders
 
 		public static bool IsInternetExplorer(this RemoteWebDriver driver)
 		{
-			return driver.Capabilities.BrowserName.Equals("internet explorer", StringComparison.OrdinalIgnoreCase);
+			return driver.Capabilities.GetBrowserName().Equals("internet explorer", StringComparison.OrdinalIgnoreCase);
 		}
 	}
 }

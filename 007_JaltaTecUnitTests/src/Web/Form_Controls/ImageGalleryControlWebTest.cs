@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
     /// </summary>
     public class ImageGalleryControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This fails the whole fixture up front when Selenium is not configured, instead of
@@ -217,7 +217,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 FrameworkUnitTestAssertion.Assert(imageHeightAfterHorizontalStreach <= initialIframeHeight, $@"Fail : Image is not vertically fit scroll bar still appear on it. After click on zoom fit button. Current image height '{imageHeightAfterHorizontalStreach}' still greater than fit image height '{initialIframeHeight}'.");
                 FrameworkUnitTestAssertion.Assert(imageWidthAfterHorizontalStreach <= initialIframeWidth, $@"Fail : Image is not horizontally fit after click on zoom fit button. Current image width '{imageWidthAfterHorizontalStreach}' should be less than or equal to fit image width '{initialIframeWidth}'.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -264,7 +264,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 string url = driver.ExecuteScript($@"return $('#8574f8c0-15a5-46ff-ab3b-919de93372c5 .imageContainer .image:visible')[0].style.backgroundImage.replace(/.*\s?url\(['""]?/, '').replace(/['""]?\).*/, '')") as string;
                 FrameworkUnitTestAssertion.Assert(!String.IsNullOrEmpty(url) && url.IndexOf(@"Tulips.jpg", StringComparison.OrdinalIgnoreCase) > -1, $@"Fail : Searched image on image gallery does not found. Image url '{url}' should contain the file name of image as 'Nature.jpg'.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
 
@@ -304,7 +304,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 IWebElement firstImageOnImageGallery = waitNegativeResult.GetElementByCssSelector("#8574f8c0-15a5-46ff-ab3b-919de93372c5 .imageContainer .image[filename = 'Jellyfish.jpg']:visible", false);
                 FrameworkUnitTestAssertion.AssertIsNull(firstImageOnImageGallery, "Fail : Image still visible on image gallery control after deleting it.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -348,7 +348,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 });
                 FrameworkUnitTestAssertion.AssertNotNull(imageOnFrame, "Fail : Birds mage on image frame does not found");
                 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -391,7 +391,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 });
                 FrameworkUnitTestAssertion.AssertNotNull(imageOnFrame, "Fail : Second TajMahal image on image frame does not found.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -439,7 +439,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 });
                 FrameworkUnitTestAssertion.AssertNotNull(imageOnFrame, "Fail : Second image on image frame does not found.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -487,7 +487,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 });
                 FrameworkUnitTestAssertion.AssertNotNull(imageOnFrame, "Fail : Second image on image frame does not found.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -540,7 +540,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 IWebElement tulipsImage = waitableDriver.GetElementByCssSelector("#8b2397b0-d20b-4a80-9bfb-4cefa09bfd4b .imageContainer .image[filename = 'Tulips.jpg']:visible");
                 FrameworkUnitTestAssertion.AssertNotNull(tulipsImage, "Fail : Tulips image does not mapped on the second form image gallery control.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -585,7 +585,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 firstImageName = firstImageFilaName as string;
                 FrameworkUnitTestAssertion.Assert(!String.IsNullOrEmpty(firstImageName) && firstImageName.IndexOf(@"Tulips.jpg", StringComparison.OrdinalIgnoreCase) > -1, $@"Fail : Image on image gallery preview dialog not equal to as expected. Image source '{firstImageName}' should contains 'Tulips.jpg' as image name.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -634,7 +634,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 ResizeImagePercentagewise(waitableDriver, driver, "8574f8c0-15a5-46ff-ab3b-919de93372c5", 200);
 
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
 
         }
 
@@ -678,7 +678,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 // expected prefix in the dialog does not fail the test.
                 FrameworkUnitTestAssertion.Assert(!String.IsNullOrEmpty(actualErrorMessageInDialog) && actualErrorMessageInDialog.IndexOf(errorMessage, StringComparison.OrdinalIgnoreCase) > -1, $@"Fail : Error dialog message '{actualErrorMessageInDialog}' does not contains the expected message '{errorMessage}'.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -808,7 +808,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 string url = driver.ExecuteScript($@"return $('#783e04de-311d-4aaa-acbc-c22044fe2212 .imageContainer .image:visible').attr('data-imageurl')") as string;
                 FrameworkUnitTestAssertion.Assert(!String.IsNullOrEmpty(url) && url.IndexOf(@"TrainingTopic.pdf", StringComparison.OrdinalIgnoreCase) > -1, $@"Fail : Searched pdf file on image gallery does not found. Image url '{url}' should contain the file name of pdf file as 'TrainingTopic.pdf'.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -881,7 +881,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 }) as string;
                 FrameworkUnitTestAssertion.AssertNotNull(pdfFileLoaded, $@"Fail : Pdf file does not loaded on image gallery iframe element.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -932,7 +932,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 IWebElement tulipsImage = waitableDriver.GetElementByCssSelector("#cf9a2685-c91b-4073-9ee0-afa70a9f4226 .imageContainer .image[filename = 'TrainingTopic.pdf']:visible");
                 FrameworkUnitTestAssertion.AssertNotNull(tulipsImage, "Fail : 'TrainingTopic.pdf' file does not mapped on the second form image gallery control.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -1007,7 +1007,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 IWebElement tulipsImage = waitableDriver.GetElementByCssSelector("#cf9a2685-c91b-4073-9ee0-afa70a9f4226 .imageContainer .image[filename = 'TrainingTopic.pdf']:visible");
                 FrameworkUnitTestAssertion.AssertNotNull(tulipsImage, "Fail : 'TrainingTopic.pdf' file does not mapped on the second form image gallery control.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -1055,7 +1055,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 });
                 FrameworkUnitTestAssertion.AssertNotNull(pdfFileOnImageFrameAfterClickImage, "Fail : 'TrainingTopic.pdf' pdf file does not visible on the image gallery control.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         [Test]
@@ -1147,7 +1147,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
 
                 FrameworkUnitTestAssertion.AssertNotNull(sencondPdfFileOnImageGallery, "Fail : 'C-SharpFundamentals.pdf' file does not mapped on the second form image gallery control.");
 
-            }, null, true, loginUserName: "admin@company.example", loginPassword: "admin");
+            }, null, true, userName: "admin@company.example", password: "admin");
         }
 
         /// <summary>

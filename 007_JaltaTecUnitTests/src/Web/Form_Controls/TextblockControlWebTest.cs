@@ -22,7 +22,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
     {
         #region Initialize
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -271,7 +271,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
             FrameworkUnitTestAssertion.AssertNotNull(finishButtonInput, "Finish button not found on form 2.");
             // Finishing the flow leaves no form open at the end of the test.
             finishButtonInput.Click();
-            }, null, true, testUser: "admin@company.example");
+            }, null, true);
         }
     }
 }

@@ -1,5 +1,4 @@
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.Managers;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium;
@@ -20,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
         /// <summary>
         /// Initial settings for the test
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -246,7 +245,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
                 // Clicking finish ends the flow; nothing on the output page is checked.
                 formSubmitButtonElement.Click(); // Goes to output page
                 #endregion
-            }, email: "admin@company.example");
+            });
         }
     }
 }

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     public class DropDownArrowWebMobileTest
     {
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

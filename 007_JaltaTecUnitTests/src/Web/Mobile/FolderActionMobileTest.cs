@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture]
     public class FolderActionMobileTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once before any test in the fixture, so a missing Selenium setup stops the

@@ -2,8 +2,6 @@ using System;
 using System.Threading;
 using JaltaTec.UnitTests.Tests.Design.Integration;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.Mobile.Handlers;
-using JaltaTec.UnitTests.Web.Mobile.Helpers;
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
@@ -24,7 +22,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture]
     public class MobileAssignToAccountActionTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -6,11 +6,9 @@ using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Accounts;
-using TorveNor.ServiceLayer.Services.Security;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
 using System.Threading;
-using TorveNor.Utilities.Collections;
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Tests.Design.Integration;
 using OpenQA.Selenium.Support.UI;
@@ -24,7 +22,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
         /// Runs once before any test in this fixture and stops the run early when Selenium is not
         /// configured.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

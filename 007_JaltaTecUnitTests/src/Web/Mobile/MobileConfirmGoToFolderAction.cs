@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture] 
     public class MobileConfirmGoToFolderAction
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

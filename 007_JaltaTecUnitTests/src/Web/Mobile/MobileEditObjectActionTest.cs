@@ -22,7 +22,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     {
         #region Public Methods and Operators
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once for the fixture, before any test in it.

@@ -8,7 +8,6 @@ using NUnit.Framework;
 using TorveNor.Utilities.FrameworkUnitTests;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Services.Accounts;
-using TorveNor.ServiceLayer.Services.Security.Roles;
 
 
 namespace JaltaTec.UnitTests.Web.Mobile
@@ -21,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture]
     public class MobileEditProviderActionTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test so the fixture fails early when Selenium is not

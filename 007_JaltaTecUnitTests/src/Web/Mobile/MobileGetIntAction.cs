@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture]
     public class MobileGetIntAction
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

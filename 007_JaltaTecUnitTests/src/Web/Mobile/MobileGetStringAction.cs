@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture]
     public class MobileGetStringAction
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture]
     public class MobileMakeSlectionActionTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so a missing Selenium setup stops the

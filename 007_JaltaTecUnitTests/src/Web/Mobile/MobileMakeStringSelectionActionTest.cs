@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture]
     public class MobileMakeStringSelectionActionTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once for the whole fixture and stops it early if Selenium is not set up.

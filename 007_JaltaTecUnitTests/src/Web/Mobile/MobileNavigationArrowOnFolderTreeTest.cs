@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture]
     internal class MobileNavigationArrowOnFolderTreeTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

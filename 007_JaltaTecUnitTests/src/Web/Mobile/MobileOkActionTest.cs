@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture]
     public class MobileOkActionTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

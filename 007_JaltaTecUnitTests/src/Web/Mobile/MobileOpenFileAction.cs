@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture]
     public class MobileOpenFileAction
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

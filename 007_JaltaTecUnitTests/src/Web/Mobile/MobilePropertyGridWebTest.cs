@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
     [TestFixture]
     internal class MobilePropertyGridWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so a missing Selenium setup stops the run

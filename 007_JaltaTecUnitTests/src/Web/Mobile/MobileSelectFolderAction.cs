@@ -2,7 +2,6 @@ using System;
 using System.Linq.Expressions;
 using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Utilities.IO;
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.UI;
@@ -20,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
 	[TestFixture]
 	public class MobileSelectFolderAction
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			// Checked once per fixture, before any browser session is started.

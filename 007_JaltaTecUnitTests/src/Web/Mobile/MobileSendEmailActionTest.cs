@@ -2,7 +2,6 @@ using System;
 using System.Linq.Expressions;
 using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Utilities.IO;
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.UI;
@@ -19,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
 	[TestFixture]
 	internal class MobileSendEmailActionTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

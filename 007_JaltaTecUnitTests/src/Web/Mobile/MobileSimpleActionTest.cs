@@ -2,7 +2,6 @@ using System;
 using System.Linq.Expressions;
 using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Utilities.IO;
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.UI;
@@ -18,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
 	[TestFixture]
 	public class MobileSimpleActionTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

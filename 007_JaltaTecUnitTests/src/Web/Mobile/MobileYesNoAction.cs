@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
         /// <summary>
         /// This is Setup method for Web test case.
         /// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			// Runs once before any test in the fixture, so every test depends on Selenium being

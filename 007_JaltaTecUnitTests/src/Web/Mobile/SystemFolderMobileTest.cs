@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
         /// <summary>
 		/// This is Setup method for Web test case.
         /// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -1,7 +1,10 @@
 namespace JaltaTec.UnitTests.Web.PageModels;
 
+using OpenQA.Selenium;
 using System.Drawing;
 using System.Web;
+using JaltaTec.UnitTests.Web.Extenders;
+using System;
 
 /// <summary>
 /// Base for page controls that are found by their data-component-id inside a page.

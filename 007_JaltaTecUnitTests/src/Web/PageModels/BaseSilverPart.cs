@@ -1,5 +1,6 @@
 using JaltaTec.UnitTests.Web.PageModels.PageControls;
 using OpenQA.Selenium;
+using JaltaTec.UnitTests.Web.Extenders;
 
 namespace JaltaTec.UnitTests.Web.PageModels;
 

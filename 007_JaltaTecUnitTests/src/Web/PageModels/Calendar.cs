@@ -1,4 +1,10 @@
+using System;
+using System.Collections.Generic;
+using OpenQA.Selenium;
+using OpenQA.Selenium.Remote;
 using System.Globalization;
+using JaltaTec.UnitTests.Web.Extenders;
+using System.Linq;
 
 namespace JaltaTec.UnitTests.Web.PageModels;
 

@@ -1,7 +1,12 @@
+using OpenQA.Selenium;
+using OpenQA.Selenium.Remote;
 using JaltaTec.UnitTests.Web.PageModels.Portal.TopBar;
 using JaltaTec.UnitTests.Web.PageModels.Portal.LeftPanel;
 using JaltaTec.UnitTests.Tests.Utilities;
 using System.Web;
+using Welnotec.Core;
+using JaltaTec.UnitTests.Web.Extenders;
+using System;
 
 namespace JaltaTec.UnitTests.Web.PageModels;
 
@@ -19,7 +24,7 @@ public class HomePage : BasePage
     public HomePage(RemoteWebDriver driver) : base(driver)
     { }
     
-    public HomePage(RemoteWebDriver driver, string folderId, string pageName) : this(driver, folderId, pageName, "admin@testsite.example", "admin")
+    public HomePage(RemoteWebDriver driver, string folderId, string pageName = null) : this(driver, folderId, pageName, "admin@testsite.example", "admin")
     { }
 
     public HomePage(RemoteWebDriver driver, string folderId, string pageName, string userId, string password) : this(driver,

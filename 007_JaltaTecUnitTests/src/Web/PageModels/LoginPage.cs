@@ -1,6 +1,9 @@
 namespace JaltaTec.UnitTests.Web.PageModels;
 
+using OpenQA.Selenium;
+using OpenQA.Selenium.Remote;
 using OpenQA.Selenium.Support.PageObjects;
+using System;
 
 /// <summary>
 /// Login screen model; fields are bound by PageFactory from their element ids.

@@ -1,3 +1,4 @@
+using OpenQA.Selenium;
 using OpenQA.Selenium.Support.PageObjects;
 
 namespace JaltaTec.UnitTests.Web.PageModels;

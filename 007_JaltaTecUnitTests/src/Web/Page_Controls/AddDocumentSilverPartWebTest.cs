@@ -25,7 +25,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
         /// Runs once before every test in the fixture, so each test assumes Selenium has already
         /// been checked here.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
            WebTestsHelper.CheckIfSelenimumIsConfigured();

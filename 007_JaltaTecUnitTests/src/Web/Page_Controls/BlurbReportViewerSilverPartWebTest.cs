@@ -24,7 +24,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
     {
         #region Initialization
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

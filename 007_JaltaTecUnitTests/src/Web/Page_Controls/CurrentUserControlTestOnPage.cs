@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
         /// <summary>
         /// Init.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before every test in this fixture.

@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
         /// <summary>
         /// Init.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls {
     public class DesignerPageFilterTest {
 
         
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init() {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
         }

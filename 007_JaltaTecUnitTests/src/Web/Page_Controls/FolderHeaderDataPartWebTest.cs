@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
     [TestFixture]
     public class FolderHeaderDataPartWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
     [TestFixture]
     public class FolderViewerPageControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

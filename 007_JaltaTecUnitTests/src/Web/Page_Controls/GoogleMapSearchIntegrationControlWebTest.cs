@@ -11,10 +11,10 @@ using OpenQA.Selenium.Support.UI;
 namespace JaltaTec.UnitTests.Web.Page_Controls
  {
     [TestFixture]
-    [FrameworkUnitTestCategory(TestCategories.PageControls)]
+    [FrameworkUnitTestCategory(WebTestConstants.PAGE_CONTROLS)]
     public class GoogleMapSearchIntegrationControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

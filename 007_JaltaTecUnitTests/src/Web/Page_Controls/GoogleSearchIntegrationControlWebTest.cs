@@ -11,10 +11,10 @@ using TorveNor.Utilities.FrameworkUnitTests;
 namespace JaltaTec.UnitTests.Web.Page_Controls
 {
     [TestFixture]
-    [FrameworkUnitTestCategory(TestCategories.PageControls)]
+    [FrameworkUnitTestCategory(WebTestConstants.PAGE_CONTROLS)]
     public class GoogleSearchIntegrationControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

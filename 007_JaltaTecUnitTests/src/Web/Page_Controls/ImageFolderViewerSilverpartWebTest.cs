@@ -12,10 +12,10 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
     /// Unlike the other fixtures this class has no TestFixture attribute; NUnit still finds it
     /// through its Test method.
     /// </summary>
-    [FrameworkUnitTestCategory(TestCategories.PageControls)]
+    [FrameworkUnitTestCategory(WebTestConstants.PAGE_CONTROLS)]
     public class ImageFolderViewerSilverpartWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -63,7 +63,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
                 int divimageViewerdetLength = Convert.ToInt32(driver.ExecuteScript("return $('section[data-component-name=\"ImageFolderViewer\"] div.divimageViewerdet').length"));
 
                 FrameworkUnitTestAssertion.Assert(divimageViewerdetLength > 0, $"Fail : Images count expected to be greater than 0 but it is actually '{divimageViewerdetLength}'.");
-           }, adminUserName: "admin@sample.example", adminPassword: "admin");
+           }, userName: "admin@sample.example", password: "admin");
         }
 
 

@@ -13,10 +13,10 @@ using OpenQA.Selenium.Support.UI;
 namespace JaltaTec.UnitTests.Web.Page_Controls
 {
     [TestFixture]
-    [FrameworkUnitTestCategory(TestCategories.PageControls)]
+    [FrameworkUnitTestCategory(WebTestConstants.PAGE_CONTROLS)]
     public class ImageViewerSilverPartWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -36,7 +36,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
                 CheckEnableAndVisibilityOfImageViewer(waitableDriver, driver, 0, "visible", 1);
                 CheckEnableAndVisibilityOfImageViewer(waitableDriver, driver, 1, "collapse", 0);
                 CheckEnableAndVisibilityOfImageViewer(waitableDriver, driver, 2, "visible", 0);
-            }, adminUserName: "admin@sample.example", adminPassword: "admin");
+            }, userName: "admin@sample.example", password: "admin");
         }
 
         #region Private Methods

@@ -9,11 +9,11 @@ using OpenQA.Selenium.Support.UI;
 namespace JaltaTec.UnitTests.Web.Page_Controls
 {
     [TestFixture]
-    [FrameworkUnitTestCategory(TestCategories.SmokeTest)]
-    [FrameworkUnitTestCategory(TestCategories.PageControls)]
+    [FrameworkUnitTestCategory(WebTestConstants.SMOKE_TEST)]
+    [FrameworkUnitTestCategory(WebTestConstants.PAGE_CONTROLS)]
     class IncrementalSearchSilverPartWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -46,7 +46,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
                 // case, so the check holds for "AccountPage".
                 FrameworkUnitTestAssertion.AssertNotNull(CheckSuggestion(waitableDriver, "Acc"),
                                                          "Suggested options are not correct, 'AccountPage' is expected to be in suggested options but it is not there or searched text not highlighted properly.");
-            }, adminUserName: "admin@sample.example", adminPassword: "admin");
+            }, userName: "admin@sample.example", password: "admin");
         }
         private IWebElement CheckSuggestion(WebDriverWait waitableDriver, string suggestionName)
         {

@@ -9,10 +9,10 @@ using OpenQA.Selenium.Support.UI;
 namespace JaltaTec.UnitTests.Web.Page_Controls
 {
     [TestFixture]
-    [FrameworkUnitTestCategory(TestCategories.PageLayouts)]
+    [FrameworkUnitTestCategory(WebTestConstants.PAGE_LAYOUTS)]
     class PageViewerPartControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -42,7 +42,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
                 
                 FrameworkUnitTestAssertion.AssertNotNull(createNewFlowButton,
                     "PageViewerPart is not working(not displaying selected page) when selected page and PageViewerPart is not in the same folder.");
-            }, adminUserName: "admin@sample.example", adminPassword: "admin");
+            }, userName: "admin@sample.example", password: "admin");
         }
     }
 }

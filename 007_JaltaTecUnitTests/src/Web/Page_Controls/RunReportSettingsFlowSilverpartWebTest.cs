@@ -23,7 +23,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
         /// <summary>
         /// Runs once before the fixture's tests and checks the Selenium configuration.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -241,7 +241,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
         private void ExpectedHeightOfButton(WebDriverWait waitableDriver, RemoteWebDriver driver, string buttonSector, string buttonAssertionMsg, string expectedButtonHeight, string IEButtonHeight, string heightAssertionMessageOfButton)
         {
             // Workaround to make the tests pass in IE.
-            if (driver.Capabilities.BrowserName.Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
+            if (driver.Capabilities.GetBrowserName().Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
             {
                 IWebElement runReportSettingFlowAsButtonType = CheckRunReportSettingsFlowButton(waitableDriver, buttonSector, buttonAssertionMsg);
                 string heightOfRunReportSettingFlowAsButton = runReportSettingFlowAsButtonType.GetCssValue("height"); // Get the height of Runflow button.

@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
     [TestFixture()]
     public class TestCurrentTimeOnPage
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -17,7 +17,6 @@ using NUnit.Framework;
 using System.Text.RegularExpressions;
 using DocumentFormat.OpenXml.Spreadsheet;
 using System.Linq.Expressions;
-using TorveNor.Design.DataSetManagement;
 
 namespace JaltaTec.UnitTests.Web.RVSP
 {
@@ -33,7 +32,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
         /// Runs once before any test in the fixture, so a missing Selenium setup stops the whole
         /// fixture before any browser is opened.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();   

@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
     [TestFixture]
     public class ColumnGrouping
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
         /// Runs once before any test in the fixture, so an unconfigured Selenium setup stops the
         /// whole fixture early.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
     [TestFixture]
     public class RTEidleWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Selenium must be set up before any test in the fixture runs, so the check is done

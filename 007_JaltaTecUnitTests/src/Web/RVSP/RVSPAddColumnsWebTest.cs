@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
     [TestFixture]
     public class RVSPAddColumnsWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
         /// <summary>
         /// Checks if selenium is configured
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
     [TestFixture]
     public class RowAndColumnColoring
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
     [TestFixture]
     public class SaveReportTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

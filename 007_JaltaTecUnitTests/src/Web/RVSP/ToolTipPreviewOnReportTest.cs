@@ -6,12 +6,10 @@ using NUnit.Framework;
 using JaltaTec.UnitTests.Web.Extenders;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;
-using OpenQA.Selenium.PhantomJS;
 using OpenQA.Selenium.Remote;
 using OpenQA.Selenium.Support.Events;
 using OpenQA.Selenium.Support.Extensions;
 using OpenQA.Selenium.Support.UI;
-using WhiteElephant.PageObjects;
 using OpenQA.Selenium.Support.PageObjects;
 
 namespace JaltaTec.UnitTests.Web.RVSP
@@ -19,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
     [TestFixture]
     class ToolTipPreviewOnReportTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -18,7 +18,7 @@ public static class CssHelper
         // browser name does not throw for them.
         if (string.IsNullOrEmpty(cssValue)) return cssValue;
 
-        return CssConvertorFactory.GetConvertor(driver.Capabilities.BrowserName).Convert(cssProperty, cssValue);
+        return CssConvertorFactory.GetConvertor(driver.Capabilities.GetBrowserName()).Convert(cssProperty, cssValue);
     }
 }
 

@@ -395,10 +395,11 @@ namespace TorveNor.Utilities.FrameworkUnitTests
         private static FrameworkUnitTestResult[] RunNUnit(Type fixture)
         {
             MethodInfo[] methods = fixture.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
-            MethodInfo[] oneTimeSetups = methods.Where(m => HasNUnit(m, "OneTimeSetUpAttribute", "TestFixtureSetUpAttribute")).ToArray();
-            MethodInfo[] oneTimeTeardowns = methods.Where(m => HasNUnit(m, "OneTimeTearDownAttribute", "TestFixtureTearDownAttribute")).ToArray();
-            MethodInfo[] setups = methods.Where(m => HasNUnit(m, "SetUpAttribute")).ToArray();
-            MethodInfo[] teardowns = methods.Where(m => HasNUnit(m, "TearDownAttribute")).ToArray();
+            // As NUnit: a base class's set-ups run before the derived class's, its tear-downs after.
+            MethodInfo[] oneTimeSetups = methods.Where(m => HasNUnit(m, "OneTimeSetUpAttribute", "TestFixtureSetUpAttribute")).OrderBy(InheritanceDepth).ToArray();
+            MethodInfo[] oneTimeTeardowns = methods.Where(m => HasNUnit(m, "OneTimeTearDownAttribute", "TestFixtureTearDownAttribute")).OrderByDescending(InheritanceDepth).ToArray();
+            MethodInfo[] setups = methods.Where(m => HasNUnit(m, "SetUpAttribute")).OrderBy(InheritanceDepth).ToArray();
+            MethodInfo[] teardowns = methods.Where(m => HasNUnit(m, "TearDownAttribute")).OrderByDescending(InheritanceDepth).ToArray();
             MethodInfo[] tests = methods.Where(m => HasNUnit(m, "TestAttribute") && m.GetParameters().Length == 0).OrderBy(m => m.Name).ToArray();
 
             object instance = null;
@@ -454,6 +455,16 @@ namespace TorveNor.Utilities.FrameworkUnitTests
         private static bool HasNUnit(MethodInfo method, params string[] attributeNames)
         {
             return method.GetCustomAttributes(true).Any(a => attributeNames.Any(n => a.GetType().FullName == NUnitNamespace + n));
+        }
+
+        private static int InheritanceDepth(MethodInfo method)
+        {
+            int depth = 0;
+            for (Type type = method.DeclaringType.BaseType; type != null; type = type.BaseType)
+            {
+                depth++;
+            }
+            return depth;
         }
 
         private static Exception IgnoredByAttribute(MethodInfo test)

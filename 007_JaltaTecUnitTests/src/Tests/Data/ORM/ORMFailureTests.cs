@@ -1,4 +1,3 @@
-using TorveNor.Data.ORMProvider;
 using TorveNor.Utilities.FrameworkUnitTests;
 namespace JaltaTec.UnitTests.Tests.Data.ORM
 {

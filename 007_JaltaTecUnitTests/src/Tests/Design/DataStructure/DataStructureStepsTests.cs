@@ -1,12 +1,9 @@
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.Flow.Service.Execution;
-using TorveNor.ServiceLayer.Data.CMSData.StepsRecord;
-using TorveNor.ServiceLayer.DataAccess;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Utilities.Testing;
 using System;
 using System.Data.SqlTypes;
 

@@ -1,12 +1,8 @@
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Design.Flow.Service.Cache.Client;
 using TorveNor.Design.Flow;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow.Service.Execution;
-using TorveNor.Design.Flow.CoreSteps.Loops;
 using TorveNor.Utilities;
-using TorveNor.Service;
-using TorveNor.Design.Flow.Service.Cache;
 using TorveNor.Design.Flow.Service;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Utilities;

@@ -1,8 +1,5 @@
 using TorveNor.Design.Report;
-using TorveNor.Design.Report.Service.Comunication;
-using TorveNor.Design.Report.Service.Context;
 using TorveNor.Design.Report.Service.ORMFilters;
-using TorveNor.ServiceLayer.Services.Context.OptionSources;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

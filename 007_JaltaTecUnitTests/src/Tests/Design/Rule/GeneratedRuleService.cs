@@ -2,7 +2,6 @@ using System;
 using TorveNor.Utilities.FrameworkUnitTests;
 using TorveNor.Utilities;
 using System.Reflection;
-using TorveNor.Utilities.Json;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Design.Flow.Service;
 using TorveNor.Design.Flow;

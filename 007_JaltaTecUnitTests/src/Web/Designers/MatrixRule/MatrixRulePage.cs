@@ -11,6 +11,7 @@ using JaltaTec.UnitTests.Web.PageModels.PropertyGrid;
 using TorveNor;
 using TorveNor.ServiceLayer.Services.Portal;
 using TorveNor.Utilities.FrameworkUnitTests;
+using Welnotec.Components;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;
 using OpenQA.Selenium.Remote;

@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.Designers.Rule
     [TestFixture]
     public class TruthTableDesignerWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test in this fixture needs Selenium to be configured, so this is checked once

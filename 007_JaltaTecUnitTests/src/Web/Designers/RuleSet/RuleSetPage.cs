@@ -7,7 +7,6 @@ using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Design.Flow;
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Tests.Common.FrameworkUnitTests;
 
 
 namespace JaltaTec.UnitTests.Web.Designers.RuleSet

@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
     [TestFixture]
     public class ButtonAndPreviousButtonControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Checked once per fixture so that a missing Selenium setup stops the fixture before

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
     {	
 		#region Test Methods
         
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 		    // The fixture stops early unless a Selenium setup is configured, so the browser tests
@@ -313,7 +313,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
                         // Chrome returns "rgb(48, 117, 255) none repeat scroll 0% 0% / auto padding-box border-box"
                         // So the following if condition is required
 
-                        if (driver.Capabilities.BrowserName.Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
+                        if (driver.Capabilities.GetBrowserName().Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
                         {
                             string backgroundStyleCssProperty = previousOnF3.GetCssValue("background-color");
                             FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(backgroundStyleCssProperty) && backgroundStyleCssProperty.Contains("rgba(48, 117, 255, 1)"),

@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
     [TestFixture]
     public class CloseButtonWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -93,7 +93,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
                     // Internet Explorer exposes the colour through "background-color" in rgba
                     // form, while other browsers are read through the "background" shorthand,
                     // whose value may contain "rgb(255, 255, 0)" or the colour name.
-                    if (driver.Capabilities.BrowserName.Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
+                    if (driver.Capabilities.GetBrowserName().Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
                     {
                         var textCloseButtonBackgroundColor = closeButtonValue.GetCssValue("background-color");
                         FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(textCloseButtonBackgroundColor) && textCloseButtonBackgroundColor.Contains("rgba(255, 255, 0, 1)"), "Background color of the Close Button Control is not found to be Yellow");

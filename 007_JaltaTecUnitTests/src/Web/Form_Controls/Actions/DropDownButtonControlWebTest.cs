@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
 	[TestFixture]
 	public class DropDownButtonControlWebTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

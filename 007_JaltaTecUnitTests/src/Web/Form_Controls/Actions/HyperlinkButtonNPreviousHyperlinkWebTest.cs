@@ -6,7 +6,6 @@ using OpenQA.Selenium;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium.Remote;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.Enumerators;
 using System.Threading;
 
 namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
@@ -18,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
     [TestFixture]
     public class HyperlinkButtonNPreviousHyperlinkWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture. Without a configured Selenium setup, the

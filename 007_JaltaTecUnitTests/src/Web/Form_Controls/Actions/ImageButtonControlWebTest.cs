@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
         /// <summary>
         /// test fixture setup for image button control
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Fails the fixture before any test starts if the Selenium driver is not configured,

@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
         /// <summary>
         /// Test fixture setup for ImageControl
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Initialization()
         {
             // Fails the fixture at setup when Selenium is not configured, before any browser work

@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
         /// Runs once before any test in this fixture, so a missing Selenium setup stops the whole
         /// fixture before any browser work starts.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

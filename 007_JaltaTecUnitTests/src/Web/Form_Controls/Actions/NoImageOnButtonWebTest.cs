@@ -4,6 +4,7 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 using OpenQA.Selenium.Support.UI;
 using System;
+using JaltaTec.UnitTests.Web.Extenders;
 
 namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
 {
@@ -15,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
     {
         private static Action<OpenQA.Selenium.Remote.RemoteWebDriver> dummy;
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

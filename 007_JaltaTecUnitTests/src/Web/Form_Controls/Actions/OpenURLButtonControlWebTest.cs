@@ -24,7 +24,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
         /// <summary>
         /// Gets the current test execution environment and sets up any test settings
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -87,7 +87,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
                 // Internet Explorer reports the query string with a literal space, while other
                 // browsers report it percent-encoded, so the expected relative URL differs only by
                 // "Designer View" against "Designer%20View".
-                if (driver.Capabilities.BrowserName.Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
+                if (driver.Capabilities.GetBrowserName().Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
                 {
                     expectedURLForRelativeURLTest = userURL + "/decisions/Primary/nosl/?FolderId=43a5b706-3f49-11e4-bee1-902b3460db21&pageName=Designer View&ForceFormat=true&Chrome=TopBarOnly";
                     // The comparison ignores case because the path and parameter names may come

@@ -28,7 +28,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
         /// <summary>
         /// Gets the current test execution environment and sets up any test settings
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using JaltaTec.UnitTests.Browsers;
-using JaltaTec.UnitTests.Enterprise;
 using JaltaTec.UnitTests.Tests.Design.Integration;
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.Form_Controls;
-using JaltaTec.UnitTests.Web.FormHandler;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium;
@@ -28,7 +25,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
         /// </summary>
         static Action<RemoteWebDriver> axe = null;
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once for the fixture, before any test, so the browser setup is checked
@@ -106,7 +103,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
                 // Internet Explorer reports the space in "Designer View" unencoded, while other
                 // browsers report it as %20, so each branch builds the string that browser gives
                 // back.
-                if (driver.Capabilities.BrowserName.Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
+                if (driver.Capabilities.GetBrowserName().Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
                 {
                     expectedRelativeURL = url + "/decisions/Primary/nosl/?FolderId=43a5b706-3f49-11e4-bee1-902b3460db21&pageName=Designer View&ForceFormat=true&Chrome=TopBarOnly";
                     // The comparison ignores case, so "nosl" here matches "NoSL" and "ForceFormat"

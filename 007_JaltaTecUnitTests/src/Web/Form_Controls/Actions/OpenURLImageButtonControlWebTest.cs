@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using JaltaTec.UnitTests.Tests.Design.Integration;
-using JaltaTec.UnitTests.Tests.Design.Misc.Designer;
 using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
@@ -28,7 +27,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
         /// Runs once before any test in the fixture, so a machine without Selenium configured stops
         /// here rather than partway through a browser session.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -106,7 +105,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
                     var relativeUrlOpened = string.Empty;
                     
                     // In IE11, relative URL will open without URL encoding, while it will open the URL with encoding in case of other browsers.
-                    if (driver.Capabilities.BrowserName.Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
+                    if (driver.Capabilities.GetBrowserName().Equals("internet explorer", StringComparison.OrdinalIgnoreCase))
                     {
                         relativeUrlOpened = decisionsRemoteReachableUrl + "/decisions/Primary/nosl/?FolderId=43a5b706-3f49-11e4-bee1-902b3460db21&pageName=Designer View&ForceFormat=true&Chrome=TopBarOnly";
                         // On Internet Explorer the actual URL is decoded before a case-insensitive
@@ -254,7 +253,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
                     // form.
                     buttonFinish.Click();
                 }
-            , username:"admin@vendor.example");
+            , userName:"admin@vendor.example");
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using JaltaTec.UnitTests.Tests.Design.Misc.Designer;
 using JaltaTec.UnitTests.Web.Extenders;
 using NUnit.Framework;
 using OpenQA.Selenium;
@@ -22,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
         /// Runs once before the fixture, so an unconfigured Selenium setup fails before any browser
         /// is started.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -66,7 +65,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
                 controlIsEnableDisableOverlayDisplayed = waitableDriver.UntilWithoutTimeout(d => postBackButtonEnableDisableControl.FindElements(By.CssSelector("div.ControlOverlay")));
                 FrameworkUnitTestAssertion.Assert(controlIsEnableDisableOverlayDisplayed.Count == 1, "Fail : 'Enable Disable Button' control is expected to be disabled, but it is enabled.");
 
-            },username:"admin@vendor.example");
+            },userName:"admin@vendor.example");
         }
 
         [Test]
@@ -111,7 +110,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
                 var postbackEnableDisableButtonHasFocus = driver.SwitchTo().ActiveElement().Equals(postBackButtonEnableDisableControl);
                 FrameworkUnitTestAssertion.Assert(postbackEnableDisableButtonHasFocus, "'Enable/Disable Post Back Button' control does not get focus on tabbing in.");
 
-            },username:"admin@vendor.example");
+            },userName:"admin@vendor.example");
         }
 
         [Test]
@@ -142,7 +141,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
                 // The computed size is reported in pixels, so the expected value is "11px".
                 FrameworkUnitTestAssertion.Assert(postBackButtonFontSize == "11px", $"font-size is not applied correctly on PostBack Button. Expected:'11px' getting:{postBackButtonFontSize}");
 
-            }, username:"admin@vendor.example");
+            }, userName:"admin@vendor.example");
         }
 
         [Test]
@@ -183,7 +182,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
                 var controlIsEnableDisableOverlayDisplayed = waitableDriver.UntilWithoutTimeout(d => postBackButtonEnableDisableControl.FindElements(By.CssSelector("div.ControlOverlay")));
                 FrameworkUnitTestAssertion.Assert(controlIsEnableDisableOverlayDisplayed.Count == 1, "Fail : 'Enable Disable Button' control is expected to be disabled, but it is enabled. This is not expected form");
 
-            }, username:"admin@vendor.example");
+            }, userName:"admin@vendor.example");
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Advcanced
 
 		#region Initialization
 
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

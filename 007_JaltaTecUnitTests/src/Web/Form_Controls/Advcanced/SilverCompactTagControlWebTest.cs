@@ -22,7 +22,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Advcanced
         /// Runs once before any test in the fixture and stops the run early when Selenium is not
         /// configured, rather than letting each test fail later.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -151,7 +151,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Advcanced
 
                     /*############### Rendering Notes #################*/
 
-                    Actions act = new Actions(driver);
+                    OpenQA.Selenium.Interactions.Actions act = new OpenQA.Selenium.Interactions.Actions(driver);
 
                     // The tag label is found by its trimmed HTML text, so the "Assignment
                     // Dashboard" item must already be selected in this control.

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Containers
         /// <summary>
         /// Runs once before the tests and stops the run early when Selenium is not configured.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Containers
     [TestFixture]
     public class TabContainerOnPageWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before all tests in this fixture and checks that Selenium is set up before

@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Containers
         /// Runs once before any test in the fixture, so an unconfigured Selenium setup stops the
         /// whole fixture before a browser starts.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Containers
     [TestFixture]
     class VerticalSplitPanelTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
     public class AdvancedMaskedTextboxControlWebTest
     {
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Initialization()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -73,7 +73,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
 
                 string sectionIdOfAdvancedMaskedTextboxControl6 = "2684c91e-79bf-4f26-ae5d-3b0c7ec5ed5b";
                 var advancedMaskedTextboxControl6 = AssertAdvancedMaskedTextboxControl(driver, formControlCommandHandler, sectionIdOfAdvancedMaskedTextboxControl6);
-                var base6 = new Actions(driver);
+                var base6 = new OpenQA.Selenium.Interactions.Actions(driver);
                 // The input is clicked before typing so that the mask is active when the keys
                 // arrive; the typed value is checked later against the masked form.
                 base6.MoveToElement(advancedMaskedTextboxControl6).Click().Perform();

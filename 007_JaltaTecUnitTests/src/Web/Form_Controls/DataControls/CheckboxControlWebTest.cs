@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
 	[TestFixture]
 	public class CheckboxControlWebTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -176,7 +176,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
 				FrameworkUnitTestAssertion.AssertNotNull(finishButton, "Finish button not found on form 2.");
 				finishButton.Click();
 
-			}, adminEmail : "admin@testcompany.example");
+			});
 		}
 
 		/// <summary>

@@ -1,4 +1,3 @@
-using JaltaTec.UnitTests.Extensions;
 using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
@@ -21,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
     [TestFixture]
     public class DatePickerControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Setup()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
 	{
 		#region SETUP
 
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -268,7 +268,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
 					FrameworkUnitTestAssertion.Assert(sourceValue.Equals(expectedSource) , string.Format("Fail : Source attribute value not matched. Expected value is '{0}' but getting '{1}'", expectedSource, sourceValue));
 	              
 					#endregion
-				}, logout: true);
+				});
 		}
 	}
 }

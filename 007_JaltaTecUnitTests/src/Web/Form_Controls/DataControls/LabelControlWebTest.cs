@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
     [TestFixture]
     class LabelControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
 	[TestFixture]
 	public class NumberSpinnerControlWebTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

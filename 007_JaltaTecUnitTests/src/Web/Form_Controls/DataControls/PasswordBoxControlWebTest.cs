@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
     [TestFixture]
     class PasswordBoxControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -223,7 +223,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
         /// Runs once before the fixture's tests so that a missing Selenium setup is caught before
         /// any browser work begins.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -71,7 +71,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
             FrameworkUnitTestAssertion.Assert(!outsideTheRange, string.Format("Time value is not within acceptable range, display:{0}, Actual:{1}", txtTime, expectedTime));
         };
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Web;
-using TorveNor.ServiceLayer.Services.Security;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium;
@@ -22,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
     {
         #region Initialize
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -51,7 +50,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
                 // Gives the control a moment to render its text before it is read.
                 Thread.Sleep(TimeSpan.FromSeconds(1));
                 FrameworkUnitTestAssertion.Assert(adminUser == admin.Text, "Current user does not match with logged in User");
-            }, null,  true, testUser:"admin@company.example");
+            }, null,  true);
 
 
         }

@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
     [FrameworkUnitTestCategory("Form Controls")]
     public class TileLabelWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -116,7 +116,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
 
                 // Throws if any of the collected checks above failed.
                 exceptionHolder.Assert();
-            }, username: "admin@tests.example", password: "admin");
+            }, userName: "admin@tests.example", password: "admin");
         }
     }
 }

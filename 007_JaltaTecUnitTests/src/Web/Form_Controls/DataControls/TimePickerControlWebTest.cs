@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
         /// Runs once before any test in the fixture, so each test can assume Selenium is
         /// configured.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
     [TestFixture]
     class ToggleButtonControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

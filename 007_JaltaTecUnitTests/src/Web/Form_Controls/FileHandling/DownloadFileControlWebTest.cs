@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.FileHandling
     [TestFixture]
     public class DownloadFileControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture so a missing Selenium setup is reported

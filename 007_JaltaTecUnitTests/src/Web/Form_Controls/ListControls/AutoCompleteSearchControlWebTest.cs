@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
     [TestFixture]
     class AutoCompleteSearchControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
     [TestFixture]
     public class CheckboxListControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Stops the fixture early when Selenium is not configured, before any browser session
@@ -318,7 +318,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
             // message.
             FrameworkUnitTestAssertion.AssertNotNull(checkboxListControlItemElement, string.Format("{0} not found in Checkbox List.", itemText));
 
-            Actions act = new Actions(driver);
+            OpenQA.Selenium.Interactions.Actions act = new OpenQA.Selenium.Interactions.Actions(driver);
             // Moving to the element before clicking brings it into view and under the pointer,
             // which the click needs for items that are long or lower in the list.
             act.MoveToElement(checkboxListControlItemElement).Click(checkboxListControlItemElement).Build().Perform();

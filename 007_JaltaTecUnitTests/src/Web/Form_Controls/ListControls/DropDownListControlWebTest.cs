@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
     [TestFixture]
     public class DropDownListControlWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This checks the Selenium configuration once per fixture, before any test starts a
@@ -370,7 +370,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
 
             // The pointer is moved onto the item before clicking so the list item receives a real
             // hover and click rather than a bare element click.
-            var moveAndClick = new Actions(driver);
+            var moveAndClick = new OpenQA.Selenium.Interactions.Actions(driver);
             moveAndClick.MoveToElement(dropDownIthem)
                         .Click(dropDownIthem)
                         .Build()

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
     [TestFixture]
     class LinkListWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Stops the fixture early when Selenium is not configured, before any browser session

@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
     [TestFixture]
     class RadioButtonListWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test here drives a browser, so the fixture stops early when Selenium is not

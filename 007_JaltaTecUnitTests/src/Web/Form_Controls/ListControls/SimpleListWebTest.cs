@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
     {
         #region Methods
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -233,7 +233,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
                 mumbaiEle.Click();
 
                 IWebElement delhiElem = GetSimpleListElement(waitableDriver, "delhi");
-                Actions actions = new Actions(driver);
+                OpenQA.Selenium.Interactions.Actions actions = new OpenQA.Selenium.Interactions.Actions(driver);
                 // Holding Shift while clicking "delhi" extends the selection from "mumbai", so
                 // both items must end up marked data-selected.
                 actions.KeyDown(OpenQA.Selenium.Keys.LeftShift).Click(delhiElem).KeyUp(OpenQA.Selenium.Keys.LeftShift).Perform();

@@ -2,6 +2,10 @@ using JaltaTec.UnitTests.Web.PageModels.Common.Action;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
+using JaltaTec.UnitTests.Web.Extenders;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Action;
 

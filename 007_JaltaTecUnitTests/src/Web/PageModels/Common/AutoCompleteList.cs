@@ -1,5 +1,8 @@
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
+using JaltaTec.UnitTests.Web.Extenders;
+using System;
+using System.Linq;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Common;
 

@@ -2,6 +2,8 @@ using JaltaTec.UnitTests.Web.PageModels.Action;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.PageObjects;
+using JaltaTec.UnitTests.Web.Extenders;
+using System;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Common;
 

@@ -1,4 +1,6 @@
 using OpenQA.Selenium;
+using JaltaTec.UnitTests.Web.Extenders;
+using System;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Common;
 

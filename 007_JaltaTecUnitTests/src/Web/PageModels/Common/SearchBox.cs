@@ -2,6 +2,7 @@ using TorveNor.Utilities.FrameworkUnitTests;
 using JaltaTec.UnitTests.Web.PageModels.Portal.TopBar;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
+using JaltaTec.UnitTests.Web.Extenders;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Common;
 

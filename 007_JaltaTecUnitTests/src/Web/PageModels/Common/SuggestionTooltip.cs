@@ -1,5 +1,8 @@
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
+using JaltaTec.UnitTests.Web.Extenders;
+using System;
+using System.Linq;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Common;
 

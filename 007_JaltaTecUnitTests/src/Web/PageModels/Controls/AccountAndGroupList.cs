@@ -1,9 +1,7 @@
-using JaltaTec.UnitTests.Web.PageModels.Controls.EmailControlElements;
 using OpenQA.Selenium;
 using System.Collections.Generic;
 using TorveNor.Utilities.FrameworkUnitTests;
 using System.Linq;
-using JaltaTec.UnitTests.Web.PageModels.Controls.EmailControlElements.Email;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Controls
 {

@@ -1,4 +1,3 @@
-using JaltaTec.UnitTests.Web.PageModels.Controls.Grids;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.UI;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
-using JaltaTec.UnitTests.Web.PageModels.Services;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
 

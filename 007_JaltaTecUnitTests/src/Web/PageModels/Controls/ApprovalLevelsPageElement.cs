@@ -1,4 +1,3 @@
-using JaltaTec.UnitTests.Web.PageModels.Services;
 using OpenQA.Selenium;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Controls

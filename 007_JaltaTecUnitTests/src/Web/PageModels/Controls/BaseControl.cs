@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.PageModels.Services;
 using JaltaTec.UnitTests.Web.PageModels.Validation;
 using OpenQA.Selenium;
 using ValidationParameters = JaltaTec.UnitTests.Web.PageModels.Validation.ValidationParameters;

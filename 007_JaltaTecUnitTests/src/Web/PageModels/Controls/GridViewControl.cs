@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using JaltaTec.UnitTests.Web.Extenders;
-using TorveNor.Design.Form;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework.Constraints;

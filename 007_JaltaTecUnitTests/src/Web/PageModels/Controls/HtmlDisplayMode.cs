@@ -1,4 +1,3 @@
-using JaltaTec.UnitTests.Web.PageModels.Controls.Common;
 using OpenQA.Selenium;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 

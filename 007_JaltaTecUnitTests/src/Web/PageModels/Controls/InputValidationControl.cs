@@ -10,6 +10,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         Surround,
         Underline,
         Off,
+        Dashed,
     }
 
     /// <summary>

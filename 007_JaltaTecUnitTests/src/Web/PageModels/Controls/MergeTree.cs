@@ -1,4 +1,3 @@
-using TorveNor.Design.Form;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;

@@ -1,5 +1,4 @@
 using JaltaTec.UnitTests.Web.PageModels;
-using TorveNor.Design.Form;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;

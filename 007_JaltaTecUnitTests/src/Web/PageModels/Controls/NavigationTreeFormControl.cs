@@ -1,6 +1,4 @@
 using JaltaTec.UnitTests.Web.PageModels;
-using JaltaTec.UnitTests.WebDriverFacade;
-using TorveNor.Design.Form;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
 using System.Linq;

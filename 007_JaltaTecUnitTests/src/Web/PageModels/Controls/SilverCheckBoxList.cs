@@ -1,7 +1,4 @@
-using JaltaTec.UnitTests.Extensions;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.PageModels.PageControls.MuiControls;
-using JaltaTec.UnitTests.Web.PageModels.PageControls.MuiControls.Controls;
 using TorveNor.Utilities.FrameworkUnitTests;
 using DocumentFormat.OpenXml.Wordprocessing;
 using OpenQA.Selenium;
@@ -64,7 +61,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         protected virtual string CheckboxListSelector { get { return ".silver-checkBoxList"; } }
         protected virtual string CheckboxListItemSelector { get { return ".SilverCheckBoxListMain"; } }
         public void SelectAll() { ToggleSelection(AllCheckBoxesName, true); }
-        public void Uncheck(string[] checkBoxesName) { ToggleSelection(checkBoxesName, false); }
+        public void Uncheck(params string[] checkBoxesName) { ToggleSelection(checkBoxesName, false); }
         public string[] AllCheckBoxes { get { return AllCheckBoxesName; } }
         /// <summary>
         /// Only items with Displayed true are returned, so items hidden by a search filter are left
@@ -108,7 +105,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         /// True only when the list holds exactly these names: same count and every name present, in
         /// any order. Retries for up to 15 seconds while the list loads.
         /// </summary>
-        public bool HasCheckBoxes(string[] checkBoxesName)
+        public bool HasCheckBoxes(params string[] checkBoxesName)
         {
             bool result = false;
             var allCheckboxes = new List<string>();
@@ -126,7 +123,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         /// The selected names are read once before waiting, so the retry compares against that
         /// single snapshot rather than fresh page state.
         /// </summary>
-        public bool HasSelectedCheckBoxes(string[] checkBoxesName)
+        public bool HasSelectedCheckBoxes(params string[] checkBoxesName)
         {
             var result = false;
             var AllSelectedCbs = GetSelectedCheckBoxesName();

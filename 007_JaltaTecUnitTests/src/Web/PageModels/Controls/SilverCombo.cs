@@ -1,5 +1,4 @@
 using System;
-using JaltaTec.UnitTests.Extensions;
 using JaltaTec.UnitTests.Web.Extenders;
 using OpenQA.Selenium;
 using System.Linq;

@@ -1,12 +1,9 @@
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
-using JaltaTec.UnitTests.Web.PageModels.Dialogs.ScriptPickerDialogWindows;
-using JaltaTec.UnitTests.Web.PageModels.PageControls.Add.SourceTab;
-using JaltaTec.UnitTests.Web.PageModels.PageControls.DataSource.Editor.Sql;
 using JaltaTec.UnitTests.Web.PageModels.PageControls.Folders;
-using JaltaTec.UnitTests.Web.PageModels.PageControls.Styles;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;
 using OpenQA.Selenium.Support.UI;
+using JaltaTec.UnitTests.Web.Extenders;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Controls
 {

@@ -4,6 +4,7 @@ using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.ServiceLayer.Services.Portal;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
+using Welnotec.Components;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Controls
 {

@@ -7,6 +7,7 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.PageModels.Report.Views;
+using Welnotec.Components;
 
 
 namespace JaltaTec.UnitTests.Web.PageModels.Controls
@@ -606,7 +607,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             return cellValues.ToArray();
         }
 
-        public bool HasCellsValueMatchedByColumnName(string columnName, string[] expectedCellsValue)
+        public bool HasCellsValueMatchedByColumnName(string columnName, params string[] expectedCellsValue)
         {
             var actualCellsValue = GetCellValuesFromAllrowsByColumnName(columnName);
             return actualCellsValue.SequenceEqual(expectedCellsValue);

@@ -10,7 +10,6 @@ using TorveNor.Utilities.FrameworkUnitTests;
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.Utilities;
 using JaltaTec.UnitTests.Web.PageModels.Action;
-using JaltaTec.UnitTests.Web.PageModels.CompositionMakers;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Controls
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using OpenQA.Selenium;
 using JaltaTec.UnitTests.Web.Extenders;
-using Welnotec.Design.Display;
 using TorveNor.Utilities.FrameworkUnitTests;
 using JaltaTec.UnitTests.Web.Utilities;
 
@@ -50,7 +49,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         /// The order and count of messages must match exactly; an empty expected array matches only
         /// when there are no fatal errors.
         /// </summary>
-        public bool VerifyFatalValidationMessage(string[] expectedMessage)
+        public bool VerifyFatalValidationMessage(params string[] expectedMessage)
         {
             List<string> messages = new List<string>();
             foreach (IWebElement item in GetFatalErrors) messages.Add(item?.Text);
@@ -63,7 +62,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             return (GetWarningErrors.Length == expectedCount);
         }
 
-        public bool VerifyWarningValidationMessage(string[] expectedMessage)
+        public bool VerifyWarningValidationMessage(params string[] expectedMessage)
         {
             List<string> messages = new List<string>();
             foreach (IWebElement item in GetWarningErrors) messages.Add(item?.Text);

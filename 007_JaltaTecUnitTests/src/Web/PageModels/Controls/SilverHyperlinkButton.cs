@@ -3,6 +3,7 @@ using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using TorveNor.Design.Flow;
 using OpenQA.Selenium;
 using Welnotec.Components;
+using TorveNor.Utilities.FrameworkUnitTests;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Controls
 {

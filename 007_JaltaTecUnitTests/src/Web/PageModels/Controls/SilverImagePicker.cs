@@ -48,7 +48,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 			return isNull;
 		}
 
-		public void SelectImagesByLabelName(string[] labelNames)
+		public void SelectImagesByLabelName(params string[] labelNames)
 		{
 			// Labels with no matching image are skipped silently, and clicking a label that is
 			// already selected may toggle it off.
@@ -62,7 +62,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 		/// An image that is not found counts as selected, because the null-conditional comparison
 		/// with false is then false; an empty array yields true.
 		/// </summary>
-		public bool HasImagesSelected(string[] labelNames)
+		public bool HasImagesSelected(params string[] labelNames)
 		{
 			var selection = true;
 			WaitUntil(() =>

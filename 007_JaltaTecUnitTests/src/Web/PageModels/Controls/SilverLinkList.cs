@@ -172,7 +172,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 		    Container.SendKeys(keys);
 	    }
 
-		public bool HasItemsWithWait(string[] items)
+		public bool HasItemsWithWait(params string[] items)
 		{
 			// Purge drops the cached items and container on each failed poll and returns false, so
 			// the next poll reads fresh elements and the wait goes on.

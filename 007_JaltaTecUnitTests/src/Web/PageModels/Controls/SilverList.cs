@@ -7,7 +7,6 @@ using OpenQA.Selenium.Interactions;
 using OpenQA.Selenium.Support.UI;
 using JaltaTec.UnitTests.Web.Extenders;
 using NUnit.Framework;
-using TorveNor.Utilities.Extensions;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Controls
 {
@@ -126,7 +125,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             });
         }
 
-        public void MultiSelectItemUsingControlKey(string[] itemToSelect)
+        public void MultiSelectItemUsingControlKey(params string[] itemToSelect)
         {
             WebTestsHelper.DoSafeFromStaling(WaitableDriver, () =>
             {

@@ -4,6 +4,7 @@ using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.ServiceLayer.Services.Portal;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
+using Welnotec.Components;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Controls
 {

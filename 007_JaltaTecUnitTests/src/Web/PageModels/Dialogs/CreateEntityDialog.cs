@@ -3,6 +3,7 @@ using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using System.Collections.Generic;
 using System.Linq;
+using System;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Dialogs
 {

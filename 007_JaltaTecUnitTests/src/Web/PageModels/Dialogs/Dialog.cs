@@ -1,6 +1,5 @@
 using System;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.Tests;
 using TorveNor.Utilities;
 using OpenQA.Selenium;
 using TorveNor.Utilities.FrameworkUnitTests;

@@ -1,4 +1,5 @@
 using JaltaTec.UnitTests.Web.PageModels.Report.Common;
+using JaltaTec.UnitTests.Web.PageModels.Report;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Dialogs
 {

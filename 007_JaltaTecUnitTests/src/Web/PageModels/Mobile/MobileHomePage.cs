@@ -26,7 +26,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Mobile
         /// </summary>
         protected override string Portal => "M";
 
-        protected override IWebElement MainContent => FindElementByCss("#Page-CNT-main-mob", true);
+        protected override IWebElement? MainContent => FindElementByCss("#Page-CNT-main-mob", true);
 
         /// <summary>
         /// Waits for the exact no-default-folder text; the element is looked up once, before the

@@ -9,13 +9,4 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls
         Primary,
         Secondary
     }
-
-    public enum ButtonType
-    {
-        Link,
-        Button,
-        Image,
-        PrimaryActionButton,
-        SecondaryActionButton
-    }
 }

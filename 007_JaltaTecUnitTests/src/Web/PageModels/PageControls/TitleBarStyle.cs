@@ -1,11 +1,12 @@
 namespace JaltaTec.UnitTests.Web.PageModels.PageControls
 {
     /// <summary>
-    /// Only two title bar sizes are modeled.
+    /// The title bar sizes, and the style of the active part's title bar.
     /// </summary>
     public enum TitleBarStyle
     {
         Small,
-        Large
+        Large,
+        Active
     }
 }

@@ -1,7 +1,6 @@
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors;
-using JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors.Properties;
 
 using TorveNor.Utilities.FrameworkUnitTests;
 
@@ -81,7 +80,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PropertyGrid
     /// </summary>
     /// <param name="nodes">in the ["edit","url to open"] pattern</param>
     /// <returns></returns>
-    public T GetEditorByDataPath<T>(string[] nodes) where T : BaseEditor
+    public T GetEditorByDataPath<T>(params string[] nodes) where T : BaseEditor
     {
       var propertyItem = (BaseEditor)Activator.CreateInstance(typeof(T), this);
       // Builds a JSON-style array: ["edit","url to open"] becomes ["edit","url to open"] with

@@ -8,6 +8,7 @@ using TorveNor.ServiceLayer.Services.Portal;
 using OpenQA.Selenium;
 
 using System;
+using Welnotec.Components;
 
 
 namespace JaltaTec.UnitTests.Web.PageModels.PropertyGrid

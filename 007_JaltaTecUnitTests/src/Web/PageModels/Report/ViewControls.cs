@@ -1,5 +1,4 @@
 using OpenQA.Selenium;
-using JaltaTec.UnitTests.Web.Support;
 using OpenQA.Selenium.Support.UI;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Report

@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests
 			/// Runs once before any test in this fixture; every test drives a browser, so a missing
 			/// Selenium setup fails here instead of inside each test.
 			/// </summary>
-			[TestFixtureSetUp]
+			[OneTimeSetUp]
 			public void Init()
 			{
 				// The method name is spelled this way in the helper and has to stay so for the

@@ -63,8 +63,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Validation
                 // requires the top colour to differ from borderColor.
                 var isBorderColorSame = originalBorderCssColor == borderLeftColor && borderLeftColor == borderRightColor;
                 page.AssertCssValue(issueElement, "border-bottom-color", borderColor, "Border bottom color does not matched");
-                Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(isBorderColorSame, "Fail: Border Top,Right,Left color should be same");
-                Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert((originalBorderCssColor != borderColor), "Fail: Value get matched, border-bottom-color should not be same");
+                TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(isBorderColorSame, "Fail: Border Top,Right,Left color should be same");
+                TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert((originalBorderCssColor != borderColor), "Fail: Value get matched, border-bottom-color should not be same");
             }
             page.AssertCssValue(issueElement, "background-color", backgroundColor, string.Format("For the validation outline type '{0}' background color does not matched", outline));
         }
@@ -108,11 +108,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Validation
                 int paddingLeft = int.Parse(toolTip.GetCssValue("padding-left").Replace("px", ""));
 
                 int tooltiptextwidth = width - paddingLeft;
-                Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(tooltiptextwidth == 0, "fail: expected tooltiptextwidth is : 0, but actual width is:" + tooltiptextwidth);
+                TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(tooltiptextwidth == 0, "fail: expected tooltiptextwidth is : 0, but actual width is:" + tooltiptextwidth);
 
                 // in case of display icon, the background-image after style should be present
                 string backgroundImage = toolTip.GetPseudoElementStyle("backgroundImage", "after");
-                Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(backgroundImage) && backgroundImage != "none",
+                TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(backgroundImage) && backgroundImage != "none",
                                 string.Format("Fail : Icon style at global level does not applied. Image Background value should not be 'none' and actual is '{0}'.", backgroundImage));
             }
             else if (display == ValidationDisplay.Text)
@@ -120,11 +120,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Validation
                 // Text mode needs the ::after icon switched off in two ways, both display and
                 // background-image set to 'none'. A null or empty style value also fails.
                 string display_value = toolTip.GetPseudoElementStyle("display", "after");
-                Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(display_value) && display_value.Equals("none"),
+                TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(display_value) && display_value.Equals("none"),
                                 string.Format("Fail : Icon style at global level does not applied. Image display value should be 'none' and actual is '{0}'.", display_value));
 
                 string backgroundImage = toolTip.GetPseudoElementStyle("backgroundImage", "after");
-                Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(backgroundImage) && backgroundImage.Equals("none"),
+                TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(backgroundImage) && backgroundImage.Equals("none"),
                                 string.Format("Fail : Icon style at global level does not applied. Image Background value should be 'none' and actual is '{0}'.", backgroundImage));
 
             }
@@ -133,11 +133,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Validation
                 // IconAndText checks the tooltip's own display, not the ::after pseudo element,
                 // because in this mode both the text and the icon must be visible.
                 string display_value = toolTip.GetCssValue("display");
-                Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(display_value != "none", "fail: expected tooltiptextdisplay is not equal to : none, but actual tooltiptextdisplay is:" + display_value);
+                TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(display_value != "none", "fail: expected tooltiptextdisplay is not equal to : none, but actual tooltiptextdisplay is:" + display_value);
 
                 // in case of display icon, the background-image after style should be present
                 string backgroundImage = toolTip.GetPseudoElementStyle("backgroundImage", "after");
-                Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(backgroundImage) && backgroundImage != "none",
+                TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(backgroundImage) && backgroundImage != "none",
                                 string.Format("Fail : Icon style at global level does not applied. Image Background value should not be 'none' and actual is '{0}'.", backgroundImage));
             }
         }

@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
         /// <summary>
         /// Checks if selenium is configured
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -207,7 +207,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
          "Charts")]
     public class CustomColorOnSimpleAndMixedBarTest
     {
-        [NUnit.Framework.TestFixtureSetUp]
+        [NUnit.Framework.OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -326,7 +326,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                             mixedMachineBarColor));
 
 
-            }, excludeLogin: true);
+            });
         }
         /// <summary>
         /// Polls until the jQuery match count equals the given count exactly, then fails the test

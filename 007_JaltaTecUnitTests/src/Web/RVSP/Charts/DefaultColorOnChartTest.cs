@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
     [TestFixture]
     public class DefaultColorOnChartTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Checks that Selenium is configured once, before any test in the fixture runs.

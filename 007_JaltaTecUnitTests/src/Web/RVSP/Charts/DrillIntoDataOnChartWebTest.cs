@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
     [TestFixture]
     public class DrillIntoDataOnChartWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

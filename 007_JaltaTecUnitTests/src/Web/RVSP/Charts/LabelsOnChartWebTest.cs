@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
     [TestFixture]
     public class LabelsOnChartWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -62,7 +62,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 });
                 FrameworkUnitTestAssertion.Assert(transformLabelAreaChart!="matrix(1,0,0,1,0,0)","Fail : Label on area chart is not rotated properlt");
 
-            }, user: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
         [Test]
         public void LabelOnChartTest()
@@ -97,7 +97,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 // chart container fetched just before.
                 var dotChartLabel = waitableDriver.GetElementByCssSelector("#1d06aed6-0166-40c9-b2e6-51dff19d65c9 .wijchart-axis-label:contains('Machine')");
                 FrameworkUnitTestAssertion.AssertIsNull(dotChartLabel, "Fail : 'label is still present on dot chart'.");
-            }, user: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
         
         [Test]
@@ -145,7 +145,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 string ringTransform=ringLabel.GetAttribute("transform");
                 FrameworkUnitTestAssertion.Assert(ringTransform !="matrix(1,0,0,1,0,0)","Fail : 'Label is not properly rendered outside ring chart'");
 
-            }, user: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
         
         [Test]
@@ -168,7 +168,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 // accepted as the rotated orientation.
                 FrameworkUnitTestAssertion.Assert(transformforAxisLabel!="matrix(1,0,0,1,0,0)",  "Fail: Label is not oriented to 90 deg.");
                     
-            }, user: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
         
         /// <summary>

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
     [TestFixture]
     public class RingChartFeaturesTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -27,7 +27,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 WebDriverWait waitableDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(60));
                 ChartHelper.RunReportAndClickOnChartButton(waitableDriver, driver, "Ring", "ReportContainingCharts");
                 WebElementHelper.AssertIfElementIsPresent(driver, ".wijmo-wijpiechart", "Ring chart not loaded");
-            }, user: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
         [Test]
         public void CheckThePresenceOfAppliedColor()
@@ -50,7 +50,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 // returning false here fails the test.
                 var IsAppliedColorMatches =WebElementHelper.AssertColorOfElement(appliedColor, "rgb(55, 255, 146)");
                 FrameworkUnitTestAssertion.Assert(IsAppliedColorMatches, $"Fail : 'Series color is not properly applied on ring chart.");
-            }, user: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
         [Test]
         public void CheckTheCustomColorAppliedOnRing()
@@ -69,7 +69,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 var appliedColor = ringCustomChartSeries.GetCssValue("fill");
                 var IsCustomColorMatches = WebElementHelper.AssertColorOfElement(appliedColor, "rgb(48, 117, 255)");
                 FrameworkUnitTestAssertion.Assert(IsCustomColorMatches, $"Fail : 'Custom color is not properly applied on ring chart.Expexted CustomColor is rgb(48, 117, 255) and Getting is {appliedColor}'");
-            }, user: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
         [Test]
         public void CheckDrillInToSubChart()
@@ -81,7 +81,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 // Clicking the first wijchart-tracker1 slice and choosing "Go To True" should open
                 // a sub-chart, confirmed by a 'True' breadcrumb.
                 ChartHelper.ClickOnChartElementAndCheckDrillIn(waitableDriver, driver, "path.wijchart-tracker1:eq(0)", "True Ring","Go To True", "True Ring", ".breadcrumbParent:contains('True')", "Dill Into Sub-chart from True values is not done");
-            }, user: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
         [Test]
         public void CheckDrillInToData()
@@ -96,7 +96,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 // null even when no title matches.
                 var title=driver.ExecuteScript("return $('.ui-dialog-title').last()");
                 FrameworkUnitTestAssertion.AssertNotNull(title, "Fail : 'Unable to find title on popup after drill in'.");
-            }, user: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
         
         [Test]
@@ -128,7 +128,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 // Any change from the resting transform is taken as proof that the hover animation
                 // ran.
                 FrameworkUnitTestAssertion.Assert(newAnimationMatrix!=animationMatrix,"Fail : 'Animate On Hover' not working even after mouse is hover on machine");
-            }, user: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
         [Test]
         public void CheckPresenceOfToolTipOnRing()
@@ -150,7 +150,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 // style or a label change breaks this lookup.
                 var tooltip=waitableDriver.GetElementByCssSelector(".wijmo-wijpiechart text[fill='#d1d1d1'] tspan:contains('False')");
                 FrameworkUnitTestAssertion.AssertNotNull(tooltip, "Faol : 'Tooltip is not visible on ring chart.'");
-            }, user: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
+            }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
     }
 }

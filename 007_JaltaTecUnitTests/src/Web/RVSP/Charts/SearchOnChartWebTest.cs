@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
     [TestFixture]
     public class SearchOnChartWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so a missing Selenium setup stops the

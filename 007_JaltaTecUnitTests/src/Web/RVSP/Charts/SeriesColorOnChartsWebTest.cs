@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
     [TestFixture]
     public class SeriesColorOnChartsWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once for the fixture so a missing Selenium setup fails before any browser

@@ -37,7 +37,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
 	[TestFixture]
 	public class ShowDataButtonOnChartsWebTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			// Runs once before any test, so a missing Selenium setup stops the whole fixture

@@ -33,7 +33,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
 	[TestFixture]
 	public class ShowNoDataMessageOnChartsWebTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

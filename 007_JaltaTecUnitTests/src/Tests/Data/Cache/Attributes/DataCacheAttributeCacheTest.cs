@@ -1,4 +1,3 @@
-using TorveNor.Data.Cache;
 
 namespace JaltaTec.UnitTests.Tests.Data.Cache.Attributes
 {

@@ -2,9 +2,7 @@ using TorveNor.Utilities.FrameworkUnitTests;
 using System;
 using TorveNor.Design.Flow.Service.Execution;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Design.Services;
 using TorveNor;
-using Decisions.SystemAdmin;
 
 namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
 {

@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.File_Handling
         /// Runs once before any test in the fixture, so a missing Selenium setup stops the whole
         /// fixture before a browser is started.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -1,6 +1,5 @@
 using System;
 using JaltaTec.UnitTests.Web.Extenders;
-using JaltaTec.UnitTests.Web.Helper;
 using OpenQA.Selenium;
 
 

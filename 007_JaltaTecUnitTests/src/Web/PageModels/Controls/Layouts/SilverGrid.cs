@@ -98,8 +98,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Layouts
             {
                 // Takes whatever element is topmost at the point in the viewport, so anything
                 // overlapping the grid there changes what is found.
-                cellElement = WaitableDriver.GetElementByJavaScript($"return document.elementFromPoint({coordinates.X},{coordinates.Y})",
-                    fail: $"Fail: Element does not found by coordinates position - 'X - {coordinates.X} and Y - {coordinates.Y}'.");
+                cellElement = WaitableDriver.GetElementByJavaScript($"return document.elementFromPoint({coordinates.X},{coordinates.Y})", null);
                 WaitUntil(() =>
                 {
                     // An XPath that starts with "//" searches the whole document, not just

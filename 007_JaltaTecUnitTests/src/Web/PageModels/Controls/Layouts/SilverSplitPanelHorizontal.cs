@@ -26,9 +26,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Layouts
         }
         private IWebElement GetCell(HorizontalCell cellPosition)
         {
-            // Any position other than Start maps to the last cell. With one cell, both positions
+            // Any position other than Left maps to the last cell. With one cell, both positions
             // return the same element.
-            return cellPosition == HorizontalCell.Start ? GetCells().First() : GetCells().Last();
+            return cellPosition == HorizontalCell.Left ? GetCells().First() : GetCells().Last();
         }
 
         public Boolean IsControlLoadedInCorrectCell(HorizontalCell cellPosition, String componentId)

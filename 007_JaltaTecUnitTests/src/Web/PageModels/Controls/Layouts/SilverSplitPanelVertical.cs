@@ -27,8 +27,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Layouts
         }
         private IWebElement GetCell(VerticalCell cellPosition)
         {
-            // Any position other than Start maps to the last cell.
-            return cellPosition == VerticalCell.Start ? GetCells().First() : GetCells().Last();
+            // Any position other than Top maps to the last cell.
+            return cellPosition == VerticalCell.Top ? GetCells().First() : GetCells().Last();
         }
         public Boolean IsControlLoadedInCorrectCell(VerticalCell cellPosition, String componentId)
         {

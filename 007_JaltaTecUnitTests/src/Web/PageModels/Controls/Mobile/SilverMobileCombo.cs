@@ -5,7 +5,6 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Support.UI;
 using JaltaTec.UnitTests.Web.Extenders;
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Utilities.UnitTests.Web;
 
 
 namespace JaltaTec.UnitTests.Web.PageModels.Controls.Mobile

@@ -23,7 +23,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Form_Controls.List_Controls
         /// Runs once before any test in the fixture; every test drives a browser, so a missing
         /// Selenium configuration is reported here rather than in each test.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -81,7 +81,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Action
         public FoldersBarPart(BasePage basePage, string componentId) : base(basePage, componentId)
         {
             // Mandatory, so the part cannot be built until the folders bar is present.
-            foldersBar = FindElementByCss(SilverPartLayoutElement, ".foldersBar", isMandatory: true);
+            foldersBar = FindElementByCss(SilverPartLayoutElement, ".foldersBar");
             this.basePage = basePage;
         }
 

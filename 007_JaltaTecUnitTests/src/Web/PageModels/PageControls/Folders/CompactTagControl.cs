@@ -52,7 +52,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Folders
         public void AssertSelectedTagsCount(int expectedCount, int timeOut=5)
         {
             int actualCount = 0;
-            WaitUntil(() => { actualCount = SelectedTags().Count(); return (actualCount.Equals(expectedCount)); }, timeSpan: TimeSpan.FromSeconds(timeOut));
+            WaitUntil(() => { actualCount = SelectedTags().Count(); return (actualCount.Equals(expectedCount)); }, timeout: TimeSpan.FromSeconds(timeOut));
             FrameworkUnitTestAssertion.Assert(actualCount == expectedCount, string.Format("Fail: Count of tag does not matched. Expected is '{0}' and actual is '{1}'", expectedCount, actualCount));
         }
 
@@ -93,7 +93,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Folders
         {
             this.DoSafeFromStaling(() => {
                 GetSelectedTag(tagName).Hover();
-                WaitUntil(() => { return (GetSelectedTag(tagName).FindElementSafe(By.ClassName("CTVclose")) != null); }, timeSpan: TimeSpan.FromSeconds(5));
+                WaitUntil(() => { return (GetSelectedTag(tagName).FindElementSafe(By.ClassName("CTVclose")) != null); }, timeout: TimeSpan.FromSeconds(5));
                 GetSelectedTag(tagName).FindElementSafe(By.ClassName("CTVclose")).Click();
             });
         }
@@ -114,7 +114,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Folders
                 //The textbox will be visible when clicked on tag container.
                 if(!textBox.Displayed)
                     tagContainer.Click();
-                WaitUntil(() => { return textBox.Displayed; }, timeSpan: TimeSpan.FromSeconds(5));
+                WaitUntil(() => { return textBox.Displayed; }, timeout: TimeSpan.FromSeconds(5));
                 textBox.SendKeys(value);
             }
         }
@@ -194,7 +194,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Folders
             WaitUntil(() => {
                 tag = GetSuggestionLayer().FindElementsSafe(By.CssSelector("ul li")).FirstOrDefault(i => i.Text.Equals(tagName));
                 return tag != null;
-                }, timeSpan: TimeSpan.FromSeconds(5));
+                }, timeout: TimeSpan.FromSeconds(5));
             if (tag == null)
                 FrameworkUnitTestAssertion.AssertNotNull(tag, "Item with Tag Name: " + tagName + " not found.");
             return tag;
@@ -221,7 +221,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Folders
         {
             bool result = false;
             this.DoSafeFromStaling(() => {
-                WaitUntil(() => { return (result = (GetTagNote(tagName).HasClass("has-note"))); }, timeSpan: TimeSpan.FromSeconds(timeout));
+                WaitUntil(() => { return (result = (GetTagNote(tagName).HasClass("has-note"))); }, timeout: TimeSpan.FromSeconds(timeout));
             });
             return result;
         }

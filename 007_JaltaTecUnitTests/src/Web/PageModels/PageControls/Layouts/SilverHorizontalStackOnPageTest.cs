@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Layouts
     public class SilverHorizontalStackOnPageTest
     {
         #region Setup
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once for the fixture so that every test stops early if Selenium is not

@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Layouts
     [TestFixture]
     public class SilverScrollBoxOnPageTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test so a missing Selenium setup stops the fixture before a

@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Layouts
     [TestFixture]
     public class SilverSplitPanelHorizontalOnPageTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Checked once per fixture so each test can assume a configured driver.

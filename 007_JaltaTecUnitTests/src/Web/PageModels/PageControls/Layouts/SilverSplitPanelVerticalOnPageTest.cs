@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Layouts
     [TestFixture]
     public class SilverSplitPanelVerticalOnPageTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Checked once per fixture before any browser work starts.

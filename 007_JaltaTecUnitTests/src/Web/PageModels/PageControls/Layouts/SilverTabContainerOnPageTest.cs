@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Layouts
     [TestFixture]
     public class SilverTabContainerOnPageTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Checked once per fixture so every test can assume a configured driver.

@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Layouts
     [TestFixture]
     public class SilverVerticalStackOnPageTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Checked once per fixture before any browser work starts.

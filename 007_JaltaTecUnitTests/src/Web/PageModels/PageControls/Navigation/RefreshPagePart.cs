@@ -4,7 +4,6 @@ using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 using TorveNor.Utilities.FrameworkUnitTests;
 using Welnotec.Components;
-using Welnotec.Components.Data;
 using System;
 
 namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Navigation {

@@ -1,6 +1,5 @@
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.PageModels.Common;
-using JaltaTec.UnitTests.Web.PageModels.Studio.StudioStart;
 using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;

@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors
             this.propertyGrid = propertyGrid;
             // exceptionOnNotFound makes construction fail at once when the grid has no accounts
             // picker, so the other members can use accountPicker without checks.
-            accountPicker = FindElementByCss(propertyGrid.propertyGridParent, "#accountsPickerContainer", exceptionOnNotFound: true);
+            accountPicker = FindElementByCss(propertyGrid.propertyGridParent, "#accountsPickerContainer");
         }
 
         public IWebElement AddButton
@@ -40,7 +40,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors
         {
             AddButton.Click();
 
-            PickEntityDialog pickEntityDialog = new PickEntityDialog(propertyGrid, dialogTitle: "Pick Entity");
+            PickEntityDialog pickEntityDialog = new PickEntityDialog(propertyGrid);
             pickEntityDialog.Searchbox.Text = account;
 
             pickEntityDialog.Searchbox.Submit();

@@ -85,7 +85,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors
         /// Assert newly added input data items are displayed on UI
         /// </summary>
         /// <param name="itemsName">array of text</param>
-        public void AssertAddedData(string[] itemsName)
+        public void AssertAddedData(params string[] itemsName)
         {
             foreach (var item in itemsName)
             {

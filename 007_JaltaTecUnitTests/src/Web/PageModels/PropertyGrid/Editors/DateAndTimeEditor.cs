@@ -3,6 +3,7 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Support.UI;
 using System;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
+using Welnotec.Components;
 
 namespace JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors
 {

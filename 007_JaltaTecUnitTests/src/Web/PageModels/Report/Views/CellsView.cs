@@ -15,9 +15,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
     {
         private const string CELLS_SELECTOR = "cellview";
 
-        private readonly Common.ReportViewer reportViewer;
+        private readonly Report.ReportViewer reportViewer;
 
-        public CellsView(Common.ReportViewer reportViewer) : base(reportViewer, CELLS_SELECTOR)
+        public CellsView(Report.ReportViewer reportViewer) : base(reportViewer, CELLS_SELECTOR)
         {
             this.reportViewer = reportViewer;
         }

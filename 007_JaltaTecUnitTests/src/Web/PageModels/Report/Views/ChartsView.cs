@@ -10,9 +10,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
     {
         private const string CHARTS_SELECTOR = "chartView";
 
-        private readonly Common.ReportViewer reportViewer;
+        private readonly Report.ReportViewer reportViewer;
 
-        public ChartsView(Common.ReportViewer reportViewer) : base(reportViewer, CHARTS_SELECTOR)
+        public ChartsView(Report.ReportViewer reportViewer) : base(reportViewer, CHARTS_SELECTOR)
         {
             this.reportViewer = reportViewer;
         }

@@ -12,9 +12,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
     /// </summary>
     public class ColumnsView: BaseReportView
     {
-        private readonly Common.ReportViewer reportViewer;
+        private readonly Report.ReportViewer reportViewer;
 
-        public ColumnsView(Common.ReportViewer reportViewer) : base(reportViewer, "columnsView")
+        public ColumnsView(Report.ReportViewer reportViewer) : base(reportViewer, "columnsView")
         {
             this.reportViewer = reportViewer;
         }

@@ -11,9 +11,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
     /// </summary>
     public class DayView : CalendarView
     {
-        private readonly Common.ReportViewer reportViewer;
+        private readonly Report.ReportViewer reportViewer;
 
-        public DayView(Common.ReportViewer reportViewer) : base(reportViewer)
+        public DayView(Report.ReportViewer reportViewer) : base(reportViewer)
         {
             this.reportViewer = reportViewer;
         }

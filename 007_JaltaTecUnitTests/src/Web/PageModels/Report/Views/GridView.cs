@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Welnotec.Components;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 {
@@ -32,10 +33,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 		/// </summary>
 		private const string SELECTED_ROW_CLASS = "grid-row-selected";
 
-		private Report.Common.ReportViewer reportViewer;
+		private Report.ReportViewer reportViewer;
 		private Controls.GridViewControl gridViewControl = null;
 
-		public GridView(Report.Common.ReportViewer reportViewer, string classNameSelector = "gridView")
+		public GridView(Report.ReportViewer reportViewer, string classNameSelector = "gridView")
 			: base(reportViewer, classNameSelector)
 		{
 			this.reportViewer = reportViewer;
@@ -168,7 +169,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 		{
 			// Indexing is over all "tr.jqgrow" rows in ReportView, in document order. Index 0 is
 			// the first data row.
-			IWebElement[] reportDataRows = this.ReportView.FindElementsSafe(By.CssSelector("tr.jqgrow"));
+			IWebElement[] reportDataRows = this.ReportView.FindElementsSafe(By.CssSelector("tr.jqgrow")).ToArray();
 			// An index past the end throws IndexOutOfRangeException from the array access, so the
 			// null check below does not cover that case.
 			IWebElement row = reportDataRows[rowIndex];

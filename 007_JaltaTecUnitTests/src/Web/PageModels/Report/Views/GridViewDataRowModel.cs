@@ -1,6 +1,5 @@
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.Extensions;
-using JaltaTec.UnitTests.Web.Support;
 using OpenQA.Selenium.Support.UI;
 using JaltaTec.UnitTests.Web.PageModels.Common;
 using System.Security.AccessControl;

@@ -98,7 +98,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 
         private IWebElement GetHorizontalDimension()
         {
-            return FindElementByCss(ReportView, "div[id*='leftDiv_']", doWait: true);
+            return FindElementByCss(ReportView, "div[id*='leftDiv_']");
         }
 
         public bool HasHorizontalDimensionValuesMatched(string[] dimensionName, int level)

@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
             this.reportViewer = mobileReportViewer;
             // A null selector becomes an empty CSS string; the lookup waits until the element
             // appears inside the mobile viewer's root.
-            this.reportView = this.FindElementByCss(mobileReportViewer.reportViewer, selector ?? "", doWait: true);
+            this.reportView = this.FindElementByCss(mobileReportViewer.reportViewer, selector ?? "");
         }
 
         protected IWebElement ReportView {
@@ -26,7 +26,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
                 // always get a current reference after the view re-renders.
                 if (reportView == null || reportView.IsStale())
                 {
-                    reportView = this.FindElementByCss(reportViewer.reportViewer, selector ?? "", doWait: true);
+                    reportView = this.FindElementByCss(reportViewer.reportViewer, selector ?? "");
                 }
                 return reportView;
             }

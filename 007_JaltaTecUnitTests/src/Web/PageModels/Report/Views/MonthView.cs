@@ -12,8 +12,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
     /// </summary>
     public class MonthView : CalendarView
     {
-        private Common.ReportViewer reportViewer;
-        public MonthView(Common.ReportViewer reportViewer) : base(reportViewer)
+        private Report.ReportViewer reportViewer;
+        public MonthView(Report.ReportViewer reportViewer) : base(reportViewer)
         {
             this.reportViewer = reportViewer;
         }
@@ -94,7 +94,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
         /// message shows the last titles read, with the date formatted in en-US so it does not
         /// depend on the machine culture.
         /// </summary>
-        public void AssertDataMatchedOnDate(DateTime date,string [] dataToMatch)
+        public void AssertDataMatchedOnDate(DateTime date,params string[] dataToMatch)
         {
             bool isMatched = false;
             String[] eventData = null;

@@ -1,7 +1,6 @@
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.Extensions;
 using OpenQA.Selenium.Support.UI;
-using JaltaTec.UnitTests.Web.PageModels.Report.Controls;
 using JaltaTec.UnitTests.Web.PageModels.Common;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Report.Views

@@ -15,8 +15,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
     public class TextView : BaseReportView, IRowsValueProvider
     {
         const string TEXT_SELECTOR = "textview";
-        private Common.ReportViewer reportViewer;
-        public TextView(Common.ReportViewer reportViewer) : base(reportViewer, TEXT_SELECTOR)
+        private Report.ReportViewer reportViewer;
+        public TextView(Report.ReportViewer reportViewer) : base(reportViewer, TEXT_SELECTOR)
         {
             this.reportViewer = reportViewer;
         }
@@ -126,7 +126,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
         /// <summary>
         /// Only the last id decides the result; an empty array gives false.
         /// </summary>
-        public bool HasCheckBoxToSelectRowsDisplayed(string[] rowId)
+        public bool HasCheckBoxToSelectRowsDisplayed(params string[] rowId)
         {
             var isDisplayed = false;
             for (int i = 0; i < rowId.Length; i++)
@@ -176,7 +176,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
             }
         }
 
-        public bool HasRowsCheckBoxSelected(string[] rowId)
+        public bool HasRowsCheckBoxSelected(params string[] rowId)
         {
             var result = true;
             for (int i = 0; i < rowId.Length; i++)

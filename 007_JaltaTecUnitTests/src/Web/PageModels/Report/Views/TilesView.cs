@@ -1,6 +1,7 @@
 using OpenQA.Selenium;
 using System;
 using System.Linq;
+using JaltaTec.UnitTests.Web.Extenders;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 {
@@ -11,8 +12,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
     public class TilesView : BaseReportView
     {
         const string TILES_SELECTOR = "tileView";
-        private Common.ReportViewer reportViewer;
-        public TilesView(Common.ReportViewer reportViewer) : base(reportViewer, TILES_SELECTOR)
+        private Report.ReportViewer reportViewer;
+        public TilesView(Report.ReportViewer reportViewer) : base(reportViewer, TILES_SELECTOR)
         {
             this.reportViewer = reportViewer;
         }

@@ -13,8 +13,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
     /// </summary>
     public class WeekView : CalendarView
     {
-        private Common.ReportViewer reportViewer;
-        public WeekView(Common.ReportViewer reportViewer) : base(reportViewer)
+        private Report.ReportViewer reportViewer;
+        public WeekView(Report.ReportViewer reportViewer) : base(reportViewer)
         {
             this.reportViewer = reportViewer;
         }

@@ -10,13 +10,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 {
     [FrameworkUnitTestCategory("Report Viewer", "Report Drill Down")]
     [TestFixture]
-    class DrilldownReportTest
+    partial class DrilldownReportTest
     {
-        private const string FOLDER_ID = "a2f90638-e183-11e7-b04a-902b34bb47a3";
-        private const string GRID_VIEW_LIST_PAGE = "List";
-        private const string GRID_VIEW_COMPONENT_ID = "aa22f024-79f0-4fad-b1bf-7d6771f6dba9";
 
-        private const string RVSP_LIST_FOLDER_ID = "39305ddc-e3dc-11e7-b04a-902b34bb47a3";
 
         [Test]
         public void RowIconWithIconFlowTest()
@@ -424,7 +420,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
                     0,
                     firstPageFirstNameList,
                     $"Fail : Drill Dialog : column '{firstNameColumn}' values not matching for first page",
-                    5, showFailureOnMismatch: false);
+                    5);
 
                 // Page 1 of 5 rows at 2 per page covers rows 1 to 2.
                 drillReportDialog.ReportViewerPart.assertPagingText("Showing 1-2 of 5",
@@ -444,7 +440,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
                     0,
                     secondPageFirstNameList,
                     $"Fail: Drill Dialog : {firstNameColumn} column values not matching for second page when clicked on the next button of the page bar",
-                    5, showFailureOnMismatch: false);
+                    5);
 
                 // The row count is checked again after the spinner has gone, because the
                 // asynchronous refresh can briefly change the number of visible rows.
@@ -472,7 +468,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
                     0,
                     firstPageFirstNameList,
                     $"Fail: Drill Dialog : Column '{firstNameColumn}' values not matching for first page when navigating from second page using previous button of the page bar",
-                    5, showFailureOnMismatch: false);
+                    5);
 
                 FrameworkUnitTestAssertion.Assert(drillReportDialog.ReportViewerPart.HasPageActive(1),
                     "Fail : Drill Dialog : first page is not active when navigated to it by using Previous button");
@@ -491,7 +487,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 
                 string[] lastPageFirstNameList = new string[] { "Clara" };
                 drillReportDialog.ReportViewerPart.GridView.AssertColumnValues(firstNameColumn, 0, lastPageFirstNameList,
-                "Fail : " + firstNameColumn + " column values not matching for third page", 5, showFailureOnMismatch: false);
+                "Fail : " + firstNameColumn + " column values not matching for third page", 5);
 
                 FrameworkUnitTestAssertion.Assert(drillReportDialog.ReportViewerPart.HasPageActive(3),
                     "Fail : Drill Dialog : Third page is not active when navigated to it by clicking on its link");
@@ -514,7 +510,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 
                 drillReportDialog.ReportViewerPart.GridView.AssertColumnValues(firstNameColumn, 0, lastPageFirstNameList,
             "Fail : Drill Dialog : column '" + firstNameColumn + "' values not matching for Last page",
-            2, showFailureOnMismatch: false);
+            2);
 
                 // The last page shows the single remaining row, so its start and end are both 5.
                 drillReportDialog.ReportViewerPart.assertPagingText("Showing 5-5 of 5",

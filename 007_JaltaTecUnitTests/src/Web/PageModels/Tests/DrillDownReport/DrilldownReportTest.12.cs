@@ -10,13 +10,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 {
     [FrameworkUnitTestCategory("Report Viewer", "Report Drill Down")]
     [TestFixture]
-    class DrilldownReportTest
+    partial class DrilldownReportTest
     {
-        /// <summary>
-        /// All three test pages are opened from this one folder. Each test differs only by page
-        /// name and component id.
-        /// </summary>
-        private const string RVSP_LIST_FOLDER_ID = "39305ddc-e3dc-11e7-b04a-902b34bb47a3";
 
         [Test]
         public void MatchInlineFieldTest()

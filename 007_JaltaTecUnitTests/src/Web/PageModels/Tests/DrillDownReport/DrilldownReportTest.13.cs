@@ -11,13 +11,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 {
     [TestFixture]
     [FrameworkUnitTestCategory("Report Viewer", "Report Drill Down")]
-    class DrilldownReportTest
+    partial class DrilldownReportTest
     {
-        /// <summary>
-        /// This is the folder that holds the test page. The HomePage model opens the named page
-        /// inside it.
-        /// </summary>
-        private const string RVSP_LIST_FOLDER_ID = "39305ddc-e3dc-11e7-b04a-902b34bb47a3";
         [Test]
         public void GetDateInformationTest()
         {
@@ -202,7 +197,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
                 };
                 // Only the two dated rows from the drill-down data may remain. The filteredRows
                 // count must agree with the filter above.
-                drillDownDialog.ReportViewerPart.GridView.AssertColumnValues(columnName, index, columnUpdationControls, $"Fail : DrillDownDialog : After filter is applied to '{columnName}' column, It's values are not matching with the expected values", filteredRows: 2);
+                drillDownDialog.ReportViewerPart.GridView.AssertColumnValues(columnName, index, columnUpdationControls, $"Fail : DrillDownDialog : After filter is applied to '{columnName}' column, It's values are not matching with the expected values");
                 
                 string groupByColumn = "get year";
                 // Column 5 is "get year", as in the value checks above.

@@ -4,11 +4,9 @@ using TorveNor;
 using JaltaTec.UnitTests.Web.PageModels.Report;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 using JaltaTec.UnitTests.Web.PageModels.PageControls;
-using JaltaTec.UnitTests.Web.PageModels.SilverlightColor;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using TorveNor.ComponentData;
 using TorveNor.Utilities.FrameworkUnitTests;
-using JaltaTec.UnitTests.Web.PageModels.Connector;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 {
@@ -18,9 +16,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 	/// </summary>
 	[FrameworkUnitTestCategory("Report Viewer", "Report Drill Down")]
 	[TestFixture]
-	class DrilldownReportTest
+	partial class DrilldownReportTest
 	{
-		const string RVSP_LIST_FOLDER_ID = "39305ddc-e3dc-11e7-b04a-902b34bb47a3";
 
 		[Test]
 		public void PercentFieldTest()

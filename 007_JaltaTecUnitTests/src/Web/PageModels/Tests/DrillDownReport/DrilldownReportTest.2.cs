@@ -11,16 +11,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 {
 	[FrameworkUnitTestCategory("Report Viewer", "Report Drill Down")]
 	[TestFixture]
-	class DrilldownReportTest
+	partial class DrilldownReportTest
 	{
-		private const string FOLDER_ID = "a2f90638-e183-11e7-b04a-902b34bb47a3";
-		/// <summary>
-		/// The list page and component ID point at the folder grid on the "List" page that lists
-		/// reports; DrillOnReportTest and LoadDifferentViewOnReportTest start from it to select and
-		/// run the report.
-		/// </summary>
-		private const string GRID_VIEW_LIST_PAGE = "List", GRID_VIEW_COMPONENT_ID = "aa22f024-79f0-4fad-b1bf-7d6771f6dba9";
-
 		[Test]
 		public void DrillOnReportTest()
 		{

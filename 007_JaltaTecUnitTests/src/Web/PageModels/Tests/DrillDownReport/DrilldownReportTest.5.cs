@@ -6,7 +6,6 @@ using TorveNor;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer;
 using TorveNor.Data.DataTypes;
-using TorveNor.Data.ORMapper.Expressions;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities.FrameworkUnitTests;
 using JaltaTec.UnitTests.Web.PageModels.Report;
@@ -21,12 +20,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 {
     [TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestCategory("Report Viewer", "Report Drill Down")]
     [NUnit.Framework.TestFixture]
-    internal class DrilldownReportTest
+    internal partial class DrilldownReportTest
     {
-                /// <summary>
-                /// This is the folder holding the report viewer page that all three tests open.
-                /// </summary>
-                const string RVSP_LIST_FOLDER_ID = "39305ddc-e3dc-11e7-b04a-902b34bb47a3";
 
         [NUnit.Framework.Test]
         public void MultiLevelColumnFilteringOnDrillTest()

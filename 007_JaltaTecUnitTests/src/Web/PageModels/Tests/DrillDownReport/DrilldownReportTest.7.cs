@@ -5,7 +5,6 @@ using OpenQA.Selenium.Remote;
 using JaltaTec.UnitTests.Web.PageModels.Report;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using JaltaTec.UnitTests.Web.PageModels.Report.Views;
-using JaltaTec.UnitTests.Web.PageModels.Report.ButtonPanel;
 using JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport

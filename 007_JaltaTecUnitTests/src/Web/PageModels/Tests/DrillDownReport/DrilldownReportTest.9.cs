@@ -3,14 +3,11 @@ using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 using System.IO.Compression;
-using JaltaTec.Tests;
-using JaltaTec.UnitTests.SeleniumCSharp.Web.PageModels;
 using JaltaTec.UnitTests.Web.PageModels.Report;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using JaltaTec.UnitTests.Web.PageModels;
 using TorveNor.Utilities.FrameworkUnitTests;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.GridView;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 {
@@ -19,20 +16,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
     /// </summary>
     [FrameworkUnitTestCategory("Report Viewer", "Report Drill Down")]
     [TestFixture]
-    class DrilldownReportTest
+    partial class DrilldownReportTest
     {
-        /// <summary>
-        /// Name of the portal page under the list folder that hosts the grid report viewer.
-        /// </summary>
-        private const string GRID_VIEW_LIST_PAGE = "List";
-        /// <summary>
-        /// Component ID of the report viewer part on that page, looked up through GetComponentByID.
-        /// </summary>
-        private const string GRID_VIEW_COMPONENT_ID = "aa22f024-79f0-4fad-b1bf-7d6771f6dba9";
-        /// <summary>
-        /// Folder holding every page these tests open; each test pairs it with its own page name.
-        /// </summary>
-        private const string RVSP_LIST_FOLDER_ID = "39305ddc-e3dc-11e7-b04a-902b34bb47a3";
 
         [Test]
         public void OverrideDrillDownTitleTest() 

@@ -13,14 +13,14 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport;
 
 [FrameworkUnitTestCategory("Report Viewer", "Report Drill Down")]
 [TestFixture]
-class DrilldownReportTest
+partial class DrilldownReportTest
 {
     private static readonly String FOLDER_ID = "a2f90638-e183-11e7-b04a-902b34bb47a3";
 
     private const string GRID_VIEW_LIST_PAGE = "List";
     private const string GRID_VIEW_COMPONENT_ID = "aa22f024-79f0-4fad-b1bf-7d6771f6dba9";
     private const string RVSP_LIST_FOLDER_ID = "39305ddc-e3dc-11e7-b04a-902b34bb47a3";
-    [TestFixtureSetUp]
+    [OneTimeSetUp]
     public void Init()
     {
         WebTestsHelper.CheckIfSelenimumIsConfigured();

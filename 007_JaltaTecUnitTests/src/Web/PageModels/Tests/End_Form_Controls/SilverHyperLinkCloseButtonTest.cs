@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.End_Form_Controls
     [TestFixture]
     public class SilverHyperLinkCloseButtonTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -90,7 +90,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.End_Form_Controls
 
                 FrameworkUnitTestAssertion.Assert(endFormDialog.IsDialogClosed(), "Fail: After clicking on hyperLinkCloseButton, form dialog does not get closed.");
 
-            }, maximizeWindow: false);
+            });
         }
 
         [Test]
@@ -146,7 +146,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.End_Form_Controls
 
                 FrameworkUnitTestAssertion.Assert(endFormDialog.IsDialogClosed(), "Fail: KeyTrigger - Trigger Action, After clicking on closeButton, form dialog does not get closed.");
 
-            }, maximizeWindow: false);
+            });
         }
 
         [Test]
@@ -188,7 +188,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.End_Form_Controls
                 FrameworkUnitTestAssertion.Assert(linkCloseButtonVisibleAtControlLevel.IsHiddenWithWait(), "Fail: HyperLinkCloseButton does not get initially hidden.");
 
                 FrameworkUnitTestAssertion.Assert(linkCloseButtonVisibleAtControlLevel.IsDisabledWithWait(), "Fail: HyperLinkCloseButton does not get initially disabled.");
-            }, maximizeWindow: false);
+            });
         }
 
         [Test]
@@ -253,7 +253,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.End_Form_Controls
                 linkCloseButtonWithHoveredUnderline.Hover();
                 linkCloseButtonWithHoveredUnderline.AssertButtonStyle("text-decoration", "underline", "Fail: Underline is not displayed on closeLink hovered, when 'Show UnderLine' property is set to 'On Hover'");
 
-            }, maximizeWindow: false);
+            });
         }
         /// <summary>
         /// Shared by tests on different page types, so it takes the BasePage both derive from.

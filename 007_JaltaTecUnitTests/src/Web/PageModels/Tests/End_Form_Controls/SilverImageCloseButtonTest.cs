@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.End_Form_Controls
     [TestFixture]
     public class SilverImageCloseButtonTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before every test in the fixture and checks that Selenium is set up before

@@ -1,6 +1,5 @@
 using System;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.Framework_Controls;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using JaltaTec.UnitTests.Web.PageModels.Report;
 using TorveNor.Utilities.FrameworkUnitTests;
@@ -16,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.End_Form_Controls
         /// <summary>
         /// Expects DataFlows: 'BasicTestFlow','KeyTriggerTestFlow' and Forms 'BasicTestForm','VisibilityRuleTestForm' and 'KeyTriggerTestForm' from 'TestForm_Folder'.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

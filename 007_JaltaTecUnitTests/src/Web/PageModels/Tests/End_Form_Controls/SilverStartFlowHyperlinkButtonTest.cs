@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.End_Form_Controls
 	[TestFixture]
 	public class SilverStartFlowHyperlinkButtonTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			// Runs once before any test in this fixture, ahead of all browser work.

@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.End_Form_Controls
     [TestFixture]
     public class SilverStartFlowImageButtonTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Stops the whole fixture early when Selenium is not configured, instead of failing

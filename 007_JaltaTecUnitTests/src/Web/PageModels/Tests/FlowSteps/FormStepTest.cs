@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.FlowSteps
         /// Runs once for the whole fixture. It checks that Selenium is configured before any test
         /// tries to drive a browser.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

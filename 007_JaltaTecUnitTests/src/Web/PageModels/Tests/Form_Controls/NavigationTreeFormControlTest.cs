@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
     [FrameworkUnitTestCategory("Form Controls")]
     public class NavigationTreeFormControlTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test depends on Selenium being configured, so this check runs once before any

@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
         /// Runs once before any test in this fixture, so a missing Selenium setup stops the whole
         /// fixture before any browser work starts.
         /// </summary>
-        [TestFixtureSetUp()]
+        [OneTimeSetUp()]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -11,7 +11,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
     [TestFixture]
     public class SilverEntityViewerTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before the tests in this fixture, so they need Selenium set up before any

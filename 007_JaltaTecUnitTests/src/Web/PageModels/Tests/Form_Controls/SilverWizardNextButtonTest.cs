@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
         /// <summary>
         /// Verifies that the selenium environment is configured
         /// </summary>
-        [TestFixtureSetUpAttribute]
+        [OneTimeSetUpAttribute]
         public void Init()
         {
             // Runs once per fixture, so every browser test stops early when Selenium is not set

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
     {
         #region Setup
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in this fixture, so a missing Selenium configuration stops

@@ -10,7 +10,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
     [TestFixture]
     public class SilverWizardPropertyGridTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -28,21 +28,21 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
                 var wizardPreviousButton = runFlowPage.GetComponentByID<SilverWizardPreviousButton>("11eeb9ce-e0b2-48fc-a1ab-87cd59146ecc");
 
                 FrameworkUnitTestAssertion.Assert(wizardPropertyGrid.IsLoaded, "Fail: WizardPropertyGrid control is not loaded on form.");
-                FrameworkUnitTestAssertion.Assert(wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Data\",\"EntityDescription\"]", timeoutSecond: 5), "Fail: Description editor is not on loaded wizardPropertyGrid.");
+                FrameworkUnitTestAssertion.Assert(wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Data\",\"EntityDescription\"]", timeout: 5), "Fail: Description editor is not on loaded wizardPropertyGrid.");
 
                 wizardNextButton.Click();
                 // A negated wait returns only after the timeout has run out, so each of these
                 // checks adds about five seconds to the test; the positive check that follows is
                 // what confirms the new screen really loaded.
-                FrameworkUnitTestAssertion.Assert(!wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Data\",\"EntityDescription\"]", timeoutSecond: 5),
+                FrameworkUnitTestAssertion.Assert(!wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Data\",\"EntityDescription\"]", timeout: 5),
                     "Fail: After clicking on wizardNextButton second screen is not loaded on WizardPropertyGrid.");
-                FrameworkUnitTestAssertion.Assert(wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"[Settings]\",\"FolderID\"]", timeoutSecond: 5),
+                FrameworkUnitTestAssertion.Assert(wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"[Settings]\",\"FolderID\"]", timeout: 5),
                     "Fail: On second screen of WizardPropertyGrid, FolderID field is not displayed.");
 
                 wizardNextButton.Click();
-                FrameworkUnitTestAssertion.Assert(!wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"[Settings]\",\"FolderID\"]", timeoutSecond: 5),
+                FrameworkUnitTestAssertion.Assert(!wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"[Settings]\",\"FolderID\"]", timeout: 5),
                     "Fail: After clicking on wizardNextButton third screen is not loaded on WizardPropertyGrid.");
-                FrameworkUnitTestAssertion.Assert(wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Entity Information\",\"EntityName\"]", timeoutSecond: 5),
+                FrameworkUnitTestAssertion.Assert(wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Entity Information\",\"EntityName\"]", timeout: 5),
                     "Fail: On third screen of WizardPropertyGrid, EntityName field is not displayed.");
 
                 var stringEditor = wizardPropertyGrid.PropertyGrid.GetEditorByDataLabel<StringEditor>("EntityName");
@@ -63,11 +63,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
                 FrameworkUnitTestAssertion.Assert(wizardPropertyGridWithContextProviderId.IsLoaded, "Fail: WizardPropertyGrid control having input type as ContextProviderId is not loaded on form.");
 
                 wizardNextButton.Click();
-                FrameworkUnitTestAssertion.Assert(mappedWizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"[Settings]\",\"FolderID\"]", timeoutSecond: 5),
+                FrameworkUnitTestAssertion.Assert(mappedWizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"[Settings]\",\"FolderID\"]", timeout: 5),
                     "Fail: On second screen of mappedWizardPropertyGrid, FolderID field is not displayed.");
 
                 wizardNextButton.Click();
-                FrameworkUnitTestAssertion.Assert(mappedWizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Entity Information\",\"EntityName\"]", timeoutSecond: 5),
+                FrameworkUnitTestAssertion.Assert(mappedWizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Entity Information\",\"EntityName\"]", timeout: 5),
                     "Fail: On third screen of mappedWizardPropertyGrid, EntityName field is not displayed.");
                 stringEditor = mappedWizardPropertyGrid.PropertyGrid.GetEditorByDataLabel<StringEditor>("EntityName");
                 // The third screen on the first form was left holding "123" over the original
@@ -75,7 +75,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
                 // original input, reached this grid.
                 FrameworkUnitTestAssertion.Assert(stringEditor.Text == "Testing123", "Fail: Data of WizardPropertyGrid is not mapped to next form's wizard property grid, expected value inside EntityName field as 'Testing123' but getting $'" + stringEditor.Text + "'");
 
-                FrameworkUnitTestAssertion.Assert(wizardPropertyGridWithContextProviderId.PropertyGrid.HasEditorByPathWithWait("[\"Data\",\"BikeModel\"]", timeoutSecond: 5), "Fail: WizardPropertyGrid doesn't gets data from ContextProviderId.");
+                FrameworkUnitTestAssertion.Assert(wizardPropertyGridWithContextProviderId.PropertyGrid.HasEditorByPathWithWait("[\"Data\",\"BikeModel\"]", timeout: 5), "Fail: WizardPropertyGrid doesn't gets data from ContextProviderId.");
                 var stringEditor1 = wizardPropertyGridWithContextProviderId.PropertyGrid.GetEditorByDataLabel<StringEditor>("BikeModel");
                 FrameworkUnitTestAssertion.Assert(stringEditor1.Text == "SuperSport", "Fail: BikeModel field of wizardPropertyGridWithContextProviderId does not has expected value, expected 'SuperSport' but getting $'" + stringEditor1.Text + "'");
             });
@@ -258,7 +258,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
                 // The short two-second timeout bounds the wait on this negated check, which has to
                 // run out before it passes; it must still end well before the five-second point at
                 // which the auto-run data flow loads the grid.
-                FrameworkUnitTestAssertion.Assert(!wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Data\",\"EntityName\"]", timeoutSecond: 2), "Fail: On form load, expected no data on wizardPropertyGrid which takes data from auto run dataflow.");
+                FrameworkUnitTestAssertion.Assert(!wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Data\",\"EntityName\"]", timeout: 2), "Fail: On form load, expected no data on wizardPropertyGrid which takes data from auto run dataflow.");
                 // No wait is used here because the grid fed at startup should already hold its
                 // data once the form has loaded.
                 FrameworkUnitTestAssertion.Assert(dataFlowWizardPropertyGrid.PropertyGrid.HasEditorByPath("[\"Data\",\"EntityName\"]"), "Fail: On form load, data are not loaded on wizardPropertyGrid which takes data from run at startup dataflow.");
@@ -270,7 +270,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
                 wizardPropertyGrid = runFlowPage.GetComponentByID<SilverWizardPropertyGrid>("9a6a35f7-b8f9-4f0d-a7f4-9c88b7811f24");
                 // The data flow fills this grid at about five seconds, so seven seconds leaves a
                 // margin; cutting this timeout to near five would make the test flaky.
-                FrameworkUnitTestAssertion.Assert(wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Data\",\"EntityName\"]", timeoutSecond: 7), "Fail: After 7 second, data are not loaded on wizardPropertyGrid which takes data from run at startup dataflow at 5 second.");
+                FrameworkUnitTestAssertion.Assert(wizardPropertyGrid.PropertyGrid.HasEditorByPathWithWait("[\"Data\",\"EntityName\"]", timeout: 7), "Fail: After 7 second, data are not loaded on wizardPropertyGrid which takes data from run at startup dataflow at 5 second.");
             });
         }
     }

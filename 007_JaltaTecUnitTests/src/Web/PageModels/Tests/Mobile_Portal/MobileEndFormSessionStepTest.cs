@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Mobile_Portal
     public class MobileEndFormSessionStepTest
 
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Stops the fixture early if Selenium is not set up, so no test starts without a

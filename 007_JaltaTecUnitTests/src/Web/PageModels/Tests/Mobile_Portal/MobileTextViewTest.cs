@@ -28,7 +28,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Mobile_Portal
 		/// Runs once before any test in the fixture so that a missing Selenium setup stops the run
 		/// early.
 		/// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
     /// </summary>
     [FrameworkUnitTestCategory("Page Controls", "Page Reports")]
     [NUnit.Framework.TestFixture]
-    public class ReportViewerTest
+    public partial class ReportViewerTest
     {
         /// <summary>
         /// Parent → child → grandchild chain: each report is filtered by the row selected in the

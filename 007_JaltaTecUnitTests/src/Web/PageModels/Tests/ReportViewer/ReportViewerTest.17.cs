@@ -2,7 +2,6 @@ using System;
 using NUnit.Framework;
 using JaltaTec.UnitTests.Web.PageModels.Report;
 using TorveNor.Design.Flow;
-using TorveNor.Security;
 using TorveNor.ServiceLayer;
 using TorveNor.Utilities.FrameworkUnitTests;
 using TorveNor.ServiceLayer.Services.Accounts;
@@ -17,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
     /// </summary>
     [TestFixture]
     [FrameworkUnitTestCategory("Page Controls", "Page Reports")]
-    public class ReportViewerTest
+    public partial class ReportViewerTest
     {
         /// <summary>
         /// Verifies the report viewer refreshes based on 'ReportUpdateForFolder' property when folder event is triggered.

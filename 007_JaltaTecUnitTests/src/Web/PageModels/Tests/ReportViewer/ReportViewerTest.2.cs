@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
     /// </summary>
     [FrameworkUnitTestCategoryAttribute("Page Controls", "Page Reports")]
     [TestFixture]
-    public class ReportViewerTest
+    public partial class ReportViewerTest
     {
         [Test]
         public void SearchTest()

@@ -1,11 +1,9 @@
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.UI.Controls;
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 using OpenQA.Selenium.Support.UI;
 using System;
-using TorveNor.ServiceLayer.Actions.Folders;
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.PageModels;
 
@@ -19,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
     [TestFixture]
     public class AreasChartOnPageTestcs
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -34,7 +32,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 this.NavigateToFolderAndViewPage(waitableDriver, driver);
                 // The :visible filter skips area charts that are in the markup but hidden, so a
                 // hidden chart reads as not found.
-                IWebElement areaChartOnPage = waitableDriver.GetElementByCssSelector("div.wijmo-wijareachart:visible", throwIfNotFound: false);
+                IWebElement areaChartOnPage = waitableDriver.GetElementByCssSelector("div.wijmo-wijareachart:visible", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(areaChartOnPage, "Fail : 'Areas chart' not found on page");
             }, userName: "admin@example.com");
         }
@@ -46,7 +44,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
             {
                 var waitableDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(60));
                 this.NavigateToFolderAndViewPage(waitableDriver, driver);
-                IWebElement areaChartOnPage = waitableDriver.GetElementByCssSelector("div.wijmo-wijareachart:visible", throwIfNotFound: false);
+                IWebElement areaChartOnPage = waitableDriver.GetElementByCssSelector("div.wijmo-wijareachart:visible", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(areaChartOnPage, "Fail : 'Areas chart' not found on page");
                 // The first marker is clicked without a :visible filter, while the data drill-in
                 // test filters on :visible; the two selectors count markers differently.
@@ -64,7 +62,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
             {
                 var waitableDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(60));
                 this.NavigateToFolderAndViewPage(waitableDriver, driver);
-                IWebElement areaChartOnPage = waitableDriver.GetElementByCssSelector("div.wijmo-wijareachart:visible", throwIfNotFound: false);
+                IWebElement areaChartOnPage = waitableDriver.GetElementByCssSelector("div.wijmo-wijareachart:visible", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(areaChartOnPage, "Fail : 'Areas chart' not found on page");
                 ChartHelper.ClickOnChartElementOnPageAndCheckDrillIn(waitableDriver, driver,
                     "div.wijmo-wijareachart .wijchart-canvas-marker:visible:eq(1)", "Person Point",
@@ -81,12 +79,12 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 var waitableDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(60));
                 this.NavigateToFolderAndViewPage(waitableDriver, driver);
                // Check if area chart is rendered as expected or not
-                var existingCharts = waitableDriver.GetElementByCssSelector("div.wijmo-wijareachart:visible", throwIfNotFound: false);
+                var existingCharts = waitableDriver.GetElementByCssSelector("div.wijmo-wijareachart:visible", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(existingCharts, "Fail : 'Areas chart' not found on page");
                 // The title lookup is scoped to the area chart part id; the visible chart check
                 // above does not prove this part exists.
                 var areaChartTextElement = waitableDriver.GetElementByCssSelector
-                    ("#0ea0b6a5-ee1c-4eb1-8ea9-cbff7387d90f .chartHeader:contains('Areas')", throwIfNotFound: false);
+                    ("#0ea0b6a5-ee1c-4eb1-8ea9-cbff7387d90f .chartHeader:contains('Areas')", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(areaChartTextElement,
                     "Fail : Area chart does not show title as 'Areas'.");
             }, userName: "admin@example.com");
@@ -103,18 +101,18 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 // below are only meaningful once loading is over.
                 WebElementHelper.CheckVisibility(waitableDriver, "div#spinner");
                 // Check if charts are rendered on page or not
-                IWebElement areaChartOnPage = waitableDriver.GetElementByCssSelector("div.wijmo-wijareachart:visible", throwIfNotFound: false);
+                IWebElement areaChartOnPage = waitableDriver.GetElementByCssSelector("div.wijmo-wijareachart:visible", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(areaChartOnPage, "Fail : 'Areas chart' not found on page");
                 var barChartOnPage = waitableDriver.GetElementByCssSelector(
-                        "#a23fa974-23b9-4d9e-976e-27d567c1d78e .wijmo-wijbarchart", throwIfNotFound: false);
+                        "#a23fa974-23b9-4d9e-976e-27d567c1d78e .wijmo-wijbarchart", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(barChartOnPage, "Fail : 'Bars Chart' not found on page.");
                 // Check if both are rendered on page at specified position
                 var areaChartOnPagePosition = waitableDriver.GetElementByCssSelector
-                    ("[data-component-id='0ea0b6a5-ee1c-4eb1-8ea9-cbff7387d90f']:visible", throwIfNotFound: false);
+                    ("[data-component-id='0ea0b6a5-ee1c-4eb1-8ea9-cbff7387d90f']:visible", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(areaChartOnPagePosition,
                     "Fail : Unable to find area chart svg on page.");
                 var barChartOnPagePosition = waitableDriver.GetElementByCssSelector
-                    ("[data-component-id='a23fa974-23b9-4d9e-976e-27d567c1d78e']:visible", throwIfNotFound: false);
+                    ("[data-component-id='a23fa974-23b9-4d9e-976e-27d567c1d78e']:visible", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(barChartOnPagePosition,
                     "Fail : Unable to find bars chart part container on page.");
                 // Both parts must be under 200 pixels tall; a part that grows to fill the page

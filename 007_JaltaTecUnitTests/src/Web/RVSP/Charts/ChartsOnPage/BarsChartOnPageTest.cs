@@ -1,5 +1,4 @@
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.UI.Controls;
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
@@ -17,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
     [TestFixture]
     public class BarsChartOnPageTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Checked once per fixture so every test below can assume a configured driver.
@@ -88,7 +87,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 // The title is matched as text containing 'Bars', so any header that includes that
                 // word passes.
                 var titleText = waitableDriver.GetElementByCssSelector
-                    ("#a23fa974-23b9-4d9e-976e-27d567c1d78e .chartHeader:contains('Bars')", throwIfNotFound: false);
+                    ("#a23fa974-23b9-4d9e-976e-27d567c1d78e .chartHeader:contains('Bars')", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(titleText, "Fail : Bar chart does not show title as 'Bars'.");
             }, userName: "admin@example.com");
         }

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
     [TestFixture]
     public class BubblesChartOnPageTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once before every test in the fixture, so a missing Selenium setup stops
@@ -49,7 +49,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 // in the markup but hidden still fails this check.
                 FrameworkUnitTestAssertion.AssertNotNull(bubblesChart, "Fail : 'Bubbles chart' not found on page");
 
-            }, admin: true);
+            });
         }
 
         [Test]
@@ -73,7 +73,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 //Click on MachineBubble and check for DrillInToSubChart menu button
                 ChartHelper.ClickOnChartElementOnPageAndCheckDrillIn(waitableDriver, driver, "div.wijmo-wijbubblechart .bubbletracker:eq(0)", "Machine bubble", "Go To Machine", "Machine bubble", ".breadcrumbParent:contains('Machine')", "Dill Into Sub-chart from Machine to System Account not done");
 
-            }, admin: true);
+            });
         }
 
         [Test]
@@ -97,7 +97,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 //Click on PersonBubble and check for DrillInToData menu button
                 ChartHelper.ClickOnChartElementOnPageAndCheckDrillIn(waitableDriver, driver, "div.wijmo-wijbubblechart .bubbletracker:eq(1)", "Person Bubble", "Browse Person", "Person Bubble", "div.ui-jqgrid-bdiv", "Dill Into Data not done after clicking on browse person button");
 
-            }, admin: true);
+            });
 
         }
 
@@ -124,7 +124,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 IWebElement title = waitableDriver.GetElementByCssSelector("#d64d14f8-5747-4046-9c39-0bf3dafd0c53 .chartHeader:contains('Bubbles')");
                 FrameworkUnitTestAssertion.AssertNotNull(title, "Fail : Bubble chart does not show title as 'Bubbles'.");
 
-            }, admin: true);
+            });
         }
 
 

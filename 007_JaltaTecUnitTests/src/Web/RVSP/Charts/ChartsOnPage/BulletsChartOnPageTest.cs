@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
     [TestFixture]
     public class BulletsChartOnPageTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -44,7 +44,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 //Fetch the Bullets Chart
                 IWebElement bulletsChart = ChartHelper.GetChartElement(waitableDriver, "a4e2d1d7-bc38-4e19-8ad3-3d8a589b0378", "Bullets Chart");
 
-            }, admin: true);
+            });
         }
 
         [Test]
@@ -67,7 +67,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 //Click on Machine Bar and check for DrillInToSubChart menu button
                 ChartHelper.ClickOnChartElementOnPageAndCheckDrillIn(waitableDriver, driver, "div.bulletSeries:visible:eq(0)", "Machine Bar", "Go To Machine", "Machine Bar", ".breadcrumbParent:contains('Machine')", "Dill Into Sub-chart from Machine to System Account not done");
 
-            }, admin: true);
+            });
         }
 
         [Test]
@@ -89,7 +89,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
 
                 //Click on Person Bar and check for DrillInToData menu button
                 ChartHelper.ClickOnChartElementOnPageAndCheckDrillIn(waitableDriver, driver, "div.bulletSeries:visible:eq(1)", "Person Bar", "Browse Person", "Person Bar", "div.ui-jqgrid-bdiv", "Dill Into Data not done after clicking on browse person button");
-            }, admin: true);
+            });
 
         }
 
@@ -118,7 +118,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                                (IWebElement)((d as IJavaScriptExecutor)?.ExecuteScript("return $('div.chartHeader:visible').filter(function(){return $.trim($(this).html())=='Bullet'})[0]")));
                 FrameworkUnitTestAssertion.AssertNotNull(title, "Fail : 'Bullet' title not found on the Bullet chart.");
                 //check for title 'Bullet'
-            }, admin: true);
+            });
 
         }
 

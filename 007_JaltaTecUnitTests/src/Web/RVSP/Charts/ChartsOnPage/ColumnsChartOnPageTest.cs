@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
     [TestFixture]
     public class ColumnsChartOnPageTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -45,7 +45,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 //Fetch the Columns Chart
                 IWebElement columnsChart = ChartHelper.GetChartElement(waitableDriver, "76c49e46-aacc-4bb8-803b-aa96b9bbbff6", "Columns Chart");
                     
-            }, admin: true);
+            });
 
         }
 
@@ -67,7 +67,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 //Click on MachineColumn and check for DrillInToSubChart menu button
                 ChartHelper.ClickOnChartElementOnPageAndCheckDrillIn(waitableDriver, driver, "#76c49e46-aacc-4bb8-803b-aa96b9bbbff6 .bartracker:visible:eq(0)", "Machine Column", "Go To Machine", "Machine Column", ".breadcrumbParent:contains('Machine')", "Dill Into Sub-chart from Machine to System Account not done");
 
-            }, admin: true);
+            });
 
         }
 
@@ -91,7 +91,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 //Click on PersonColumn and check for DrillInToData menu button
                 ChartHelper.ClickOnChartElementOnPageAndCheckDrillIn(waitableDriver, driver, "#76c49e46-aacc-4bb8-803b-aa96b9bbbff6 .bartracker:visible:eq(1)", "Person Column", "Browse Person", "Person Column", "div.ui-jqgrid-bdiv", "Dill Into Data not done after clicking on browse person button");
 
-            }, admin: true);
+            });
 
         }
 
@@ -115,7 +115,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 IWebElement title = waitableDriver.GetElementByCssSelector("#76c49e46-aacc-4bb8-803b-aa96b9bbbff6 .chartHeader:contains('Columns')");
                 FrameworkUnitTestAssertion.AssertNotNull(title, "Fail : Column chart does not show title as 'Columns'.");
 
-            }, admin: true);
+            });
 
         }
 

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
     [TestFixture]
     public class CounterChartOnPage
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -41,7 +41,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 IWebElement value = waitableDriver.GetElementByCssSelector(".counterHigh:visible");
                 FrameworkUnitTestAssertion.AssertNotNull(value, "Fail : 'Counter Chart' not found on page");
 
-            }, username: "admin@company.example");
+            }, userName: "admin@company.example");
         }
 
         [Test]
@@ -71,7 +71,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 IWebElement totalLabel = waitableDriver.GetElementByCssSelector("div.counterLabelDiv:contains('Total') span:Visible");
                 exceptionHolder.Execute(() => FrameworkUnitTestAssertion.AssertNotNull(totalLabel, "Fail : Counter Chart on page does not have total label on it"));
 
-            }, username: "admin@company.example");
+            }, userName: "admin@company.example");
         }
 
         [Test]
@@ -111,7 +111,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 // even if the space looks the same on screen.
                 FrameworkUnitTestAssertion.Assert(ss.Equals("10px"), "Fail : Space not found between Chart Counters");
 
-            }, username: "admin@company.example");
+            }, userName: "admin@company.example");
         }
 
         private void SearchAndClickOnChartsOnPage(WebDriverWait waitableDriver, RemoteWebDriver driver, String pageName)

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
     [TestFixture]
     public class CounterLegendChartOnPageTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -46,7 +46,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 // this check.
                 FrameworkUnitTestAssertion.AssertNotNull(counterLegendChart, "Fail : 'CounterLegend Chart' not found on page");
 
-            }, admin: true);
+            });
         }
 
         [Test]
@@ -74,7 +74,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                                (IWebElement)((d as IJavaScriptExecutor)?.ExecuteScript("return $('div#2a5ec709-9b0e-4c7b-b702-f38023621715:visible h3').filter(function(){return $.trim($(this).html())=='Chart Legend'})[0]")));
                 FrameworkUnitTestAssertion.AssertNotNull(title, "Fail : 'Chart Legend' title not found on the chart.");
 
-            }, admin: true);
+            });
         }
 
         private void SearchAndClickOnChartsOnPage(WebDriverWait waitableDriver, RemoteWebDriver driver)

@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
 		/// <summary>
 		/// Method to Initialize TestFixture
 		/// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
             // Runs once before any test in the fixture, so a missing Selenium configuration fails

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
 		/// <summary>
 		/// Method to Initialize TestFixture
 		/// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
             WebTestsHelper.CheckIfSelenimumIsConfigured();

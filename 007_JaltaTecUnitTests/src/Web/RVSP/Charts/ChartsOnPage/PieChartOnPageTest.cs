@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
     {
         // Runs once before any test in the fixture, so a missing Selenium setup stops the whole
         // fixture before any browser work starts.
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -1,6 +1,12 @@
 namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage;
 
+using NUnit.Framework;
+using OpenQA.Selenium.Remote;
+using OpenQA.Selenium.Support.UI;
 using TorveNor.Utilities.FrameworkUnitTests;
+using JaltaTec.UnitTests.Web.Extenders;
+using OpenQA.Selenium;
+using System;
 
 /// <summary>
 /// Same categories as the simple bar tests, but here the chart is opened from a page rather than
@@ -10,7 +16,7 @@ using TorveNor.Utilities.FrameworkUnitTests;
 [TestFixture]
 public class StackedBarsChartOnPageTest
 {
-    [TestFixtureSetUp]
+    [OneTimeSetUp]
     public void Init()
     {
         WebTestsHelper.CheckIfSelenimumIsConfigured();

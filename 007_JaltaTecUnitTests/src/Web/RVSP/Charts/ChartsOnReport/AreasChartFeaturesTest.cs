@@ -4,7 +4,6 @@ using OpenQA.Selenium.Support.UI;
 using System;
 using OpenQA.Selenium;
 using TorveNor.Utilities.FrameworkUnitTests;
-using JaltaTec.UnitTests.Helper;
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.PageModels;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
@@ -24,7 +23,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
         /// <summary>
         /// Runs before all the tests run.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             //check if selenimum server is cofigured correctly

@@ -1,4 +1,3 @@
-using JaltaTec.UnitTests.Helper;
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.PageModels;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
@@ -23,7 +22,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
         /// <summary>
         /// Runs before all the tests run.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             //check if selenimum server is cofigured correctly
@@ -168,7 +167,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
         /// <summary>
         /// Runs before all the tests run.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             //check if selenimum server is cofigured correctly

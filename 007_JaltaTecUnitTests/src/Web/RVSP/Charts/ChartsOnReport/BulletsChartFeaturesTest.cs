@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
     [FrameworkUnitTestCategory("Report Dialog", "Charts")]
     public class BulletsChartFeaturesTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

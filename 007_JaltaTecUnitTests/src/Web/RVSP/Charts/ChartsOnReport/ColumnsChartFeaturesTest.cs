@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
     [FrameworkUnitTestCategory("Report Dialog", "Charts")]
     public class ColumnsChartFeaturesTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
 	[FrameworkUnitTestCategory("Report Dialog", "Charts")]
 	public class CounterChartFeaturesTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

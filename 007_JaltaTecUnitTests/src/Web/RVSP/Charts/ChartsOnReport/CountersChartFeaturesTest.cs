@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
         /// Runs once before the fixture's tests so a missing Selenium setup stops the run early
         /// instead of failing every test separately.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
     [TestFixture]
     public class LinesChartFeaturesTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

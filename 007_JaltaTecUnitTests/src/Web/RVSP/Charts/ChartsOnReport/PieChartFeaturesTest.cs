@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
     [TestFixture]
     public class PieChartFeaturesTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test drives a browser, so the fixture stops early if Selenium is not

@@ -4,7 +4,6 @@ using OpenQA.Selenium.Support.UI;
 using System;
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.PageModels;
-using TorveNor.ServiceLayer.Actions.Folders;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 
@@ -18,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
     [TestFixture]
     public class StackedBarsChartFeaturesTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so a missing Selenium setup stops the
@@ -109,13 +108,13 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
                 // the element ids below belong to chart parts on that page.
                 var page = new HomePage(driver, "653b471b-838c-11e5-b2dd-902b34b80ee3", "AllBarChartsOnPage");
                 IWebElement singleSeriesBarChartElement = waitableDriver.GetElementByCssSelector
-                    ("#db31ad56-0713-494a-9a65-4782f96cc896 .wijmo-wijbarchart", throwIfNotFound: false);
+                    ("#db31ad56-0713-494a-9a65-4782f96cc896 .wijmo-wijbarchart", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(singleSeriesBarChartElement,
                     "Fail : 'Unable to find bar chart on page'.");
                 // The label at index 2 is read on both charts so the two values below come from
                 // the same position and can be compared.
                 IWebElement firstSeriesLabelTextElement = waitableDriver.GetElementByCssSelector
-                    ("#db31ad56-0713-494a-9a65-4782f96cc896 .wijbarchart-label:eq(2)", throwIfNotFound: false);
+                    ("#db31ad56-0713-494a-9a65-4782f96cc896 .wijbarchart-label:eq(2)", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(firstSeriesLabelTextElement,
                     "Fail : 'Unable to find first series label on bar chart'.");
                 // Only the first character of the label text is taken, so the check holds only
@@ -123,11 +122,11 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
                 int firstSeriesBarHeight =
                         Convert.ToInt32(driver.ExecuteScript("return $('#db31ad56-0713-494a-9a65-4782f96cc896 .wijbarchart-label:eq(2)').text()[0]"));
                 IWebElement multiSeriesBarChartElement = waitableDriver.GetElementByCssSelector
-                    ("#baee2c5a-3360-448c-a9ff-812d253d371d .wijmo-wijbarchart", throwIfNotFound: false);
+                    ("#baee2c5a-3360-448c-a9ff-812d253d371d .wijmo-wijbarchart", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(multiSeriesBarChartElement,
                     "Fail : 'Unable to find stacked bar chart on page'.");
                 IWebElement lastSeriesLabelTextElement = waitableDriver.GetElementByCssSelector
-                    ("#baee2c5a-3360-448c-a9ff-812d253d371d .wijbarchart-label:eq(2)", throwIfNotFound: false);
+                    ("#baee2c5a-3360-448c-a9ff-812d253d371d .wijbarchart-label:eq(2)", assertNotNull: false);
                 FrameworkUnitTestAssertion.AssertNotNull(lastSeriesLabelTextElement,
                     "Fail : 'Unable to find last series label on stacked bar chart bar chart'.");
                 int secondSeriesBarHeight =

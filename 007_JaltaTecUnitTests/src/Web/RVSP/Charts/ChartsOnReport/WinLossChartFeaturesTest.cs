@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
         /// Runs once before the fixture so an unconfigured Selenium setup is reported before any
         /// test logs in.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

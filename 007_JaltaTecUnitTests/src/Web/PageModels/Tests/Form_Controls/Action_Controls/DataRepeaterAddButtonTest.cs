@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
     public class DataRepeaterAddButtonTest
     {
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once per fixture. It stops the tests early when Selenium is not set up, instead

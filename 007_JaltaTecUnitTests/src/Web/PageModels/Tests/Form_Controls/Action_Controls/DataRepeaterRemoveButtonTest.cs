@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
-using JaltaTec.UnitTests.Utilities;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.Controls.UserControls.Interfaces;
 using JaltaTec.UnitTests.Web.PageModels.Controls.UserControls;
 using Keys = OpenQA.Selenium.Keys;
 
@@ -14,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
     [TestFixture]
     public class DataRepeaterRemoveButtonTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once before any test in the fixture, so a Selenium setup problem is caught

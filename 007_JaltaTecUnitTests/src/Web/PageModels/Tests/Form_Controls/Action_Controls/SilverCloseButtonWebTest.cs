@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
     [TestFixture]
     public class SilverCloseButtonWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once before all the tests, so a missing Selenium configuration stops the

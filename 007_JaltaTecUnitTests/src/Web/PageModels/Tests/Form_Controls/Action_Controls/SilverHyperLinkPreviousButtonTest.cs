@@ -2,10 +2,9 @@ using System;
 using System.Linq;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
-using OpenQA.Selenium.PhantomJS;
 using OpenQA.Selenium.Remote;
-using Welnotec.Components;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
+using Welnotec.Components;
 using OpenQA.Selenium;
 using JaltaTec.UnitTests.Web.PageModels;
 
@@ -19,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
         /// Runs once before all tests in the fixture, so every test here relies on the Selenium
         /// setup this checks.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
     [FrameworkUnitTestCategory("Form Controls", "Form Action Controls")]
     public class SilverImageButtonOpenURLTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test drives a real browser, so this stops the fixture early when Selenium is

@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
     [TestFixture]
     public class SilverImagePreviousButtonTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Stops the fixture early when Selenium is not set up, before any browser test runs.

@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
     {
         #region Init
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once for the fixture so every test fails early if Selenium is not set up.

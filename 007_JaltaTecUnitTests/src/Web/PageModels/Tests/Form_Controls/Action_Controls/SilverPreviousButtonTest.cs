@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using AutomatedTests.Framework.SelenimumUtilities;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium;
@@ -12,7 +11,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
     [TestFixture]
     public class SilverPreviousButtonTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
            WebTestsHelper.CheckIfSelenimumIsConfigured();

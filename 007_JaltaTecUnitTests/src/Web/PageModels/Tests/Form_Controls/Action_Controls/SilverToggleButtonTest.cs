@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
         /// Runs once before any test in this fixture and stops early if Selenium is not configured,
         /// so every test below can assume a usable driver.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -120,7 +120,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 // Assert that value of ToggleButton (Which is mapping with False) is False after mapping in Page Model.
                 FrameworkUnitTestAssertion.Assert(toggleButtonMappedWith2StateCheckBox.ToggleButtonText == "False", "Incorrect mapping between toggle button and text box, Expected:'False' but Getting:" + toggleButtonMappedWith2StateCheckBox.ToggleButtonText + ".");
 
-            }, acceptInvalidCertificates: false);
+            });
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 // within two seconds is the proof that the rule moved the flow on.
                 FrameworkUnitTestAssertion.Assert(toBePreviousButton.IsVisibleWithWait(TimeSpan.FromSeconds(2)), "Outcome rule does not execute when toggle value is set to True and rule gets trigger on Value Change.");
                 
-            }, acceptInvalidCertificates: false);
+            });
         }
 
         [Test]
@@ -239,7 +239,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
 
                 // Assert all the Exceptions
                 exceptionHolder.Assert();
-            }, acceptInvalidCertificates: false);
+            });
 
         }
 
@@ -305,7 +305,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
 
                 // Assert all the Exceptions
                 exceptionHolder.Assert();
-            }, acceptInvalidCertificates: false);
+            });
             
         }
 
@@ -380,7 +380,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
 
                 // Assert all the Exceptions
                 exceptionHolder.Assert();
-            }, acceptInvalidCertificates: false);
+            });
 
         }
 
@@ -449,7 +449,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 exceptionHolder.Execute(() => FrameworkUnitTestAssertion.Assert(initiallyDisabledToggleButton.IsDisabledWithWait(TimeSpan.FromSeconds(1)), "Initially disabled Toggle Button is expected to get disabled when rule gets trigger on value change and evaluates as false, but it is enable"));
 
                 exceptionHolder.Assert();
-            }, acceptInvalidCertificates: false);
+            });
 
         }
 
@@ -534,7 +534,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 // All collected failures are reported together here. The unwrapped 'Is Checked'
                 // assertion above throws on its own and skips the rest of the test.
                 exceptionHolder.Assert();
-            }, acceptInvalidCertificates: false);
+            });
 
         }
 
@@ -568,7 +568,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 toggleButton1.AssertUntilValueMatch("knopka", "Fail: Control 'SilverToggleButton' is expected to have translated text");
                 // The untranslated true caption stays as-is, just as the false caption did above.
                 toggleButton3.AssertUntilValueMatch("Button", "Fail: Control 'SilverToggleButton' is expected to have translated text");
-            }, acceptInvalidCertificates: false);
+            });
 
         }
     }

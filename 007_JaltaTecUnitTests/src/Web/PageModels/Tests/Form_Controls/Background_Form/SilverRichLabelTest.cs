@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Background_Form
     public class SilverRichLabelTest
     {
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so a missing Selenium setup stops the

@@ -9,7 +9,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Display_Controls
     [FrameworkUnitTestCategory(new string[] { "Form Controls", "Form Display Controls" })]
     public class SilverControlValidationIssuesWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

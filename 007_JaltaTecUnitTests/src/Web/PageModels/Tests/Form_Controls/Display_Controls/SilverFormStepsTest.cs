@@ -10,7 +10,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Display_Controls
     [TestFixture]
     public class SilverFormStepsTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once before all tests in the fixture, so every test can assume Selenium is

@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Display_Controls
     [TestFixture]
     public class SilverHorizontalFolderTimelineTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Stops the fixture before any test runs if Selenium is not set up, so tests do not

@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Display_Controls
     [TestFixture]
     internal class SilverHtmlDisplayWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test drives a real browser, so the fixture stops early when Selenium is not

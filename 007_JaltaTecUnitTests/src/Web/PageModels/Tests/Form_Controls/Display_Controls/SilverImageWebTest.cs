@@ -1,7 +1,6 @@
 using OpenQA.Selenium;
 using TorveNor.Utilities.FrameworkUnitTests;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using Decisions.Dashboards.Tests.Runner;
 using System;
 using NUnit.Framework;
 using OpenQA.Selenium.Remote;
@@ -14,7 +13,7 @@ public class SilverImageWebTest
 
 
     #region Fixture Setup
-    [TestFixtureSetUp()]
+    [OneTimeSetUp()]
     public void Init()
     {
         // This runs once before every test, so a missing Selenium setup stops the fixture before

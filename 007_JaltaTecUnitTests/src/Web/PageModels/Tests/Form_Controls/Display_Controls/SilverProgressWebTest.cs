@@ -10,7 +10,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Display_Controls
     [TestFixture]
     public class SilverProgressWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once for the fixture so that every test stops early when Selenium is not set

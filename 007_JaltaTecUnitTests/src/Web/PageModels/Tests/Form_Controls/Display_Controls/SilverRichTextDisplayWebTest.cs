@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Display_Controls
     {
         // This runs once before any test in the fixture and stops the run early when Selenium is
         // not configured.
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

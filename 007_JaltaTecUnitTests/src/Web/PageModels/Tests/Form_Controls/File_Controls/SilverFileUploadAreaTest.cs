@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.File_Controls
         /// NUnit runs this once before any test in the fixture, so a missing Selenium setup stops
         /// the whole fixture before any browser is opened.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test here drives a real browser, so the fixture checks the Selenium

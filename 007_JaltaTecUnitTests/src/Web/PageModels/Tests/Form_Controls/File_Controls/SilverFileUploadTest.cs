@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.File_Controls
         /// <summary>
         /// Runs once before all tests in the fixture. Every test needs a configured Selenium setup.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.File_Controls
     [TestFixture]
     public class SilverMultiFileUploadAreaTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in this fixture, so every test assumes Selenium is already

@@ -1,7 +1,6 @@
 using JaltaTec.UnitTests.Web;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 using JaltaTec.UnitTests.Web.PageModels.Controls.File_Handling;
-using JaltaTec.UnitTests.Web.PageModels.Themes;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using System;
@@ -15,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.File_Controls
     [TestFixture]
     public class SilverMultiFileUploadTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test here drives a real browser, so Selenium is checked once before any test

@@ -1,7 +1,5 @@
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using Decisions.QATesting.Common.Services;
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Utilities.FrameworkUnitTests.Functional;
 using NUnit.Framework;
 using System;
 using System.Linq;
@@ -12,7 +10,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
     [TestFixture]
     class ApprovalChainTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
     /// </summary>
     [FrameworkUnitTestCategory("Form Controls", "Form Input Controls")]
     [TestFixture]
-    public class SilverAdvancedMaskedTextBoxWebTest
+    public partial class SilverAdvancedMaskedTextBoxWebTest
     {
         /// <summary>
         /// Form Controls > Input Controls > Masked Text Box > Visibility Rule

@@ -5,19 +5,16 @@ using NUnit.Framework;
 using OpenQA.Selenium.Remote;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 
-using TorveNor.Utilities.UnitTests.Web;
 
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.UI;
-using CloudyFrameworkUnitTests.WebTests.Attributes;
-using CloudyFrameworkUnitTests.WebTests;
 using JaltaTec.UnitTests.Web.PageModels;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
 {
     [FrameworkUnitTestCategory("Form Controls", "Form Input Controls")]
     [TestFixture]
-	public class SilverAdvancedMaskedTextBoxWebTest
+	public partial class SilverAdvancedMaskedTextBoxWebTest
     {
 	   [Test()]
 	   public void TriggersTestForPhoneNumberValueType()

@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
 {
     [FrameworkUnitTestCategory("Form Controls", "Form Input Controls")]
     [TestFixture]
-    public class SilverAdvancedMaskedTextBoxWebTest
+    public partial class SilverAdvancedMaskedTextBoxWebTest
     {
         [Test]
         public void MaskingTest()
@@ -128,9 +128,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
                     // formatted text, not the raw keystrokes: 9039218485 becomes 903-921-8485,
                     // a1zz99 becomes a1-zz-99, and joh1nny becomes @johnny with the digit dropped.
                     // The two second timeout allows for the client-side reformatting to finish.
-                    numericCustomDisplayMask.AssertUntilTextMatch("903-921-8485", "Override display mask for numeric type does not match.", timeOutDuration: TimeSpan.FromSeconds(2));
-                    alphanumericCustomDisplayMask.AssertUntilTextMatch("a1-zz-99", "Override display mask for alphanumeric type does not match.", timeOutDuration: TimeSpan.FromSeconds(2));
-                    alphabeticalCustomDisplayMask.AssertUntilTextMatch("@johnny", "Override display mask for alphabetical type does not match.", timeOutDuration: TimeSpan.FromSeconds(2));
+                    numericCustomDisplayMask.AssertUntilTextMatch("903-921-8485", "Override display mask for numeric type does not match.", wait: TimeSpan.FromSeconds(2));
+                    alphanumericCustomDisplayMask.AssertUntilTextMatch("a1-zz-99", "Override display mask for alphanumeric type does not match.", wait: TimeSpan.FromSeconds(2));
+                    alphabeticalCustomDisplayMask.AssertUntilTextMatch("@johnny", "Override display mask for alphabetical type does not match.", wait: TimeSpan.FromSeconds(2));
 
                     exceptionHolder.Execute(() => FrameworkUnitTestAssertion.Assert(numericCustomDisplayMask.WaitUntilAllValidationsGone(), "Validation is still visible on the custom masked textbox 'numeric type' which has override display mask set as true "));
                     exceptionHolder.Execute(() => FrameworkUnitTestAssertion.Assert(alphanumericCustomDisplayMask.WaitUntilAllValidationsGone(), "Validation is still visible on the custom masked textbox 'alphanumeric type' which has override display mask set as true "));
@@ -223,7 +223,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
                 // instead.
                 exceptionHolder.Execute(() => FrameworkUnitTestAssertion.Assert(maskedTextBoxGetsValueByDataFlowAtStartUp.Text == "tester@company.example", "Run At Startup data flow not working on masked text box, Expected:'tester@company.example', Getting:" + maskedTextBoxGetsValueByDataFlowAtStartUp.Text + "."));
                 
-                maskedTextBoxGetsValueByDataFlowAutoRun.AssertUntilTextMatch("tester@company.example", "AutoRun data flow not working on Masked Text Box", timeOutDuration: TimeSpan.FromSeconds(5));
+                maskedTextBoxGetsValueByDataFlowAutoRun.AssertUntilTextMatch("tester@company.example", "AutoRun data flow not working on Masked Text Box", wait: TimeSpan.FromSeconds(5));
 
                 exceptionHolder.Assert();
             }

@@ -2,7 +2,6 @@
 using NUnit.Framework;
 using OpenQA.Selenium.Remote;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.Pages;
 using TorveNor.Utilities.FrameworkUnitTests;
 using System.Linq;
 

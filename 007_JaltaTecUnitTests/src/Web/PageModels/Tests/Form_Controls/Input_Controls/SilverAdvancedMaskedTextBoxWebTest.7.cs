@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
 	/// </summary>
 	[TestFixture()]
 	[FrameworkUnitTestCategory("Form Controls", "Form Input Controls")]
-	 public class SilverAdvancedMaskedTextBoxWebTest
+	 public partial class SilverAdvancedMaskedTextBoxWebTest
 	{
 		[Test()]
 		public void OutcomeRuleTestForCurrencyValueType()

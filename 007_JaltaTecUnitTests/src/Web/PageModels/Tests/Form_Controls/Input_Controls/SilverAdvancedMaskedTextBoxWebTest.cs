@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using TorveNor.Page;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium;
@@ -11,9 +10,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
 {
 	[FrameworkUnitTestCategory("Form Controls", "Form Input Controls")]
 	[TestFixture]
-	public class SilverAdvancedMaskedTextBoxWebTest
+	public partial class SilverAdvancedMaskedTextBoxWebTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			// Runs once for the fixture so every test is skipped or failed early when Selenium is

@@ -8,7 +8,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls {
     [FrameworkUnitTestCategory("Form Controls", "Form Input Controls")]
     [TestFixture]
     internal class SilverCalendarTest {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init() {
             // Every test drives a real browser, so the fixture stops early if Selenium is not
             // configured.

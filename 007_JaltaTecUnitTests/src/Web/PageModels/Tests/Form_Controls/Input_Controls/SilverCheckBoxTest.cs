@@ -11,7 +11,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls {
     [TestFixture]
     public class SilverCheckBoxTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init() {
             // This runs once for the whole fixture, so every test relies on the Selenium check
             // done here.

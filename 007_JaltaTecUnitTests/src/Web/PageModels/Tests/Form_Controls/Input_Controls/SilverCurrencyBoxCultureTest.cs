@@ -1,14 +1,7 @@
-using JaltaTec.UnitTests.Base;
 using JaltaTec.UnitTests.Web.PageModels;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Actions.Pages;
-using TorveNor.ServiceLayer.Models.Pages;
 using TorveNor.ServiceLayer.Services.Accounts;
-using TorveNor.ServiceLayer.Services.Authentication;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Form;
-using TorveNor.ServiceLayer.Services.Form.Client_Event;
-using TorveNor.ServiceLayer.Services.Form.FormData.PageData;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities.FrameworkUnitTests;
 using Newtonsoft.Json.Linq;
@@ -21,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls {
     public class SilverCurrencyBoxCultureTest : SilverCurrencyBoxTest
     {
         Account newUser;
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void AddNewAccount()
         {
             newUser = WebTestsHelper.AddNewAccountInDesignerGroupWithCulture(Culture);
@@ -40,7 +33,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls {
         /// </summary>
         public override string UserId { get { return newUser.EmailAddress; } }
 
-        [TestFixtureTearDown]
+        [OneTimeTearDown]
         public void Teardown()
         {
             // Deletes the account made in setup as the system user.

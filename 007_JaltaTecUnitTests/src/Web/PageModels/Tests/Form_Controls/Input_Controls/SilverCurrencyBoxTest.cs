@@ -24,7 +24,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
         /// <summary>
         /// NUnit runs this once before any test in the fixture.
         /// </summary>
-        [NUnit.Framework.TestFixtureSetUp]
+        [NUnit.Framework.OneTimeSetUp]
         public void Init()
         {
             // This stops the fixture early when Selenium is not configured.

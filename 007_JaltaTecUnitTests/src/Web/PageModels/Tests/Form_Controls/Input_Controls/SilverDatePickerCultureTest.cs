@@ -1,9 +1,6 @@
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.UI;
-using Selenium.Projects.JaltaTec.UI.Elements;
-using Selenium.Projects.JaltaTec.UI.BaseClasses;
-using Selenium.Projects.JaltaTec.UI.EntityPages;
 using TorveNor.Utilities.FrameworkUnitTests;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Accounts;
@@ -20,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
         /// AddNewAccount has run; Teardown deletes this account by its AccountID.
         /// </summary>
         Account newUser;
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void AddNewAccount()
         {
             // Passes the overridden Culture, so the created designer account carries de-DE and the
@@ -53,7 +50,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
                 return newUser.EmailAddress;
             }
         }
-        [TestFixtureTearDown]
+        [OneTimeTearDown]
         public void Teardown()
         {
             ((IBaseEntityService<Account>)AccountService.Instance).Delete(new SystemUserContext(), newUser.AccountID);

@@ -32,7 +32,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
         /// <summary>
         /// Checking that Selenium is configured before the tests run
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so a missing Selenium setup stops the run

@@ -1,9 +1,7 @@
-using JaltaTec.UnitTests.Web.PageModels.Forms.Controls.Input;
 using TorveNor.ServiceLayer.Services.Accounts;
 using NUnit.Framework;
 using TorveNor.Utilities.FrameworkUnitTests;
 using TorveNor.ServiceLayer.Utilities;
-using JaltaTec.UnitTests.Utilities;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
 {
@@ -12,7 +10,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
     {
         private Account newUser;
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void AddNewAccount()
         {
             // Runs once before the inherited picker tests, creating a designer account with the
@@ -29,7 +27,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
         /// </summary>
         public override string UserId => newUser.EmailAddress;
 
-        [TestFixtureTearDown]
+        [OneTimeTearDown]
         public void Teardown()
         {
             // Deletes the per-fixture account under a system context after the tests finish.

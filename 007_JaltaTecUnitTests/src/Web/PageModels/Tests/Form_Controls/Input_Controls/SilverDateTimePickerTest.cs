@@ -1,5 +1,4 @@
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.Controls.Filters;
 using TorveNor.ServiceLayer.Services.Portal;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
@@ -8,10 +7,11 @@ using System.Collections.Generic;
 using System.Globalization;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
+using Welnotec.Components;
 using TestCategoryAttribute = TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestCategoryAttribute;
 using TestFixtureAttribute = NUnit.Framework.TestFixtureAttribute;
 using TestMethodAttribute = NUnit.Framework.TestAttribute;
-using TestInitializeAttribute = NUnit.Framework.TestFixtureSetUpAttribute;
+using TestInitializeAttribute = NUnit.Framework.OneTimeSetUpAttribute;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
 {

@@ -10,7 +10,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
     [TestFixture]
     public class SilverImagePickerTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so every test can assume the browser

@@ -1,10 +1,8 @@
-using Decisions.WebTestingHelper.Silverlight;
 using NUnit.Framework;
 using TorveNor.Utilities.FrameworkUnitTests;
 using System.Web;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Utilities;
-using Decisions.WebTestingHelper;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
 {
@@ -13,7 +11,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
     public class SilverNumberBoxCultureTest : SilverNumberBoxWebTest{
         Account newUser;
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void AddNewAccount()
         {
             // The account must exist before any test runs, because UserId reads its email address;
@@ -28,7 +26,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
 
         public override string UserId => newUser.EmailAddress;
 
-        [TestFixtureTearDown]
+        [OneTimeTearDown]
         public void Teardown()
         {
             // Removes the account created in AddNewAccount so each fixture run starts without it.

@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
         public virtual string UserId { get => "admin@company.example"; }
         public virtual string Password { get => "<password>"; }
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test drives a browser, so the fixture stops early when Selenium is not set up.

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
         /// Runs once before any test in the fixture. It checks that Selenium is configured, so
         /// every test can assume a driver is available.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
     [TestFixture]
     public class SilverTextAreaWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test in the fixture drives a browser, so the Selenium setup is checked once

@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
     [TestFixture]
     public class SilverTextBoxWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Skips or fails the fixture early when Selenium is not configured, before any browser

@@ -11,7 +11,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.JSControl
     [TestFixture]
     public class JSBasedFormActionComponentTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

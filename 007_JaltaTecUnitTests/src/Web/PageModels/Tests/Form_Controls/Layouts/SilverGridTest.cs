@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Layouts
 		/// <summary>
 		/// Fails early when Selenium is not set up, before any test opens a browser.
 		/// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init() => WebTestsHelper.CheckIfSelenimumIsConfigured();
 		[Test]
 		public void ControlsSizeTest()

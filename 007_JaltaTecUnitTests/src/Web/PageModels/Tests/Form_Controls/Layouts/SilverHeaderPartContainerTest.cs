@@ -10,7 +10,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Layouts
     [TestFixture]
     public class SilverHeaderPartContainerTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once before any test in this fixture, so the Selenium check happens before

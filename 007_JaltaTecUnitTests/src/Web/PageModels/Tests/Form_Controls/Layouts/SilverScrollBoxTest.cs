@@ -9,7 +9,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Layouts
     [TestFixture]
     public class SilverScrollBoxTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once per fixture so that each test starts only after the Selenium setup check.

@@ -20,7 +20,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Layouts
         /// TestFixtureSetUp is the NUnit fixture-level hook; it runs once for the class, not before
         /// each test.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in this fixture, so a missing Selenium setup stops the run

@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Layouts
         /// This runs once per fixture so that every test depends on the Selenium configuration
         /// check.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

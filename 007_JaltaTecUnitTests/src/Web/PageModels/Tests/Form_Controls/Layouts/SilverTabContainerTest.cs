@@ -5,8 +5,6 @@ using TorveNor.Utilities.FrameworkUnitTests;
 using OpenQA.Selenium.Interactions;
 using OpenQA.Selenium.Remote;
 using JaltaTec.UnitTests.Web.PageModels.Controls.Layouts;
-using JaltaTec.UnitTests.Web.PageModels.Controls.Setup;
-using JaltaTec.UnitTests.Web.PageModels.Initialize;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Layouts
 {
@@ -18,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Layouts
     [TestFixture]
     public class SilverTabContainerTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This check runs once for the fixture, not per test. Any new test added here relies

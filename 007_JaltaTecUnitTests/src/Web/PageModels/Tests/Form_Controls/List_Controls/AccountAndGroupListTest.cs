@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
     [TestFixture]
     class AccountAndGroupListTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Fails the whole fixture up front when Selenium is not set up, rather than letting

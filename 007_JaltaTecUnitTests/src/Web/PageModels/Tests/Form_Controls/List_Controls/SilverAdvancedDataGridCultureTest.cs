@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
         /// The account has to exist before the inherited tests sign in with UserId, so it is
         /// created once for the whole fixture.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void AddNewAccount()
         {
             newUser = WebTestsHelper.AddNewAccountInDesignerGroupWithCulture(Culture);
@@ -28,7 +28,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 
         public override string UserId => newUser.EmailAddress;
 
-        [TestFixtureTearDown]
+        [OneTimeTearDown]
         public void Teardown()
         {
             // Deletes the account made in setup so later runs do not pile up extra users; it uses

@@ -10,15 +10,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 {
 	[TestFixture]
 	[FrameworkUnitTestCategory("Form Controls", "Form List Controls")]
-	public class SilverAdvancedDataGridTest
+	public partial class SilverAdvancedDataGridTest
 	{
-		/// <summary>
-		/// These credential and culture properties have no setter and no value here, so they stay
-		/// null unless a derived fixture overrides them; every page and grid below reads them.
-		/// </summary>
-		public virtual String Culture { get; } 
-		public virtual String UserId { get; }
-		public virtual String Password { get; }
 		//--------------- TEST CASES FOR -  ADVANCED DATA GRID COMPONENT ---------------//
 
 		/// <summary>

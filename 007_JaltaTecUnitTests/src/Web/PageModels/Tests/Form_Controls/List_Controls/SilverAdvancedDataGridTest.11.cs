@@ -214,7 +214,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                  FrameworkUnitTestAssertion.Assert(
                    warningOutcomeDataGrid.WaitUntilAllValidationsGone(),
                    $"{pageMode}: Warning validation still present on data grid even after satisfying the rule, validation rule does not gets triggers when clicked on the outcome path");
-             }, checkTestEnvironment: false);
+             });
         }
 
         [Test()]
@@ -301,7 +301,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                 FrameworkUnitTestAssertion.Assert(
                     parentDataGrid.AdvancedGridView.HasRowSelected("1"), 
                     "Fail: First row of parentDataGrid does not selected after remove first row from parent data grid");
-            }, checkTestEnvironment: false);
+            });
         }
     }
 }

@@ -9,15 +9,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
     [FrameworkUnitTestCategory("Form Controls", "Form List Controls")]
     // END UnitTestCategoryBlock
     [TestFixture]
-    public class SilverAdvancedDataGridTest
+    public partial class SilverAdvancedDataGridTest
     {
-        /// <summary>
-        /// These getters have no setter, so they return null here; a derived fixture overrides them
-        /// to supply the culture and the credentials every test run uses.
-        /// </summary>
-        public virtual string Culture { get; }
-        public virtual string UserId { get; }
-        public virtual string Password { get; }
 
         // START UnitTestCaseBlock: MapValuesFromAllModesToInfoOnlyMode
         [Test]

@@ -4,7 +4,6 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 using System;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.Controls.SilverDataGridModel;
 using JaltaTec.UnitTests.Web.PageModels.Report.Views;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls

@@ -73,7 +73,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 
                 // Every grouping click in this test passes the same expectedSortOrder argument.
                 // After grouping, the column is expected to be sorted ascending.
-                singleSelect.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("First Name", 0, expectedSortOrder: 2);
+                singleSelect.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("First Name", 0);
 
                 //Assert first group icon : Ascending
                 FrameworkUnitTestAssertion.Assert(singleSelect.AdvancedGridView.CheckSortingOrder("First Name", 0, SortingOrder.Ascending), $"Fail - Single Select Grid: Sorting order expected to be ascending on 'First Name' column after click on group icon, but it is not.");
@@ -93,7 +93,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                                                                             $"Fail : After grouping on 'First Name' column, Grouping rows data not matching with expected values for Descending sort order");
 
                 //Output All Grid
-                ouputAll.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("Age", 1, expectedSortOrder: 2);
+                ouputAll.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("Age", 1);
 
                 //Assert first group icon : Ascending
                 FrameworkUnitTestAssertion.Assert(ouputAll.AdvancedGridView.CheckSortingOrder("Age", 1, SortingOrder.Ascending), $"Fail - OutputAll Grid: Sorting order expected to be ascending on 'Age' column after click on grouping icon, but it is not.");
@@ -111,7 +111,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                                                                             $"Fail : After grouping on 'Age' column, Grouping rows data not matching with expected values for Descending sort order");
 
                 //Multiple Grid- MultiSelect Grid
-                multipleSelect.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("Is Married", 1, expectedSortOrder: 2);
+                multipleSelect.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("Is Married", 1);
 
                 FrameworkUnitTestAssertion.Assert(multipleSelect.AdvancedGridView.CheckSortingOrder("Is Married", 1, SortingOrder.Ascending), $"Fail - MultiSelect Grid: Sorting order expected to be ascending on 'Is Married' column after click on Grouping icon, but it is not.");
                 FrameworkUnitTestAssertion.Assert(multipleSelect.AdvancedGridView.IsGroupingIconDisplayed("Is Married", 1), $"Fail - MultiSelect Grid: After Grouping, Group icon on 'Is Married' column has to be visible, but it is invisible here.");
@@ -129,7 +129,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                                                                             $"Fail : After grouping on 'Is Married' column, Grouping rows data not matching with expected values for Descending sort order");
 
                 //InfoOnly
-                infoOnly.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("Height", 1, expectedSortOrder: 2);
+                infoOnly.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("Height", 1);
 
                 //Assert first group icon displayed as Ascending
                 FrameworkUnitTestAssertion.Assert(infoOnly.AdvancedGridView.CheckSortingOrder("Height", 1, SortingOrder.Ascending), $"Fail - InfoOnly Grid: Sorting order expected to be ascending on 'Height' column after click on Grouping icon, but it is not.");
@@ -155,7 +155,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 
 
                 //InlineEdit
-                inlineEdit.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("Date Of Birth", 1, expectedSortOrder: 2);
+                inlineEdit.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("Date Of Birth", 1);
 
                 //Assert first group icon : Ascending
                 FrameworkUnitTestAssertion.Assert(inlineEdit.AdvancedGridView.CheckSortingOrder("Date Of Birth", 1, SortingOrder.Ascending), $"Fail - InLineEdit Grid: Sorting order expected to be ascending on 'Date Of Birth' column after click on Grouping icon, but it is not.");
@@ -197,9 +197,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                 FrameworkUnitTestAssertion.Assert(singleSelect1.AdvancedGridView.IsViewLoaded(), $"Advanced Data Grid as Single Select with does not loaded with grid view");
                 // Both the presence and the absence of the grouping icon are checked, so this grid
                 // lets only 'Is Married' be grouped.
-                FrameworkUnitTestAssertion.Assert(singleSelect1.AdvancedGridView.IsGroupingIconPresent("Is Married", 1, timout: 5), $"Fail : On single select grid 'Is Married' column does not show grouping icon, even when 'Can Group' option for 'Is Married' column is set to true");
-                FrameworkUnitTestAssertion.Assert(!singleSelect1.AdvancedGridView.IsGroupingIconPresent("First Name", 0, timout: 5), $"Fail : On single select grid 'First Name' column shows grouping icon, even when 'Can Group' option for 'First Name' column is set to false");
-                singleSelect1.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("Is Married", 1, expectedSortOrder: 2);
+                FrameworkUnitTestAssertion.Assert(singleSelect1.AdvancedGridView.IsGroupingIconPresent("Is Married", 1, timeout: 5), $"Fail : On single select grid 'Is Married' column does not show grouping icon, even when 'Can Group' option for 'Is Married' column is set to true");
+                FrameworkUnitTestAssertion.Assert(!singleSelect1.AdvancedGridView.IsGroupingIconPresent("First Name", 0, timeout: 5), $"Fail : On single select grid 'First Name' column shows grouping icon, even when 'Can Group' option for 'First Name' column is set to false");
+                singleSelect1.AdvancedGridView.HoverOnColumnHeaderCellAndClickOnGroupingIcon("Is Married", 1);
                 FrameworkUnitTestAssertion.Assert(singleSelect1.AdvancedGridView.HasGroupingRowsPresentByLevelByWait(0, new string[] { "False", "True" }, TimeSpan.FromSeconds(5)), $"Fail : After grouping on 'Is Married' column, Grouping rows data not matching with expected values for Ascending sort order");
 
                 // Both group rows start expanded. Indices 0 and 1 are the "False" and "True"

@@ -4,7 +4,6 @@ using System.Linq;
 using TorveNor.Design.Flow;
 using TorveNor.Utilities.FrameworkUnitTests;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.Member;
 using NUnit.Framework;
 using OpenQA.Selenium.Remote;
 using JaltaTec.UnitTests.Web.PageModels.Report.Views;

@@ -1,11 +1,9 @@
 using System;
-using JaltaTec.UnitTests.HelperClasses;
-using JaltaTec.UnitTests.Web.HelperClasses;
-using JaltaTec.UnitTests.Web.PageModels.API;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 using JaltaTec.UnitTests.Web.PageModels.Report.Views;
 using TorveNor.Utilities.Data;
 using TorveNor.Utilities.FrameworkUnitTests;
+using Welnotec.Components;
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;

@@ -35,7 +35,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls {
 
                 FrameworkUnitTestAssertion.Assert(dataGrid.AdvancedGridView.IsViewLoaded(), "Advanced Data Grid as Single Select mode with applied outcome rule on it does not loaded with grid view");
                 // Grid data row count assertion
-                dataGrid.AdvancedGridView.AssertColumnValues("Bike Name", 0, bikeNames, "Fail : 'Bike Name' column data values not matching with expected values", ignoreOrder: true);
+                dataGrid.AdvancedGridView.AssertColumnValues("Bike Name", 0, bikeNames, "Fail : 'Bike Name' column data values not matching with expected values");
                 // The count is read again inside the message so a failure shows what the grid
                 // actually held when the wait ran out.
                 FrameworkUnitTestAssertion.Assert(dataGrid.AdvancedGridView.MatchDataRowsCountWithWait(4, TimeSpan.FromSeconds(5)), $"Fail: Data row count does not match on Single Select grid which has outcome rule applied on it, Expected: '4' and Getting: '{dataGrid.AdvancedGridView.GetDataRowsCount()}'");
@@ -79,7 +79,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls {
                 FrameworkUnitTestAssertion.Assert(dataGrid2.AdvancedGridView.IsViewLoaded(), "Advanced Data Grid as OutputAll mode with applied outcome rule on it does not loaded with grid view");
                 // Grid data row count assertion
                 FrameworkUnitTestAssertion.Assert(dataGrid2.AdvancedGridView.MatchDataRowsCountWithWait(4, TimeSpan.FromSeconds(5)), $"Fail: Data row count does not match on OutputAll grid which has outcome rule applied on it, Expected: '4' and Getting: '{dataGrid2.AdvancedGridView.GetDataRowsCount()}'");
-                dataGrid2.AdvancedGridView.AssertColumnValues("Bike Name", 0, bikeNames, "Fail : 'Bike Name' column data values not matching with expected values", ignoreOrder: true);
+                dataGrid2.AdvancedGridView.AssertColumnValues("Bike Name", 0, bikeNames, "Fail : 'Bike Name' column data values not matching with expected values");
 
                 // Output All mode Row Selection Check
                 FrameworkUnitTestAssertion.Assert(dataGrid2.AdvancedGridView.HasRowSelectedWithWait("0",TimeSpan.FromSeconds(4)), "Fail : First row is not by default selected");
@@ -106,7 +106,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls {
                 FrameworkUnitTestAssertion.Assert(dataGrid3.AdvancedGridView.IsViewLoaded(), "Advanced Data Grid as InLineEdit mode with applied outcome rule on it does not loaded with grid view");
                 // Grid data row count assertion
                 FrameworkUnitTestAssertion.Assert(dataGrid3.AdvancedGridView.MatchDataRowsCountWithWait(4, TimeSpan.FromSeconds(5)), $"Fail: Data row count does not match on InLineEdit grid which has outcome rule applied on it, Expected: '4' and Getting: '{dataGrid3.AdvancedGridView.GetDataRowsCount()}'");
-                dataGrid3.AdvancedGridView.AssertColumnValues("Bike Name", 0, bikeNames, "Fail : 'Bike Name' column data values not matching with expected values", ignoreOrder: true);
+                dataGrid3.AdvancedGridView.AssertColumnValues("Bike Name", 0, bikeNames, "Fail : 'Bike Name' column data values not matching with expected values");
 
                 // Inline Edit mode Row Selection Check
                 FrameworkUnitTestAssertion.Assert(dataGrid3.AdvancedGridView.HasRowSelectedWithWait("0",TimeSpan.FromSeconds(4)), "Fail : First row is not selected as inline edit mode has first row as bydefault selected");
@@ -152,7 +152,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls {
                 FrameworkUnitTestAssertion.Assert(dataGrid4.AdvancedGridView.IsViewLoaded(), "Advanced Data Grid as MultipleSelect mode with applied outcome rule on it does not loaded with grid view");
                 // Grid data row count assertion
                 FrameworkUnitTestAssertion.Assert(dataGrid4.AdvancedGridView.MatchDataRowsCountWithWait(4, TimeSpan.FromSeconds(5)), $"Fail: Data row count does not match on MultiSelect grid which has outcome rule applied on it, Expected: '4' and Getting: '{dataGrid4.AdvancedGridView.GetDataRowsCount()}'");
-                dataGrid4.AdvancedGridView.AssertColumnValues("Bike Name", 0, bikeNames, "Fail : 'Bike Name' column data values not matching with expected values", ignoreOrder: true);
+                dataGrid4.AdvancedGridView.AssertColumnValues("Bike Name", 0, bikeNames, "Fail : 'Bike Name' column data values not matching with expected values");
 
                 // Multiple select mode Row selection check
                 dataGrid4.AdvancedGridView.ClickOnMultiSelectIconFromRow(2);

@@ -3,19 +3,15 @@ using System.Linq;
 using System.Drawing;
 using NUnit.Framework;
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Design.Flow.Debug;
+using Welnotec.Components;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 using TorveNor.Utilities.Data;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.Designer.FormsLayout;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
-using JaltaTec.UnitTests.Web.PageModels.Forms;
 using JaltaTec.UnitTests.Web.PageModels.PropertyGrid;
 using JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors;
-using JaltaTec.UnitTests.Web.PageModels.Tests.Icons;
 using JaltaTec.UnitTests.Web.PageModels.Report;
-using JaltaTec.UnitTests.Web.PageModels.Controls.ReportViewer;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 {

@@ -5,6 +5,7 @@ using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors;
 using TorveNor.Utilities.Data;
 using TorveNor.Utilities.FrameworkUnitTests;
+using Welnotec.Components;
 using NUnit.Framework;
 using OpenQA.Selenium.Remote;
 

@@ -16,16 +16,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
     /// </summary>
     [FrameworkUnitTestCategory("Form Controls", "Form List Controls")]
     [TestFixture]
-    public class SilverAdvancedDataGridTest
+    public partial class SilverAdvancedDataGridTest
     {
-        /// <summary>
-        /// Culture, UserId and Password have only getters and return null here; a subclass is
-        /// expected to override them.
-        /// </summary>
-        public virtual string Culture { get; }
-        public virtual string UserId { get; }
-        public virtual string Password { get; }
-
         [Test]
         public void InlineEditModeDataFlowTest()
         {

@@ -9,6 +9,7 @@ using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors;
 using TorveNor.ServiceLayer.Services.Portal;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
+using Welnotec.Components;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 {
@@ -18,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
     /// </summary>
     [FrameworkUnitTestCategory("Form Controls", "Form List Controls")]
     [TestFixture]
-    public class SilverAdvancedDataGridTest
+    public partial class SilverAdvancedDataGridTest
     {
         /// <summary>
         /// Set once in Init from Culture. Test code does not read it afterwards. Grids get the
@@ -67,7 +68,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
         /// <summary>
         /// Init cultureInfo for tests
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once per fixture, before any test, so a missing Selenium setup fails here

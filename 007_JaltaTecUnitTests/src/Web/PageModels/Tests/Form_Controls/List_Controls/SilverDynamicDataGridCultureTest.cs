@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
     public class SilverDynamicDataGridCultureTest : SilverDynamicDataGridTest
     {
         Account newUser;
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void AddNewAccount()
         {
             // The account is created once per fixture, before any inherited test logs in with
@@ -31,7 +31,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
         /// </summary>
         public override string UserId { get => newUser.EmailAddress; }
 
-        [TestFixtureTearDown]
+        [OneTimeTearDown]
         public void Teardown()
         {
             // Deletes the fixture's account so repeated runs do not pile up test users.

@@ -10,18 +10,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
     /// </summary>
     [FrameworkUnitTestCategory("Form Controls", "Form List Controls")]
     [NUnit.Framework.TestFixture]
-    public class SilverDynamicDataGridTest
+    public partial class SilverDynamicDataGridTest
     {
-		/// <summary>
-		/// Culture, UserId and Password are get-only and virtual, so in this class they return null
-		/// unless a derived fixture overrides them. A derived fixture can run the same steps with
-		/// other credentials or another culture.
-		/// </summary>
-		public virtual string Culture { get; }
 
-		public virtual string UserId { get; }
 		
-		public virtual string Password { get; }
 		
         [NUnit.Framework.Test]
 		public void SingleSelectModeValidationTest()

@@ -197,7 +197,7 @@ public partial class SilverDynamicDataGridTest
             addButton.Click();
 
             // Fill Details in property grid and submit value
-            PropertyGridDialog propertyGrid = new PropertyGridDialog(flowPage, "Add", switchToTabModeByDefault: true);
+            PropertyGridDialog propertyGrid = new PropertyGridDialog(flowPage, "Add");
             
             StringEditor addressEditor = propertyGrid.PropertyGrid.GetEditorByDataLabel<StringEditor>("Address");
             addressEditor.Text = "Mumbai";
@@ -241,7 +241,7 @@ public partial class SilverDynamicDataGridTest
             addButton.Click();
 
             // Fill details in property grid
-            propertyGrid = new PropertyGridDialog(flowPage, "Add", switchToTabModeByDefault: true);
+            propertyGrid = new PropertyGridDialog(flowPage, "Add");
             addressEditor = propertyGrid.PropertyGrid.GetEditorByDataLabel<StringEditor>("Address");
             addressEditor.Text = "Dehli";
             experienceEditor = propertyGrid.PropertyGrid.GetEditorByDataLabel<DigitsEditor>("Experience");
@@ -254,7 +254,7 @@ public partial class SilverDynamicDataGridTest
             DateTime dOB = new DateTime(2008, 01, 01, 5, 20, 0);
             // The date is picked through the calendar UI with the "today" option enabled, rather
             // than typed in. The value dOB is reused below as the expected DOB of the last row.
-            dateOfBirth.SelectDateTimeFromCalendar(dOB, clickTodayOnDate : true);  
+            dateOfBirth.SelectDateTimeFromCalendar(dOB);  
             
             propertyGrid.SubmitValueOnPropertyGrid();
             // The grid must reach 4 rows, meaning 3 rows from the checkboxes plus this one, before

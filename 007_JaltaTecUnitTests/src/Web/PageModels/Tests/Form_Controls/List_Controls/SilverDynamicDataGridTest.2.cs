@@ -15,15 +15,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 {
     [FrameworkUnitTestCategoryAttribute("Form Controls","Form List Controls")]
     [TestFixture]
-    public class SilverDynamicDataGridTest
+    public partial class SilverDynamicDataGridTest
     {
-        /// <summary>
-        /// These are virtual get-only properties with no value set here, so unless a subclass
-        /// overrides them the test passes null for the culture and the credentials.
-        /// </summary>
-        public virtual string Culture { get; }
-        public virtual string UserId { get; }
-        public virtual string Password { get; }
         [Test]
         public void MultiSelectModeValidationTest() => WebTestRunner.RunTest(
            driver => {

@@ -1,6 +1,5 @@
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 {
-    using JaltaTec.Test.Utilities;
     using System;
     using System.Collections.Generic;
     using System.Globalization;
@@ -12,8 +11,6 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
     using JaltaTec.UnitTests.Web.PageModels.Dialogs;
     using JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors;
     using NUnit.Framework;
-    using JaltaTec.Web;
-    using JaltaTec.Web.PageModels;
 
     /// <summary>
     /// Browser tests for the dynamic data grid. They run flows through WebTestRunner and locate
@@ -23,34 +20,12 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
     /// </summary>
     [FrameworkUnitTestCategory("Form Controls", "Form List Controls")]
     [TestFixture]
-    public class SilverDynamicDataGridTest
+    public partial class SilverDynamicDataGridTest
     {
         #pragma warning disable
-        CultureInfo cultureInfo;
         #pragma warning restore
-        /// <summary>
-        /// Gets the culture.
-        /// </summary>
-        /// <value>
-        /// The culture.
-        /// </value>
-        public virtual string Culture { get; }
 
-        /// <summary>
-        /// Gets the user identifier.
-        /// </summary>
-        /// <value>
-        /// The user identifier.
-        /// </value>
-        public virtual string UserId { get; }
 
-        /// <summary>
-        /// Gets the password.
-        /// </summary>
-        /// <value>
-        /// The password.
-        /// </value>
-        public virtual string Password { get; }
 
         ///TC Name: Validate all three modes of dynamic data grid in output all mode
         ///Formal tc id: 177

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using TorveNor.Utilities.Data;
 using TorveNor.Utilities.FrameworkUnitTests;
+using Welnotec.Components;
 using NUnit.Framework;
 using OpenQA.Selenium.Remote;
 using JaltaTec.UnitTests.Web.PageModels.Action;

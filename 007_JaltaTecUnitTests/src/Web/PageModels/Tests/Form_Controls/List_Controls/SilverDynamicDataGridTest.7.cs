@@ -1,4 +1,3 @@
-using TorveNor.Interfaces;
 using TorveNor.Utilities.FrameworkUnitTests;
 using TorveNor.ServiceLayer;
 using JaltaTec.UnitTests.Web.PageModels.Controls;

@@ -1,7 +1,4 @@
-using JaltaTec.UnitTests.Web.PageModels.Action.Browser.WebList;
-using JaltaTec.UnitTests.Web.PageModels.Action.Browser.WebList.DataGrid.WebListSilverDynamicDataGrid;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.Controls.SelectorControls;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium;
@@ -18,15 +15,12 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
     /// </summary>
     [FrameworkUnitTestCategory(new[] { "Form Controls", "Form List Controls" })]
     [TestFixture]
-    public class SilverDynamicDataGridTest
+    public partial class SilverDynamicDataGridTest
     {
         // Virtual so a derived fixture can rerun every test under another culture; each grid
         // object below copies this value.
-        public virtual string Culture { get; } = "en-US";
         // Virtual together with Password so a derived fixture can run the same flows as another
         // user.
-        public virtual string UserId { get; } = TestConstants.DefaultADUserName;
-        public virtual string Password { get; } = TestConstants.DefaultADPassword;
 
         /// <summary>
         /// This test method will covert following test cases mentioned in the test plan

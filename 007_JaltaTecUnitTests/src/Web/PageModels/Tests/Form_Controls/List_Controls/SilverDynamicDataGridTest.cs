@@ -6,6 +6,7 @@ using TorveNor.ServiceLayer.Services.Portal;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium.Remote;
+using Welnotec.Components;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 {
@@ -16,7 +17,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
     [FrameworkUnitTestCategory("Form Controls", "Form List Controls")]
     [TestFixture]
     
-    public class SilverDynamicDataGridTest
+    public partial class SilverDynamicDataGridTest
     {
         /// <summary>
         /// Culture
@@ -49,7 +50,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
         /// Initialize all settings
         /// Do not change !!
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This must run before any test, because every test drives a browser through Selenium.

@@ -1,9 +1,7 @@
 using NUnit.Framework;
 using System;
 using System.Linq;
-using TorveNor.Utilities.Testing;
 using TorveNor.Utilities.FrameworkUnitTests;
-using JaltaTec.UnitTests.Utilities;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 using System.Collections.Generic;
 
@@ -13,7 +11,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
     [TestFixture]
     public class SilverListWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This stops the whole fixture early when Selenium is not set up, rather than failing

@@ -10,11 +10,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Miscellaneous
     /// Fixture for cascading visibility: a checkbox reveals two lists, and a selection in the
     /// checkbox list reveals a further list and label.
     /// </summary>
-    [FrameworkUnitTestCategory(FrameworkUnitTestCategories.Form_Controls)]
+    [FrameworkUnitTestCategory(WebTestConstants.FORM_CONTROLS)]
     [TestFixture]
     public class CascadingVisibilityTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture so a missing Selenium setup is caught

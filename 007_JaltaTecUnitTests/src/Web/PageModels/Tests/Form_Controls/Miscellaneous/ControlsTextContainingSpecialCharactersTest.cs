@@ -12,11 +12,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Miscellaneous
     /// Fixture that checks action buttons and links whose captions hold punctuation and symbols,
     /// and that each still works when clicked.
     /// </summary>
-    [FrameworkUnitTestCategory(FrameworkUnitTestCategories.Form_Controls, FrameworkUnitTestCategories.Text_Containing_Special_Character)]
+    [FrameworkUnitTestCategory(WebTestConstants.FORM_CONTROLS, "Text Containing Special Character")]
     [TestFixture]
     public class ControlsTextContainingSpecialCharactersTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture so a missing Selenium setup is caught

@@ -1,5 +1,4 @@
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.Core;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using JaltaTec.UnitTests.Web.PageModels.PropertyGrid;
 using JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors;
@@ -14,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Miscellaneous
     /// Fixture that checks structured flow input, entered in a popup grid, reaches the form the
     /// flow shows.
     /// </summary>
-    [FrameworkUnitTestCategory(FrameworkUnitTestCategories.Form_Controls, FrameworkUnitTestCategories.Flow_Input_Data_Mapping)]
+    [FrameworkUnitTestCategory(WebTestConstants.FORM_CONTROLS, "Flow Input Data Mapping")]
     [TestFixture]
     public class FlowInputDataTest : BaseUnitTest
     {

@@ -10,7 +10,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Miscellaneous
     [TestFixture]
     public class FlowPageDataTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once for the fixture, so no test starts a browser unless Selenium is

@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Miscellaneous
     {
         #region Fixtures
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Stop early, before any test opens a browser, if the Selenium settings are missing.
@@ -313,7 +313,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Miscellaneous
                 FrameworkUnitTestAssertion.Assert(dataRepeater.GetAllItemsWithWait(1, TimeSpan.FromSeconds(4)), $"Unable to trigger Data Repeater Remove Button from textbox via shortcut key. Total item count does not match, expected: '1' but getting: '{dataRepeater.GetAllItems().Count()}'");
 
                 #endregion DataRepeate Tests
-            }, silent: false);
+            });
         }
 
         [Test]
@@ -375,7 +375,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Miscellaneous
                 // duplicates are not removed.
                 string[] expectedItems = new string[] { "Anna", "Ben", "Clara", "Dylan", "Clara" };
                 FrameworkUnitTestAssertion.Assert(list.IsInList(expectedItems), "Fail: SilverList is not populated correctly");
-            }, silent: false);
+            });
         }
 
         #endregion Tests

@@ -9,7 +9,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Miscellaneous
     [TestFixture]
     public class OutcomeRuleTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Fails the fixture early when no Selenium driver is configured, so the browser tests

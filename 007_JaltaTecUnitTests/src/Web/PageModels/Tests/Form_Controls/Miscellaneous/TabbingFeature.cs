@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Miscellaneous {
         /// <summary>
         /// This method checks whether selenium is configured before the tests run.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init() {
             // Runs once before any test in this fixture. Each test drives a live browser through
             // WebTestRunner, so a missing Selenium setup should stop the fixture here rather than

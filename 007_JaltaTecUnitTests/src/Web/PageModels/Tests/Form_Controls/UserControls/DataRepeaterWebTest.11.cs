@@ -6,7 +6,6 @@ using OpenQA.Selenium.Interactions;
 using OpenQA.Selenium.Remote;
 using OpenQA.Selenium.Support.UI;
 using NUnit.Framework;
-using TorveNor.Design.Form;
 using TorveNor.Utilities.FrameworkUnitTests;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.UserControls

@@ -8,9 +8,9 @@ using JaltaTec.UnitTests.Web.PageModels.Controls.UserControls;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.UserControls
 {
-    [FrameworkUnitTestCategory(FUTCategory.Form_Controls, FUTSubCategory.Form_User_Controls)]
+    [FrameworkUnitTestCategory(WebTestConstants.FORM_CONTROLS, WebTestConstants.FORM_USER_CONTROLS)]
     [TestFixture]
-    public class DataRepeaterWebTest : BaseUnitTest
+    public partial class DataRepeaterWebTest : BaseUnitTest
     {
         [Test]
         public void CustomValidationTest()

@@ -4,7 +4,6 @@ using System.Linq;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 using JaltaTec.UnitTests.Web.PageModels.Controls.UserControls;
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestAssertions;
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
@@ -13,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.UserControls
 {
     [FrameworkUnitTestCategory("Form Controls", "Form User Controls")]
     [TestFixture]
-    public class DataRepeaterWebTest : BaseUnitTest
+    public partial class DataRepeaterWebTest : BaseUnitTest
     {
         #region Tests
 

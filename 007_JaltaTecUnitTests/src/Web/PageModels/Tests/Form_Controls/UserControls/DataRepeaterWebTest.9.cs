@@ -18,13 +18,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.UserControls
     /// </summary>
     [FrameworkUnitTestCategory("Form Controls", "Form User Controls")]
     [TestFixture]
-    public class DataRepeaterWebTest : BaseUnitTest
+    public partial class DataRepeaterWebTest : BaseUnitTest
     {
-        /// <summary>
-        /// This is the culture the date label is parsed with in SimpleTypesTest. Changing it
-        /// changes how the label text is read as a date.
-        /// </summary>
-        private const string Default_Culture = "en-US";
 
         #region Tests
         #region DC-2317: Regression test of test case: FrameworkUnitTest - JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.UserControls.DataRepeaterWebTest::DataRepeaterOnFlowRunPart from Data Repeater in a Flow Run Part or with Flow Run Part is not working

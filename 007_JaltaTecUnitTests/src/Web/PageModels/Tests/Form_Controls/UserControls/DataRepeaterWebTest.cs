@@ -1,8 +1,5 @@
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
-using JaltaTec.UnitTests.MockObjects;
-using JaltaTec.Web.Presentation.PageModels;
-using JaltaTec.Web.Presentation.UserControls;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.UserControls
 {

@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Actions
     [TestFixture]
     public class ActionsBarTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init() 
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -96,7 +96,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Actions
                 actionMenu = new ContextMenu(driver);
                 FrameworkUnitTestAssertion.Assert(actionMenu.IsVisibleWithWait(5), "Fail: Action Menu is not displayed after clicking on 'All' button of actionsBarWithShowAllButton.");
                 FrameworkUnitTestAssertion.Assert(actionMenu.HasActionPresent("Define Interface"), "Fail : 'Define Interface' action is not present on the action menu");
-            }, loadSnapShots: false);
+            });
         }
         
         [Test]
@@ -187,7 +187,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Actions
                         "DisplayTypeAsSecondaryWithSortIndex1",
                         "DisplayTypeAsKeepOriginalWithSortIndex2"
                     }, "Fail: Actions are not displayed as per the set order when defined within category.", 10);
-            }, loadSnapShots: false);
+            });
         }
 
         [Test]
@@ -232,7 +232,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Actions
                 actionMenu.HoverOnSubAction(SetupSubActionTranslatedText);              
                 FrameworkUnitTestAssertion.Assert(actionMenu.HasSubCategoryActionPresent(notificationSubSubActionTranslatedText), "Fail: 'Notification' sub-category action expected to have translated text, Expected text: " + notificationSubSubActionTranslatedText);              
                  
-            }, loadSnapShots: false);
+            });
         }
     }
 }

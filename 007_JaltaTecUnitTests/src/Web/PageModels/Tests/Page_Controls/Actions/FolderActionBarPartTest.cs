@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Actions
         /// is looked up on a page inside it.
         /// </summary>
         private const string FolderID = "da5714eb-ee53-11e8-b138-e0d55e9239a6";
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test so that the whole fixture stops early when Selenium is not

@@ -4,10 +4,8 @@ using OpenQA.Selenium.Remote;
 using System;
 using JaltaTec.UnitTests.Web.PageModels.PageControls.Action;
 using JaltaTec.UnitTests.Web.PageModels.PageControls;
-using JaltaTec.UnitTests.Web.PageModels.PageControls.Pager;
 using JaltaTec.UnitTests.Web.PageModels.Action;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
-using JaltaTec.UnitTests.Web.PageModels.PageControls.ReportViewPage;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Actions
 {
@@ -17,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Actions
     {
         private const string FolderID = "53ce3946-bccf-11e8-9bed-e0d55e923878";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Actions
 		/// Runs once before the tests, so a missing Selenium setup stops the fixture before any
 		/// browser work starts.
 		/// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			WebTestsHelper.CheckIfSelenimumIsConfigured();

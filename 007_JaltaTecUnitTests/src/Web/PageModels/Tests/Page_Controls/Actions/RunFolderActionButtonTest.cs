@@ -27,7 +27,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Actions
         /// Selenium configuration is checked once for the whole fixture, before any test opens a
         /// browser.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

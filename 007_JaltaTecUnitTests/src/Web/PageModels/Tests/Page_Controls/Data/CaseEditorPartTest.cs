@@ -25,7 +25,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data
         /// Runs once per fixture, before any test, so a missing Selenium setup stops the run before
         /// a browser opens.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -26,7 +26,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data
         /// <summary>
         /// This method will be called once for the fixture when it is constructed.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init() => WebTestsHelper.CheckIfSelenimumIsConfigured();
 
         /// <summary>

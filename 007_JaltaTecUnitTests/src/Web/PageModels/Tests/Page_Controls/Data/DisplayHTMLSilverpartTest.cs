@@ -31,7 +31,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data
         /// </summary>
         private const string URL_FOR_DIALOG_RELATIVE = "?FolderId=43a5b706-3f49-11e4-bee1-902b3460db21";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data
         /// Runs once before any test in this fixture, so a missing Selenium setup stops the fixture
         /// before any browser session is opened.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -37,7 +37,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data
 
                 // Waits up to ten seconds for the portal spinner, so parts are looked up only
                 // after the page has finished loading.
-                home.WaitForPortalSpinner(timeout: System.TimeSpan.FromSeconds(10));
+                home.WaitForPortalSpinner(timeOut: System.TimeSpan.FromSeconds(10));
 
                 // Obtaining all the parts on Display
                 ImagePart imagePart = home.GetComponentByID<ImagePart>("5a0049f6-3813-4af4-b4ca-3ca908781d1f");

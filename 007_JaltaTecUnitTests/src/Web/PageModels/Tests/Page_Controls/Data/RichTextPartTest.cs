@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data
         /// </summary>
         private const string RICHTEXTPART_FOLDER_ID = "3c835d2c-a6ae-11e8-9c3a-902b34b3f4ae";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once for the fixture, so the browser check is not repeated for each test.
@@ -38,7 +38,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data
                 
                 // The wait here is five seconds, shorter than in the image test. A slow page load
                 // fails the wait before any part is looked up.
-                home.WaitForPortalSpinner(timeout: System.TimeSpan.FromSeconds(5));
+                home.WaitForPortalSpinner(timeOut: System.TimeSpan.FromSeconds(5));
 
                 // Obtaining all the parts on Display
                 RichTextPart richTextPart = home.GetComponentByID<RichTextPart>("17a2e663-ecff-4297-ad5c-51a64ad13a83");

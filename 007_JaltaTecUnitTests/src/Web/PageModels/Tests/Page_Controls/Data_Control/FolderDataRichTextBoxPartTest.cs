@@ -1,7 +1,6 @@
 using System;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
-using Welnotec;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data_Control
@@ -24,7 +23,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data_Control
         /// Runs once before any test in this fixture and checks that Selenium is configured before
         /// a browser is started.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

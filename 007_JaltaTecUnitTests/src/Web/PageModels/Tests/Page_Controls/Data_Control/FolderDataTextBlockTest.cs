@@ -3,9 +3,8 @@ using TorveNor.Utilities.FrameworkUnitTests;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Services.ContextData;
 using NUnit.Framework;
-using Welnotec;
-using Welnotec.Components;
 using OpenQA.Selenium.Remote;
+using Welnotec.Components;
 using FlowEngine = TorveNor.Design.Flow.FlowEngine;
 using Folder = TorveNor.ServiceLayer.Services.Folder.Folder;
 using JaltaTec.UnitTests.Web.PageModels.Report;
@@ -26,7 +25,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data_Control
         private const string FOLDERID = "51c74364-a9be-11e8-b112-e0d55e9239a6";
 
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

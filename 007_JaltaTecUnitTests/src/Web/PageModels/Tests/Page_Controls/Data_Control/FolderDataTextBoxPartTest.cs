@@ -23,7 +23,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data_Control
         /// Runs once before any test in the fixture, so a missing Selenium setup stops the fixture
         /// before a browser is opened.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init() 
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
@@ -131,7 +131,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data_Control
                 // fails the assert.
                 FrameworkUnitTestAssertion.Assert(textBoxWithSmallTitleBar.Text == expectedString, "Fail: Text with special character on FolderDataTextBoxPartWithSmallTitleBar is not matching to expected, expected " + expectedString + ", but getting '" + textBoxWithSmallTitleBar.Text + "' ");
                  
-            }, loadSnapShots: false);
+            });
         }
     }
 }

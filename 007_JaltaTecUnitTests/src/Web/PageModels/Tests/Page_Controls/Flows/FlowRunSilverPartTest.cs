@@ -24,7 +24,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Flows
         /// </summary>
         private const string FOLDERID = "1f76f6b6-44a0-11e8-9be9-902b34b816c8";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once per fixture and stops the browser tests early when Selenium is not

@@ -22,7 +22,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Flows
         /// assignments here.
         /// </summary>
         private const string CURRENT_FOLDER = "b2753f42-f4b1-11e9-97d1-902b34399dbf";
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test drives a browser, so the fixture checks once that Selenium is configured
@@ -133,7 +133,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Flows
                 {
                     //remove all assignments so that does not conflict with another tests
                     //we need FolderId from current page
-                    ORM<Assignment> ORM = new ORM<Assignment>();
+                    ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment> ORM = new ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment>();
                     // Every assignment in the test folder is deleted, including ones that belong
                     // to other tests, so these tests rely on running one at a time against this
                     // folder.
@@ -191,7 +191,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Flows
                 {
                     //remove all assignments so that does not conflict with another tests
                     //we need FolderId from current page
-                    ORM<Assignment> ORM = new ORM<Assignment>();
+                    ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment> ORM = new ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment>();
                     ORM.Delete(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, CURRENT_FOLDER));
                 }
             });
@@ -298,7 +298,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Flows
                 {
                     //remove all assignments so that does not conflict with another tests
                     //we need FolderId from current page
-                    ORM<Assignment> ORM = new ORM<Assignment>();
+                    ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment> ORM = new ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment>();
                     ORM.Delete(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, CURRENT_FOLDER));
                 }
             });
@@ -391,7 +391,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Flows
                 {
                     //remove all assignments so that does not conflict with another tests
                     //we need FolderId from current page
-                    ORM<Assignment> ORM = new ORM<Assignment>();
+                    ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment> ORM = new ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment>();
                     ORM.Delete(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, CURRENT_FOLDER));
                 }
             });
@@ -464,7 +464,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Flows
                 {
                     //remove all assignments so that does not conflict with another tests
                     //we need FolderId from current page
-                    ORM<Assignment> ORM = new ORM<Assignment>();
+                    ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment> ORM = new ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment>();
                     ORM.Delete(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, CURRENT_FOLDER));
                 }
             });

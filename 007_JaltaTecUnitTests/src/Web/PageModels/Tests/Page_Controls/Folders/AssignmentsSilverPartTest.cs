@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Folders
         /// </summary>
         private const string CURRENT_FOLDER = "e2f64d8a-fa26-11e9-97d2-902b34399dbf";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test here drives a real browser, so the fixture stops early when Selenium is
@@ -42,7 +42,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Folders
                 // for the timeout rather than reading the panel once.
                 FlowEngine.Start("4459be42-fa45-11e9-97d3-902b34399dbf");
                 FlowEngine.StartSyncFlow("53c630e3-fa45-11e9-97d3-902b34399dbf");
-                var assignmentORM = new ORM<Assignment>();
+                var assignmentORM = new ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment>();
                 try
                 {
                     //load silverpart on main page
@@ -208,7 +208,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Folders
                     // This cleanup runs even when an assertion throws, so the assignments created
                     // by the synchronous flow at the start do not leak into later tests that use
                     // the same folder.
-                    var assignmentORM = new ORM<Assignment>();
+                    var assignmentORM = new ORM<TorveNor.ServiceLayer.Services.Assignments.Assignment>();
                     assignmentORM.Delete(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals,CURRENT_FOLDER));
                 }
 

@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Navigation
 
         // Stops the fixture early when Selenium isn't configured, so no browser test starts
         // without a driver.
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -1,15 +1,12 @@
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities.FrameworkUnitTests;
-using Welnotec.Test.Automation.ExtensionMethods;
-using Welnotec.TestAutomation.Common.BaseTest;
-using Welnotec.Components;
 using NUnit.Framework;
 using OpenQA.Selenium;
+using Welnotec.Components;
 using OpenQA.Selenium.Remote;
 using System;
 using JaltaTec.UnitTests.Web.PageModels.PageControls.Navigation;
 using JaltaTec.UnitTests.Web.PageModels.Report;
-using JaltaTec.UnitTests.Web.PageModels.Data.Entity;
 using JaltaTec.UnitTests.Web.PageModels.PageControls;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Navigation

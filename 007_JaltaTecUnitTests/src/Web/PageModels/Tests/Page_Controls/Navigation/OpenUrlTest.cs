@@ -5,7 +5,6 @@ using OpenQA.Selenium.Remote;
 using System;
 using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
-using JaltaTec.UnitTests.Tests.Web;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Navigation
 {
@@ -19,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Navigation
         /// </summary>
         const string FolderID = "870e92fa-8b31-11e8-b104-e0d55e9239a6";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before any test in the fixture, so a missing Selenium setup is reported up

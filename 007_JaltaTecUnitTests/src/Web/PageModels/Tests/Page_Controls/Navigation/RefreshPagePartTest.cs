@@ -26,7 +26,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Navigation
         /// <summary>
         /// Initial setup check
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once before any test in the fixture, so Selenium configuration is checked

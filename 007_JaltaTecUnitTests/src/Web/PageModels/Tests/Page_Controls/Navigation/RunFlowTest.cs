@@ -24,7 +24,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Navigation {
         /// Runs once before any test in this fixture, so a missing Selenium setup stops the whole
         /// fixture rather than failing each test separately.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init() {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
         }

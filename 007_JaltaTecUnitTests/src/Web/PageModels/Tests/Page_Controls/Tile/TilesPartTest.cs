@@ -163,7 +163,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Tile
                 var expectedColumnData = new[] { "False", "False", "True", "True", "False" };
                 // "Is Married" is the third column, so its index is 2. The five values are listed
                 // in the row order the report returns, and the comparison is case sensitive.
-                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Is Married", 2, expectedColumnData, "Fail : RVSP : Report Columns 'Is Married' values not matching with expected column names after loading report by Report Selection Bus", ignoreCase: false);
+                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Is Married", 2, expectedColumnData, "Fail : RVSP : Report Columns 'Is Married' values not matching with expected column names after loading report by Report Selection Bus");
 
                 //test report selection bus and URL acction type tile - redirect is 'False'
                 tilePart.TileControls[1].Click();
@@ -176,7 +176,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Tile
                 reportViewerPart.ReportViewer.GridView.AssertExpectedColumnNames(expectedColumns, "Fail : RVSP : Report Columns not matching with expected column names after loading report by Report Selection Bus");
                 // "Account Id" is the first column, so its index is 0. The ids are sorted
                 // ascending to match the row order the grid is expected to show.
-                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Account Id", 0, allAccountsIds.OrderBy(t => t).ToArray(), "Fail : RVSP : Report Columns 'Email Address' values not matching with expected column names after loading report by Report Selection Bus", ignoreCase: false);
+                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Account Id", 0, allAccountsIds.OrderBy(t => t).ToArray(), "Fail : RVSP : Report Columns 'Email Address' values not matching with expected column names after loading report by Report Selection Bus");
 
                 //test the browser action type on counter tile - redirect is 'True'
                 var tilePart2 = home.GetComponentByID<TilesPart>("d6257cf0-159b-4ee4-858e-ff1156d0c318");
@@ -406,7 +406,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Tile
                 var expectedColumns = new[] { "Last Name", "Age", "Is Married" };
                 reportViewerPart.ReportViewer.GridView.AssertExpectedColumnNames(expectedColumns, "Fail : RVSP : Report Columns not matching with expected column names after loading report by Report Selection Bus");
                 var expectedColumnData = new[] { "False", "False", "True", "True", "False" };
-                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Is Married", 2, expectedColumnData, "Fail : RVSP : Report Columns 'Is Married' values not matching with expected column names after loading report by Report Selection Bus", ignoreCase: false);
+                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Is Married", 2, expectedColumnData, "Fail : RVSP : Report Columns 'Is Married' values not matching with expected column names after loading report by Report Selection Bus");
 
                 //test report selection bus and URL acction type tile - redirect is 'False'
                 tilePart.TileControls[1].Click();
@@ -417,7 +417,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Tile
                 FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.GridView.IsViewLoaded(), "Fail : Report data not loaded with GridView");
                 expectedColumns = new[] { "Account Id", "Email Address" };
                 reportViewerPart.ReportViewer.GridView.AssertExpectedColumnNames(expectedColumns, "Fail : RVSP : Report Columns not matching with expected column names after loading report by Report Selection Bus");
-                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Account Id", 0, allAccountsIds.OrderBy(t => t).ToArray(), "Fail : RVSP : Report Columns 'Email Address' values not matching with expected column names after loading report by Report Selection Bus", ignoreCase: false);
+                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Account Id", 0, allAccountsIds.OrderBy(t => t).ToArray(), "Fail : RVSP : Report Columns 'Email Address' values not matching with expected column names after loading report by Report Selection Bus");
 
                 //test the browser action type on tile list - redirect is 'True'
                 var tilePart2 = home.GetComponentByID<TilesPart>("d6257cf0-159b-4ee4-858e-ff1156d0c318");
@@ -614,7 +614,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Tile
                 var expectedColumns = new[] { "Last Name", "Age", "Is Married" };
                 reportViewerPart.ReportViewer.GridView.AssertExpectedColumnNames(expectedColumns, "Fail : RVSP : Report Columns not matching with expected column names after loading report by Report Selection Bus");
                 var expectedColumnData = new[] { "False", "False", "True", "True", "False" };
-                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Is Married", 2, expectedColumnData, "Fail : RVSP : Report Columns 'Is Married' values not matching with expected column names after loading report by Report Selection Bus", ignoreCase: false);
+                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Is Married", 2, expectedColumnData, "Fail : RVSP : Report Columns 'Is Married' values not matching with expected column names after loading report by Report Selection Bus");
 
                 //test report selection bus and URL acction type tile - redirect is 'False'
                 tilePart.TileControls[1].Click();
@@ -625,7 +625,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Tile
                 FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.GridView.IsViewLoaded(), "Fail : Report data not loaded with GridView");
                 expectedColumns = new[] { "Account Id", "Email Address" };
                 reportViewerPart.ReportViewer.GridView.AssertExpectedColumnNames(expectedColumns, "Fail : RVSP : Report Columns not matching with expected column names after loading report by Report Selection Bus");
-                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Account Id", 0, allAccountsIds.OrderBy(t => t).ToArray(), "Fail : RVSP : Report Columns 'Email Address' values not matching with expected column names after loading report by Report Selection Bus", ignoreCase: false);
+                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Account Id", 0, allAccountsIds.OrderBy(t => t).ToArray(), "Fail : RVSP : Report Columns 'Email Address' values not matching with expected column names after loading report by Report Selection Bus");
 
                 //test the browser action type tile double list - redirect is 'True'
                 var tilePart2 = home.GetComponentByID<TilesPart>("d6257cf0-159b-4ee4-858e-ff1156d0c318");
@@ -804,7 +804,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Tile
                 var expectedColumns = new[] { "Last Name", "Age", "Is Married" };
                 reportViewerPart.ReportViewer.GridView.AssertExpectedColumnNames(expectedColumns, "Fail : RVSP : Report Columns not matching with expected column names after loading report by Report Selection Bus");
                 var expectedColumnData = new[] { "False", "False", "True", "True", "False" };
-                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Is Married", 2, expectedColumnData, "Fail : RVSP : Report Columns 'Is Married' values not matching with expected column names after loading report by Report Selection Bus", ignoreCase: false);
+                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Is Married", 2, expectedColumnData, "Fail : RVSP : Report Columns 'Is Married' values not matching with expected column names after loading report by Report Selection Bus");
 
                 //test report selection bus and URL acction type tile - redirect is 'False'
                 tilePart.TileControls[1].Click();
@@ -815,7 +815,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Tile
                 FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.GridView.IsViewLoaded(), "Fail : Report data not loaded with GridView");
                 expectedColumns = new[] { "Account Id", "Email Address" };
                 reportViewerPart.ReportViewer.GridView.AssertExpectedColumnNames(expectedColumns, "Fail : RVSP : Report Columns not matching with expected column names after loading report by Report Selection Bus");
-                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Account Id", 0, allAccountsIds.OrderBy(t => t).ToArray(), "Fail : RVSP : Report Columns 'Email Address' values not matching with expected column names after loading report by Report Selection Bus", ignoreCase: false);
+                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Account Id", 0, allAccountsIds.OrderBy(t => t).ToArray(), "Fail : RVSP : Report Columns 'Email Address' values not matching with expected column names after loading report by Report Selection Bus");
 
                 //test the browser action type tile HTML text - redirect is 'True'
                 var tilePart2 = home.GetComponentByID<TilesPart>("d6257cf0-159b-4ee4-858e-ff1156d0c318");
@@ -973,7 +973,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Tile
                 FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.GridView.IsViewLoaded(), "Grid view of Account report viewer does not loaded.");
                 var expectedColumns = new[] { "Account Id", "Email Address" };
                 reportViewerPart.ReportViewer.GridView.AssertExpectedColumnNames(expectedColumns, "Fail : RVSP : Report Columns not matching with expected column names after loading report by Report Selection Bus");
-                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Account Id", 0, allAccountsIds.OrderBy(t => t).ToArray(), "Fail : RVSP : Report Columns 'Email Address' values not matching with expected column names after loading report by Report Selection Bus", ignoreCase: false);
+                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Account Id", 0, allAccountsIds.OrderBy(t => t).ToArray(), "Fail : RVSP : Report Columns 'Email Address' values not matching with expected column names after loading report by Report Selection Bus");
 
                 //get the tile part control which need to update using report selection bus
                 var tilePartWhichNeedToBeUpdated = home.GetComponentByID<TilesPart>("ba669386-33b1-42b5-97fc-8c92624ae23b");
@@ -998,7 +998,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Tile
                 var expectedColumns1 = new[] { "Last Name", "Age", "Is Married" };
                 reportViewerPart.ReportViewer.GridView.AssertExpectedColumnNames(expectedColumns1, "Fail : RVSP : Report Columns not matching with expected column names after loading report by Report Selection Bus");
                 var expectedColumnData = new[] { "False", "False", "True", "True", "False" };
-                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Is Married", 2, expectedColumnData, "Fail : RVSP : Report Columns 'Is Married' values not matching with expected column names after loading report by Report Selection Bus", ignoreCase: false);
+                reportViewerPart.ReportViewer.GridView.AssertColumnValues("Is Married", 2, expectedColumnData, "Fail : RVSP : Report Columns 'Is Married' values not matching with expected column names after loading report by Report Selection Bus");
                 //validate the tilepart to update
                 tilePartWhichNeedToBeUpdated = home.GetComponentByID<TilesPart>("ba669386-33b1-42b5-97fc-8c92624ae23b");
                 tilePartWhichNeedToBeUpdated.SetTileTypes(new[] { TileType.TileLabel, TileType.TileLabel });

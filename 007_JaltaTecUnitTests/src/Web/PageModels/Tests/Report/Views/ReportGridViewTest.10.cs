@@ -13,11 +13,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
 {
     [FrameworkUnitTestCategory("Page Controls", "Page Reports", "Report Viewer")]
     [TestFixture]
-    class ReportGridViewTest
+    partial class ReportGridViewTest
     {
         #region OpenUrlInLineFieldUnitTest
 
-        private const string GRID_VIEW_FOLDER_ID = "39305ddc-e3dc-11e7-b04a-902b34bb47a3";
 
 
         /// <summary>

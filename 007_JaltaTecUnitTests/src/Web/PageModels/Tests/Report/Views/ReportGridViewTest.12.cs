@@ -1,11 +1,8 @@
-using JaltaTec.UnitTests.Web.PageModels.Convention.Tests;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors;
 using JaltaTec.UnitTests.Web.PageModels.Report;
 using JaltaTec.UnitTests.Web.PageModels.Report.Views;
-using JaltaTec.UnitTests.Web.PageModels.Tests.Report.View;
 using TorveNor.Utilities.FrameworkUnitTests;
-using TorveNor.Utilities.Tests.XmlUtilities;
 using NUnit.Framework;
 using System;
 using System.Linq;

@@ -11,12 +11,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
 {
     [FrameworkUnitTestCategory("Page Controls", "Page Reports", "Report Viewer")]
     [TestFixture]
-    class ReportGridViewTest
+    partial class ReportGridViewTest
     {
         public ReportGridViewTest() { 
         
         }
-        const string GRID_VIEW_FOLDER_ID = "39305ddc-e3dc-11e7-b04a-902b34bb47a3";
 
         [Test]
         public void PercentageBarTest()

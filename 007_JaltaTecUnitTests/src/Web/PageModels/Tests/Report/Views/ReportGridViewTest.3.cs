@@ -1,5 +1,4 @@
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
-using JaltaTec.UnitTests.Web.PageModels.Dialogs.ConfigurationDialogs.ReportConfigurations;
 using JaltaTec.UnitTests.Web.PageModels.Report;
 using JaltaTec.UnitTests.Web.PageModels.Report.Views;
 using TorveNor;
@@ -23,13 +22,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
     [TestFixture]
     [FrameworkUnitTestCategory("Page Controls", "Page Reports", "Report Viewer")]
 
-    class ReportGridViewTest
+    partial class ReportGridViewTest
     {
-        /// <summary>
-        /// All four tests open the portal page under this folder and take the report viewer part
-        /// from it by component ID. Changing it moves every test to another page.
-        /// </summary>
-        private const string GRID_VIEW_FOLDER_ID = "39305ddc-e3dc-11e7-b04a-902b34bb47a3";
         [Test]
         public void MultiLevelColumnFilteringTest()
         {
@@ -311,7 +305,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
                     string[] expected_Age_Values_AscendingOrder = { "25", "22", "27", "30", "30" };
                     // Two retries allow for the grid re-rendering after grouping before the values
                     // settle.
-                    reportDialog.ReportViewerPart.GridView.AssertColumnValues(sortingColName_Age, 2, expected_Age_Values_AscendingOrder, $"Fail : Report : '{sortingColName_Age}' column data values not matching with expected values", assertionMaximumRetryCount: 2);
+                    reportDialog.ReportViewerPart.GridView.AssertColumnValues(sortingColName_Age, 2, expected_Age_Values_AscendingOrder, $"Fail : Report : '{sortingColName_Age}' column data values not matching with expected values");
                     //Doing Sorting Normal Click
                     reportDialog.ReportViewerPart.GridView.DoSortingByColumn(sortingColName_Age, 2);
                     //Doing Sorting Ctrl Click. 
@@ -326,7 +320,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
                     // the True group stays 30, 30. The group order False then True does not
                     // change.
                     string[] expected_Age_ValueAfterSort = { "22", "25", "27", "30", "30" };
-                    reportDialog.ReportViewerPart.GridView.AssertColumnValues(sortingColName_Age, 2, expected_Age_ValueAfterSort, $"Fail : Report : '{sortingColName_Age}' column data values not matching with expected values after applying ascending sort on it.", assertionMaximumRetryCount: 2);
+                    reportDialog.ReportViewerPart.GridView.AssertColumnValues(sortingColName_Age, 2, expected_Age_ValueAfterSort, $"Fail : Report : '{sortingColName_Age}' column data values not matching with expected values after applying ascending sort on it.");
 
                     //Doing Sorting Click
                     reportDialog.ReportViewerPart.GridView.DoSortingByColumn(sortingColName_Age, 2);
@@ -339,7 +333,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
                     // Descending reverses only the False group (27, 25, 22). The True group of two
                     // equal ages and the group order stay the same.
                     string[] expected_Age_ValueAfterDecendingSort = { "27", "25", "22", "30", "30" };
-                    reportDialog.ReportViewerPart.GridView.AssertColumnValues(sortingColName_Age, 2, expected_Age_ValueAfterDecendingSort, $"Fail : Report : '{sortingColName_Age}' column data values not matching with expected values after applying descending sort on it", assertionMaximumRetryCount: 2);
+                    reportDialog.ReportViewerPart.GridView.AssertColumnValues(sortingColName_Age, 2, expected_Age_ValueAfterDecendingSort, $"Fail : Report : '{sortingColName_Age}' column data values not matching with expected values after applying descending sort on it");
 
                     //Do Reverse Sorting click and Confirm that after reverse, reset of sort happens
                     reportDialog.ReportViewerPart.GridView.DoSortingByColumn(sortingColName_Age, 2);

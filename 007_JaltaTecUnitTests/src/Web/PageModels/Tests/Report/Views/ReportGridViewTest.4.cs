@@ -1,5 +1,4 @@
 using JaltaTec.UnitTests.Web.PageModels.Action;
-using JaltaTec.UnitTests.Web.PageModels.Utilities;
 using JaltaTec.UnitTests.Web.PageModels;
 using JaltaTec.UnitTests.Web.PageModels.Report;
 using TorveNor.ServiceLayer;

@@ -7,7 +7,6 @@ using TorveNor.Utilities.FrameworkUnitTests;
 using NUnit.Framework;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
-using TorveNor.Utilities.Scripting;
 using JaltaTec.UnitTests.Web.PageModels.Report;
 using JaltaTec.UnitTests.Web.PageModels.Report.Common;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
@@ -17,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
 {
     [FrameworkUnitTestCategory("Page Controls", "Page Reports", "Report Viewer")]
     [TestFixture]
-    class ReportGridViewTest
+    partial class ReportGridViewTest
     {
         /// <summary>
         /// Folder page shared by the three grouping tests. BasicTest opens a different page, whose
@@ -29,7 +28,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
         /// Runs once before any test in the fixture, so a missing Selenium setup stops the run
         /// before any browser work starts.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

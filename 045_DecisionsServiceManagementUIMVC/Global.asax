@@ -1,0 +1,1 @@
+<%@ Application Language="C#" Inherits="Decisions.ServiceManagement.UI.MVC.MvcApplication" %>
