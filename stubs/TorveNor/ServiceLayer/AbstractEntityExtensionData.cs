@@ -24,14 +24,8 @@ namespace TorveNor.ServiceLayer
         {
             if (knownTypes == null)
             {
-                knownTypes = System.AppDomain.CurrentDomain.GetAssemblies()
-                    .Where(a => !a.IsDynamic)
-                    .SelectMany(a =>
-                    {
-                        try { return a.GetTypes(); }
-                        catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
-                    })
-                    .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && typeof(AbstractEntityExtensionData).IsAssignableFrom(t) && t.IsDefined(typeof(DataContractAttribute), false))
+                knownTypes = TorveNor.Utilities.TypeUtilities.FindAllPublicTypes(typeof(AbstractEntityExtensionData))
+                    .Where(t => t.IsDefined(typeof(DataContractAttribute), false))
                     // A server module and its .NET client in one process hold the same contract:
                     // one type per data contract name (two would make the serializer refuse both).
                     .GroupBy(t =>

@@ -99,6 +99,11 @@ namespace TorveNor.Utilities
 
         private static Type[] GetTypes(Assembly assembly)
         {
+            // The contracts the WCF call helper emits at run time are no program types.
+            if (assembly.IsDynamic)
+            {
+                return new Type[0];
+            }
             try
             {
                 return assembly.GetTypes();

@@ -16,21 +16,8 @@ namespace TorveNor.ServiceLayer.Actions
         /// <summary>The loaded action types that are data contracts: an action crosses a service call as its own type (added by issue 19).</summary>
         private static System.Collections.Generic.IEnumerable<Type> GetKnownTypes()
         {
-            System.Collections.Generic.List<Type> types = new System.Collections.Generic.List<Type>();
-            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                if (assembly.IsDynamic)
-                    continue;
-                Type[] loaded;
-                try { loaded = assembly.GetTypes(); }
-                catch (System.Reflection.ReflectionTypeLoadException e) { loaded = Array.FindAll(e.Types, t => t != null); }
-                foreach (Type type in loaded)
-                {
-                    if (type != typeof(BaseActionType) && typeof(BaseActionType).IsAssignableFrom(type) && !type.IsAbstract && !type.ContainsGenericParameters && type.IsDefined(typeof(DataContractAttribute), false))
-                        types.Add(type);
-                }
-            }
-            return types;
+            return Array.FindAll(TorveNor.Utilities.TypeUtilities.FindAllPublicTypes(typeof(BaseActionType)),
+                type => type != typeof(BaseActionType) && type.IsDefined(typeof(DataContractAttribute), false));
         }
 
         public BaseActionType()

@@ -20,14 +20,8 @@ namespace TorveNor.Design.Flow.Service.Execution
         {
             if (knownTypes == null)
             {
-                knownTypes = AppDomain.CurrentDomain.GetAssemblies()
-                    .Where(a => !a.IsDynamic)
-                    .SelectMany(a =>
-                    {
-                        try { return a.GetTypes(); }
-                        catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
-                    })
-                    .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && typeof(FlowExecutionStateInstruction).IsAssignableFrom(t) && t.IsDefined(typeof(DataContractAttribute), false))
+                knownTypes = TorveNor.Utilities.TypeUtilities.FindAllPublicTypes(typeof(FlowExecutionStateInstruction))
+                    .Where(t => t.IsDefined(typeof(DataContractAttribute), false))
                     .ToArray();
             }
             return knownTypes;
