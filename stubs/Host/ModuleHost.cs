@@ -170,7 +170,7 @@ namespace TorveNor.Host
                 // A name with spaces ("Initial Landing") is hosted without them, where its clients call it.
                 ServiceHost serviceHost = new ServiceHost(service.Implementation, new Uri(ServiceClientFactory.BaseUrl + service.Name.Replace(" ", "")));
                 serviceHost.Description.Name = service.Name;
-                PlatformServiceBehavior.UseDotNetGenericContractNames(serviceHost.AddServiceEndpoint(service.Contract, ServiceClientFactory.Binding, ""));
+                serviceHost.AddServiceEndpoint(service.Contract, ServiceClientFactory.Binding, "");
                 serviceHost.Description.Behaviors.Add(new PlatformServiceBehavior());
                 serviceHost.Open();
                 serviceHosts.Add(serviceHost);

@@ -16,32 +16,6 @@ namespace TorveNor.Host
         /// <summary>The action of the fault that the platform's service contracts declare.</summary>
         private const string FaultAction = "http://tempuri.org/FrameworkFaultAction";
 
-        /// <summary>
-        /// Names the operations a contract inherits from a generic contract as .NET (and the
-        /// generated clients) do, IExtensibleFolderServiceOf_AssetData/Create, where Mono names
-        /// them after the open type, IExtensibleFolderService`1/Create. Call before the host opens.
-        /// </summary>
-        public static void UseDotNetGenericContractNames(ServiceEndpoint endpoint)
-        {
-            foreach (OperationDescription operation in endpoint.Contract.Operations.Where(o => o.DeclaringContract.ContractType.IsGenericType))
-            {
-                string monoName = "/" + operation.DeclaringContract.Name + "/";
-                string dotNetName = "/" + DotNetName(operation.DeclaringContract.ContractType) + "/";
-                foreach (MessageDescription message in operation.Messages.Where(m => m.Action != null && m.Action.Contains(monoName)))
-                {
-                    // The action has no setter; the description keeps it in its field "action".
-                    typeof(MessageDescription).GetField("action", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .SetValue(message, message.Action.Replace(monoName, dotNetName));
-                }
-            }
-        }
-
-        private static string DotNetName(Type type)
-        {
-            if (!type.IsGenericType) return type.Name;
-            return type.Name.Substring(0, type.Name.IndexOf('`')) + "Of" + string.Concat(type.GetGenericArguments().Select(a => "_" + DotNetName(a)));
-        }
-
         public void AddBindingParameters(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection bindingParameters)
         {
         }
@@ -89,8 +63,9 @@ namespace TorveNor.Host
 
         /// <summary>
         /// Picks the operation by the last part of the call's action. The generated clients send an
-        /// inherited operation under the contract that declares it (IFolderService/GetByID,
-        /// IExtensibleFolderServiceOf_AssetData/Create), where Mono names it after the hosted one.
+        /// inherited operation under the contract that declares it, as .NET names it (IFolderService/GetByID,
+        /// IExtensibleFolderServiceOf_AssetData/Create), where Mono names it after the hosted one
+        /// (and an open generic one as IExtensibleFolderService`1).
         /// </summary>
         private class ByOperationName : IDispatchOperationSelector
         {

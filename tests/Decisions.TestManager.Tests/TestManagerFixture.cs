@@ -61,9 +61,7 @@ namespace Decisions.TestManager.Tests
             }
 
             service = new ServiceHost(typeof(TestCaseService), new Uri(ServiceClientFactory.BaseUrl + "TestCaseService"));
-            System.ServiceModel.Description.ServiceEndpoint endpoint = service.AddServiceEndpoint(typeof(ITestCaseService), ServiceClientFactory.Binding, "");
-            PlatformServiceBehavior.UseDotNetGenericContractNames(endpoint);
-            endpoint.Behaviors.Add(new ActionByOperationName());
+            service.AddServiceEndpoint(typeof(ITestCaseService), ServiceClientFactory.Binding, "");
             service.Description.Behaviors.Add(new PlatformServiceBehavior());
             service.Open();
         }
@@ -94,43 +92,6 @@ namespace Decisions.TestManager.Tests
         public static string NewSession()
         {
             return FolderService.Instance.CreateSubFolder(new SystemUserContext(), null, "Session " + Guid.NewGuid().ToString("N").Substring(0, 8), typeof(TestSession).FullName, SessionsFolderId);
-        }
-    }
-
-    /// <summary>
-    /// Lets each operation be reached by the action the client was generated with (the contract
-    /// that declares it): Mono names the operations a contract inherits after the hosted contract.
-    /// The operation is chosen by the last segment of the action.
-    /// </summary>
-    internal class ActionByOperationName : System.ServiceModel.Description.IEndpointBehavior, System.ServiceModel.Dispatcher.IDispatchOperationSelector
-    {
-        private readonly Dictionary<string, string> operations = new Dictionary<string, string>();
-
-        public void AddBindingParameters(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Channels.BindingParameterCollection bindingParameters) { }
-
-        public void ApplyClientBehavior(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Dispatcher.ClientRuntime clientRuntime) { }
-
-        public void ApplyDispatchBehavior(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Dispatcher.EndpointDispatcher endpointDispatcher)
-        {
-            foreach (System.ServiceModel.Description.OperationDescription operation in endpoint.Contract.Operations)
-                operations[operation.Name] = operation.Messages[0].Action;
-            endpointDispatcher.DispatchRuntime.OperationSelector = this;
-            endpointDispatcher.ContractFilter = new System.ServiceModel.Dispatcher.MatchAllMessageFilter();
-        }
-
-        public void Validate(System.ServiceModel.Description.ServiceEndpoint endpoint) { }
-
-        public string SelectOperation(ref System.ServiceModel.Channels.Message message)
-        {
-            string action = message.Headers.Action ?? "";
-            string name = action.Substring(action.LastIndexOf('/') + 1);
-            string expected;
-            if (!operations.TryGetValue(name, out expected))
-                return "";
-            // The operation's formatter checks the action too: give it the one it expects.
-            if (expected != action)
-                message.Headers.Action = expected;
-            return name;
         }
     }
 }

@@ -23,7 +23,7 @@ namespace QuanoLin.Tests
             // service (the code behind the check) is hosted here as the host would host it.
             using (ServiceHost assets = new ServiceHost(typeof(AssetService), new Uri(ServiceClientFactory.BaseUrl + "AssetService")))
             {
-                PlatformServiceBehavior.UseDotNetGenericContractNames(assets.AddServiceEndpoint(typeof(AssetService).GetInterfaces().Single(i => i.Name == "IAssetService"), ServiceClientFactory.Binding, ""));
+                assets.AddServiceEndpoint(typeof(AssetService).GetInterfaces().Single(i => i.Name == "IAssetService"), ServiceClientFactory.Binding, "");
                 assets.Description.Behaviors.Add(new PlatformServiceBehavior());
                 assets.Open();
 

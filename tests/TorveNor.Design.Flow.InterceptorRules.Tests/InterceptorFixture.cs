@@ -48,7 +48,7 @@ namespace TorveNor.Design.Flow.InterceptorRules.Tests
             foreach (Type type in typeof(InterceptorRuleStep).Assembly.GetTypes().Where(t => typeof(IInitializable).IsAssignableFrom(t) && !t.IsAbstract))
                 ((IInitializable)Activator.CreateInstance(type, true)).Initialize();
             service = new ServiceHost(typeof(InterceptorRuleService), new Uri(ServiceClientFactory.BaseUrl + "InterceptorRuleService"));
-            service.AddServiceEndpoint(typeof(IInterceptorRuleService), ServiceClientFactory.Binding, "").Behaviors.Add(new ActionByOperationName());
+            service.AddServiceEndpoint(typeof(IInterceptorRuleService), ServiceClientFactory.Binding, "");
             service.Description.Behaviors.Add(new PlatformServiceBehavior());
             service.Open();
 
@@ -180,42 +180,5 @@ namespace TorveNor.Design.Flow.InterceptorRules.Tests
         public string Product { get; set; }
 
         public int Quantity { get; set; }
-    }
-
-    /// <summary>
-    /// Lets each operation be reached by the action the client was generated with (the contract
-    /// that declares it, IRuleEditService/SetStep): Mono names the operations a contract inherits
-    /// after the hosted contract. The operation is chosen by the last segment of the action.
-    /// </summary>
-    internal class ActionByOperationName : System.ServiceModel.Description.IEndpointBehavior, System.ServiceModel.Dispatcher.IDispatchOperationSelector
-    {
-        private readonly Dictionary<string, string> operations = new Dictionary<string, string>();
-
-        public void AddBindingParameters(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Channels.BindingParameterCollection bindingParameters) { }
-
-        public void ApplyClientBehavior(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Dispatcher.ClientRuntime clientRuntime) { }
-
-        public void ApplyDispatchBehavior(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Dispatcher.EndpointDispatcher endpointDispatcher)
-        {
-            foreach (System.ServiceModel.Description.OperationDescription operation in endpoint.Contract.Operations)
-                operations[operation.Name] = operation.Messages[0].Action;
-            endpointDispatcher.DispatchRuntime.OperationSelector = this;
-            endpointDispatcher.ContractFilter = new System.ServiceModel.Dispatcher.MatchAllMessageFilter();
-        }
-
-        public void Validate(System.ServiceModel.Description.ServiceEndpoint endpoint) { }
-
-        public string SelectOperation(ref System.ServiceModel.Channels.Message message)
-        {
-            string action = message.Headers.Action ?? "";
-            string name = action.Substring(action.LastIndexOf('/') + 1);
-            string expected;
-            if (!operations.TryGetValue(name, out expected))
-                return "";
-            // The operation's formatter checks the action too: give it the one it expects.
-            if (expected != action)
-                message.Headers.Action = expected;
-            return name;
-        }
     }
 }

@@ -75,7 +75,7 @@ namespace WelriFen.Tests
             // As the host opens a module's service (ModuleHost.OpenServices).
             ServiceHost serviceHost = new ServiceHost(implementation, new Uri(ServiceClientFactory.BaseUrl + name));
             serviceHost.Description.Name = name;
-            PlatformServiceBehavior.UseDotNetGenericContractNames(serviceHost.AddServiceEndpoint(contract, ServiceClientFactory.Binding, ""));
+            serviceHost.AddServiceEndpoint(contract, ServiceClientFactory.Binding, "");
             serviceHost.Description.Behaviors.Add(new PlatformServiceBehavior());
             serviceHost.Open();
             return serviceHost;

@@ -129,7 +129,7 @@ namespace TorveNor.Net
         }
 
         /// <summary>
-        /// A contract's name as .NET gives it, and the host hosts it: a generic contract is named
+        /// A contract's name as .NET gives it (and the generated clients call it): a generic contract is named
         /// after its type arguments (IExtensibleFolderServiceOf_HL7InterfaceData), which an open
         /// contract takes from the types of the call's parameters and return value.
         /// </summary>
