@@ -18,6 +18,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts.ActiveDirectory
         public const int PageSize = 1000;
         internal const string UserFilter = "(|(objectClass=user)(objectClass=inetOrgPerson))";
         internal const string GroupFilter = "(|(objectClass=group)(objectClass=groupOfNames))";
+        private static readonly Dictionary<string, LdapConnection> Connections = new Dictionary<string, LdapConnection>();
         private static readonly string[] Attributes = { "cn", "ou", "sAMAccountName", "uid", "mail", "uSNChanged", "member", "objectGUID", "entryUUID" };
 
         /// <summary>The groups under a base DN; a value that starts with "(" is a filter instead, under the server's base.</summary>
@@ -84,20 +85,18 @@ namespace TorveNor.ServiceLayer.Services.Accounts.ActiveDirectory
             string[] bases = selectedOrgUnits != null && selectedOrgUnits.Length > 0 ? selectedOrgUnits : new string[] { null };
             ActiveDirectoryMember user = bases.Select(b => FindUser(server, b, domainUser)).FirstOrDefault(u => u != null);
             if (user == null) return false;
-            LdapConnection connection = Connect(baseLDAPPath ?? server.BaseLDAPPath);
-            try
+            return WithConnection(baseLDAPPath ?? server.BaseLDAPPath, connection =>
             {
-                connection.Bind(user.DistinguishedName, password);
-                return true;
-            }
-            catch (LdapException)
-            {
-                return false;
-            }
-            finally
-            {
-                connection.Disconnect();
-            }
+                try
+                {
+                    connection.Bind(user.DistinguishedName, password);
+                    return true;
+                }
+                catch (LdapException)
+                {
+                    return false;
+                }
+            });
         }
 
         internal static ActiveDirectoryMember FindUser(PortableActiveDirectoryServerRegistation server, string searchBase, string domainUser)
@@ -111,10 +110,14 @@ namespace TorveNor.ServiceLayer.Services.Accounts.ActiveDirectory
         /// <summary>Entries under the base (the server's base DN when null) that match the filter.</summary>
         internal static ActiveDirectoryMember[] Search(PortableActiveDirectoryServerRegistation server, string searchBase, int scope, string filter)
         {
-            LdapConnection connection = Connect(server.BaseLDAPPath);
-            try
+            return WithConnection(server.BaseLDAPPath, connection =>
             {
-                if (!string.IsNullOrEmpty(server.ServerUserName))
+                // The shared connection may still be bound as the user a login checked last.
+                if (string.IsNullOrEmpty(server.ServerUserName))
+                {
+                    connection.Bind(null, null);
+                }
+                else
                 {
                     connection.Bind(server.ServerUserName, server.ServerPassword);
                 }
@@ -136,11 +139,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts.ActiveDirectory
                     found.Add(ToMember(entry));
                 }
                 return found.ToArray();
-            }
-            finally
-            {
-                connection.Disconnect();
-            }
+            });
         }
 
         private static ActiveDirectoryMember ToMember(LdapEntry entry)
@@ -165,12 +164,31 @@ namespace TorveNor.ServiceLayer.Services.Accounts.ActiveDirectory
             return value == null ? null : value.StringValue;
         }
 
-        private static LdapConnection Connect(string ldapPath)
+        /// <summary>
+        /// Runs <paramref name="use"/> on the open connection to the path's server, one caller at a
+        /// time, connecting first where there is none or the server closed it. Connections are not
+        /// disconnected: Mono's Novell.Directory.Ldap aborts its reader thread on Disconnect, which
+        /// can crash the runtime.
+        /// </summary>
+        private static T WithConnection<T>(string ldapPath, Func<LdapConnection, T> use)
         {
             Uri uri = new Uri(ldapPath);
-            LdapConnection connection = new LdapConnection();
-            connection.Connect(uri.Host, uri.Port > 0 ? uri.Port : LdapConnection.DEFAULT_PORT);
-            return connection;
+            int port = uri.Port > 0 ? uri.Port : LdapConnection.DEFAULT_PORT;
+            string key = uri.Host + ":" + port;
+            LdapConnection connection;
+            lock (Connections)
+            {
+                if (!Connections.TryGetValue(key, out connection) || !connection.Connected)
+                {
+                    connection = new LdapConnection();
+                    connection.Connect(uri.Host, port);
+                    Connections[key] = connection;
+                }
+            }
+            lock (connection)
+            {
+                return use(connection);
+            }
         }
 
         private static string BaseDN(string ldapPath)
