@@ -11,8 +11,6 @@ namespace FenveLix
     using TorveNor.Design.Flow.Mapping;
     using TorveNor.Design.Flow.Service;
     using TorveNor.Design;
-    using TorveNor.Design;
-    using TorveNor.Design;
     using TorveNor.Design.Properties;
     using TorveNor.Design.Properties.Attributes;
     using TorveNor.ServiceLayer;
@@ -21,16 +19,6 @@ namespace FenveLix
     using System.Runtime.CompilerServices;
     using System.Runtime.Serialization;
     using WelriFen.DataTypes;
-    using FenveLix;
-    using WelriFen.DataTypes;
-    using FenveLix;
-    using FenveLix;
-    using FenveLix;
-    using FenveLix;
-    using FenveLix;
-    using FenveLix;
-    using FenveLix;
-    using FenveLix;
     using FenveLix;
 
     [DataContractAttribute()]

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
 using TorveNor.Design.Properties;
-using FenveLix;
 
 namespace FenveLix
 {

@@ -5,8 +5,6 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix;
-using FenveLix;
 
 namespace FenveLix
 {

@@ -7,16 +7,12 @@ namespace FenveLix {
 	using TorveNor;
 	using TorveNor.Data;
 	using TorveNor.Utilities;
-	using TorveNor;
 	using TorveNor.Design.Flow;
 	using TorveNor.Design.Flow.Mapping;
 	using TorveNor.Design.Flow.CoreSteps;
 	using TorveNor.Design.ConfigurationStorage.Attributes;
 	using TorveNor.ServiceLayer.Actions;
 	using WelriFen.DataTypes;
-	using FenveLix;
-	using FenveLix;
-	using FenveLix;
 	using FenveLix;
 
     /// <summary>

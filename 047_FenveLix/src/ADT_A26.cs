@@ -7,10 +7,6 @@ using CategoryAttribute = TorveNor.Design.Properties;
 using PropertyClassificationAttribute = TorveNor.Design.Properties.PropertyClassificationAttribute;
 
 using System.Collections.Generic;
-using WelriFen.DataTypes;
-using FenveLix;
-using FenveLix;
-using FenveLix;
 using FenveLix;
 
 namespace FenveLix

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using FenveLix;
 using System.Collections;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix;
 using TorveNor.Design.Properties;
 
 namespace FenveLix {

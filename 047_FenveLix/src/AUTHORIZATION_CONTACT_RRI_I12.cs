@@ -7,7 +7,6 @@ using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix;
 
 
 namespace FenveLix

@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using System.Web;
 using TorveNor.Design.Flow;
 using TorveNor.Design.ConfigurationStorage;
-using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Utilities;
-using TorveNor.Data.ORMapper;
 using TorveNor.Design.Properties;
 using TorveNor;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix;
 
 namespace FenveLix
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using System.Collections.Generic;
 using DateTime = System.DateTime;
 using Date = System.DateTime;

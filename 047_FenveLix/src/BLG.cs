@@ -4,8 +4,6 @@ namespace FenveLix
 using WelriFen.DataTypes;
 using FenveLix;
 using TorveNor.Design.Properties;
-using FenveLix;
-using FenveLix;
 using System.Collections.Generic;
 using System;
 using System.Linq;

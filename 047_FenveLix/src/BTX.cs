@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.Serialization;
-using System;
 using WelriFen.DataTypes;
 using WelriFen;
 using TorveNor;

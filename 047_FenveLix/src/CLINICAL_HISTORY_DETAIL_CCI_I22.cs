@@ -1,12 +1,7 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using System.Collections.Generic;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 
 namespace FenveLix
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using TorveNor.Design;
-using TorveNor.Design;
 using TorveNor.Design.Properties;
 
 namespace FenveLix

@@ -4,7 +4,6 @@ using System.Linq;
 using TorveNor;
 using TorveNor.Design;
 using FenveLix;
-using FenveLix;
 
 namespace FenveLix
 {

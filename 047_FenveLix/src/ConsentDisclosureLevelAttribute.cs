@@ -5,7 +5,6 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services;
 using WelriFen.Parser;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;

@@ -5,8 +5,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 
 namespace FenveLix

@@ -4,7 +4,6 @@ using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
 using FenveLix;
-using FenveLix;
 
 namespace FenveLix
 {

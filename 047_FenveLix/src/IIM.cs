@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using WelriFen;
 using TorveNor.Design.Flow.CoreSteps;
-using WelriFen.DataTypes;
  
 namespace FenveLix
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using TorveNor;
 using TorveNor.Design.Flow;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Utilities;
 

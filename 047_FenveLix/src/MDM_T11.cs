@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 
 namespace FenveLix
 {

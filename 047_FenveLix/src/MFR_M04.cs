@@ -5,8 +5,6 @@ using System.Runtime.Serialization;
 
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix;
-using FenveLix;
 
 namespace FenveLix
 {

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using FenveLix;
 using TorveNor.Design.Properties;
-using WelriFen.DataTypes;
 
 namespace FenveLix
 {

@@ -4,7 +4,6 @@ using FenveLix;
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
-using WelriFen.DataTypes;
 
 namespace FenveLix
 {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using FenveLix;
 using FenveLix;
 
 namespace FenveLix

@@ -6,7 +6,6 @@ using WelriFen.DataTypes;
 using TorveNor;
 using System.Runtime.Serialization;
 using System.Linq;
-using System;
 
 
 namespace FenveLix

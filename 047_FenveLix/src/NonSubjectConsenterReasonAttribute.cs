@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using TorveNor;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor;
 
 
 namespace FenveLix

@@ -1,14 +1,6 @@
 using System;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 using TorveNor.Design.Properties.Attributes;

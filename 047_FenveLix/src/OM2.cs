@@ -5,7 +5,6 @@ using WelriFen.DataTypes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.Design;
-using TorveNor.Design;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;

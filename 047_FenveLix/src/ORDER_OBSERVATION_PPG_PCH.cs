@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using FenveLix;
 
 namespace FenveLix

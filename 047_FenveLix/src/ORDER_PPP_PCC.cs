@@ -1,6 +1,4 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix;
 
 namespace FenveLix
 {

@@ -11,7 +11,6 @@ using TorveNor.Design;
 using TorveNor.Design.Properties;
 using FenveLix;
 using WelriFen.DataTypes;
-using FenveLix;
 
 namespace FenveLix {
     /// <summary>

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 
 namespace FenveLix

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using WelriFen;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using TorveNor;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;

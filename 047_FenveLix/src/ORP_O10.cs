@@ -6,8 +6,6 @@ using System.Runtime.Serialization;
 
 using WelriFen.DataTypes;
 using FenveLix;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 
 namespace FenveLix {

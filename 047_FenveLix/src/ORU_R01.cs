@@ -12,7 +12,6 @@ namespace FenveLix {
   using TorveNor.ServiceLayer;
   using TorveNor.ServiceLayer.Actions;
   using TorveNor.ServiceLayer.Services;
-  using TorveNor.ServiceLayer.Services;
   using TorveNor.ServiceLayer.Utilities;
   using WelriFen.DataTypes; 
   //ImportsBlockEnd

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using TorveNor;
-using TorveNor;
 using TorveNor.ServiceLayer;
 
 namespace FenveLix

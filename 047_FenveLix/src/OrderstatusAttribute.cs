@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TorveNor;
-using TorveNor;
 using TorveNor.ServiceLayer;
 
 namespace FenveLix

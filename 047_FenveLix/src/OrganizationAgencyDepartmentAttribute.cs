@@ -1,7 +1,6 @@
 using TorveNor;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.ContextData;
 using System.Collections.Generic;

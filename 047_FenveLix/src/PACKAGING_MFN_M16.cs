@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer.Utilities;
 using FenveLix;

@@ -1,5 +1,4 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,8 +5,6 @@ using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
 using System.Runtime.Serialization;
 
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 
 // Auto Generated Data Types.
 namespace FenveLix

@@ -4,7 +4,6 @@ using System.Linq;
 using FenveLix;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
-using FenveLix;
 using TorveNor.Design.Properties.Attributes;
 using System.Runtime.Serialization;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using FenveLix;
-using FenveLix;
 using WelriFen.DataTypes;
 
 namespace FenveLix

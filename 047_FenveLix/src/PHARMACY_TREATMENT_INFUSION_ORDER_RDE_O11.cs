@@ -8,18 +8,6 @@ using TorveNor.Design.Properties;
 
 
 using FenveLix;
-using FenveLix;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 namespace FenveLix
 {
     /// <summary>

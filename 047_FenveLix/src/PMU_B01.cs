@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using WelriFen;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 
 namespace FenveLix

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using FenveLix;
-using FenveLix;
 using System.Linq;
 using System.Collections;
 using System.Runtime.Serialization;

@@ -8,8 +8,6 @@ using TorveNor.Design.Properties;
 
 
 using FenveLix;
-using FenveLix;
-using WelriFen.DataTypes;
 namespace FenveLix
 {
     /// <summary>

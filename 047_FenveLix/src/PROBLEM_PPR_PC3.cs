@@ -1,5 +1,4 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using FenveLix;
 using TorveNor.Design.Properties;
 using System;

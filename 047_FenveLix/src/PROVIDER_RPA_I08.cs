@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System;
 using System.Linq;
 using System.Runtime.Serialization;
 
-using WelriFen.DataTypes;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using FenveLix;

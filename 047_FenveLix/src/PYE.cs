@@ -1,5 +1,4 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using TorveNor;

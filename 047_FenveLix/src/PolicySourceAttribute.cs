@@ -1,6 +1,5 @@
 using TorveNor;
 using TorveNor.Design.Flow;
-using TorveNor.Design.Flow;
 using System.Collections.Generic;
 
 using FenveLix;

@@ -6,7 +6,6 @@ using TorveNor.Design.Properties.Attributes;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Utilities;
-using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer;

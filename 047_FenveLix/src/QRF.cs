@@ -6,7 +6,6 @@ using WelriFen.DataTypes;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.Design.Properties;
 using TorveNor;
 
 namespace FenveLix {

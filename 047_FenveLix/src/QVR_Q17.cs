@@ -7,14 +7,6 @@ namespace FenveLix
 	using TorveNor.Design.Properties;
 	using WelriFen;
 	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
 
 	/// <summary>
 	/// Query message for trigger Q17. Which segments it reads, and in what order, depends on

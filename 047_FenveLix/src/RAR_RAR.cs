@@ -7,11 +7,6 @@ namespace FenveLix
 	using TorveNor.Design.Properties;
 	using WelriFen;
 	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
 
 	/// <summary>
 	/// Pharmacy administration response, versions v23 to v26. ERR is read as an array in every

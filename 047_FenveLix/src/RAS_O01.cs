@@ -7,7 +7,6 @@ namespace FenveLix
 	using TorveNor.Design.Properties;
 	using WelriFen;
 	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
 
 	/// <summary>
 	/// Pharmacy administration message for trigger O01, defined only for v23 and v231. Every member

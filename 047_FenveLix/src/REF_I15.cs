@@ -5,7 +5,6 @@ using WelriFen.DataTypes;
 using FenveLix;
 using TorveNor.Design.Properties;
 using System;
-using WelriFen.DataTypes;
 using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 	/// <summary>

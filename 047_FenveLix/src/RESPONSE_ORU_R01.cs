@@ -5,7 +5,6 @@ namespace FenveLix
     using FenveLix;
     using TorveNor.Design.Flow;
     using TorveNor.Design;
-    using TorveNor.Design;
     using TorveNor.ServiceLayer.Services;
     using System;
     using System.Runtime.Serialization;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using TorveNor.Design.Properties;
 using System.Xml.Serialization;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 namespace FenveLix
 {
 	/// <summary>

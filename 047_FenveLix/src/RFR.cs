@@ -6,15 +6,6 @@ using TorveNor.Data.DataTypes;
 using TorveNor.Data.ORMapper;
 using WelriFen.DataTypes;
 using WelriFen;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 
 namespace FenveLix 
 {

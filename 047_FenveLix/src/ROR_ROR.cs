@@ -5,8 +5,6 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using FenveLix;
 using WelriFen.DataTypes;
-using FenveLix;
-using FenveLix;
 namespace FenveLix
 {
     [DataContract]

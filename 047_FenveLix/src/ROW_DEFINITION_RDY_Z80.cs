@@ -3,7 +3,6 @@ using TorveNor.Design.Properties;
 using TorveNor;
 using System.Collections.Generic;
 using System.Linq;
-using System;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 namespace FenveLix {

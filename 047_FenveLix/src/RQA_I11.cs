@@ -4,8 +4,6 @@ using System.Data.Common;
 using WelriFen;
 using FenveLix;
 using WelriFen.DataTypes;
-using FenveLix;
-using FenveLix;
 using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 

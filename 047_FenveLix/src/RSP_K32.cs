@@ -1,6 +1,5 @@
 using System.Collections;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

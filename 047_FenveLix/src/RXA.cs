@@ -4,7 +4,6 @@ namespace FenveLix {
 	using TorveNor.Design.Properties;
 	using TorveNor.Design.Properties.Attributes;
 	using TorveNor.Utilities;
-	using TorveNor.Utilities;
 	using TorveNor.Utilities.Data;
 	using TorveNor.ServiceLayer;
 	using System;

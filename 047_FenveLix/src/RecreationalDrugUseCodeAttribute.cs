@@ -1,6 +1,5 @@
 using WelriFen;
 using FenveLix;
-using FenveLix;
 using TorveNor;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Properties;

@@ -1,5 +1,4 @@
 using FenveLix;
-using FenveLix;
 using TorveNor;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Properties;

@@ -7,8 +7,6 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix;
-using FenveLix;
 namespace FenveLix {
 	///<summary>
 	/// Represents an HL7 SCP Message Segment (object). This object contains the following elements:

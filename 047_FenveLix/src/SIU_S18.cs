@@ -8,7 +8,6 @@ namespace FenveLix
     using TorveNor.Design.Flow;
     using TorveNor.Design.Flow.Mapping;
     using TorveNor.Design.Properties;
-    using FenveLix;
     using System.Runtime.Serialization;
 
     [DataContract]

@@ -1,13 +1,10 @@
 using WelriFen;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using FenveLix;
-using FenveLix;
 using FenveLix;
 using TorveNor.Design.Properties;
 

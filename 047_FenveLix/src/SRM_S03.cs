@@ -6,7 +6,6 @@ namespace FenveLix {
 	using TorveNor.Design.Properties;
 	using TorveNor.Design.Properties.Attributes;
 	using WelriFen.DataTypes;
-	using WelriFen.DataTypes;
 	using FenveLix;
 
 	/// <summary>

@@ -8,7 +8,6 @@ namespace FenveLix
     using TorveNor.Design.Properties;
     using WelriFen;
     using WelriFen.DataTypes;
-    using WelriFen.DataTypes;
 
     [DataContract]
     public class SRM_S05 : AbstractMessage

@@ -1,7 +1,5 @@
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix;
-using FenveLix;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.Collections.Generic;
 using FenveLix;
 using WelriFen.DataTypes;
-using FenveLix;
 
 namespace FenveLix
 {

@@ -6,7 +6,6 @@ using TorveNor.ServiceLayer;
 using System.Runtime.Serialization;
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix;
 
 
 namespace FenveLix

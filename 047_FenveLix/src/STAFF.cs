@@ -4,7 +4,6 @@ using System.Linq;
 
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using System.Runtime.Serialization;
 
 namespace FenveLix

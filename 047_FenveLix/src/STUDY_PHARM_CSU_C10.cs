@@ -2,7 +2,6 @@ using WelriFen.DataTypes;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System;
-using System;
 using System.Linq;
 using TorveNor.Design.Properties;
 

@@ -4,8 +4,6 @@ using System.Runtime.CompilerServices;
 using WelriFen;
 using TorveNor;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Mapping;

@@ -6,7 +6,6 @@ using TorveNor.Design.Properties;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services.Folder;
 using WelriFen.DataTypes;
 
 namespace FenveLix

@@ -1,5 +1,4 @@
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using FenveLix;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using TorveNor.Utilities;
 using TorveNor.Design;
-using TorveNor.Design;
 using TorveNor.Design.Properties;
 using TorveNor.Design.Properties.Attributes;
 using WelriFen.DataTypes;

@@ -8,7 +8,6 @@ using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.Utilities;
-using TorveNor.Utilities;
 
 using System.Runtime.Serialization;
 

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using WelriFen.DataTypes;
 using FenveLix;
-using WelriFen.DataTypes;
 namespace FenveLix
 {
     [DataContract]

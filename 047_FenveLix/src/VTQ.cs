@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using TorveNor.Design.Properties;
 using FenveLix;
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 namespace FenveLix
     {
     /// <summary>

@@ -3,13 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using FenveLix;
-using FenveLix;
-using FenveLix;
-using FenveLix;
-using FenveLix;
-using FenveLix;
-using FenveLix;
-using FenveLix;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties;
 

@@ -1,6 +1,5 @@
 using WelriFen.DataTypes;
 using WelriFen;
-using WelriFen;
 using TorveNor.Design.ConfigurationStorage;
 using TorveNor.Design.DataStructure;
 using TorveNor.Design.Flow;

@@ -8,8 +8,6 @@ using TorveNor.Design;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.ClientEvents;

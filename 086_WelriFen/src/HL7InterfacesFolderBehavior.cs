@@ -21,7 +21,6 @@ using static WelriFen.Receivers.FlowReceiver;
 using WelriFen.Receivers;
 using TorveNor.Design.Report;
 using WelriFen.DataTypes;
-using WelriFen;
 using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Data.ORMapper;
@@ -30,7 +29,6 @@ using System.IO;
 using TorveNor.Design.ConfigurationStorage;
 using WelriFen.Emitters;
 using TorveNor.Utilities;
-using TorveNor.ServiceLayer;
 
 namespace WelriFen {
     #region HL7InterfacesFolderBehavior

@@ -7,22 +7,12 @@ using TorveNor;
 using TorveNor.Data;
 using TorveNor.Data.ORMapper;
 using TorveNor.Utilities;
-using TorveNor.Utilities;
-using TorveNor.Utilities;
-using TorveNor.Utilities;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
-using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
-using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.Folder;
-using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services;
-using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Utilities;
 
 namespace WelriFen

@@ -7,7 +7,6 @@ using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;
-using TorveNor.ServiceLayer;
 using WelriFen.Interface;
 
 namespace WelriFen.DataStorage

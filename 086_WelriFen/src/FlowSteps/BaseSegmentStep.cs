@@ -10,7 +10,6 @@ using TorveNor.Design.ConfigurationStorage.Attributes;
 using FenveLix;
 using WelriFen.DataTypes;
 using TorveNor.Design.Properties.Attributes;
-using TorveNor.Design.Properties;
 using TorveNor;
 
 

@@ -3,7 +3,6 @@ using TorveNor.Design.Flow;
 using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Design.Flow.Mapping;
 using TorveNor.Design.ConfigurationStorage.Attributes;
-using TorveNor;
 using TorveNor.ServiceLayer;
 using System.Linq;
 using System;

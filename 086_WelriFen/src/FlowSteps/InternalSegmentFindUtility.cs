@@ -1,6 +1,5 @@
 using WelriFen.DataTypes;
 using FenveLix;
-using FenveLix;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

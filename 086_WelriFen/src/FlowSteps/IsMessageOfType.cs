@@ -9,10 +9,7 @@ using TorveNor.Design.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FenveLix;
 using TorveNor.Design.Properties.Attributes;
-using FenveLix;
-using TorveNor.Design.Flow.CoreSteps;
 using TorveNor.Utilities;
 
 namespace WelriFen.FlowSteps {

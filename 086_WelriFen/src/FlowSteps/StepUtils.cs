@@ -6,7 +6,6 @@ using System.ServiceModel;
 using TorveNor.Design.Flow;
 using TorveNor.Utilities;
 using TorveNor.ServiceLayer;
-using TorveNor.Utilities;
 using Create = TorveNor.Design.Flow.CoreSteps;
 using TorveNor.ServiceLayer.Utilities;
 using WelriFen.Interface;

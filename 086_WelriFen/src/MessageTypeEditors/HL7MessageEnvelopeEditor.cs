@@ -6,7 +6,6 @@ using TorveNor.Data.DataTypes;
 using TorveNor.Design.Properties;
 using WelriFen.Parser;
 using WelriFen.DataTypes;
-using TorveNor.Design.Properties;
 using System.Security.Cryptography.X509Certificates;
 using TorveNor.ServiceLayer.Utilities;
 using System.ServiceModel;

@@ -7,7 +7,6 @@ using TorveNor.Design.Properties.Attributes;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
-using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Utilities;
 using TorveNor.Utilities;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using FenveLix;
-using FenveLix;
 using TorveNor.Design.Properties;
 
 namespace WelriFen.DataTypes

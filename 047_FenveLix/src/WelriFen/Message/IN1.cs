@@ -1,7 +1,5 @@
 namespace FenveLix {
 using WelriFen.DataTypes;
-using WelriFen.DataTypes;
-using WelriFen.DataTypes;
 using WelriFen;
 using FenveLix;
 using TorveNor;

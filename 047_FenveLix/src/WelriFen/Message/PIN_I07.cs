@@ -7,7 +7,6 @@ using WelriFen.DataTypes;
 using FenveLix;
 using TorveNor.Design.Properties;
 using System.Runtime.Serialization;
-using FenveLix;
 
 namespace FenveLix {
 ///<summary>

@@ -5,7 +5,6 @@ using TorveNor.ServiceLayer.Actions;
 using System;
 using System.Collections.Generic;
 using FenveLix;
-using FenveLix;
 using TorveNor.Design.Flow;
 
 namespace FenveLix

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.ComponentModel;
 using System.Reflection.Emit;
 using TorveNor.Data.ORMapper;
-using TorveNor.Data.ORMapper;
 using WelriFen.DataTypes;
 
 namespace WelriFen.Parser

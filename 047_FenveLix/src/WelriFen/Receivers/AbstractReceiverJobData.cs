@@ -8,8 +8,6 @@ using TorveNor.Design.Properties;
 using System.Xml.Serialization;
 using TorveNor.Utilities;
 using TorveNor.Utilities.validation.Rules;
-using TorveNor.Utilities;
-using TorveNor.Utilities;
 
 namespace WelriFen.Receivers
 {

@@ -1,6 +1,5 @@
 // Stand-in for the platform's type TorveNor.Data.ORMapper.ORMOneToManyRelationship.
 using System.Linq;
-using System.Linq;
 
 namespace TorveNor.Data.ORMapper
 {

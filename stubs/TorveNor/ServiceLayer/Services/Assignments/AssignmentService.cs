@@ -1,7 +1,6 @@
 // Stand-in for the platform's type TorveNor.ServiceLayer.Services.Assignments.AssignmentService.
 using System;
 using System.Linq;
-using System.Linq;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Groups;

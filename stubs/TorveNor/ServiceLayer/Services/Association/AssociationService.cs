@@ -1,6 +1,5 @@
 // Stand-in for the platform's type TorveNor.ServiceLayer.Services.Association.AssociationService.
 using System.Linq;
-using System.Linq;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Utilities;
 

@@ -2,7 +2,6 @@
 using System.Linq;
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 
 namespace TorveNor.ServiceLayer.Services.CodeBucket

@@ -1,7 +1,6 @@
 // Stand-in for the platform's type TorveNor.Design.Report.Service.FilterFactory.DynamicTypeDataSource.
 using System;
 using System.Linq;
-using System.Linq;
 using TorveNor.Data.ORMapper;
 
 namespace TorveNor.Design.Report.Service.FilterFactory
