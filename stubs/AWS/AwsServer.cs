@@ -33,7 +33,6 @@ namespace AwsServer
     {
         private readonly HttpListener listener = new HttpListener();
         private readonly Dictionary<string, string> keys;
-        private readonly Thread thread;
 
         public AwsServer(string address, IDictionary<string, string> accessKeys)
         {
@@ -44,8 +43,7 @@ namespace AwsServer
             Sqs = new SqsService(Address);
             listener.Prefixes.Add(Address);
             listener.Start();
-            thread = new Thread(Serve) { IsBackground = true, Name = "AwsServer" };
-            thread.Start();
+            new Thread(Serve) { IsBackground = true, Name = "AwsServer" }.Start();
         }
 
         public string Address { get; private set; }
@@ -135,7 +133,7 @@ namespace AwsServer
             string[] signedHeaders = parts["SignedHeaders"].Split(';');
             string canonicalHeaders = string.Concat(signedHeaders.Select(h => h + ":" + string.Join(",", (request.Headers.GetValues(h) ?? new[] { h == "host" ? request.Url.Authority : "" }).Select(v => System.Text.RegularExpressions.Regex.Replace(v.Trim(), " +", " "))) + "\n"));
             string payloadHash = request.Headers["X-Amz-Content-SHA256"];
-            if (string.IsNullOrEmpty(payloadHash) || payloadHash == "UNSIGNED-PAYLOAD" && false)
+            if (string.IsNullOrEmpty(payloadHash))
                 payloadHash = Hex(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(body)));
             string canonicalQuery = string.Join("&", (request.Url.Query.TrimStart('?')).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(q => q, StringComparer.Ordinal));
             string canonicalRequest = request.HttpMethod + "\n" + request.Url.AbsolutePath + "\n" + canonicalQuery + "\n" + canonicalHeaders + "\n" + parts["SignedHeaders"] + "\n" + payloadHash;

@@ -116,7 +116,7 @@ namespace Microsoft.ServiceBus.Messaging
                 }
                 stored.DeliveryCount++;
                 File.WriteAllBytes(locked, Write(stored));
-                return new BrokeredMessage(stored, new MessageLock(this, locked, Path.Combine(folder, sequence + Extension)));
+                return new BrokeredMessage(stored, new MessageLock(locked, Path.Combine(folder, sequence + Extension)));
             }
             return null;
         }
@@ -137,13 +137,11 @@ namespace Microsoft.ServiceBus.Messaging
     /// <summary>The lock a peek-locked message holds on its file.</summary>
     internal class MessageLock
     {
-        private readonly MessageStore store;
         private readonly string lockedFile;
         private readonly string queueFile;
 
-        public MessageLock(MessageStore store, string lockedFile, string queueFile)
+        public MessageLock(string lockedFile, string queueFile)
         {
-            this.store = store;
             this.lockedFile = lockedFile;
             this.queueFile = queueFile;
         }

@@ -212,7 +212,6 @@ namespace Microsoft.SharePoint.Client
     {
         private readonly Dictionary<string, object> fieldValues = new Dictionary<string, object>();
         private File file;
-        private File allFieldsFile;
 
         internal ListItem(ClientContext context, JObject path)
             : base(context, path)

@@ -347,8 +347,7 @@ namespace SharePointServer
             }
             if (path["fileItem"] != null)
                 return FindFile((JObject)path["fileItem"], created);
-            string url = (string)path["file"];
-            SiteItem file = lists.Values.SelectMany(l => l.Items).FirstOrDefault(i => i.FileName != null && string.Equals(i.Folder + "/" + i.FileName, url, StringComparison.OrdinalIgnoreCase));
+            SiteItem file = FindDocument((string)path["file"]);
             if (file == null)
                 throw new SiteException("File Not Found.");
             return file;

@@ -170,14 +170,8 @@ namespace TorveNor.Design.Flow.InterceptorRules.Tests
         /// <summary>An interceptor context of a run intercepted at the flow's step (to reach the step's rule folder as the editor does).</summary>
         private static string InterceptorContextOf(InterceptorFlow flow)
         {
-            PrimaryFlowTrackingData run = Run(flow);
-            RuleFolder(flow);
-            return new InterceptorRuleService().GetInterceptorContextFromData(new SystemUserContext(), StoredItemOf(flow).Id);
-        }
-
-        private static InterceptorRuleDataStorage StoredItemOf(InterceptorFlow flow)
-        {
-            return new ORM<InterceptorRuleDataStorage>().Fetch(new FieldWhereCondition("for_interceptor_id", QueryMatchType.Equals, RuleFolder(flow))).First();
+            Run(flow);
+            return new InterceptorRuleService().GetInterceptorContextFromData(new SystemUserContext(), StoredItem(flow).Id);
         }
     }
 

@@ -509,20 +509,6 @@ namespace WelriFen.Receivers
             return startFrame;
         }
 
-        /// <summary>
-        /// Takes the 10th '|' field, MSH-10 (MSH-1 is the separator itself), from the whole text.
-        /// This assumes MSH comes first. If there are fewer than 10 fields, it returns "".
-        /// </summary>
-        protected string GetOriginalControlId(string message)
-        {
-            if (string.IsNullOrEmpty(message))
-            {
-                return string.Empty;
-            }
-            var parts = message.Split('|');
-            return parts.Length > 9 ? parts[9] : string.Empty;
-        }
-
         protected string CreateAckFor(string message)
         {
             var ackMessage = new ACK();

@@ -92,7 +92,7 @@ namespace TorveNor.Net
                 new[] { typeof(ServiceContractAttribute).GetProperty("Name"), typeof(ServiceContractAttribute).GetProperty("Namespace") },
                 new object[]
                 {
-                    contractAttribute != null && contractAttribute.Name != null ? contractAttribute.Name : (contract != null ? ContractName(contract, declared, parameters, callInfo.ReturnType) : "I" + service),
+                    contractAttribute != null && contractAttribute.Name != null ? contractAttribute.Name : (contract != null ? contract.Name : "I" + service),
                     contractAttribute != null && contractAttribute.Namespace != null ? contractAttribute.Namespace : DefaultNamespace
                 }));
             if (contract != null)
@@ -126,56 +126,6 @@ namespace TorveNor.Net
                 CopyAttributes(declared, typeof(ServiceKnownTypeAttribute), method.SetCustomAttribute);
             }
             return type.CreateType().GetMethod(callInfo.MethodName);
-        }
-
-        /// <summary>
-        /// A contract's name as .NET gives it (and the generated clients call it): a generic contract is named
-        /// after its type arguments (IExtensibleFolderServiceOf_HL7InterfaceData), which an open
-        /// contract takes from the types of the call's parameters and return value.
-        /// </summary>
-        private static string ContractName(Type contract, MethodInfo declared, WCFCallParameterInfo[] parameters, Type returnType)
-        {
-            if (!contract.IsGenericType)
-            {
-                return contract.Name;
-            }
-            Type[] arguments = contract.GetGenericArguments();
-            ParameterInfo[] declaredParameters = declared.GetParameters();
-            for (int i = 0; i < arguments.Length && contract.IsGenericTypeDefinition; i++)
-            {
-                for (int p = 0; p < declaredParameters.Length && p < parameters.Length; p++)
-                {
-                    Type argument = ArgumentOf(declaredParameters[p].ParameterType, parameters[p].Type, arguments[i]);
-                    if (argument != null)
-                    {
-                        arguments[i] = argument;
-                    }
-                }
-                Type returned = ArgumentOf(declared.ReturnType, returnType, arguments[i]);
-                if (arguments[i].IsGenericParameter && returned != null)
-                {
-                    arguments[i] = returned;
-                }
-            }
-            return contract.Name.Substring(0, contract.Name.IndexOf('`')) + "Of" + string.Concat(arguments.Select(a => "_" + a.Name));
-        }
-
-        /// <summary>The type that a declared type (T or T[]) stands for in the actual one, where it names the generic parameter.</summary>
-        private static Type ArgumentOf(Type declaredType, Type actualType, Type genericParameter)
-        {
-            if (actualType == null || !genericParameter.IsGenericParameter)
-            {
-                return null;
-            }
-            if (declaredType == genericParameter)
-            {
-                return actualType;
-            }
-            if (declaredType.IsArray && declaredType.GetElementType() == genericParameter && actualType.IsArray)
-            {
-                return actualType.GetElementType();
-            }
-            return null;
         }
 
         /// <summary>

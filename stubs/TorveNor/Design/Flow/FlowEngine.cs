@@ -167,12 +167,7 @@ namespace TorveNor.Design.Flow
         /// <summary>Starts the stored flow with this id on these inputs and returns its tracking id.</summary>
         public static string Start(string flowId, TorveNor.ServiceLayer.Services.ContextData.DataPair[] data)
         {
-            Flow flow = GetFlow(flowId);
-            if (flow == null)
-            {
-                throw new ArgumentException("No flow with id " + flowId);
-            }
-            return Start(flow, new FlowStateData(data));
+            return Start(StoredFlow(flowId), new FlowStateData(data));
         }
 
         /// <summary>Starts the stored flow with this id without inputs and returns its tracking id (issue 18).</summary>
@@ -263,12 +258,17 @@ namespace TorveNor.Design.Flow
         /// <summary>Runs the stored flow with this id on these inputs; it must complete at once (issue 18).</summary>
         public static FlowCompletedInstruction StartSyncFlow(string flowId, TorveNor.ServiceLayer.Services.ContextData.DataPair[] data = null)
         {
+            return StartSyncFlow(StoredFlow(flowId), new FlowStateData(data));
+        }
+
+        private static Flow StoredFlow(string flowId)
+        {
             Flow flow = GetFlow(flowId);
             if (flow == null)
             {
                 throw new ArgumentException("No flow with id " + flowId);
             }
-            return StartSyncFlow(flow, new FlowStateData(data ?? new TorveNor.ServiceLayer.Services.ContextData.DataPair[0]));
+            return flow;
         }
 
         /// <summary>The stored flow of a registration (its configuration data), or null.</summary>

@@ -139,20 +139,18 @@ namespace TorveNor.Utilities.FrameworkUnitTests
         /// <summary>The token's value (the running test's own first), or null when there is no such token.</summary>
         public static string GetTokenValue(string name)
         {
-            string value;
-            TestContext context = current;
-            if (context != null && context.Tokens.TryGetValue(name, out value))
-            {
-                return value;
-            }
-            return tokens.TryGetValue(name, out value) ? value : null;
+            return TokenValueIn(current, name);
         }
 
         /// <summary>The token's value in the context with this id (else any test's), or null when there is none.</summary>
         public static string GetTokenValue(string contextId, string name)
         {
+            return TokenValueIn(GetContextById(contextId), name);
+        }
+
+        private static string TokenValueIn(TestContext context, string name)
+        {
             string value;
-            TestContext context = GetContextById(contextId);
             if (context != null && context.Tokens.TryGetValue(name, out value))
             {
                 return value;

@@ -47,7 +47,7 @@ namespace Decisions.Silverlight.UI.Controls.Timber
                 {
                     SilverNode root = CreateNode(value, null);
                     Items.Add(root);
-                    root.LoadChildren();
+                    // Expanding loads the children (SilverNode's Expanded handler).
                     root.IsExpanded = true;
                 }
             }

@@ -107,15 +107,13 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             }
         }
 
-        /// <summary>The elements registered in a folder (issue 12).</summary>
-        /// <summary>The elements of those types (any, when none are given) stored in the folder (added by issue 19).</summary>
+        /// <summary>The elements of those types (any, when none are given) stored in the folder.</summary>
         public ElementRegistration[] FindConfigurationsInFolder(AbstractUserContext userContext, string folderId, params ElementType[] elementTypes)
         {
-            return GetByFolderID(userContext, folderId)
-                .Where(e => elementTypes == null || elementTypes.Length == 0 || (e.ElementAttribute ?? new ElementType[0]).Any(elementTypes.Contains))
-                .ToArray();
+            return GetByFolderID(userContext, folderId).Where(e => HasAnyType(e, elementTypes)).ToArray();
         }
 
+        /// <summary>The elements registered in a folder.</summary>
         public ElementRegistration[] GetByFolderID(AbstractUserContext userContext, string folderId)
         {
             return new ORM<ElementRegistration>().Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderId));
@@ -131,8 +129,13 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
         public ElementRegistration FindConfigurationInFolderByNameAndClassName(AbstractUserContext userContext, string folderId, string name, string className, params ElementType[] elementTypes)
         {
             return new ORM<ElementRegistration>().Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderId), new FieldWhereCondition("entity_name", QueryMatchType.Equals, name))
-                .FirstOrDefault(r => (className == null || r.BehaviorType == className)
-                    && (elementTypes == null || elementTypes.Length == 0 || (r.ElementAttribute ?? new ElementType[0]).Any(elementTypes.Contains)));
+                .FirstOrDefault(r => (className == null || r.BehaviorType == className) && HasAnyType(r, elementTypes));
+        }
+
+        /// <summary>Whether the element is of one of those types; any element is, when none are given.</summary>
+        private static bool HasAnyType(ElementRegistration registration, ElementType[] elementTypes)
+        {
+            return elementTypes == null || elementTypes.Length == 0 || (registration.ElementAttribute ?? new ElementType[0]).Any(elementTypes.Contains);
         }
 
         /// <summary>Makes a flow (a start step leading to an end step) in a folder; gives its id.</summary>

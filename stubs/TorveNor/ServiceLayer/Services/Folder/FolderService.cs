@@ -284,13 +284,15 @@ namespace TorveNor.ServiceLayer.Services.Folder
                 ? new ORM<EntityHeaderData>().Fetch()
                 : new ORM<EntityHeaderData>().Fetch(new FieldWhereCondition("folder_id", QueryMatchType.Equals, folderId));
             DynamicORM orm = new DynamicORM();
+            Dictionary<string, Type> extensions = (typeNames ?? new EntityTypeInfo[0]).Select(t => t.ExtensionTypeName).Where(n => !string.IsNullOrEmpty(n)).Distinct()
+                .ToDictionary(n => n, n => TorveNor.Utilities.TypeUtilities.FindTypeByFullName(n));
             IEnumerable<EntityHeaderData> found = headers.Where(h => typeNames == null || typeNames.Length == 0 || typeNames.Any(t =>
             {
                 if (t.EntityTypeName != null && t.EntityTypeName != h.EntityTypeName)
                     return false;
                 if (string.IsNullOrEmpty(t.ExtensionTypeName))
                     return true;
-                Type extension = TorveNor.Utilities.TypeUtilities.FindTypeByFullName(t.ExtensionTypeName);
+                Type extension = extensions[t.ExtensionTypeName];
                 return extension != null && orm.Exists(extension, h.EntityId);
             }));
             if (desiredCount > 0)
