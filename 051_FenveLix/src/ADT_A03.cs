@@ -6,7 +6,7 @@ namespace FenveLix
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ADT_A03", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class ADT_A03 : WelriFen.DataTypes.AbstractMessage
+    public partial class ADT_A03 : WelriFen.DataTypes.AbstractMessage
     {
         
         private FenveLix.ACC ACCField;

@@ -93,6 +93,35 @@ namespace FenveLix.Tests
             Assert.That(back.Select(o => o.ObservationResultStatus), Is.EqualTo(new[] { "F", "F", "F" }));
         }
 
+        [Test]
+        public void An_ADT_A03_is_parsed_with_its_roles_procedure_and_insurance_and_written_back()
+        {
+            string discharge =
+                "MSH|^~\\&|ADM|NORTH|EHR|NORTH|20240305101500||ADT^A03|ADM0042|P|2.5.1\r" +
+                "EVN|A03|20240305101500\r" + Pid + "\r" +
+                "ROL|1|AD|AT^Attending|4411^Berg^Anna\r" +
+                "PV1|1|I|W2^12^1\r" +
+                "ROL|2|AD|CP^Consultant|5522^Holm^Eva\r" +
+                "DG1|1||I21.4^NSTEMI^I10\r" +
+                "PR1|1||0210093^Bypass^I10P\r" +
+                "IN1|1|PLAN7^Basic|INS9^North Insurance\r" +
+                "PDA|DIED^Death";
+
+            ADT_A03 message = (ADT_A03)Parse(discharge).HL7Message;
+
+            Assert.That(message.MessageType, Is.EqualTo(HL7Message.ADT_A03));
+            Assert.That(message.PID.PatientName[0].FamilyName.Surname, Is.EqualTo("Doe"));
+            Assert.That(message.ROL.Select(r => r.Role.Identifier), Is.EqualTo(new[] { "AT", "CP" }));
+            Assert.That(message.PROCEDURE[0].PR1.ProcedureCode.Identifier, Is.EqualTo("0210093"));
+            Assert.That(message.INSURANCE[0].IN1.InsuranceCompanyID[0].ID, Is.EqualTo("INS9"));
+            Assert.That(message.PDA, Is.Not.Null);
+            Assert.That(message.ExtraSegments, Is.Empty);
+
+            string written = message.GetER7(new HL7ParserOptions());
+            Assert.That(written.Split('\r').Select(s => s.Substring(0, 3)), Is.EqualTo(new[] { "MSH", "EVN", "PID", "ROL", "ROL", "PV1", "DG1", "PR1", "IN1", "PDA" }));
+            Assert.That(Parse(written).HL7Message.GetER7(new HL7ParserOptions()), Is.EqualTo(written));
+        }
+
         private static readonly HL7Version[] Versions =
         {
             HL7Version.v23, HL7Version.v231, HL7Version.v24, HL7Version.v25, HL7Version.v251,
