@@ -22,7 +22,7 @@ namespace WelriFen
     public static class ACKHelper
     {
         /// <summary>
-        /// The original message must contain an MSH segment, or the lookup below throws on index 0.
+        /// Text without an MSH segment is answered with AE, its receiver and MSA-2 left empty.
         /// </summary>
         public static string CreateAckFor(
             string originalMessage,
@@ -38,7 +38,8 @@ namespace WelriFen
             string[] allSegments = steps.SplitMessageIntoSegments(originalMessage);
             // Only the first MSH is used; it supplies the receiving application and facility when
             // those are not overridden.
-            string mshSegment = steps.GetSegmentsByType(allSegments, HL7Segment.MSH.ToString())[0];
+            string mshSegment = steps.GetFirstSegmentByType(allSegments, HL7Segment.MSH.ToString());
+            success &= mshSegment != null;
             FenveLix.ACK message = new FenveLix.ACK();
             message.MSH = new FenveLix.MSH();
             // An empty override counts as absent here, unlike the sender and receiver overrides,
@@ -88,7 +89,7 @@ namespace WelriFen
             {
                 // The ACK goes back to whoever sent the original, so the receiving values are read
                 // from the original header at positions 2 and 3.
-                message.MSH.ReceivingApplication.NamespaceID = steps.GetDataFromSegmentByPosition(mshSegment, 2);
+                message.MSH.ReceivingApplication.NamespaceID = mshSegment == null ? null : steps.GetDataFromSegmentByPosition(mshSegment, 2);
             }
             else
             {
@@ -98,7 +99,7 @@ namespace WelriFen
             message.MSH.ReceivingFacility = new HD();
             if (overrideReceivingFacility == null)
             {
-                message.MSH.ReceivingFacility.NamespaceID = steps.GetDataFromSegmentByPosition(mshSegment, 3);
+                message.MSH.ReceivingFacility.NamespaceID = mshSegment == null ? null : steps.GetDataFromSegmentByPosition(mshSegment, 3);
             }
             else
             {
@@ -108,7 +109,7 @@ namespace WelriFen
             message.MSH.FieldSeparator = "|";
             message.MSA = new FenveLix.MSA();
             // MSA-2 names the message acknowledged: its MSH-10.
-            message.MSA.MessageControlID = steps.GetDataFromSegmentByPosition(mshSegment, 9);
+            message.MSA.MessageControlID = mshSegment == null ? null : steps.GetDataFromSegmentByPosition(mshSegment, 9);
             if (success)
             {
                 // AA means the message was accepted; AE marks an application error.

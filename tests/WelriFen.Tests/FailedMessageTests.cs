@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Net.Sockets;
 using NUnit.Framework;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
@@ -68,6 +69,15 @@ namespace WelriFen.Tests
             Assert.That(answer, Is.EqualTo("HL7 Envelope has been resent"));
             HL7Platform.WaitFor(() => Interfaces.Files(outFolder).Any(f => f.Contains("|BAD0001|")), "the resent message");
             Assert.That(AssignmentService.Instance.GetByID(new SystemUserContext(), task.AssignmentId).Completed, Is.True);
+        }
+
+        [Test]
+        public void Text_without_an_MSH_gets_AE()
+        {
+            using (TcpClient client = new TcpClient("127.0.0.1", port) { ReceiveTimeout = 10000 })
+            {
+                StringAssert.Contains("MSA|AE|", ReceiverTests.Exchange(client.GetStream(), Interfaces.NotHL7));
+            }
         }
 
         [Test]
