@@ -99,6 +99,14 @@ namespace WelriFen.Tests
         }
 
         [Test]
+        public void Get_segment_follows_the_groups_down_to_a_segment()
+        {
+            ORU_R01 result = (ORU_R01)ProcessingSteps.ParseMessage(Interfaces.LabResult);
+            Assert.That(Run(new GetSegment { OutputSegment = HL7Segment.PID }, BaseSegmentStep.INPUT_HL7_MESSAGE, result)["Segment"], Is.SameAs(result.PATIENT_RESULT[0].PATIENT[0].PID));
+            Assert.That(Run(new GetSegment { OutputSegment = HL7Segment.OBR }, BaseSegmentStep.INPUT_HL7_MESSAGE, result)["Segment"], Is.SameAs(result.PATIENT_RESULT[0].ORDER_OBSERVATION[0].OBR));
+        }
+
+        [Test]
         public void Is_message_of_type_takes_the_path_of_the_messages_type()
         {
             IsMessageOfType step = new IsMessageOfType { OutputMessages = new[] { HL7Message.ORU_R01, HL7Message.ADT_A04 } };

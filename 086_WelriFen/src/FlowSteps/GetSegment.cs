@@ -67,18 +67,22 @@ namespace WelriFen.FlowSteps
         //recursive method to checked for the segment wanted
         private ResultData SearchMessagePropertiesUsingReflection(AbstractMessage message)
         {
-            // Top-level properties are passed with no parent, so a match here is read directly
-            // from the message.
+            // Top-level properties are read directly from the message.
             foreach (PropertyInfo prop in message.GetType().GetProperties())
             {
-                ResultData res = CheckForRightSegment(prop, message, null);
+                ResultData res = CheckForRightSegment(prop, message);
                 if (res != null)
                     return res;
             }
             return null;
         }
 
-        private ResultData CheckForRightSegment(PropertyInfo propToCheck, AbstractMessage message, PropertyInfo parent)
+        /// <summary>
+        /// owner is the message or group that holds propToCheck: the whole path down is followed,
+        /// taking the first repetition of a repeating group. A group absent from the message is
+        /// not searched.
+        /// </summary>
+        private ResultData CheckForRightSegment(PropertyInfo propToCheck, object owner)
         {
             Type propType = propToCheck.PropertyType;
             // Array properties are unwrapped to their element type, so repeating groups are
@@ -91,9 +95,16 @@ namespace WelriFen.FlowSteps
             // before a top-level property that has the same name.
             if (typeof(AbstractGroup).IsAssignableFrom(propType))
             {
-                foreach (PropertyInfo grpProp in propType.GetProperties())
+                object group = propToCheck.GetValue(owner);
+                if (group is Array)
                 {
-                    ResultData res = CheckForRightSegment(grpProp, message, propToCheck);
+                    // For a repeating group, only the segment in the first repetition is
+                    // returned.
+                    group = (group as Array).Length > 0 ? (group as Array).GetValue(0) : null;
+                }
+                foreach (PropertyInfo grpProp in group == null ? new PropertyInfo[0] : propType.GetProperties())
+                {
+                    ResultData res = CheckForRightSegment(grpProp, group);
                     if (res != null)
                         return res;
                 }
@@ -103,23 +114,7 @@ namespace WelriFen.FlowSteps
             if (propToCheck.Name.Equals(OutputSegment.ToString()))
             {
                 Dictionary<string, object> outputs = new Dictionary<string, object>();
-                // Only one level of nesting is resolved. The parent is read from the message
-                // itself, and this is the value the matched property is taken from.
-                if (parent != null)
-                {
-                    object parentval = parent.GetValue(message);
-                    if (parentval.GetType().IsArray)
-                    {
-                        // For a repeating group, only the segment in the first repetition is
-                        // returned.
-                        parentval = (parentval as Array).GetValue(0);
-                    }
-                    outputs[OUTPUT_SEGMENT_DATA] = propToCheck.GetValue(parentval);
-                }
-                else
-                {
-                    outputs[OUTPUT_SEGMENT_DATA] = propToCheck.GetValue(message);
-                }
+                outputs[OUTPUT_SEGMENT_DATA] = propToCheck.GetValue(owner);
                 return new ResultData(DONE, outputs);
             }
             return null;
