@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using WelriFen.DataStorage;
 using WelriFen.DataTypes;
 using WelriFen.Emitters;
@@ -138,7 +139,10 @@ namespace WelriFen
             
             if (statusHeader != null)
             {
-                statusHeader.SetStatus("Received");
+                // The report's message type comes from the envelope; a message parsed with errors
+                // keeps that status.
+                statusHeader.MessageType = string.Join(",", hl7MessageEnvelope.HL7Messages.Select(m => m.MessageType.ToString()).Distinct());
+                statusHeader.SetStatus(statusHeader.HadParserErrors ? "Parsed With Errors" : "Received");
             }
 
             // When Processing is skipped, the envelope is sent unchanged.

@@ -16,7 +16,7 @@ namespace WelriFen.Tests
         {
             string id = Interfaces.Create("Reported");
             string outFolder = Interfaces.AddFileEmitter(id);
-            Interfaces.Client.ProcessTextEnvelopeFromFlow(Interfaces.Session, id, Interfaces.LabResult, Interfaces.Data(id).ProcessingFlow, "report test", ProcessingStage.PreProcessing, null);
+            Interfaces.Client.ProcessTextEnvelopeFromFlow(Interfaces.Session, id, Interfaces.AdmissionWithoutPatient, Interfaces.Data(id).ProcessingFlow, "report test", ProcessingStage.PreProcessing, null);
             HL7Platform.WaitFor(() => Interfaces.Files(outFolder).Length == 1, "the emitted message");
             HL7Platform.WaitFor(() => new ORM<HL7SentMessageHeader>().Fetch(new FieldWhereCondition("interface_id", QueryMatchType.Equals, id)).Length == 1, "the sent message's record");
 
@@ -26,7 +26,8 @@ namespace WelriFen.Tests
             Assert.That(new[] { stats["messages_received"], stats["messages_sent"], stats["tasks"], stats["entry_date"] }, Is.EqualTo(new object[] { 1, 1, 0, DateTime.Today }));
 
             DataRow received = new HL7ReceivedMessageDataSource().GetData().Rows.Cast<DataRow>().Single(r => (string)r["interface_id"] == id);
-            Assert.That(new[] { received["source_description"], received["status"] }, Is.EqualTo(new object[] { "report test", "Received" }));
+            Assert.That(new[] { received["source_description"], received["status"], received["message_type"], received["had_parser_errors"] },
+                Is.EqualTo(new object[] { "report test", "Parsed With Errors", "ADT_A04", true }));
 
             CustomCurrentInterfaceFilter filter = new CustomCurrentInterfaceFilter { FolderId = id };
             Assert.That(filter.IncludeRow(received), Is.True);

@@ -123,22 +123,24 @@ namespace WelriFen.DataStorage
             return new BaseActionType[0];
         }
 
+        private static readonly string[] StatusFields = { "status", "message_type", "had_parser_errors", "parser_errors" };
+
         internal override void SetStatus(string status)
         {
             this.Status = status;
-            // Writes only the status column, and only for interfaces whose receive storage mode
-            // keeps headers: Full, Header or FullBatched. A missing interface or any other mode
-            // leaves the change in memory only.
+            // Writes the status with the message type and parser errors the engine set, and only
+            // for interfaces whose receive storage mode keeps headers: Full, Header or FullBatched.
+            // A missing interface or any other mode leaves the change in memory only.
             if (hasBeenSaved)
             {
                 HL7InterfaceData hl7InterfaceFromCache = StorageHelper.GetHL7InterfaceFromCache(InterfaceId);
                 if (hl7InterfaceFromCache != null && (hl7InterfaceFromCache.MessageStorageModeOnReceive == HL7DataStorageMode.Full || hl7InterfaceFromCache.MessageStorageModeOnReceive == HL7DataStorageMode.Header))
                 {
-                    orm.Store(this, false, false, new string[] { "status" });
+                    orm.Store(this, false, false, StatusFields);
                 }
                 else if (hl7InterfaceFromCache != null && hl7InterfaceFromCache.MessageStorageModeOnReceive == HL7DataStorageMode.FullBatched)
                 {
-                    orm.Store(this, false, false, new string[] { "status" });
+                    orm.Store(this, false, false, StatusFields);
                 }
             }
         }
