@@ -20,8 +20,8 @@ namespace Decisions.ServiceManagement.Tests
     [TestFixture]
     public class TaskTypeTests
     {
-        /// <summary>Makes a task type with three states (the last final), priority Medium, SLA "Standard".</summary>
-        public static TaskTypeData CreateTaskType(string name)
+        /// <summary>Makes a task type with three states (the last final), default priority Medium (or the one given), SLA "Standard".</summary>
+        public static TaskTypeData CreateTaskType(string name, string priority = "Medium")
         {
             TaskTypeData data = new TaskTypeData
             {
@@ -33,7 +33,7 @@ namespace Decisions.ServiceManagement.Tests
                 States = new[] { "New", "In Progress", "Closed" },
                 UseFinalStateFromList = true,
                 InitialPriorityType = TaskDefinitionDynamicType.Specify,
-                InitialPriorityDefault = "Medium",
+                InitialPriorityDefault = priority,
                 InitialSlaType = TaskDefinitionDynamicType.Specify,
                 InitialSlaName = "Standard",
             };
@@ -83,6 +83,14 @@ namespace Decisions.ServiceManagement.Tests
             Assert.That(client.GetTaskPriorityByName(system, typeId, "High").EntityName, Is.EqualTo("High"));
             Assert.That(client.GetDefaultTaskPriority(system, typeId), Is.Not.Null);
             Assert.That(client.GetSLADefinitionByName(system, typeId, "Standard").EntityName, Is.EqualTo("Standard"));
+        }
+
+        [Test]
+        public void A_default_priority_named_Low_is_listed_once()
+        {
+            string typeId = CreateTaskType("Ticket" + Guid.NewGuid().ToString("N").Substring(0, 6), "Low").EntityId;
+
+            Assert.That(new TaskTypeServiceClient().GetAllTaskPriorities(ServiceManagementFixture.System, typeId).Select(p => p.EntityName), Is.EquivalentTo(new[] { "Low", "High" }));
         }
     }
 }

@@ -521,7 +521,8 @@ namespace Decisions.TaskTracking.Service.Task
             if (taskTypeData.InitialPriorityType == TaskDefinitionDynamicType.Specify)
             {
                 // Only Specify adds the named default priority. High and Low are always added, so
-                // Specify gives three priorities and the other types give two.
+                // Specify gives three priorities (two when the default is High or Low, stored
+                // once) and the other types give two.
                 TaskPriority initialTaskPriority = new TaskPriority(taskTypeData.InitialPriorityDefault, ColorTranslator.ToHtml(Color.Green), ColorTranslator.ToHtml(Color.Black));
                 initialTaskPriority.EntityFolderID = priorityFolderID;
                 initialTaskPriority.InsertPriority();

@@ -75,10 +75,12 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Priority
             set { order = value; }
         }
 
-        /// <summary>Stores the priority after the others of its folder (the first one is the default).</summary>
+        /// <summary>Stores the priority after the others of its folder (the first one is the default), unless the folder holds its name already.</summary>
         public void InsertPriority()
         {
             TaskPriority[] existing = new ORM<TaskPriority>().Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, EntityFolderID));
+            if (existing.Any(p => p.EntityName == EntityName))
+                return;
             order = existing.Length == 0 ? 0 : existing.Max(p => p.Order) + 1;
             isDefault = existing.Length == 0;
             new ORM<TaskPriority>().Store(this);
