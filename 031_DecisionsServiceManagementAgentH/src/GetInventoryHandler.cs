@@ -40,6 +40,7 @@ namespace Decisions.ServiceManagement.AgentHandlers
                 WMIHelper wmiHelper = new WMIHelper();
                 ComputerIdentity computerIdentity = wmiHelper.GetComputerDetails();
                 Computer computer = ConvertIdentityToComputer(computerIdentity);
+                computer.AgentId = agentEntityId;
 
                 //create asset
                 assetClient.Create(sessionUserContext, "Test asset", "whatever", null, computer);

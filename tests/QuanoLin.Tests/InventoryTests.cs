@@ -27,7 +27,9 @@ namespace QuanoLin.Tests
                 assets.Description.Behaviors.Add(new PlatformServiceBehavior());
                 assets.Open();
 
-                Assert.That(AgentServerFixture.Instruct("Decisions.ServiceManagement.AgentHandlers.GetInventoryHandler"), Is.Not.Null);
+                // A second run finds the asset of the first by the agent's id and adds none.
+                for (int run = 0; run < 2; run++)
+                    Assert.That(AgentServerFixture.Instruct("Decisions.ServiceManagement.AgentHandlers.GetInventoryHandler"), Is.Not.Null);
 
                 AssetService service = new AssetService();
                 SystemUserContext system = new SystemUserContext();
