@@ -1,15 +1,19 @@
 // Stand-in for the old C# port of ZXing, namespaces com.google.zxing.qrcode(.decoder, .detector):
 // the members the QR code steps call. Each hands the work on to ZXing.Net.
 using System.Collections;
+using System.Collections.Generic;
 
 namespace com.google.zxing.qrcode
 {
     public sealed class QRCodeWriter
     {
-        /// <summary>The QR code of the contents, rendered to (at least) width x height modules.</summary>
+        /// <summary>The QR code of the contents, rendered to (at least) width x height modules; UTF-8 text where the hints name no character set.</summary>
         public common.ByteMatrix encode(string contents, BarcodeFormat format, int width, int height, Hashtable hints)
         {
-            ZXing.Common.BitMatrix matrix = new ZXing.QrCode.QRCodeWriter().encode(contents, format.Format, width, height, EncodeHintType.ToZXingNet(hints));
+            IDictionary<ZXing.EncodeHintType, object> zxingHints = EncodeHintType.ToZXingNet(hints);
+            if (!zxingHints.ContainsKey(ZXing.EncodeHintType.CHARACTER_SET))
+                zxingHints[ZXing.EncodeHintType.CHARACTER_SET] = "UTF-8";
+            ZXing.Common.BitMatrix matrix = new ZXing.QrCode.QRCodeWriter().encode(contents, format.Format, width, height, zxingHints);
             return new common.ByteMatrix(matrix);
         }
     }

@@ -43,7 +43,7 @@ namespace Decisions.QRCodes.Tests
         [TestCase(ImageFormatTypes.JPG, new byte[] { 0xFF, 0xD8, 0xFF })]
         public void GenerateQRCode_gives_an_image_that_GetQRValue_reads_back(ImageFormatTypes format, byte[] magic)
         {
-            const string text = "https://example.com/ticket?id=42&seat=B7";
+            const string text = "https://example.com/ticket?id=42&seat=B7 ÆØÅ";
             byte[] image = QRCodeSteps.GenerateQRCode(text, format);
 
             Assert.That(image.Take(magic.Length), Is.EqualTo(magic));
