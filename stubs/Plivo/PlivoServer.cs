@@ -7,7 +7,8 @@
 // Every call needs basic authentication with an account's auth id and token. Texts and calls to
 // a number of an account go to the number's message and answer URLs (AddNumber). For trying it
 // by hand: GET /_log, POST /_phones (Number, Answer, Keys), POST /_incoming (From, To, Text), as
-// the Twilio stand-in has them.
+// the Twilio stand-in has them, and POST /_numbers (AuthId, Number, AnswerUrl, MessageUrl), where
+// the Twilio stand-in takes IncomingPhoneNumbers.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -195,11 +196,13 @@ namespace PlivoServer
             status = 200;
             if (path == "/_log")
                 return new { calls = Calls.Select(c => c.Describe()), messages = Messages };
-            if (path == "/_phones" || path == "/_incoming")
+            if (path == "/_phones" || path == "/_incoming" || path == "/_numbers")
             {
                 NameValueCollection form = HttpUtility.ParseQueryString(text);
                 status = 204;
-                if (path == "/_phones")
+                if (path == "/_numbers")
+                    AddNumber(form["AuthId"], form["Number"], form["AnswerUrl"], form["MessageUrl"]);
+                else if (path == "/_phones")
                 {
                     Phone phone = Phone(form["Number"]);
                     phone.Answer = form["Answer"] ?? phone.Answer;
