@@ -51,10 +51,8 @@ namespace Decisions.Demos.QuestionAnswer
             String url = PortalHelper.MakePortalUrl("Demos/ShowMessageWithOutcomes.aspx?");
             
             List<String> urlOptions = new List<string>();
-            // Values are appended as-is without URL encoding, so an "&" or "=" in the message
-            // splits it into extra query parameters.
-            urlOptions.Add("Message=" + ((KeyValueDictionary)data)["Message"]);
-            urlOptions.Add("Title=" + ((KeyValueDictionary)data)["Title"]);
+            urlOptions.Add("Message=" + System.Net.WebUtility.UrlEncode(Convert.ToString(((KeyValueDictionary)data)["Message"])));
+            urlOptions.Add("Title=" + System.Net.WebUtility.UrlEncode(Convert.ToString(((KeyValueDictionary)data)["Title"])));
             urlOptions.Add("stepTrackingId=" + data.StepTrackingID);
             urlOptions.Add("flowTrackingId=" + data.FlowTrackingID);
             // The page uses this callback URL and the two tracking ids to resume this exact step.
