@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using System.Diagnostics;
 using System.Web;
 using System.Xml.Serialization;
 using TorveNor;
 using TorveNor.Data.ORMapper;
-using TorveNor.Data.ORMapper.IO;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Design.Report;
 using TorveNor.Design.Report.Service;
@@ -17,11 +15,8 @@ using TorveNor.ServiceLayer.Services;
 using TorveNor.ServiceLayer.Services.ConfigurationStorage;
 using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Services.ServerManagement;
-using TorveNor.ServiceLayer.Services.ServerManagement.Execution;
 using TorveNor.ServiceLayer.Services.ServerManagement.Instances;
 using TorveNor.Utilities;
-using TorveNor.Utilities.IO;
-using TorveNor.ServiceLayer.Services.Cache;
 
 namespace Decisions.Hosting.Service
 {

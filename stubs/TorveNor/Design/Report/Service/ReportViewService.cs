@@ -85,7 +85,7 @@ namespace TorveNor.Design.Report.Service
             };
         }
 
-        /// <summary>The rows of the report's source: a custom source's GetData, or a source's own GetData() (ORM and object sources).</summary>
+        /// <summary>The rows of the report's source: a custom source's GetData (it makes its table and columns), or a source's own GetData() (ORM and object sources).</summary>
         private static DataTable GetData(ReportDefinition definition)
         {
             IReportFilter[] filters = definition.Filters ?? new IReportFilter[0];
@@ -93,12 +93,7 @@ namespace TorveNor.Design.Report.Service
             {
                 AbstractCustomDataSource custom = filter as AbstractCustomDataSource;
                 if (custom != null)
-                {
-                    DataTable table = new DataTable();
-                    foreach (ReportFieldData field in custom.ReportFields ?? new ReportFieldData[0])
-                        table.Columns.Add(field.FieldName, Nullable.GetUnderlyingType(field.DataType) ?? field.DataType);
-                    return custom.GetData(table, filters, null, 0);
-                }
+                    return custom.GetData(null, filters, null, 0);
                 MethodInfo getData = filter.GetType().GetMethod("GetData", Type.EmptyTypes);
                 if (getData != null && getData.ReturnType == typeof(DataTable))
                     return (DataTable)getData.Invoke(filter, null);

@@ -7,7 +7,8 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
 {
     /// <summary>
     /// The data of an instance's folder (InstanceService.AddInstance makes the folder, under the
-    /// customer's contract folder, and this data): the instance's name and database.
+    /// customer's contract folder, and this data): the instance's name, its database and the hosting
+    /// configuration it runs with.
     /// </summary>
     [DataContract]
     [ORMEntity("instance_data")]
@@ -18,6 +19,9 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
 
         [ORMField]
         private string databaseName;
+
+        [ORMField]
+        private string hostingConfigurationId;
 
         [DataMember]
         public string InstanceName
@@ -31,6 +35,13 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
         {
             get { return databaseName; }
             set { databaseName = value; }
+        }
+
+        [DataMember]
+        public string HostingConfigurationId
+        {
+            get { return hostingConfigurationId; }
+            set { hostingConfigurationId = value; }
         }
 
         public static InstanceData GetByName(string instanceName)

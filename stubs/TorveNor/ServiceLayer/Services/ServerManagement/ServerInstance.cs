@@ -35,6 +35,12 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
         [DataMember]
         public string StatusComment { get; set; }
 
+        /// <summary>The folder the assignment is kept in: its instance's folder, whose id is the instance's id.</summary>
+        public string EntityFolderID
+        {
+            get { return InstanceID; }
+        }
+
         /// <summary>The server the instance is assigned to (its name).</summary>
         public string Server
         {
