@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.ServiceModel;
 using Decisions.Repository.Data;
+using Decisions.RepositoryClient.Service;
 using NUnit.Framework;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
@@ -64,17 +65,19 @@ namespace Decisions.Repository.Tests
         {
             Tuple<Folder, TestNote> content = RepositoryFixture.NewFolderWithNote(designsFolderId, "Orders", "ship on Friday");
             Folder folder = content.Item1;
+            // The module's service as the portal's screens reach it: hosted, through 005's client.
+            RepositoryClientServiceClient service = new RepositoryClientServiceClient();
             ClientActionFactory factory = new ClientActionFactory();
             Assert.That(factory.GetActions(designerContext, new EntityActionType[0], folder, folder.FolderID).Select(a => a.Name),
                 Is.EqualTo(new[] { "Checkout", "Checkout from user repository" }));
             Assert.That(factory.GetActions(designerContext, new EntityActionType[0], content.Item2, content.Item2.Id).Select(a => a.Name),
                 Is.EqualTo(new[] { "Add to Repository" }));
-            FolderData module = ClientService.Instance.CreateBaseModule(designerContext, "Client Module " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            FolderData module = service.CreateBaseModule(designerContext, "Client Module " + Guid.NewGuid().ToString("N").Substring(0, 6));
 
-            CheckinObjectInfo[] toCheckin = ClientService.Instance.GetCheckinItemObjectInfo(designerContext, folder.FolderID, false);
+            CheckinObjectInfo[] toCheckin = service.GetCheckinItemObjectInfo(designerContext, folder.FolderID, false);
             Assert.That(toCheckin.Select(i => i.EntityID), Is.EqualTo(new[] { folder.FolderID, content.Item2.Id }));
             Assert.That(toCheckin.All(i => i.IsNew), Is.True);
-            ClientService.Instance.CheckinLocalItemsInSession(designerContext, toCheckin.Select(i => i.EntityID).ToArray(), module.FullPath, false, ItemState.Development, null, "first check-in");
+            service.CheckinLocalItemsInSession(designerContext, toCheckin.Select(i => i.EntityID).ToArray(), module.FullPath, false, ItemState.Development, null, "first check-in");
 
             Assert.That(factory.GetActions(designerContext, new EntityActionType[0], content.Item2, content.Item2.Id).Select(a => a.Name),
                 Is.EqualTo(new[] { "Checkin", "View Info" }));
@@ -83,22 +86,22 @@ namespace Decisions.Repository.Tests
             Assert.That(stored.All(s => s.State == "Development" && s.Tags.SequenceEqual(new[] { "0.0" })), Is.True);
 
             FolderService.Instance.Delete(new SystemUserContext(), folder.FolderID);
-            CheckoutObjectInfo[] toCheckout = ClientService.Instance.GetCheckoutObjectsInfo(designerContext, module.FullPath, null, null, new[] { ItemState.Development }, true);
+            CheckoutObjectInfo[] toCheckout = service.GetCheckoutObjectsInfo(designerContext, module.FullPath, null, null, new[] { ItemState.Development }, true);
             CheckoutObjectInfo folderInfo = toCheckout.Single();
             Assert.That(folderInfo.EntityId, Is.EqualTo(folder.FolderID));
             Assert.That(folderInfo.ParentFolderMissing, Is.False);
             CheckoutObjectInfo noteInfo = folderInfo.FolderContents.Single();
             Assert.That(noteInfo.EntityId, Is.EqualTo(content.Item2.Id));
-            ClientService.Instance.CheckoutRepositoryItem(designerContext, folderInfo.Item.Id, designsFolderId);
-            ClientService.Instance.CheckoutRepositoryItem(designerContext, noteInfo.Item.Id, folder.FolderID);
+            service.CheckoutRepositoryItem(designerContext, folderInfo.Item.Id, designsFolderId);
+            service.CheckoutRepositoryItem(designerContext, noteInfo.Item.Id, folder.FolderID);
 
             Folder back = FolderService.Instance.GetByID(designerContext, folder.FolderID);
             Assert.That(back.EntityFolderID, Is.EqualTo(designsFolderId));
             TestNote note = back.GetEntitiesOfType<TestNote>().Single();
             Assert.That(note.Id, Is.EqualTo(content.Item2.Id));
             Assert.That(note.Text, Is.EqualTo("ship on Friday"));
-            Assert.That(ClientService.Instance.IsLocalEntityFromRepository(designerContext, note.Id), Is.True);
-            Assert.That(ClientService.Instance.GetCheckinItemObjectInfo(designerContext, folder.FolderID, true), Is.Empty, "nothing changed since the checkout");
+            Assert.That(service.IsLocalEntityFromRepository(designerContext, note.Id), Is.True);
+            Assert.That(service.GetCheckinItemObjectInfo(designerContext, folder.FolderID, true), Is.Empty, "nothing changed since the checkout");
         }
 
         [Test]
