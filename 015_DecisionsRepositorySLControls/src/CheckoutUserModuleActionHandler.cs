@@ -1,5 +1,5 @@
 using Decisions.Repository.Data;
-using Decisions.Repository.SL.Services;
+using Decisions.RepositoryClient.Service;
 using Decisions.Silverlight.UI;
 
 namespace Decisions.Repository.SL
@@ -12,7 +12,7 @@ namespace Decisions.Repository.SL
     {
         protected override string GetRepositoryAreaId()
         {
-            FolderData myRepository = RepositoryService.GetMyRepository(SilverServices.Context);
+            FolderData myRepository = new RepositoryClientServiceClient().GetMyRepository(SilverServices.Context);
             return myRepository == null ? null : myRepository.Id;
         }
 

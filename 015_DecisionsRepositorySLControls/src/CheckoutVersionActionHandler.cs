@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Decisions.Repository.Data;
 using Decisions.Repository.SL.Controls;
-using Decisions.Repository.SL.Services;
+using Decisions.RepositoryClient.Service;
 using Decisions.Silverlight.UI;
 using Decisions.Silverlight.UI.Dialogs;
 using Decisions.Silverlight.UI.LocalServices;
@@ -77,7 +77,7 @@ namespace Decisions.Repository.SL
         {
             try
             {
-                CheckoutObjectInfo[] infos = RepositoryService.GetCheckoutObjectsInfo(SilverServices.Context, modulePath, areas, version, new[] { state }, includeSubmodules) ?? new CheckoutObjectInfo[0];
+                CheckoutObjectInfo[] infos = new RepositoryClientServiceClient().GetCheckoutObjectsInfo(SilverServices.Context, modulePath, areas, version, new[] { state }, includeSubmodules) ?? new CheckoutObjectInfo[0];
                 foreach (CheckoutObjectInfo info in infos)
                     Checkout(info, destinationFolderId);
                 NotificationBusRepository.GetBus(KnownNotificationBuses.FolderNotificationBus).Send(new FolderChangedMessage { FolderId = destinationFolderId });
@@ -98,7 +98,7 @@ namespace Decisions.Repository.SL
         private static void Checkout(CheckoutObjectInfo info, string destinationFolderId)
         {
             if (info.Item != null)
-                RepositoryService.CheckoutRepositoryItem(SilverServices.Context, info.Item.Id, destinationFolderId);
+                new RepositoryClientServiceClient().CheckoutRepositoryItem(SilverServices.Context, info.Item.Id, destinationFolderId);
             foreach (CheckoutObjectInfo content in info.FolderContents ?? new CheckoutObjectInfo[0])
                 Checkout(content, info.EntityId);
         }

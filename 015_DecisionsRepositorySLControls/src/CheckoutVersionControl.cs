@@ -9,7 +9,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 using TorveNor.SL;
 using Decisions.Repository.Data;
-using Decisions.Repository.SL.Services;
+using Decisions.RepositoryClient.Service;
 using Decisions.Silverlight.UI;
 
 namespace Decisions.Repository.SL.Controls
@@ -44,7 +44,7 @@ namespace Decisions.Repository.SL.Controls
             SilverDispatcher.StartThread(() =>
             {
                 List<string> paths = new List<string>();
-                var arr = Decisions.Repository.SL.Services.RepositoryService.GetModules(SilverServices.Context,
+                var arr = new RepositoryClientServiceClient().GetModules(SilverServices.Context,
                     repositoryAreaId);
                 // list starts with the top-level modules, and GetSubPath appends every descendant
                 // to it, so ModulesData ends up holding the whole tree, not just the roots.
@@ -85,7 +85,7 @@ namespace Decisions.Repository.SL.Controls
         private List<string> GetSubPath(string parentId,List<FolderData> list)
         {
             List<string> result=new List<string>();
-            var all = Decisions.Repository.SL.Services.RepositoryService.GetSubModules(SilverServices.Context, parentId);
+            var all = new RepositoryClientServiceClient().GetSubModules(SilverServices.Context, parentId);
             list.AddRange(all);
             foreach (var item in all)
             {

@@ -1,6 +1,6 @@
 using System;
 using Decisions.Repository.SL.Controls;
-using Decisions.Repository.SL.Services;
+using Decisions.RepositoryClient.Service;
 using Decisions.Silverlight.UI;
 using Decisions.Silverlight.UI.Dialogs;
 using TorveNor.SL;
@@ -19,7 +19,7 @@ namespace Decisions.Repository.SL
         {
             SilverDispatcher.StartSafeThread(() =>
             {
-                if (RepositoryService.UserHasValidCredentialsForRepository(SilverServices.Context))
+                if (new RepositoryClientServiceClient().UserHasValidCredentialsForRepository(SilverServices.Context))
                     SilverDispatcher.Send(then);
                 else
                     SilverDispatcher.Send(() => Ask(then));
@@ -40,7 +40,7 @@ namespace Decisions.Repository.SL
                 bool store = control.chkStore.IsChecked == true;
                 SilverDispatcher.StartSafeThread(() =>
                 {
-                    RepositoryService.UpdateUserCredentials(SilverServices.Context, userName, password, store);
+                    new RepositoryClientServiceClient().UpdateUserCredentials(SilverServices.Context, userName, password, store);
                     Ensure(then);
                 });
             };
