@@ -68,10 +68,10 @@ namespace Decisions.Repository.Tests
             // The module's service as the portal's screens reach it: hosted, through 005's client.
             RepositoryClientServiceClient service = new RepositoryClientServiceClient();
             ClientActionFactory factory = new ClientActionFactory();
-            Assert.That(factory.GetActions(designerContext, new EntityActionType[0], folder, folder.FolderID).Select(a => a.Name),
-                Is.EqualTo(new[] { "Checkout", "Checkout from user repository" }));
-            Assert.That(factory.GetActions(designerContext, new EntityActionType[0], content.Item2, content.Item2.Id).Select(a => a.Name),
-                Is.EqualTo(new[] { "Add to Repository" }));
+            Assert.That(factory.GetActions(designerContext, new EntityActionType[0], folder, folder.FolderID).Select(RepositoryFixture.HandlerOf),
+                Is.EqualTo(new[] { "Decisions.Repository.SL.CheckoutVersionActionHandler", "Decisions.Repository.SL.CheckoutUserModuleActionHandler" }));
+            Assert.That(factory.GetActions(designerContext, new EntityActionType[0], content.Item2, content.Item2.Id).Select(RepositoryFixture.HandlerOf),
+                Is.EqualTo(new[] { "Decisions.Repository.SL.AddToRepositoryActionHandler" }));
             FolderData module = service.CreateBaseModule(designerContext, "Client Module " + Guid.NewGuid().ToString("N").Substring(0, 6));
 
             CheckinObjectInfo[] toCheckin = service.GetCheckinItemObjectInfo(designerContext, folder.FolderID, false);
@@ -79,8 +79,8 @@ namespace Decisions.Repository.Tests
             Assert.That(toCheckin.All(i => i.IsNew), Is.True);
             service.CheckinLocalItemsInSession(designerContext, toCheckin.Select(i => i.EntityID).ToArray(), module.FullPath, false, ItemState.Development, null, "first check-in");
 
-            Assert.That(factory.GetActions(designerContext, new EntityActionType[0], content.Item2, content.Item2.Id).Select(a => a.Name),
-                Is.EqualTo(new[] { "Checkin", "View Info" }));
+            Assert.That(factory.GetActions(designerContext, new EntityActionType[0], content.Item2, content.Item2.Id).Select(RepositoryFixture.HandlerOf),
+                Is.EqualTo(new[] { "Decisions.Repository.SL.CheckinActionHandler", "Decisions.Repository.SL.ViewRepositoryEntityInfoActionHandler" }));
             RepositoryItemReturn[] stored = new RepositoryServiceClient().ListItemsInModule(RepositoryFixture.Credentials(repositoryUser, Password), module.Id, false);
             Assert.That(stored.Select(s => s.EntityId), Is.EquivalentTo(new[] { folder.FolderID, content.Item2.Id }));
             Assert.That(stored.All(s => s.State == "Development" && s.Tags.SequenceEqual(new[] { "0.0" })), Is.True);

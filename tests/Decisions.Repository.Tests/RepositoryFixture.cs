@@ -117,6 +117,12 @@ namespace Decisions.Repository.Tests
             return Tuple.Create(FolderService.Instance.GetByID(system, folderId), note);
         }
 
+        /// <summary>The client-side handler that runs the action, found as the portal's action runner finds it.</summary>
+        public static string HandlerOf(TorveNor.ServiceLayer.Actions.BaseActionType action)
+        {
+            return Decisions.Silverlight.UI.Actions.ActionRunner.GetHandlerType(action).FullName;
+        }
+
         /// <summary>Waits until the condition holds (at most 30 seconds).</summary>
         public static void WaitFor(Func<bool> condition, string what)
         {

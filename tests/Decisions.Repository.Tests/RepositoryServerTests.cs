@@ -9,6 +9,8 @@ using NUnit.Framework;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Services.Accounts;
+using TorveNor.ServiceLayer.Services.Folder;
+using TorveNor.ServiceLayer.Services.ImportExport;
 using TorveNor.ServiceLayer.Utilities;
 using Server = Decisions.Repository.Service;
 
@@ -225,6 +227,37 @@ namespace Decisions.Repository.Tests
             client.SendRepositoryEntityChangedNotification(adminContext, admin.EmailAddress, entityId, item.Id, "someone@example.com", DateTime.Now);
             CheckedOutItemsDatasource modified = new CheckedOutItemsDatasource { FolderId = module.Id, ShowOnlyRemoteModified = true };
             Assert.That(modified.GetData().Rows.Cast<DataRow>().Single()["remote_modified_by_email"], Is.EqualTo("someone@example.com"));
+        }
+
+        [Test]
+        public void The_servers_actions_name_the_portals_handlers_and_Export_Module_exports_the_modules_latest_revisions()
+        {
+            SystemUserContext system = new SystemUserContext();
+            string designs = FolderService.Instance.CreateRootFolder(system, null, "Server designs " + Guid.NewGuid().ToString("N").Substring(0, 6), null);
+            FolderService.Instance.SetAccountPermission(system, designs, admin.AccountID, FolderPermission.AllPermissions);
+            TestNote note = RepositoryFixture.NewFolderWithNote(designs, "Invoices", "due in May").Item2;
+            Server.Actions.RepositoryActionFactory factory = new Server.Actions.RepositoryActionFactory();
+            Assert.That(factory.GetActions(adminContext, new EntityActionType[0], note, note.Id).Select(RepositoryFixture.HandlerOf),
+                Is.EqualTo(new[] { "Decisions.Repository.SL.AddToRepositoryActionHandler" }));
+            FolderData module = NewModule();
+            CheckIn(adminContext, module, note.Id, Encoding.UTF8.GetString(EntitySerializer.Serialize(new object[] { note })), ItemState.Development);
+            note.Text = "due in June";
+            RepositoryItemInfo latest = ItemOf(CheckIn(adminContext, module, note.Id, Encoding.UTF8.GetString(EntitySerializer.Serialize(new object[] { note })), ItemState.Development, true));
+            Assert.That(factory.GetActions(adminContext, new EntityActionType[0], note, note.Id).Select(RepositoryFixture.HandlerOf),
+                Is.EqualTo(new[] { "Decisions.Repository.SL.CheckinActionHandler", "Decisions.Repository.SL.ViewRepositoryEntityInfoActionHandler" }));
+            Assert.That(factory.GetActions(adminContext, new EntityActionType[0], FolderService.Instance.GetByID(system, designs), designs).Select(RepositoryFixture.HandlerOf),
+                Does.Contain("Decisions.Repository.SL.CheckoutVersionActionHandler").And.Contain("Decisions.Repository.SL.CheckoutUserModuleActionHandler"));
+
+            // What ExportRepositoryModuleActionHandler asks of the server for the module's "Export Module".
+            Server.Actions.ExportRepositoryModuleAction export = new Server.Data.RepositoryModuleFolderBehavior()
+                .GetFolderActions(FolderService.Instance.GetByID(system, module.Id), new BaseActionType[0], new EntityActionType[0])
+                .OfType<Server.Actions.ExportRepositoryModuleAction>().Single();
+            Assert.That(RepositoryFixture.HandlerOf(export), Is.EqualTo("Decisions.Repository.SL.ExportRepositoryModuleActionHandler"));
+            string[] latestRevisions = client.ListItemsInModule(adminContext, export.ModuleId, true).Select(i => i.Versions.OrderByDescending(v => v.Revision).First().Id).ToArray();
+            Assert.That(latestRevisions, Is.EqualTo(new[] { latest.Id }));
+            TorveNor.Data.DataTypes.FileData file = client.ExportItems(adminContext, latestRevisions);
+            Assert.That(file.FileName, Does.EndWith(".decObj"));
+            Assert.That(EntitySerializer.Deserialize(file.Contents).OfType<TestNote>().Select(n => n.Text), Is.EqualTo(new[] { "due in June" }));
         }
 
         /// <summary>Runs a report source as the platform's report does: the source shapes the select, which runs on the database.</summary>
