@@ -187,6 +187,17 @@ namespace TorveNor.Data.ORMapper
 
         public List<JoinDefinition> JoinList { get; set; }
 
+        /// <summary>The fields listed for the select's primary and joined tables.</summary>
+        public FieldDefinition[] AllFields
+        {
+            get
+            {
+                List<TableDefinition> tables = new List<TableDefinition> { PrimaryTable };
+                tables.AddRange(JoinList.Select(j => j.Table));
+                return tables.Where(t => t != null && t.Fields != null).SelectMany(t => t.Fields).ToArray();
+            }
+        }
+
         /// <summary>Whether one of the select's tables has the column (added by issue 7).</summary>
         public bool TablesExistWithField(string fieldName)
         {

@@ -180,5 +180,15 @@ namespace TorveNor.Data.ORMapper
         {
             return GetCount(typeof(T), whereConditions);
         }
+
+        public long GetCount(bool useCache)
+        {
+            return GetCount(typeof(T));
+        }
+
+        /// <summary>The stand-in keeps no copies of stored entities (each fetch reads the database), so there is nothing to clear.</summary>
+        public void ClearCache()
+        {
+        }
     }
 }

@@ -165,7 +165,7 @@ namespace TorveNor.Design.Flow
         }
 
         /// <summary>Starts the stored flow with this id on these inputs and returns its tracking id.</summary>
-        public static string Start(string flowId, TorveNor.ServiceLayer.Services.ContextData.DataPair[] data)
+        public static string Start(string flowId, params TorveNor.ServiceLayer.Services.ContextData.DataPair[] data)
         {
             return Start(StoredFlow(flowId), new FlowStateData(data));
         }
@@ -256,7 +256,7 @@ namespace TorveNor.Design.Flow
         }
 
         /// <summary>Runs the stored flow with this id on these inputs; it must complete at once (issue 18).</summary>
-        public static FlowCompletedInstruction StartSyncFlow(string flowId, TorveNor.ServiceLayer.Services.ContextData.DataPair[] data = null)
+        public static FlowCompletedInstruction StartSyncFlow(string flowId, params TorveNor.ServiceLayer.Services.ContextData.DataPair[] data)
         {
             return StartSyncFlow(StoredFlow(flowId), new FlowStateData(data));
         }

@@ -17,7 +17,7 @@ namespace TorveNor.Design.Flow
         {
         }
 
-        public FlowStateData(DataPair[] pairs)
+        public FlowStateData(params DataPair[] pairs)
         {
             foreach (DataPair pair in pairs ?? new DataPair[0])
             {

@@ -14,6 +14,15 @@ namespace TorveNor.Design.Report
     {
         public abstract object[] GetObjectsForReport();
 
+        /// <summary>The source's name, as report designers see it.</summary>
+        public string Name { get; set; }
+
+        /// <summary>Whether the source is offered for the report: by default, always.</summary>
+        public virtual bool Applies(ReportDefinition definition)
+        {
+            return true;
+        }
+
         /// <summary>Whether properties that hold other objects are shown by their own properties.</summary>
         public virtual bool FlattenRelatedObjects
         {

@@ -43,6 +43,12 @@ namespace TorveNor.Design.Report.Service
             return RunReport(new SystemUserContext(), reportKey.ReportId, null);
         }
 
+        /// <summary>Drops the unsaved edits of the report open in the context: this viewer runs the stored report each time and keeps none.</summary>
+        public void DiscardChanges(AbstractUserContext userContext, string reportContextId)
+        {
+            AccountService.Instance.CheckUserContext(userContext);
+        }
+
         /// <summary>The report's shared key (for its feed), made on first ask.</summary>
         public string GetReportKey(AbstractUserContext userContext, string reportId)
         {

@@ -13,6 +13,11 @@ namespace TorveNor.ServiceLayer.Actions.Common
             Url = url;
         }
 
+        public OpenUrlAction(string name, string description, string url)
+            : this(name, description, null, url)
+        {
+        }
+
         public OpenUrlAction(string name, string description, string category, string url, bool relativeToBaseUrl, bool openInNewWindow, int height, int width, bool hasChrome)
             : this(name, description, category, url)
         {

@@ -24,5 +24,8 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
         public string FlowId { get; private set; }
 
         public string Title { get; private set; }
+
+        /// <summary>Whether the flow gets the id of the entity the action is run on as its input.</summary>
+        public bool PassEntityIdAsInput { get; set; }
     }
 }

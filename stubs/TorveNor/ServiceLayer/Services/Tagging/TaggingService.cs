@@ -30,5 +30,14 @@ namespace TorveNor.ServiceLayer.Services.Tagging
         {
             return GetTagsForEntity(entityId, entityTypeName);
         }
+
+        /// <summary>Takes the tag off the entity.</summary>
+        public void RemoveTag(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName, string tag)
+        {
+            new ORM<EntityTag>().Delete(
+                new FieldWhereCondition("entity_id", QueryMatchType.Equals, entityId),
+                new FieldWhereCondition("entity_type_name", QueryMatchType.Equals, entityTypeName),
+                new FieldWhereCondition("tag", QueryMatchType.Equals, tag));
+        }
     }
 }

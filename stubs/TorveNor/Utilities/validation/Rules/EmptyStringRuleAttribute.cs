@@ -16,6 +16,15 @@ namespace TorveNor.Utilities.validation.Rules
             Message = message;
         }
 
+        public EmptyStringRuleAttribute(string message, BreakLevel breakLevel)
+            : this(message)
+        {
+            BreakLevel = breakLevel;
+        }
+
         public string Message { get; private set; }
+
+        /// <summary>How serious an empty value is.</summary>
+        public BreakLevel BreakLevel { get; private set; }
     }
 }

@@ -29,6 +29,13 @@ namespace TorveNor.Design.Report.Service.ORMFilters
             statement.PrimaryTable = new CompositeSelectStatement.TableDefinition(TableName);
         }
 
+        /// <summary>Whether this source's filter applies to the select: it reads the entity's table.</summary>
+        public virtual bool FilterApplies(CompositeSelectStatement statement)
+        {
+            return statement != null && ((statement.PrimaryTable != null && statement.PrimaryTable.TableName == TableName)
+                || statement.JoinList.Any(j => j.Table != null && j.Table.TableName == TableName));
+        }
+
         /// <summary>The stored columns of the entity type.</summary>
         public virtual ReportFieldData[] ReportFields
         {
