@@ -535,7 +535,7 @@ namespace JaltaTec.UnitTests.Web
             });
         }
 
-        public virtual void WaitForPortalSpinner(TimeSpan timeOut)
+        public virtual void WaitForPortalSpinner(TimeSpan? timeOut = null)
         {
             DoSafeFromStaling(() =>
             {

@@ -65,7 +65,7 @@ namespace JaltaTec.UnitTests.Web
         }
 
         /// <summary>Fails unless exactly <paramref name="expectedCount"/> elements match.</summary>
-        public static void CheckLengthOfTheElement(WebDriverWait waitableDriver, string selector, int expectedCount, string failMessage)
+        public static void CheckLengthOfTheElement(this WebDriverWait waitableDriver, string selector, int expectedCount, string failMessage)
         {
             bool matched = waitableDriver.UntilWithoutTimeout(d => Count(d, selector) == expectedCount);
             FrameworkUnitTestAssertion.Assert(matched, failMessage);
@@ -147,7 +147,7 @@ namespace JaltaTec.UnitTests.Web
         }
 
         /// <summary>Clicks the element through script (works where an overlay would take a real click).</summary>
-        public static void ExecuteClickEvent(IWebElement element, RemoteWebDriver driver)
+        public static void ExecuteClickEvent(this IWebElement element, RemoteWebDriver driver)
         {
             driver.ExecuteScript("arguments[0].click();", element);
         }

@@ -11,6 +11,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         Underline,
         Off,
         Dashed,
+        TopOnly,
     }
 
     /// <summary>
