@@ -27,7 +27,7 @@ namespace JaltaTec.UnitTests.Web
         private const string SIMPLEFLOW_ENTITY_ID = "7acfb954-a861-11e4-9f9e-005056c00008";
         private const string TAGS_FLOW_SEARCH = ".designerItem[entityid='" + ELEMENT_REGISTRATION_TAGS_FLOW_ID + "']";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

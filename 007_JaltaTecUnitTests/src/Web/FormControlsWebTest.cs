@@ -23,7 +23,7 @@ namespace JaltaTec.UnitTests.Web
     public class FormControlsWebTest
     {
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // The fixture stops here if Selenium is not configured, so no test in it starts a

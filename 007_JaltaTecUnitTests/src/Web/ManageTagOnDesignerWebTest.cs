@@ -19,7 +19,7 @@ namespace JaltaTec.UnitTests.Web
     [FrameworkUnitTestCategory("Smoke Test")]
     class ManageTagOnDesignerWebTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using TorveNor;
 using TorveNor.Design.Report;
-using TorveNor.ServiceLayer.Services.Cache;
 using TorveNor.Utilities.FrameworkUnitTests;
 using TorveNor.ServiceLayer.Utilities;
 

@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls
         /// Selenium must be configured before any test in this fixture runs. The check runs once
         /// for the whole fixture.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
     [TestFixture]
     public class ReportingRunTimeEditorWebTests
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

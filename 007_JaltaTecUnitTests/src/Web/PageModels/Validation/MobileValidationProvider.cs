@@ -1,11 +1,9 @@
 using OpenQA.Selenium;
-using OpenQA.Selenium.DevTools;
 using OpenQA.Selenium.Interactions;
 using JaltaTec.UnitTests.Web.Extenders;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static JaltaTec.UnitTests.Web.PageModels.Controls.LayoutControl;
 using JaltaTec.UnitTests.Web.Utils;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 using TorveNor.Utilities.FrameworkUnitTests;

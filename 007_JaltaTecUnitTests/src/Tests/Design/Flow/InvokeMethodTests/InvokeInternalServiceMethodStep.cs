@@ -1,13 +1,9 @@
 using System;
 using TorveNor.Utilities.FrameworkUnitTests;
 using TorveNor;
-using TorveNor.ServiceLayer.Administration.Security;
 using TorveNor.ServiceLayer.Utilities;
-using Decisions.SystemAdmin;
 using TorveNor.ServiceLayer;
-using TorveNor.ServiceLayer.Actions.Messages;
 using TorveNor.Design.Flow.Service.Execution;
-using TorveNor.Design.Flow.Service.StateManagement;
 
 namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
 {

@@ -42,7 +42,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.File_Handling
         public string GetDownloadButtonText()
         {
             var elementWithButtonText = fileElement.FindElementSafe(By.ClassName("downloadFileAction"));
-            return buttonType == DownloadButtonTypes.input ? elementWithButtonText.GetAttribute("value") : elementWithButtonText.Text;
+            return buttonType == ButtonType.Button ? elementWithButtonText.GetAttribute("value") : elementWithButtonText.Text;
         }
 
         public string ZipLinkText => ZipLink.Text;

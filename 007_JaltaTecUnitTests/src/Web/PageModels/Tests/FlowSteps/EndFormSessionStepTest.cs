@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.FlowSteps
 	[TestFixture]
 	public class EndFormSessionStepTest
 	{
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init()
 		{
 			// Every test here drives a browser, so the fixture checks once that Selenium is

@@ -22,7 +22,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Mobile_Portal
 
     public class MobileSilverComboTest
     {
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // This runs once for the fixture and checks that Selenium is configured before any

@@ -1,6 +1,5 @@
 using System.Linq;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.Modals;
 using JaltaTec.UnitTests.Web.PageModels.PageControls;
 using TorveNor.Design.ConfigurationStorage.Attributes;
 using TorveNor.Utilities.FrameworkUnitTests;
@@ -22,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls
         /// Runs once before any test in the fixture, so the Selenium check is not repeated per
         /// test.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report
 		/// This runs once before any test in the fixture, so the tests stop early if Selenium is
 		/// not configured.
 		/// </summary>
-		[TestFixtureSetUp]
+		[OneTimeSetUp]
 		public void Init () 
 		{
 			//// This line will gets executed first

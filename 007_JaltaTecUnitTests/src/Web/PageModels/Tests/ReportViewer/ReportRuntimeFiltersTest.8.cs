@@ -15,19 +15,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
     /// </summary>
     [FrameworkUnitTestCategory("Page Controls", "Page Reports")]
     [TestFixture]
-    public class ReportRuntimeFiltersTest
+    public partial class ReportRuntimeFiltersTest
     {
-        /// <summary>
-        /// Folder that holds the pages used by every test in this fixture. Each HomePage is opened
-        /// inside it.
-        /// </summary>
-        private const string RUNTIME_FILTER_FOLDER_ID = "d14e2793-3f1a-11e8-9bd3-902b34bb47a3";
-        private const string LIST_PAGE = "List";
-        /// <summary>
-        /// Component on the list page whose grid lists the reports. The flow test picks its report
-        /// from this component.
-        /// </summary>
-        private const string GRID_VIEW_COMPONENT_ID = "aa22f024-79f0-4fad-b1bf-7d6771f6dba9";
         [Test]
         public void DistinctListFilterTest()
         {

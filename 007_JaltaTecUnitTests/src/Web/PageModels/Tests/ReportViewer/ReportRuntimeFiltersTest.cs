@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
     /// </summary>
     [FrameworkUnitTestCategory("Page Controls", "Page Reports")]
     [TestFixture]
-    public class ReportRuntimeFiltersTest
+    public partial class ReportRuntimeFiltersTest
     {
         /// <summary>
         /// This folder holds the pages used by these tests. It is passed to HomePage together with
@@ -35,7 +35,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
         /// Runs once per fixture so the tests are skipped before any browser starts when Selenium
         /// is not configured.
         /// </summary>
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // selenium will only run if you have it defined in the unit tests app config file.

@@ -11,9 +11,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer {
 
     [TestFixture]
     [FrameworkUnitTestCategory("Page Controls", "Page Reports")]
-    public class ReportViewerTest
+    public partial class ReportViewerTest
     {
-        private const string CSV_EXCEL_DATASOURCE_FOLDER_ID = "216ded52-bd66-11e8-b122-e0d55e9239a6";
 
         [Test]
         public void SelectionBusForCustomDataSource()

@@ -7,20 +7,14 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 using JaltaTec.UnitTests.Web.PageModels.PageControls.Flows;
-using JaltaTec.UnitTests.Web.PageModels.PageControls.Grids;
-using Decisions.UnitTestFramework;
 using JaltaTec.UnitTests;
-using WebDriverWrapper.Actions;
-using WebDriverWrapper.CustomSelenium;
-using WebDriverWrapper;
-using WebDriverWrapper.Utility;
 using TorveNor.Utilities.FrameworkUnitTests;
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
 {
     [FrameworkUnitTestCategory("Page Controls", "Page Reports")]
     [NUnit.Framework.TestFixture]
-    public class ReportViewerTest
+    public partial class ReportViewerTest
     {
         [NUnit.Framework.Test]
         public void SelectionBusTestWithPagination()

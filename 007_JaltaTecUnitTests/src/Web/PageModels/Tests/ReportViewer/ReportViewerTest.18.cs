@@ -22,7 +22,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
 {
     [FrameworkUnitTestCategory(new [] { "Page Controls", "Page Reports" })]
     [TestFixture]
-    public class ReportViewerTest 
+    public partial class ReportViewerTest 
     {
         // Checks that a folder-and-key refresh event for a user reaches this viewer only when the
         // event's user matches the signed-in account. The event flows run in a fixed order: key

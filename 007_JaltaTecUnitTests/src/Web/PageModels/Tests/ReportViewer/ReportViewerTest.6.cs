@@ -5,7 +5,6 @@ using System.Linq;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Accounts;
-using TorveNor.ServiceLayer.Services.ContentRepository;
 using TorveNor.ServiceLayer.Utilities;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using JaltaTec.UnitTests.Web.PageModels.Tests.Report;
@@ -19,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
 {
     [FrameworkUnitTestCategory("Page Controls", "Page Reports")]
     [TestFixture]
-    public class ReportViewerTest
+    public partial class ReportViewerTest
     {
         [Test]
         public void SaveReportTest()

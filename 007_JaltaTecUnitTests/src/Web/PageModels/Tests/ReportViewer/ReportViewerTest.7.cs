@@ -6,16 +6,14 @@ using JaltaTec.UnitTests.Web.PageModels.Report;
 using JaltaTec.UnitTests.Web.PageModels.Tests.Report;
 using TorveNor;
 using OpenQA.Selenium;
-using Decisions.Hosting;
 
 
 namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
 {
     [FrameworkUnitTestCategory("Page Controls", "Page Reports")]
     [TestFixture]
-    public class ReportViewerTest
+    public partial class ReportViewerTest
     {
-        private const string CSV_EXCEL_DATASOURCE_FOLDER_ID = "216ded52-bd66-11e8-b122-e0d55e9239a6";
 
         [Test]
         public void AutoSelectFirstRowOnLoadTest()

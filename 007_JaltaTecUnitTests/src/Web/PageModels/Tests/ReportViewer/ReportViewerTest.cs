@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
         /// </summary>
         private const string CSV_EXCEL_DATASOURCE_FOLDER_ID = "216ded52-bd66-11e8-b122-e0d55e9239a6";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once for the fixture so every browser test stops early when Selenium is not set

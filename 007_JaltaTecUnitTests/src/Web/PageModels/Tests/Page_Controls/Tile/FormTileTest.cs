@@ -2,11 +2,8 @@ using System;
 using System.Drawing;
 using System.Linq;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
-using JaltaTec.UnitTests.Web.PageModels.Modals;
 using JaltaTec.UnitTests.Web.PageModels.PageControls;
-using JaltaTec.UnitTests.Web.PageModels.PageControls.Anchors;
 using JaltaTec.UnitTests.Web.PageModels.PageControls.Tiles;
-using JaltaTec.UnitTests.Web.PageModels.PageControls.Tree;
 using JaltaTec.UnitTests.Web.PageModels.Report;
 using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow;
@@ -31,7 +28,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Tile
         /// </summary>
         private const string FORM_TILE_FOLDER_ID = "b7eb435f-7858-11e8-9e84-902b34b80ee3";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();

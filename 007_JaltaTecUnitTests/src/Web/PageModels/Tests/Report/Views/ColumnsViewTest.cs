@@ -23,7 +23,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
         /// </summary>
         private const string FOLDERID = "daa84f63-22da-11e9-b15f-e0d55e9239a6";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Stops the fixture before any test when Selenium is not set up, instead of letting

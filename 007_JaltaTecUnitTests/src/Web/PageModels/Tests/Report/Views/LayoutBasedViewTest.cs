@@ -27,7 +27,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
         /// </summary>
         private const string FOLDERID = "14cc8395-5f21-11e8-9bfa-902b34b816c8";
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Runs once before the fixture so that no test starts without a configured Selenium

@@ -28,7 +28,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
         const string FOLDERID = "e471f01a-4c74-11e8-9bef-902b34b816c8";
 
 
-        [TestFixtureSetUp]
+        [OneTimeSetUp]
         public void Init()
         {
             // Every test here needs a configured Selenium driver. This check runs once for the
