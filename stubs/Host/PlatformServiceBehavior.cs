@@ -25,6 +25,9 @@ namespace TorveNor.Host
             foreach (ChannelDispatcher channel in serviceHostBase.ChannelDispatchers.OfType<ChannelDispatcher>())
             {
                 channel.ErrorHandlers.Add(this);
+                // The dispatcher waits for the next call on the thread that accepted the channel
+                // (one of its own, OwnThreadAcceptBindingElement), not on a thread-pool worker.
+                channel.ReceiveSynchronously = true;
                 foreach (EndpointDispatcher endpoint in channel.Endpoints)
                 {
                     ServiceEndpoint described = serviceDescription.Endpoints.FirstOrDefault(e => e.Contract.Name == endpoint.ContractName && e.Contract.Namespace == endpoint.ContractNamespace);
