@@ -42,6 +42,14 @@ namespace Decisions.SAML.Tests
         }
 
         [Test]
+        public void The_identity_providers_are_read_back_with_the_stored_settings()
+        {
+            // As a new process reads them: the stored row, whose providers are found by its key.
+            var stored = new TorveNor.Data.ORMapper.ORM<server::Decisions.SAML.SAMLSettings>().Fetch().Single();
+            Assert.That(stored.IdentityProviders.Select(p => p.Id), Is.EqualTo(new[] { SAMLFixture.Provider.Id }));
+        }
+
+        [Test]
         public void Requests_the_service_does_not_know_are_refused()
         {
             Assert.Throws<FaultException<FrameworkFault>>(() => new SAMLLoginServiceClient().GetAuthRequestUrl("_unknown"));

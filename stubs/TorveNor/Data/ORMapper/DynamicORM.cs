@@ -517,12 +517,36 @@ namespace TorveNor.Data.ORMapper
                     continue;
                 foreach (object item in items.Where(i => i != null))
                 {
-                    ORMColumnInfo ownerColumn = ORMTypeInfo.Get(item.GetType()).FindColumn(relationship.ColumnName);
+                    ORMTypeInfo itemInfo = ORMTypeInfo.Get(item.GetType());
+                    ORMColumnInfo ownerColumn = itemInfo.FindColumn(relationship.ColumnName);
                     if (ownerColumn != null)
                         ownerColumn.SetValue(item, ORMTypeInfo.DefaultFromDatabase(relationship.OwnerKey, ownerColumn.MemberType));
                     StoreEntity(item);
+                    if (ownerColumn == null && itemInfo.Key != null)
+                    {
+                        // An item type with no field for the owner's key keeps it in a column of its table all the same.
+                        driver.EnsureColumn(itemInfo, relationship.ColumnName);
+                        SqlBuildContext context = new SqlBuildContext(itemInfo);
+                        driver.ExecuteNonQuery("UPDATE " + SqlBuildContext.QuoteName(itemInfo.TableName) + " SET " + SqlBuildContext.QuoteName(relationship.ColumnName) + " = " + context.AddParameter(relationship.OwnerKey)
+                            + " WHERE " + SqlBuildContext.QuoteName(itemInfo.Key.Name) + " = " + context.AddParameter(itemInfo.Key.ToDatabase(itemInfo.Key.GetValue(item))), context.Parameters);
+                    }
                 }
             }
+        }
+
+        /// <summary>
+        /// The items of a one-to-many field: those whose column holds the owner's key, a field of
+        /// the item type or else a column that StoreOneToManyItems keeps for it.
+        /// </summary>
+        internal static List<object> FetchOwnedItems(Type itemType, string column, string ownerKey)
+        {
+            foreach (Type concrete in ORMTypeInfo.ConcreteTypesFor(itemType))
+            {
+                ORMTypeInfo info = ORMTypeInfo.Get(concrete);
+                if (info.FindColumn(column) == null && PrepareTable(info, concrete == itemType))
+                    driver.EnsureColumn(info, column);
+            }
+            return FetchObjects(itemType, new WhereCondition[] { new FieldWhereCondition(column, QueryMatchType.Equals, ownerKey) }, 0);
         }
 
         /// <summary>Gives one-to-many fields the owner's key, so that they fetch their items on use.</summary>
@@ -596,8 +620,7 @@ namespace TorveNor.Data.ORMapper
                 IORMOneToManyField relationship = field.GetValue(entity) as IORMOneToManyField;
                 if (relationship == null || !relationship.CascadeDelete || string.IsNullOrEmpty(relationship.OwnerKey))
                     continue;
-                Type itemType = field.FieldType.GetGenericArguments()[0];
-                foreach (object item in FetchObjects(itemType, new WhereCondition[] { new FieldWhereCondition(relationship.ColumnName, QueryMatchType.Equals, relationship.OwnerKey) }, 0))
+                foreach (object item in FetchOwnedItems(field.FieldType.GetGenericArguments()[0], relationship.ColumnName, relationship.OwnerKey))
                     DeleteEntity(item);
             }
         }

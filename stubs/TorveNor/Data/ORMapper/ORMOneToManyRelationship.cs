@@ -38,7 +38,7 @@ namespace TorveNor.Data.ORMapper
         {
             items = string.IsNullOrEmpty(OwnerKey)
                 ? new T[0]
-                : new DynamicORM().Fetch(typeof(T), new FieldWhereCondition(ColumnName, QueryMatchType.Equals, OwnerKey)).Cast<T>().ToArray();
+                : DynamicORM.FetchOwnedItems(typeof(T), ColumnName, OwnerKey).Cast<T>().ToArray();
             return items;
         }
 

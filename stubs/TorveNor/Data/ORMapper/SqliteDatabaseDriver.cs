@@ -166,6 +166,31 @@ namespace TorveNor.Data.ORMapper
             }
         }
 
+        /// <summary>Adds a column that no field of the entity type holds (a one-to-many owner's key) where its table lacks it.</summary>
+        internal void EnsureColumn(ORMTypeInfo info, string column)
+        {
+            EnsureTable(info);
+            lock (dbLock)
+            {
+                SqliteConnection open = OpenPlatform();
+                if (ensuredTables.Contains(info.TableName + "." + column))
+                    return;
+                bool exists = false;
+                using (SqliteCommand command = open.CreateCommand())
+                {
+                    command.CommandText = "PRAGMA table_info(" + SqlBuildContext.QuoteName(info.TableName) + ")";
+                    using (IDataReader reader = command.ExecuteReader())
+                    {
+                        while (reader.Read())
+                            exists |= string.Equals(Convert.ToString(reader["name"]), column, StringComparison.OrdinalIgnoreCase);
+                    }
+                }
+                if (!exists)
+                    Execute(open, "ALTER TABLE " + SqlBuildContext.QuoteName(info.TableName) + " ADD COLUMN " + SqlBuildContext.QuoteName(column) + " TEXT", null);
+                ensuredTables.Add(info.TableName + "." + column);
+            }
+        }
+
         /// <summary>Whether the table of an entity type is there (without making it).</summary>
         internal bool TableExists(ORMTypeInfo info)
         {
