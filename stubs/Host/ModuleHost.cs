@@ -84,6 +84,15 @@ namespace TorveNor.Host
                     host.Modules.Add(host.StartModule(assembly));
                 }
             }
+            // The types defined at run time (stored code buckets), against the modules loaded.
+            try
+            {
+                TorveNor.ServiceLayer.Services.CodeBucket.CodeBucketHelper.BuildAndCompileAllCodeBuckets();
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("Code buckets not compiled: {0}", e.Message);
+            }
             host.AddFactorySteps();
             host.AddPlatformServices();
             return host;
