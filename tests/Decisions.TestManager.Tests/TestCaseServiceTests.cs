@@ -29,6 +29,16 @@ namespace Decisions.TestManager.Tests
         }
 
         [Test]
+        public void Cases_made_one_after_another_get_numbers_one_after_another()
+        {
+            TestCaseServiceClient client = new TestCaseServiceClient();
+            string set = NewTestSet();
+            string first = client.FetchData(User, client.CreateTestCase(User, set, "First", null, null, "Low", null)).TestCaseNumber;
+            string second = client.FetchData(User, client.CreateTestCase(User, set, "Second", null, null, "Low", null)).TestCaseNumber;
+            Assert.That(int.Parse(second.Substring(2)), Is.EqualTo(int.Parse(first.Substring(2)) + 1), first + ", " + second);
+        }
+
+        [Test]
         public void Cases_are_made_in_a_set_run_in_a_session_and_their_status_is_set_and_listed()
         {
             TestCaseServiceClient client = new TestCaseServiceClient();

@@ -26,7 +26,7 @@ namespace TorveNor.ServiceLayer
 
         public virtual string Create(AbstractUserContext context, string name, string description, string parentFolderID, T data)
         {
-            string folderId = FolderService.Instance.CreateSubFolder(context, null, name, typeof(B).FullName, parentFolderID);
+            string folderId = FolderService.Instance.CreateSubFolder(context, null, name, typeof(B).FullName, parentFolderID, data);
             Folder folder = FolderService.Instance.GetByID(context, folderId);
             if (folder != null && description != null)
             {

@@ -48,6 +48,15 @@ namespace TorveNor.ServiceLayer.Services.Folder
         /// </summary>
         public string CreateSubFolder(AbstractUserContext userContext, string folderId, string folderName, string folderBehaviorType, string parentFolderId)
         {
+            return CreateSubFolder(userContext, folderId, folderName, folderBehaviorType, parentFolderId, null);
+        }
+
+        /// <summary>
+        /// As CreateSubFolder, the folder stored with the extension data given, so that its
+        /// behaviour makes no default data of its own (whose BeforeSave may take a number).
+        /// </summary>
+        internal string CreateSubFolder(AbstractUserContext userContext, string folderId, string folderName, string folderBehaviorType, string parentFolderId, AbstractEntityExtensionData data)
+        {
             if (!string.IsNullOrEmpty(folderId) && orm.Exists(folderId))
                 return folderId;
             if (!string.IsNullOrEmpty(parentFolderId) && !orm.Exists(parentFolderId))
@@ -57,6 +66,8 @@ namespace TorveNor.ServiceLayer.Services.Folder
                 FolderID = string.IsNullOrEmpty(folderId) ? Guid.NewGuid().ToString() : folderId,
                 FolderBehaviorType = folderBehaviorType
             };
+            if (data != null)
+                folder.ExtensionData = data;
             orm.Store(folder);
             AssignBehavior(folder);
             return folder.FolderID;
