@@ -212,12 +212,8 @@ namespace Decisions.AWS.Tests
             WaitFor(() => RecordJobStep.Recorded.Contains("waiting"), "the flow registered for the queue to get its waiting message");
 
             queue.PushMessage("job-2", Encoding.UTF8.GetBytes("build"));
-            Assert.That(queue.MessageCount, Is.EqualTo(1));
-            MessageQueueMessage message = queue.GetMessage("handler", MessageFetchType.NothingLocked, false);
-            Assert.That(message.Id, Is.EqualTo("job-2"));
-            Assert.That(Encoding.UTF8.GetString(message.Payload), Is.EqualTo("build"));
-            queue.CompleteMessageLease("handler", "job-2");
-            Assert.That(queue.MessageCount, Is.EqualTo(0));
+            WaitFor(() => RecordJobStep.Recorded.Contains("build"), "the flow to get a message sent after the sync");
+            WaitFor(() => queue.MessageCount == 0, "the handled message to be deleted");
 
             BusinessRuleException report = Assert.Throws<BusinessRuleException>(() => settings.TestQueues());
             StringAssert.Contains("Jobs has 0 messages.", report.Message);

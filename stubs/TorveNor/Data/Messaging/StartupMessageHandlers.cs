@@ -1,6 +1,7 @@
 // Stand-in for the platform's type TorveNor.Data.Messaging.StartupMessageHandlers.
 using System;
 using System.Linq;
+using System.Threading;
 using TorveNor.Data.ORMapper;
 using TorveNor.Utilities;
 
@@ -8,8 +9,9 @@ namespace TorveNor.Data.Messaging
 {
     /// <summary>
     /// Starts the handlers of the flow registrations on the queues that are fetched by their
-    /// handlers (GetMessageWhenHandlerAdded): each such queue is drained once, on a thread job,
-    /// running the registered flow for each message it gives.
+    /// handlers (GetMessageWhenHandlerAdded): each such queue is read on a thread job for as long
+    /// as it is registered (a sync registers a new one), running the registered flow for each
+    /// message it gives; a flow that fails gives its message back and ends the reading.
     /// </summary>
     public class StartupMessageHandlers
     {
@@ -24,16 +26,22 @@ namespace TorveNor.Data.Messaging
                     continue;
                 string handlerId = Guid.NewGuid().ToString();
                 MessageQueueFlowRegistration current = registration;
-                ThreadJobService.AddToQueue(DateTime.Now, new DefaultThreadJob(() => Drain(queue, current, handlerId)), "__MessageHandlers-" + queue.Name);
+                ThreadJobService.AddToQueue(DateTime.Now, new DefaultThreadJob(() => Read(queue, current, handlerId)), "__MessageHandlers-" + queue.Name);
             }
         }
 
-        private static void Drain(IMessageQueue queue, MessageQueueFlowRegistration registration, string handlerId)
+        private static void Read(IMessageQueue queue, MessageQueueFlowRegistration registration, string handlerId)
         {
             RunFlowFromMessageHandler handler = new RunFlowFromMessageHandler(handlerId, registration);
-            MessageQueueMessage message;
-            while ((message = queue.GetMessage(handlerId, MessageFetchType.NothingLocked, false)) != null)
+            while (MessagingService.GetQueueByName(queue.Name) == queue)
             {
+                MessageQueueMessage message = queue.GetMessage(handlerId, MessageFetchType.NothingLocked, true);
+                if (message == null)
+                {
+                    // a queue that does not wait for a message (or is stopped) is asked again in a second
+                    Thread.Sleep(1000);
+                    continue;
+                }
                 try
                 {
                     handler.HandleMessage(queue, message);
