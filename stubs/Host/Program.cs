@@ -95,15 +95,24 @@ namespace TorveNor.Host
                 string name = argument.Substring(0, equals);
                 int dot = name.IndexOf('.');
                 DataDescription input = step.Inputs.FirstOrDefault(i => i.Name == (dot > 0 ? name.Substring(0, dot) : name));
-                if (dot > 0 && input != null)
+                try
                 {
-                    // input.Member=value sets one member of an input that is an object.
-                    object target;
-                    inputs.TryGetValue(input.Name, out target);
-                    inputs[input.Name] = SetMember(target ?? Activator.CreateInstance(input.Type, true), name.Substring(dot + 1), argument.Substring(equals + 1));
-                    continue;
+                    if (dot > 0 && input != null)
+                    {
+                        // input.Member=value sets one member of an input that is an object.
+                        object target;
+                        inputs.TryGetValue(input.Name, out target);
+                        inputs[input.Name] = SetMember(target ?? Activator.CreateInstance(input.Type, true), name.Substring(dot + 1), argument.Substring(equals + 1));
+                        continue;
+                    }
+                    // A list input (IsList) is described by its element type.
+                    inputs[name] = ToInput(input == null ? typeof(string) : input.IsList ? ((Type)input.Type).MakeArrayType() : input.Type, name, argument.Substring(equals + 1));
                 }
-                inputs[name] = ToInput(input == null ? typeof(string) : input.Type, name, argument.Substring(equals + 1));
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("Error: {0}: {1}", name, e.Message);
+                    return 2;
+                }
             }
 
             ResultData result;
@@ -113,6 +122,11 @@ namespace TorveNor.Host
             }
             catch (Exception e)
             {
+                // An error of the step's creation (its constructor or type initializer) is told by its own.
+                while ((e is TargetInvocationException || e is TypeInitializationException) && e.InnerException != null)
+                {
+                    e = e.InnerException;
+                }
                 Console.Error.WriteLine("Error: {0}: {1}", e.GetType().FullName, e.Message);
                 return 1;
             }
