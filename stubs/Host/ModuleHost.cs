@@ -32,6 +32,9 @@ namespace TorveNor.Host
 
         /// <summary>Why the module was not started, or null once it started.</summary>
         public string Refusal { get; internal set; }
+
+        /// <summary>Whether Refusal is a licence check's (LicensePolicyExceededException), not another error of the start.</summary>
+        public bool RefusedByLicence { get; internal set; }
     }
 
     public class RegisteredService
@@ -237,7 +240,9 @@ namespace TorveNor.Host
             }
             catch (Exception e)
             {
-                module.Refusal = (e is TargetInvocationException ? e.InnerException : e).Message;
+                Exception cause = e is TargetInvocationException ? e.InnerException : e;
+                module.Refusal = cause.Message;
+                module.RefusedByLicence = cause is LicensePolicyExceededException;
                 return module;
             }
 

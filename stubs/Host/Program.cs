@@ -55,7 +55,7 @@ namespace TorveNor.Host
         {
             foreach (Module module in host.Modules)
             {
-                Console.WriteLine(module.Refusal == null ? "Module {0}: started" : "Module {0}: refused: {1}", module.Name, module.Refusal);
+                Console.WriteLine(module.Refusal == null ? "Module {0}: started" : module.RefusedByLicence ? "Module {0}: refused: {1}" : "Module {0}: not started: {1}", module.Name, module.Refusal);
             }
             List<ServiceHost> serviceHosts = host.OpenServices();
             foreach (ServiceHost serviceHost in serviceHosts)

@@ -584,15 +584,24 @@ namespace Decisions.ApplicationStore.Service.AppStore
 
             log.LogDebug("hosting AccountsSynchronizationServices");
 
-            if (!AccountsSynchronizationServices.Initialized)
-                AccountsSynchronizationServices.Start();
-            if (!Decisions.Hosting.Service.Synchronization.InstanceCommunicationServices.Initialized)
-                Decisions.Hosting.Service.Synchronization.InstanceCommunicationServices.Start();
-
-            if (Settings.InstanceSettings.TypeOfInstance == InstanceType.AppStore && !ModulesSynchronizationServices.Initialized)
+            // Another process of this machine (a serving host, while a step is run by itself) may
+            // hold the synchronization address: the services are then left to it.
+            try
             {
-                log.LogDebug("hosting ModulesSynchronizationServices");
-                ModulesSynchronizationServices.Start();
+                if (!AccountsSynchronizationServices.Initialized)
+                    AccountsSynchronizationServices.Start();
+                if (!Decisions.Hosting.Service.Synchronization.InstanceCommunicationServices.Initialized)
+                    Decisions.Hosting.Service.Synchronization.InstanceCommunicationServices.Start();
+
+                if (Settings.InstanceSettings.TypeOfInstance == InstanceType.AppStore && !ModulesSynchronizationServices.Initialized)
+                {
+                    log.LogDebug("hosting ModulesSynchronizationServices");
+                    ModulesSynchronizationServices.Start();
+                }
+            }
+            catch (System.Net.Sockets.SocketException e) when (e.SocketErrorCode == System.Net.Sockets.SocketError.AddressAlreadyInUse)
+            {
+                log.Warn("Synchronization services not hosted here ({0}); another process of this machine has them.", e.Message);
             }
         }
 

@@ -23,11 +23,11 @@ namespace Decisions.ApplicationStore.Service.Synchronization
 
         public static void Start()
         {
+            String serviceUrl = AccountsSynchronizationProxies.GetAccountSynchronizationUrl(InstanceSettings.AppDomainName, "localhost");
             try
             {
                 if (serviceHost != null)
                     throw new Exception("Accounts Synchronization service has already been started");
-                String serviceUrl = AccountsSynchronizationProxies.GetAccountSynchronizationUrl(InstanceSettings.AppDomainName, "localhost");
 
                 log.LogDebug(typeof(AccountsSynchronizationServices), "Accounts Synchronization service starting: {0}", serviceUrl);
                 if (InstanceSettings.TypeOfInstance == InstanceType.Control)
@@ -50,7 +50,7 @@ namespace Decisions.ApplicationStore.Service.Synchronization
             }
             catch (Exception e)
             {
-                log.LogError(typeof(AccountsSynchronizationServices), e, "Error starting Accounts Synchronization service at {0}");
+                log.LogError(typeof(AccountsSynchronizationServices), e, "Error starting Accounts Synchronization service at {0}", serviceUrl);
                 throw;
             }
         }
@@ -75,13 +75,13 @@ namespace Decisions.ApplicationStore.Service.Synchronization
 
         public static void Start()
         {
+            String serviceUrl = ModulesSynchronizationProxies.GetModulesSynchronizationUrl(InstanceSettings.AppDomainName, "localhost");
             try
             {
                 if (InstanceSettings.TypeOfInstance != InstanceType.Control)
                     throw new Exception("Modules Synchronization Service cannot be hosted outside Control instance.");
                 if (serviceHost != null)
                     throw new Exception("Modules Synchronization Service has already been started");
-                String serviceUrl = ModulesSynchronizationProxies.GetModulesSynchronizationUrl(InstanceSettings.AppDomainName, "localhost");
 
                 log.LogDebug(typeof(ModulesSynchronizationServices), "Modules Synchronization service starting: {0}", serviceUrl);
                 serviceHost = new ServiceHost(typeof(ModulesSynchronizationService), new Uri[] { });
@@ -94,7 +94,7 @@ namespace Decisions.ApplicationStore.Service.Synchronization
             }
             catch (Exception e)
             {
-                log.LogError(typeof(AccountsSynchronizationServices), e, "Error starting Modules Synchronization service at {0}");
+                log.LogError(typeof(AccountsSynchronizationServices), e, "Error starting Modules Synchronization service at {0}", serviceUrl);
                 throw;
             }
         }

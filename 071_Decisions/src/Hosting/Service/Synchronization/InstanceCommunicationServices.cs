@@ -22,12 +22,12 @@ namespace Decisions.Hosting.Service.Synchronization
 
 		public static void Start()
 		{
+			var url = UserInstanceCommunicationProxy.GetInstanceCommunicationUrl(InstanceSettings.AppDomainName, "localhost");
 			try
 			{
 				if (serviceHost != null)
 					throw new Exception("Instance Communication service has already been started");
 
-				var url = UserInstanceCommunicationProxy.GetInstanceCommunicationUrl(InstanceSettings.AppDomainName, "localhost");
 				log.LogDebug(typeof(InstanceCommunicationServices), "Instance Communication service is starting: {0}", url);
 
 				if (InstanceSettings.TypeOfInstance.Equals(InstanceType.ControlInstance))
@@ -57,7 +57,7 @@ namespace Decisions.Hosting.Service.Synchronization
 			}
 			catch (Exception ex)
 			{
-				log.LogError(typeof(InstanceCommunicationServices), ex, "Error starting Instance Communication service at {0}");
+				log.LogError(typeof(InstanceCommunicationServices), ex, "Error starting Instance Communication service at {0}", url);
 				throw;
 			}
 		}
