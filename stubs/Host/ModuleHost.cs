@@ -7,6 +7,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
 using TorveNor.Design.Flow;
 using TorveNor.LicensingCore;
 using TorveNor.ServiceLayer;
@@ -30,6 +32,9 @@ namespace TorveNor.Host
 
         /// <summary>Why the module was not started, or null once it started.</summary>
         public string Refusal { get; internal set; }
+
+        /// <summary>Whether Refusal is a licence check's (LicensePolicyExceededException), not another error of the start.</summary>
+        public bool RefusedByLicence { get; internal set; }
     }
 
     public class RegisteredService
@@ -81,6 +86,15 @@ namespace TorveNor.Host
                 {
                     host.Modules.Add(host.StartModule(assembly));
                 }
+            }
+            // The types defined at run time (stored code buckets), against the modules loaded.
+            try
+            {
+                TorveNor.ServiceLayer.Services.CodeBucket.CodeBucketHelper.BuildAndCompileAllCodeBuckets();
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("Code buckets not compiled: {0}", e.Message);
             }
             host.AddFactorySteps();
             host.AddPlatformServices();
@@ -170,7 +184,12 @@ namespace TorveNor.Host
                 // A name with spaces ("Initial Landing") is hosted without them, where its clients call it.
                 ServiceHost serviceHost = new ServiceHost(service.Implementation, new Uri(ServiceClientFactory.BaseUrl + service.Name.Replace(" ", "")));
                 serviceHost.Description.Name = service.Name;
-                serviceHost.AddServiceEndpoint(service.Contract, ServiceClientFactory.Binding, "");
+                // The channels wait for calls on threads of their own (OwnThreadAcceptBindingElement);
+                // Mono's help page, whose listener would hold a thread-pool worker, is not served.
+                CustomBinding binding = new CustomBinding(ServiceClientFactory.Binding);
+                binding.Elements.Insert(binding.Elements.Count - 1, new OwnThreadAcceptBindingElement());
+                serviceHost.AddServiceEndpoint(service.Contract, binding, "");
+                serviceHost.Description.Behaviors.Find<ServiceDebugBehavior>().HttpHelpPageEnabled = false;
                 serviceHost.Description.Behaviors.Add(new PlatformServiceBehavior());
                 serviceHost.Open();
                 serviceHosts.Add(serviceHost);
@@ -221,7 +240,9 @@ namespace TorveNor.Host
             }
             catch (Exception e)
             {
-                module.Refusal = (e is TargetInvocationException ? e.InnerException : e).Message;
+                Exception cause = e is TargetInvocationException ? e.InnerException : e;
+                module.Refusal = cause.Message;
+                module.RefusedByLicence = cause is LicensePolicyExceededException;
                 return module;
             }
 
