@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using NUnit.Framework;
 using TorveNor.Host;
 
@@ -91,6 +94,38 @@ namespace Britevio.PGP.Steps.Tests
                 Assert.That(serve.WaitForExit(10000), Is.True);
                 Assert.That(serve.ExitCode, Is.EqualTo(0));
             }
+        }
+
+        [Test]
+        public void Data_pairs_serialize_with_every_module_of_the_program_loaded()
+        {
+            // A domain of its own: the known types of DataPair are gathered once, from the loaded assemblies.
+            AppDomain domain = AppDomain.CreateDomain("bin", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(SerializeDataPairWithTheProgramsModules);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        // The modules as serve loads them: every assembly of the program's bin/.
+        private static void SerializeDataPairWithTheProgramsModules()
+        {
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../bin")).Where(f => f.EndsWith(".dll") || f.EndsWith(".exe")))
+            {
+                try
+                {
+                    Assembly.LoadFrom(file);
+                }
+                catch (BadImageFormatException)
+                {
+                }
+            }
+            new DataContractSerializer(typeof(TorveNor.ServiceLayer.Services.ContextData.DataPair))
+                .WriteObject(Stream.Null, new TorveNor.ServiceLayer.Services.ContextData.DataPair("Value", 1));
         }
     }
 }

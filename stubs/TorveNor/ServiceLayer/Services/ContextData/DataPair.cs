@@ -2,7 +2,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
+using System.Xml;
 
 namespace TorveNor.ServiceLayer.Services.ContextData
 {
@@ -46,14 +48,25 @@ namespace TorveNor.ServiceLayer.Services.ContextData
             return Name + " = " + OutputValue;
         }
 
-        // A value may be any data contract of the loaded modules, or an array of simple values.
-        private static string ContractName(Type type)
+        // Adds the type and each type that its known types name, followed through (its base types'
+        // too, as the serializer follows them), by contract name: false where two share a name.
+        private static bool Reach(Type type, Dictionary<XmlQualifiedName, Type> reached, Dictionary<Type, Type[]> provided)
         {
-            Type element = type.IsArray ? type.GetElementType() : type;
-            DataContractAttribute contract = (DataContractAttribute)Attribute.GetCustomAttribute(element, typeof(DataContractAttribute), false);
-            string name = contract != null && contract.Name != null ? contract.Name : element.Name;
-            string ns = contract != null && contract.Namespace != null ? contract.Namespace : "http://schemas.datacontract.org/2004/07/" + element.Namespace;
-            return (type.IsArray ? "[]" : "") + ns + ":" + name;
+            XmlQualifiedName name = new XsdDataContractExporter().GetSchemaTypeName(type);
+            Type present;
+            if (reached.TryGetValue(name, out present))
+                return present == type;
+            reached.Add(name, type);
+            for (Type t = type; t != null; t = t.BaseType)
+                foreach (KnownTypeAttribute known in t.GetCustomAttributes(typeof(KnownTypeAttribute), false))
+                {
+                    Type[] types = known.MethodName == null ? new[] { known.Type } : t == typeof(DataPair) ? new Type[0] : null;
+                    if (types == null && !provided.TryGetValue(t, out types))
+                        provided[t] = types = ((IEnumerable<Type>)t.GetMethod(known.MethodName, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null)).ToArray();
+                    if (!types.All(k => Reach(k, reached, provided)))
+                        return false;
+                }
+            return true;
         }
 
         private static bool IsReferenceAsBase(Type type)
@@ -68,10 +81,25 @@ namespace TorveNor.ServiceLayer.Services.ContextData
             return true;
         }
 
+        private static bool Keep(Type type, Dictionary<XmlQualifiedName, Type> kept, Dictionary<Type, Type[]> provided)
+        {
+            Dictionary<XmlQualifiedName, Type> reached = new Dictionary<XmlQualifiedName, Type>();
+            Type other;
+            if (!Reach(type, reached, provided) || type.IsClass && !Reach(type.MakeArrayType(), reached, provided)
+                || reached.Any(r => kept.TryGetValue(r.Key, out other) && other != r.Value))
+                return false;
+            foreach (KeyValuePair<XmlQualifiedName, Type> r in reached)
+                kept[r.Key] = r.Value;
+            return true;
+        }
+
+        // A value may be any data contract of the loaded modules, or an array of simple values.
         private static IEnumerable<Type> GetKnownTypes()
         {
             if (knownTypes == null)
             {
+                Dictionary<XmlQualifiedName, Type> kept = new Dictionary<XmlQualifiedName, Type>();
+                Dictionary<Type, Type[]> provided = new Dictionary<Type, Type[]>();
                 Type[] simple = { typeof(string), typeof(int), typeof(long), typeof(bool), typeof(double), typeof(decimal), typeof(DateTime), typeof(Guid), typeof(byte) };
                 string platform = typeof(DataPair).Assembly.GetName().Name;
                 knownTypes = simple.Select(t => t.MakeArrayType())
@@ -87,10 +115,10 @@ namespace TorveNor.ServiceLayer.Services.ContextData
                         // 047's HL7 groups) would make every DataPair fail: it is left out (issue 19).
                         .Where(t => t.IsEnum || IsReferenceAsBase(t))
                         // Two assemblies can hold the same contract (a server module and its client in
-                        // one process): one type per contract name (and its array with it: an array of
-                        // the other type would clash with it).
-                        .GroupBy(ContractName)
-                        .Select(g => g.First())
+                        // one process): one type per contract name (and its array with it), and a type
+                        // only where each type that its known types reach is the one kept for that
+                        // name, else the serializer refuses every DataPair (issue 23).
+                        .Where(t => Keep(t, kept, provided))
                         .SelectMany(t => t.IsClass ? new[] { t, t.MakeArrayType() } : new[] { t }))
                     .ToArray();
             }
