@@ -1,6 +1,5 @@
 // Stand-in for the platform's type TorveNor.ServiceClientFactory.
 using System;
-using System.ServiceModel;
 using System.ServiceModel.Channels;
 
 namespace TorveNor
@@ -19,7 +18,7 @@ namespace TorveNor
         {
             string configured = Environment.GetEnvironmentVariable(BaseUrlSetting);
             BaseUrl = string.IsNullOrEmpty(configured) ? DefaultBaseUrl : configured;
-            Binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+            Binding = new TorveNor.Net.PlatformBinding { MaxReceivedMessageSize = int.MaxValue };
         }
 
         public static string BaseUrl { get; set; }

@@ -86,9 +86,9 @@ namespace WelriFen.Tests
             FileEmitter emitter = new FileEmitter(outFolder) { EntityName = "Manual", EntityFolderID = id, Enabled = true, RemoveTrailingPipeCharacters = true };
             emitter.Store();
 
-            Interfaces.Client.ExecuteEmitter(Interfaces.Session, emitter.emitterId, "MSH|^~\\&|A|B|||||ACK|1|P|2.5|||");
+            Interfaces.Client.ExecuteEmitter(Interfaces.Session, emitter.emitterId, "MSH|^~\\&|A|B|||||ACK|1|P|2.5|||\rMSA|AA|1||");
 
-            Assert.That(Interfaces.Files(outFolder), Is.EqualTo(new[] { "MSH|^~\\&|A|B|||||ACK|1|P|2.5" }));
+            Assert.That(Interfaces.Files(outFolder), Is.EqualTo(new[] { "MSH|^~\\&|A|B|||||ACK|1|P|2.5\rMSA|AA|1" }));
         }
     }
 }
