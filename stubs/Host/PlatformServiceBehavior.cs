@@ -1,5 +1,6 @@
 // Stand-in for the platform's service plumbing: each call to a hosted service runs for the user
-// context it was given, and an error in it goes back to the caller as a FrameworkFault.
+// context it was given, and an error in it goes back to the caller as a FrameworkFault (where the
+// operation declares none, as a fault with the message alone).
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -20,8 +21,13 @@ namespace TorveNor.Host
         {
         }
 
+        /// <summary>The actions of the hosted operations that declare the FrameworkFault.</summary>
+        private readonly System.Collections.Generic.HashSet<string> declaring = new System.Collections.Generic.HashSet<string>();
+
         public void ApplyDispatchBehavior(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
         {
+            declaring.UnionWith(serviceDescription.Endpoints.SelectMany(e => e.Contract.Operations)
+                .Where(o => o.Faults.Any(f => f.DetailType == typeof(FrameworkFault))).Select(o => o.Messages[0].Action));
             foreach (ChannelDispatcher channel in serviceHostBase.ChannelDispatchers.OfType<ChannelDispatcher>())
             {
                 channel.ErrorHandlers.Add(this);
@@ -53,12 +59,19 @@ namespace TorveNor.Host
 
         public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
         {
-            if (error is FaultException)
+            // A service's own typed fault goes as it is. A plain FaultException (what a forwarded
+            // call brings back) has only its message, and Mono does not send it again: it goes as any error.
+            if (error is FaultException && error.GetType() != typeof(FaultException))
             {
                 return;
             }
-            FaultException<FrameworkFault> frameworkFault = new FaultException<FrameworkFault>(new FrameworkFault(error.Message), error.Message);
-            fault = Message.CreateMessage(version, frameworkFault.CreateMessageFault(), FaultAction);
+            // An operation that declares no FrameworkFault sends the message alone: a client of its
+            // own contract (002's forwarding channel) reads no other detail under Mono.
+            OperationContext context = OperationContext.Current;
+            MessageFault frameworkFault = context == null || declaring.Contains(context.IncomingMessageHeaders.Action)
+                ? new FaultException<FrameworkFault>(new FrameworkFault(error.Message), error.Message).CreateMessageFault()
+                : MessageFault.CreateFault(new FaultCode("Sender"), error.Message);
+            fault = Message.CreateMessage(version, frameworkFault, FaultAction);
         }
 
         /// <summary>

@@ -189,6 +189,8 @@ namespace Decisions.Repository.Tests
             Assert.That(Assert.Throws<FaultException<FrameworkFault>>(() => client.SetItemState(userContext, release.Id, ItemState.Development)).Message, Does.Contain("rights to change"));
             Assert.That(Assert.Throws<UnauthorizedAccessException>(() => Server.RepositoryService.Instance.SetUserAccessToRepository(userContext, user.AccountID, true, null)).Message, Does.Contain("Only administrators"));
             Assert.That(Assert.Throws<FaultException<FrameworkFault>>(() => client.Ping(RepositoryFixture.Credentials(user, "wrong"))).Message, Does.Contain("Invalid user name or password"));
+            // 025's second client, whose contract declares no FrameworkFault, reads the server's refusal too.
+            Assert.That(Assert.Throws<FaultException<FrameworkFault>>(() => new Server.RepositoryServiceClient().Ping(RepositoryFixture.Credentials(user, "wrong"))).Message, Does.Contain("Invalid user name or password"));
 
             // The user's own area takes its items; another user cannot read them.
             string own = client.AddItem(userContext, session, "Repository (User)", Guid.NewGuid().ToString(), null, "mine", "TestNote", typeof(TestNote).FullName, Bytes("private"), null, null, null, null, ItemState.Development, null);
