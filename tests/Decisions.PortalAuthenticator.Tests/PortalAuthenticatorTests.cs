@@ -133,10 +133,11 @@ namespace Decisions.PortalAuthenticator.Tests
         [Test]
         public void A_wrong_password_is_refused_by_the_alternate_portal()
         {
-            FaultException<FrameworkFault> refused = Assert.Throws<FaultException<FrameworkFault>>(
+            // The alternate portal's refusal is logged, and the handler gives no account.
+            UnauthorizedAccessException refused = Assert.Throws<UnauthorizedAccessException>(
                 () => AccountService.Instance.LoginUser(new PasswordCredentialsUserContext(User, "wrong")));
 
-            Assert.That(refused.Detail.Message, Does.Contain("Login failed"));
+            Assert.That(refused.Message, Does.Contain("Login failed"));
         }
     }
 }

@@ -318,6 +318,20 @@ namespace TorveNor.ServiceLayer.Services.Accounts
                 .Select(t => (IPasswordHandler)Activator.CreateInstance(t));
         }
 
+        /// <summary>The handler's account of the credentials; a handler that fails (one not set up) is logged and gives none.</summary>
+        private static Account AccountOf(IPasswordHandler handler, PasswordCredentialsUserContext credentials)
+        {
+            try
+            {
+                return handler.GetAccount(credentials.UserID, credentials.Password);
+            }
+            catch (Exception e)
+            {
+                new Log(typeof(AccountService)).Error(e, "Password handler {0} failed", handler.GetType().FullName);
+                return null;
+            }
+        }
+
         /// <summary>
         /// The account a user context stands for: a session's account, the account of an e-mail
         /// address and right password, the system account for the system, else null.
@@ -353,7 +367,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts
                 askingPasswordHandlers = true;
                 try
                 {
-                    return PasswordHandlers().Select(h => h.GetAccount(credentials.UserID, credentials.Password)).FirstOrDefault(a => a != null);
+                    return PasswordHandlers().Select(h => AccountOf(h, credentials)).FirstOrDefault(a => a != null);
                 }
                 finally
                 {
