@@ -143,10 +143,6 @@ namespace TorveNor.Host
                     stepInputs[input.Key] = input.Value;
                 }
             }
-            foreach (DataDescription description in declared.Where(d => !stepInputs.ContainsKey(d.Name)))
-            {
-                stepInputs[description.Name] = null;
-            }
             return stepInputs;
         }
 
