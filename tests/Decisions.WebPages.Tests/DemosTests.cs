@@ -47,13 +47,13 @@ namespace Decisions.WebPages.Tests
         [Test]
         public void The_form_shows_the_message_and_its_Done_button_ends_the_step_on_Done()
         {
-            PrimaryFlowTrackingData run = StartAsking("Ship the release now", "Invoice <42> & co");
+            PrimaryFlowTrackingData run = StartAsking("Ship the release now", "Invoice <Acme-42> & co");
             CustomFormInstruction form = (CustomFormInstruction)run.GetInstructionForCurrentUser();
             Assert.That(form.HandlerUrl, Does.StartWith(WebFixture.Url("demos-web") + "/Demos/ShowMessageWithOutcomes.aspx?"));
 
             WebFixture.Response page = WebFixture.Request(form.HandlerUrl);
             Assert.That(page.Status, Is.EqualTo(HttpStatusCode.OK), page.Text);
-            Assert.That(page.Text, Does.Contain("Ship the release now").And.Contain("Invoice &lt;42&gt; &amp; co"));
+            Assert.That(page.Text, Does.Contain("Ship the release now").And.Contain("Invoice &lt;Acme-42&gt; &amp; co"));
 
             Dictionary<string, string> post = WebFixture.HiddenFields(page.Text);
             post["btnDone"] = "Done";

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Decisions.Demos.WebPages.ShowMessageWithOutcomes" %>
+<%@ Page Language="C#" AutoEventWireup="true" ValidateRequest="false" Inherits="Decisions.Demos.WebPages.ShowMessageWithOutcomes" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">
