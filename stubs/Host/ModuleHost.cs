@@ -7,8 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
-using System.ServiceModel.Channels;
-using System.ServiceModel.Description;
 using TorveNor.Design.Flow;
 using TorveNor.LicensingCore;
 using TorveNor.ServiceLayer;
@@ -184,12 +182,7 @@ namespace TorveNor.Host
                 // A name with spaces ("Initial Landing") is hosted without them, where its clients call it.
                 ServiceHost serviceHost = new ServiceHost(service.Implementation, new Uri(ServiceClientFactory.BaseUrl + service.Name.Replace(" ", "")));
                 serviceHost.Description.Name = service.Name;
-                // The channels wait for calls on threads of their own (OwnThreadAcceptBindingElement);
-                // Mono's help page, whose listener would hold a thread-pool worker, is not served.
-                CustomBinding binding = new CustomBinding(ServiceClientFactory.Binding);
-                binding.Elements.Insert(binding.Elements.Count - 1, new OwnThreadAcceptBindingElement());
-                serviceHost.AddServiceEndpoint(service.Contract, binding, "");
-                serviceHost.Description.Behaviors.Find<ServiceDebugBehavior>().HttpHelpPageEnabled = false;
+                serviceHost.AddServiceEndpoint(service.Contract, ServiceClientFactory.Binding, "");
                 serviceHost.Description.Behaviors.Add(new PlatformServiceBehavior());
                 serviceHost.Open();
                 serviceHosts.Add(serviceHost);

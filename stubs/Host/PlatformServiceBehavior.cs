@@ -53,6 +53,15 @@ namespace TorveNor.Host
 
         public void Validate(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
         {
+            // The channels wait for calls on threads of their own (OwnThreadAcceptBindingElement);
+            // Mono's help page, whose listener would hold a thread-pool worker, is not served.
+            serviceDescription.Behaviors.Find<ServiceDebugBehavior>().HttpHelpPageEnabled = false;
+            foreach (ServiceEndpoint endpoint in serviceDescription.Endpoints)
+            {
+                CustomBinding binding = new CustomBinding(endpoint.Binding);
+                binding.Elements.Insert(binding.Elements.Count - 1, new OwnThreadAcceptBindingElement());
+                endpoint.Binding = binding;
+            }
         }
 
         public bool HandleError(Exception error)

@@ -86,7 +86,8 @@ namespace WelriFen.Tests
         /// <summary>The text of the files in a folder, oldest first.</summary>
         public static string[] Files(string folder)
         {
-            return new DirectoryInfo(folder).GetFiles().OrderBy(f => f.Name).Select(f => File.ReadAllText(f.FullName)).ToArray();
+            // A file that an emitter has made and not yet written is left for the next look.
+            return new DirectoryInfo(folder).GetFiles().Where(f => f.Length > 0).OrderBy(f => f.Name).Select(f => File.ReadAllText(f.FullName)).ToArray();
         }
     }
 }
