@@ -86,6 +86,15 @@ namespace TorveNor.Host
                 {
                     startData.Data[input.Key] = input.Value;
                 }
+                // The step's own default mappings for the inputs that are not given, as FlowEngine.RunStep applies them.
+                IDefaultInputMappingStep defaults = step as IDefaultInputMappingStep;
+                foreach (IInputMapping mapping in (defaults == null ? null : defaults.DefaultInputs) ?? new IInputMapping[0])
+                {
+                    if (mapping != null && mapping.InputDataName != null && !stepInputs.ContainsKey(mapping.InputDataName))
+                    {
+                        startData.Data[mapping.InputDataName] = mapping.GetValue(new FlowStateData(stepInputs));
+                    }
+                }
                 return ((ISyncStep)step).Run(startData);
             }
 

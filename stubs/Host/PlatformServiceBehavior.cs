@@ -21,13 +21,13 @@ namespace TorveNor.Host
         {
         }
 
-        /// <summary>The actions of the hosted operations that declare the FrameworkFault.</summary>
-        private readonly System.Collections.Generic.HashSet<string> declaring = new System.Collections.Generic.HashSet<string>();
+        /// <summary>The actions of the hosted operations with each fault detail type they declare.</summary>
+        private readonly System.Collections.Generic.HashSet<Tuple<string, Type>> declared = new System.Collections.Generic.HashSet<Tuple<string, Type>>();
 
         public void ApplyDispatchBehavior(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
         {
-            declaring.UnionWith(serviceDescription.Endpoints.SelectMany(e => e.Contract.Operations)
-                .Where(o => o.Faults.Any(f => f.DetailType == typeof(FrameworkFault))).Select(o => o.Messages[0].Action));
+            declared.UnionWith(serviceDescription.Endpoints.SelectMany(e => e.Contract.Operations)
+                .SelectMany(o => o.Faults.Select(f => Tuple.Create(o.Messages[0].Action, f.DetailType))));
             foreach (ChannelDispatcher channel in serviceHostBase.ChannelDispatchers.OfType<ChannelDispatcher>())
             {
                 channel.ErrorHandlers.Add(this);
@@ -71,16 +71,23 @@ namespace TorveNor.Host
 
         public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
         {
-            // A service's own typed fault goes as it is. A plain FaultException (what a forwarded
-            // call brings back) has only its message, and Mono does not send it again: it goes as any error.
-            if (error is FaultException && error.GetType() != typeof(FaultException))
+            // A typed fault that the operation declares goes as it is. Another (a typed fault that a
+            // called service sent back, or a plain FaultException with only its message, which Mono
+            // does not send again) goes as any error.
+            OperationContext context = OperationContext.Current;
+            string action = context == null ? null : context.IncomingMessageHeaders.Action;
+            Type detail = error.GetType();
+            while (detail != null && !(detail.IsGenericType && detail.GetGenericTypeDefinition() == typeof(FaultException<>)))
+            {
+                detail = detail.BaseType;
+            }
+            if (detail != null && (context == null || declared.Contains(Tuple.Create(action, detail.GetGenericArguments()[0]))))
             {
                 return;
             }
             // An operation that declares no FrameworkFault sends the message alone: a client of its
             // own contract (002's forwarding channel) reads no other detail under Mono.
-            OperationContext context = OperationContext.Current;
-            MessageFault frameworkFault = context == null || declaring.Contains(context.IncomingMessageHeaders.Action)
+            MessageFault frameworkFault = context == null || declared.Contains(Tuple.Create(action, typeof(FrameworkFault)))
                 ? new FaultException<FrameworkFault>(new FrameworkFault(error.Message), error.Message).CreateMessageFault()
                 : MessageFault.CreateFault(new FaultCode("Sender"), error.Message);
             fault = Message.CreateMessage(version, frameworkFault, FaultAction);

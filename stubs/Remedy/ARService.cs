@@ -113,6 +113,12 @@ namespace RemedyServer
                 incident["Incident_Number"] = number;
                 incident["Submitter"] = user;
                 incident["Submit_Date"] = DateTime.Now.ToString("s", CultureInfo.InvariantCulture);
+                // A submit that sends no VIP or sensitivity gets the plain ones.
+                if (!incident.ContainsKey("VIP"))
+                    incident["VIP"] = "No";
+                if (!incident.ContainsKey("Contact_Sensitivity"))
+                    incident["Contact_Sensitivity"] = "Standard";
+                Prioritize(incident);
                 incidents.Add(incident);
                 workLog[number] = new List<WorkInfo>();
                 AddWorkInfo(number, request.Work_Info_Summary, request.Work_Info_Notes, user);
@@ -173,8 +179,30 @@ namespace RemedyServer
                 {
                     incident[change.Key] = change.Value;
                 }
+                Prioritize(incident);
                 AddWorkInfo(request.Incident_Number, request.Work_Info_Summary, request.Work_Info_Notes, user);
                 return new HelpDesk_Modify_ServiceResponse();
+            }
+        }
+
+        /// <summary>
+        /// The priority that an incident's impact (columns, 1-Extensive to 4-Minor) and urgency (rows,
+        /// 1-Critical to 4-Low) give.
+        /// </summary>
+        private static readonly string[,] Priorities =
+        {
+            { "Critical", "Critical", "High", "High" },
+            { "Critical", "High", "High", "Medium" },
+            { "High", "Medium", "Medium", "Medium" },
+            { "Low", "Low", "Low", "Low" },
+        };
+
+        private static void Prioritize(Dictionary<string, object> incident)
+        {
+            object impact, urgency;
+            if (incident.TryGetValue("Impact", out impact) && incident.TryGetValue("Urgency", out urgency))
+            {
+                incident["Priority"] = Priorities[Convert.ToInt32(urgency, CultureInfo.InvariantCulture), Convert.ToInt32(impact, CultureInfo.InvariantCulture)];
             }
         }
 

@@ -110,7 +110,7 @@ namespace TorveNor.ServiceLayer.Services.ContextData
                             try { return a.GetTypes(); }
                             catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
                         })
-                        .Where(t => (t.IsClass || t.IsEnum) && !t.IsAbstract && !t.ContainsGenericParameters && t.IsDefined(typeof(DataContractAttribute), false))
+                        .Where(t => (t.IsClass || t.IsEnum) && !t.ContainsGenericParameters && t.IsDefined(typeof(DataContractAttribute), false))
                         // A contract the serializer refuses (IsReference unlike its base's: two of
                         // 047's HL7 groups) would make every DataPair fail: it is left out (issue 19).
                         .Where(t => t.IsEnum || IsReferenceAsBase(t))
@@ -119,7 +119,8 @@ namespace TorveNor.ServiceLayer.Services.ContextData
                         // only where each type that its known types reach is the one kept for that
                         // name, else the serializer refuses every DataPair (issue 23).
                         .Where(t => Keep(t, kept, provided))
-                        .SelectMany(t => t.IsClass ? new[] { t, t.MakeArrayType() } : new[] { t }))
+                        // An abstract contract is no value, but an array of it is (a rule set's result lists).
+                        .SelectMany(t => t.IsAbstract ? new[] { t.MakeArrayType() } : t.IsClass ? new[] { t, t.MakeArrayType() } : new[] { t }))
                     .ToArray();
             }
             return knownTypes;

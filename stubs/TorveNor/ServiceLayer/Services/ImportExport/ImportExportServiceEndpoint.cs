@@ -1,5 +1,7 @@
 // Stand-in for the hosting of the platform's import/export service as "ImportExportService".
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using TorveNor.Data.DataTypes;
 using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.Utilities;
@@ -8,8 +10,8 @@ namespace TorveNor.ServiceLayer.Services.ImportExport
 {
     /// <summary>
     /// The import of an export file into a folder (ImportExportService.Import) over WCF. When every
-    /// entity of the file is stored already with the same values the import is not necessary and
-    /// stores nothing.
+    /// entity of the file is stored already with the same values (but for those the import sets) the
+    /// import is not necessary and stores nothing.
     /// </summary>
     [AutoRegisterService("ImportExportService", typeof(IImportExportService))]
     public class ImportExportServiceEndpoint : IImportExportService
@@ -21,7 +23,7 @@ namespace TorveNor.ServiceLayer.Services.ImportExport
             bool unchanged = entities.Length > 0 && entities.All(entity =>
             {
                 object stored = orm.Fetch(entity.GetType(), System.Convert.ToString(ORMEntityKey.Get(entity)));
-                return stored != null && EntitySerializer.Serialize(new[] { stored }).SequenceEqual(EntitySerializer.Serialize(new[] { entity }));
+                return stored != null && XNode.DeepEquals(Values(stored), Values(entity));
             });
             string entityId = entities.Length == 0 ? null : System.Convert.ToString(ORMEntityKey.Get(entities[0]));
             if (unchanged)
@@ -31,6 +33,19 @@ namespace TorveNor.ServiceLayer.Services.ImportExport
             result.EntityId = entityId;
             result.Errors = new string[0];
             return result;
+        }
+
+        /// <summary>The columns that the import itself sets: the folder, the path and the modified ones.</summary>
+        private static readonly string[] SetByImport = { "entity_folder_id", "full_path", "modified_date", "modified_by" };
+
+        /// <summary>The entity's exported values but for the columns that the import sets.</summary>
+        private static XElement Values(object entity)
+        {
+            XElement values;
+            using (MemoryStream stream = new MemoryStream(EntitySerializer.Serialize(new[] { entity })))
+                values = XDocument.Load(stream).Root;
+            values.Descendants("Field").Where(field => SetByImport.Contains((string)field.Attribute("name"))).Remove();
+            return values;
         }
     }
 }
