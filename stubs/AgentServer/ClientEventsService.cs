@@ -40,7 +40,7 @@ namespace TorveNor.ServiceLayer.Services.ClientEvents
 
         private static readonly Dictionary<string, List<ClientEvent>> pending = new Dictionary<string, List<ClientEvent>>();
 
-        /// <summary>The events sent to the session since it last asked (added by issue 19).</summary>
+        /// <summary>The events sent to the session since it last asked.</summary>
         public ClientEvent[] GetEvents(AbstractUserContext userContext, string sessionId)
         {
             lock (sessions)

@@ -12,7 +12,7 @@ namespace TorveNor
         Low = Recommended,
         Warning = Recommended,
         Fatal,
-        /// <summary>An error: it blocks, as Fatal does (the rule designer's name; issue 19).</summary>
+        /// <summary>An error: it blocks, as Fatal does (the rule designer's name).</summary>
         Error = Fatal,
         /// <summary>A serious issue: it blocks, as Fatal does.</summary>
         High = Fatal,

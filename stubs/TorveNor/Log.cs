@@ -123,7 +123,7 @@ namespace TorveNor
             Error(exception);
         }
 
-        /// <summary>Logs the exception at error level (issue 18).</summary>
+        /// <summary>Logs the exception at error level.</summary>
         public void LogException(object source, Exception exception)
         {
             Error(exception);
@@ -182,7 +182,7 @@ namespace TorveNor
             }
         }
 
-        /// <summary>Logs an error (added by issue 7).</summary>
+        /// <summary>Logs an error.</summary>
         public void LogError(Exception exception)
         {
             LogError((object)null, exception);

@@ -140,7 +140,7 @@ namespace TorveNor
             return result.ToString();
         }
 
-        /// <summary>The inner HTML of an HTML text's body, or the text itself when it has no body (added by issue 7).</summary>
+        /// <summary>The inner HTML of an HTML text's body, or the text itself when it has no body.</summary>
         public static string GetBodyInnerHtml(string html)
         {
             if (string.IsNullOrEmpty(html))
@@ -149,7 +149,7 @@ namespace TorveNor
             return body.Success ? body.Groups[1].Value.Trim() : html;
         }
 
-        /// <summary>The text of an HTML text: tags dropped, entities decoded, line breaks kept (added by issue 7).</summary>
+        /// <summary>The text of an HTML text: tags dropped, entities decoded, line breaks kept.</summary>
         public static string HtmlToAscii(string html)
         {
             if (string.IsNullOrEmpty(html))

@@ -47,13 +47,13 @@ namespace TorveNor
 
         public BreakLevel BreakLevel { get; private set; }
 
-        /// <summary>BreakLevel, as the rule designer reads it (added by issue 19).</summary>
+        /// <summary>BreakLevel, as the rule designer reads it.</summary>
         public BreakLevel Level
         {
             get { return BreakLevel; }
         }
 
-        /// <summary>Detail, as the rule designer reads it (added by issue 19).</summary>
+        /// <summary>Detail, as the rule designer reads it.</summary>
         public string Details
         {
             get { return Detail; }
@@ -61,7 +61,7 @@ namespace TorveNor
 
         public string PropertyName { get; private set; }
 
-        /// <summary>The property the issue is about: another name of PropertyName (issue 18).</summary>
+        /// <summary>The property the issue is about: another name of PropertyName.</summary>
         public string ReferenceProperty
         {
             get { return PropertyName; }

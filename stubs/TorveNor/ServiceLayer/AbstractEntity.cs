@@ -44,14 +44,14 @@ namespace TorveNor.ServiceLayer
 
         private bool extensionDataSet;
 
-        /// <summary>The extension data set on this object (not read from storage), or null (issue 12).</summary>
+        /// <summary>The extension data set on this object (not read from storage), or null.</summary>
         internal AbstractEntityExtensionData ExtensionDataSetOnEntity
         {
             get { return extensionDataSet ? extensionData : null; }
         }
 
         /// <summary>The entity's extension data if it is a T, else null.</summary>
-        /// <summary>The extension data set on (or already read for) this entity, without reading it (added by issue 7).</summary>
+        /// <summary>The extension data set on (or already read for) this entity, without reading it.</summary>
         internal AbstractEntityExtensionData ExtensionDataIfKnown
         {
             get { return extensionDataRead ? extensionData : null; }

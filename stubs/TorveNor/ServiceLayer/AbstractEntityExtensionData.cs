@@ -51,7 +51,7 @@ namespace TorveNor.ServiceLayer
         [ORMField]
         private string entityTypeName;
 
-        // deleted, deleted_by, deleted_on: marks of logically deleted data (093; issue 12)
+        // deleted, deleted_by, deleted_on: marks of logically deleted data (093)
         [ORMField]
         private bool deleted;
 
@@ -125,7 +125,7 @@ namespace TorveNor.ServiceLayer
             return proposedActions;
         }
 
-        /// <summary>The extended entity: the folder, or the entity of EntityTypeName (a comment, ...; issue 7).</summary>
+        /// <summary>The extended entity: the folder, or the entity of EntityTypeName (a comment, ...).</summary>
         public AbstractFolderEntity GetEntity()
         {
             if (string.IsNullOrEmpty(EntityTypeName) || EntityTypeName == typeof(Folder).FullName)

@@ -34,7 +34,7 @@ namespace TorveNor.ServiceLayer
         [ORMField]
         private bool hidden;
 
-        // archived, deleted_by, deleted_on: marks of archived and logically deleted entities (093; issue 12)
+        // archived, deleted_by, deleted_on: marks of archived and logically deleted entities (093)
         [ORMField]
         private bool archived;
 

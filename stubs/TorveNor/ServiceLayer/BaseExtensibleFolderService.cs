@@ -92,13 +92,13 @@ namespace TorveNor.ServiceLayer
             return new ORM<Folder>().Fetch(new FieldWhereCondition("folder_behavior_type", QueryMatchType.Equals, typeof(B).FullName));
         }
 
-        /// <summary>The folders of the service's behaviour in the folder (issue 18).</summary>
+        /// <summary>The folders of the service's behaviour in the folder.</summary>
         public virtual Folder[] GetByFolderID(AbstractUserContext context, string folderID)
         {
             return new ORM<Folder>().Fetch(new FieldWhereCondition("folder_behavior_type", QueryMatchType.Equals, typeof(B).FullName), new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderID));
         }
 
-        /// <summary>The folders of the service's behaviour whose name matches (issue 18).</summary>
+        /// <summary>The folders of the service's behaviour whose name matches.</summary>
         public virtual Folder[] Search(AbstractUserContext context, string searchFor, QueryMatchType matchType)
         {
             return new ORM<Folder>().Fetch(new FieldWhereCondition("folder_behavior_type", QueryMatchType.Equals, typeof(B).FullName), new FieldWhereCondition("entity_name", matchType, searchFor));

@@ -4,7 +4,7 @@ namespace TorveNor.ServiceLayer
     /// <summary>Ids of the platform's own folders, and names the platform shares.</summary>
     public static class Constants
     {
-        /// <summary>The system folder of performance and diagnostics tools (the unit test folder is in it; issue 18).</summary>
+        /// <summary>The system folder of performance and diagnostics tools (the unit test folder is in it).</summary>
         public const string PERFORMANCE_FOLDER_ID = "PERFORMANCE_FOLDER_ID";
 
         /// <summary>The folder of work queue definitions ("Work Queue Types").</summary>

@@ -15,11 +15,11 @@ namespace TorveNor.ServiceLayer
         [OperationContract]
         T GetByID(AbstractUserContext userContext, string id);
 
-        /// <summary>The entities in the folder (added by issue 18: 012's generated clients call it).</summary>
+        /// <summary>The entities in the folder (012's generated clients call it).</summary>
         [OperationContract]
         T[] GetByFolderID(AbstractUserContext userContext, string folderID);
 
-        /// <summary>The entities whose name matches (added by issue 18: 012's generated clients call it).</summary>
+        /// <summary>The entities whose name matches (012's generated clients call it).</summary>
         [OperationContract]
         T[] Search(AbstractUserContext userContext, string searchFor, QueryMatchType matchType);
 

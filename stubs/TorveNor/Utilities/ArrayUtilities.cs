@@ -4,7 +4,7 @@ namespace TorveNor.Utilities
     public static class ArrayUtilities
     {
         /// <summary>True for a null or empty array.</summary>
-        /// <summary>Whether two arrays hold the same items in the same order (both null counts as equal) (issue 12).</summary>
+        /// <summary>Whether two arrays hold the same items in the same order (both null counts as equal).</summary>
         public static bool AreEqual<T>(T[] first, T[] second)
         {
             if (first == null || second == null)

@@ -27,7 +27,7 @@ namespace TorveNor.Utilities
             return value.HasValue && HasDate(value.Value);
         }
 
-        /// <summary>A stored (UTC) time as the user's local time (added by issue 7).</summary>
+        /// <summary>A stored (UTC) time as the user's local time.</summary>
         public static DateTime ToUserTime(DateTime value)
         {
             return value.Kind == DateTimeKind.Utc ? value.ToLocalTime() : value;

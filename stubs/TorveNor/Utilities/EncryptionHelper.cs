@@ -13,7 +13,7 @@ namespace TorveNor.Utilities
             Scheme = scheme;
         }
 
-        /// <summary>A helper of the platform's default scheme (added by issue 16).</summary>
+        /// <summary>A helper of the platform's default scheme.</summary>
         public EncryptionHelper()
             : this(EncryptionScheme.Encrypted)
         {
@@ -21,7 +21,7 @@ namespace TorveNor.Utilities
 
         /// <summary>
         /// Decrypts what the platform encrypted with its default key (as its encrypted columns are:
-        /// AES, the IV first, key from the setting TORVENOR_ENCRYPTION_KEY) to text (added by issue 16).
+        /// AES, the IV first, key from the setting TORVENOR_ENCRYPTION_KEY) to text.
         /// </summary>
         public string DefaultDecryptString(byte[] encrypted)
         {

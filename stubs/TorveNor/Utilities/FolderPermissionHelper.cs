@@ -23,7 +23,7 @@ namespace TorveNor.Utilities
             return (effective & permission) == permission;
         }
 
-        /// <summary>The accounts given permissions on the folder itself, with them (added by issue 7).</summary>
+        /// <summary>The accounts given permissions on the folder itself, with them.</summary>
         public static AccountFolderAccessRight[] FetchAccountFolderAccessRights(string folderId)
         {
             return new ORM<FolderPermissionEntry>().Fetch(new FieldWhereCondition("folder_id", QueryMatchType.Equals, folderId))
@@ -32,7 +32,7 @@ namespace TorveNor.Utilities
                 .Where(r => r.Account != null).ToArray();
         }
 
-        /// <summary>The groups given permissions on the folder itself, with them (added by issue 7).</summary>
+        /// <summary>The groups given permissions on the folder itself, with them.</summary>
         public static GroupFolderAccessRight[] FetchGroupFolderAccessRights(string folderId)
         {
             return new ORM<FolderPermissionEntry>().Fetch(new FieldWhereCondition("folder_id", QueryMatchType.Equals, folderId))

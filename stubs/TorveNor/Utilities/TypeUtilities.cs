@@ -118,7 +118,7 @@ namespace TorveNor.Utilities
             }
         }
 
-        /// <summary>The public types deriving from the base type, the base itself too when includeBase (added by issue 7).</summary>
+        /// <summary>The public types deriving from the base type, the base itself too when includeBase.</summary>
         public static Type[] FindAllPublicTypes(Type baseType, bool includeBase)
         {
             Type[] found = FindAllPublicTypes(baseType);
@@ -130,7 +130,7 @@ namespace TorveNor.Utilities
             return all;
         }
 
-        /// <summary>The public classes that carry the attribute (added by issue 18: the unit-test runner's NUnit fixtures).</summary>
+        /// <summary>The public classes that carry the attribute (the unit-test runner's NUnit fixtures).</summary>
         public static Type[] FindAllPublicTypeWithAttribute(Type attributeType)
         {
             return AppDomain.CurrentDomain.GetAssemblies()

@@ -22,7 +22,7 @@ namespace TorveNor.Data.DataTypes
         [DataMember]
         public DateTime? Value { get; set; }
 
-        /// <summary>The date of a DateTime (added by issue 7).</summary>
+        /// <summary>The date of a DateTime.</summary>
         public static explicit operator Date(DateTime value)
         {
             return new Date { Value = value.Date };

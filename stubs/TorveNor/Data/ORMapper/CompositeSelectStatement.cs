@@ -48,14 +48,14 @@ namespace TorveNor.Data.ORMapper
 
             public bool Visible { get; set; }
 
-            /// <summary>The column's name (FieldName; added by issue 7).</summary>
+            /// <summary>The column's name (FieldName).</summary>
             public string Name
             {
                 get { return FieldName; }
                 set { FieldName = value; }
             }
 
-            /// <summary>Whether the column is shown (Visible; added by issue 7).</summary>
+            /// <summary>Whether the column is shown (Visible).</summary>
             public bool Display
             {
                 get { return Visible; }
@@ -80,14 +80,14 @@ namespace TorveNor.Data.ORMapper
             {
             }
 
-            /// <summary>The table's name (TableName; added by issue 7).</summary>
+            /// <summary>The table's name (TableName).</summary>
             public string Name
             {
                 get { return TableName; }
                 set { TableName = value; }
             }
 
-            /// <summary>The table's alias (Alias; added by issue 7).</summary>
+            /// <summary>The table's alias (Alias).</summary>
             public string AliasName
             {
                 get { return Alias; }
@@ -116,7 +116,7 @@ namespace TorveNor.Data.ORMapper
                 get { return string.IsNullOrEmpty(Alias) ? TableName : Alias; }
             }
 
-            /// <summary>Whether TableName holds a query (joined as "(query) AS alias") rather than a table's name (093; issue 12).</summary>
+            /// <summary>Whether TableName holds a query (joined as "(query) AS alias") rather than a table's name (093).</summary>
             public bool IsSubQuery { get; set; }
 
             internal string FromSql()
@@ -198,7 +198,7 @@ namespace TorveNor.Data.ORMapper
             }
         }
 
-        /// <summary>Whether one of the select's tables has the column (added by issue 7).</summary>
+        /// <summary>Whether one of the select's tables has the column.</summary>
         public bool TablesExistWithField(string fieldName)
         {
             List<TableDefinition> tables = new List<TableDefinition>();

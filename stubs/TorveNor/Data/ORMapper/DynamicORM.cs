@@ -120,13 +120,12 @@ namespace TorveNor.Data.ORMapper
             return ToArray(type, FetchObjects(type, whereConditions, maxCount));
         }
 
-        /// <summary>(Added by issue 7.)</summary>
         public IORMEntity[] Fetch(Type type, WhereCondition whereCondition, bool useCache, bool includeDeleted)
         {
             return Fetch(type, new[] { whereCondition });
         }
 
-        /// <summary>The entities of a type that meet a set of conditions (added by issue 7).</summary>
+        /// <summary>The entities of a type that meet a set of conditions.</summary>
         public IORMEntity[] Fetch(Type type, AbstractWhereSet whereSet)
         {
             return Fetch(type, new SimpleSelectStatement(GetTableName(type), new AbstractWhereSet[] { whereSet }));
@@ -145,7 +144,7 @@ namespace TorveNor.Data.ORMapper
             StoreEntity(entity);
         }
 
-        /// <summary>Stores each of the entities (issue 12: 068 stores a run's records together).</summary>
+        /// <summary>Stores each of the entities (068 stores a run's records together).</summary>
         public void Store(IORMEntity[] entities)
         {
             foreach (IORMEntity entity in entities ?? new IORMEntity[0])

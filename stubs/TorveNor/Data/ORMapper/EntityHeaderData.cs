@@ -48,7 +48,7 @@ namespace TorveNor.Data.ORMapper
             set { entityId = value; }
         }
 
-        /// <summary>The entity's id (EntityId; the name the portal's screens read, added by issue 19).</summary>
+        /// <summary>The entity's id (EntityId; the name the portal's screens read).</summary>
         public string Id
         {
             get { return entityId; }

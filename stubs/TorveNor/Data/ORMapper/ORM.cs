@@ -84,13 +84,11 @@ namespace TorveNor.Data.ORMapper
             return Typed(FetchObjects(typeof(T), whereConditions, maxCount));
         }
 
-        /// <summary>(Added by issue 7.)</summary>
         public T[] Fetch(WhereCondition whereCondition, bool useCache, bool includeDeleted)
         {
             return Fetch(new[] { whereCondition });
         }
 
-        /// <summary>(Added by issue 7.)</summary>
         public T[] Fetch(SelectStatement statement, bool useCache, bool includeDeleted)
         {
             return Fetch(statement);
@@ -134,7 +132,7 @@ namespace TorveNor.Data.ORMapper
             DeleteEntity(entity);
         }
 
-        /// <summary>Deletes the entity (the stand-in keeps no cache to clear; issue 18).</summary>
+        /// <summary>Deletes the entity (the stand-in keeps no cache to clear).</summary>
         public void Delete(T entity, bool ignoreCache)
         {
             Delete(entity);
@@ -145,7 +143,7 @@ namespace TorveNor.Data.ORMapper
             Delete(typeof(T), id);
         }
 
-        /// <summary>Deletes the entity with this key (the stand-in keeps no cache to clear; issue 18).</summary>
+        /// <summary>Deletes the entity with this key (the stand-in keeps no cache to clear).</summary>
         public void Delete(string id, bool ignoreCache)
         {
             Delete(id);

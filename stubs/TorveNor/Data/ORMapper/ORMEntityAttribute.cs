@@ -41,7 +41,7 @@ namespace TorveNor.Data.ORMapper
             return ORMTypeInfo.Get(type).TableName;
         }
 
-        /// <summary>The key column of the given type's table, or null (093; issue 12).</summary>
+        /// <summary>The key column of the given type's table, or null (093).</summary>
         public string GetKeyName(Type type)
         {
             ORMColumnInfo key = ORMTypeInfo.Get(type).Key;

@@ -191,7 +191,7 @@ namespace TorveNor.Data.ORMapper
                             entityTypesByAssembly[assembly] = EntityTypesIn(assembly);
                     }
                     // The compiled code buckets first, newest first: a bucket type compiled again
-                    // is read as its newest compile (issue 7).
+                    // is read as its newest compile.
                     entityTypes = TorveNor.ServiceLayer.Services.CodeBucket.CodeBucketHelper.LoadedAssembliesNewestBucketsFirst()
                         .Where(a => entityTypesByAssembly.ContainsKey(a)).SelectMany(a => entityTypesByAssembly[a]).ToArray();
                     scannedAssemblyCount = assemblies.Length;

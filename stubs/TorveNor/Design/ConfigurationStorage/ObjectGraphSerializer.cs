@@ -12,7 +12,7 @@ namespace TorveNor.Design.ConfigurationStorage
             return WritableHelper.Write(value);
         }
 
-        /// <summary>A deep copy of the object, written and read back (issue 12).</summary>
+        /// <summary>A deep copy of the object, written and read back.</summary>
         public static T Clone<T>(T value)
         {
             return (T)WritableHelper.Read(WritableHelper.Write(value));

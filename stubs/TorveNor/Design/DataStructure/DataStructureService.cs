@@ -25,7 +25,7 @@ namespace TorveNor.Design.DataStructure
         /// <summary>The data type defined in the platform under this full name, or null.</summary>
         private static readonly DataStructureService instance = new DataStructureService();
 
-        /// <summary>The service (added by issue 7 for 083's task types).</summary>
+        /// <summary>The service (for 083's task types).</summary>
         public static DataStructureService Instance
         {
             get { return instance; }

@@ -160,7 +160,7 @@ namespace TorveNor.Design.Flow
             connections.Add(new StepConnection { FromStepId = from.StepId, OutcomeName = outcomeName, FromPort = fromPort, ToStepId = to.StepId, ToPort = toPort });
         }
 
-        /// <summary>As AddStepConnection, with the points the line is drawn through (068; issue 12).</summary>
+        /// <summary>As AddStepConnection, with the points the line is drawn through (068).</summary>
         public void AddStepConnection(FlowStep from, string outcomeName, int fromPort, FlowStep to, int toPort, StepConnectionWaypoint[] waypoints)
         {
             AddStepConnection(from, outcomeName, fromPort, to, toPort);

@@ -107,7 +107,7 @@ namespace TorveNor.Design.Flow
             Run(() => Next(step, result));
         }
 
-        /// <summary>Ends a run where it waits, without an outcome (added by issue 16: a custom form's CancelFlow).</summary>
+        /// <summary>Ends a run where it waits, without an outcome (a custom form's CancelFlow).</summary>
         public static void Cancel(string flowTrackingId)
         {
             FlowEngine removed;
@@ -132,7 +132,7 @@ namespace TorveNor.Design.Flow
             return GetEngine(tracking.FlowTrackingID) == this;
         }
 
-        /// <summary>The placed step of the run that a step run (by its tracking id) is of, or null (068; issue 12).</summary>
+        /// <summary>The placed step of the run that a step run (by its tracking id) is of, or null (068).</summary>
         public FlowStep GetFlowStep(string flowTrackingId, string stepTrackingId)
         {
             AbstractFlowTrackingData data = GetTrackingDataForFlowID(flowTrackingId);
@@ -140,7 +140,7 @@ namespace TorveNor.Design.Flow
             return run == null ? null : run.Step;
         }
 
-        /// <summary>The tracking data of the run (068; issue 12).</summary>
+        /// <summary>The tracking data of the run (068).</summary>
         public AbstractFlowTrackingData GetTrackingDataForFlowID(string flowTrackingId)
         {
             return flowTrackingId == tracking.FlowTrackingID ? tracking : GetFlowTrackingData(flowTrackingId);
@@ -170,7 +170,7 @@ namespace TorveNor.Design.Flow
             return Start(StoredFlow(flowId), new FlowStateData(data));
         }
 
-        /// <summary>Starts the stored flow with this id without inputs and returns its tracking id (issue 18).</summary>
+        /// <summary>Starts the stored flow with this id without inputs and returns its tracking id.</summary>
         public static string Start(string flowId)
         {
             return Start(flowId, new TorveNor.ServiceLayer.Services.ContextData.DataPair[0]);
@@ -255,7 +255,7 @@ namespace TorveNor.Design.Flow
             return completed;
         }
 
-        /// <summary>Runs the stored flow with this id on these inputs; it must complete at once (issue 18).</summary>
+        /// <summary>Runs the stored flow with this id on these inputs; it must complete at once.</summary>
         public static FlowCompletedInstruction StartSyncFlow(string flowId, params TorveNor.ServiceLayer.Services.ContextData.DataPair[] data)
         {
             return StartSyncFlow(StoredFlow(flowId), new FlowStateData(data));

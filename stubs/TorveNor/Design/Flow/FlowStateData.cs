@@ -74,13 +74,13 @@ namespace TorveNor.Design.Flow
             data.Remove(name);
         }
 
-        /// <summary>The values as pairs (ToDataPairs) (issue 12).</summary>
+        /// <summary>The values as pairs (ToDataPairs).</summary>
         public DataPair[] ToDataPairArray()
         {
             return ToDataPairs();
         }
 
-        /// <summary>The values by name (issue 12).</summary>
+        /// <summary>The values by name.</summary>
         public Dictionary<string, object> ToDictionary()
         {
             return data.ToDictionary(d => d.Key, d => d.Value);

@@ -75,7 +75,7 @@ namespace TorveNor.Design.Flow
         }
 
         [WritableValue]
-        /// <summary>The step object the flow step wraps (WrappedStep; added by issue 7).</summary>
+        /// <summary>The step object the flow step wraps (WrappedStep).</summary>
         public object Step
         {
             get { return WrappedStep; }

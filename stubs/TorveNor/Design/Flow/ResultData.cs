@@ -39,7 +39,7 @@ namespace TorveNor.Design.Flow
 
         public string ExitPointName { get; private set; }
 
-        /// <summary>Adds these outputs to the result (issue 12).</summary>
+        /// <summary>Adds these outputs to the result.</summary>
         public void SetDataValues(KeyValuePairDataStructure[] values)
         {
             foreach (KeyValuePairDataStructure value in values ?? new KeyValuePairDataStructure[0])

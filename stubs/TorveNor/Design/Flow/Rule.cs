@@ -21,7 +21,7 @@ namespace TorveNor.Design.Flow
     [Writable]
     public class Rule : IValidationSource, System.ComponentModel.INotifyPropertyChanged
     {
-        // the steps the rule designer builds (RuleStep; issue 12)
+        // the steps the rule designer builds (RuleStep)
         [WritableValue]
         private List<RuleStep> steps = new List<RuleStep>();
 

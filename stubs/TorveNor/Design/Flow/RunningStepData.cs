@@ -25,14 +25,14 @@ namespace TorveNor.Design.Flow
 
         private TorveNor.ServiceLayer.Services.ContextData.DataPair[] stepStartData;
 
-        /// <summary>The step's start values as pairs; a step that starts itself again may set others (068; issue 12).</summary>
+        /// <summary>The step's start values as pairs; a step that starts itself again may set others (068).</summary>
         public TorveNor.ServiceLayer.Services.ContextData.DataPair[] StepStartData
         {
             get { return stepStartData ?? StartData.ToDataPairArray(); }
             set { stepStartData = value; }
         }
 
-        /// <summary>The flow's data as it was when the step started (068; issue 12).</summary>
+        /// <summary>The flow's data as it was when the step started (068).</summary>
         public FlowStateData FlowDataAtStepStart { get; internal set; }
 
         /// <summary>What the step ended with, once it ended.</summary>

@@ -30,7 +30,7 @@ namespace TorveNor.Design.Flow
             StepTrackingID = stepTrackingId;
         }
 
-        /// <summary>Start data of these values (issue 12).</summary>
+        /// <summary>Start data of these values.</summary>
         public StepStartData(IDictionary<string, object> data, string flowTrackingId, string stepTrackingId)
         {
             foreach (KeyValuePair<string, object> pair in data ?? new Dictionary<string, object>())

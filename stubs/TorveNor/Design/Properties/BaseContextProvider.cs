@@ -22,7 +22,7 @@ namespace TorveNor.Design.Properties
 
         public event ContextProviderEventHandler NodeChanged;
 
-        /// <summary>A property node for each property (added by issue 19).</summary>
+        /// <summary>A property node for each property.</summary>
         public virtual ContextNode[] GetRootNodes()
         {
             return Array.ConvertAll(GetPropertyNames() ?? new string[0], name => (ContextNode)new ContextPropertyNode(name, GetPropertyType(name)));

@@ -12,7 +12,7 @@ namespace TorveNor.Design.Properties
             Path = path ?? new string[0];
         }
 
-        /// <summary>The event about a node (added by issue 19).</summary>
+        /// <summary>The event about a node.</summary>
         public ContextProviderEventArgs(ContextProviderEventType eventType, ContextNode node, params string[] path)
             : this(eventType, path)
         {

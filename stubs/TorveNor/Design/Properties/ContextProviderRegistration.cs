@@ -21,7 +21,7 @@ namespace TorveNor.Design.Properties
             return id;
         }
 
-        /// <summary>Registers the provider under its own ContextID (a new one when it has none); gives the id (068; issue 12).</summary>
+        /// <summary>Registers the provider under its own ContextID (a new one when it has none); gives the id (068).</summary>
         public static string RegisterContext(IContextProvider provider)
         {
             return RegisterContext(provider.ContextID, provider);

@@ -11,10 +11,10 @@ namespace TorveNor.Design.Properties
     {
         event ContextProviderEditCompleteEventHandler EditCompleted;
 
-        /// <summary>Raised after EditCompleted (added by issue 7).</summary>
+        /// <summary>Raised after EditCompleted.</summary>
         event ContextProviderEditCompleteEventHandler AfterEditComplete;
 
-        /// <summary>The id the provider is registered under (ContextProviderRegistration; added by issue 7).</summary>
+        /// <summary>The id the provider is registered under (ContextProviderRegistration).</summary>
         string ContextID { get; set; }
 
         string[] GetPropertyNames();
@@ -27,7 +27,7 @@ namespace TorveNor.Design.Properties
 
         void EditComplete(EditCompleteType result);
 
-        /// <summary>A node (at a path of node names) was changed, removed or submitted (members below added by issue 19: the editors' view of the properties as a tree of nodes).</summary>
+        /// <summary>A node (at a path of node names) was changed, removed or submitted (this and the members below: the editors' view of the properties as a tree of nodes).</summary>
         event ContextProviderEventHandler NodeChanged;
 
         ContextNode[] GetRootNodes();

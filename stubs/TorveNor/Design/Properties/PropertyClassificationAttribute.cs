@@ -35,13 +35,13 @@ namespace TorveNor.Design.Properties
 
         public int Order { get; private set; }
 
-        /// <summary>The name the property is shown under (Name; added by issue 7).</summary>
+        /// <summary>The name the property is shown under (Name).</summary>
         public string OverridePropertyName
         {
             get { return Name; }
         }
 
-        /// <summary>The attribute on a member, or null (added by issue 7).</summary>
+        /// <summary>The attribute on a member, or null.</summary>
         public static PropertyClassificationAttribute Of(System.Reflection.MemberInfo member)
         {
             return member == null ? null : (PropertyClassificationAttribute)GetCustomAttribute(member, typeof(PropertyClassificationAttribute), true);

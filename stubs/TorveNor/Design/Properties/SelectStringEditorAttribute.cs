@@ -38,7 +38,7 @@ namespace TorveNor.Design.Properties
             AllowEmpty = allowEmpty;
         }
 
-        /// <summary>Chooses among the values of another property, the empty value allowed or not, and typed-in values allowed or not (068; issue 12).</summary>
+        /// <summary>Chooses among the values of another property, the empty value allowed or not, and typed-in values allowed or not (068).</summary>
         public SelectStringEditorAttribute(string valuesPropertyName, bool allowEmpty, SelectStringEditorType editorType, bool allowCustomValue) : this(valuesPropertyName, editorType, allowEmpty)
         {
             AllowCustomValue = allowCustomValue;

@@ -13,7 +13,7 @@ namespace TorveNor.ServiceLayer.Actions
     [KnownType("GetKnownTypes")]
     public class BaseActionType
     {
-        /// <summary>The loaded action types that are data contracts: an action crosses a service call as its own type (added by issue 19).</summary>
+        /// <summary>The loaded action types that are data contracts: an action crosses a service call as its own type.</summary>
         private static System.Collections.Generic.IEnumerable<Type> GetKnownTypes()
         {
             return Array.FindAll(TorveNor.Utilities.TypeUtilities.FindAllPublicTypes(typeof(BaseActionType)),
@@ -42,7 +42,7 @@ namespace TorveNor.ServiceLayer.Actions
             Category = category;
         }
 
-        /// <summary>An action that refreshes the scope given when it is done (issue 12).</summary>
+        /// <summary>An action that refreshes the scope given when it is done.</summary>
         public BaseActionType(string name, string description, string category, ActionRefreshScope refreshScope)
             : this(name, description, category)
         {

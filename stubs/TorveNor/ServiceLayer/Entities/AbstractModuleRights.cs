@@ -50,7 +50,7 @@ namespace TorveNor.ServiceLayer.Entities
             return account != null && account.IsAdministrator();
         }
 
-        /// <summary>The actions that edit the rights, offered on the rights entity (added by issue 7).</summary>
+        /// <summary>The actions that edit the rights, offered on the rights entity.</summary>
         public virtual TorveNor.ServiceLayer.Actions.BaseActionType[] GetEditActions(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, IORMEntity entity)
         {
             return new TorveNor.ServiceLayer.Actions.BaseActionType[0];

@@ -34,7 +34,7 @@ namespace TorveNor.ServiceLayer.Utilities
         /// <summary>Whether the user works in the studio (the designer's portal); designer folders show there only.</summary>
         public bool StudioPortal { get; set; }
 
-        /// <summary>The id of the portal session whose client events the calls of this context go to (issue 18).</summary>
+        /// <summary>The id of the portal session whose client events the calls of this context go to.</summary>
         [DataMember]
         public string ClientEventSessionId { get; set; }
 

@@ -42,7 +42,7 @@ namespace TorveNor.Utilities.Data
                 .ToArray();
         }
 
-        /// <summary>A member's description; an array member is a list of its element type (issue 12).</summary>
+        /// <summary>A member's description; an array member is a list of its element type.</summary>
         private static TorveNor.Design.Flow.Mapping.DataDescription MemberDescription(System.Type type, string name)
         {
             return type.IsArray
@@ -55,7 +55,7 @@ namespace TorveNor.Utilities.Data
 
         /// <summary>
         /// The description at a path among the descriptions: a name, then after each '.' a member
-        /// of the type before it; an item index or ADD_AT_END after a list is an item of it (issue 12).
+        /// of the type before it; an item index or ADD_AT_END after a list is an item of it.
         /// </summary>
         public static TorveNor.Design.Flow.Mapping.DataDescription GetDataDescriptionAtPath(TorveNor.Design.Flow.Mapping.DataDescription[] descriptions, string path)
         {
@@ -74,7 +74,7 @@ namespace TorveNor.Utilities.Data
             return current;
         }
 
-        /// <summary>The descriptions of the members of the data at a path (issue 12).</summary>
+        /// <summary>The descriptions of the members of the data at a path.</summary>
         public static TorveNor.Design.Flow.Mapping.DataDescription[] GetDataDescriptions(TorveNor.Design.Flow.Mapping.DataDescription[] descriptions, string path, TorveNor.Design.Flow.Mapping.DataDescriptionType type, bool includeLists)
         {
             TorveNor.Design.Flow.Mapping.DataDescription at = GetDataDescriptionAtPath(descriptions, path);
@@ -82,7 +82,7 @@ namespace TorveNor.Utilities.Data
                 : at.GetDataDescriptions(TorveNor.Design.Flow.Mapping.DataDescriptionType.PARAMETER).Where(d => includeLists || !d.IsList).ToArray();
         }
 
-        /// <summary>The value at a data path among named values (see TryGetValue); null where the path leads nowhere, unless told to throw (issue 12).</summary>
+        /// <summary>The value at a data path among named values (see TryGetValue); null where the path leads nowhere, unless told to throw.</summary>
         public static object GetValue(System.Collections.Generic.IDictionary<string, object> data, string path, bool nullWhenMissing)
         {
             object value;
@@ -94,7 +94,7 @@ namespace TorveNor.Utilities.Data
         /// <summary>The description of that name among the descriptions, or null.</summary>
         public static TorveNor.Design.Flow.Mapping.DataDescription GetDataDescription(TorveNor.Design.Flow.Mapping.DataDescription[] descriptions, string name, TorveNor.Design.Flow.Mapping.DataDescriptionType type)
         {
-            // a path ("Order.Total") is looked up member by member (issue 12)
+            // a path ("Order.Total") is looked up member by member
             return descriptions.FirstOrDefault(d => d.Name == name) ?? (name != null && name.Contains(".") ? GetDataDescriptionAtPath(descriptions, name) : null);
         }
 
@@ -112,7 +112,7 @@ namespace TorveNor.Utilities.Data
             string[] names = path.Split('.');
             if (names.Length > 1 && names[names.Length - 1] == ADD_AT_END)
             {
-                // the item added at the end of the list before it (issue 12)
+                // the item added at the end of the list before it
                 string listPath = string.Join(".", names.Take(names.Length - 1));
                 object list = GetMember(target, listPath, path);
                 System.Collections.IList items = list as System.Collections.IList;
@@ -192,7 +192,7 @@ namespace TorveNor.Utilities.Data
             value = pair.OutputValue;
             foreach (string name in names.Skip(1))
             {
-                // an item index after a list (issue 12)
+                // an item index after a list
                 int index;
                 System.Collections.IList list = value as System.Collections.IList;
                 if (list != null && int.TryParse(name, out index))

@@ -44,13 +44,13 @@ namespace TorveNor.Design.Flow.Mapping
 
         public string Name { get; set; }
 
-        /// <summary>A copy of the description (068; issue 12).</summary>
+        /// <summary>A copy of the description (068).</summary>
         public DataDescription CloneData()
         {
             return new DataDescription(Type, Name, IsList, CanBeNull, IsOptional) { DisplayName = DisplayName, EditorAttribute = EditorAttribute };
         }
 
-        /// <summary>The descriptions of the members of the described type (for Fields or PARAMETER) (068; issue 12).</summary>
+        /// <summary>The descriptions of the members of the described type (for Fields or PARAMETER) (068).</summary>
         public DataDescription[] GetDataDescriptions(DataDescriptionType type)
         {
             return Type == null || Type.GetNativeType() == null ? new DataDescription[0] : TorveNor.Utilities.Data.DataUtilities.GetDataDescriptionsForType(Type, type);

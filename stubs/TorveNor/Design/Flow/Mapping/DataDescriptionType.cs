@@ -11,7 +11,7 @@ namespace TorveNor.Design.Flow.Mapping
         Gettable,
         /// <summary>The public fields and properties of a type.</summary>
         Fields,
-        // the names 068 asks with (issue 12): Input, Available, InputData and ExpressibleData are
+        // the names 068 asks with: Input, Available, InputData and ExpressibleData are
         // the data a step can take in at its place (as In), Output its outputs (as Out),
         // PARAMETER the members of a type (as Fields)
         Input,
@@ -20,7 +20,7 @@ namespace TorveNor.Design.Flow.Mapping
         InputData,
         ExpressibleData,
         PARAMETER,
-        /// <summary>The data a mapping editor maps a step's inputs from (the interceptor rule editor's name, issue 19): as In.</summary>
+        /// <summary>The data a mapping editor maps a step's inputs from (the interceptor rule editor's name): as In.</summary>
         InputMapping = In
     }
 }

@@ -7,7 +7,7 @@ namespace TorveNor.Design.Flow.Mapping
     [System.Runtime.Serialization.DataContract]
     public class DecisionsNativeType : DecisionsType
     {
-        /// <summary>The type's name as services send it (the type is found again by it) (issue 12).</summary>
+        /// <summary>The type's name as services send it (the type is found again by it).</summary>
         [System.Runtime.Serialization.DataMember(Name = "TypeName")]
         private string TypeNameForService
         {

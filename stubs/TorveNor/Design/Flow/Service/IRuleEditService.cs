@@ -20,7 +20,7 @@ namespace TorveNor.Design.Flow.Service
         [OperationContract]
         void SetStep(AbstractUserContext userContext, string ruleSessionId, string ruleStepId, string[] toolboxNodes, string toolboxStepId);
 
-        /// <summary>Removes a step (and the steps of a group) from the session's rule (added by issue 19: the interceptor rule editor calls it).</summary>
+        /// <summary>Removes a step (and the steps of a group) from the session's rule (the interceptor rule editor calls it).</summary>
         [OperationContract]
         void RemoveStep(AbstractUserContext userContext, string ruleSessionId, string ruleStepId);
     }

@@ -7,7 +7,7 @@ namespace TorveNor.Design.Flow.Service
     [DataContract]
     public class RuleStepDisplayData
     {
-        /// <summary>The rule step's id (members below added by issue 19, as the interceptor rule editor reads them).</summary>
+        /// <summary>The rule step's id (this and the members below as the interceptor rule editor reads them).</summary>
         [DataMember]
         public string Id { get; set; }
 

@@ -5,7 +5,7 @@ namespace TorveNor.ServiceLayer.Actions.Common
     /// <summary>Opens the designer on a new flow in the folder, with the given flow behaviour (by type name).</summary>
     public class CreateFlowAction : BaseActionType
     {
-        /// <summary>Named "Create Flow" unless named otherwise (added by issue 16).</summary>
+        /// <summary>Named "Create Flow" unless named otherwise.</summary>
         public CreateFlowAction()
             : base("Create Flow")
         {

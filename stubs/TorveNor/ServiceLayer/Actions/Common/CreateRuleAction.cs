@@ -10,7 +10,7 @@ namespace TorveNor.ServiceLayer.Actions.Common
         {
         }
 
-        /// <summary>Opens the designer (with its title) on a new rule of the behaviour type, from the template given, if any (issue 12).</summary>
+        /// <summary>Opens the designer (with its title) on a new rule of the behaviour type, from the template given, if any.</summary>
         public CreateRuleAction(string name, string description, string category, string title, string templateId, string ruleBehaviorType)
             : base(name, description, category)
         {

@@ -26,7 +26,7 @@ namespace TorveNor.ServiceLayer.Actions.Common
 
         public string[] FolderTypes { get; set; }
 
-        /// <summary>Which folders the picker shows (issue 12).</summary>
+        /// <summary>Which folders the picker shows.</summary>
         public TorveNor.Design.Properties.Attributes.PickerFolderVisibility FolderVisibility { get; set; }
     }
 }

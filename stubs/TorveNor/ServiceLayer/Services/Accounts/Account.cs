@@ -57,7 +57,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts
         [ORMField]
         private AccountType userType;
 
-        // can_use_portal, user_culture, language_name: the portal settings of the account (issue 18)
+        // can_use_portal, user_culture, language_name: the portal settings of the account
         [ORMField]
         private bool canUsePortal;
 

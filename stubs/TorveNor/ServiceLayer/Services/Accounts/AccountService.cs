@@ -18,7 +18,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts
         public const string AdministratorAccountId = "ADMINISTRATOR ACCOUNT";
         public const string SystemAccountId = "SYSTEM ACCOUNT";
 
-        /// <summary>Whether the account is an administrator (added by issue 7).</summary>
+        /// <summary>Whether the account is an administrator.</summary>
         public static bool IsAdmin(string accountId)
         {
             Account account = Instance.GetByID(null, accountId);
@@ -72,13 +72,13 @@ namespace TorveNor.ServiceLayer.Services.Accounts
             return orm.Fetch();
         }
 
-        /// <summary>The accounts in the folder (issue 18).</summary>
+        /// <summary>The accounts in the folder.</summary>
         public Account[] GetByFolderID(AbstractUserContext userContext, string folderID)
         {
             return new ORM<Account>().Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderID));
         }
 
-        /// <summary>The accounts whose name matches (issue 18).</summary>
+        /// <summary>The accounts whose name matches.</summary>
         public Account[] Search(AbstractUserContext userContext, string searchFor, QueryMatchType matchType)
         {
             return new ORM<Account>().Fetch(new FieldWhereCondition("entity_name", matchType, searchFor));
@@ -303,7 +303,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts
         [ThreadStatic]
         private static bool askingPasswordHandlers;
 
-        /// <summary>The password handlers of the loaded modules (assemblies built against the platform; added by issue 16).</summary>
+        /// <summary>The password handlers of the loaded modules (assemblies built against the platform).</summary>
         private static IEnumerable<IPasswordHandler> PasswordHandlers()
         {
             string platform = typeof(AccountService).Assembly.GetName().Name;
@@ -360,7 +360,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts
                 if (account != null && account.CheckPassword(credentials.Password))
                     return account;
                 // A password the platform does not keep: the loaded modules' password handlers are
-                // asked (added by issue 16).
+                // asked.
                 // A handler's own work (reading and storing its settings) is not signed in again.
                 if (askingPasswordHandlers)
                     return null;

@@ -19,7 +19,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts
         [System.ServiceModel.FaultContract(typeof(FrameworkFault))]
         Account GetByID(AbstractUserContext userContext, string accountId);
 
-        /// <summary>Signs a user in (a password or session context) and gives the session's context; throws when it does not sign in (added by issue 16).</summary>
+        /// <summary>Signs a user in (a password or session context) and gives the session's context; throws when it does not sign in.</summary>
         [System.ServiceModel.OperationContract]
         [System.ServiceModel.FaultContract(typeof(FrameworkFault))]
         SessionUserContext LoginUser(AbstractUserContext userContext);

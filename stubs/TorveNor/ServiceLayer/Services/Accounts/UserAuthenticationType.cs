@@ -11,7 +11,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts
         [EnumMember] LocalDatabase,
         [EnumMember] SAML,
         [EnumMember] Both,
-        /// <summary>Another name of LocalDatabase (issue 18: 007's accounts name it so).</summary>
+        /// <summary>Another name of LocalDatabase (007's accounts name it so).</summary>
         Local = LocalDatabase
     }
 }

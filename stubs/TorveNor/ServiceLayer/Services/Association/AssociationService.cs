@@ -50,7 +50,7 @@ namespace TorveNor.ServiceLayer.Services.Association
         /// <summary>
         /// Links one entity to another with the kind of link whose role is roleName, and the other
         /// back with the kind whose role is relatedRoleName, both under the name and description
-        /// given; gives the first link's id (093; issue 12).
+        /// given; gives the first link's id (093).
         /// </summary>
         public string AddEntityAssociationWithName(AbstractUserContext userContext, string roleName, string relatedRoleName, string fromEntityId, string toEntityId, string name, string description)
         {
@@ -78,7 +78,7 @@ namespace TorveNor.ServiceLayer.Services.Association
             };
         }
 
-        /// <summary>The links from the entity (093; issue 12).</summary>
+        /// <summary>The links from the entity (093).</summary>
         public Association[] GetAssociationsFromEntity(AbstractUserContext userContext, string entityId)
         {
             return new ORM<Association>().Fetch(new FieldWhereCondition("association_from_id", QueryMatchType.Equals, entityId));

@@ -24,7 +24,7 @@ namespace TorveNor.ServiceLayer.Services.ClientEvents
         [FaultContract(typeof(FrameworkFault))]
         void UnRegisterForEvent(AbstractUserContext userContext, string sessionId, string eventId);
 
-        /// <summary>The events sent to the session since it last asked, oldest first (added by issue 19: the portal's screens poll).</summary>
+        /// <summary>The events sent to the session since it last asked, oldest first (the portal's screens poll).</summary>
         [OperationContract]
         [FaultContract(typeof(FrameworkFault))]
         ClientEvent[] GetEvents(AbstractUserContext userContext, string sessionId);

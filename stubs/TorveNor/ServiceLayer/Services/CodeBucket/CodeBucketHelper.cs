@@ -34,7 +34,7 @@ namespace TorveNor.ServiceLayer.Services.CodeBucket
         /// <summary>
         /// The loaded assemblies, the compiled code buckets first, newest first: each compile
         /// holds every bucket again, so a type defined in the buckets is taken from the newest
-        /// compile, where it matches the other bucket types it is used with (added by issue 7).
+        /// compile, where it matches the other bucket types it is used with.
         /// </summary>
         public static Assembly[] LoadedAssembliesNewestBucketsFirst()
         {

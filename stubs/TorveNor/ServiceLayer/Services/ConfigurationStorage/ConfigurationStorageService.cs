@@ -74,7 +74,7 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             registration.SetData(configurationData);
             new ORM<ElementRegistration>().Store(registration);
             // extension data set on the registration (such as a rule's interceptor handler) is
-            // stored for it, in place of the data it had (issue 12)
+            // stored for it, in place of the data it had
             AbstractEntityExtensionData extension = registration.ExtensionDataSetOnEntity;
             if (extension != null)
             {
@@ -88,7 +88,7 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
 
         private static readonly System.Collections.Generic.List<ElementRegistration> toolboxElements = new System.Collections.Generic.List<ElementRegistration>();
 
-        /// <summary>Registers a designer element (such as an editor of a module's UI) under a toolbox category (issue 12).</summary>
+        /// <summary>Registers a designer element (such as an editor of a module's UI) under a toolbox category.</summary>
         public static void RegisterToolboxElement(string name, string typeName, string category, ElementType elementType)
         {
             lock (toolboxElements)
@@ -98,7 +98,7 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             }
         }
 
-        /// <summary>The registered toolbox elements (Name, the type name as ComponentRegistrationId, the category as EntityDescription) (issue 12).</summary>
+        /// <summary>The registered toolbox elements (Name, the type name as ComponentRegistrationId, the category as EntityDescription).</summary>
         public static ElementRegistration[] GetToolboxElements()
         {
             lock (toolboxElements)
@@ -226,7 +226,7 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             return type;
         }
 
-        /// <summary>Copies a stored flow, under its name, into a folder; gives the copy's id (added by issue 7).</summary>
+        /// <summary>Copies a stored flow, under its name, into a folder; gives the copy's id.</summary>
         public string CopyFlow(AbstractUserContext userContext, string flowId, string folderId)
         {
             ElementRegistration source = GetByID(userContext, flowId);
@@ -248,7 +248,7 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             return copy.ComponentRegistrationId;
         }
 
-        /// <summary>Replaces the stored element of a registration (added by issue 7).</summary>
+        /// <summary>Replaces the stored element of a registration.</summary>
         public void SetConfigurationData(AbstractUserContext userContext, string registrationId, byte[] configurationData)
         {
             ElementRegistration registration = GetByID(userContext, registrationId);

@@ -31,14 +31,14 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
         [ORMField]
         private bool disabled;
 
-        /// <summary>Whether the element may run (issue 12).</summary>
+        /// <summary>Whether the element may run.</summary>
         public bool Enabled
         {
             get { return !disabled; }
             set { disabled = !value; }
         }
 
-        /// <summary>The stored element (its configuration data read back), as a T, or null (issue 12).</summary>
+        /// <summary>The stored element (its configuration data read back), as a T, or null.</summary>
         public T CreateObject<T>() where T : class
         {
             return HasConfiguratonData ? TorveNor.Design.ConfigurationStorage.Attributes.WritableHelper.Read(configurationData) as T : null;

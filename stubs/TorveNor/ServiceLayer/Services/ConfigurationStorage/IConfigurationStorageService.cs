@@ -13,7 +13,7 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
         [FaultContract(typeof(FrameworkFault))]
         byte[] GetConfigurationData(AbstractUserContext userContext, string id);
 
-        /// <summary>The elements of those types stored in the folder (added by issue 19, for the portal's screens).</summary>
+        /// <summary>The elements of those types stored in the folder (for the portal's screens).</summary>
         [OperationContract]
         [FaultContract(typeof(FrameworkFault))]
         ElementRegistration[] FindConfigurationsInFolder(AbstractUserContext userContext, string folderId, ElementType[] elementTypes);

@@ -14,7 +14,7 @@ namespace TorveNor.ServiceLayer.Services.ConfigurationStorage
             Title = title;
         }
 
-        /// <summary>An action that runs the flow; its name and the rest are set after (093; issue 12).</summary>
+        /// <summary>An action that runs the flow; its name and the rest are set after (093).</summary>
         public RunFlowAction(string flowId)
             : base(null)
         {

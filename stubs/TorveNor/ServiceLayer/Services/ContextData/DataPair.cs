@@ -112,12 +112,12 @@ namespace TorveNor.ServiceLayer.Services.ContextData
                         })
                         .Where(t => (t.IsClass || t.IsEnum) && !t.ContainsGenericParameters && t.IsDefined(typeof(DataContractAttribute), false))
                         // A contract the serializer refuses (IsReference unlike its base's: two of
-                        // 047's HL7 groups) would make every DataPair fail: it is left out (issue 19).
+                        // 047's HL7 groups) would make every DataPair fail: it is left out.
                         .Where(t => t.IsEnum || IsReferenceAsBase(t))
                         // Two assemblies can hold the same contract (a server module and its client in
                         // one process): one type per contract name (and its array with it), and a type
                         // only where each type that its known types reach is the one kept for that
-                        // name, else the serializer refuses every DataPair (issue 23).
+                        // name, else the serializer refuses every DataPair.
                         .Where(t => Keep(t, kept, provided))
                         // An abstract contract is no value, but an array of it is (a rule set's result lists).
                         .SelectMany(t => t.IsAbstract ? new[] { t.MakeArrayType() } : t.IsClass ? new[] { t, t.MakeArrayType() } : new[] { t }))

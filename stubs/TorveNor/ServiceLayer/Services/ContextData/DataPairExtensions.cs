@@ -7,7 +7,7 @@ namespace TorveNor.ServiceLayer.Services.ContextData
     /// <summary>Turns named values into data pairs.</summary>
     public static class DataPairExtensions
     {
-        /// <summary>The pairs by name (a later pair of a name wins) (issue 12).</summary>
+        /// <summary>The pairs by name (a later pair of a name wins).</summary>
         public static Dictionary<string, object> ToDictionary(this DataPair[] pairs)
         {
             Dictionary<string, object> values = new Dictionary<string, object>();

@@ -51,7 +51,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return new ViewPageData[0];
         }
 
-        /// <summary>The reports the folder lists (none by default; issue 18).</summary>
+        /// <summary>The reports the folder lists (none by default).</summary>
         public virtual DefaultFolderReport[] GetFolderReports(Folder folder)
         {
             return new DefaultFolderReport[0];
@@ -219,25 +219,25 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return entities;
         }
 
-        /// <summary>Whether a user may make the folder the portal's default folder (added by issue 16).</summary>
+        /// <summary>Whether a user may make the folder the portal's default folder.</summary>
         public virtual bool CanBeDefaultFolder
         {
             get { return true; }
         }
 
-        /// <summary>Whether a user may choose the page the folder opens on (added by issue 16).</summary>
+        /// <summary>Whether a user may choose the page the folder opens on.</summary>
         public virtual bool CanUserChangeDefaultPage()
         {
             return true;
         }
 
-        /// <summary>The name of the folder's create action where it is not "Add" (added by issue 16).</summary>
+        /// <summary>The name of the folder's create action where it is not "Add".</summary>
         public virtual string OverrideCreateActionName
         {
             get { return null; }
         }
 
-        /// <summary>The group the folder's actions are shown under in its menu (added by issue 16).</summary>
+        /// <summary>The group the folder's actions are shown under in its menu.</summary>
         public virtual string SubMenuGroupName
         {
             get { return null; }

@@ -18,7 +18,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
         NonPublic,
         Universal,
         Record,
-        // the device and placement names 093's view pages give (issue 12)
+        // the device and placement names 093's view pages give
         desktop,
         iPad,
         iPhone,
@@ -30,7 +30,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
         Edit,
         Create,
         Drill,
-        // where a portal page opens (007's unit test dashboard; issue 18)
+        // where a portal page opens (007's unit test dashboard)
         Page,
         Window,
         Tab

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 
 namespace TorveNor.ServiceLayer.Services.Folder
 {
-    /// <summary>An entity a search found: its id, name and type (members added by issue 19).</summary>
+    /// <summary>An entity a search found: its id, name and type.</summary>
     [DataContract]
     public class EntityIdentifier
     {

@@ -7,7 +7,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
     [DataContract]
     public class EntitySearchReturn
     {
-        /// <summary>The entities found (added by issue 19).</summary>
+        /// <summary>The entities found.</summary>
         [DataMember]
         public EntityIdentifier[] EntityIdentifiers { get; set; }
     }

@@ -64,7 +64,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
             set { folderBehaviorType = value; }
         }
 
-        /// <summary>The short type name its behaviour gives (added by issue 7).</summary>
+        /// <summary>The short type name its behaviour gives.</summary>
         public string FolderTypeName
         {
             get
@@ -74,7 +74,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
             }
         }
 
-        /// <summary>Whether the folder takes its permissions from its parent (added by issue 7).</summary>
+        /// <summary>Whether the folder takes its permissions from its parent.</summary>
         public bool InheritPermissions
         {
             get { return !new TorveNor.Data.ORMapper.ORM<FolderPermissionEntry>().Fetch(new TorveNor.Data.ORMapper.FieldWhereCondition("folder_id", TorveNor.Data.ORMapper.QueryMatchType.Equals, FolderID)).Any(); }
@@ -108,14 +108,14 @@ namespace TorveNor.ServiceLayer.Services.Folder
             get { return EntityName; }
         }
 
-        /// <summary>Whether the folder's state was changed since it was last stored (added by issue 7).</summary>
+        /// <summary>Whether the folder's state was changed since it was last stored.</summary>
         private bool stateChanged;
 
         /// <summary>
         /// Setting another state tells the folder's behaviour (OnStateChange; the first state too,
         /// with no old state), which may refuse the change by throwing: the state then stays as it
         /// was. Once the folder is stored in its new state the behaviour hears it
-        /// (OnStateChangeCompleted). Added by issue 7.
+        /// (OnStateChangeCompleted).
         /// </summary>
         public override string State
         {
@@ -163,7 +163,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return GetFolderEntities(typeof(T)).OfType<T>().ToArray();
         }
 
-        /// <summary>The stored entities of type T in this folder whose extension data is an X (issue 12).</summary>
+        /// <summary>The stored entities of type T in this folder whose extension data is an X.</summary>
         public T[] GetEntitiesOfTypeWithExtension<T, X>() where T : AbstractEntity where X : class
         {
             return GetEntitiesOfType<T>().Where(e => e.ExtensionData is X).ToArray();
@@ -215,7 +215,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
             Folder parent = string.IsNullOrEmpty(EntityFolderID) ? null : new ORM<Folder>().Fetch(EntityFolderID);
             fullPath = parent != null && !string.IsNullOrEmpty(parent.FullPath) ? parent.FullPath + "/" + EntityName : EntityName;
             // A folder first stored with a behaviour has been given it: the behaviour sets it up
-            // (a task folder gets its number and first state) before it is written (added by issue 7).
+            // (a task folder gets its number and first state) before it is written.
             if (isNew && !string.IsNullOrEmpty(folderBehaviorType))
             {
                 DefaultFolderBehavior behavior = GetFolderBehavior() as DefaultFolderBehavior;
@@ -227,8 +227,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
 
         /// <summary>
         /// Storing a folder stores the extension data set on it too, keyed by the folder's id, as
-        /// the platform's ORM does (083's TaskHelper stores task folders with ORM&lt;Folder&gt;;
-        /// added by issue 7).
+        /// the platform's ORM does (083's TaskHelper stores task folders with ORM&lt;Folder&gt;).
         /// </summary>
         internal override void OnStored()
         {

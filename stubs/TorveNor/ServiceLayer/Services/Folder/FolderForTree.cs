@@ -7,7 +7,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
     [DataContract]
     public class FolderForTree
     {
-        /// <summary>The folder (added by issue 16).</summary>
+        /// <summary>The folder.</summary>
         [DataMember]
         public Folder Folder { get; set; }
     }

@@ -19,7 +19,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
         private static readonly FolderService instance = new FolderService();
         private readonly ORM<Folder> orm = new ORM<Folder>();
 
-        /// <summary>Throws unless the caller has the permission on the folder (added by issue 7).</summary>
+        /// <summary>Throws unless the caller has the permission on the folder.</summary>
         public static void EnsureUserContextPermissions(AbstractUserContext userContext, string folderId, FolderPermission permission)
         {
             TorveNor.ServiceLayer.Services.Accounts.Account account = userContext == null ? null : userContext.GetAccount();
@@ -75,7 +75,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
 
         /// <summary>
         /// The folder at a path of names ("a/b") under a parent, made where missing (with no
-        /// behaviour); gives its id (issue 12).
+        /// behaviour); gives its id.
         /// </summary>
         public static string CreateSubPath(AbstractUserContext userContext, string parentFolderId, string path)
         {
@@ -162,7 +162,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return orm.Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Equals, folderId));
         }
 
-        /// <summary>The folders directly under a folder, in their order, as a folder tree shows them (added by issue 16).</summary>
+        /// <summary>The folders directly under a folder, in their order, as a folder tree shows them.</summary>
         public FolderForTree[] GetSubFoldersForTree(AbstractUserContext userContext, string folderId)
         {
             return GetSubFolders(userContext, folderId).OrderBy(f => f.FolderOrder).ThenBy(f => f.EntityName)
@@ -233,7 +233,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
                 new DynamicORM().Store(data);
             }
             behavior.OnBehaviorAssigned(folder);
-            // what the behaviour set on the folder (such as its first state) is kept (issue 12)
+            // what the behaviour set on the folder (such as its first state) is kept
             new ORM<Folder>().Store(folder);
         }
 
@@ -263,7 +263,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return baseUrl + "?FolderId=" + Uri.EscapeDataString(folderId ?? "");
         }
 
-        /// <summary>The data a folder's view shows: what its behaviour adds (added by issue 19).</summary>
+        /// <summary>The data a folder's view shows: what its behaviour adds.</summary>
         public FolderViewData GetFolderViewData(AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes)
         {
             Folder folder = GetByID(userContext, folderId);
@@ -273,7 +273,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
             return new FolderViewData { FolderId = folderId, FolderData = behavior == null ? new TorveNor.ServiceLayer.Services.ContextData.DataPair[0] : behavior.GetAdditionalFolderViewData(folder) ?? new TorveNor.ServiceLayer.Services.ContextData.DataPair[0] };
         }
 
-        /// <summary>Hands data that a client sends with the folder's view to the folder's behaviour, which stores what it knows (added by issue 19).</summary>
+        /// <summary>Hands data that a client sends with the folder's view to the folder's behaviour, which stores what it knows.</summary>
         public void CommitAdditionalFolderData(AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Services.ContextData.DataPair[] data)
         {
             Folder folder = GetByID(userContext, folderId);
@@ -287,7 +287,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
         /// <summary>
         /// The entities of those types in the folder (in any folder, when none is given), at most
         /// desiredCount (none: all). A type with an ExtensionTypeName matches only entities that
-        /// have extension data of that type (added by issue 19).
+        /// have extension data of that type.
         /// </summary>
         public EntitySearchReturn GetEntitiesForFolder(AbstractUserContext userContext, string folderId, EntityTypeInfo[] typeNames, int desiredCount)
         {

@@ -7,7 +7,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
     [DataContract]
     public class FolderViewData
     {
-        /// <summary>The folder the view is of (added by issue 19).</summary>
+        /// <summary>The folder the view is of.</summary>
         [DataMember]
         public string FolderId { get; set; }
 

@@ -11,7 +11,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
 
         FolderPermissionBehavior PermissionBehavior { get; }
 
-        /// <summary>Whether saving data the folder owns tells the clients (null: the platform's default; added by issue 7).</summary>
+        /// <summary>Whether saving data the folder owns tells the clients (null: the platform's default).</summary>
         bool? GetSendEventsOnFolderOwnedDataSave();
     }
 }

@@ -16,11 +16,11 @@ namespace TorveNor.ServiceLayer.Services.Folder
         [OperationContract]
         Folder GetFolderByParentIDAndName(AbstractUserContext userContext, string parentFolderId, string folderName);
 
-        /// <summary>The folders directly under a folder, as a folder tree shows them (added by issue 16).</summary>
+        /// <summary>The folders directly under a folder, as a folder tree shows them.</summary>
         [OperationContract]
         FolderForTree[] GetSubFoldersForTree(AbstractUserContext userContext, string id);
 
-        /// <summary>The header of a stored entity (added by issue 19, for the portal's screens).</summary>
+        /// <summary>The header of a stored entity (for the portal's screens).</summary>
         [OperationContract]
         TorveNor.Data.ORMapper.EntityHeaderData GetEntityByID(AbstractUserContext userContext, string entityId);
 

@@ -20,7 +20,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
             DashboardId = dashboardId;
         }
 
-        /// <summary>A page by its view name, place and title, showing a stored page, on the given displays (added by issue 7).</summary>
+        /// <summary>A page by its view name, place and title, showing a stored page, on the given displays.</summary>
         public SilverlightPortalPage(string viewPageName, int order, string title, string configurationStorageId, DisplayType[] displayTypes)
         {
             ViewPageName = viewPageName;
@@ -33,7 +33,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
         [DataMember]
         public string Title { get; set; }
 
-        /// <summary>The id of the stored page shown (added by issue 7).</summary>
+        /// <summary>The id of the stored page shown.</summary>
         [DataMember]
         public string ConfigurationStorageID { get; set; }
 

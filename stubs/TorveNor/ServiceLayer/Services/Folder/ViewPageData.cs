@@ -7,7 +7,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
     [DataContract]
     public class ViewPageData
     {
-        /// <summary>The page's name among the folder's views (added by issue 7; moved here from SilverlightPortalPage by issue 16).</summary>
+        /// <summary>The page's name among the folder's views.</summary>
         [DataMember]
         public string ViewPageName { get; set; }
     }

@@ -9,7 +9,7 @@ namespace TorveNor.ServiceLayer.Services.ImportExport
     {
         [DataMember] public string[] ImportedEntityIds { get; set; }
 
-        /// <summary>Whether the import stored anything (added by issue 19: the import of one entity by the portal).</summary>
+        /// <summary>Whether the import stored anything (the import of one entity by the portal).</summary>
         [DataMember] public ImportResults Result { get; set; }
 
         /// <summary>The first imported entity: the one the file was exported from.</summary>

@@ -17,7 +17,7 @@ namespace TorveNor.ServiceLayer.Services.Notifications
         {
         }
 
-        /// <summary>A kind of notification by name; a system kind is one a module sets up (093; issue 12).</summary>
+        /// <summary>A kind of notification by name; a system kind is one a module sets up (093).</summary>
         public NotificationType(string typeName, bool isSystemType)
         {
             TypeName = typeName;

@@ -20,17 +20,17 @@ namespace TorveNor.ServiceLayer.Services.Portal
             set { defaultEmailAddress = value; }
         }
 
-        /// <summary>The folder the portal opens on (added by issue 16).</summary>
+        /// <summary>The folder the portal opens on.</summary>
         [DataMember]
         [ORMField]
         public string DefaultFolderId { get; set; }
 
-        /// <summary>Whether the portal opens on the default folder's page (added by issue 16).</summary>
+        /// <summary>Whether the portal opens on the default folder's page.</summary>
         [DataMember]
         [ORMField]
         public bool ShowDefaultPage { get; set; }
 
-        /// <summary>Whether it does so even where the user has chosen a page of their own (added by issue 16).</summary>
+        /// <summary>Whether it does so even where the user has chosen a page of their own.</summary>
         [DataMember]
         [ORMField]
         public bool ShowDefaultPageIfUserPageSpecified { get; set; }

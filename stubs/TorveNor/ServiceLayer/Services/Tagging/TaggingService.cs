@@ -19,13 +19,13 @@ namespace TorveNor.ServiceLayer.Services.Tagging
 
         private static readonly TaggingService instance = new TaggingService();
 
-        /// <summary>The service, for instance calls (added by issue 7).</summary>
+        /// <summary>The service, for instance calls.</summary>
         public static TaggingService Instance
         {
             get { return instance; }
         }
 
-        /// <summary>The tags of an entity (added by issue 7).</summary>
+        /// <summary>The tags of an entity.</summary>
         public string[] GetTags(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName)
         {
             return GetTagsForEntity(entityId, entityTypeName);

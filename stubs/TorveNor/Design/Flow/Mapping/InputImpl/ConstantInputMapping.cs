@@ -13,11 +13,11 @@ namespace TorveNor.Design.Flow.Mapping.InputImpl
         [WritableValue]
         public object Value { get; set; }
 
-        /// <summary>Whether the input is a list (068; issue 12).</summary>
+        /// <summary>Whether the input is a list (068).</summary>
         [WritableValue]
         public bool InputDataIsList { get; set; }
 
-        /// <summary>The name of the input's type (068; issue 12).</summary>
+        /// <summary>The name of the input's type (068).</summary>
         [WritableValue]
         public string InputDataTypeName { get; set; }
 

@@ -53,7 +53,7 @@ namespace TorveNor.Design.Flow.Service.Execution
             return RunSyncFlowWithData(userContext, flowId, null);
         }
 
-        /// <summary>The inputs the flow takes (added by issue 7).</summary>
+        /// <summary>The inputs the flow takes.</summary>
         public TorveNor.Design.Flow.Mapping.DataDescription[] GetFlowInputs(AbstractUserContext userContext, string flowId)
         {
             Flow flow = FlowEngine.GetFlow(flowId);

@@ -8,7 +8,7 @@ namespace TorveNor.Design.Flow.Service.Execution
 {
     /// <summary>
     /// What a flow run tells its caller: that it completed, failed, or what it waits for. A
-    /// service passes any loaded kind of it (data contracts; added by issue 16).
+    /// service passes any loaded kind of it (data contracts).
     /// </summary>
     [DataContract]
     [KnownType("GetKnownTypes")]
@@ -30,7 +30,7 @@ namespace TorveNor.Design.Flow.Service.Execution
         [DataMember]
         public string FlowTrackingId { get; set; }
 
-        /// <summary>The run of the step that waits (a form's step: the form's screens ask the server about it; added by issue 19).</summary>
+        /// <summary>The run of the step that waits (a form's step: the form's screens ask the server about it).</summary>
         [DataMember]
         public string StepTrackingId { get; set; }
     }
