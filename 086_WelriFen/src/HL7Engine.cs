@@ -84,10 +84,10 @@ namespace WelriFen
                 envelopeForFlow = HL7Parser.Parse(messageForFlow, options);
                 if (envelopeForFlow != null)
                 {
-                    if (envelopeForFlow.HadParserErrors())
+                    statusHeader.HadParserErrors = envelopeForFlow.HadParserErrors();
+                    statusHeader.ParserErrors = statusHeader.HadParserErrors ? envelopeForFlow.GetParserErrors() : null;
+                    if (statusHeader.HadParserErrors)
                     {
-                        statusHeader.HadParserErrors = true;
-                        statusHeader.ParserErrors = envelopeForFlow.GetParserErrors();
                         statusHeader.SetStatus("Parsed With Errors");
                         LOG.Debug("Parsed with errors: " + messageForFlow);
                     }

@@ -54,7 +54,7 @@ namespace WelriFen.Tests
         {
             string id = Interfaces.Create("Reprocess");
             string outFolder = Interfaces.AddFileEmitter(id);
-            Interfaces.Client.ProcessTextEnvelopeFromFlow(Interfaces.Session, id, Interfaces.Admission, Interfaces.Data(id).ProcessingFlow, "first", ProcessingStage.PreProcessing, null);
+            Interfaces.Client.ProcessTextEnvelopeFromFlow(Interfaces.Session, id, Interfaces.AdmissionWithoutPatient, Interfaces.Data(id).ProcessingFlow, "first", ProcessingStage.PreProcessing, null);
             HL7Platform.WaitFor(() => Interfaces.Files(outFolder).Length == 1, "the first emission");
             HL7ReceivedMessageHeader header = Interfaces.Received(id).Single();
 
@@ -63,7 +63,9 @@ namespace WelriFen.Tests
 
             HL7Platform.WaitFor(() => Interfaces.Files(outFolder).Length == 2, "the second emission");
             Assert.That(Interfaces.Files(outFolder).Count(f => f.Contains("ROE^JOAN")), Is.EqualTo(1));
-            Assert.That(Interfaces.Received(id).Single().Id, Is.EqualTo(header.Id), "reprocessing stores no new message");
+            HL7ReceivedMessageHeader reprocessed = Interfaces.Received(id).Single();
+            Assert.That(reprocessed.Id, Is.EqualTo(header.Id), "reprocessing stores no new message");
+            Assert.That(new object[] { reprocessed.Status, reprocessed.HadParserErrors }, Is.EqualTo(new object[] { "Received", false }), "the corrected message parsed without errors");
         }
     }
 }

@@ -93,6 +93,8 @@ namespace WelriFen.DataStorage
             {
                 throw new Exception("Received Message Header is not found with Id: " + id);
             }
+            // A header read from the store has been saved, so SetStatus stores its later changes.
+            mdata.hasBeenSaved = true;
             return mdata;
         }
 
