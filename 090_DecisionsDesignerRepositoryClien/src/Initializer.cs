@@ -79,11 +79,13 @@ namespace Decisions.DesignerRepository.Client
 
         /// <summary>
         /// Rows are deleted before the table is dropped; the check keeps this a no-op once the
-        /// table is gone.
+        /// table is gone. The repository client module and the repository server keep their
+        /// RepositorySettings in a table of the same name: while it holds their row, it stays.
         /// </summary>
         private void DeleteObsoleteSettings()
         {
-            if (TorveNor.Data.ORMapper.DynamicORM.DatabaseDriver.DoesTableExistInSchema(DynamicORM.ConnectionString, "repository_settings", ""))
+            if (TorveNor.Data.ORMapper.DynamicORM.DatabaseDriver.DoesTableExistInSchema(DynamicORM.ConnectionString, "repository_settings", "")
+                && new DynamicORM().RunQueryForCount(new SimpleSelectStatement("repository_settings", new AndWhereSet(new FieldWhereCondition("module_settings_id", QueryMatchType.Equals, "Decisions.Repository.Service.RepositorySettings")))) == 0)
             {
                 DeleteStatement delete = new DeleteStatement()
                 {

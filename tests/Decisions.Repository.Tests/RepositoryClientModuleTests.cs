@@ -26,6 +26,7 @@ namespace Decisions.Repository.Tests
     public class RepositoryClientModuleTests
     {
         private const string Password = "secret-2";
+        private Account admin;
         private Account repositoryUser;
         private Account designer;
         private SessionUserContext designerContext;
@@ -40,7 +41,7 @@ namespace Decisions.Repository.Tests
             TorveNor.ServiceLayer.ModuleSettingsAccessor<ClientSettings>.SaveSettings();
             Assert.That(settings.ServiceLocation, Is.EqualTo(TorveNor.ServiceClientFactory.BaseUrl + "RepositoryService"));
 
-            Account admin = RepositoryFixture.NewAccount("server-admin", Password, AccountService.AdministratorsGroupId);
+            admin = RepositoryFixture.NewAccount("server-admin", Password, AccountService.AdministratorsGroupId);
             repositoryUser = RepositoryFixture.NewAccount("repository-user", Password);
             Server.RepositoryService.Instance.SetUserAccessToRepository(RepositoryFixture.Credentials(admin, Password), repositoryUser.AccountID, true, new[] { Server.ItemState.Development, Server.ItemState.Release });
 
@@ -102,6 +103,36 @@ namespace Decisions.Repository.Tests
             Assert.That(note.Text, Is.EqualTo("ship on Friday"));
             Assert.That(service.IsLocalEntityFromRepository(designerContext, note.Id), Is.True);
             Assert.That(service.GetCheckinItemObjectInfo(designerContext, folder.FolderID, true), Is.Empty, "nothing changed since the checkout");
+        }
+
+        [Test]
+        public void A_readers_checkin_through_the_hosted_service_gets_the_servers_rights_message()
+        {
+            Tuple<Folder, TestNote> content = RepositoryFixture.NewFolderWithNote(designsFolderId, "Invoices", "due in May");
+            string[] ids = { content.Item1.FolderID, content.Item2.Id };
+            RepositoryClientServiceClient service = new RepositoryClientServiceClient();
+            FolderData module = service.CreateBaseModule(designerContext, "Read Module " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            service.CheckinLocalItemsInSession(designerContext, ids, module.FullPath, false, ItemState.Development, null, "first");
+            Account reader = RepositoryFixture.NewAccount("reader", Password);
+            Server.RepositoryService.Instance.SetUserAccessForModule(RepositoryFixture.Credentials(admin, Password), module.Id, reader.AccountID, Server.RepositoryPermission.Read);
+            Account readerDesigner = RepositoryFixture.NewAccount("reader-designer", Password);
+            RepositoryFixture.StoreRepositoryCredentials(readerDesigner, reader.EmailAddress, Password);
+
+            // The server's refusal, which the module's operation sends on, reaches the caller of the hosted service.
+            FaultException refused = Assert.Throws<FaultException<FrameworkFault>>(() => service.CheckinLocalItemsInSession(
+                RepositoryFixture.SignIn(readerDesigner, Password), ids, module.FullPath, false, ItemState.Development, null, "reader"));
+            Assert.That(refused.Message, Is.EqualTo("User doesn't have rights to change '" + content.Item1.EntityName + "'"));
+        }
+
+        [Test]
+        public void The_designer_repositorys_start_keeps_the_stored_repository_settings()
+        {
+            // The designer repository's initializer, as each start of the host runs it.
+            Type initializer = typeof(Decisions.DesignerRepository.Client.DesignerRepositorySettings).Assembly.GetType("Decisions.DesignerRepository.Client.Initializer");
+            ((IInitializable)Activator.CreateInstance(initializer, true)).Initialize();
+            ClientSettings stored = new TorveNor.Data.ORMapper.ORM<ClientSettings>().Fetch().Single();
+            Assert.That(stored.ShowRepositoryActions, Is.True);
+            Assert.That(stored.ServiceLocation, Is.EqualTo(TorveNor.ServiceClientFactory.BaseUrl + "RepositoryService"));
         }
 
         [Test]
