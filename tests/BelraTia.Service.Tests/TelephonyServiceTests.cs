@@ -1,5 +1,6 @@
 extern alias client;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -18,6 +19,7 @@ using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Document;
 using TorveNor.ServiceLayer.Services.Folder;
+using TorveNor.ServiceLayer.Services.ImportExport;
 using TorveNor.ServiceLayer.Utilities;
 using TelephonyServiceWCFClient = client::BelraTia.Service.TelephonyServiceWCFClient;
 
@@ -89,6 +91,32 @@ namespace BelraTia.Service.Tests
             FaultException<FrameworkFault> fault = Assert.Throws<FaultException<FrameworkFault>>(() => service.DeleteNumberFromHandler(system, sales, "+15550003001"));
             Assert.That(fault.Detail.Message, Does.Contain("Could not find number +15550003001"));
             Assert.Throws<FaultException<FrameworkFault>>(() => service.GetPrimaryPhoneNumberForHandlerByName(system, "Nobody"));
+        }
+
+        [Test]
+        public void A_handler_export_is_imported_once_then_not_necessary_as_the_import_action_calls_it()
+        {
+            Folder telephony = FolderService.Instance.GetByID(system, TelephonyFolderBehavior.TELEPHONY_FOLDER_ID);
+            new TelephonyFolderBehavior().GetFolderActions(telephony, new BaseActionType[0], null).OfType<EditObjectAction>().Single(a => a.Name == "Add Telephony Handler")
+                .OnSubmit(system, new CreateTelephony { Name = "Front Desk", PhoneNumbers = new[] { "+15550003101" } });
+            string desk = Client().GetHandlerID(system, "Front Desk");
+            FileInfo export = EntitySerializer.ExportEntities(typeof(Folder).FullName, desk, true, null, false, false)[0];
+            byte[] data = File.ReadAllBytes(export.FullName);
+            export.Delete();
+            FolderService.Instance.Delete(system, desk);
+
+            List<ServiceHost> services = ModuleHost.Start(TestContext.CurrentContext.TestDirectory).OpenServices();
+            try
+            {
+                // 021's "Import Telephony Handler" calls the hosted service through this client.
+                ImportExportServiceClient imports = new ImportExportServiceClient();
+                Assert.That(imports.ImportEntityInFolder(system, data, telephony.FolderID).Result, Is.EqualTo(ImportResults.ImportSuccessfull));
+                Assert.That(imports.ImportEntityInFolder(system, data, telephony.FolderID).Result, Is.EqualTo(ImportResults.ImportNotNecessary));
+            }
+            finally
+            {
+                services.ForEach(s => s.Abort());
+            }
         }
 
         [Test]
