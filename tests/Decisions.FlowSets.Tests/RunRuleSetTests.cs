@@ -1,12 +1,17 @@
+extern alias queues;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using NUnit.Framework;
 using TorveNor;
+using TorveNor.Data.ORMapper;
 using TorveNor.Design.Flow;
+using TorveNor.Design.Flow.FlowQueues;
+using TorveNor.ServiceLayer.Services.ContextData;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using static Decisions.FlowSets.Tests.FlowSetFixture;
+using WorkQueueServiceClient = queues::Decisions.Enterprise.BatchProcessing.WorkQueueServiceClient;
 
 namespace Decisions.FlowSets.Tests
 {
@@ -79,6 +84,20 @@ namespace Decisions.FlowSets.Tests
 
             // The same set through the other step that runs sets.
             Assert.That(Names(RunSet("Run Flow/Rule Set", setId, In("Amount", 10m), In("Country", "US"))["True Results"]), Is.EqualTo(new[] { "Domestic" }));
+        }
+
+        [Test]
+        public void Run_Rule_Sets_result_lists_go_as_flow_data_to_a_flow_queued_through_WorkQueueService()
+        {
+            string setId = LogicalSet();
+            AddRule(setId, SetElementType.EvaluationRule, "Big amount", When("Amount", RuleVerb.GreaterThan, 1000m));
+            ResultData result = RunSet("Run Rule Set", setId, In("Amount", 1500m), In("Country", "US"));
+            string flowId = AddFlow(setId, SetElementType.EvaluationFlow, "Takes the results", "True Results");
+
+            string id = new WorkQueueServiceClient().QueueFlowExecution(new SystemUserContext(), "Default Queue", flowId,
+                new[] { new DataPair("FlowRuleSetResult", result["FlowRuleSetResult"]), new DataPair("True Results", result["True Results"]) });
+
+            Assert.That(new ORM<QueuedFlow>().Fetch(id), Is.Not.Null);
         }
 
         [Test]

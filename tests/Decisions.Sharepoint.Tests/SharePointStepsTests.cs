@@ -104,7 +104,7 @@ namespace Decisions.Sharepoint.Tests
             Assert.That(items.GetType().GetElementType().FullName, Is.EqualTo("Decisions.SharePoint.Tasks"), "the list's data type");
             Assert.That(items.Cast<object>().Select(i => Get(i, "Title")), Is.EquivalentTo(new[] { "Write report", "Review" }));
 
-            Succeed("Tasks", "Update Item", "ID", report, "Priority", 5.0, "Document Data", null);
+            Succeed("Tasks", "Update Item", "ID", report, "Priority", 5.0);
             object updated = ((Array)Succeed("Tasks", "Get All Items")["Items"]).Cast<object>().Single(i => (int)Get(i, "Id") == int.Parse(report));
             Assert.That(Get(updated, "Priority"), Is.EqualTo(5.0));
             Assert.That(Get(updated, "Title"), Is.EqualTo("Write report"));
