@@ -2,6 +2,7 @@ using System;
 using JaltaTec.UnitTests.Web.Extenders;
 using OpenQA.Selenium;
 using TorveNor.Utilities;
+using FrameworkUnitTests = TorveNor.Utilities.FrameworkUnitTests;
 using JaltaTec.UnitTests.Web.PageModels.Action;
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 
@@ -99,6 +100,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Dialogs
         }
 
         public DBQueryDialog AssertTitle(string expectedTitle) => this.Also(_ => FrameworkUnitTests.FrameworkUnitTestAssertion.AssertEqual(GetTitle(), expectedTitle));
+
+        DBQueryDialog Also(Action<DBQueryDialog> action) { action(this); return this; }
 
         TreeView GetTree() => new TreeView(_driver, _driver.FindElementByCssSelector(".tables-tree"));
 

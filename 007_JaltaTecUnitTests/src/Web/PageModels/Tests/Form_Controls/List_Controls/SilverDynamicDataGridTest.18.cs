@@ -1,6 +1,5 @@
 using JaltaTec.UnitTests.Web.PageModels.Controls;
 using JaltaTec.UnitTests.Web.PageModels.Report.Views;
-using Decisions.FlowSets;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.Utilities.FrameworkUnitTests;
