@@ -130,6 +130,14 @@ namespace Decisions.ApplicationStore.Service.Tests
             Assert.That(instance.EntityFolderID, Is.EqualTo(contractId));
             Assert.That(instance.DatabaseName, Is.EqualTo(instanceName + "_db"));
             Assert.That(ServerInstanceService.Instance.GetByInstance(AppStoreFixture.System, instance.InstanceID).Single().ServerName, Is.EqualTo(Settings.GetSettings().ServerName));
+
+            ResultData failed = AppStoreFixture.Host.FindStep("Add Instance To Contract").Run(new Dictionary<string, object>
+            {
+                { "contract_id", "no-such-contract" }, { "instance_name", instanceName + "x" }, { "instance_database_name", instanceName + "x_db" },
+                { "instance_database_server_name", "(local)" }, { "instance_server_name", "" }
+            });
+            Assert.That(failed.ExitPointName, Is.EqualTo("Failed"));
+            Assert.That(failed["ErrorMessage"], Does.Contain("'no-such-contract' does not exist"));
         }
 
         [Test]

@@ -23,8 +23,8 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
 
         /// <summary>
         /// Adds an instance to a folder (the customer's contract folder) and gives its id; the name
-        /// must be new. The instance gets a folder of its own there, with the instance's data
-        /// (InstanceData); the folder's id is the instance's id.
+        /// must be new and the folder must exist. The instance gets a folder of its own there, with
+        /// the instance's data (InstanceData); the folder's id is the instance's id.
         /// </summary>
         public string AddInstance(AbstractUserContext userContext, string folderId, string instanceName, string databaseName, string databaseServerName, bool isTestInstance, string description)
         {
@@ -35,6 +35,10 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
             if (GetInstanceByName(userContext, instanceName) != null)
             {
                 throw new Exception(string.Format("Instance '{0}' exists already", instanceName));
+            }
+            if (!FolderService.Instance.Exists(userContext, folderId))
+            {
+                throw new Exception(string.Format("Folder '{0}' does not exist", folderId));
             }
             string instanceFolderId = FolderService.Instance.CreateSubFolder(userContext, null, instanceName, null, folderId);
             new ORM<InstanceData>().Store(new InstanceData { EntityId = instanceFolderId, InstanceName = instanceName, DatabaseName = databaseName });
