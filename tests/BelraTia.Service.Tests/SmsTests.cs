@@ -43,10 +43,10 @@ namespace BelraTia.Service.Tests
             AddSmsHandler("SMS DESK", "+15550004000");
             TelephonyFixture.Twilio.AddNumber(TelephonyFixture.TwilioAccount, "+15550004000", TelephonyFixture.Page("HandleCall.aspx"), TelephonyFixture.Page("HandleCall.aspx"));
 
-            TelephonyFixture.Twilio.ReceiveSms("+15550005000", "+15550004000", "Hello & welcome");
+            TelephonyFixture.Twilio.ReceiveSms("+15550005000", "+15550004000", "Hello & <b>welcome</b>");
 
             TwilioServer.Message reply = TelephonyFixture.Twilio.Messages.Last();
-            Assert.That(new[] { reply.From, reply.To, reply.Body, reply.Direction }, Is.EqualTo(new[] { "+15550004000", "+15550005000", "Thanks for: Hello & welcome", "outbound-reply" }));
+            Assert.That(new[] { reply.From, reply.To, reply.Body, reply.Direction }, Is.EqualTo(new[] { "+15550004000", "+15550005000", "Thanks for: Hello & <b>welcome</b>", "outbound-reply" }));
         }
 
         [Test]
