@@ -24,7 +24,7 @@ namespace Decisions.WebPages.Tests
             new ContentData { EntityId = site, Title = "Site" }.Store();
             about = FolderService.Instance.CreateSubFolder(system, null, "About", null, site);
             new ContentData { EntityId = about, Title = "About us" }.Store();
-            news = FolderService.Instance.CreateSubFolder(system, null, "News", null, site);
+            news = FolderService.Instance.CreateSubFolder(system, null, "Tom's News", null, site);
             new ContentData { EntityId = news, Title = "News" }.Store();
         }
 
@@ -39,14 +39,14 @@ namespace Decisions.WebPages.Tests
 
             // The site's node opened: its pages are fetched.
             page = PostBack(url, page, "treeSite", "ec|0", session);
-            Assert.That(Nodes(page.Text), Is.EqualTo(new[] { "Site", "About", "News" }));
+            Assert.That(Nodes(page.Text), Is.EqualTo(new[] { "Site", "About", "Tom's News" }));
 
             // A page picked and inserted: the link to it, relative to the page being edited.
             page = PostBack(url, page, "treeSite", "sel|0_1", session);
             Dictionary<string, string> insert = WebFixture.HiddenFields(page.Text);
             insert["btnInsert"] = "Insert link";
             WebFixture.Response inserted = WebFixture.Request(url, insert, session);
-            Assert.That(inserted.Text, Does.Contain("editor.PasteHTML('<a href=\"../News/default.html\">News</a>')"));
+            Assert.That(inserted.Text, Does.Contain("editor.PasteHTML('<a href=\"../Tom&#39;s%20News/default.html\">Tom&#39;s News</a>')"));
         }
 
         /// <summary>The texts of the tree's nodes, in order.</summary>

@@ -246,9 +246,9 @@ namespace WebApplication1
             //nothing selected
             if (treeSite.SelectedNode == null || String.IsNullOrEmpty(treeSite.SelectedNode.Value))
                 return;
-            // The path is URL-path-encoded for the href. The page name is HTML-encoded for the
-            // link text, then JS-string-encoded because it sits inside a single-quoted JavaScript
-            // literal.
+            // The path is URL-path-encoded and attribute-encoded for the href, the page name
+            // HTML-encoded for the link text; both are then JS-string-encoded because they sit
+            // inside a single-quoted JavaScript literal.
             string path, pageId, pageName;
             this.ParseValue(treeSite.SelectedNode.Value, out pageId, out path, out pageName);
 
@@ -257,7 +257,7 @@ namespace WebApplication1
                 return;
 
             //we have a good link, now run in the javascript to do what we want
-            Response.Write(string.Format("<script type=\"text/javascript\"> var editor = window.top.dialogArguments; editor.PasteHTML('<a href=\"{0}\">{1}</a>'); window.top.close();</script>", HttpUtility.UrlPathEncode(path), HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(pageName))));
+            Response.Write(string.Format("<script type=\"text/javascript\"> var editor = window.top.dialogArguments; editor.PasteHTML('<a href=\"{0}\">{1}</a>'); window.top.close();</script>", HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(HttpUtility.UrlPathEncode(path))), HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(pageName))));
             // Response.End ends the request here by raising ThreadAbortException, so only the
             // script is sent and not the page markup.
             Response.End();
