@@ -42,7 +42,8 @@ namespace TorveNor.Design.Flow.InterceptorRules
 
         /// <summary>
         /// Counts over the stored items of the rule's interceptor folder: the items its step has
-        /// processed, those the rule was true for, and those of these that still wait at the step.
+        /// processed, those the rule was true for, and those of these that a rule intercepted or
+        /// assigned (their stored item keeps no final process date, also once the run goes on).
         /// </summary>
         public InterceptorRuleStatistic[] GetRuleStatistics(AbstractUserContext userContext, string ruleId)
         {
