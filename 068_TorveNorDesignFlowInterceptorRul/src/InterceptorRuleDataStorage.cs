@@ -8,7 +8,8 @@ namespace TorveNor.Design.Flow.InterceptorRules
     /// <summary>
     /// The flow data of one run of an interceptor step (written as an InterceptorDataHolder), kept
     /// for the rule folder it ran against (ForInterceptorId). FinalProcessDate is set when the run
-    /// left the step at once; a run that was intercepted or assigned has none while it waits.
+    /// left the step at once; a run that was intercepted or assigned has none, nor gets one when it
+    /// goes on.
     /// </summary>
     [ORMEntity("interceptor_rule_data")]
     public class InterceptorRuleDataStorage : BaseORMEntity

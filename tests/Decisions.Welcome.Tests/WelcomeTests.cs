@@ -18,6 +18,7 @@ using TorveNor.Host;
 using TorveNor.ServiceLayer;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
+using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.CMS.Content;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Services.Portal;
@@ -109,6 +110,19 @@ namespace Decisions.Welcome.Tests
 
             Assert.That(data.cmsSite.Title, Is.EqualTo("Our site"));
             Assert.That(data.cmsPages.Select(p => p.Title), Is.EqualTo(new[] { "Zeta page", "Alpha page" }));
+        }
+
+        [Test]
+        public void Signing_in_through_the_client_gives_the_account_a_session_and_a_wrong_password_a_fault()
+        {
+            AccountService.Instance.AddNewAccount(new SystemUserContext(), new Account { EmailAddress = "ann@example.com" }, null, "ann-pw");
+            LandingClient client = new LandingClient();
+
+            SessionUserContext session = client.GetSessionUserContext("ann@example.com", "ann-pw");
+
+            Assert.That(AccountService.Instance.GetAccountForContext(session).EmailAddress, Is.EqualTo("ann@example.com"));
+            FaultException<FrameworkFault> fault = Assert.Throws<FaultException<FrameworkFault>>(() => client.GetSessionUserContext("ann@example.com", "wrong"));
+            Assert.That(fault.Detail.Message, Does.StartWith("Login failed"));
         }
 
         [Test]

@@ -30,6 +30,12 @@ namespace QuanoLin.Tests
             Thread.Sleep(2000);
             AgentServerInitializer.Start();
 
+            // The old agent may connect to the restarted server before it ends itself: wait for the new start.
+            DateTime until = DateTime.UtcNow.AddSeconds(60);
+            while (Starts() == starts && DateTime.UtcNow < until)
+            {
+                Thread.Sleep(100);
+            }
             AgentServerFixture.WaitUntilConnected();
             Assert.That(Starts(), Is.EqualTo(starts + 1));
             Assert.That(AgentServerFixture.Instruct("Decisions.Agent.Handlers.PingHandler"), Is.Not.Null);

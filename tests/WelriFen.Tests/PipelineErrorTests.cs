@@ -35,6 +35,7 @@ namespace WelriFen.Tests
             return Interfaces.Received(interfaceId).Single();
         }
 
+        /// <summary>The tasks of the interface's folder (the engine sets a message's status before it makes its task).</summary>
         private static Assignment[] Tasks(string interfaceId)
         {
             return AssignmentService.Instance.GetAssignmentsInFolder(new SystemUserContext(), interfaceId);
@@ -63,6 +64,7 @@ namespace WelriFen.Tests
             ProcessAndWait(id, "Process Failed");
 
             Assert.That(Interfaces.Files(outFolder), Is.Empty);
+            HL7Platform.WaitFor(() => Tasks(id).Length == 1, "the task");
             StringAssert.Contains("does not return a processed Envelope", Tasks(id).Single().EntityDescription);
         }
 
@@ -74,6 +76,7 @@ namespace WelriFen.Tests
 
             ProcessAndWait(id, "Send Failed");
 
+            HL7Platform.WaitFor(() => Tasks(id).Length == 1, "the task");
             Assert.That(Tasks(id).Single().EntityName, Does.Contain("with status: Send Failed"));
         }
 

@@ -6,7 +6,7 @@ using TorveNor.ServiceLayer.Utilities;
 namespace TorveNor.ServiceLayer
 {
     /// <summary>A service whose entities are folders of behaviour B carrying extension data of type T.</summary>
-    public abstract class BaseExtensibleFolderService<T, B> : IExtensibleFolderService<T>, IInitializableService
+    public abstract class BaseExtensibleFolderService<T, B> : AuthenticatedService, IExtensibleFolderService<T>, IInitializableService
         where T : AbstractEntityExtensionData
         where B : IFolderBehavior
     {

@@ -1,5 +1,6 @@
 // Stand-in for the platform's type TorveNor.ServiceLayer.IAuthenticatedService.
 using System.ServiceModel;
+using TorveNor.ServiceLayer.Utilities;
 
 namespace TorveNor.ServiceLayer
 {
@@ -7,5 +8,16 @@ namespace TorveNor.ServiceLayer
     [ServiceContract]
     public interface IAuthenticatedService
     {
+        [OperationContract]
+        [FaultContract(typeof(FrameworkFault))]
+        SessionUserContext GetSessionUserContext(string userId, string password);
+
+        [OperationContract]
+        [FaultContract(typeof(FrameworkFault))]
+        PasswordCredentialsUserContext GetPasswordUserContext(string userId, string password);
+
+        [OperationContract]
+        [FaultContract(typeof(FrameworkFault))]
+        GuestUserContext GetGuestUserContext();
     }
 }

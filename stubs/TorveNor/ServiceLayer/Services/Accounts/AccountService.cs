@@ -13,7 +13,7 @@ namespace TorveNor.ServiceLayer.Services.Accounts
     /// SYSTEM ACCOUNT (in ADMINISTRATORS GROUP) are made on first use; the administrator's password
     /// comes from the setting TORVENOR_ADMIN_PASSWORD (without it, it cannot sign in).
     /// </summary>
-    public class AccountService : IAccountService, IBaseEntityService<Account>
+    public class AccountService : AuthenticatedService, IAccountService, IBaseEntityService<Account>
     {
         public const string AdministratorAccountId = "ADMINISTRATOR ACCOUNT";
         public const string SystemAccountId = "SYSTEM ACCOUNT";

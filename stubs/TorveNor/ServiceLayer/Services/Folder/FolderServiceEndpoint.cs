@@ -6,7 +6,7 @@ namespace TorveNor.ServiceLayer.Services.Folder
 {
     /// <summary>The folder service (FolderService.Instance) over WCF, for the portal's pages.</summary>
     [AutoRegisterService("FolderService", typeof(IFolderService))]
-    public class FolderServiceEndpoint : IFolderService
+    public class FolderServiceEndpoint : AuthenticatedService, IFolderService
     {
         public bool Exists(AbstractUserContext userContext, string id)
         {
