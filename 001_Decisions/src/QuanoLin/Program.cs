@@ -56,9 +56,14 @@ namespace QuanoLin
             AgentSocketManager.Instance.Initialize();
             new AgentClient(settings.HubUrl, settings.AgentId).ConnectClient();
             agent.WaitForShutdown();
-            // Ends the process even while a connection's threads are still winding down.
-            Environment.Exit(0);
+            // Ends the process at once, even while a connection's threads are still winding down:
+            // Mono's Environment.Exit waits for the thread pool's busy threads, and one may be in a
+            // call to the server whose answer only that pool would read.
+            _exit(0);
             return 0;
         }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern void _exit(int status);
     }
 }
