@@ -14,7 +14,7 @@ namespace TorveNor.Host
     /// every service of bin/ hosted, those waits took every worker; the pool adds about two a second,
     /// so a call or a Task.Run queued behind them waited a minute or more. This binding element,
     /// put above the transport, accepts each channel on a thread of its own, where the dispatcher
-    /// (ReceiveSynchronously) then waits for the call and runs it. The accepted channel is closed
+    /// (ReceiveSynchronously) then waits for the call and runs it. The accepted channel is aborted
     /// when it gives no call (ReplyChannel).
     /// </summary>
     public class OwnThreadAcceptBindingElement : BindingElement
@@ -173,19 +173,21 @@ namespace TorveNor.Host
                         return true;
                     }
                 }
-                catch (Exception e)
+                catch (Exception e) when (Receiving)
                 {
-                    if (State != CommunicationState.Opened || Manager.State != CommunicationState.Opened)
-                    {
-                        throw;
-                    }
                     Console.Error.WriteLine("{0}: a request could not be read: {1}", inner.LocalAddress.Uri, e.Message);
                 }
-                if (State == CommunicationState.Opened && Manager.State == CommunicationState.Opened)
+                if (Receiving)
                 {
                     Abort();
                 }
                 return false;
+            }
+
+            /// <summary>Whether the channel and its listener are open (not closing with the host).</summary>
+            private bool Receiving
+            {
+                get { return State == CommunicationState.Opened && Manager.State == CommunicationState.Opened; }
             }
 
             public override T GetProperty<T>()
