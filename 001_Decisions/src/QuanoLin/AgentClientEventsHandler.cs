@@ -56,8 +56,8 @@ namespace QuanoLin
         {
             try
             {
-                // On an InvalidOperationException, connected stays false, and StartPolling and
-                // UnregisterClientSession then return at once.
+                // On an InvalidOperationException, connected stays false, and
+                // UnregisterClientSession then returns at once.
                 cesClient.RegisterSession(DecisionsAgent.SessionUserContext, ClientEventSessionId);
                 connected = true;
                 log.Debug("Session registration complete.");
@@ -123,13 +123,12 @@ namespace QuanoLin
         }
         public static void StartPolling()
         {
-            // Polling starts only for a registered session; while disconnected this call does
-            // nothing.
-            if (!connected) return;
+            // Polling is the fallback used while no session is registered.
 
             if (!pollingEnabled)
             {
                 pollingEnabled = true;
+                timer.Change(POOLING_INTERVAL, POOLING_INTERVAL);
                 GetNow();
                 // Once polling has begun, the next StopPolling shuts the agent down rather than
                 // re-registering, on the reasoning that the server was likely updated.
@@ -216,13 +215,17 @@ namespace QuanoLin
             {
                 Program.AgentInstance.GetAndProcessInstructionsFromAgentService();
             }
+            catch (Exception e)
+            {
+                log.Error(e, "An error occured getting instructions while polling.");
+            }
             finally
             {
                 if (pollingEnabled)
                 {
-                    // Due time 0 fires the next pass at once, then every POOLING_INTERVAL (60000
-                    // ms) while polling stays enabled.
-                    timer.Change(0, (long)POOLING_INTERVAL.TotalMilliseconds);
+                    // The next pass fires after POOLING_INTERVAL (60000 ms), then every
+                    // POOLING_INTERVAL while polling stays enabled.
+                    timer.Change((long)POOLING_INTERVAL.TotalMilliseconds, (long)POOLING_INTERVAL.TotalMilliseconds);
                 }
 
                 // Keep trying to reestablish connection because polling does not use the long-running session.
