@@ -25,7 +25,7 @@ namespace QuanoLin.Tests
         public void When_the_server_comes_back_the_agent_ends_itself_and_is_started_again()
         {
             AgentServerFixture.WaitUntilConnected();
-            int starts = Starts();
+            int starts = Starts(), polls = Count("Getting instructions on TIMER");
             AgentServerInitializer.Stop();
             Thread.Sleep(2000);
             AgentServerInitializer.Start();
@@ -38,15 +38,22 @@ namespace QuanoLin.Tests
             }
             AgentServerFixture.WaitUntilConnected();
             Assert.That(Starts(), Is.EqualTo(starts + 1));
+            // While the socket is down, each new try waits a second longer than the one before.
+            Assert.That(Count("Getting instructions on TIMER") - polls, Is.LessThan(10));
             Assert.That(AgentServerFixture.Instruct("Decisions.Agent.Handlers.PingHandler"), Is.Not.Null);
         }
 
         private static int Starts()
         {
+            return Count("Agent " + AgentServerFixture.AgentId + " starting");
+        }
+
+        private static int Count(string pattern)
+        {
             string log = Path.Combine(AgentServerFixture.Folder, "Logs", "QuanoLin.exe.log");
             using (FileStream file = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                return Regex.Matches(new StreamReader(file).ReadToEnd(), "Agent " + AgentServerFixture.AgentId + " starting").Count;
+                return Regex.Matches(new StreamReader(file).ReadToEnd(), pattern).Count;
             }
         }
     }

@@ -210,12 +210,12 @@ namespace QuanoLin
 
         private void ScheduleReconect()
         {
-            // The delay grows by one on each failure and is capped at 5000. Timer.Change reads it
-            // as milliseconds, so the longest wait is 5 seconds.
+            // The delay grows by one second on each failure and is capped at 5000. Timer.Change
+            // reads milliseconds, so the seconds are converted before use.
             if (this.reconnectInSeconds < this.MAX_RECONNECT_INTERVAL)
                 this.reconnectInSeconds++;
             
-            if (timer != null) timer.Change(this.reconnectInSeconds, Timeout.Infinite);
+            if (timer != null) timer.Change(this.reconnectInSeconds * 1000, Timeout.Infinite);
         }
 
         //
