@@ -1,9 +1,13 @@
+extern alias server;
+
 using System.Linq;
 using System.Text;
 using Decisions.ApplicationStore.Service.AppStore;
 using NUnit.Framework;
+using TorveNor;
 using TorveNor.Data.DataTypes;
 using TorveNor.ServiceLayer.Actions.Common;
+using S = server::Decisions.ApplicationStore.Service.AppStore;
 
 namespace Decisions.ApplicationStore.Service.Tests
 {
@@ -42,8 +46,13 @@ namespace Decisions.ApplicationStore.Service.Tests
         public void A_second_item_of_the_same_name_is_refused()
         {
             string name = AppStoreFixture.Unique("Twice");
-            CreateItem(name);
+            string id = CreateItem(name);
             Assert.That(() => CreateItem(name), Throws.Exception.With.Message.Contains("already exist"));
+
+            // Validating the stored item again finds no clash with itself; another item of its name does.
+            S.ApplicationStoreData stored = S.ApplicationStoreService.Instance.GetApplicationStoreItemById(AppStoreFixture.System, id);
+            Assert.That(ValidationEngine.RunRulesOnObject(stored).Select(i => i.Message), Has.None.Contains("already exist"));
+            Assert.That(ValidationEngine.RunRulesOnObject(new S.ApplicationStoreData { CurrentVersionName = name }).Select(i => i.Message), Has.Some.Contains("already exist"));
         }
 
         [Test]

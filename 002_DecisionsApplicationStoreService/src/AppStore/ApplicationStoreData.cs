@@ -401,16 +401,16 @@ namespace Decisions.ApplicationStore.Service.AppStore
 		}
 
 		/// <summary>
-		/// Flags a name clash when any stored item already has this version name. The lookup does
-		/// not exclude this item, so re-validating an item that was already saved under its own
-		/// name also reports the issue. An empty name is skipped here and left to the
+		/// Flags a name clash when any other stored item already has this version name. A match on
+		/// this item itself is not reported. An empty name is skipped here and left to the
 		/// required-property rule.
 		/// </summary>
 		public TorveNor.ValidationIssue[] GetValidationIssues()
 		{
 			List<ValidationIssue> issues = new List<ValidationIssue>();
 
-			if (!string.IsNullOrEmpty(CurrentVersionName) && null != ApplicationStoreService.Instance.GetApplicationStoreItemByName(UserContextHolder.GetCurrent(), CurrentVersionName))
+			var existing = string.IsNullOrEmpty(CurrentVersionName) ? null : ApplicationStoreService.Instance.GetApplicationStoreItemByName(UserContextHolder.GetCurrent(), CurrentVersionName);
+			if (null != existing && existing.EntityId != this.EntityId)
 				issues.Add(new ValidationIssue(this, string.Format("Application Store Data with name '{0}' already exist",CurrentVersionName), null, BreakLevel.Low, "CurrentVersionName"));
 
 			return issues.ToArray();
