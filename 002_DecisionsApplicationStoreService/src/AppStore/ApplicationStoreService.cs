@@ -168,20 +168,21 @@ namespace Decisions.ApplicationStore.Service.AppStore
             string[] applicationsInContracts = GetApplicationsInContracts();
             foreach (string applicationId in applicationsInContracts)
             {
-                ApplicationStoreData appData = GetApplicationStoreItemById(UserContextHolder.GetCurrent(), applicationId);
-                // A contract may name an application with no store data in its folder; those are
-                // skipped.
-                if (appData == null) continue;
-
+                ApplicationStoreData appData = null;
                 try
                 {
+                    appData = GetApplicationStoreItemById(UserContextHolder.GetCurrent(), applicationId);
+                    // A contract may name an application with no store data in its folder; those are
+                    // skipped.
+                    if (appData == null) continue;
+
                     SyncApplication(appData);
                 }
                 catch (Exception ex)
                 {
                     // Logs the name and extension ID so the failing entry can be found, since the
                     // exception alone does not say which application it came from.
-                    log.LogError(null, ex, $"error synchronizing application '{appData.CurrentVersionName ?? ""}'. ApplicationStoreData.ExtensionId = {appData.ExtensionId}");
+                    log.LogError(null, ex, $"error synchronizing application '{appData?.CurrentVersionName ?? ""}'. ApplicationStoreData.ExtensionId = {appData?.ExtensionId}. ApplicationId = {applicationId}");
                 }
             }
         }
