@@ -538,7 +538,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 else
                 {
                     // The existence check runs only for an identifier that passed validation. It
-                    // connects to DatabaseServerName even when SelectServer is true.
+                    // connects to SelectedServer when SelectServer is true, else DatabaseServerName.
                     string databaseNameValidationResult = DynamicORM.DatabaseDriver.ValidateIdentifier(DatabaseName);
                     if (!string.IsNullOrEmpty(databaseNameValidationResult))
                         breaks.Add(new ValidationIssue(this, databaseNameValidationResult, "Database name is not valid", BreakLevel.Fatal, "DatabaseName"));
@@ -547,7 +547,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                         // check database exists or not
                         try
                         {
-                            if (DynamicORM.DatabaseDriver.CheckDatabaseExists(InstanceService.GetConnectionStringToDatabaseServer(DatabaseServerName), DatabaseName))
+                            if (DynamicORM.DatabaseDriver.CheckDatabaseExists(InstanceService.GetConnectionStringToDatabaseServer(SelectServer ? SelectedServer : DatabaseServerName), DatabaseName))
                                 breaks.Add(new ValidationIssue(this, "The database with the same name exists already", "The database exists already", BreakLevel.Fatal, "DatabaseName"));
                         }
                         catch (Exception e)
