@@ -51,6 +51,11 @@ namespace Decisions.ApplicationStore.Service.Synchronization
                             if (accSync.Account.AccountID == null)
                                 throw new Exception("account to Update did not specified AccountID");
                             Account updatedAcc = orm.Fetch(accSync.Account.AccountID);
+                            if (updatedAcc == null)
+                            {
+                                new Log("Account").LogWarn(null, String.Format("account '{0}' does not exist", accSync.Account.AccountID));
+                                break;
+                            }
                             accSync.UpdateAccount(updatedAcc);
                             if (accSync.IsInstanceAdmin)
                             {
