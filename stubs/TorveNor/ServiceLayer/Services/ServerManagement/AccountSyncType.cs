@@ -18,7 +18,6 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
         AddNewAccount = New,
         Modify = Update,
         UpdateAccount = Update,
-        Remove = Delete,
         DeleteAccount = Delete
     }
 }

@@ -32,7 +32,7 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
 
             // Admin status is worked out once and shared by every server, so all of them get the
             // same sync record.
-            var convertAccount = new AccountSync(account) { IsInstanceAdmin = IsContractAdmin(account), TypeOfSync = AccountSyncType.Add };
+            var convertAccount = new AccountSync(account) { IsInstanceAdmin = IsContractAdmin(account), TypeOfSync = AccountSyncType.New };
             var orm = new ORM<Instance>();
             // The key converter is set so the folder ID is compared as a key field, not as a plain
             // string.
@@ -65,7 +65,7 @@ namespace TorveNor.ServiceLayer.Services.ServerManagement
             var convertAccount = new AccountSync()
             {
                 Account = new Account() { AccountID = account.AccountID },
-                TypeOfSync = AccountSyncType.Remove
+                TypeOfSync = AccountSyncType.Delete
             };
             // The sync record is built before the Control check here, unlike the add and update
             // paths; building it has no side effects.
