@@ -16,6 +16,22 @@ namespace Decisions.ApplicationStore.Service.AppStore {
     ///</para>
     ///</summary>
     public partial class ApplicationStoreServiceClient {
+        private static void CloseClient(object client) {
+            var ___comm = client as ICommunicationObject;
+            if (___comm == null) {
+                return;
+            }
+            try {
+                if (___comm.State == CommunicationState.Faulted) {
+                    ___comm.Abort();
+                }
+                else {
+                    ___comm.Close();
+                }
+            } catch (Exception) {
+                ___comm.Abort();
+            }
+        }
         #region Wrapper Methods
             #region GetHomeFolderIDForAccount
                    /// <summary>
@@ -87,6 +103,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 // "1.24s" and 0.004 s as "0s". It runs on both success and failure, so every call
                 // gets an [END] line.
                 log.LogDebug((string)(null), "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 // Done is called from finally so the profiler entry opened by CreateApiCall is
                 // closed even when the remote call throws.
                 TorveNor.ClientsProfiler.Done(___profileString);
@@ -155,6 +172,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 // The timing line is written in finally, so a failed call still logs how long it
                 // took before failing.
                 log.LogDebug((string)(null), "[CLIENT] [GetMyHomeFolderID] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -217,6 +235,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 // This runs on both success and failure, with the elapsed seconds rounded to two
                 // places.
                 log.LogDebug((string)(null), "[CLIENT] [SetMyDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -284,6 +303,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The elapsed time is logged whether or not the call succeeded.
                 log.LogDebug((string)(null), "[CLIENT] [SetAccountDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -350,6 +370,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] line with the rounded duration is always written.
                 log.LogDebug((string)(null), "[CLIENT] [SetGroupDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -411,6 +432,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The duration is logged on both paths, rounded to two decimals.
                 log.LogDebug((string)(null), "[CLIENT] [SetPortalDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -463,6 +485,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [ClearMyDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -523,6 +546,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [ClearGroupDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -583,6 +607,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [ClearAccountDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -652,6 +677,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [SetNameAndDescription] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -754,6 +780,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -830,6 +857,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -896,6 +924,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [GetFolderUrl] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -967,6 +996,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -1039,6 +1069,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -1117,6 +1148,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -1188,6 +1220,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -1273,6 +1306,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
@@ -1344,6 +1378,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             } finally {
                 // The [END] timing line is always written.
                 log.LogDebug((string)(null), "[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
+                CloseClient(___client);
                 TorveNor.ClientsProfiler.Done(___profileString);
             }
         } 
