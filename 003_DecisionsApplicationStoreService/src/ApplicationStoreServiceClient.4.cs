@@ -67,6 +67,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 // call throws. This keeps CallingApi and Done paired for every call that reached
                 // the try block.
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -106,6 +107,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -143,6 +145,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -180,6 +183,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -217,6 +221,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -254,6 +259,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -290,6 +296,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -326,6 +333,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -362,6 +370,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -400,6 +409,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -437,6 +447,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -473,6 +484,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -509,6 +521,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -545,6 +558,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -581,6 +595,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -618,6 +633,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -654,6 +670,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -690,6 +707,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
         
@@ -728,6 +746,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally{
                 log.LogDebug(null, "[CLIENT] [AddSubFolder] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseClient(serviceChannel);
             }
         }
     }
