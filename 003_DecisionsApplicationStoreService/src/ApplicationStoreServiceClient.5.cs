@@ -69,6 +69,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// Done is last in finally, after the END line, so the profiler entry closes even
 				// if the call itself threw.
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -97,6 +98,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -124,6 +126,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -152,6 +155,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderByPath] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -180,6 +184,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -208,6 +213,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -236,6 +242,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -264,6 +271,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -293,6 +301,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -322,6 +331,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -349,6 +359,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -377,6 +388,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -404,6 +416,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [RevokeGroupPermission] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -432,6 +445,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -459,6 +473,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -491,6 +506,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -523,6 +539,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -555,6 +572,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -586,6 +604,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((DateTime.Now - timeStart).TotalSeconds,2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 	}
