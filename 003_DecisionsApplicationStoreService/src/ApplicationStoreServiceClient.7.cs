@@ -92,6 +92,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // the remote call throws. Keep it after the END log line so the logged time and
                 // the profiled time cover the same span.
                 TorveNor.ClientsProfiler.Done(__connProfile__);
+                CloseClient(svc);
             }
         }
 
@@ -137,6 +138,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetApplicationStoreItemById] [END] : " + (System.Math.Round((System.DateTime.Now - __startTime__).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__connProfile__);
+                CloseClient(svc);
             }
         }
 
@@ -182,6 +184,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetApplicationStoreItemByName] [END] : " + (System.Math.Round((System.DateTime.Now - __startTime__).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__connProfile__);
+                CloseClient(svc);
             }
         }
 
@@ -227,6 +230,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetIconData] [END] : " + (System.Math.Round((System.DateTime.Now - __startTime__).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__connProfile__);
+                CloseClient(svc);
             }
         }
 
@@ -275,6 +279,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, ("[CLIENT] [AddIconFile] [END] : " + (System.Math.Round((System.DateTime.Now - __startTime__).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__connProfile__);
+                CloseClient(svc);
             }
         }
 
@@ -320,6 +325,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, ("[CLIENT] [DeleteItemIcon] [END] : " + (System.Math.Round((System.DateTime.Now - __startTime__).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__connProfile__);
+                CloseClient(svc);
             }
         }
 
@@ -366,6 +372,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllApplicationStoreItemsWithIcons] [END] : " + (System.Math.Round((System.DateTime.Now - __startTime__).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__connProfile__);
+                CloseClient(svc);
             }
         }
 
@@ -411,6 +418,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllDocumentsByApplicationFolderId] [END] : " + (System.Math.Round((System.DateTime.Now - __startTime__).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__connProfile__);
+                CloseClient(svc);
             }
         }
 
@@ -456,6 +464,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllArticlesByApplicationFolderId] [END] : " + (System.Math.Round((System.DateTime.Now - __startTime__).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__connProfile__);
+                CloseClient(svc);
             }
         }
 
@@ -501,6 +510,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, ("[CLIENT] [SendRequestDemoEmail] [END] : " + (System.Math.Round((System.DateTime.Now - __startTime__).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__connProfile__);
+                CloseClient(svc);
             }
         }
 
@@ -546,6 +556,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetSalesGroupEmails] [END] : " + (System.Math.Round((System.DateTime.Now - __startTime__).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__connProfile__);
+                CloseClient(svc);
             }
         }
     }
