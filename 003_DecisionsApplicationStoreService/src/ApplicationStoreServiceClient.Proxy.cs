@@ -65,6 +65,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// closed on failure too. If CreateApiCall itself throws, the try is never entered
 				// and Done is not called.
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -93,6 +94,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -121,6 +123,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -150,6 +153,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -178,6 +182,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -206,6 +211,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -235,6 +241,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -260,6 +267,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -289,6 +297,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -318,6 +327,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -347,6 +357,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -376,6 +387,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -405,6 +417,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [CreateAppStoreItem] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -434,6 +447,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [AddModuleFile] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -463,6 +477,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetModuleFile] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -492,6 +507,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [UpdateModuleFile] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -520,6 +536,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [AddBetaModuleFile] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -548,6 +565,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetBetaModuleFile] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 
@@ -576,6 +594,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [UpdateBetaModuleFile] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerReference);
+				CloseClient(proxy);
 			}
 		}
 	}
