@@ -104,6 +104,7 @@ return client.GetSessionUserContext(userId,password);
                         // the profiler even when the remote call throws. Moving it into the try
                         // block would leave failed calls open.
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -156,6 +157,7 @@ return client.GetPasswordUserContext(userId,password);
                         log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         // Closes the profiler entry on every path out of the try block.
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -196,6 +198,7 @@ return client.GetGuestUserContext();
                         // The end log is always written, including after a failure.
                         log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -240,6 +243,7 @@ return client.Exists(userContext,id);
                         // Timing covers the remote call and runs on both paths.
                         log.LogDebug(null, "[CLIENT] [Exists] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -283,6 +287,7 @@ return client.GetByFolderID(userContext,folderID);
                         {
                         log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -325,6 +330,7 @@ return client.GetByID(userContext,id);
                         {
                         log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -364,6 +370,7 @@ return client.GetAll(userContext);
                         {
                         log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -406,6 +413,7 @@ client.Save(userContext,entity);
                         {
                         log.LogDebug(null, "[CLIENT] [Save] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -447,6 +455,7 @@ client.Delete(userContext,id);
                         {
                         log.LogDebug(null, "[CLIENT] [Delete] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -492,6 +501,7 @@ return client.Search(userContext,searchFor,matchType);
                         {
                         log.LogDebug(null, "[CLIENT] [Search] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -530,6 +540,7 @@ return client.GetMyFavoritesForTree(userContext);
                         {
                         log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -568,6 +579,7 @@ return client.RecentIsEmpty(userContext);
                         {
                         log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -606,6 +618,7 @@ return client.FavoritesIsEmpty(userContext);
                         {
                         log.LogDebug(null, "[CLIENT] [FavoritesIsEmpty] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -654,6 +667,7 @@ client.MoveToFolder(userContext,entityTypeName,entityId,folderId);
                         {
                         log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -695,6 +709,7 @@ client.EnablePermissionInheritance(userContext,folderId);
                         {
                         log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -736,6 +751,7 @@ client.DisablePermissionInheritance(userContext,folderId);
                         {
                         log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -781,6 +797,7 @@ return client.GetDefaultFolderViewDataForAccount(userContext,accountId,actionTyp
                         {
                         log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -822,6 +839,7 @@ return client.GetMyDefaultFolderViewData(userContext,actionTypes);
                         {
                         log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -863,6 +881,7 @@ return client.GetDefaultFolderIDForAccount(userContext,accountId);
                         {
                         log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
@@ -903,6 +922,7 @@ return client.GetMyDefaultFolderID(userContext);
                         log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " + System.Math.Round((System.DateTime.Now - start).TotalSeconds,2) + "s");
                         // Always closes the profiler entry.
                         TorveNor.ClientsProfiler.Done(clientProfilerName);
+                        CloseClient(client);
                         }
                         }
         
