@@ -185,6 +185,24 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			set{binding = value;}
 		}
 
+		private static void CloseService(Decisions.ApplicationStore.Service.AppStore.IContractApplicationService service)
+		{
+			ICommunicationObject channel = service as ICommunicationObject;
+			if (channel == null)
+				return;
+			try
+			{
+				if (channel.State == CommunicationState.Faulted)
+					channel.Abort();
+				else
+					channel.Close();
+			}
+			catch (Exception)
+			{
+				channel.Abort();
+			}
+		}
+
 		#region Client
 
 		public virtual TorveNor.ServiceLayer.Utilities.SessionUserContext GetSessionUserContext(string userId, string password)
@@ -220,6 +238,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -257,6 +276,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -294,6 +314,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -333,6 +354,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -371,6 +393,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -409,6 +432,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -447,6 +471,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -485,6 +510,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -523,6 +549,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -561,6 +588,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -599,6 +627,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [AddContractApplication] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -636,6 +665,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetContractApplication] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -673,6 +703,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetContractApplications] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
@@ -710,6 +741,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [SetContractApplications] [END] : " + Math.Round(DateTime.Now.Subtract(methodStart).TotalSeconds, 2) + "s");
+				CloseService(service);
         ClientsProfiler.Done(apiKey);
 			}
 		}
