@@ -58,6 +58,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 // "1.23s"; this runs on success and failure alike, so every "calling" line has a
                 // matching "[END]" line.
                 log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 // Done runs in finally so each profiled call is closed exactly once, even when the
                 // remote call throws.
                 ClientsProfiler.Done(apiCallId);
@@ -95,6 +96,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -114,7 +116,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			string serviceUrl;
 			if (this.Url == null) { serviceUrl = TorveNor.ServiceClientFactory.BaseUrl + "ContractService"; } else { serviceUrl = this.Url; }
 										
-			// A new WCF client is built on every call and is never closed or cached here, so each
+			// A new WCF client is built on every call and is closed after it, not cached, so each
 			// request opens its own channel; the binding and URL are re-read each time, so
 			// changing Binding or Url between calls takes effect on the next call.
 			IContractService proxy = new ContractServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(serviceUrl));
@@ -130,6 +132,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -161,6 +164,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -193,6 +197,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -225,6 +230,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -257,6 +263,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -289,6 +296,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [EnsureFolderName] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -320,6 +328,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -352,6 +361,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -383,6 +393,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -414,6 +425,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -446,6 +458,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -477,6 +490,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -507,6 +521,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -538,6 +553,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEnabledSpecialRootNodeFolders] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -568,6 +584,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -598,6 +615,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseClient(proxy);
                 ClientsProfiler.Done(apiCallId);
             }
 		}
@@ -628,10 +646,24 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				throw;
 			} finally {
         log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+        CloseClient(proxy);
         ClientsProfiler.Done(apiCallId);
       }
     }
     
 		#endregion
+
+		private static void CloseClient(object proxy)
+		{
+			ICommunicationObject channel = proxy as ICommunicationObject;
+			if (channel == null) { return; }
+			try {
+				if (channel.State == CommunicationState.Faulted) { channel.Abort(); } else { channel.Close(); }
+			} catch (CommunicationException) {
+				channel.Abort();
+			} catch (TimeoutException) {
+				channel.Abort();
+			}
+		}
 	}
 }
