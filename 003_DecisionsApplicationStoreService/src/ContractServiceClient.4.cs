@@ -79,6 +79,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				// Done runs in the finally block so that the profiler entry opened by CallingApi
 				// is closed even when the remote call throws.
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -128,6 +129,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -171,6 +173,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -214,6 +217,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -256,6 +260,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -298,6 +303,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -340,6 +346,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -382,6 +389,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -423,6 +431,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -465,6 +474,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -507,6 +517,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -549,6 +560,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -591,6 +603,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -633,6 +646,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -677,6 +691,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -721,6 +736,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -765,6 +781,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -807,6 +824,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             {
                 log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
         
@@ -855,6 +873,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 // that return data.
                 log.LogDebug(null, "[CLIENT] [AddSubFolder] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_profileString);
+                CloseClient(client);
             }
                 }
     }
