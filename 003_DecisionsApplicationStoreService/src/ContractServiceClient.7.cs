@@ -62,6 +62,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 // Closes the profiler entry opened at the start, whether the call returned or threw.
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
 
@@ -98,6 +99,7 @@ TorveNor.ClientsProfiler.Done(clientProfileTaskID);
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
 
@@ -137,6 +139,7 @@ TorveNor.ClientsProfiler.Done(clientProfileTaskID);
             finally {
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
 
@@ -173,6 +176,7 @@ TorveNor.ClientsProfiler.Done(clientProfileTaskID);
             finally {
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
 
@@ -210,6 +214,7 @@ TorveNor.ClientsProfiler.Done(clientProfileTaskID);
             finally {
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
 
@@ -246,6 +251,7 @@ TorveNor.ClientsProfiler.Done(clientProfileTaskID);
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
 
@@ -283,6 +289,7 @@ TorveNor.ClientsProfiler.Done(clientProfileTaskID);
             finally {
                 log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
 
@@ -320,6 +327,7 @@ TorveNor.ClientsProfiler.Done(clientProfileTaskID);
             finally {
                 log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
 
@@ -357,6 +365,7 @@ TorveNor.ClientsProfiler.Done(clientProfileTaskID);
             finally {
                 log.LogDebug(null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
 
@@ -394,6 +403,7 @@ TorveNor.ClientsProfiler.Done(clientProfileTaskID);
             finally {
                 log.LogDebug(null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
 
@@ -434,6 +444,7 @@ TorveNor.ClientsProfiler.Done(clientProfileTaskID);
             finally {
                 log.LogDebug(null, "[CLIENT] [CreateContract] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
 
@@ -471,6 +482,7 @@ TorveNor.ClientsProfiler.Done(clientProfileTaskID);
             finally {
                 log.LogDebug(null, "[CLIENT] [GetContractByCompany] [END] : " + Math.Round((DateTime.Now - date).TotalSeconds, 2) + "s");
 TorveNor.ClientsProfiler.Done(clientProfileTaskID);
+                CloseClient(service);
             }
         }
         /// <summary>
