@@ -95,6 +95,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                     // Duration is rounded to two decimals: 1.2345 seconds logs as "1.23s". A call
                     // under 5 ms logs as "0s".
                     this.log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     // Done sits in finally so that the profiler entry is closed whether the call
                     // returns or throws.
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
@@ -126,6 +127,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -155,6 +157,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -185,6 +188,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -214,6 +218,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -243,6 +248,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -272,6 +278,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -303,6 +310,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -332,6 +340,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -361,6 +370,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -390,6 +400,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -419,6 +430,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -448,6 +460,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [FavoritesIsEmpty] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -477,6 +490,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -506,6 +520,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -535,6 +550,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -564,6 +580,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -592,6 +609,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -622,6 +640,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
@@ -651,6 +670,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 finally
                 {
                     this.log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " + Math.Round((DateTime.Now - callStartTime).TotalSeconds, 2) + "s");
+                    CloseClient(_client);
                     TorveNor.ClientsProfiler.Done(client_api_call_id);
                 }
             }
