@@ -63,6 +63,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// Done receives the same key that CreateApiCall produced, so the profiler can pair
 				// the start of this call with its end.
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -102,6 +103,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -136,6 +138,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -169,6 +172,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -202,6 +206,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -235,6 +240,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -267,6 +273,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -299,6 +306,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -331,6 +339,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -363,6 +372,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -395,6 +405,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsers] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -427,6 +438,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -462,6 +474,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -495,6 +508,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -528,6 +542,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -560,6 +575,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -595,6 +611,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
@@ -628,6 +645,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round((DateTime.Now - startingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 			
 		}
