@@ -43,9 +43,26 @@ namespace Decisions.ApplicationStore.Service.RegisterUserService {
 			// appended, so the base URL must end with its own separator. An empty string is not
 			// null and is used as given.
 			string address = Url != null ? Url : TorveNor.ServiceClientFactory.BaseUrl + "RegisterUserService";
-			// The proxy is never closed or disposed here; it is created per call and left to the
-			// runtime.
+			// The proxy is created per call and closed by the calling method once the call ends.
 			return new RegisterUserServiceWCFClient(activeBinding, new System.ServiceModel.EndpointAddress(address));
+		}
+
+		private void CloseClient(IRegisterUserService client) {
+			System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+			if (channel == null) {
+				return;
+			}
+			try {
+				if (channel.State == System.ServiceModel.CommunicationState.Faulted) {
+					channel.Abort();
+				} else {
+					channel.Close();
+				}
+			} catch (System.ServiceModel.CommunicationException) {
+				channel.Abort();
+			} catch (System.TimeoutException) {
+				channel.Abort();
+			}
 		}
 
 		private void LogEnd(string methodName, System.DateTime start) {
@@ -73,6 +90,7 @@ namespace Decisions.ApplicationStore.Service.RegisterUserService {
 				// LogEnd and Done run on both success and failure, so every "calling" entry gets a
 				// matching END line and the profiler call is always closed.
 				LogEnd("GetSessionUserContext", start);
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(apiCall);
 			}
 		}
@@ -90,6 +108,7 @@ namespace Decisions.ApplicationStore.Service.RegisterUserService {
 				throw;
 			} finally {
 				LogEnd("GetPasswordUserContext", start);
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(apiCall);
 			}
 		}
@@ -107,6 +126,7 @@ namespace Decisions.ApplicationStore.Service.RegisterUserService {
 				throw;
 			} finally {
 				LogEnd("GetGuestUserContext", start);
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(apiCall);
 			}
 		}
@@ -124,6 +144,7 @@ namespace Decisions.ApplicationStore.Service.RegisterUserService {
 				throw;
 			} finally {
 				LogEnd("SendGuidToEmail", start);
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(apiCall);
 			}
 		}
@@ -141,6 +162,7 @@ namespace Decisions.ApplicationStore.Service.RegisterUserService {
 				throw;
 			} finally {
 				LogEnd("CreateAccount", start);
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(apiCall);
 			}
 		}
@@ -158,6 +180,7 @@ namespace Decisions.ApplicationStore.Service.RegisterUserService {
 				throw;
 			} finally {
 				LogEnd("AccountExists", start);
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(apiCall);
 			}
 		}
@@ -175,6 +198,7 @@ namespace Decisions.ApplicationStore.Service.RegisterUserService {
 				throw;
 			} finally {
 				LogEnd("NotifySuccessfulInstallation", start);
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(apiCall);
 			}
 		}
@@ -196,6 +220,7 @@ namespace Decisions.ApplicationStore.Service.RegisterUserService {
 				throw;
 			} finally {
 				LogEnd("NotifyUnsuccessfulInstallation", start);
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(apiCall);
 			}
 		}
