@@ -7,6 +7,22 @@ namespace Decisions.ApplicationStore.Service.AppStore
     public virtual System.ServiceModel.Channels.Binding Binding { get; set; }
 
     private TorveNor.Log log = new TorveNor.Log("InvoiceServiceClient");
+
+    private static void CloseClient(InvoiceServiceWCFClient client)
+    {
+      try
+      {
+        if(client.State == System.ServiceModel.CommunicationState.Faulted)
+          client.Abort();
+        else
+          client.Close();
+      }
+      catch(System.Exception)
+      {
+        client.Abort();
+      }
+    }
+
     public virtual TorveNor.ServiceLayer.Utilities.SessionUserContext GetSessionUserContext(string userId, string password)
     {
       string apiCallLabel = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IInvoiceService", "GetSessionUserContext");
@@ -37,6 +53,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [GetSessionUserContext] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -70,6 +87,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [GetPasswordUserContext] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -103,6 +121,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [GetGuestUserContext] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -136,6 +155,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [Exists] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -169,6 +189,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [GetByFolderID] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -202,6 +223,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [GetByID] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -235,6 +257,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [GetAll] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -271,6 +294,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [Save] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -307,6 +331,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [Delete] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -340,6 +365,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [Search] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -376,6 +402,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [AddInvoice] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -409,6 +436,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [GetInvoice] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -442,6 +470,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [GetInvoicesByFolderId] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
 
@@ -478,6 +507,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
       {
         log.LogDebug("[CLIENT] [DeleteDocument] [END] : " + System.Math.Round((System.DateTime.Now - requestStartTime).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(apiCallLabel);
+        CloseClient(client);
       }
     }
   }
