@@ -35,6 +35,20 @@ namespace Decisions.ApplicationStore.Service.AppStore
         }
 
         private TorveNor.Log log = new TorveNor.Log("PaymentServiceClient");
+        private static void CloseClient(IPaymentService client)
+        {
+            System.ServiceModel.ICommunicationObject __comm = client as System.ServiceModel.ICommunicationObject;
+            if (__comm == null) return;
+            try
+            {
+                if (__comm.State == System.ServiceModel.CommunicationState.Faulted) __comm.Abort();
+                else __comm.Close();
+            }
+            catch (Exception)
+            {
+                __comm.Abort();
+            }
+        }
         public virtual TorveNor.ServiceLayer.Utilities.SessionUserContext GetSessionUserContext(string userId, string password)
         {
             string __callKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IPaymentService","GetSessionUserContext");
@@ -57,6 +71,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual TorveNor.ServiceLayer.Utilities.PasswordCredentialsUserContext GetPasswordUserContext(string userId, string password)
@@ -81,6 +96,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual TorveNor.ServiceLayer.Utilities.GuestUserContext GetGuestUserContext()
@@ -105,6 +121,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual bool Exists(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string id)
@@ -129,6 +146,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual Payment[] GetByFolderID(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID)
@@ -153,6 +171,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual Payment GetByID(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string id)
@@ -177,6 +196,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual Payment[] GetAll(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext)
@@ -201,6 +221,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual void Save(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, Payment entity)
@@ -225,6 +246,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual void Delete(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string id)
@@ -249,6 +271,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual Payment[] Search(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string searchFor, QueryMatchType matchType)
@@ -273,6 +296,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual void AddPayment(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, Payment payment)
@@ -297,6 +321,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [AddPayment] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual void AddCardPayment(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, CardPayment payment)
@@ -321,6 +346,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [AddCardPayment] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual Payment GetPayment(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string paymentId)
@@ -345,6 +371,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetPayment] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual Payment[] GetPaymentsByFolderId(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId)
@@ -369,6 +396,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetPaymentsByFolderId] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
         public virtual void DeletePayment(AbstractUserContext user, string paymentId)
@@ -393,6 +421,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [DeletePayment] [END] : " + Math.Round((DateTime.Now - __sTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callKey);
+                CloseClient(client);
             }
         }
     }
