@@ -58,6 +58,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -85,6 +86,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -112,6 +114,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -139,6 +142,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [Exists] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -166,6 +170,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -193,6 +198,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetByID] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -220,6 +226,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetAll] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -247,6 +254,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [Save] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -274,6 +282,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [Delete] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -301,6 +310,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [Search] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -328,6 +338,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [CreateSignupRequest] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -355,6 +366,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetSignupRequest] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -382,6 +394,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [SetSignupRequestAvailability] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -409,6 +422,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [CreateAssignmentForRequest] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -436,6 +450,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [CreateAssignmentWhenRequestExpired] [END] : "+Math.Round((DateTime.Now - _start).TotalSeconds, 2)+"s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(_apiCall);
 			}
 		}
@@ -443,6 +458,21 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				private string url;
 
         private System.ServiceModel.Channels.Binding binding;
+
+        private static void CloseClient(SignupRequestServiceWCFClient client)
+        {
+            try
+            {
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
+            }
+            catch (Exception)
+            {
+                client.Abort();
+            }
+        }
     }
 
 [System.Diagnostics.DebuggerStepThroughAttribute()]
