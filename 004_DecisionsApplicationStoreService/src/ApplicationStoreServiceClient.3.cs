@@ -27,8 +27,8 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        // effect on the next call without recreating this object.
 				        System.ServiceModel.Channels.Binding binding = (this.Binding == null) ? TorveNor.SL.ServiceClientFactory.Binding : this.Binding;
 				        string url = ( this.Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ApplicationStoreService" : this.Url;
-				        // A new WCF client is created on every call and is not closed or reused
-				        // here. Because the client is per call, calls on different threads do not
+				        // A new WCF client is created on every call, closed in the finally block
+				        // and not reused. Because the client is per call, calls on different threads do not
 				        // share any channel state.
 				        Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService service = new ApplicationStoreServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 				        // The start time is taken before the try block, so the finally block can
@@ -67,6 +67,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 					        // Done were moved into the try block, a failing call would leave its
 					        // profiler entry open.
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -100,6 +101,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -126,6 +128,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -152,6 +155,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -177,6 +181,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -208,6 +213,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -233,6 +239,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetTaggedEntities] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -258,6 +265,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [SearchTaggedEntities] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -284,6 +292,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [DeleteFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -312,6 +321,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -338,6 +348,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [EnsureFolderName] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -364,6 +375,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [MoveAsRootFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -390,6 +402,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [SetFolderState] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -415,6 +428,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -442,6 +456,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [AddRootNodeFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -468,6 +483,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -493,6 +509,19 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
+					        CloseServiceClient(service);
+				        }
+		        	        }
+		        			        private static void CloseServiceClient(object service)
+			        {
+				        System.ServiceModel.ICommunicationObject channel = service as System.ServiceModel.ICommunicationObject;
+				        if (channel == null) return;
+				        try {
+					        if (channel.State == System.ServiceModel.CommunicationState.Faulted) channel.Abort();
+					        else channel.Close();
+				        }
+				        catch (System.Exception) {
+					        channel.Abort();
 				        }
 		        	        }
 		        	}
