@@ -5,6 +5,33 @@ namespace Decisions.ApplicationStore.Service.AppStore
 {
     public partial class ApplicationStoreServiceClient
     {
+        private static void CloseClient(object client)
+        {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if (channel == null)
+            {
+                return;
+            }
+            try
+            {
+                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+                {
+                    channel.Abort();
+                }
+                else
+                {
+                    channel.Close();
+                }
+            }
+            catch (System.ServiceModel.CommunicationException)
+            {
+                channel.Abort();
+            }
+            catch (System.TimeoutException)
+            {
+                channel.Abort();
+            }
+        }
         /// <summary>
         /// Get All Folders and ApplicationStore Entities
         /// </summary>
@@ -74,6 +101,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// as "1.23s". It includes the debug logging and client setup, not only the remote
 				// call.
 				this.log.LogDebug(null, ("[CLIENT] [GetAllEntities] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 // Done is paired with the CallingApi step inside the try. It runs even when End
                 // throws, so the profiler entry is always closed once the call was started.
                 TorveNor.ClientsProfiler.Done(userCode);
@@ -127,6 +155,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [GetDescriptionForAnyEntity] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -182,6 +211,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [GetActionsForAnyEntity] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -232,6 +262,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [GetGroupActionsForEntities] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -278,6 +309,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [GetGlobalActions] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -330,6 +362,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [AddSubFolder] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -377,6 +410,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [GetFolderByParentIDAndName] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -424,6 +458,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -470,6 +505,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [GetRootFolderByName] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -517,6 +553,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [GetFolderByPath] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -566,6 +603,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -614,6 +652,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -662,6 +701,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [GetFoldersByPath] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -709,6 +749,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [CreateRootFolder] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -756,6 +797,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [CreateSubFolder] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -805,6 +847,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [AddAccountPermission] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -854,6 +897,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [AddGroupPermission] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
         }
@@ -904,6 +948,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally
 			{
 				this.log.LogDebug(null, ("[CLIENT] [RevokeAccountPermission] [END] : " + System.Math.Round(System.DateTime.Now.Subtract(startTime).TotalSeconds, 2) + "s"));
+				CloseClient(client);
                 // This closes the profiler entry for the revoke call on both success and failure.
                 TorveNor.ClientsProfiler.Done(userCode);
 			}
