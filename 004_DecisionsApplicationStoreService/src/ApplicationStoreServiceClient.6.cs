@@ -77,6 +77,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // 1.23456 s is logged as 1.23, and 0.125 s as 0.12.
                 log.LogDebug("[CLIENT] [RevokeGroupPermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -116,6 +117,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [SetAccountPermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -155,6 +157,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [SetGroupPermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -194,6 +197,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAccountPermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -232,6 +236,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -268,6 +273,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetGroupPermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -305,6 +311,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -344,6 +351,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -381,6 +389,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -418,6 +427,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -454,6 +464,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -492,6 +503,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -528,6 +540,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -565,6 +578,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -601,6 +615,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -638,6 +653,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllGroups] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
             }
         }
         /// <summary>
@@ -674,6 +690,26 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
+                CloseServiceChannel(_channel);
+            }
+        }
+        private static void CloseServiceChannel(object channel)
+        {
+            ICommunicationObject comm = channel as ICommunicationObject;
+            if (comm == null)
+                return;
+            if (comm.State == CommunicationState.Faulted)
+            {
+                comm.Abort();
+                return;
+            }
+            try
+            {
+                comm.Close();
+            }
+            catch (Exception)
+            {
+                comm.Abort();
             }
         }
     }
