@@ -79,6 +79,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// handle. It must be paired with that handle, or the entry for this call stays
 				// open.
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -117,6 +118,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// whether or not an error line was logged before it.
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -154,6 +156,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -192,6 +195,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -228,6 +232,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -264,6 +269,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -300,6 +306,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -334,6 +341,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -371,6 +379,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -405,6 +414,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -440,6 +450,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -473,6 +484,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -509,6 +521,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// calling and done counts matched.
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -543,6 +556,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -578,6 +592,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -611,6 +626,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
 			}
 		}
 
@@ -646,6 +662,25 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
+				CloseServiceProxy(serviceProxy);
+			}
+		}
+
+		private static void CloseServiceProxy(IApplicationStoreService serviceProxy)
+		{
+			ICommunicationObject channel = serviceProxy as ICommunicationObject;
+			if (channel == null)
+				return;
+			try
+			{
+				if (channel.State == CommunicationState.Faulted)
+					channel.Abort();
+				else
+					channel.Close();
+			}
+			catch (Exception)
+			{
+				channel.Abort();
 			}
 		}
 
