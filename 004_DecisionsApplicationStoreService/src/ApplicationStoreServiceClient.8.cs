@@ -79,6 +79,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // duration. The elapsed time is wall-clock time rounded to two decimals; a call
                 // taking 1.23456 seconds logs "1.23s", and one under 5 milliseconds logs "0s".
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 // Done is called in finally so that every CreateApiCall is matched by a Done, even
                 // when the call throws. Moving it into the try block would leave failed calls
                 // unmatched in the profiler.
@@ -125,6 +126,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -163,6 +165,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -201,6 +204,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -240,6 +244,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -280,6 +285,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -319,6 +325,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -358,6 +365,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -397,6 +405,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -435,6 +444,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -473,6 +483,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -511,6 +522,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -550,6 +562,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -591,6 +604,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -630,6 +644,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -668,6 +683,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -706,7 +722,26 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
+                CloseService(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
+            }
+        }
+        
+        private static void CloseService(object service)
+        {
+            System.ServiceModel.ICommunicationObject channel = service as System.ServiceModel.ICommunicationObject;
+            if (channel == null)
+                return;
+            try
+            {
+                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
             }
         }
     }
