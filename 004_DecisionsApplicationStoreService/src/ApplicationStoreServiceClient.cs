@@ -102,6 +102,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// Done runs in finally so that each profiled call is always closed, whether the
 				// request succeeds or fails.
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -135,6 +136,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -166,6 +168,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -198,6 +201,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -230,6 +234,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -258,6 +263,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -286,6 +292,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -319,6 +326,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -347,6 +355,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -379,6 +388,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -411,6 +421,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -439,6 +450,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -467,6 +479,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [FavoritesIsEmpty] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -500,6 +513,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -528,6 +542,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -556,6 +571,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -588,6 +604,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
@@ -620,9 +637,28 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(client);
             }
 
         }
 	    // End Service Calls
+
+        private static void CloseClient(IApplicationStoreService client)
+        {
+            var channel = client as ICommunicationObject;
+            if (channel == null)
+                return;
+            try
+            {
+                if (channel.State == CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
+        }
     }
 }
