@@ -22,6 +22,23 @@ namespace Decisions.ApplicationStore.Service.AppStore
         /// in brackets, so lines from different calls can be told apart.
         /// </summary>
         private Log log = new Log("ContractApplicationServiceClient");
+
+        private static void CloseChannel(IContractApplicationService channel)
+        {
+            ICommunicationObject commObj = channel as ICommunicationObject;
+            if (commObj != null)
+            {
+                try
+                {
+                    if (commObj.State == CommunicationState.Faulted) commObj.Abort(); else commObj.Close();
+                }
+                catch (Exception)
+                {
+                    commObj.Abort();
+                }
+            }
+        }
+
         private string url;
         /// <summary>
         /// When left null, each call falls back to ServiceClientFactory.BaseUrl plus
@@ -87,6 +104,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 log.LogDebug((object)null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 // Reached on every path out of the try, including the rethrow above.
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -120,6 +138,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -152,6 +171,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -185,6 +205,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [Exists] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -218,6 +239,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -251,6 +273,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [GetByID] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -283,6 +306,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAll] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -316,6 +340,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [Save] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -349,6 +374,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [Delete] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -382,6 +408,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [Search] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -414,6 +441,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [AddContractApplication] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -447,6 +475,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [GetContractApplication] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -479,6 +508,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [GetContractApplications] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     
@@ -512,6 +542,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug((object)null, "[CLIENT] [SetContractApplications] [END] : " + Math.Round((DateTime.Now - entryTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseChannel(channel);
             }
         }
     }
