@@ -19,6 +19,23 @@ namespace Decisions.ApplicationStore.Service.AppStore{
     public partial class ContractServiceClient
 {
 
+	private static void CloseClient(IContractService client)
+	{
+		ICommunicationObject channel = client as ICommunicationObject;
+		if(channel == null){
+			return;
+		}
+		try{
+			if(channel.State == CommunicationState.Faulted){
+				channel.Abort();
+			}else{
+				channel.Close();
+			}
+		}catch(Exception){
+			channel.Abort();
+		}
+	}
+
 	/// <summary>
 	/// Synchronous wrapper over the WCF Begin/End pair for GetFolderViewData. Every method in this
 	/// class follows the same steps: open a profiler record, resolve the binding and endpoint, log,
@@ -86,6 +103,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 // The elapsed time is rounded to two decimals. For example, 1.23456 s is logged as
                 // "1.23s". This line runs on both success and failure.
                 log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 // Done sits in finally so every profiler record opened above is closed, whether
                 // End returns or throws.
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
@@ -133,6 +151,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -180,6 +199,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -225,6 +245,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -270,6 +291,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -315,6 +337,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -360,6 +383,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -405,6 +429,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -450,6 +475,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -495,6 +521,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -543,6 +570,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -591,6 +619,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -636,6 +665,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -680,6 +710,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -728,6 +759,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -772,6 +804,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -819,6 +852,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
@@ -866,6 +900,7 @@ namespace Decisions.ApplicationStore.Service.AppStore{
                 throw;
             }finally{
                 log.LogDebug(null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((DateTime.Now - debugStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerAPICallId);
             }
 		}finally{
