@@ -64,6 +64,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 // Done is called in the finally block so every profile entry opened by
                 // CreateApiCall is closed, even when the call throws.
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -101,6 +102,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -140,6 +142,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -177,6 +180,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -215,6 +219,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
 
@@ -252,6 +257,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -289,6 +295,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -328,6 +335,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [EnsureFolderName] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -365,6 +373,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -402,6 +411,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -439,6 +449,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -476,6 +487,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -513,6 +525,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -550,6 +563,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -586,6 +600,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -623,6 +638,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetAllEnabledSpecialRootNodeFolders] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -660,6 +676,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -696,6 +713,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
         
@@ -733,6 +751,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(serviceProxy);
             }
         }
     }

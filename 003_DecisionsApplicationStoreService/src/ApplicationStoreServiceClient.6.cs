@@ -65,6 +65,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 				// Done runs in the finally block, so every CreateApiCall/CallingApi pair is closed
 				// whether the call returns or throws.
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -103,6 +104,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -141,6 +143,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -179,6 +182,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -217,6 +221,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -255,6 +260,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -292,6 +298,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsByPath] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -329,6 +336,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsIDsByPath] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -367,6 +375,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetAllUsersByPath] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -404,6 +413,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetAllUsersIDsByPath] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -447,6 +457,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [SearchEntities] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -484,6 +495,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetSystemFolderID] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -522,6 +534,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetFolderViewData] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -560,6 +573,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetEntityByID] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -598,6 +612,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -636,6 +651,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetEntitiesForFolder] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -674,6 +690,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 		
@@ -712,6 +729,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
 			finally {
 				this.log.LogDebug(null, ("[CLIENT] [GetTypeEntities] [END] : " + (System.Math.Round((System.DateTime.Now - start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_apiStr);
+				CloseClient(client);
 			}
 		}
 	}

@@ -61,6 +61,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 // Done must follow CallingApi for the same apiCall value, which is why it sits in
                 // finally rather than after the return.
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -103,6 +104,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -146,6 +148,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -186,6 +189,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -226,6 +230,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -264,6 +269,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -303,6 +309,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -341,6 +348,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -378,6 +386,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -418,6 +427,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [SetNameAndDescription] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -457,6 +467,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -496,6 +507,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -533,6 +545,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -571,6 +584,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -609,6 +623,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -646,6 +661,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -683,6 +699,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -723,6 +740,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally {
                 this.log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -765,6 +783,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 // Duration is logged on both paths, rounded to hundredths of a second.
                 this.log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
     }

@@ -63,6 +63,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // Done runs in finally, so every id that reached the try is closed whether the
                 // call returned or threw.
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -94,6 +95,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -123,6 +125,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -152,6 +155,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetFolderByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -182,6 +186,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -212,6 +217,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -242,6 +248,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -274,6 +281,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -308,6 +316,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -339,6 +348,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -370,6 +380,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -400,6 +411,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -430,6 +442,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [RevokeGroupPermission] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -461,6 +474,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -492,6 +506,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -523,6 +538,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -554,6 +570,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -585,6 +602,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 
@@ -615,6 +633,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) +"s" );
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
 			}
 		}
 	}

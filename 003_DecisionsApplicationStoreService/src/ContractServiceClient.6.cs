@@ -71,6 +71,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // Done must stay in the finally block so that every CreateApiCall that reached the
                 // try block is closed once, whether the remote call returned or threw.
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -109,6 +110,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // the value reflects whatever the system clock reports at both ends.
                 this.log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -144,6 +146,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -181,6 +184,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -215,6 +219,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -248,6 +253,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetAllGroupsByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -280,6 +286,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -312,6 +319,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetAllUsersByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -344,6 +352,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -394,6 +403,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // two decimal places, like the others.
                 this.log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -427,6 +437,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -460,6 +471,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -492,6 +504,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -524,6 +537,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -558,6 +572,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -593,6 +608,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -625,6 +641,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -657,6 +674,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -692,6 +710,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 this.log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(requestId);
+                CloseClient(client);
             }
         }
     }

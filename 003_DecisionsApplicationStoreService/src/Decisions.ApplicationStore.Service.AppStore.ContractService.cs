@@ -64,6 +64,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // alike. It runs after the return value has already been produced, so the profile
                 // covers the full remote round trip.
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -105,6 +106,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // the wrong operation.
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -139,6 +141,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -173,6 +176,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -205,6 +209,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -236,6 +241,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -270,6 +276,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -301,6 +308,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -331,6 +339,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -361,6 +370,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -392,6 +402,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsers] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -422,6 +433,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -455,6 +467,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -486,6 +499,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -517,6 +531,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -547,6 +562,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -582,6 +598,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -612,6 +629,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
 
@@ -646,6 +664,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // duration.
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round((DateTime.Now - st).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfileId);
+                CloseClient(c);
             }
         }
     }
