@@ -59,6 +59,12 @@ namespace Decisions.ApplicationStore.Service.Tests
 
             AccountService.Instance.Delete(AppStoreFixture.System, account.AccountID);
             Assert.That(instance.Account(account.AccountID), Is.Null);
+
+            // An update for an account the instance does not hold leaves the rest of the batch applied.
+            IUserInstanceAccounts sync = new ChannelFactory<IUserInstanceAccounts>(new BasicHttpBinding(), new EndpointAddress(AccountsSynchronizationProxies.GetAccountSynchronizationUrl(instance.Name, instance.ServerAddress))).CreateChannel();
+            Account next = new Account { AccountID = AppStoreFixture.Unique("acc"), EmailAddress = AppStoreFixture.Unique("next") + "@example.com", EntityName = "Next" };
+            sync.Sync(new[] { new AccountSync(new Account { AccountID = account.AccountID }) { TypeOfSync = AccountSyncType.Update }, new AccountSync(next) { TypeOfSync = AccountSyncType.New } });
+            Assert.That(instance.Account(next.AccountID), Is.EqualTo(new[] { next.EmailAddress, "Next" }));
         }
 
         [Test]
@@ -90,6 +96,10 @@ namespace Decisions.ApplicationStore.Service.Tests
 
             communication.SyncAccounts(new[] { new AccountSync(new Account { AccountID = account.AccountID }) { TypeOfSync = AccountSyncType.DeleteAccount } });
             Assert.That(instance.Account(account.AccountID), Is.Null);
+
+            Account next = new Account { AccountID = AppStoreFixture.Unique("acc"), EmailAddress = AppStoreFixture.Unique("next") + "@example.com", EntityName = "Next" };
+            communication.SyncAccounts(new[] { new AccountSync(new Account { AccountID = account.AccountID }) { TypeOfSync = AccountSyncType.UpdateAccount }, new AccountSync(next) { TypeOfSync = AccountSyncType.AddNewAccount } });
+            Assert.That(instance.Account(next.AccountID), Is.EqualTo(new[] { next.EmailAddress, "Next" }));
 
             communication.ManageClustering(true);
             Assert.That(instance.Scalar("SELECT turn_on_clustering FROM clustering_settings"), Is.EqualTo(true));

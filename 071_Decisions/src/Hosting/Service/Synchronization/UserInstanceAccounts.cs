@@ -67,6 +67,11 @@ namespace Decisions.Hosting.Service.Synchronization
                             if (sync.Account.AccountID == null)
                                 throw new Exception("account to Update did not specified AccountID");
                             Account updateAccount = accountORM.Fetch(sync.Account.AccountID);
+                            if (updateAccount == null)
+                            {
+                                new Log("Account").LogWarn(null, $"account '{sync.Account.AccountID}' does not exist");
+                                break;
+                            }
                             sync.UpdateAccount(updateAccount);
 
                             Group[] currentGroups = updateAccount.GetGroupsForCurrentAccount() ?? new Group[0];
