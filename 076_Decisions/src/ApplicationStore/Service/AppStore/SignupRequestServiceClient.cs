@@ -22,6 +22,24 @@ namespace Decisions.ApplicationStore.Service.AppStore
 		private Log log = new Log("SignupRequestServiceClient");
 		private string url;
 		private Binding binding;
+
+		private static void CloseClient(ISignupRequestService client)
+		{
+			System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+			if (channel == null)
+				return;
+			try
+			{
+				if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+					channel.Abort();
+				else
+					channel.Close();
+			}
+			catch (Exception)
+			{
+				channel.Abort();
+			}
+		}
 	
 		/// <summary>
 		/// Null means "use ServiceClientFactory.BaseUrl plus SignupRequestService" at each call.
@@ -95,6 +113,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// Done pairs with CallingApi above, and finally runs it even when the call throws.
 				// Moving either line outside the try would leave profiler entries unclosed.
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -130,6 +149,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -165,6 +185,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -201,6 +222,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [Exists] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -237,6 +259,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -269,6 +292,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [GetByID] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -305,6 +329,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [GetAll] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -341,6 +366,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [Save] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -373,6 +399,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [Delete] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -409,6 +436,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [Search] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -445,6 +473,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [CreateSignupRequest] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -477,6 +506,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [GetSignupRequest] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -509,6 +539,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [GetByCompanyName] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -545,6 +576,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [CanCreateCompany] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -577,6 +609,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [GetByEmailAddress] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -613,6 +646,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [CanCreateAccount] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -645,6 +679,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [GetByInstanceName] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -677,6 +712,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [GetByInstanceDatabaseName] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -713,6 +749,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [CanCreateInstance] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -748,6 +785,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [SetSignupRequestAvailability] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -780,6 +818,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [CreateAssignmentForRequest] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
@@ -815,6 +854,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.Debug("[CLIENT] [CreateAssignmentWhenRequestExpired] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profileString);
+				CloseClient(client);
 			}
 		}
 
