@@ -67,7 +67,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 					        // Done were moved into the try block, a failing call would leave its
 					        // profiler entry open.
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -101,7 +101,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -128,7 +128,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -155,7 +155,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -181,7 +181,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -213,7 +213,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -239,7 +239,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetTaggedEntities] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -265,7 +265,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [SearchTaggedEntities] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -292,7 +292,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [DeleteFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -321,7 +321,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -348,7 +348,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [EnsureFolderName] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -375,7 +375,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [MoveAsRootFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -402,7 +402,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [SetFolderState] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -428,7 +428,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -456,7 +456,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [AddRootNodeFolder] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -483,7 +483,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
+					        CloseClient(service);
 				        }
 		        	        }
 		        			        /// <summary>
@@ -509,19 +509,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				        finally {
 					        this.log.LogDebug((object)null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + System.Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 					        TorveNor.ClientsProfiler.Done(apiCallId);
-					        CloseServiceClient(service);
-				        }
-		        	        }
-		        			        private static void CloseServiceClient(object service)
-			        {
-				        System.ServiceModel.ICommunicationObject channel = service as System.ServiceModel.ICommunicationObject;
-				        if (channel == null) return;
-				        try {
-					        if (channel.State == System.ServiceModel.CommunicationState.Faulted) channel.Abort();
-					        else channel.Close();
-				        }
-				        catch (System.Exception) {
-					        channel.Abort();
+					        CloseClient(service);
 				        }
 		        	        }
 		        	}

@@ -77,7 +77,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // 1.23456 s is logged as 1.23, and 0.125 s as 0.12.
                 log.LogDebug("[CLIENT] [RevokeGroupPermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -117,7 +117,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [SetAccountPermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -157,7 +157,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [SetGroupPermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -197,7 +197,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAccountPermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -236,7 +236,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -273,7 +273,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetGroupPermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -311,7 +311,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -351,7 +351,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -389,7 +389,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -427,7 +427,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -464,7 +464,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -503,7 +503,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -540,7 +540,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -578,7 +578,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -615,7 +615,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -653,7 +653,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllGroups] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
+                CloseClient(_channel);
             }
         }
         /// <summary>
@@ -690,26 +690,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 double duration = DateTime.Now.Subtract(dtNow).TotalSeconds;
                 log.LogDebug("[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round(duration, 2) + "s");
                 ClientsProfiler.Done(profilingCookie);
-                CloseServiceChannel(_channel);
-            }
-        }
-        private static void CloseServiceChannel(object channel)
-        {
-            ICommunicationObject comm = channel as ICommunicationObject;
-            if (comm == null)
-                return;
-            if (comm.State == CommunicationState.Faulted)
-            {
-                comm.Abort();
-                return;
-            }
-            try
-            {
-                comm.Close();
-            }
-            catch (Exception)
-            {
-                comm.Abort();
+                CloseClient(_channel);
             }
         }
     }

@@ -79,7 +79,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// handle. It must be paired with that handle, or the entry for this call stays
 				// open.
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -118,7 +118,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// whether or not an error line was logged before it.
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -156,7 +156,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -195,7 +195,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -232,7 +232,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -269,7 +269,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -306,7 +306,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -341,7 +341,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -379,7 +379,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -414,7 +414,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -450,7 +450,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -484,7 +484,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -521,7 +521,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// calling and done counts matched.
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -556,7 +556,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -592,7 +592,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -626,7 +626,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
+				CloseClient(serviceProxy);
 			}
 		}
 
@@ -662,25 +662,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersByPath] [END] : " + Math.Round((System.DateTime.Now - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__apiCall); 
-				CloseServiceProxy(serviceProxy);
-			}
-		}
-
-		private static void CloseServiceProxy(IApplicationStoreService serviceProxy)
-		{
-			ICommunicationObject channel = serviceProxy as ICommunicationObject;
-			if (channel == null)
-				return;
-			try
-			{
-				if (channel.State == CommunicationState.Faulted)
-					channel.Abort();
-				else
-					channel.Close();
-			}
-			catch (Exception)
-			{
-				channel.Abort();
+				CloseClient(serviceProxy);
 			}
 		}
 

@@ -79,7 +79,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // duration. The elapsed time is wall-clock time rounded to two decimals; a call
                 // taking 1.23456 seconds logs "1.23s", and one under 5 milliseconds logs "0s".
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 // Done is called in finally so that every CreateApiCall is matched by a Done, even
                 // when the call throws. Moving it into the try block would leave failed calls
                 // unmatched in the profiler.
@@ -126,7 +126,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -165,7 +165,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -204,7 +204,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -244,7 +244,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -285,7 +285,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -325,7 +325,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -365,7 +365,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -405,7 +405,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -444,7 +444,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -483,7 +483,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -522,7 +522,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -562,7 +562,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -604,7 +604,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -644,7 +644,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -683,7 +683,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
             }
         }
@@ -722,26 +722,8 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
-                CloseService(service);
+                CloseClient(service);
                 TorveNor.ClientsProfiler.Done(profilerInfo);
-            }
-        }
-        
-        private static void CloseService(object service)
-        {
-            System.ServiceModel.ICommunicationObject channel = service as System.ServiceModel.ICommunicationObject;
-            if (channel == null)
-                return;
-            try
-            {
-                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
-                    channel.Abort();
-                else
-                    channel.Close();
-            }
-            catch (Exception)
-            {
-                channel.Abort();
             }
         }
     }

@@ -33,28 +33,6 @@ namespace Decisions.ApplicationStore.Service.AppStore
 		/// </summary>
 		TorveNor.Log log = new TorveNor.Log("ApplicationStoreServiceClient");
 
-		private static void CloseServiceChannel(object client)
-		{
-			ICommunicationObject channel = client as ICommunicationObject;
-			if (channel == null)
-				return;
-			try
-			{
-				if (channel.State == CommunicationState.Faulted)
-					channel.Abort();
-				else
-					channel.Close();
-			}
-			catch (CommunicationException)
-			{
-				channel.Abort();
-			}
-			catch (TimeoutException)
-			{
-				channel.Abort();
-			}
-		}
-
 		/// <summary>
 		/// Returns the documents stored under the given application folder, as the service sends
 		/// them.
@@ -96,7 +74,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// Runs in finally so every profiled call created above is closed, even when the
 				// service call throws.
 				ClientsProfiler.Done(__profileId);
-				CloseServiceChannel(client);
+				CloseClient(client);
 			}
 		}
 
@@ -128,7 +106,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllArticlesByApplicationFolderId] [END] : " + Math.Round((DateTime.Now - __startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(__profileId);
-				CloseServiceChannel(client);
+				CloseClient(client);
 			}
 		}
 
@@ -161,7 +139,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug((object)null, "[CLIENT] [SendRequestDemoEmail] [END] : " + Math.Round((DateTime.Now - __startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(__profileId);
-				CloseServiceChannel(client);
+				CloseClient(client);
 			}
 		}
 
@@ -193,7 +171,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetSalesGroupEmails] [END] : " + Math.Round((DateTime.Now - __startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(__profileId);
-				CloseServiceChannel(client);
+				CloseClient(client);
 			}
 		}
 

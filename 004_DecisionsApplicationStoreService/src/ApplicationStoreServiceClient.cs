@@ -642,23 +642,5 @@ namespace Decisions.ApplicationStore.Service.AppStore
 
         }
 	    // End Service Calls
-
-        private static void CloseClient(IApplicationStoreService client)
-        {
-            var channel = client as ICommunicationObject;
-            if (channel == null)
-                return;
-            try
-            {
-                if (channel.State == CommunicationState.Faulted)
-                    channel.Abort();
-                else
-                    channel.Close();
-            }
-            catch (Exception)
-            {
-                channel.Abort();
-            }
-        }
     }
 }
