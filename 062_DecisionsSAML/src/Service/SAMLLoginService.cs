@@ -143,13 +143,13 @@ namespace Decisions.SAML.Service
 
             if (requestId != null)
             {
-                if ((SAMLSettings.GetSettings().LogSAML && writeLog))
-                    SAMLLogFileWritter.WriteAuthResponse(requestId, rawSAMLResponse);
-
                 AuthRequest authRequest = this.GetAuthRequest(requestId);
 
                 if (authRequest == null)
                     throw new Exception("AuthRequest is not found with Id: " + requestId);
+
+                if ((SAMLSettings.GetSettings().LogSAML && writeLog))
+                    SAMLLogFileWritter.WriteAuthResponse(requestId, rawSAMLResponse);
 
                 provider = SAMLHandlerService.GetIdPInternal(authRequest.IdProviderId);
 
@@ -204,7 +204,7 @@ namespace Decisions.SAML.Service
             if (provider == null)
                 throw new Exception("Identity provider is not found by Id: " + providerId);
 
-            string decisionsSessionId = this.CreateDecisionsSession(ssoUserContext, providerId);
+            string decisionsSessionId = this.CreateDecisionsSession(ssoUserContext, provider.Id);
 
             SAMLSessionRegistry.Register(samlSessionId, decisionsSessionId, authRequestId, userId, nameId, provider.Id);
 
@@ -224,9 +224,9 @@ namespace Decisions.SAML.Service
                 {
                     log.Debug($"Account '{account.AccountID}'({account.EmailAddress}) logging in but has no identity provider");
                 }
-                if (account.IdentityProviderID != providerId)
+                if (!string.IsNullOrEmpty(account.IdentityProviderID) && account.IdentityProviderID != providerId)
                 {
-                    log.Debug($"Account '{account.AccountID}'({account.EmailAddress}) logging in but is configured to use a different identity provider ({account.IdentityProviderID}) than the default ({providerId})");
+                    throw new Exception($"Account '{account.AccountID}'({account.EmailAddress}) is configured to use a different identity provider ({account.IdentityProviderID}) than the one used ({providerId})");
                 }
 
                 // If we made it down here it is either using the right IdP or not configured to use an IdP, either way continue
