@@ -75,6 +75,11 @@ namespace Decisions.SAML.Service
                 log.Debug("SAML session is not active for Decisions session: " + sessionId);
                 throw new Exception("SAML session is not active for Decisions session: " + sessionId);
             }
+            else if (sessionData.IdentityProviderId != provider.Id)
+            {
+                log.Debug("SAML session identity provider does not match requested provider Id: " + provider.Id);
+                throw new Exception("SAML session identity provider does not match requested provider Id: " + provider.Id);
+            }
             
             // Hurray, everything OK - construct a full address				
             LogoutRequest request = null;
