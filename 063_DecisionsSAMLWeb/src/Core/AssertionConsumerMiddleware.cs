@@ -77,12 +77,17 @@ namespace Decisions.SAML.Web.Core
             {
                 context.Session.SetString("SSOAUTH", sessionId);
                 var userContext = new SessionUserContext() { SessionValue = sessionId };
-                LoginUsingSession(context, userContext, instanceName);
+                await LoginUsingSessionAsync(context, userContext, instanceName);
             }
             
         }
 
         public async void LoginUsingSession(HttpContext context, AbstractUserContext userContext, string instanceName)
+        {
+            await LoginUsingSessionAsync(context, userContext, instanceName);
+        }
+
+        private async Task LoginUsingSessionAsync(HttpContext context, AbstractUserContext userContext, string instanceName)
         {
             log.Debug("SAML Authentication");
 
