@@ -78,6 +78,10 @@ namespace Decisions.Remedy.IncidentManagement
         private void InitClients(string host, string serverName)
         {
             var myBindings = CreateHttpBinding();
+            if (host != null && host.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+            {
+                myBindings.Security.Mode = BasicHttpSecurityMode.Transport;
+            }
             var myEndpoint = new EndpointAddress(
                     $"{host}/arsys/services/ARService?server={serverName}&webService=HPD_IncidentInterface_WS");
             var myCreateEndpoint = new EndpointAddress(
