@@ -201,12 +201,12 @@ namespace Decisions.RemedyIncident
             ConvertFromOriginalRemedyType(RemedySourceData);
         }
         /// <summary>
-        /// Copies every member into a new instance of this same class, field by field. It always
-        /// returns that type as object.
+        /// Copies every member into a new instance of the service's list row type, field by field.
+        /// It always returns that type as object.
         /// </summary>
         public object GetRemedyTypeFromThis()
         {
-            var temp = new GetListOutputMapGetListValues();
+            var temp = new Remedy.IncidentManagement.GetListOutputMapGetListValues();
             temp.Assigned_Group = this.Assigned_Group;
             temp.Assigned_Group_Shift_Name = this.Assigned_Group_Shift_Name;
             temp.Assigned_Support_Company = this.Assigned_Support_Company;
