@@ -122,8 +122,8 @@ namespace Decisions.RemedyIncident
 		[DataMember]
 		public string WorkInfoAttachment1Name { get; set; }
 		/// <summary>
-		/// WorkInfoAttachment1Data is declared and serialized here, but neither conversion method
-		/// below assigns it, in either direction.
+		/// WorkInfoAttachment1Data is declared and serialized here, and both conversion methods
+		/// below assign it.
 		/// </summary>
 		[DataMember]
 		public byte[] WorkInfoAttachment1Data { get; set; }
@@ -143,13 +143,14 @@ namespace Decisions.RemedyIncident
 
 		}
 		/// <summary>
-		/// The argument is handed to ConvertFromOriginalRemedyType, which fills fields only when
-		/// the object is the IncidentManagement proxy type; any other object leaves every member at
-		/// its default.
+		/// The argument is turned into the IncidentManagement proxy type and handed to
+		/// ConvertFromOriginalRemedyType, which copies its members; a null argument leaves every
+		/// member at its default.
 		/// </summary>
 		public HelpDesk_Modify_ServiceRequest(HelpDesk_Modify_ServiceRequest RemedySourceData)
 		{
-			ConvertFromOriginalRemedyType(RemedySourceData);
+			if (RemedySourceData != null)
+				ConvertFromOriginalRemedyType(RemedySourceData.GetRemedyTypeFromThis());
 		}
 
 		/// <summary>
@@ -209,6 +210,7 @@ namespace Decisions.RemedyIncident
 			returnVal.HPD_CI_FormName = this.HPD_CI_FormName;
 			returnVal.z1D_CI_FormName = this.z1D_CI_FormName;
 			returnVal.WorkInfoAttachment1Name = this.WorkInfoAttachment1Name;
+			returnVal.WorkInfoAttachment1Data = this.WorkInfoAttachment1Data;
 			returnVal.WorkInfoAttachment1OrigSize = this.WorkInfoAttachment1OrigSize;
 			return returnVal;
 		}
@@ -269,6 +271,7 @@ namespace Decisions.RemedyIncident
 				this.HPD_CI_FormName = remedyType.HPD_CI_FormName;
 				this.z1D_CI_FormName = remedyType.z1D_CI_FormName;
 				this.WorkInfoAttachment1Name = remedyType.WorkInfoAttachment1Name;
+				this.WorkInfoAttachment1Data = remedyType.WorkInfoAttachment1Data;
 				// Members not listed above keep whatever value this instance already had.
 				this.WorkInfoAttachment1OrigSize = remedyType.WorkInfoAttachment1OrigSize;
 			}
