@@ -173,12 +173,12 @@ namespace Decisions.RemedyIncident
 
 		}
 		/// <summary>
-		/// Fields are copied only when the argument is the Create proxy type; with any other
-		/// object, or with null, every member keeps its default.
+		/// Fields are copied from the given wrapper through its Create proxy form; with null,
+		/// every member keeps its default.
 		/// </summary>
 		public HelpDesk_Submit_ServiceRequest(HelpDesk_Submit_ServiceRequest RemedySourceData)
 		{
-			ConvertFromOriginalRemedyType(RemedySourceData);
+			ConvertFromOriginalRemedyType(RemedySourceData == null ? null : RemedySourceData.GetRemedyTypeFromThis());
 		}
 
 		/// <summary>
