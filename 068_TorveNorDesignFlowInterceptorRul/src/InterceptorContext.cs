@@ -29,9 +29,12 @@ namespace TorveNor.Design.Flow.InterceptorRules
     {
         internal static InterceptorContext GetInterceptorContextById(string interceptorContextId)
         {
-            if (interceptorContexts.ContainsKey(interceptorContextId))
-                return interceptorContexts[interceptorContextId];
-            return null;
+            lock (interceptorContexts)
+            {
+                if (interceptorContexts.ContainsKey(interceptorContextId))
+                    return interceptorContexts[interceptorContextId];
+                return null;
+            }
         }
 
         /// <summary>
@@ -82,7 +85,10 @@ namespace TorveNor.Design.Flow.InterceptorRules
 
             // Registration happens before the folder lookup below, so a constructor that throws
             // still leaves the instance in the lookup table.
-            interceptorContexts[interceptorContextId] = this;
+            lock (interceptorContexts)
+            {
+                interceptorContexts[interceptorContextId] = this;
+            }
 
             // The folder is keyed by the flow id and step id, so the rule is saved next to the
             // step it intercepts.
