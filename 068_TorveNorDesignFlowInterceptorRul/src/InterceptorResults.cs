@@ -172,7 +172,7 @@ namespace TorveNor.Design.Flow.InterceptorRules
                     Array array = DataUtilities.GetValue(newData.ToDictionary(), parent, true) as Array;
                     if (array == null)
                         continue;
-                    List<object> items = new List<object>(array.OfType<object>());
+                    List<object> items = new List<object>(array.Cast<object>());
                     // Indexes are removed from highest to lowest so earlier removals don't shift
                     // later ones: removing 3 then 1 from five items keeps items 0, 2 and 4.
                     // Out-of-range indexes are ignored.
