@@ -21,7 +21,7 @@ namespace TorveNor.Design.Flow.InterceptorRules
     {
         /// <summary>
         /// Static, so it is shared by every caller of the service. Lookups use ContainsKey and then
-        /// the indexer, and removals are made from request handlers, with no lock on the
+        /// the indexer, and removals are made from request handlers, each under a lock on the
         /// dictionary.
         /// </summary>
         private static Dictionary<string, RuleEdit> designerHeadersReporitory = new Dictionary<string, RuleEdit>();
@@ -333,18 +333,22 @@ namespace TorveNor.Design.Flow.InterceptorRules
         public string GetDesignerHeaderContextId(AbstractUserContext userContext, string ruleEditSessionId)
         {
             RuleEdit editor = null;
-            if (designerHeadersReporitory.ContainsKey(ruleEditSessionId))
+            lock (designerHeadersReporitory)
             {
-                editor = designerHeadersReporitory[ruleEditSessionId];
-            }
-            else
-            {
-                // A session with no cached editor gets a new RuleEdit built from the flow file
-                // stored for that session. This method never adds the new editor to the cache, so
-                // each call builds a fresh one.
-                FlowInfo info = GetFlowInfoFromSession(ruleEditSessionId);
-                var key = EntityServiceHelper.GetByID(ConfigurationStorageService.Instance, userContext, info.flowId, true);
-                editor = new RuleEdit(key, true);
+                if (designerHeadersReporitory.ContainsKey(ruleEditSessionId))
+                {
+                    editor = designerHeadersReporitory[ruleEditSessionId];
+                }
+                else
+                {
+                    // A session with no cached editor gets a new RuleEdit built from the flow file
+                    // stored for that session. The new editor is added to the cache, so later
+                    // calls reuse it.
+                    FlowInfo info = GetFlowInfoFromSession(ruleEditSessionId);
+                    var key = EntityServiceHelper.GetByID(ConfigurationStorageService.Instance, userContext, info.flowId, true);
+                    editor = new RuleEdit(key, true);
+                    designerHeadersReporitory[ruleEditSessionId] = editor;
+                }
             }
             // The cast assumes the editor's Provider is a GeneratorBasedContextProvider. Any other
             // provider type throws InvalidCastException here.
@@ -356,9 +360,12 @@ namespace TorveNor.Design.Flow.InterceptorRules
         {
             // This only drops the cached header editor for the session and does nothing if there
             // is none. No data is written here.
-            if (!designerHeadersReporitory.ContainsKey(ruleEditSessionId))
-                return;
-            designerHeadersReporitory.Remove(ruleEditSessionId);
+            lock (designerHeadersReporitory)
+            {
+                if (!designerHeadersReporitory.ContainsKey(ruleEditSessionId))
+                    return;
+                designerHeadersReporitory.Remove(ruleEditSessionId);
+            }
         }
         
 
