@@ -409,7 +409,7 @@ namespace TorveNor.Design.Flow.InterceptorRules
         {
             int itemIndex = 0;
             if (itemNode.IsNew)
-                itemIndex = array.Count + int.Parse(itemNode.Label.Substring(1));
+                itemIndex = int.Parse(itemNode.Label.Substring(1));
             else
                 itemIndex = int.Parse(itemNode.Label);
 

@@ -68,6 +68,17 @@ namespace TorveNor.Design.Flow.InterceptorRules.Tests
             Assert.That(RuleFolderData(flow).HiddenDataPaths, Is.Null.Or.Empty);
         }
 
+        [Test]
+        public void An_item_added_in_the_editor_can_be_removed_again()
+        {
+            PrimaryFlowTrackingData run = Intercepted(NewOrderFlow(), "Customer", "Ada", "Amount", 120m, "Order", NewOrder());
+            InterceptorRuleServiceClient client = Client();
+            string contextId = client.GetInterceptorContext(User, run.FlowTrackingID, run.GetCurrentSteps().Single().StepTrackingId);
+
+            Assert.That(client.AddArrayItem(User, contextId, "Order.Lines"), Is.EqualTo(3));
+            Assert.That(client.RemoveArrayItem(User, contextId, "Order.Lines.+2"), Is.EqualTo(2));
+        }
+
         private static InterceptorRuleBehaviorData RuleFolderData(InterceptorFlow flow)
         {
             return TorveNor.ServiceLayer.Services.Folder.FolderService.Instance.GetByID(User, RuleFolder(flow)).GetExtensionData<InterceptorRuleBehaviorData>();
