@@ -50,9 +50,9 @@ namespace TorveNor.Design.Flow.InterceptorRules
             get { return this.maxEvaluations; }
             set
             {
-                // Changing the limit fetches again at once, which needs currentStats to be set.
+                // Changing the limit fetches again at once, but only while currentStats is set.
                 this.maxEvaluations = value;
-                this.RefetchInterceptorData();
+                if (this.currentStats != null) this.RefetchInterceptorData();
             }
         }
 
