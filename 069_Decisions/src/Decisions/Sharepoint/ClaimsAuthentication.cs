@@ -106,7 +106,10 @@ namespace Decisions.Sharepoint
             Uri Url = null;
             // *** Now use the SMSESSION cookie to retrieve the SharePoint Security Tokens
             // *** For target reference SharePoint page ensure it's an .aspx file like Authenticate.aspx
-                Url = new Uri(targetSPSite, "_layouts/Authenticate.aspx?Source=" + HttpUtility.UrlEncode(targetSPSite.AbsolutePath));
+            UriBuilder siteBase = new UriBuilder(targetSPSite);
+            if (!siteBase.Path.EndsWith("/"))
+                siteBase.Path += "/";
+                Url = new Uri(siteBase.Uri, "_layouts/Authenticate.aspx?Source=" + HttpUtility.UrlEncode(targetSPSite.AbsolutePath));
 
             // *** Hit the Authentication Page and hopefully receive a 401 Redirect
             // *** This will fail if the user has no rights to access SharePoint
