@@ -106,7 +106,7 @@ namespace Decisions.Sharepoint
 		/// The list of field names follows SharePointList, so each filter always sees the current
 		/// field names.
 		/// </summary>
-		public string[] FieldNames => SharePointList.Fields.Select(t => t.FieldName).ToArray();
+		public string[] FieldNames => SharePointList?.Fields.Select(t => t.FieldName).ToArray() ?? new string[0];
 
 		[PropertyClassification(0, "Match On ID", new string[] { ITEM_FETCH_DEFINITION })]
 		public bool MatchOnId 
