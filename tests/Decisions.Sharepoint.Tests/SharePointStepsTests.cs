@@ -160,7 +160,9 @@ namespace Decisions.Sharepoint.Tests
         [Test]
         public void Failures_end_on_the_error_path_with_the_message()
         {
-            Assert.That(Run("Tasks", "Update Item", "ID", null, "Document Data", null).ExitPointName, Is.EqualTo("Error"));
+            ResultData noId = Run("Tasks", "Update Item", "ID", null, "Document Data", null);
+            Assert.That(noId.ExitPointName, Is.EqualTo("Error"));
+            Assert.That(noId["Error Message"], Is.EqualTo("List item ID is null or missing"));
             ResultData missing = Run("Tasks", "Delete Item", "ID", "999");
             Assert.That(missing.ExitPointName, Is.EqualTo("Error"));
             StringAssert.Contains("Item does not exist", (string)missing["Error Message"]);

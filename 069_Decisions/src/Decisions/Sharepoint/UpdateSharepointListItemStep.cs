@@ -172,16 +172,15 @@ namespace Decisions.Sharepoint
                     }
                     else
                     {
-                        // The error message goes out under the key "Error", while the declared
-                        // output is named "Error Message".
-                        return new ResultData(PATH_ERROR, new DataPair(PATH_ERROR, "List item ID is null or missing"));
+                        // The error message goes out under the declared output name "Error Message".
+                        return new ResultData(PATH_ERROR, new DataPair("Error Message", "List item ID is null or missing"));
                     }
                 }
             }
             catch (Exception ex)
             {
                 log.Error(ex);
-                return new ResultData(PATH_ERROR, new DataPair(PATH_ERROR, ex.Message));
+                return new ResultData(PATH_ERROR, new DataPair("Error Message", ex.Message));
             }
 
             return new ResultData(PATH_SUCCESS);
