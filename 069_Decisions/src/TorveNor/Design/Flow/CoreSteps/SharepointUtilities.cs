@@ -597,7 +597,7 @@ namespace TorveNor.Design.Flow.CoreSteps
             {
                 // Multi-valued taxonomy fields expect a string[] of term names or paths. Names
                 // that match no term are left out of the collection.
-                var selectedValues = data[field.Title] as string[];
+                var selectedValues = data[field.Title] as IEnumerable<string> ?? new string[0];
                 List<Microsoft.SharePoint.Client.Taxonomy.Term> terms = selectedValues.Select(
                     t => GetTaxonomyFieldValue(t, context, termSet, field))
                     .Where(term => term != null)
