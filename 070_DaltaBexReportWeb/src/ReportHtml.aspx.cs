@@ -85,7 +85,7 @@ namespace DaltaBex.Report.Web
         /// </summary>
         private void AddGroupToGrid(string[] groupFileds, ReportRow[] rows, string[] fields, int level)
         {
-            if (groupFileds.Count() == 0)
+            if (groupFileds == null || groupFileds.Count() == 0)
             {
                 AddRowsToGrid(rows, fields);
                 return;
@@ -127,7 +127,7 @@ namespace DaltaBex.Report.Web
                 TableCell[] cells = new TableCell[visibleFields.Length];
 
                 // Only data whose name is a column is placed, at that column's index; unmatched
-                // columns leave null cells.
+                // columns get empty cells.
                 Array.ForEach(row.Data.Where(r => visibleFields.Contains(r.Name)).ToArray(), r =>
                     {
                         int index = Array.IndexOf(visibleFields, r.Name);
@@ -136,7 +136,7 @@ namespace DaltaBex.Report.Web
                             Text = r.OutputValue == null ? string.Empty : Server.HtmlEncode(r.OutputValue.ToString())
                         };
                     });
-                tr.Cells.AddRange(cells);
+                tr.Cells.AddRange(cells.Select(c => c ?? new TableCell()).ToArray());
                 // Cells is never null here; the check only guards the zero-column case.
                 if (tr.Cells != null && tr.Cells.Count > 0)
                     tr.Cells[0].CssClass = "first";
