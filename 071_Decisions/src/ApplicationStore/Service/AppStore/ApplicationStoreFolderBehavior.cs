@@ -58,15 +58,15 @@ namespace Decisions.ApplicationStore.Service.AppStore
 
                 // Add Icon appears when no icon id is stored or the stored id no longer points to
                 // an existing document, so a dangling id can be replaced.
-                if (string.IsNullOrEmpty(appStoreType.IconId) || (!string.IsNullOrEmpty(appStoreType.IconId) && !documentOrm.Exists(appStoreType.IconId)))
+                if (appStoreType != null && (string.IsNullOrEmpty(appStoreType.IconId) || (!string.IsNullOrEmpty(appStoreType.IconId) && !documentOrm.Exists(appStoreType.IconId))))
                     list.Add(new GetFileAction("Add Icon", "Adds Application Store item icon",
                         AddItemIcon,
                         null,
                         "Add Item Icon", "Select an icon file", true));
 
                 // Delete Icon is the exact complement of the Add Icon condition, so an editor
-                // always sees exactly one of the two icon actions.
-                if (!string.IsNullOrEmpty(appStoreType.IconId) && documentOrm.Exists(appStoreType.IconId))
+                // of a module with extension data always sees exactly one of the two icon actions.
+                if (appStoreType != null && !string.IsNullOrEmpty(appStoreType.IconId) && documentOrm.Exists(appStoreType.IconId))
                     list.Add(new ConfirmAction("Delete Icon",
                         "Deletes Application Store item icon", ApplicationStoreService.Instance.DeleteItemIcon,
                         $"Delete '{appStoreType.CurrentVersionName}' icon",
