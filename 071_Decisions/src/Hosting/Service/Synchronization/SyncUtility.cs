@@ -181,6 +181,10 @@ namespace Decisions.Hosting.Service.Synchronization
 								throw new Exception("HostingAccountPermissions object is not received");
 							}
 
+							// The portal access flag is stored first; the group changes below store the account too.
+							account.CanUsePortal = accountPermissions.CanUsePortal;
+							dORM.Store(account);
+
 							Group[] groups = account.GetGroupsForCurrentAccount() ?? new Group[0];
 							if (accountPermissions.IsAdmin)
 							{
@@ -202,9 +206,6 @@ namespace Decisions.Hosting.Service.Synchronization
 									AccountService.Instance.SetAccountGroups(UserContextHolder.GetCurrent(), account.AccountID, newGroups.Select(g => g.GroupId).ToArray());
 								}
 							}
-
-							// This sets the loaded object only; no Store follows in this case.
-							account.CanUsePortal = accountPermissions.CanUsePortal;
 						}
 						else
 						{
