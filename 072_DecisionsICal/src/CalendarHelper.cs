@@ -119,10 +119,21 @@ namespace Decisions.ICal
             // Create the text/calendar alternative view. This fixes many formatting issues with meeting requests in different clients.
             AlternateView view;
             view = new AlternateView(new System.IO.MemoryStream(invite), "text/calendar");
-            // This always adds method=REQUEST to the view's content type, whatever METHOD the
-            // calendar bytes carry.
-            view.ContentType.Parameters.Add("method", "REQUEST");
+            // The view's content type carries the METHOD found in the calendar bytes, or REQUEST
+            // when the calendar has none.
+            view.ContentType.Parameters.Add("method", GetCalendarMethod(invite));
             email.AlternateViews.Add(view);
+        }
+
+        private static string GetCalendarMethod(byte[] invite)
+        {
+            string text = Encoding.UTF8.GetString(invite);
+            foreach (string line in text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None))
+            {
+                if (line.StartsWith("METHOD:", StringComparison.OrdinalIgnoreCase) && line.Length > 7)
+                    return line.Substring(7).Trim();
+            }
+            return "REQUEST";
         }
     }
 }
