@@ -7,6 +7,7 @@ using DDay.iCal;
 using DDay.iCal.Serialization.iCalendar;
 using TorveNor.Data.ORMapper;
 using System.Collections.Generic;
+using System.Linq;
 using TorveNor.Utilities.Data;
 
 namespace Decisions.ICal
@@ -175,17 +176,18 @@ namespace Decisions.ICal
         }
 
         /// <summary>
-        /// Reads the file as UTF-8 and casts the deserialized result straight to Event; a null
-        /// FileData or a result that is not an Event throws.
+        /// Reads the file as UTF-8 and returns the first event of the deserialized calendars, or
+        /// null if there is none; a null FileData throws.
         /// </summary>
         public Event GetEventFromFile(FileData icsFileData)
         {
             byte[] filedata = icsFileData.Contents;
             iCalendarSerializer deserializer = new iCalendarSerializer();
 
-            Event m_Event = (Event)deserializer.Deserialize(
+            IICalendarCollection calendars = (IICalendarCollection)deserializer.Deserialize(
                 new MemoryStream(filedata), new System.Text.UTF8Encoding()
             );
+            Event m_Event = (Event)calendars.SelectMany(c => c.Events).FirstOrDefault();
 
             return m_Event;
         }

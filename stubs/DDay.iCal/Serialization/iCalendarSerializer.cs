@@ -1,5 +1,5 @@
 // Stand-in for DDay.iCal's type DDay.iCal.Serialization.iCalendar.iCalendarSerializer: writes a
-// calendar as iCalendar text (RFC 5545) and reads the event of one back.
+// calendar as iCalendar text (RFC 5545) and reads calendars back.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -40,7 +40,7 @@ namespace DDay.iCal.Serialization.iCalendar
             stream.Write(bytes, 0, bytes.Length);
         }
 
-        /// <summary>Reads a calendar and gives its (first) event; throws when it holds none.</summary>
+        /// <summary>Reads the calendars (VCALENDAR) of the stream, each with its METHOD and events.</summary>
         public object Deserialize(Stream stream, Encoding encoding)
         {
             string text;
@@ -48,8 +48,9 @@ namespace DDay.iCal.Serialization.iCalendar
             {
                 text = reader.ReadToEnd();
             }
+            iCalendarCollection calendars = new iCalendarCollection();
+            Calendar calendar = null;
             Event calendarEvent = null;
-            bool inEvent = false;
             foreach (string line in Unfold(text))
             {
                 string name;
@@ -59,25 +60,29 @@ namespace DDay.iCal.Serialization.iCalendar
                 {
                     continue;
                 }
-                if (name == "BEGIN" && value.ToUpperInvariant() == "VEVENT" && calendarEvent == null)
+                if (name == "BEGIN" && value.ToUpperInvariant() == "VCALENDAR")
                 {
-                    calendarEvent = new Event();
-                    inEvent = true;
+                    calendar = new Calendar();
+                    calendars.Add(calendar);
+                }
+                else if (name == "BEGIN" && value.ToUpperInvariant() == "VEVENT" && calendar != null)
+                {
+                    calendarEvent = calendar.Create<Event>();
                 }
                 else if (name == "END" && value.ToUpperInvariant() == "VEVENT")
                 {
-                    inEvent = false;
+                    calendarEvent = null;
                 }
-                else if (inEvent)
+                else if (calendarEvent != null)
                 {
                     ReadProperty(calendarEvent, name, parameters, value);
                 }
+                else if (name == "METHOD" && calendar != null)
+                {
+                    calendar.Method = value;
+                }
             }
-            if (calendarEvent == null)
-            {
-                throw new FormatException("The calendar holds no event (VEVENT).");
-            }
-            return calendarEvent;
+            return calendars;
         }
 
         internal static void WriteEvent(StringBuilder text, Event calendarEvent, TimeZoneInfo timeZone)
