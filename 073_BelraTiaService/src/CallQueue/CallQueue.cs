@@ -20,15 +20,13 @@ namespace BelraTia.Service.CallQueue
         /// <param name="callSid"></param>
         public static void AddCallToQueue(string queueName, string callSid)
         {
-            // Check and insert are separate steps; two callers racing on a new name can each
-            // create a queue, and the later write replaces the earlier one along with any call
-            // already added to it.
-            if (!CALLQUEUES.ContainsKey(queueName))
-            {
-                CALLQUEUES[queueName] = new Queue<string>();
-            }   
+            // The queue for a name is created at most once; the queue itself is guarded by its own lock.
+            Queue<string> queue = CALLQUEUES.GetOrAdd(queueName, _ => new Queue<string>());
 
-            CALLQUEUES[queueName].Enqueue(callSid);
+            lock (queue)
+            {
+                queue.Enqueue(callSid);
+            }
         }
 
         /// <summary>
@@ -41,11 +39,18 @@ namespace BelraTia.Service.CallQueue
         {
             Queue<string> queue;
             // An unknown name and an empty queue both give null rather than an exception.
-            if (!CALLQUEUES.TryGetValue(queueName, out queue) || queue.Count == 0)
+            if (!CALLQUEUES.TryGetValue(queueName, out queue))
             {
                 return null;
             }
-            return queue.Dequeue();
+            lock (queue)
+            {
+                if (queue.Count == 0)
+                {
+                    return null;
+                }
+                return queue.Dequeue();
+            }
         }
 
         /// <summary>
