@@ -175,7 +175,7 @@ namespace BelraTia.Service
 
 			s.Write(" method=\"GET\"");
 			if (!string.IsNullOrEmpty(sendDigits)) s.Write(" sendDigits=\"" + SecurityElement.Escape(sendDigits) + "\"");
-			if (hangUpOnStart) s.Write(" hangUpOnStar=\"true\"");
+			if (hangUpOnStart) s.Write(" hangupOnStar=\"true\"");
 			if (!string.IsNullOrEmpty(overrideURL)) { s.Write("  action=\"{0}\"", SecurityElement.Escape(overrideURL)); }
 			if (recordingOption != null) { s.Write(" record=\"{0}\"", TwilioTelephonyAdapter.GetRecordingTypeString((RecordingOption)recordingOption)); }
 			s.Write(" timeLimit=\"" + timeLimit.ToString() + "\"");
@@ -318,6 +318,7 @@ namespace BelraTia.Service
 		
 	}
 
+	[DataContract]
 	public class Hangup : AbstractCallResponse, ICallOuptutVisitable
 	{
 		public override string ToXML()
