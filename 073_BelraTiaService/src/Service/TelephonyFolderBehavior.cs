@@ -398,11 +398,11 @@ namespace BelraTia.Service.Service
                 {
                     string reason;
                     // Every invalid number produces its own issue, with the reason given by
-                    // TelephonyNumberData. These issues use BreakLevel.NotSet, unlike the fatal
+                    // TelephonyNumberData. These issues use BreakLevel.Fatal, like the
                     // SMS/IVR issue above.
                     if (TelephonyNumberData.IsInvalidPhoneNumber(number, out reason))
                     {
-                        issues.Add(new ValidationIssue(this, $"Phone number '{number}': {reason}", null, BreakLevel.NotSet, "PhoneNumbers"));
+                        issues.Add(new ValidationIssue(this, $"Phone number '{number}': {reason}", null, BreakLevel.Fatal, "PhoneNumbers"));
                     }
                 }
             }
