@@ -177,9 +177,9 @@ namespace BelraTia.Service.Service {
 
                 if (!IsActive) {
                     var actives = GetActiveNumbers();
-                    // The active count comes from stored data, so an edit that deactivates the
-                    // last active number can still see itself as active and pass this check.
-                    if (actives.Length == 0)
+                    // The active count comes from stored data, so this record is left out of it;
+                    // otherwise an edit that deactivates the last active number would pass.
+                    if (actives.Count(x => x.PhoneNumberDataId != this.PhoneNumberDataId) == 0)
                         list.Add(new ValidationIssue(this, "This is the last active number", "Use 'Activate' action to activate different number", BreakLevel.Fatal, nameof(IsActive)));
                 }
             }
