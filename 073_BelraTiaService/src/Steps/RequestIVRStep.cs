@@ -266,6 +266,10 @@ namespace BelraTia.Service.Steps
                             }
                         }
                     }
+                    else
+                    {
+                        sceanriosList.Add(new OutcomeScenarioData(IVR_RECIEVED_PATH, new DataDescription[] { new DataDescription(new DecisionsNativeType(typeof(IVRResponse)), "IVR Data") }));
+                    }
 
                     var tempList = new List<DataDescription>();
                     tempList.Add(new DataDescription(new DecisionsNativeType(typeof(IVRResponse)), "IVR Data"));
