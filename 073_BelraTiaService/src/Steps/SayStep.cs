@@ -18,7 +18,7 @@ namespace BelraTia.Service.Steps
     /// </summary>
     [Writable]
     [AutoRegisterStep("Say Text", "Integration", "Twilio", "Phone")]
-    public class SayStep : ISyncStep, IDataConsumer, IValidationSource
+    public class SayStep : ISyncStep, IDataConsumer, IValidationSource, System.ComponentModel.INotifyPropertyChanged
     {
         Log log = new Log("Telephony");
 
