@@ -88,6 +88,22 @@ namespace BelraTia.Service.Tests
         }
 
         [Test]
+        public void A_call_is_transferred_without_caller_id_when_the_from_number_input_is_null()
+        {
+            TestFlow flow = new TestFlow("Transfer without caller id");
+            FlowStep call = flow.Step(new InitiatePhoneCall());
+            FlowStep transfer = flow.Step(new TransferCallStep { DynamicallyDetermineFrom = false, CleanSIPFromNumbers = false }, "Prompt 1 Text", "Transferring you", "To Phone Numbers", new[] { "+15550002000" }, "From Phone Number", null);
+            FlowStep goodbye = flow.Step(new HangupStep(), "Prompt 1 Text", "Goodbye");
+            flow.Path(call, "Call Initiated", transfer).Path(transfer, "Completed", goodbye).Path(goodbye, "Hung Up", flow.End("Completed"));
+
+            PrimaryFlowTrackingData run;
+            TwilioServer.TwilioCall placed = Call(flow, call, "+15550001005", out run);
+
+            Assert.That(placed.Heard, Is.EqualTo(new[] { "Say: Transferring you", "Dial: +15550002000", "Say: Goodbye", "Hangup" }));
+            Assert.That(Outcome(run), Is.EqualTo("Completed"));
+        }
+
+        [Test]
         public void A_transferred_call_is_dialled_and_recorded_and_its_recording_deleted()
         {
             TestFlow flow = new TestFlow("Transfer");

@@ -141,11 +141,11 @@ namespace BelraTia.Service.Steps
         {
             // The from number is the live caller's own number unless the step is configured to
             // take it as an input. With SIP cleaning off, a value starting with "sip:" is cleared
-            // rather than sent as caller id. Both paths dereference it, so a null from number
-            // throws here.
+            // rather than sent as caller id. With SIP cleaning on, a null from number is passed
+            // to the cleaner as is.
             String fromPhoneNumber = dynamicallyDetermineFrom ? CurrentRequest.From : data.Data["From Phone Number"] as String;
 
-            if (!autoCleanSIP && fromPhoneNumber.StartsWith("sip:"))
+            if (!autoCleanSIP && fromPhoneNumber != null && fromPhoneNumber.StartsWith("sip:"))
                 fromPhoneNumber = null;
             // The to numbers are cleaned in place, so the array held in the flow data is modified
             // too.
