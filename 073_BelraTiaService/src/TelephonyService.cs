@@ -220,7 +220,7 @@ namespace BelraTia.Service
             var ormNumber = new ORM<TelephonyNumberData>();
             // The number is matched with EndsWith, so "1234" removes every number of this handler
             // ending in those digits, not just one.
-            var numbersToDelete = ormNumber.Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Exact, handlerID),
+            var numbersToDelete = ormNumber.Fetch(new FieldWhereCondition("entity_folder_id", QueryMatchType.Exact, handlerID){ FieldConverter = new KeyFieldConverter()},
                                                         new FieldWhereCondition("phone_number", QueryMatchType.EndsWith, phoneNumber));
             if(numbersToDelete != null && numbersToDelete.Length > 0)
             {
