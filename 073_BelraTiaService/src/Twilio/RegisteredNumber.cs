@@ -40,9 +40,9 @@ namespace BelraTia.Service.Twilio
         {
             FriendlyName = twilioNumberData.FriendlyName;
             SID = twilioNumberData.Sid;
-            // Each of these URLs and the phone number must be non-null, or construction throws.
-            VoiceURL = twilioNumberData.VoiceUrl.ToString();
-            SMSUrl = twilioNumberData.SmsUrl.ToString();
+            // The URLs may be null; the phone number must be non-null, or construction throws.
+            VoiceURL = twilioNumberData.VoiceUrl?.ToString();
+            SMSUrl = twilioNumberData.SmsUrl?.ToString();
             PhoneNumber = twilioNumberData.PhoneNumber.ToString();
         }
 
