@@ -27,7 +27,7 @@ namespace BelraTia.Service.Twilio
         /// </summary>
         public static CallResource GetCallLogForCall(string CallSID)
         {
-            // No SetupClient call is made, so the Twilio client must already be initialized.
+            SetupClient();
             CallResource call = CallResource.Fetch(CallSID);
             return call;
         }
@@ -41,6 +41,7 @@ namespace BelraTia.Service.Twilio
         {
             // Fetches are made one at a time, one request per SID. Any failure aborts the whole
             // step, and an empty input gives an empty array.
+            SetupClient();
             List<CallResource> calls = new List<CallResource>();
             foreach (string call in CallSID)
             {
