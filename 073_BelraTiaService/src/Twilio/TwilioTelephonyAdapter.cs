@@ -371,6 +371,7 @@ namespace BelraTia.Service.Twilio
                     FlowExecutionService.Instance.StartFlowWithData(new TorveNor.ServiceLayer.Utilities.SystemUserContext(), requestParams["flowToRun"].ToString(),
                         new TorveNor.ServiceLayer.Services.ContextData.DataPair("Call Data", request),
                         new TorveNor.ServiceLayer.Services.ContextData.DataPair("Transcription Text", requestParams["TranscriptionText"].ToString()));
+                    request = null;
 
                 }
 
