@@ -54,7 +54,7 @@ namespace Decisions.FlowSets
         [FlowSetFolderPickerEditor("RootSetFolderId")]
         [PropertyClassification("Pick Flow Set", 1)]
         [RequiredProperty("Folder is required")]
-        [PropertyHiddenByValue("AllowToPickFolder", true)]
+        [PropertyHiddenByValue("AllowToPickFolder", false)]
         public string SetFolderId {
             get => setFolderId;
             set => setFolderId = value;
