@@ -84,8 +84,8 @@ namespace Decisions.FlowSets
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("<b>Rule/Flow Set</b><br/>");
             sb.AppendLine("<br/>");
-            sb.AppendLine("<b>Template Name : </b> " + FlowSetTemplateFolderData.GetFlowSetFolder(f).EntityName + "<br/>");
-            sb.AppendLine("<b>Name : </b> " + f.EntityName + "<br/>");
+            sb.AppendLine("<b>Template Name : </b> " + System.Net.WebUtility.HtmlEncode(FlowSetTemplateFolderData.GetFlowSetFolder(f).EntityName) + "<br/>");
+            sb.AppendLine("<b>Name : </b> " + System.Net.WebUtility.HtmlEncode(f.EntityName) + "<br/>");
             sb.AppendLine("<br/>");
             return FlowSetTemplateFolderBehavior.GetTemplateDescription(sb, data);
         }
@@ -128,10 +128,10 @@ namespace Decisions.FlowSets
 
                 if (element.ElementAttribute.Contains(ElementType.Flow))
                 {
-                    // Assumes GetFlow returns a flow, since its InputData is read without a null
-                    // check, unlike the rule branch below.
+                    // If the flow cannot be loaded, the element still gets a provider holding only
+                    // its run flag, as in the rule branch below.
                     Flow f1 = FlowEngine.GetFlow(element.ComponentRegistrationId);
-                    if (f1.InputData != null)
+                    if (f1 != null && f1.InputData != null)
                     {
                         foreach (var input in f1.InputData)
                         {
