@@ -169,10 +169,10 @@ namespace Decisions.FlowSets
                 FlowSetTemplateFolderData data = FlowSetTemplateFolderData.GetDataForRule(r);
                 if (data == null)
                     return false;
-                // An unset output type gives a null name, so t cannot equal bool and false is
+                // An unset output type gives a null name, so t cannot equal bool and true is
                 // returned.
                 Type t = TypeUtilities.FindTypeByFullName (r.OutputType?.GetTypeName());
-                return ArrayUtilities.IsEmpty(data.DefinedOutcomePaths) && t == typeof(bool);
+                return ArrayUtilities.IsEmpty(data.DefinedOutcomePaths) || t != typeof(bool);
             }
         }
 
