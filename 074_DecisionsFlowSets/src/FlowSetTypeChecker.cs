@@ -29,9 +29,8 @@ namespace Decisions.FlowSets
                 // Cached template data can outlive its folder; entries whose folder is gone are
                 // skipped.
                 if (!orm.Exists(set.EntityId, false, false)) continue;
-                // Matches inputs by short type Name, while the output check uses the full type
-                // name.
-                if (set.FlowInputs != null && set.FlowInputs.FirstOrDefault(fi => fi.Type.Name == typeName) != null)
+                // Matches inputs by full type name, as the output check does.
+                if (set.FlowInputs != null && set.FlowInputs.FirstOrDefault(fi => fi.Type.GetTypeName() == typeName) != null)
                 {
                     issues.Add(new ValidationIssue(this, "Used by Rule Set: " + set.GetEntity().EntityName));
                     // Stops at the first user, so at most one issue is reported whatever the
