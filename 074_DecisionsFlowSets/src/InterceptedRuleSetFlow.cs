@@ -57,9 +57,8 @@ namespace Decisions.FlowSets
             List<DataDescription> dataDescriptions = new List<DataDescription>(inputData);
 
             dataDescriptions.Add(new DataDescription(typeof(string), STEP_TRACKING_ID));
-            // Repeats STEP_TRACKING_ID; FLOW_TRACKING_ID is never added here. The duplicate is
-            // removed by the name-based Distinct below.
-            dataDescriptions.Add(new DataDescription(typeof(string), STEP_TRACKING_ID)); 
+            // Declares the flow tracking id alongside the step tracking id.
+            dataDescriptions.Add(new DataDescription(typeof(string), FLOW_TRACKING_ID)); 
             dataDescriptions.Add(new DataDescription(typeof(string), RULE_SET_RUN_ID));
 
             var data = FlowSetTemplateFolderData.GetDataForFlow(flow);
