@@ -143,7 +143,7 @@ namespace Decisions.FlowSets
         public override void OnSave(TorveNor.ServiceLayer.Services.ConfigurationStorage.ElementRegistration elementRegistration, Rule rule)
         {
             if (rule.RuleType != RuleType.Logical)
-                rule.RuleType = RuleType.Action;
+                rule.RuleType = RuleType.Logical;
         }
     }
 }
