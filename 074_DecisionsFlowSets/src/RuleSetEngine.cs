@@ -1115,7 +1115,7 @@ namespace Decisions.FlowSets
                     }
                     var realAnswer = RuleEngine.RunRuleWithOutcomeAndRuleEvaluation(rule, newPairs.ToArray(), Guid.NewGuid().ToString());
 
-                    if (realAnswer.Item2 is bool count)
+                    if (realAnswer.Item1 is bool count)
                     {
                         if (count && logicalRuleSetRunMode == FlowSetRunMode.StopOnFirstTrue)
                         {

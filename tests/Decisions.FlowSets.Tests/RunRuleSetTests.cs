@@ -132,6 +132,23 @@ namespace Decisions.FlowSets.Tests
         }
 
         [Test]
+        public void Stop_on_first_true_stops_after_a_true_rule_that_returns_data()
+        {
+            string setId = NewSet(d =>
+            {
+                d.FlowInputs = new[] { Input("Amount", typeof(decimal)) };
+                d.UsageType = FlowSetTemplateUsage.DataReturn;
+                d.RuleOutputType = new TorveNor.Design.Flow.Mapping.DecisionsNativeType(typeof(string));
+            });
+            AddRule(setId, SetElementType.EvaluationRule, "First", r => { r.Order = 1; r.Statements = new[] { new RuleStatement("Amount", RuleVerb.GreaterThan, 0m) }; r.TrueValue = "small"; });
+            AddRule(setId, SetElementType.EvaluationRule, "Second", r => { r.Order = 2; r.Statements = new[] { new RuleStatement("Amount", RuleVerb.GreaterThan, 0m) }; r.TrueValue = "any"; });
+
+            ResultData result = RunSet("Run Rule Set", setId, In("Amount", 7m), In("Flow and Rule Set Run Mode", FlowSetRunMode.StopOnFirstTrue));
+
+            Assert.That(Names(result["FlowRuleSetResult"]), Is.EqualTo(new[] { "First" }));
+        }
+
+        [Test]
         public void Missing_input_data_and_a_failing_item_with_stop_on_exception_end_the_run_in_an_error()
         {
             string setId = LogicalSet(d => d.StopRuleSetOnException = true);
