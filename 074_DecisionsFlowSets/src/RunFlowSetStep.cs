@@ -65,7 +65,7 @@ namespace Decisions.FlowSets
             get { return templateId; }
             // Raising InputData as well makes the designer rebuild the input list, because the
             // inputs depend on the chosen template.
-            set { templateId = value; OnPropertyChanged("TemplateId"); OnPropertyChanged("InputData"); }
+            set { templateId = value; runtimeData = null; OnPropertyChanged("TemplateId"); OnPropertyChanged("InputData"); }
         }
 
         [WritableValue]
@@ -281,8 +281,8 @@ namespace Decisions.FlowSets
         private FlowSetTemplateFolderData runtimeData;
 
         /// <summary>
-        /// Caches the template folder data for the lifetime of this step instance. Changing
-        /// TemplateId does not clear the cache, so data loaded before the change is still returned.
+        /// Caches the template folder data for this step instance. Changing TemplateId clears
+        /// the cache, so data for the newly chosen template is loaded on the next call.
         /// Returns null when no template is set.
         /// </summary>
         private FlowSetTemplateFolderData GetData()
