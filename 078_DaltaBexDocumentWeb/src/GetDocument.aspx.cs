@@ -218,6 +218,23 @@ namespace DaltaBex.Document.Web
                 // that same format.
                 if (timeInfo == fileSize.ToString() + "-" + serverTimeStamp)
                 {
+                    // The service must still allow this session to read the document before the
+                    // cached copy is sent; otherwise the normal path reports the error.
+                    FileInfoData accessInfo;
+                    try
+                    {
+                        accessInfo = GetFileInfo(documentId, client, userContext);
+                    }
+                    catch (Exception)
+                    {
+                        return false;
+                    }
+
+                    if (accessInfo == null)
+                    {
+                        return false;
+                    }
+
                     SetupResponse(this.Context.Request.QueryString[FILE_NAME_ID], documentId, client, userContext);
                     this.Context.Response.WriteFile(Path.Combine(docCachePath, documentId));
                     this.Context.Response.End();
