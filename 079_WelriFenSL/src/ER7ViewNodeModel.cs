@@ -108,6 +108,8 @@ namespace WelriFen.SL
         /// </summary>
         internal void Update()
         {
+            if (this.type == ER7NodeTypeEnum.Root)
+                SetSegmentType();
             UpdateLabel();
             UpdateSubTree();
             UpdateParentTree();
@@ -243,6 +245,8 @@ namespace WelriFen.SL
         /// </summary>
         void DeleteSelf()
         {
+            if (this.ParentNode == null)
+                return;
             IsRemoved = true;
             UpdateParentTree();
 
