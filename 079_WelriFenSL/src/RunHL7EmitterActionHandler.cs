@@ -101,7 +101,9 @@ namespace WelriFen.SL
 						log.LogError(this, e, "Error running emitter with Id: " + emitterId);
 						// Failures are logged with the emitter id and shown to the user; nothing
 						// is rethrown from the worker thread.
-						MessageDialog.Show("Error running emitter", "Error occured on sending HL7. Please, check the emitter settings.\n" + e.Message, MessageDialogButton.OK, MessageDialogIcon.Error, null);
+						var errorMessage = e.Message;
+						SilverDispatcher.Send(() =>
+							MessageDialog.Show("Error running emitter", "Error occured on sending HL7. Please, check the emitter settings.\n" + errorMessage, MessageDialogButton.OK, MessageDialogIcon.Error, null));
 					}
 				});
 			}
