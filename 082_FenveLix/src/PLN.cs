@@ -5,9 +5,9 @@ namespace FenveLix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="PLN", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class PLN : DataTypes.AbstractDataType {
+    public class PLN : WelriFen.DataTypes.AbstractDataType {
 
-        private DataTypes.DT ExpirationDateField;
+        private WelriFen.DataTypes.DT ExpirationDateField;
 
         private string IDNumberField;
 
