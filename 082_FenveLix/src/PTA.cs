@@ -5,13 +5,13 @@ namespace FenveLix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="PTA", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class PTA : DataTypes.AbstractDataType {
+    public class PTA : WelriFen.DataTypes.AbstractDataType {
 
         private CWE AmountClassField;
 
         private MOP MoneyorPercentageField;
 
-        private DataTypes.NM MoneyorPercentageQuantityField;
+        private WelriFen.DataTypes.NM MoneyorPercentageQuantityField;
 
         private CWE PolicyTypeField;
 
