@@ -5,11 +5,11 @@ namespace FenveLix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="RCD", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class RCD : DataTypes.AbstractDataType {
+    public class RCD : WelriFen.DataTypes.AbstractDataType {
 
         private string HL7DataTypeField;
 
-        private DataTypes.NM MaximumColumnWidthField;
+        private WelriFen.DataTypes.NM MaximumColumnWidthField;
 
         private string SegmentFieldNameField;
 
