@@ -5,11 +5,11 @@ namespace FenveLix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="RMC", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class RMC : DataTypes.AbstractDataType {
+    public class RMC : WelriFen.DataTypes.AbstractDataType {
 
         private CWE AmountTypeField;
 
-        private DataTypes.NM CoverageAmountField;
+        private WelriFen.DataTypes.NM CoverageAmountField;
 
         private MOP MoneyorPercentageField;
 
