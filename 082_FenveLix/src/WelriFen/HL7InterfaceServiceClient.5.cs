@@ -5,6 +5,20 @@ namespace WelriFen
 {
     public partial class HL7InterfaceServiceClient {
 
+        private static void CloseClient(IHL7InterfaceService client) {
+            var channel = client as ICommunicationObject;
+            if(channel == null)
+                return;
+            try {
+                if(channel.State == CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            } catch(Exception) {
+                channel.Abort();
+            }
+        }
+
         /// <summary>
         /// Each public method here follows the same steps. It resolves the binding and URL, opens a
         /// new WCF channel, sends one request, waits for the reply and returns it unchanged. Every
@@ -65,6 +79,7 @@ namespace WelriFen
                 // elapsed time is rounded to two decimals, so 1.23456 seconds is logged as "1.23s"
                 // and 0.004 seconds as "0s".
                 this.log.LogDebug(null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 // This sits in finally so every key from CreateApiCall that reached the try block
                 // is marked done exactly once, even when the call throws.
                 TorveNor.ClientsProfiler.Done(profilerKey);
@@ -106,6 +121,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -145,6 +161,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -184,6 +201,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -223,6 +241,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -262,6 +281,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -301,6 +321,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -340,6 +361,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -379,6 +401,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -418,6 +441,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -457,6 +481,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -496,6 +521,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -535,6 +561,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -575,6 +602,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -614,6 +642,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -653,6 +682,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
@@ -692,6 +722,7 @@ namespace WelriFen
                 throw;
             } finally {
                 this.log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilerKey);
             }
         }
