@@ -66,6 +66,7 @@ namespace WelriFen {
 				// Done is in the finally block so the profiler entry opened by CallingApi is
 				// always closed, even when the call throws.
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -112,6 +113,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [AddSubFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -153,6 +155,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -192,6 +195,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -230,6 +234,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -269,6 +274,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderByPath] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -308,6 +314,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderForTreeByPath] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -346,6 +353,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderForTreeById] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -385,6 +393,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -424,6 +433,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -463,6 +473,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -502,6 +513,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -543,6 +555,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -584,6 +597,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -626,6 +640,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -668,6 +683,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 
@@ -710,6 +726,7 @@ namespace WelriFen {
 			{
 				this.log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
 		}
 	}
