@@ -68,6 +68,7 @@ namespace WelriFen
                 // rounded to two decimals: an elapsed 1.23456 seconds logs as "1.23s", and 0.004
                 // seconds logs as "0s".
                 this.log.LogDebug((object)null, "[CLIENT] [RevokeGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 // Done must stay in finally so that each CreateApiCall is always matched by a
                 // Done. Otherwise a failed call would stay open in the profiler.
                 TorveNor.ClientsProfiler.Done( apiCallId );
@@ -111,6 +112,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -144,6 +146,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -180,6 +183,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -215,6 +219,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -248,6 +253,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -281,6 +287,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -317,6 +324,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -350,6 +358,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -385,6 +394,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -418,6 +428,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -452,6 +463,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -484,6 +496,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -517,6 +530,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -550,6 +564,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -583,6 +598,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
@@ -615,6 +631,7 @@ namespace WelriFen
             finally
             {
                 this.log.LogDebug((object)null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - dt).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done( apiCallId );
             }
         }
