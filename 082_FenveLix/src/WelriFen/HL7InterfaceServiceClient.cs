@@ -125,6 +125,7 @@ namespace WelriFen
 				// seconds rounded to two places, so a call taking 1.2345 s logs "1.23s".
 				// Math.Round rounds exact midpoints to the even digit.
 				log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				// Keeping this in the finally means every CallingApi above is matched by a Done,
 				// even when End throws.
 				ClientsProfiler.Done(clientApiName);
@@ -168,6 +169,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -209,6 +211,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -250,6 +253,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -291,6 +295,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -331,6 +336,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -372,6 +378,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -414,6 +421,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -455,6 +463,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -496,6 +505,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -537,6 +547,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -578,6 +589,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -619,6 +631,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -660,6 +673,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -701,6 +715,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -742,6 +757,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -783,6 +799,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
@@ -824,6 +841,7 @@ namespace WelriFen
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				ClientsProfiler.Done(clientApiName);
 			}
 		}
