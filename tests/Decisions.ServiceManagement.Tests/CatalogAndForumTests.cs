@@ -78,6 +78,7 @@ namespace Decisions.ServiceManagement.Tests
             Assert.That(posts.Length, Is.EqualTo(2));
             Assert.That(posts[0].IsPostFavorite, Is.True, "the favourite comes first");
             Assert.That(posts[0].PostDescription ?? posts[0].PostName, Does.Contain("laser"));
+            Assert.That(posts[0].PostCreatedBy, Is.EqualTo("admin"), "the author is the name before '@'");
         }
     }
 }

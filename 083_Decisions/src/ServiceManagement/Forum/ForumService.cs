@@ -76,10 +76,9 @@ namespace Decisions.ServiceManagement.Forum
             {
                 pData = comment.GetExtensionData<PostData>();
                 isFavorite = pData != null && pData.IsFavorite;
-                // An author is shown as "Unknown" when CreatedBy is empty. Otherwise the text from
-                // '@' onward is kept, so "bob@site" becomes "@site"; if there is no '@', IndexOf
-                // gives -1 and Substring throws.
-                result.Add(new TopicPosts(comment.CommentName, comment.CommentDescription, string.IsNullOrEmpty(comment.CreatedBy) ? "Unknown" : comment.CreatedBy.Substring(comment.CreatedBy.IndexOf('@')), comment.CreatedOnDate, isFavorite, comment.CommentId, comment.EntityFolderID));
+                // An author is shown as "Unknown" when CreatedBy is empty. Otherwise the text before
+                // '@' is kept, so "bob@site" becomes "bob"; a name without '@' is kept whole.
+                result.Add(new TopicPosts(comment.CommentName, comment.CommentDescription, string.IsNullOrEmpty(comment.CreatedBy) ? "Unknown" : comment.CreatedBy.Split('@')[0], comment.CreatedOnDate, isFavorite, comment.CommentId, comment.EntityFolderID));
             }
             return result.ToArray();
         }
