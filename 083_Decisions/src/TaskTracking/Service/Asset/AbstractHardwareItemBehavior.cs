@@ -38,7 +38,7 @@ namespace Decisions.Tasks.Service.CMDB
 			if (asset.OperationStatus != null)
 			{
 				sb.Append("<p><span style=\"font-weight:bold\">Operation Status: </span>");
-				sb.AppendFormat("<span>{0}</span>", asset.OperationStatus.EntityName);
+				sb.AppendFormat("<span>{0}</span>", System.Net.WebUtility.HtmlEncode(asset.OperationStatus.EntityName));
 				sb.Append("</p>");
 			}
 			#endregion
