@@ -205,7 +205,8 @@ namespace Decisions.TaskTracking.Service.Asset
             if (data.AssignedToAccount != null)
             {
                 sb.Append("<p><span style=\"font-weight:bold\">Assigned To Account: </span>");
-                sb.AppendFormat("<span>{0}</span>", System.Net.WebUtility.HtmlEncode(AccountService.Instance.GetByID(UserContextHolder.GetCurrent(), data.AssignedToAccount).EmailAddress));
+                Account assignedAccount = AccountService.Instance.GetByID(UserContextHolder.GetCurrent(), data.AssignedToAccount);
+                sb.AppendFormat("<span>{0}</span>", System.Net.WebUtility.HtmlEncode(assignedAccount == null ? string.Empty : assignedAccount.EmailAddress));
                 sb.Append("</p>");
             }
 
