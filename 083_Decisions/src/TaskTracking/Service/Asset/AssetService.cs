@@ -997,12 +997,23 @@ namespace Decisions.TaskTracking.Service.Asset
 
         private void RunPingTestsAndCreateAssets(AbstractUserContext userContext, DiscoverySettings settings)
         {
-            // Extract out subnet
-            string subnet = settings.StartIP.Substring(0, settings.StartIP.LastIndexOf('.'));
+            string subnet;
+            int startOctet;
+            int endOctet;
+            try
+            {
+                // Extract out subnet
+                subnet = settings.StartIP.Substring(0, settings.StartIP.LastIndexOf('.'));
 
-            // Extract out the last octet limits
-            int startOctet = int.Parse(settings.StartIP.Substring(settings.StartIP.LastIndexOf('.') + 1));
-            int endOctet = int.Parse(settings.EndIP.Substring(settings.EndIP.LastIndexOf('.') + 1));
+                // Extract out the last octet limits
+                startOctet = int.Parse(settings.StartIP.Substring(settings.StartIP.LastIndexOf('.') + 1));
+                endOctet = int.Parse(settings.EndIP.Substring(settings.EndIP.LastIndexOf('.') + 1));
+            }
+            catch (Exception ex)
+            {
+                log.LogDebug("Discovery skipped, could not read ip range '{0}' - '{1}': {2}", settings.StartIP, settings.EndIP, ex.Message);
+                return;
+            }
 
             Ping sender = new Ping();
 
