@@ -33,6 +33,17 @@ namespace Decisions.ServiceManagement.Tests
         }
 
         [Test]
+        public void The_hardware_request_approval_chain_is_stored_with_the_settings()
+        {
+            HardwareRequestSettings settings = new HardwareRequestSettings { Title = "Hardware", ApprovalChain = new TorveNor.ServiceLayer.Services.Approvals.ApprovalChain { Approvers = new[] { new TorveNor.ServiceLayer.Services.Approvals.ApproverInfo { ApproverId = "manager" } } } };
+            new HardwareCatalogServiceClient().SetSettings(ServiceManagementFixture.System, settings);
+
+            HardwareRequestSettings stored = new ORM<HardwareRequestSettings>().Fetch().Single();
+            Assert.That(stored.ApprovalChain, Is.Not.Null, "the approval chain is read back from the database");
+            Assert.That(stored.ApprovalChain.Approvers.Single().ApproverId, Is.EqualTo("manager"));
+        }
+
+        [Test]
         public void A_mobile_catalog_item_makes_a_cell_phone_asset()
         {
             string name = ServiceManagementFixture.Unique("Phone ");

@@ -49,6 +49,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             }
         }
 
+        [ORMField]
         private ApprovalChain chain;
         /// <summary>
         /// An ApprovalChain configuration that allows the user to visually build an approval chain using Decisions.
