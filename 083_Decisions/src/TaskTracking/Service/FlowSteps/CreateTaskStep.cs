@@ -123,7 +123,7 @@ namespace Decisions.TaskTracking.Service.FlowSteps
             Type potiential = TypeUtilities.FindTypeByFullName(string.Format("{0}Service", taskType), true);
             // IndexOf must be greater than zero, so a name that starts with "WorkflowTaskService"
             // does not count. BaseType must be generic here or GetGenericTypeDefinition throws.
-            if (potiential != null &&
+            if (potiential != null && potiential.BaseType != null && potiential.BaseType.IsGenericType &&
                 potiential.BaseType.GetGenericTypeDefinition().FullName.IndexOf("WorkflowTaskService", StringComparison.Ordinal) > 0)
             {
                 workflowTaskServiceType = typeof(IWorkflowTaskService<>);
