@@ -266,8 +266,8 @@ namespace Decisions.TaskTracking.Service.Task
         }
 
         /// <summary>
-        /// The state page wins over the task type page. This assumes the stored page id resolves,
-        /// because `ele` is used without a null check.
+        /// The state page wins over the task type page. A stored page id that does not resolve
+        /// falls back to the base default page name.
         /// </summary>
         public override string GetDefaultPageName(Folder folder)
         {
@@ -275,12 +275,14 @@ namespace Decisions.TaskTracking.Service.Task
             if (state != null && state.PageId != null)
             {
                 var ele = ConfigurationStorageService.Instance.GetByID(new SystemUserContext(), (String)state.PageId);
-                return ele.Name;
+                if (ele != null)
+                    return ele.Name;
             }
             else if (!String.IsNullOrEmpty(GetTaskTypeData().PageID))
             {
                 var ele = ConfigurationStorageService.Instance.GetByID(new SystemUserContext(), GetTaskTypeData().PageID);
-                return ele.Name;
+                if (ele != null)
+                    return ele.Name;
             }
             return base.GetDefaultPageName(folder);
         }
