@@ -436,7 +436,7 @@ namespace Decisions.TaskTracking.Service.Task
 
 				CommentService.Instance.AddQuickComment(UserContextHolder.GetCurrent(), folderObj.FolderID, html);
 			}
-			if (oldDesc != folderObj.EntityDescription)
+			if (oldDesc != (folderObj.EntityDescription ?? String.Empty))
 			{
 				Regex regex = new Regex("<.*?>", RegexOptions.Compiled);
 
@@ -448,7 +448,7 @@ namespace Decisions.TaskTracking.Service.Task
       <span style=""font-size:11;font-weight:normal;font-style:normal;color:Black"">Task Description changed from {0} to {1} by {2}</span>
     </p>
   </body>
-</html>", HtmlText(regex.Replace(oldDesc, string.Empty).Replace("\r", "").Replace("\n", "").Replace(" ", "")), HtmlText(regex.Replace(folderObj.EntityDescription, string.Empty).Replace("\r", "").Replace("\n", "").Replace(" ", "")), HtmlText(usercontext.GetAccount().EntityName));
+</html>", HtmlText(regex.Replace(oldDesc, string.Empty).Replace("\r", "").Replace("\n", "").Replace(" ", "")), HtmlText(regex.Replace(folderObj.EntityDescription ?? String.Empty, string.Empty).Replace("\r", "").Replace("\n", "").Replace(" ", "")), HtmlText(usercontext.GetAccount().EntityName));
 
 				CommentService.Instance.AddQuickComment(UserContextHolder.GetCurrent(), folderObj.FolderID, html);
 			}
