@@ -22,6 +22,7 @@ namespace Decisions.TaskTracking.Service.Task
         private static TorveNor.Data.ORMapper.ORM<TorveNor.ServiceLayer.Services.Folder.Folder> orm = new TorveNor.Data.ORMapper.ORM<TorveNor.ServiceLayer.Services.Folder.Folder>();
         private static TorveNor.Log log = new TorveNor.Log("Tasks");
         private static TaskTypeData taskTypeData = null;
+        private static string taskTypeDataID = null;
 
         private static ORM<TaskState> GetTaskStateORM()
         {
@@ -31,10 +32,13 @@ namespace Decisions.TaskTracking.Service.Task
 
         private static TaskTypeData GetTaskTypeData(string TaskTypeID)
         {
-            // The first fetched task type is kept in a static field and returned on every later
-            // call, whatever TaskTypeID is passed.
-            if (taskTypeData == null)
+            // The last fetched task type is kept in a static field and returned while the same
+            // TaskTypeID is passed.
+            if (taskTypeData == null || taskTypeDataID != TaskTypeID)
+            {
                 taskTypeData = TaskTypeService.Instance.FetchData(new TorveNor.ServiceLayer.Utilities.SystemUserContext(), TaskTypeID);
+                taskTypeDataID = TaskTypeID;
+            }
             return taskTypeData;
 
         }
