@@ -233,17 +233,34 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Classifi
         {
             string[] names = answer.Split(new char[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
 
+            // Depth of the selected folder, counted the same way as in GetFolderActions; the root
+            // counts as -1 here, as its children have depth 0.
+            Folder start = FolderService.Instance.GetByID(UserContextHolder.GetCurrent(), entityID);
+            int startDepth = start.EntityName == "Classifications" ? -1 : 0;
+            if (startDepth == 0)
+            {
+                foreach (ParentFolderData parent in FolderService.Instance.GetParentFolders(UserContextHolder.GetCurrent(), entityID))
+                {
+                    if (parent.FolderDisplayName != "Classifications")
+                        startDepth++;
+                    else
+                        break;
+                }
+            }
+
             foreach (string name in names)
             {
                 string folderId = entityID;
+                int current = startDepth;
 
                 string[] levels = name.Split(new char[] { '/', '.' }, StringSplitOptions.RemoveEmptyEntries);
 
                 foreach (string level in levels)
                 {
                     // Each level becomes the parent of the next, so the path nests one folder
-                    // deeper per segment. The depth limit is checked only when the menu is built,
-                    // so a long path can go deeper than 8 levels.
+                    // deeper per segment. Segments beyond the 8-level limit are not created.
+                    if (++current > 8)
+                        break;
                     folderId = SetClassification(userContext, folderId, level);
                 }
             }
