@@ -356,7 +356,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 var accountCondition = new FieldInListCondition("ea.account_id");
                 accountCondition.Values.AddRange(accountIdList);
 
-                WhereCondition deleteCondition = LogicalDeleteHelper.GetDeletedWhere(tablename);
+                WhereCondition deleteCondition = LogicalDeleteHelper.GetDeletedWhere(productTableDef.AliasName);
                 var joinConditions = new AndWhereSet(folderFilter, accountMathCondition, accountCondition, deleteCondition);
                 productSelect.Distinct = true;
                 productSelect.JoinList.Add(new CompositeSelectStatement.JoinDefinition(
@@ -615,7 +615,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 var accountIDList = new List<string>();
                 if (ds.Tables != null && ds.Tables.Count > 0)
                 {
-                    accountIDList.AddRange(ds.Tables[0].Rows.Cast<DataRow>().Select((row) => row.IsNull("account_id") ? null : (string)row["account_id"]));
+                    accountIDList.AddRange(ds.Tables[0].Rows.Cast<DataRow>().Select((row) => row.IsNull("account_id") ? null : (string)row["account_id"]).Where((id) => id != null));
                 }
 
                 // Without contacts, no account filter is added, so every linked asset is returned.
