@@ -44,11 +44,14 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
         [RequiredProperty("URL is required")]
         public string Url
         {
-            get { return url; }
+            get
+            {
+                if (url != null && !relativeToBaseURL && !url.StartsWith("http", StringComparison.InvariantCultureIgnoreCase))
+                    return "http://" + url;
+                return url;
+            }
             set
             {
-                if (value != null && !relativeToBaseURL && !value.StartsWith("http", StringComparison.InvariantCultureIgnoreCase))
-                    value = "http://" + value;
                 url = value;
                 OnPropertyChanged("Url");
             }
