@@ -81,8 +81,8 @@ namespace Decisions.TaskTracking.Service.Task
             TaskEffort te = ete.Source;
             
             te.TimeTakenInMins = ete.TimeTakenInMin;
-            te.StartTime = ete.StartTime;
-            te.EndTime = ete.EndTime;
+            te.StartTime = ete.SpecifyStartTimeEndTime ? ete.StartTime : null;
+            te.EndTime = ete.SpecifyStartTimeEndTime ? ete.EndTime : null;
 
             Comment comment = (Comment)te.GetEntity();
             comment.CommentName = ete.Title;
