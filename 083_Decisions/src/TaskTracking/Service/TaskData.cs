@@ -461,7 +461,7 @@ namespace Decisions.TaskTracking.Service
 			description.Append("Task : " + WebUtility.HtmlEncode(folder.EntityName) + " has been created by " + WebUtility.HtmlEncode(userContext.GetAccount().EntityName));
 			description.Append("<br/>");
 			description.Append("<br/>");
-			description.Append("Task Description : " + folder.EntityDescription);
+			description.Append("Task Description : " + WebUtility.HtmlEncode(folder.EntityDescription));
 			result.Description = description.ToString();
 			return result;
 		}
