@@ -31,7 +31,7 @@ namespace Decisions.Tasks.Service.CMDB
 			base.Read(stream);
 			// Adapters are restored only when the stream holds a non-null value, so a record saved
 			// without them keeps the relationship empty.
-			if (stream.ContainsValue("networkAdapters") && stream.GetValue<byte[]>("networkAdapters") != null)
+			if (stream.ContainsValue("networkAdapters") && stream.GetValue<NetworkAdapter[]>("networkAdapters") != null)
 				this.networkAdapters.Items = stream.GetValue<NetworkAdapter[]>("networkAdapters");
 		}
 
