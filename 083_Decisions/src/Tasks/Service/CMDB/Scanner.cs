@@ -61,7 +61,7 @@ namespace Decisions.Tasks.Service.CMDB
 			base.Read(stream);
 			// Adapters are restored only when the stream holds a non-null value, so a missing
 			// entry keeps the current items.
-			if (stream.ContainsValue("networkAdapters") && stream.GetValue<byte[]>("networkAdapters") != null)
+			if (stream.ContainsValue("networkAdapters") && stream.GetValue<NetworkAdapter[]>("networkAdapters") != null)
 				this.networkAdapters.Items = stream.GetValue<NetworkAdapter[]>("networkAdapters");
 		}
 
