@@ -240,12 +240,12 @@ namespace GarvoMex.AmazonAWS.EC2
             }
         }
 
-        // Takes a snapshot of display names as loaded so AfterSave can unregister queues removed
+        // Takes a snapshot of full queue names as loaded so AfterSave can unregister queues removed
         // during the edit.
         public override void AfterRead()
         {
             base.AfterRead();
-            originalQueueList = Queues != null ? Queues.Select(x => x.DisplayName).ToArray() : null;
+            originalQueueList = Queues != null ? Queues.Select(x => x.GetFullQueueName()).ToArray() : null;
         }
 
         private string[] originalQueueList = null;
@@ -264,8 +264,8 @@ namespace GarvoMex.AmazonAWS.EC2
                 foreach (var eachOldQueue in this.originalQueueList)
                 {
                     // An old name is removed when the new list is empty or no longer contains that
-                    // display name.
-                    if (Queues == null || Queues.Length == 0 || Queues.FirstOrDefault(y => y.DisplayName == eachOldQueue) == null)
+                    // full queue name.
+                    if (Queues == null || Queues.Length == 0 || Queues.FirstOrDefault(y => y.GetFullQueueName() == eachOldQueue) == null)
                     {
                         MessagingService.RemoveQueue(eachOldQueue);
                     }
@@ -274,7 +274,7 @@ namespace GarvoMex.AmazonAWS.EC2
             // Re-registers the saved queues and refreshes the snapshot so a later save compares
             // against this state.
             SyncQueues(Queues);
-            originalQueueList = Queues != null ? Queues.Select(x => x.DisplayName).ToArray() : null;
+            originalQueueList = Queues != null ? Queues.Select(x => x.GetFullQueueName()).ToArray() : null;
         }
 
         #endregion
