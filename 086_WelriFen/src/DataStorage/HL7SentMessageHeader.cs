@@ -49,9 +49,12 @@ namespace WelriFen.DataStorage
 
 		public override BaseActionType[] GetActions(AbstractUserContext userContext, EntityActionType[] types)
 		{
-			// Assumes a body row exists for this id; if none was stored, the cast yields null and
-			// GetMessageData throws.
+			// A body row may not exist for this id; if none was stored, no actions are offered.
 			HL7MessageData messageData = (HL7MessageData)orm.Fetch(typeof(HL7MessageData), this.Id);
+			if (messageData == null)
+			{
+				return new BaseActionType[0];
+			}
 			return new BaseActionType[] { new ViewHL7EnvelopeAction("View HL7", Id, messageData.GetMessageData()) { RefreshScope = ActionRefreshScope.Portal, Title = $"HL7 Envelope sent by '{EmitterName}' at {SentDate}" } };
 		}
 
