@@ -16,7 +16,7 @@ namespace WelriFen.DataStorage
 		private static ORM<HL7InterfaceData> interfaceORM = new TorveNor.Data.ORMapper.ORM<HL7InterfaceData>();
 
 		/// <summary>
-		/// Plain Dictionary with no lock and no eviction; later changes to an interface's storage
+		/// Plain Dictionary guarded by a lock, with no eviction; later changes to an interface's storage
 		/// mode are not seen once it is cached.
 		/// </summary>
 		private static Dictionary<string, HL7InterfaceData> INTERFACE_CACHE = new Dictionary<string, HL7InterfaceData>();
@@ -50,10 +50,14 @@ namespace WelriFen.DataStorage
 			{
 				HL7ReceivedMessageHeader receivedMessageHeader = new HL7ReceivedMessageHeader(hl7InterfaceId, sourceId, sourceName, sourceDescription, sourceType);
 
-				// In Header mode the header object is returned but not stored here.
+				// In Header mode only the header is stored.
 				if (hl7Interface.MessageStorageModeOnReceive != HL7DataStorageMode.Header)
 				{
 					StoreReceivedMessageData(receivedMessageHeader, message, (hl7Interface.MessageStorageModeOnReceive == HL7DataStorageMode.FullBatched));
+				}
+				else
+				{
+					new DynamicORM().Store(receivedMessageHeader);
 				}
 
 				return receivedMessageHeader;
@@ -64,13 +68,16 @@ namespace WelriFen.DataStorage
 
 		internal static HL7InterfaceData GetHL7InterfaceFromCache(string hl7InterfaceId)
 		{
-			if (!INTERFACE_CACHE.ContainsKey(hl7InterfaceId))
+			lock (INTERFACE_CACHE)
 			{
-				HL7InterfaceData hl7Interface = (HL7InterfaceData)HL7InterfaceService.Instance.GetByID(UserContextHolder.GetCurrent(), hl7InterfaceId).ExtensionData;
-				INTERFACE_CACHE[hl7InterfaceId] = hl7Interface;
-			}
+				if (!INTERFACE_CACHE.ContainsKey(hl7InterfaceId))
+				{
+					HL7InterfaceData hl7Interface = (HL7InterfaceData)HL7InterfaceService.Instance.GetByID(UserContextHolder.GetCurrent(), hl7InterfaceId).ExtensionData;
+					INTERFACE_CACHE[hl7InterfaceId] = hl7Interface;
+				}
 
-			return INTERFACE_CACHE[hl7InterfaceId];
+				return INTERFACE_CACHE[hl7InterfaceId];
+			}
 		}
 
 		private static void StoreReceivedMessageData(HL7ReceivedMessageHeader header, string message, Boolean batchMode)
