@@ -81,10 +81,15 @@ namespace WelriFen.Emitters
                     if (!AppendAllMessagesToOneFile)
                     {
                         // The file name is prefix plus current ticks plus extension, e.g.
-                        // "Envelope638000000000000000.hl7". Two writes within the same tick would
-                        // produce the same name and the later one overwrites the earlier.
+                        // "Envelope638000000000000000.hl7". If that name is already taken the tick
+                        // value is raised until the name is free.
+                        long ticks = DateUtilities.Now().Ticks;
+                        while (global::System.IO.File.Exists(Path.Combine(Directory, FileNamePrefix + ticks.ToString() + "." + FileExtension)))
+                        {
+                            ticks++;
+                        }
                         global::System.IO.File.WriteAllText(
-                            Path.Combine(Directory, FileNamePrefix + DateUtilities.Now().Ticks.ToString() + "." + FileExtension),
+                            Path.Combine(Directory, FileNamePrefix + ticks.ToString() + "." + FileExtension),
                             textEnvelope);
                     } else
                     {
