@@ -96,8 +96,11 @@ namespace WelriFen.Emitters
                     // Lookup and enabled check run only when an interface is chosen; the
                     // required-property attribute covers the empty case.
                     Folder hl7InterfaceFolder = FolderService.Instance.GetByID(UserContextHolder.GetCurrent(), HL7Interface);
-                    HL7InterfaceData data = HL7InterfaceData.GetHL7InterfaceDataFromFolder(hl7InterfaceFolder);
-                    if (!data.Enabled)
+                    if (hl7InterfaceFolder == null)
+                    {
+                        issues.Add(new ValidationIssue(this, "HL7 Interface not found with Id: " + HL7Interface, null, BreakLevel.Level1, nameof(HL7Interface)));
+                    }
+                    else if (!HL7InterfaceData.GetHL7InterfaceDataFromFolder(hl7InterfaceFolder).Enabled)
                     {
                         issues.Add(new ValidationIssue(this, $"HL7 Interface '{hl7InterfaceFolder.EntityName}' is disabled and can not be used", null, BreakLevel.Level1, nameof(HL7Interface)));
                     }
