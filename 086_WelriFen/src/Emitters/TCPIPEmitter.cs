@@ -176,6 +176,10 @@ namespace WelriFen.Emitters
 					SetFailedState();
 					throw;
 				}
+				finally
+				{
+					client?.Close();
+				}
 			}
 			return textEnvelope;
 		}
