@@ -99,6 +99,14 @@ namespace WelriFen.Tests
         }
 
         [Test]
+        public void Segments_in_group_are_found_by_their_type()
+        {
+            ADT_A04 message = (ADT_A04)Admission();
+            Assert.That(Run(new GetSegmentInGroup { OutputSegment = HL7Segment.PID }, BaseSegmentStep.INPUT_HL7_MESSAGE, message)["Segment"], Is.SameAs(message.PID));
+            Assert.That(Run(new GetSegmentsOfTypeWithinGroup { OutputSegment = HL7Segment.PID }, GetSegmentsOfTypeWithinGroup.INPUT_MESSAGE, message)["Segment List"], Is.EqualTo(new[] { message.PID }));
+        }
+
+        [Test]
         public void Get_segment_follows_the_groups_down_to_a_segment()
         {
             ORU_R01 result = (ORU_R01)ProcessingSteps.ParseMessage(Interfaces.LabResult);

@@ -54,7 +54,7 @@ namespace WelriFen.FlowSteps
             {
                 foreach (PropertyInfo propertyInfo in message.GetType().GetProperties())
                 {
-                    if (propertyInfo.GetType().Name == OutputSegment.ToString())
+                    if (propertyInfo.PropertyType.Name == OutputSegment.ToString())
                     {
                         Dictionary<string, object> outputs = new Dictionary<string, object>();
                         // Returns the value of the first matching property, in reflection order.
@@ -125,7 +125,7 @@ namespace WelriFen.FlowSteps
             {
                 foreach (PropertyInfo propertyInfo in message.GetType().GetProperties())
                 {
-                    if (propertyInfo.GetType().Name == OutputSegment.ToString())
+                    if (propertyInfo.PropertyType.Name == OutputSegment.ToString())
                     {
                         Dictionary<string, object> outputs = new Dictionary<string, object>();
                         outputs[OUTPUT_SEGMENT_DATA] = propertyInfo.GetValue(message);
