@@ -47,6 +47,8 @@ namespace WelriFen.FlowSteps
 
                 }
 
+                scenarios.Add(new OutcomeScenarioData("Not Found"));
+
                 return scenarios.ToArray();
 
 
