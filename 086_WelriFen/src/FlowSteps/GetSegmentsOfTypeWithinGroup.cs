@@ -65,10 +65,9 @@ namespace WelriFen.FlowSteps {
             if (MESSAGE != null) {
                 // Get all segment "groups" that match. Add all matches to list.
                 foreach (PropertyInfo segment in MESSAGE.GetType().GetProperties()) {
-                    // The comparison uses the name of the PropertyInfo object's own runtime type,
-                    // not the property's type or name, and calls ToString on the configured
-                    // segment.
-                    if (segment.GetType().Name == OutputSegment.ToString()) {
+                    // The comparison uses the name of the property's declared type and calls
+                    // ToString on the configured segment.
+                    if (segment.PropertyType.Name == OutputSegment.ToString()) {
                         foundSegments.Add((AbstractSegment)segment.GetValue(MESSAGE));
                     }
                 }
