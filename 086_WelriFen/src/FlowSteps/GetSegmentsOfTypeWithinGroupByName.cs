@@ -84,9 +84,8 @@ namespace WelriFen.FlowSteps {
             if (MESSAGE != null) {
                 // Get all segment "groups" that match. Add all matches to list.
                 foreach (PropertyInfo segment in MESSAGE.GetType().GetProperties()) {
-                    // Matches on the name of the PropertyInfo object's runtime type, the same test
-                    // as the step without a group, and ignores GroupName.
-                    if (segment.GetType().Name == OutputSegment.ToString()) {
+                    // Matches on the name of the property's declared type, and ignores GroupName.
+                    if (segment.PropertyType.Name == OutputSegment.ToString()) {
                         foundSegments.Add((AbstractSegment)segment.GetValue(MESSAGE));
                     }
                 }
