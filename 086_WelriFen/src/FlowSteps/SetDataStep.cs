@@ -56,13 +56,21 @@ namespace WelriFen.FlowSteps
                         if (inputMapping is SelectValueInputMapping)
                         {
                             string dataPath = ((SelectValueInputMapping)inputMapping).DataPath;
-                            // The path must contain at least one dot. The first part names the
+                            // A path with no dot names a flow data entry, which is set directly.
+                            // Otherwise the first part names the
                             // flow data entry and the rest is the path inside it. Example:
                             // "Patient.Address.City" gives entry "Patient" and inner path
                             // "Address.City", taken from index 7 + 1 = 8.
                             String[] splitPath = dataPath.Split(new[] { '.' });
-                            dataPath = dataPath.Substring(splitPath[0].Length + 1);
-                            DataUtilities.SetValue(allData[splitPath[0]], dataPath, data.Data["New Value for Property"]);
+                            if (splitPath.Length == 1)
+                            {
+                                allData[dataPath] = data.Data["New Value for Property"];
+                            }
+                            else
+                            {
+                                dataPath = dataPath.Substring(splitPath[0].Length + 1);
+                                DataUtilities.SetValue(allData[splitPath[0]], dataPath, data.Data["New Value for Property"]);
+                            }
                         }
                     }
                 }
