@@ -21,9 +21,9 @@ namespace WelriFen.FlowSteps
     /// </summary>
     public static class StepUtils
     {
-        private static Dictionary<HL7Group, Type> groupToType = new Dictionary<HL7Group, Type>();
-        private static Dictionary<HL7Message, Type> messageToType = new Dictionary<HL7Message, Type>();
-        private static Dictionary<HL7Segment, Type> segmentToType = new Dictionary<HL7Segment, Type>();
+        private static volatile Dictionary<HL7Group, Type> groupToType = new Dictionary<HL7Group, Type>();
+        private static volatile Dictionary<HL7Message, Type> messageToType = new Dictionary<HL7Message, Type>();
+        private static volatile Dictionary<HL7Segment, Type> segmentToType = new Dictionary<HL7Segment, Type>();
 
         public static Type GetGroupType(HL7Group group)
         {
@@ -37,6 +37,7 @@ namespace WelriFen.FlowSteps
                     // the map again after the first thread has finished.
                     if (groupToType.Count == 0) // double lock pattern
                     {
+                        Dictionary<HL7Group, Type> map = new Dictionary<HL7Group, Type>();
                         foreach (HL7Group g in Enum.GetValues(typeof(HL7Group)))
                         {
                             Type t = TypeUtilities.FindTypeByFullName(string.Concat("FenveLix.", g.ToString()), true);
@@ -46,9 +47,10 @@ namespace WelriFen.FlowSteps
                             }
                             else
                             {
-                                groupToType[g] = t;
+                                map[g] = t;
                             }
                         }
+                        groupToType = map;
                     }
                 }
             }
@@ -70,6 +72,7 @@ namespace WelriFen.FlowSteps
                 {
                     if (messageToType.Count == 0) // double lock pattern
                     {
+                        Dictionary<HL7Message, Type> map = new Dictionary<HL7Message, Type>();
                         foreach (HL7Message m in Enum.GetValues(typeof(HL7Message)))
                         {
                             Type t = TypeUtilities.FindTypeByFullName(string.Concat("FenveLix.", m), true);
@@ -79,9 +82,10 @@ namespace WelriFen.FlowSteps
                             }
                             else
                             {
-                                messageToType[m] = t;
+                                map[m] = t;
                             }
                         }
+                        messageToType = map;
                     }
                 }
             }
@@ -105,6 +109,7 @@ namespace WelriFen.FlowSteps
                 {
                     if (segmentToType.Count == 0) // double lock pattern
                     {
+                        Dictionary<HL7Segment, Type> map = new Dictionary<HL7Segment, Type>();
                         foreach (HL7Segment s in Enum.GetValues(typeof(HL7Segment)))
                         {
                             Type t = TypeUtilities.FindTypeByFullName(string.Concat("FenveLix.", s.ToString()), true);
@@ -114,9 +119,10 @@ namespace WelriFen.FlowSteps
                             }
                             else
                             {
-                                segmentToType[s] = t;
+                                map[s] = t;
                             }
                         }
+                        segmentToType = map;
                     }
                 }
             }
