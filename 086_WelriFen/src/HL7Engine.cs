@@ -276,7 +276,7 @@ namespace WelriFen
                 }
                 catch (Exception ex)
                 {
-                    messageHeader.SetStatus("Post Process Failed");
+                    messageHeader?.SetStatus("Post Process Failed");
                     HL7AssignmentHelper.CreateAssignment(messageHeader, ex.ToString(), hl7InterfaceId);
                     LOG.Error(ex, "Post Processing Failed, Task Created.");
                 }
