@@ -71,7 +71,7 @@ namespace WelriFen
             description.Append("</span></p>");
 
             if (!string.IsNullOrEmpty(f.EntityDescription))
-                description.AppendFormat("<p><span>Description: </span></p>{0}", f.EntityDescription);
+                description.AppendFormat("<p><span>Description: </span></p>{0}", WebUtility.HtmlEncode(f.EntityDescription));
 
             // Statistics
             InterfaceStatistics stat = InterfaceStatistics.GetInterfaceStatisticsForToday(f.FolderID);
