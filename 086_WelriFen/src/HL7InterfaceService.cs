@@ -159,11 +159,17 @@ namespace WelriFen
                     throw new Exception("Receiver is not found with Id: " + receiverId);
                 }
 
-                // The line-start cleaning flag comes from the receiver and is written onto the
-                // options object that is shared by every message on this interface.
-                GetOptionsForInterface(hl7InterfaceId).CleanAndTrimLineStarts = receiver.CleanLineStarts;
+                // The line-start cleaning flag comes from the receiver and is set on a copy of the
+                // interface options used only for this call.
+                var interfaceOptions = GetOptionsForInterface(hl7InterfaceId);
+                var receiverOptions = new HL7ParserOptions
+                {
+                    ParserMode = interfaceOptions.ParserMode,
+                    AllowExtraSegments = interfaceOptions.AllowExtraSegments,
+                    CleanAndTrimLineStarts = receiver.CleanLineStarts
+                };
 
-                HL7Engine.ProcessTextEnvelope(hl7InterfaceId, hl7MessageEnvelope, receiverId, receiver.EntityName, HL7SourceType.Receiver, GetOptionsForInterface(hl7InterfaceId), sourceDescription, stage, null);
+                HL7Engine.ProcessTextEnvelope(hl7InterfaceId, hl7MessageEnvelope, receiverId, receiver.EntityName, HL7SourceType.Receiver, receiverOptions, sourceDescription, stage, null);
             }
             finally
             {
@@ -183,6 +189,8 @@ namespace WelriFen
         /// </summary>
         internal static HL7ParserOptions GetOptionsForInterface(string hl7InterfaceId)
         {
+            lock (OPTIONS_CACHE)
+            {
             if (!OPTIONS_CACHE.ContainsKey(hl7InterfaceId))
             {
                 HL7ParserOptions options = new HL7ParserOptions();
@@ -201,13 +209,14 @@ namespace WelriFen
             // Later calls return the same instance, so any property set on the returned object
             // applies to every caller that uses this interface.
             return OPTIONS_CACHE[hl7InterfaceId];
+            }
         }
 
         public static void CleanOptionsCache()
         {
             // Empties the whole cache. Each interface's options are rebuilt from its stored data
             // on its next request.
-            OPTIONS_CACHE.Clear();
+            lock (OPTIONS_CACHE) OPTIONS_CACHE.Clear();
         }
 
 
