@@ -32,7 +32,7 @@ namespace WelriFen.MessageTypeEditors
 
             if (fromType == typeof(Envelope) && targetType == null)
             {
-                return new FileData() { Contents = Encoding.ASCII.GetBytes(((Envelope)value).WholeEnvelopeAsER7Text), FileName = "Message.hl7" };
+                return new FileData() { Contents = Encoding.UTF8.GetBytes(((Envelope)value).WholeEnvelopeAsER7Text), FileName = "Message.hl7" };
             }
 
             if (targetType == null)
