@@ -197,8 +197,8 @@ namespace WelriFen.Receivers
         long maxRunDurationMillis;
 
         // Called on the receiver's schedule. Each file in the monitored folder is processed once
-        // and then always leaves it, either archived or deleted, so the next run does not pick it
-        // up again.
+        // and then leaves it, either archived or deleted, so the next run does not pick it
+        // up again; a failed file that cannot be deleted stays for the next run.
         public override void Receive()
         {
             base.Receive();
@@ -249,7 +249,14 @@ namespace WelriFen.Receivers
                         }
                         else
                         {
-                            file.Delete();
+                            try
+                            {
+                                file.Delete();
+                            }
+                            catch (Exception deleteEx)
+                            {
+                                HL7Constants.LOG.Error($"Could not delete file '{file.FullName}': {deleteEx.Message}");
+                            }
                         }
                         SetFailedState();
                         // Skips the success handling below, so a failed file is never also
