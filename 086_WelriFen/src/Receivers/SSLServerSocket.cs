@@ -206,7 +206,11 @@ namespace WelriFen.Receivers
                     state.sb.Append(StreamEncoding.GetString(
                     state.buffer, 0, bytesRead));
 
-                    if (bytesRead == 1024)
+                    bool frameComplete = string.IsNullOrEmpty(EndFrameString)
+                        ? bytesRead < 1024
+                        : state.sb.ToString().EndsWith(EndFrameString);
+
+                    if (!frameComplete)
                     {
                         // Loop around to retry. 
                         state.stream.BeginRead(state.buffer, 0, 1024,
