@@ -82,9 +82,12 @@ namespace WelriFen.Receivers
                 }
                 else
                 {
-                    // For the shared job, receiverId is null here. This removal does not clear
-                    // SHARED_JOB_QUEUED, so AddJobToQueue() will not start the shared job again
-                    // within this process.
+                    // For the shared job, receiverId is null here. Clearing SHARED_JOB_QUEUED
+                    // lets AddJobToQueue() start the shared job again within this process.
+                    if (string.IsNullOrEmpty(receiverId))
+                    {
+                        SHARED_JOB_QUEUED = false;
+                    }
                     RUNNING_JOBS.Remove(receiverId); //remove this indicating that the job was finished for this receiver
                 }
             }
