@@ -731,12 +731,11 @@ namespace WelriFen.Receivers
             return s != null && s.Length == 4 && s.StartsWith("0x");
         }
         #endregion
-        private TCPIPEmitter ackEmitter = new TCPIPEmitter();
+        private TCPIPEmitter ackEmitter;
 
         public AbstractHL7Emitter GetAckEmitter()
         {
-            // The field initializer already sets ackEmitter, so this lazy branch runs only if the
-            // field has been set to null.
+            // The emitter is built on first request from this receiver's settings.
             return ackEmitter ?? (ackEmitter = new TCPIPEmitter()
             {
                 EntityName = "Ack Emitter for " + EntityName,
