@@ -179,7 +179,21 @@ namespace WelriFen.Receivers
 			}
 			// The password is used only when certHasPassword is set. Otherwise null is passed,
 			// even if a password is stored.
-			return new X509Certificate2(certPath, certHasPassword ? certificatePassword : null);
+			try
+			{
+				return new X509Certificate2(certPath, certHasPassword ? certificatePassword : null);
+			}
+			finally
+			{
+				try
+				{
+					System.IO.File.Delete(certPath);
+				}
+				catch (Exception e)
+				{
+					HL7Constants.LOG.Error(e, "Error deleting temp cert file.");
+				}
+			}
 		}
 
 		byte[] myListeningSocket_GetResponse(string message)
