@@ -101,6 +101,28 @@ namespace WelriFen.Tests
             Assert.That(Interfaces.Received(id).Single().SourceName, Is.EqualTo("MLLP in"));
         }
 
+        [Test]
+        public void A_message_that_arrives_in_two_reads_is_taken_whole()
+        {
+            string id = Interfaces.Create("MLLP in parts");
+            string outFolder = Interfaces.AddFileEmitter(id);
+            int port = HL7Platform.FreePort();
+            StartTcpReceiver(new TCPIPReceiver(), id, port);
+
+            int split = Interfaces.Admission.IndexOf("PID|");
+            using (TcpClient client = new TcpClient("127.0.0.1", port))
+            {
+                byte[] first = Encoding.ASCII.GetBytes(StartBlock + Interfaces.Admission.Substring(0, split));
+                byte[] rest = Encoding.ASCII.GetBytes(Interfaces.Admission.Substring(split) + EndBlock);
+                client.GetStream().Write(first, 0, first.Length);
+                System.Threading.Thread.Sleep(500);
+                client.GetStream().Write(rest, 0, rest.Length);
+                HL7Platform.WaitFor(() => Interfaces.Files(outFolder).Length == 1, "the emitted message");
+            }
+
+            StringAssert.Contains("PID|1||555^^^NORTH^MR||ROE^JANE||19850214", Interfaces.Files(outFolder)[0]);
+        }
+
         /// <summary>A self-signed certificate for 127.0.0.1 with its key, as a PFX, made with openssl.</summary>
         private static byte[] MakeCertificate(string password)
         {

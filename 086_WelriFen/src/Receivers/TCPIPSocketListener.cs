@@ -181,8 +181,8 @@ namespace WelriFen.Receivers
                     // more data.
                     content = state.sb.ToString();
 
-                    // If this is 1k of data, then we may be reading the whole HL7 Message and we don't have it all yet.  Loop in again and get the text.
-                    if (bytesRead < 1024 || string.IsNullOrEmpty(EndFrameString) || content.IndexOf(EndFrameString) > -1)
+                    // Until the end frame has arrived we don't have the whole HL7 Message yet.  Loop in again and get the text.
+                    if (string.IsNullOrEmpty(EndFrameString) || content.IndexOf(EndFrameString) > -1)
                     {
 
                         // All the data has been read from the 
