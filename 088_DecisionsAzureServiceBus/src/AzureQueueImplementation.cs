@@ -63,15 +63,22 @@ namespace Decisions.AzureServiceBus
         {
             MessageQueueMessage queueMessage = null;
             LOG.Info("Message Received from handler {0}", handlerId);
-            var fetchType = (messageFetchType == MessageFetchType.Peek) ? ReceiveMode.ReceiveAndDelete : ReceiveMode.PeekLock;
+            var fetchType = (messageFetchType == MessageFetchType.Peek) ? ReceiveMode.PeekLock : ReceiveMode.ReceiveAndDelete;
             var client = QueueClient.CreateFromConnectionString(GetConnectionString(), QueueDefinition.QueueName, fetchType);
-            // Waits up to 10 seconds and returns null to the caller when nothing arrives.
-            var rawMessage = client.Receive(TimeSpan.FromSeconds(10));
-            if (rawMessage != null)
+            try
             {
-                queueMessage = new MessageQueueMessage();
-                queueMessage.Id = rawMessage.MessageId;
-                queueMessage.Payload = rawMessage.GetBody<byte[]>();
+                // Waits up to 10 seconds and returns null to the caller when nothing arrives.
+                var rawMessage = client.Receive(TimeSpan.FromSeconds(10));
+                if (rawMessage != null)
+                {
+                    queueMessage = new MessageQueueMessage();
+                    queueMessage.Id = rawMessage.MessageId;
+                    queueMessage.Payload = rawMessage.GetBody<byte[]>();
+                }
+            }
+            finally
+            {
+                client.Close();
             }
             return queueMessage;
         }
@@ -95,9 +102,16 @@ namespace Decisions.AzureServiceBus
         public override void PushMessage(string id, byte[] message)
         {
             var client = QueueClient.CreateFromConnectionString(GetConnectionString(), QueueDefinition.QueueName);
-            var msg = new BrokeredMessage(message);
-            msg.MessageId = id;
-            client.Send(msg);
+            try
+            {
+                var msg = new BrokeredMessage(message);
+                msg.MessageId = id;
+                client.Send(msg);
+            }
+            finally
+            {
+                client.Close();
+            }
         }
 
         /// <summary>
