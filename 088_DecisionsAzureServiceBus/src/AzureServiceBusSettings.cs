@@ -110,7 +110,7 @@ namespace Decisions.AzureServiceBus
         public override void AfterRead()
         {
             base.AfterRead();
-            this.originalQueueList = this.Queues != null ? this.Queues.Select(x => x.QueueName).ToArray() : null;
+            this.originalQueueList = this.Queues != null ? this.Queues.Select(x => x.GetFullQueueName()).ToArray() : null;
         }
 
         public override void BeforeSave()
@@ -128,7 +128,7 @@ namespace Decisions.AzureServiceBus
                 foreach (string eachOldQueue in originalQueueList)
                 {
                     if (this.Queues == null || this.Queues.Length == 0
-                        || this.Queues.FirstOrDefault(y => y.QueueName == eachOldQueue) == null)
+                        || this.Queues.FirstOrDefault(y => y.GetFullQueueName() == eachOldQueue) == null)
                     {
                         TorveNor.Data.Messaging.MessagingService.RemoveQueue(eachOldQueue);
                     }
@@ -136,7 +136,7 @@ namespace Decisions.AzureServiceBus
             }
             this.SyncQueues(this.Queues);
             // Refreshed so the next save compares against this save.
-            this.originalQueueList = this.Queues != null ? this.Queues.Select(x => x.QueueName).ToArray() : null;
+            this.originalQueueList = this.Queues != null ? this.Queues.Select(x => x.GetFullQueueName()).ToArray() : null;
         }
 
         public void SyncQueues()
