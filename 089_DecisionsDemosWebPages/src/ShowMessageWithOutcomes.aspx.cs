@@ -25,6 +25,9 @@ namespace Decisions.Demos.WebPages
             var st = Request["StepTrackingId"];
             var callbackUrl = Request["CallbackUrl"];
 
+            if (!IsLocalCallback(callbackUrl))
+                return;
+
             var url = String.Format("{0}&FlowTrackingId={1}&StepTrackingId={2}&OutcomePath={3}", callbackUrl, fl, st, "Done");
 
             Response.Redirect(url);
@@ -36,9 +39,21 @@ namespace Decisions.Demos.WebPages
             var st = Request["StepTrackingId"];
             var callbackUrl = Request["CallbackUrl"];
 
+            if (!IsLocalCallback(callbackUrl))
+                return;
+
             var url = String.Format("{0}&FlowTrackingId={1}&StepTrackingId={2}&OutcomePath={3}", callbackUrl, fl, st, "Cancel");
 
             Response.Redirect(url);
+        }
+
+        private bool IsLocalCallback(string url)
+        {
+            Uri target;
+            if (String.IsNullOrEmpty(url) || !Uri.TryCreate(Request.Url, url, out target))
+                return false;
+            return (target.Scheme == Uri.UriSchemeHttp || target.Scheme == Uri.UriSchemeHttps)
+                && String.Equals(target.Authority, Request.Url.Authority, StringComparison.OrdinalIgnoreCase);
         }
     }
 }
