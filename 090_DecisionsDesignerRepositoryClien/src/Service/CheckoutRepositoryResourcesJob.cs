@@ -105,6 +105,7 @@ namespace Decisions.DesignerRepository.Client.Service
                     // "x.toImport".
                     string newPath = Path.Combine(importDirectory, Path.GetFileNameWithoutExtension(errorFile) + TO_IMPORT_EXTENSION);
                     File.Move(errorFile, newPath);
+                    File.Delete(errorFile + ERROR_DETAILS_EXTENSION);
                 }
 
             }
@@ -159,20 +160,12 @@ namespace Decisions.DesignerRepository.Client.Service
                         // The marker is deleted only after a successful fetch, so a failure leaves
                         // it in place to become the error file.
                         fileData = accessInfo.GetProxy().GetModuleFileAsOfRevision(accessInfo.GetUserContext(), moduleName, branchName, fileContentsData[1], fileContentsData[0], fileContentsData[2]);
-                        lock(directoryLockObject)
-                        {
-                            File.Delete(toImportFile);
-                        }
                                            
                     } catch {
                         // One immediate retry; only a second failure is recorded as an error.
                         try
                         {
                             fileData = accessInfo.GetProxy().GetModuleFileAsOfRevision(accessInfo.GetUserContext(), moduleName, branchName, fileContentsData[1], fileContentsData[0], fileContentsData[2]);
-                            lock (directoryLockObject)
-                            {
-                                File.Delete(toImportFile);
-                            }
                         } 
                         catch (Exception e)
                         {
@@ -198,8 +191,9 @@ namespace Decisions.DesignerRepository.Client.Service
                         //if still there we'll mark it as imported
                         lock (directoryLockObject)
                         {                            
-                            // The importing marker is deleted by now; a .downloaded file with the
-                            // display name records success for the status list.
+                            // The importing marker is deleted once the data is added; a .downloaded
+                            // file with the display name records success for the status list.
+                            File.Delete(toImportFile);
                             if (!String.IsNullOrEmpty(toImportFile))
                             {
                                 string downloadedFileName = Path.Combine(importDirectory, Path.GetFileNameWithoutExtension(toImportFile) + DOWNLOADED_EXTENSION);
