@@ -9,7 +9,9 @@ namespace Decisions.DesignerRepository.Client.Service {
     [DataContractAttribute()]
     public class RepositoryClientProxyAccessInfo : AbstractRepositoryProxyAccessInfo 
     {
+        [DataMember]
         private AbstractUserContext currentUser;
+        [DataMember]
         string repositoryURL;
 
         public RepositoryClientProxyAccessInfo(string repositoryURL, AbstractUserContext currentUser) {
