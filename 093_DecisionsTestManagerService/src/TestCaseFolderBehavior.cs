@@ -223,13 +223,13 @@ namespace Decisions.TestManager.Service
             if (!string.IsNullOrEmpty(testcase.TestCaseSteps))
             {
                 entityDescription.Append("<br>");
-                entityDescription.Append(BuildEntityDescription("Steps", StringUtils.GetBodyInnerHtml(testcase.TestCaseSteps)));
+                entityDescription.Append(BuildEntityDescription("Steps", WebUtility.HtmlEncode(StringUtils.HtmlToAscii(testcase.TestCaseSteps))));
                 entityDescription.Append("<br>");
             }
             if (!string.IsNullOrEmpty(testcase.ExpectedResults))
             {
                 entityDescription.Append("<br>");
-                entityDescription.Append(BuildEntityDescription("Expected Results", StringUtils.GetBodyInnerHtml(testcase.ExpectedResults)));
+                entityDescription.Append(BuildEntityDescription("Expected Results", WebUtility.HtmlEncode(StringUtils.HtmlToAscii(testcase.ExpectedResults))));
                 entityDescription.Append("<br>");
             }
             return entityDescription.ToString();
