@@ -618,6 +618,10 @@ namespace Decisions.TestManager.Service
                 testExe.RoleName = "TestCase for Task";
                 task.RelatedAssociationType = testExe;
                 AssociationService.Instance.EnsureAssociationType(UserContextHolder.GetCurrent(),testExe);
+                if (task.AssociationTypeID == TEST_TO_TASK_ASSOCIATION_ID)
+                {
+                    ORM.Store(task);
+                }
             }
         }
     }

@@ -122,5 +122,12 @@ namespace Decisions.TestManager.Tests
             Assert.That(new object[] { deletedRun.Deleted, deletedRun.DeletedBy != null }, Is.EqualTo(new object[] { true, true }));
             Assert.That(new ORM<TestCaseLink>().Fetch(new FieldWhereCondition("linked_test_case", QueryMatchType.Equals, checkout)).Single().Deleted, Is.True);
         }
+
+        [Test]
+        public void At_start_the_test_to_task_link_type_gets_the_task_to_test_type_as_its_link_back()
+        {
+            AssociationType testToTask = new ORM<AssociationType>().Fetch(TestCaseService.TEST_TO_TASK_ASSOCIATION_ID);
+            Assert.That(testToTask.RelatedAssociationType?.AssociationTypeID, Is.EqualTo(TestCaseService.TASK_TO_TEST_ASSOCIATION_ID));
+        }
     }
 }
