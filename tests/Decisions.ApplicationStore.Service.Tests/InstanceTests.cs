@@ -101,6 +101,10 @@ namespace Decisions.ApplicationStore.Service.Tests
             communication.SyncAccounts(new[] { new AccountSync(new Account { AccountID = account.AccountID }) { TypeOfSync = AccountSyncType.UpdateAccount }, new AccountSync(next) { TypeOfSync = AccountSyncType.AddNewAccount } });
             Assert.That(instance.Account(next.AccountID), Is.EqualTo(new[] { next.EmailAddress, "Next" }));
 
+            Assert.That(communication.LoadAllClientStatistics(), Is.Empty);
+            instance.Scalar("INSERT INTO client_statistic (client_statistic_id, action_name, date_time) VALUES ('" + AppStoreFixture.Unique("stat") + "', 'API/After', '" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')");
+            Assert.That(communication.LoadAllClientStatistics().Select(s => s.ActionName), Is.EqualTo(new[] { "API/After" }));
+
             communication.ManageClustering(true);
             Assert.That(instance.Scalar("SELECT turn_on_clustering FROM clustering_settings"), Is.EqualTo(true));
         }

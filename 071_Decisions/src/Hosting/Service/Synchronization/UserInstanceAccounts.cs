@@ -127,8 +127,8 @@ namespace Decisions.Hosting.Service.Synchronization
                 // time of day. A call made on the 15th at any hour compares against the 1st.
                 DateTime twoWeeks = DateTime.Now.AddDays(-14);
                 return statisticORM.Fetch(
-                    new AndWhereSet(new FieldWhereCondition("action_name", QueryMatchType.Equals, "API/Before"),
-                    new FieldWhereCondition("action_name", QueryMatchType.Equals, "API/After"),
+                    new AndWhereSet(new OrWhereSet(new FieldWhereCondition("action_name", QueryMatchType.Equals, "API/Before"),
+                    new FieldWhereCondition("action_name", QueryMatchType.Equals, "API/After")),
                     new FieldWhereCondition("date_time", QueryMatchType.GreaterThan, twoWeeks.ToShortDateString())));
             }
 
