@@ -13,6 +13,8 @@ namespace WelriFen {
         /// before creating anything when the interface folder is missing.
         /// </summary>
         public static void CreateAssignment(HL7ReceivedMessageHeader messageHeader, string errorMessage, string interfaceId) {
+            // A message kept without a stored header gets a blank one, as the engine gives its text path.
+            if (messageHeader == null) messageHeader = new HL7ReceivedMessageHeader();
             Folder folder = FolderService.Instance.GetByID(TorveNor.ServiceLayer.Utilities.UserContextHolder.GetCurrent(), interfaceId);
             if (folder == null) {
                 throw new System.Exception("The interface not found with Id: " + interfaceId);
