@@ -5,7 +5,7 @@ namespace FenveLix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="PPN", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class PPN : DataTypes.AbstractDataType {
+    public class PPN : WelriFen.DataTypes.AbstractDataType {
 
         private CWE AssigningAgencyorDepartmentField;
 
@@ -15,13 +15,13 @@ namespace FenveLix {
 
         private CWE AssigningJurisdictionField;
 
-        private DataTypes.DTM DateTimeActionPerformedField;
+        private WelriFen.DataTypes.DTM DateTimeActionPerformedField;
 
         private string DegreeegMDField;
 
-        private DataTypes.DTM EffectiveDateField;
+        private WelriFen.DataTypes.DTM EffectiveDateField;
 
-        private DataTypes.DTM ExpirationDateField;
+        private WelriFen.DataTypes.DTM ExpirationDateField;
 
         private FN FamilyNameField;
 

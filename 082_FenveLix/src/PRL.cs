@@ -5,7 +5,7 @@ namespace FenveLix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="PRL", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class PRL : DataTypes.AbstractDataType {
+    public class PRL : WelriFen.DataTypes.AbstractDataType {
 
         private CWE ParentObservationIdentifierField;
 

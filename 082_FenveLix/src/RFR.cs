@@ -6,7 +6,7 @@ namespace FenveLix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="RFR", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class RFR : DataTypes.AbstractDataType {
+    public class RFR : WelriFen.DataTypes.AbstractDataType {
 
         private CWE AdministrativeSexField;
 

@@ -5,13 +5,13 @@ namespace FenveLix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="RPT", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class RPT : DataTypes.AbstractDataType {
+    public class RPT : WelriFen.DataTypes.AbstractDataType {
 
         private string CalendarAlignmentField;
 
         private string EventField;
 
-        private DataTypes.NM EventOffsetQuantityField;
+        private WelriFen.DataTypes.NM EventOffsetQuantityField;
 
         private CWE EventOffsetUnitsField;
 
@@ -19,13 +19,13 @@ namespace FenveLix {
 
         private string InstitutionSpecifiedTimeField;
 
-        private DataTypes.NM PeriodQuantityField;
+        private WelriFen.DataTypes.NM PeriodQuantityField;
 
         private CWE PeriodUnitsField;
 
-        private DataTypes.NM PhaseRangeBeginValueField;
+        private WelriFen.DataTypes.NM PhaseRangeBeginValueField;
 
-        private DataTypes.NM PhaseRangeEndValueField;
+        private WelriFen.DataTypes.NM PhaseRangeEndValueField;
 
         private CWE RepeatPatternCodeField;
 

@@ -5,7 +5,7 @@ namespace FenveLix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SCV", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class SCV : DataTypes.AbstractDataType {
+    public class SCV : WelriFen.DataTypes.AbstractDataType {
 
         private CWE ParameterClassField;
 

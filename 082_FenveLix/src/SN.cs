@@ -5,13 +5,13 @@ namespace FenveLix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SN", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class SN : DataTypes.AbstractDataType {
+    public class SN : WelriFen.DataTypes.AbstractDataType {
 
         private string ComparatorField;
 
-        private DataTypes.NM Num1Field;
+        private WelriFen.DataTypes.NM Num1Field;
 
-        private DataTypes.NM Num2Field;
+        private WelriFen.DataTypes.NM Num2Field;
 
         private string SeparatorOrSuffixField;
 

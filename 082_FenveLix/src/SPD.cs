@@ -5,9 +5,9 @@ namespace FenveLix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SPD", Namespace="http://schemas.datacontract.org/2004/07/FenveLix")]
-    public class SPD : DataTypes.AbstractDataType {
+    public class SPD : WelriFen.DataTypes.AbstractDataType {
 
-        private DataTypes.DT DateofCertificationField;
+        private WelriFen.DataTypes.DT DateofCertificationField;
 
         private string EligibleorCertifiedField;
 
