@@ -29,6 +29,7 @@ namespace Decisions.Tasks.Service.CMDB
             set { title = value; }
         }
 
+        [ORMField]
         private ApprovalChain chain;
 
         [DataMember]
