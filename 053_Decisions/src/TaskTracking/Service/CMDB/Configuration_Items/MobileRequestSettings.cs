@@ -5,6 +5,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0"), DebuggerStepThrough, DataContract(Name="MobileRequestSettings", Namespace="http://schemas.datacontract.org/2004/07/Decisions.TaskTracking.Service.CMDB.Configuration_Items")]
     public class MobileRequestSettings : TorveNor.ServiceLayer.AbstractModuleSettings {
         
+        [TorveNor.Data.ORMapper.ORMField("approval_chain")]
         private TorveNor.ServiceLayer.Services.Approvals.ApprovalChain ApprovalChainField;
         
         [TorveNor.Data.ORMapper.ORMField("approval_threshold")]
