@@ -20,7 +20,7 @@ namespace Decisions.Tasks.Service.CMDB
             // Read only assigns the list when a "networkAdapters" entry exists and is non-null, so
             // a stream without that entry leaves the relationship unfetched and the getter loads
             // it lazily.
-            if (stream.ContainsValue("networkAdapters") && stream.GetValue<byte[]>("networkAdapters") != null)
+            if (stream.ContainsValue("networkAdapters") && stream.GetValue<NetworkAdapter[]>("networkAdapters") != null)
                 networkAdapters.Items = stream.GetValue<NetworkAdapter[]>("networkAdapters");
         }
 
