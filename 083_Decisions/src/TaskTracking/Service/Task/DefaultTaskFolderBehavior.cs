@@ -395,8 +395,8 @@ namespace Decisions.TaskTracking.Service.Task
         {
             var effort = (EditTaskEffort)obj;
             TaskEffort taskEffort = new TaskEffort();
-            taskEffort.StartTime = effort.StartTime;
-            taskEffort.EndTime = effort.EndTime;
+            taskEffort.StartTime = effort.SpecifyStartTimeEndTime ? effort.StartTime : null;
+            taskEffort.EndTime = effort.SpecifyStartTimeEndTime ? effort.EndTime : null;
             taskEffort.TimeTakenInMins = effort.TimeTakenInMin;
             Comment comment = new Comment();
             comment.CommentName = effort.Title;
