@@ -38,22 +38,23 @@ namespace Decisions.ApplicationStore.Service.AppStore
             //Can edit application store data
             if ((permission & FolderPermission.Admin) == FolderPermission.Admin)
             {
-                actions.Add(new EditObjectAction(typeof(ApplicationStoreData), "Edit App Store Data", "Edits a App Store Item", "Edit ApplicationStore",getAppStoreItem(folder.ExtensionData.ExtensionId), null, EditType));
+                if (folder.ExtensionData != null)
+                    actions.Add(new EditObjectAction(typeof(ApplicationStoreData), "Edit App Store Data", "Edits a App Store Item", "Edit ApplicationStore",getAppStoreItem(folder.ExtensionData.ExtensionId), null, EditType));
 
                 // can add ModuleFile if not exists
-                if (String.IsNullOrEmpty(appStoreData.ModuleFileDocumentID) || !String.IsNullOrEmpty(appStoreData.ModuleFileDocumentID) && !table.Exists(appStoreData.ModuleFileDocumentID, false)) //Check if module exists
+                if (appStoreData != null && (String.IsNullOrEmpty(appStoreData.ModuleFileDocumentID) || !String.IsNullOrEmpty(appStoreData.ModuleFileDocumentID) && !table.Exists(appStoreData.ModuleFileDocumentID, false))) //Check if module exists
                     actions.Add(new GetFileAction("Add Module", "Add Module zip file", AddModuleFile, null, "Add Module", "Pick file to upload", true) { AllowGroupActions = false});
 
                 // can add Beta ModuleFile not exists
-                if (String.IsNullOrEmpty(appStoreData.BetaModuleFileDocumentID) || !String.IsNullOrEmpty(appStoreData.BetaModuleFileDocumentID) && !table.Exists(appStoreData.BetaModuleFileDocumentID, false)) //Check if module exists
+                if (appStoreData != null && (String.IsNullOrEmpty(appStoreData.BetaModuleFileDocumentID) || !String.IsNullOrEmpty(appStoreData.BetaModuleFileDocumentID) && !table.Exists(appStoreData.BetaModuleFileDocumentID, false))) //Check if module exists
                     actions.Add(new GetFileAction("Add Beta Module", "Add Beta Module zip file", AddBetaModuleFile, null, "Add Beta Module", "Pick file to upload", true) { AllowGroupActions = false });
 
                 //Can add Icon if not exists
-                if (String.IsNullOrEmpty(appStoreData.IconId) || !String.IsNullOrEmpty(appStoreData.IconId) && !table.Exists(appStoreData.IconId, false))
+                if (appStoreData != null && (String.IsNullOrEmpty(appStoreData.IconId) || !String.IsNullOrEmpty(appStoreData.IconId) && !table.Exists(appStoreData.IconId, false)))
                     actions.Add(new GetFileAction("Add Icon", "Adds Application Store item icon", AddItemIcon, null, "Add Item Icon", "Select an icon file", true));
 
                 //Can delete Icon only if exists
-                if (!String.IsNullOrEmpty(appStoreData.IconId) && table.Exists(appStoreData.IconId, false))
+                if (appStoreData != null && !String.IsNullOrEmpty(appStoreData.IconId) && table.Exists(appStoreData.IconId, false))
                     actions.Add(new ConfirmAction("Delete Icon", "Deletes Application Store item icon", ApplicationStoreService.Instance.DeleteItemIcon, string.Format("Delete '{0}' icon", appStoreData.CurrentVersionName), "Are you sure?", "Delete", "Cancel"));
 
                 // The document is added under a SystemUserContext, ignoring the caller's context;
