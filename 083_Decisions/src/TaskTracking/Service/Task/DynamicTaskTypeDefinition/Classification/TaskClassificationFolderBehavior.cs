@@ -81,23 +81,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Classifi
             
             if (canEdit)
             {
-                int current = 0;
-                // Depth is counted as the number of ancestors below the "Classifications" root.
-                // The root itself counts as depth 0.
-                if (folder.EntityName != "Classifications")
-                {
-                    // Parents are walked nearest first until the root is found. For example, Root
-                    // > A > B gives B a depth of 1, because only A is counted. If no ancestor is
-                    // named "Classifications", every ancestor is counted.
-                    ParentFolderData[] parents = FolderService.Instance.GetParentFolders(UserContextHolder.GetCurrent(), folder.FolderID);
-                    foreach (ParentFolderData parent in parents)
-                    {
-                        if (parent.FolderDisplayName != "Classifications")
-                            current++;
-                        else
-                            break;
-                    }
-                }
+                int current = GetClassificationDepth(folder);
 
                 //You can only have 8 levels of classification
                 if (current < 8)
@@ -110,6 +94,28 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Classifi
             }
 
             return actions.ToArray();
+        }
+
+        private static int GetClassificationDepth(Folder folder)
+        {
+            int current = 0;
+            // Depth is counted as the number of ancestors below the "Classifications" root.
+            // The root itself counts as depth 0.
+            if (folder.EntityName != "Classifications")
+            {
+                // Parents are walked nearest first until the root is found. For example, Root
+                // > A > B gives B a depth of 1, because only A is counted. If no ancestor is
+                // named "Classifications", every ancestor is counted.
+                ParentFolderData[] parents = FolderService.Instance.GetParentFolders(UserContextHolder.GetCurrent(), folder.FolderID);
+                foreach (ParentFolderData parent in parents)
+                {
+                    if (parent.FolderDisplayName != "Classifications")
+                        current++;
+                    else
+                        break;
+                }
+            }
+            return current;
         }
 
         /// <summary>
@@ -233,20 +239,10 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.Classifi
         {
             string[] names = answer.Split(new char[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
 
-            // Depth of the selected folder, counted the same way as in GetFolderActions; the root
-            // counts as -1 here, as its children have depth 0.
+            // Depth of the selected folder, as GetFolderActions counts it; the root counts as -1
+            // here, as its children have depth 0.
             Folder start = FolderService.Instance.GetByID(UserContextHolder.GetCurrent(), entityID);
-            int startDepth = start.EntityName == "Classifications" ? -1 : 0;
-            if (startDepth == 0)
-            {
-                foreach (ParentFolderData parent in FolderService.Instance.GetParentFolders(UserContextHolder.GetCurrent(), entityID))
-                {
-                    if (parent.FolderDisplayName != "Classifications")
-                        startDepth++;
-                    else
-                        break;
-                }
-            }
+            int startDepth = start.EntityName == "Classifications" ? -1 : GetClassificationDepth(start);
 
             foreach (string name in names)
             {
