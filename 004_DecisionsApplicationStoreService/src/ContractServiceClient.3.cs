@@ -43,6 +43,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
 				// seconds logs as "1.24s".
 				this.log.LogDebug(null,"[CLIENT] [CreateContract] [END] : " + Math.Round((DateTime.Now - sw).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apiCall);
+                CloseClient(_client);
             }
         }
         
@@ -66,6 +67,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             } finally {
 				this.log.LogDebug(null,"[CLIENT] [GetContractByCompany] [END] : " + Math.Round((DateTime.Now - sw).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apiCall);
+                CloseClient(_client);
             }
         }
     }
