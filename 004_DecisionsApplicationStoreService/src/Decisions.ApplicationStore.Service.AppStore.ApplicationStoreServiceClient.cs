@@ -68,6 +68,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // using Math.Round's default banker's rounding: an elapsed 1.237 s logs as
                 // "1.24s", and an exact 0.125 s logs as "0.12s".
                 log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 // Done sits in finally so every CallingApi is paired with a Done, whether End
                 // returned or threw.
                 TorveNor.ClientsProfiler.Done(profileData);
@@ -104,6 +105,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -138,6 +140,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -172,6 +175,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -206,6 +210,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [CreateAppStoreItem] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -240,6 +245,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [AddModuleFile] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -274,6 +280,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetModuleFile] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -308,6 +315,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [UpdateModuleFile] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -342,6 +350,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [AddBetaModuleFile] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -376,6 +385,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetBetaModuleFile] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -410,6 +420,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [UpdateBetaModuleFile] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -445,6 +456,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetAllApplicationStoreItems] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -479,6 +491,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetApplicationStoreItemById] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -513,6 +526,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetApplicationStoreItemByName] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -546,6 +560,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetIconData] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -580,6 +595,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [AddIconFile] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -614,6 +630,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [DeleteItemIcon] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
@@ -648,6 +665,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetAllApplicationStoreItemsWithIcons] [END] : " + Math.Round((DateTime.Now - startTime).TotalSeconds, 2) + "s");
+                CloseClient(serviceClient);
                 TorveNor.ClientsProfiler.Done(profileData);
             }
         }
