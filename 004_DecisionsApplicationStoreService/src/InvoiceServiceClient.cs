@@ -34,6 +34,30 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </summary>
         public virtual System.ServiceModel.Channels.Binding Binding { get; set; }
         
+        private static void CloseClient(IInvoiceService client)
+        {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if (channel == null)
+            {
+                return;
+            }
+            try
+            {
+                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+                {
+                    channel.Abort();
+                }
+                else
+                {
+                    channel.Close();
+                }
+            }
+            catch (System.Exception)
+            {
+                channel.Abort();
+            }
+        }
+        
         public virtual TorveNor.ServiceLayer.Utilities.SessionUserContext GetSessionUserContext(string userId, string password)
         {
             // The profiler entry is created first so its id exists for the finally block.
@@ -92,6 +116,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 // logged as "1.23s". This runs on success and failure alike. DateTime.Now follows
                 // the system clock, so a clock change during the call skews the figure.
                 log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 // Pairs with CreateApiCall above and still runs when the catch rethrows.
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
@@ -140,6 +165,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -189,6 +215,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -236,6 +263,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -283,6 +311,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -330,6 +359,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -377,6 +407,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -425,6 +456,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -471,6 +503,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -518,6 +551,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -564,6 +598,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [AddInvoice] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -611,6 +646,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetInvoice] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -658,6 +694,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetInvoicesByFolderId] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
@@ -704,6 +741,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [DeleteDocument] [END] : " + Math.Round((DateTime.Now - callStart).TotalSeconds, 2) + "s");
+                CloseClient(client);
                 TorveNor.ClientsProfiler.Done(profilingDoneGuid);
             }
         }
