@@ -40,6 +40,24 @@ namespace Decisions.ApplicationStore.Service.AppStore
 		}
 
 		/// <summary>
+		/// Closes the per-call proxy, or aborts it when it is faulted or closing fails.
+		/// </summary>
+		private static void CloseProxy(IPaymentService proxy)
+		{
+			ICommunicationObject channel = proxy as ICommunicationObject;
+			if (channel == null) return;
+			try
+			{
+				if (channel.State == CommunicationState.Faulted) channel.Abort();
+				else channel.Close();
+			}
+			catch (Exception)
+			{
+				channel.Abort();
+			}
+		}
+
+		/// <summary>
 		/// Sends the user id and password to the service and returns the session context it builds.
 		/// A wrong login comes back as an exception from End, rethrown unchanged.
 		/// </summary>
@@ -93,6 +111,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
                 // Done runs in finally, so every call that reached CallingApi is closed in the
                 // profiler on success and on failure.
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -127,6 +146,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -161,6 +181,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -194,6 +215,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [Exists] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -228,6 +250,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -262,6 +285,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [GetByID] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -296,6 +320,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [GetAll] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -331,6 +356,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [Save] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -364,6 +390,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [Delete] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -398,6 +425,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [Search] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -432,6 +460,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [AddPayment] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -465,6 +494,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [AddCardPayment] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -498,6 +528,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [GetPayment] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -532,6 +563,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [GetPaymentsByFolderId] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
@@ -566,6 +598,7 @@ namespace Decisions.ApplicationStore.Service.AppStore
             {
                 log.LogDebug("[CLIENT] [DeletePayment] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerName);
+                CloseProxy(proxy);
             }
         }
 	
