@@ -96,6 +96,7 @@ namespace Torsanix.ApplicationStore.Service.RegisterUserService
 				this.log.LogDebug(null, ("[CLIENT] [GetSessionUserContext] [END] : " + (System.Math.Round((System.DateTime.Now - _start).TotalSeconds, 2) + "s")));
 				// Runs on success and on failure, so every call opened after CallingApi is closed.
 				TorveNor.ClientsProfiler.Done(_issueProfiling__callId);
+				CloseClient(_svc);
 			}
 		}
 		/// <summary>
@@ -140,6 +141,7 @@ namespace Torsanix.ApplicationStore.Service.RegisterUserService
 			{
 				this.log.LogDebug(null, ("[CLIENT] [GetPasswordUserContext] [END] : " + (System.Math.Round((System.DateTime.Now - _start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_issueProfiling__callId);
+				CloseClient(_svc);
 			}
 		}
 		/// <summary>
@@ -183,6 +185,7 @@ namespace Torsanix.ApplicationStore.Service.RegisterUserService
 			{
 				this.log.LogDebug(null, ("[CLIENT] [GetGuestUserContext] [END] : " + (System.Math.Round((System.DateTime.Now - _start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_issueProfiling__callId);
+				CloseClient(_svc);
 			}
 		}
 		/// <summary>
@@ -227,6 +230,7 @@ namespace Torsanix.ApplicationStore.Service.RegisterUserService
 			{
 				this.log.LogDebug(null, ("[CLIENT] [SendGuidToEmail] [END] : " + (System.Math.Round((System.DateTime.Now - _start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_issueProfiling__callId);
+				CloseClient(_svc);
 			}
 		}
 		/// <summary>
@@ -273,6 +277,7 @@ namespace Torsanix.ApplicationStore.Service.RegisterUserService
 			{
 				this.log.LogDebug(null, ("[CLIENT] [CreateAccount] [END] : " + (System.Math.Round((System.DateTime.Now - _start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_issueProfiling__callId);
+				CloseClient(_svc);
 			}
 		}
 		/// <summary>
@@ -316,6 +321,7 @@ namespace Torsanix.ApplicationStore.Service.RegisterUserService
 			{
 				this.log.LogDebug(null, ("[CLIENT] [AccountExists] [END] : " + (System.Math.Round((System.DateTime.Now - _start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_issueProfiling__callId);
+				CloseClient(_svc);
 			}
 		}
 		/// <summary>
@@ -360,6 +366,7 @@ namespace Torsanix.ApplicationStore.Service.RegisterUserService
 			{
 				this.log.LogDebug(null, ("[CLIENT] [NotifySuccessfulInstallation] [END] : " + (System.Math.Round((System.DateTime.Now - _start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_issueProfiling__callId);
+				CloseClient(_svc);
 			}
 		}
 		/// <summary>
@@ -405,6 +412,30 @@ namespace Torsanix.ApplicationStore.Service.RegisterUserService
 			{
 				this.log.LogDebug(null, ("[CLIENT] [NotifyUnsuccessfulInstallation] [END] : " + (System.Math.Round((System.DateTime.Now - _start).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(_issueProfiling__callId);
+				CloseClient(_svc);
+			}
+		}
+		private static void CloseClient(IRegisterUserService svc)
+		{
+			System.ServiceModel.ICommunicationObject _channel = svc as System.ServiceModel.ICommunicationObject;
+			if ((_channel == null))
+			{
+				return;
+			}
+			try
+			{
+				if ((_channel.State == System.ServiceModel.CommunicationState.Faulted))
+				{
+					_channel.Abort();
+				}
+				else
+				{
+					_channel.Close();
+				}
+			}
+			catch (System.Exception)
+			{
+				_channel.Abort();
 			}
 		}
 	}
