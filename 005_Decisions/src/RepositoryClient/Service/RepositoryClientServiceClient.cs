@@ -60,6 +60,32 @@ public class RepositoryClientServiceClient
         }
     }
     /// <summary>
+    /// Closes the proxy's channel when it has one, aborting it if it is faulted or cannot close.
+    /// </summary>
+    private static void CloseProxy(object proxy)
+    {
+        System.ServiceModel.ICommunicationObject channel = proxy as System.ServiceModel.ICommunicationObject;
+        if (channel == null)
+        {
+            return;
+        }
+        try
+        {
+            if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+            {
+                channel.Abort();
+            }
+            else
+            {
+                channel.Close();
+            }
+        }
+        catch (System.Exception)
+        {
+            channel.Abort();
+        }
+    }
+    /// <summary>
     /// Creates a top-level module from name alone. Both arguments are forwarded unvalidated, so
     /// null or duplicate names are the service's to accept or reject.
     /// </summary>
@@ -141,6 +167,7 @@ public class RepositoryClientServiceClient
             // Done runs whether the call returned or threw. Calling CallingApi inside the try is
             // what keeps each CallingApi paired with one Done.
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -185,6 +212,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [CreateSubModule] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -229,6 +257,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetModules] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -273,6 +302,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetMyRootModules] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -317,6 +347,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetSubModules] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -362,6 +393,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetModuleByStoredEntityId] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -406,6 +438,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetModuleById] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -450,6 +483,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetModuleByRepositoryItemId] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -494,6 +528,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [ListItemsInModule] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -538,6 +573,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetRepositoryItemInfoById] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -581,6 +617,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetRepositoryItemInfoByStoredEntityId] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -625,6 +662,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetRepositoryItemInfoByRepositoryItemId] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -669,6 +707,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetRepositoryItemInfoByRepositoryFolderId] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -713,6 +752,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [ListDependentItems] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -757,6 +797,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetItemData] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -802,6 +843,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [StartCheckinSession] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -847,6 +889,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [CreateSession] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -891,6 +934,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [CompleteCheckinSession] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -935,6 +979,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [CancelCheckinSession] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -983,6 +1028,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [UpdateItem] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1030,6 +1076,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [AddItem] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1073,6 +1120,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [DeleteRepositoryItemById] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1117,6 +1165,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [DeleteStoredEntity] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1161,6 +1210,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [DeleteStoredEntityByRepositoryItemId] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1205,6 +1255,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetCheckoutObjectsInfoByRevision] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1249,6 +1300,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetCheckoutObjectsInfo] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1292,6 +1344,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetRevisionListForRepositoryPath] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1335,6 +1388,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetRevisions] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1378,6 +1432,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [SetItemState] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1422,6 +1477,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetStoredEntityIdByRepositoryItemId] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1466,6 +1522,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [IsEntityStoredInRepository] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1509,6 +1566,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetAllVersions] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1552,6 +1610,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetVersionsForPath] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1596,6 +1655,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetAreaIdByRepositoryItemId] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1640,6 +1700,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetAreaByRepositoryItemId] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1684,6 +1745,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [ListRepositoriesWithAccess] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1728,6 +1790,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetSharedRepositoryPermissionForUser] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1772,6 +1835,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetMyRepository] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1816,6 +1880,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [TagModuleAsVersion] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1860,6 +1925,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [ExportItems] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1903,6 +1969,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetLatestVersion] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1947,6 +2014,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [Ping] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -1991,6 +2059,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [PingWithoutUserContext] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2035,6 +2104,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [SetUserAccessForModule] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2078,6 +2148,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [RevokeUserAccessToRepository] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2122,6 +2193,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [SetUserAccessToRepository] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2165,6 +2237,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetUserAccessToRepository] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2208,6 +2281,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetMyAccessToRepository] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2252,6 +2326,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [SendRepositoryEntityChangedNotification] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2296,6 +2371,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [UserHasValidCredentialsForRepository] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2340,6 +2416,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [IsRepositoryServerAccessible] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2383,6 +2460,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetCheckinItemObjectInfo] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2427,6 +2505,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [CheckinLocalItemsInSession] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2471,6 +2550,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [CheckoutRepositoryItem] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2514,6 +2594,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [GetLocalEntityData] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2557,6 +2638,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [IsLocalEntityFromRepository] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2601,6 +2683,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [UpdateUserCredentials] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
     /// <summary>
@@ -2644,6 +2727,7 @@ public class RepositoryClientServiceClient
         {
             this.log.LogDebug(null, ("[CLIENT] [ResetCachedCredentials] [END] : " + (System.Math.Round(((System.DateTime.Now - datetimeStart).TotalSeconds), 2) + "s")));
             TorveNor.ClientsProfiler.Done(apiCall);
+            CloseProxy(clientSideProxy);
         }
     }
 }
