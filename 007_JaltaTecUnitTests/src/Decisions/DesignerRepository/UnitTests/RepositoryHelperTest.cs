@@ -27,6 +27,7 @@ namespace Decisions.DesignerRepository.UnitTests
 				try
 				{
 					RepositoryHelper.GetModule(stub.RepositoryFolderId, null, true);
+					FrameworkUnitTestAssertion.AssertAlways("GetModule returned for a null module name");
 				}
 				catch(Exception ex)
 				{
@@ -76,6 +77,7 @@ namespace Decisions.DesignerRepository.UnitTests
 				try
 				{
 					RepositoryHelper.GetModule(stub.RepositoryFolderId, moduleName, true);
+					FrameworkUnitTestAssertion.AssertAlways("GetModule returned for a missing module");
 				}
 				catch(Exception ex)
 				{
@@ -178,6 +180,7 @@ namespace Decisions.DesignerRepository.UnitTests
 				try
 				{
 					RepositoryHelper.GetBranch(stub.RepositoryFolderId, moduleName, branchName);
+					FrameworkUnitTestAssertion.AssertAlways("GetBranch returned for a missing branch");
 				}
                 catch (Exception ex)
                 {
