@@ -156,6 +156,9 @@ namespace Decisions.DesignerRepository.UnitTests
                     // Only branch "Trunk" exists here, so asking for "branch2" is expected to
                     // throw.
                     ModuleInfo modInfo = srv.GetModuleInfo(new SystemUserContext(), "module1", "branch2");
+
+                    // Reached only when the unknown branch did not throw.
+                    FrameworkUnitTestAssertion.AssertAlways("GetModuleInfo with unknown branch did not throw");
                 }
                 catch (Exception ex)
                 {
