@@ -288,8 +288,8 @@ namespace Decisions.DesignerRepository.UnitTests
 
                 //check that checkin is started
                 RepositoryBranch branch = RepositoryHelper.GetBranch(resourcesStub.RepositoryFolderId, moduleName, "Trunk");
-                // The check-in is read once, before the commit. Its CreatedOnDate is then compared
-                // with the file's ModifiedDate, and its State with "Completed".
+                // The check-in is read here, before the commit; its CreatedOnDate is then compared
+                // with the file's ModifiedDate. It is read again after the commit for its State.
                 RepositoryCheckin checkin = branch.GetEntity<Folder>()
                     .GetFolderObjects<RepositoryCheckin>(false, true).First(ch => ch.RevisionId == revisionId);
 
@@ -329,6 +329,8 @@ namespace Decisions.DesignerRepository.UnitTests
                 FrameworkUnitTestAssertion.Assert(res[0].ModifiedDate == checkin.CreatedOnDate, "ModifiedDate == {0}", checkin.CreatedOnDate);
 
                 //check that checkin is completed
+                checkin = branch.GetEntity<Folder>()
+                    .GetFolderObjects<RepositoryCheckin>(false, true).First(ch => ch.RevisionId == revisionId);
                 FrameworkUnitTestAssertion.Assert(checkin.State == "Completed", "Checkin is COMPLETED");
             }
             catch (Exception ex)
@@ -396,6 +398,8 @@ namespace Decisions.DesignerRepository.UnitTests
                 FrameworkUnitTestAssertion.Assert(res[0].ModifiedDate == checkin.CreatedOnDate, "ModifiedDate == {0}", checkin.CreatedOnDate);
 
                 //check that checkin is completed
+                checkin = branch.GetEntity<Folder>()
+                    .GetFolderObjects<RepositoryCheckin>(false, true).First(ch => ch.RevisionId == revisionId);
                 FrameworkUnitTestAssertion.Assert(checkin.State == "Completed", "Checkin is COMPLETED");
 
                 #region Nested modules
@@ -444,6 +448,8 @@ namespace Decisions.DesignerRepository.UnitTests
                 FrameworkUnitTestAssertion.Assert(res[0].ModifiedDate == checkin.CreatedOnDate, "ModifiedDate == {0}", checkin.CreatedOnDate);
 
                 //check that checkin is completed
+                checkin = branch.GetEntity<Folder>()
+                    .GetFolderObjects<RepositoryCheckin>(false, true).First(ch => ch.RevisionId == revisionId);
                 FrameworkUnitTestAssertion.Assert(checkin.State == "Completed", "Checkin is COMPLETED");
                 #endregion
             }
