@@ -277,10 +277,18 @@ namespace Decisions.DesignerRepository.UnitTests
                 service.Commit( context, checkin );
 
                 //create new branch 
+                Exception createBranchError = null;
                 Thread createBranchThread = new Thread( () =>
                 {
                     // The new branch is taken from Trunk.
-                    service.CreateBranch( context, provider.GetTestSessionInfo(), moduleName, "Trunk", newBranchName );
+                    try
+                    {
+                        service.CreateBranch( context, provider.GetTestSessionInfo(), moduleName, "Trunk", newBranchName );
+                    }
+                    catch (Exception ex)
+                    {
+                        createBranchError = ex;
+                    }
                 } );
 
                 string checkin2 = service.StartCheckin( context, provider.GetTestSessionInfo(), moduleName, "Trunk",
@@ -298,12 +306,14 @@ namespace Decisions.DesignerRepository.UnitTests
 
                 // The thread starts only now, while checkin2 is open with the flow already added,
                 // so the branch is created from Trunk during an unfinished check-in. An exception
-                // thrown on this thread does not reach the catch below.
+                // thrown on this thread is rethrown here after the join.
                 createBranchThread.Start();
                 // Joining before the commit fixes the order: the branch is complete before
                 // checkin2 commits, so the branch must hold only the committed report and not the
                 // pending flow.
                 createBranchThread.Join();
+                if ( createBranchError != null )
+                    throw createBranchError;
                 service.Commit(context, checkin2);
                 //check Trunk module - module not updated
                 ModuleInfo moduleInfo = service.GetModuleInfo( context, moduleName, null );
