@@ -110,6 +110,7 @@ namespace Decisions.DesignerRepository.UnitTests
                 try
                 {
                     ModuleInfoFile[] _list = _service.GetModuleResources(new SystemUserContext(), "module1", "branch2");
+                    FrameworkUnitTestAssertion.AssertAlways("GetModuleResources should throw for unknown branch branch2");
                 }
                 catch (Exception err)
                 {
@@ -134,6 +135,7 @@ namespace Decisions.DesignerRepository.UnitTests
                 try
                 {
                     ModuleInfoFile[] _list = _service.GetModuleResources(new SystemUserContext(), "module2", "branch2");
+                    FrameworkUnitTestAssertion.AssertAlways("GetModuleResources should throw for unknown module module2");
                 }
                 catch (Exception err)
                 {
