@@ -42,9 +42,16 @@ namespace Decisions.DesignerRepository.UnitTests
             }
         }
 
+        [ORMField]
+        DateTime lastModifiedDate;
+
         /// <summary>
         /// Last time the rule was saved (Managed internally by the Decisions server).
         /// </summary>
-        public DateTime LastModifiedDate { get; set; }
+        public DateTime LastModifiedDate
+        {
+            get { return lastModifiedDate; }
+            set { lastModifiedDate = value; }
+        }
     }
 }
