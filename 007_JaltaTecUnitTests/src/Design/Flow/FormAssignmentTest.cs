@@ -128,16 +128,19 @@ namespace JaltaTec.UnitTests.Design.Flow
 
             // Done must throw when the flow state cannot be stored; if it returns normally,
             // AssertAlways fails the test.
+            bool doneThrew = false;
             try
             {
                 // Checking in the form should fail since the flow cannot be saved.
                 FlowEngine.GetEngine(testKey).Done(testKey, topFlowData.GetCurrentSteps().LastOrDefault().StepTrackingId, new ResultData("Button"));
-                FrameworkUnitTestAssertion.AssertAlways("should have thrown exception");
             }
             catch (Exception ex)
             {
                 // Expected Behavior
+                doneThrew = true;
             }
+            if (!doneThrew)
+                FrameworkUnitTestAssertion.AssertAlways("should have thrown exception");
 
             // The assignment is read again after the failure: it must still be current and still
             // assigned to the administrator, so the user can retry the same form.
@@ -201,16 +204,19 @@ namespace JaltaTec.UnitTests.Design.Flow
 
             // Done must throw when the assignment cannot be saved; reaching AssertAlways means the
             // failure was swallowed.
+            bool doneThrew = false;
             try
             {
                 // Check ing the form should fail since the assignment fails.
                 FlowEngine.GetEngine(testKey).Done(testKey, topFlowData.GetCurrentSteps().LastOrDefault().StepTrackingId, new ResultData("Button"));
-                FrameworkUnitTestAssertion.AssertAlways("should have thrown exception");
             }
             catch
             {
                 // Expected Behavior
+                doneThrew = true;
             }
+            if (!doneThrew)
+                FrameworkUnitTestAssertion.AssertAlways("should have thrown exception");
 
             // Unlike the flow-state case, a failed assignment save leaves the assignment not
             // current and in the "Flow Error" state, which is the other outcome the workflow rules
