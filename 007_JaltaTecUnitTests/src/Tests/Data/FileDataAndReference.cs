@@ -106,6 +106,7 @@ namespace JaltaTec.UnitTests.Tests.Data
             string filepath = file.FullName;
             try
             {                
+                byte[] originalData = File.ReadAllBytes(filepath);
                 fileRef = FileReferenceSteps.LoadFromPath(filepath);
                 string downloadFromFileRefWrapper = fileRef.FileURL;
                 //now download the data from this http request
@@ -114,7 +115,7 @@ namespace JaltaTec.UnitTests.Tests.Data
                 myWebClient.DownloadFile(downloadFromFileRefWrapper, filepath);
                 if (File.Exists(filepath))
                 {
-                    FrameworkUnitTestAssertion.Assert(true, "Fail: Expected file : {0} not downloaded.", filepath);
+                    FrameworkUnitTestAssertion.Assert(File.ReadAllBytes(filepath).SequenceEqual(originalData), "Fail: Expected file : {0} not downloaded.", filepath);
                 }
             }
             catch (WebException we)
