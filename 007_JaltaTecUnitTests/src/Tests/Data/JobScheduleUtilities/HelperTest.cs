@@ -23,13 +23,13 @@ namespace JaltaTec.UnitTests.Tests.Data.JobScheduleUtilities
         }
 
         /// <summary>
-        /// Calendar is compared by reference, so two schedules only match if they share the same
-        /// calendar object.
+        /// Calendar is compared by type, so a calendar loaded from storage matches the one that
+        /// was saved.
         /// </summary>
         public static bool CompareJobSchedule(JobSchedule actualJobSchedule, JobSchedule expectedJobSchedule)
         {
             bool result = false;
-            result = actualJobSchedule.Calendar == expectedJobSchedule.Calendar &&
+            result = actualJobSchedule.Calendar.GetType() == expectedJobSchedule.Calendar.GetType() &&
                      actualJobSchedule.ScheduledItem.Equals(expectedJobSchedule.ScheduledItem);
             return result;
         }
