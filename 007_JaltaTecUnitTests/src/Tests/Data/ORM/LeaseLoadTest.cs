@@ -151,9 +151,12 @@ namespace JaltaTec.UnitTests.Tests.Data.ORM
                         while (lease.IsNotEmpty())
                         {
                             DateTime dt = DateTime.Now;
-                            // Only the first entity's LeaseReferenceId is released each pass. The
+                            // Every entity in the claimed batch is deleted each pass. The
                             // loop ends only when a later claim comes back empty.
-                            orm.ReleaseLease(typeof(LeaseTest2), lease.FirstOrDefault().LeaseReferenceId, "help");
+                            foreach (ILeasedEntity leased in lease)
+                            {
+                                orm.Delete(leased);
+                            }
                             deleteTotal += (long)DateTime.Now.Subtract(dt).TotalMilliseconds;
                             dt = DateTime.Now;
                             lease = orm.GetLeasedEntities(typeof(LeaseTest2), SequentialGuid.NewGuid().ToString(), "help", null, DateTime.Now.AddMinutes(5), batchCount);
@@ -207,7 +210,10 @@ namespace JaltaTec.UnitTests.Tests.Data.ORM
                 while (lease.IsNotEmpty())
                 {
                     DateTime dt = DateTime.Now;
-                    orm.ReleaseLease(typeof(LeaseTest3), lease.FirstOrDefault().LeaseReferenceId, "help");
+                    foreach (ILeasedEntity leased in lease)
+                    {
+                        orm.Delete(leased);
+                    }
                     deleteTotal += (long)DateTime.Now.Subtract(dt).TotalMilliseconds;
                     dt = DateTime.Now;
                     lease = orm.GetLeasedEntities(typeof(LeaseTest3), SequentialGuid.NewGuid().ToString(), "help", null, DateTime.Now.AddMinutes(5), batchCount);
