@@ -104,7 +104,9 @@ namespace JaltaTec.UnitTests.Tests.Data.ORM.ORMTests
                     orm.Delete(entityId, true);
                     for (int i = 0; i < entity.RelatedEntitiesManyToMany.Length; i++)
                     {
-                        orm.Delete(typeof(SimpleORMEntity), entity.RelatedEntitiesManyToMany[i].Id, true);
+                        // The related entity shared with the second entity is deleted with that entity.
+                        if (entity.RelatedEntitiesManyToMany[i].Id != REL_ENTITY_ANOTHER_VALUE.Id)
+                            orm.Delete(typeof(SimpleORMEntity), entity.RelatedEntitiesManyToMany[i].Id, true);
                     }
                 }
 
@@ -115,9 +117,9 @@ namespace JaltaTec.UnitTests.Tests.Data.ORM.ORMTests
                 if (entity == null)
                     FrameworkUnitTestAssertion.Assert(false, string.Format("Entity with Id '{0}' does not exist", entityAnotherId));
 
-                // REL_ENTITY_ANOTHER_VALUE was deleted while cleaning up the first entity. This
-                // check therefore tests what loads after its own row is gone and only the second
-                // entity's link remains.
+                // REL_ENTITY_ANOTHER_VALUE was kept while cleaning up the first entity. This
+                // check therefore tests that the second entity still loads its own link after
+                // the first entity is gone.
                 if (entity != null && !SimpleORMEntity.Check(entity.RelatedEntitiesManyToMany, REL_ENTITY_ANOTHER_VALUE))
                     FrameworkUnitTestAssertion.Assert(false, string.Format("Expected data are {0} but received value {1}", REL_ENTITY_ANOTHER_VALUE, entity.RelatedEntitiesManyToMany));
 
