@@ -106,6 +106,14 @@ namespace JaltaTec.UnitTests.Tests.Data.ORM.ORMTests
             }
         }
 
+        private Exception checkError;
+
+        private void CheckInThread(SimpleORMEntityRelationship entity)
+        {
+            try { CheckRelatedEntities(entity); }
+            catch (Exception ex) { this.checkError = ex; }
+        }
+
         private void CheckRelatedEntities(SimpleORMEntityRelationship entity)
         {
             if (entity != null)
@@ -130,17 +138,20 @@ namespace JaltaTec.UnitTests.Tests.Data.ORM.ORMTests
                 var entity = this.orm.Fetch(this.entityId,  false, false);
                 if(entity==null)
                     FrameworkUnitTestAssertion.Assert(false, string.Format("Entity with Id '{0}' does not exist", this.entityId));
-                // The four threads are started and never joined, so they may still be reading
-                // while the cleanup below deletes rows, and an assertion raised on one of them is
-                // not caught by this try block.
-                Thread thread1 = new Thread(()=> { CheckRelatedEntities(entity); });
+                // The four threads are joined before the cleanup below deletes rows, and an
+                // assertion raised on one of them is recorded and reported after the cleanup.
+                Thread thread1 = new Thread(()=> { CheckInThread(entity); });
                 thread1.Start();
-                Thread thread2 = new Thread(() => { CheckRelatedEntities(entity); });
+                Thread thread2 = new Thread(() => { CheckInThread(entity); });
                 thread2.Start();
-                Thread thread3 = new Thread(() => { CheckRelatedEntities(entity); });
+                Thread thread3 = new Thread(() => { CheckInThread(entity); });
                 thread3.Start();
-                Thread thread4 = new Thread(() => { CheckRelatedEntities(entity); });
+                Thread thread4 = new Thread(() => { CheckInThread(entity); });
                 thread4.Start();
+                thread1.Join();
+                thread2.Join();
+                thread3.Join();
+                thread4.Join();
 
                 // Cleanup runs only when the fetch found something. It deletes the parent first
                 // and then each child, so the same Ids can be stored again in later runs.
@@ -150,6 +161,8 @@ namespace JaltaTec.UnitTests.Tests.Data.ORM.ORMTests
                     for (int n = 0; n < entity.RelatedEntities.Length; n++)
                         this.orm.Delete(typeof(SimpleORMEntity), entity.RelatedEntities[n].Id, true);
                 }
+                if (this.checkError != null)
+                    FrameworkUnitTestAssertion.Assert(false, this.checkError.Message);
             }
             catch (Exception ex)
             {
@@ -171,6 +184,14 @@ namespace JaltaTec.UnitTests.Tests.Data.ORM.ORMTests
         private TorveNor.Data.ORMapper.ORM<SimpleORMEntityRelationship> orm;
 
         private SimpleORMEntity[] Items;
+
+        private Exception checkError;
+
+        private void CheckInThread(SimpleORMEntityRelationship entity)
+        {
+            try { CheckRelatedEntities(entity); }
+            catch (Exception ex) { this.checkError = ex; }
+        }
 
         private void CheckRelatedEntities(SimpleORMEntityRelationship entity)
         {
@@ -224,23 +245,29 @@ namespace JaltaTec.UnitTests.Tests.Data.ORM.ORMTests
                 var entity = this.orm.Fetch(this.entityId, false, false);
                 if (entity == null)
                     FrameworkUnitTestAssertion.Assert(false, string.Format("Entity with Id '{0}' does not exist", this.entityId));
-                Thread thread1 = new Thread(() => { CheckRelatedEntities(entity); });
+                Thread thread1 = new Thread(() => { CheckInThread(entity); });
                 thread1.Start();
-                Thread thread2 = new Thread(() => { CheckRelatedEntities(entity); });
+                Thread thread2 = new Thread(() => { CheckInThread(entity); });
                 thread2.Start();
-                Thread thread3 = new Thread(() => { CheckRelatedEntities(entity); });
+                Thread thread3 = new Thread(() => { CheckInThread(entity); });
                 thread3.Start();
-                Thread thread4 = new Thread(() => { CheckRelatedEntities(entity); });
+                Thread thread4 = new Thread(() => { CheckInThread(entity); });
                 thread4.Start();
+                thread1.Join();
+                thread2.Join();
+                thread3.Join();
+                thread4.Join();
 
                 if (entity != null)
                 {
                     this.orm.Delete(this.entityId, true);
-                    // Reading RelatedEntitiesManyToMany here may itself load the items, possibly
-                    // at the same time as the checking threads.
+                    // The checking threads have finished, so reading RelatedEntitiesManyToMany
+                    // here does not overlap with them.
                     for (int n = 0; n < entity.RelatedEntitiesManyToMany.Length; n++)
                         this.orm.Delete(typeof(SimpleORMEntity), entity.RelatedEntitiesManyToMany[n].Id, true);
                 }
+                if (this.checkError != null)
+                    FrameworkUnitTestAssertion.Assert(false, this.checkError.Message);
             }
             catch (Exception ex)
             {
