@@ -258,7 +258,7 @@ namespace JaltaTec.UnitTests.Tests.Design.DataStructure
                 // The stored value is read back through the editor view of the member, and a
                 // missing property yields a value instead of an exception. The cast to int lets
                 // the check compare it with the decimal age of 10.
-                int fetchedDataAge = (int)DataUtilities.GetValue(fetchedData, "Age", throwExceptionOnMissingProperty: false, isEditor: true);
+                int fetchedDataAge = (int)(decimal)DataUtilities.GetValue(fetchedData, "Age", throwExceptionOnMissingProperty: false, isEditor: true);
                 FrameworkUnitTestAssertion.Assert(fetchedDataAge == age, $"The fetched age value does not match. Expected: {age} and Actual: {fetchedDataAge}");
                 string fetchedName = (string)DataUtilities.GetValue(fetchedData, "Name", throwExceptionOnMissingProperty: false, isEditor: true);
                 FrameworkUnitTestAssertion.Assert(fetchedName == name, $"The fetched Name value does not match. Expected: {name} and Actual: {fetchedName}");
