@@ -92,8 +92,8 @@ namespace JaltaTec.UnitTests.Tests.Design.DataStructure
 
             string[] changedDtValues = DataStructureService.Instance.GetEnumValuesByNamespaceAndName(UserContextHolder.GetCurrent(), TEST_NAMESPACE, name);
             FrameworkUnitTestAssertion.AssertNotNull(changedDtValues, "The changed Enum type data structure values can not be null");
-            FrameworkUnitTestAssertion.Assert(changedDtValues.Length == changedDt.Values.Length, "The changed Enum type data structure has a wrong number of values");
-            FrameworkUnitTestAssertion.Assert(changedDtValues.ToList().SequenceEqual(changedDt.Values.Select(v => v.ValueName)),
+            FrameworkUnitTestAssertion.Assert(changedDtValues.Length == changedValues.Length, "The changed Enum type data structure has a wrong number of values");
+            FrameworkUnitTestAssertion.Assert(changedDtValues.ToList().SequenceEqual(changedValues),
                 "The changed Enum type data structure has a wrong set of values");
 
             Type changedT1 = TypeUtilities.FindTypeByFullName(changedDt.DataTypeFullName, true);
@@ -101,7 +101,7 @@ namespace JaltaTec.UnitTests.Tests.Design.DataStructure
 
             Array changedT1Values = Enum.GetValues(changedT1);
             FrameworkUnitTestAssertion.Assert(!ArrayUtilities.IsEmpty(changedT1Values), "The changed Enum type values can not be null");
-            FrameworkUnitTestAssertion.Assert(changedT1Values.Length == changedDt.Values.Length, "The changed Enum type has a wrong number of values");
+            FrameworkUnitTestAssertion.Assert(changedT1Values.Length == changedValues.Length, "The changed Enum type has a wrong number of values");
 
             List<string> changedT1LValues = new List<string>();
             foreach (object t1Value in changedT1Values) { changedT1LValues.Add(t1Value.ToString()); }
@@ -110,7 +110,7 @@ namespace JaltaTec.UnitTests.Tests.Design.DataStructure
             // order, so the names are sorted before comparing. The expected side is left unsorted,
             // which holds only while the changed names are given already in ascending order
             // ("changed1", "changed2").
-            FrameworkUnitTestAssertion.Assert(changedT1LValues.OrderBy(ev => ev).SequenceEqual(changedDt.Values.Select(ev => ev.ValueName)), "The changed Enum type has a wrong set of values");
+            FrameworkUnitTestAssertion.Assert(changedT1LValues.OrderBy(ev => ev).SequenceEqual(changedValues), "The changed Enum type has a wrong set of values");
 
             if (DataStructureService.Instance.GetDataStructureByNamespaceAndName(UserContextHolder.GetCurrent(), TEST_NAMESPACE, name) != null) DataStructureService.Instance.RemoveDataStructureByNamespaceAndName(UserContextHolder.GetCurrent(), TEST_NAMESPACE, name);
         }
