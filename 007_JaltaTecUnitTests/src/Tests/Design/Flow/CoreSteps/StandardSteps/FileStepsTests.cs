@@ -280,20 +280,29 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.CoreSteps.StandardSteps
             string[] logicalDriveFiles = Environment.GetLogicalDrives();
             foreach (var driceFileName in logicalDriveFiles)
             {
-                try
-                {
-                    foundFiles.AddRange(Directory.GetFiles(driceFileName, searchFileName + ".*", SearchOption.AllDirectories));
-                }
-                catch
-                {
-
-                }
+                AddMatchingFiles(driceFileName, searchFileName + ".*", foundFiles);
             }
             int countExp = foundFiles.Count();
             // FindFiles must return exactly as many results as the manual scan across all drives.
             string[] filetList = this.fileSteps.FindFiles(searchFileName);
 
             FrameworkUnitTestAssertion.Assert(filetList.Length.Equals(countExp), "Fail : Filename '{0}' is not matched in system file.", searchFileName);
+        }
+
+        private static void AddMatchingFiles(string directory, string pattern, List<string> found)
+        {
+            try
+            {
+                found.AddRange(Directory.GetFiles(directory, pattern));
+                foreach (string subDirectory in Directory.GetDirectories(directory))
+                {
+                    AddMatchingFiles(subDirectory, pattern, found);
+                }
+            }
+            catch
+            {
+
+            }
         }
 
         public void ListSubDirectoriesTest()
