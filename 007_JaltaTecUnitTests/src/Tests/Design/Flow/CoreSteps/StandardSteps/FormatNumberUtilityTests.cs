@@ -48,13 +48,14 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.CoreSteps.StandardSteps
         {
             // The expected strings follow each culture's currency rules. en-US rounds 123.456 to
             // two places, giving "$123.46". ja-JP uses zero currency decimals, giving "¥123".
-            // fr-FR uses a comma separator and a trailing symbol, giving "123,46 €".
+            // fr-FR uses a comma separator and a trailing symbol, giving "123,46 €", where the
+            // space before the symbol may come as a no-break space.
             if (culture == "en-US")
                 FrameworkUnitTestAssertion.Assert(object.Equals(currencyValue, "$123.46"), "Fail : Should add '$' sign before currencyValue");
             else if (culture == "ja-JP")
                 FrameworkUnitTestAssertion.Assert(object.Equals(currencyValue, "¥123"), "Fail : Should add '¥' sign before currencyValue");
             else
-                FrameworkUnitTestAssertion.Assert(object.Equals(currencyValue, "123,46 €"), "Fail : Should add '€' sign before currencyValue");
+                FrameworkUnitTestAssertion.Assert(object.Equals(currencyValue.Replace('\u00A0', ' ').Replace('\u202F', ' '), "123,46 €"), "Fail : Should add '€' sign before currencyValue");
         }
         public void TestNumberFormatting()
         {
