@@ -159,14 +159,12 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.CoreSteps.StandardSteps
             // Each random test makes a single call, so a given run checks only one value from the
             // range.
             int randomNumber = steps.GetRandomIntWithMinMax(500, 700);
-            if (randomNumber <= 700 && randomNumber >= 500)
-                FrameworkUnitTestAssertion.Assert(true, "Fail :{0} value not in range of 500-700", randomNumber);
+            FrameworkUnitTestAssertion.Assert(randomNumber <= 700 && randomNumber >= 500, "Fail :{0} value not in range of 500-700", randomNumber);
         }
         public void TestGetRandomInteger()
         {
             int randomNumber = steps.GetRandomInt(700);
-            if (randomNumber <= 700)
-                FrameworkUnitTestAssertion.Assert(true, "Fail :{0} value not in range of 500-700", randomNumber);
+            FrameworkUnitTestAssertion.Assert(randomNumber <= 700, "Fail :{0} value not in range of 500-700", randomNumber);
         }
         public void TestPowerOfNumber()
         {
