@@ -143,22 +143,22 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.CoreSteps.StandardSteps
         public void ValidInputUnchanged()
         {
             //Act
-            object.Equals("", StringSteps.StripNonAsciiCharsFromString(""));
-            object.Equals("US_RWDLife_TIER-GOLDWELCOME_RWD_NT0_N", StringSteps.StripNonAsciiCharsFromString("US_RWDLife_TIER-GOLDWELCOME_RWD_NT0_N"));
-            object.Equals("test?~|[]`-=c", StringSteps.StripNonAsciiCharsFromString("test?~|[]`-=c"));
+            FrameworkUnitTestAssertion.Assert(object.Equals("", StringSteps.StripNonAsciiCharsFromString("")), "Fail : empty input was changed.");
+            FrameworkUnitTestAssertion.Assert(object.Equals("US_RWDLife_TIER-GOLDWELCOME_RWD_NT0_N", StringSteps.StripNonAsciiCharsFromString("US_RWDLife_TIER-GOLDWELCOME_RWD_NT0_N")), "Fail : valid input was changed.");
+            FrameworkUnitTestAssertion.Assert(object.Equals("test?~|[]`-=c", StringSteps.StripNonAsciiCharsFromString("test?~|[]`-=c")), "Fail : valid input was changed.");
 
             //Act
-            object.Equals("", StringSteps.StripNonAsciiCharsFromString("©"));
+            FrameworkUnitTestAssertion.Assert(object.Equals("", StringSteps.StripNonAsciiCharsFromString("©")), "Fail : non-ASCII character was not removed.");
         }
 
         public void InvalidCharsRemoved()
         {
             //Act
-            object.Equals("", StringSteps.StripNonAsciiCharsFromString("©"));
-            object.Equals("A", StringSteps.StripNonAsciiCharsFromString("àAà"));
-            object.Equals("44", StringSteps.StripNonAsciiCharsFromString("4²4"));
-            object.Equals("FUS11996 ?? ", StringSteps.StripNonAsciiCharsFromString("FUS11996 ??à¸\u00A0à¸²à¸©à¸²à¹„à¸—à¸¢"));
-            object.Equals( "Copy of ' Marlow > 10k Mailing", StringSteps.StripNonAsciiCharsFromString("Copy of ŠšŽž' Marlow > 10k Mailing"));
+            FrameworkUnitTestAssertion.Assert(object.Equals("", StringSteps.StripNonAsciiCharsFromString("©")), "Fail : non-ASCII characters were not removed (1).");
+            FrameworkUnitTestAssertion.Assert(object.Equals("A", StringSteps.StripNonAsciiCharsFromString("àAà")), "Fail : non-ASCII characters were not removed (2).");
+            FrameworkUnitTestAssertion.Assert(object.Equals("44", StringSteps.StripNonAsciiCharsFromString("4²4")), "Fail : non-ASCII characters were not removed (3).");
+            FrameworkUnitTestAssertion.Assert(object.Equals("FUS11996 ?? ", StringSteps.StripNonAsciiCharsFromString("FUS11996 ??à¸\u00A0à¸²à¸©à¸²à¹„à¸—à¸¢")), "Fail : non-ASCII characters were not removed (4).");
+            FrameworkUnitTestAssertion.Assert(object.Equals( "Copy of ' Marlow > 10k Mailing", StringSteps.StripNonAsciiCharsFromString("Copy of ŠšŽž' Marlow > 10k Mailing")), "Fail : non-ASCII characters were not removed (5).");
             
         }
 
