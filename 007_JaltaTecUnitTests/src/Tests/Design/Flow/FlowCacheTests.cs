@@ -169,6 +169,8 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow
                     // Now start new thread and edit the flow, adding an input
                     Thread t = new Thread(() =>
                     {
+                        try
+                        {
 
                         FlowEditSession session2 = FlowEditService.Instance.OpenFlowForEditing(suc, flowId);
                         string contextID = FlowEditService.Instance.GetEditContextForFlow(suc, session2.FlowSessionId);
@@ -183,6 +185,11 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow
 
                         rootContext.EditComplete(EditCompleteType.Save); // add the input to the flow
                         FlowEditService.Instance.SaveFlow(suc, session2.FlowSessionId); // save it
+                        }
+                        catch (Exception ex)
+                        {
+                            new Log("UnitTests").Error(ex);
+                        }
                     });
                     t.Start();
                     t.Join();
@@ -248,6 +255,8 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow
                     // Now start new thread and edit the flow, adding an input
                     Thread t = new Thread(() =>
                     {
+                        try
+                        {
 
                         FlowEditSession session2 = FlowEditService.Instance.OpenFlowForEditing(suc, flowId);
                         string contextID = FlowEditService.Instance.GetEditContextForFlow(suc, session2.FlowSessionId);
@@ -262,6 +271,11 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow
 
                         rootContext.EditComplete(EditCompleteType.Save); // add the input to the flow
                         FlowEditService.Instance.SaveFlow(suc, session2.FlowSessionId); // save it
+                        }
+                        catch (Exception ex)
+                        {
+                            new Log("UnitTests").Error(ex);
+                        }
                     });
                     t.Start();
                     t.Join();
