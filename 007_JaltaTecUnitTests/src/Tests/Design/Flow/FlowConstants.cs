@@ -28,7 +28,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow
 
             // This request switches the server into unit-testing mode for this context before any
             // test call.
-            string URL = string.Format("{0}&UnitTesting=1&TestContextID={1}", baseurl, testContextID);
+            string URL = string.Format("{0}?UnitTesting=1&TestContextID={1}", baseurl, testContextID);
             PortalURLTests.ExecuteGetWebRequestWithNoResponse(URL);
         }
         public void DecimalFlowConstant()
