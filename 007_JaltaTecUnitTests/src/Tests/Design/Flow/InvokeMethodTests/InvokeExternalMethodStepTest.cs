@@ -24,7 +24,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             var result = FlowExecutionService.Instance.RunSyncFlow(UserContextHolder.GetCurrent(), flowId);
             var data = result.ResultData;
 
-            FrameworkUnitTestAssertion.AssertNotNull(data != null, "Wrong Flow Result");
+            FrameworkUnitTestAssertion.AssertNotNull(data, "Wrong Flow Result");
         }
 
         /// <summary>
@@ -45,7 +45,8 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             }
             catch (Exception ex)
             {
-                FrameworkUnitTestAssertion.AssertNotNull(ex is BusinessRuleException, "Wrong Flow error");
+                if (!(ex is BusinessRuleException))
+                    FrameworkUnitTestAssertion.AssertAlways("Wrong Flow error");
                 return; //Everything good
             }
             FrameworkUnitTestAssertion.AssertAlways("Error not thrown");
@@ -61,7 +62,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             var result = FlowExecutionService.Instance.RunSyncFlow(UserContextHolder.GetCurrent(), flowId);
             var data = result.ResultData;
 
-            FrameworkUnitTestAssertion.AssertNotNull(data != null, "Wrong Flow Result");
+            FrameworkUnitTestAssertion.AssertNotNull(data, "Wrong Flow Result");
         }
     }
 }
