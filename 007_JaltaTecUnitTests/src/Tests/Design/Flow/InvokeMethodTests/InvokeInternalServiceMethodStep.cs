@@ -32,7 +32,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             }
             catch (Exception ex)
             {
-                FrameworkUnitTestAssertion.AssertNotNull(ex is BusinessRuleException, "Wrong Flow error");
+                if (!(ex is BusinessRuleException)) FrameworkUnitTestAssertion.AssertAlways("Wrong Flow error");
                 return; //Everything good
             }
             FrameworkUnitTestAssertion.AssertAlways("Error not thrown");
@@ -54,7 +54,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             catch (Exception ex)
             {
                 // Any exception other than a BusinessRuleException counts as a pass here.
-                FrameworkUnitTestAssertion.AssertNotNull(!(ex is BusinessRuleException), "Wrong Flow error");
+                if (ex is BusinessRuleException) FrameworkUnitTestAssertion.AssertAlways("Wrong Flow error");
                 return; //Everything good
             }
             // Reached only when the flow completes without throwing.
@@ -67,7 +67,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
 
             var result = FlowExecutionService.Instance.RunSyncFlow(UserContextHolder.GetCurrent(), flowId);
             var data = result.ResultData;
-            FrameworkUnitTestAssertion.AssertNotNull(data != null, "Wrong Flow Result");
+            FrameworkUnitTestAssertion.AssertNotNull(data, "Wrong Flow Result");
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             }
             catch (Exception ex)
             {
-                FrameworkUnitTestAssertion.AssertNotNull(!(ex is LoggedException), "Wrong Flow error");
+                if (ex is LoggedException) FrameworkUnitTestAssertion.AssertAlways("Wrong Flow error");
                 return;
             }
             FrameworkUnitTestAssertion.AssertAlways("Error not thrown");
@@ -103,7 +103,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             }
             catch (Exception ex)
             {
-                FrameworkUnitTestAssertion.AssertNotNull(!(ex is ArgumentNullException), "Wrong Flow error");
+                if (ex is ArgumentNullException) FrameworkUnitTestAssertion.AssertAlways("Wrong Flow error");
                 return;
             }
             FrameworkUnitTestAssertion.AssertAlways("Error not thrown");
