@@ -23,7 +23,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             var result = FlowExecutionService.Instance.RunSyncFlow(UserContextHolder.GetCurrent(), flowId);
             var data = result.ResultData;
 
-            FrameworkUnitTestAssertion.AssertNotNull(data != null, "Wrong Flow Result"); ;
+            FrameworkUnitTestAssertion.AssertNotNull(data, "Wrong Flow Result"); ;
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             }
             catch (Exception ex)
             {
-                FrameworkUnitTestAssertion.AssertNotNull(ex is BusinessRuleException, "Wrong Flow error");
+                FrameworkUnitTestAssertion.AssertNotNull(ex as BusinessRuleException, "Wrong Flow error");
                 return; //Everything good
             }
             FrameworkUnitTestAssertion.AssertAlways("Error not thrown");
@@ -60,7 +60,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             var result = FlowExecutionService.Instance.RunSyncFlow(UserContextHolder.GetCurrent(), flowId);
             var data = result.ResultData;
 
-            FrameworkUnitTestAssertion.AssertNotNull(data != null, "Wrong Flow Result");
+            FrameworkUnitTestAssertion.AssertNotNull(data, "Wrong Flow Result");
         }
     }
 }
