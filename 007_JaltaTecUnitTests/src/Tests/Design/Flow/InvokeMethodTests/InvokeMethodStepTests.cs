@@ -21,7 +21,8 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             
             // The first output of this flow is a boolean that must be false; a missing output or a
             // non-boolean value throws on the cast.
-            FrameworkUnitTestAssertion.AssertNotNull(!((bool)data[0].OutputValue), "Wrong Flow Result");
+            if ((bool)data[0].OutputValue)
+                FrameworkUnitTestAssertion.AssertAlways("Wrong Flow Result");
         }
 
         /// <summary>
@@ -39,7 +40,8 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             }
             catch (Exception ex)
             {
-                FrameworkUnitTestAssertion.AssertNotNull(ex is BusinessRuleException, "Wrong Flow error");
+                if (!(ex is BusinessRuleException))
+                    FrameworkUnitTestAssertion.AssertAlways("Wrong Flow error");
                 return; //Everything good
             }
             FrameworkUnitTestAssertion.AssertAlways("Error not thrown");
@@ -55,7 +57,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             var result = FlowExecutionService.Instance.RunSyncFlow(UserContextHolder.GetCurrent(), flowId);
             var data = result.ResultData;
 
-            FrameworkUnitTestAssertion.AssertNotNull(data != null, "Wrong Flow Result");
+            FrameworkUnitTestAssertion.AssertNotNull(data, "Wrong Flow Result");
         }
         /// <summary>
         /// A string method given a missing argument must still complete and return data.
@@ -65,7 +67,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             var flowId = "9cde4565-26ff-11ea-819c-9eb6d0e0433d";
             var result = FlowExecutionService.Instance.RunSyncFlow(UserContextHolder.GetCurrent(), flowId);
             var data = result.ResultData;
-            FrameworkUnitTestAssertion.AssertNotNull(data != null, "Wrong Flow Result");
+            FrameworkUnitTestAssertion.AssertNotNull(data, "Wrong Flow Result");
         }
         /// <summary>
         /// This string method flow must reject the missing argument with a BusinessRuleException.
@@ -84,7 +86,8 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.InvokeMethodTests
             }
             catch (Exception ex)
             {
-                FrameworkUnitTestAssertion.AssertNotNull(ex is BusinessRuleException, "Wrong Flow error");
+                if (!(ex is BusinessRuleException))
+                    FrameworkUnitTestAssertion.AssertAlways("Wrong Flow error");
                 return; //Everything good
             }
             FrameworkUnitTestAssertion.AssertAlways("Error not thrown");
