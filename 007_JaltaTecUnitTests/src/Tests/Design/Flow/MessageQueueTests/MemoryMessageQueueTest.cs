@@ -110,8 +110,8 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.MessageQueueTests
 
             queue.PushMessage("1", Encoding.UTF8.GetBytes("test"));
 
-            // It actually gets sent on another thread, so kindly let that other thread know that our work here is done
-            Thread.Yield();
+            // It actually gets sent on another thread, so wait (at most ten seconds) until that other thread has handed the message over
+            tester.Received.WaitOne(TimeSpan.FromSeconds(10));
             FrameworkUnitTestAssertion.Assert(tester.Result != null, "should have gotten message");
             FrameworkUnitTestAssertion.Assert(tester.Result.Id == "1", "should have gotten message number 1");
 
@@ -216,7 +216,10 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.MessageQueueTests
             public void HandleMessage(IMessageQueue messageQueue, MessageQueueMessage message)
             {
                 Result = message;
+                Received.Set();
             }
+
+            public ManualResetEvent Received { get; } = new ManualResetEvent(false);
 
             public MessageQueueMessage Result { get; set; }
         }
