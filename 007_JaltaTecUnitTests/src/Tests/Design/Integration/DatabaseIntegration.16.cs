@@ -188,6 +188,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Integration
             info.ServerConnection.Open();
 
             const string tableName = "Simple Test Table";
+            string checkName = tableName;
 
             TableStructure structure = new TableStructure
             {
@@ -205,7 +206,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Integration
                 int index = 0;
                 // The existence check takes the bare name, without the double quotes that
                 // structure.TableName carries.
-                string checkName = tableName;
+                checkName = tableName;
                 while (driver.DoesTableExist(connStr, checkName))
                 {
                     checkName = string.Format("{0}_{1}", tableName, index);
@@ -233,7 +234,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Integration
 
                 // Field discovery runs asynchronously. It is given the bare table name together
                 // with the schema, and the result is only read after the status check below.
-                string asyncRequestId = DatabaseDataService.Instance.StartGetAllTableFields(UserContextHolder.GetCurrent(), tableName, "public", folderId);
+                string asyncRequestId = DatabaseDataService.Instance.StartGetAllTableFields(UserContextHolder.GetCurrent(), checkName, "public", folderId);
 
                 // waiting for the async request to complete
                 var status = DatabaseDataService.Instance.GetRequestStatusWithTimeout(UserContextHolder.GetCurrent(), asyncRequestId, TimeSpan.FromMinutes(1));
@@ -255,7 +256,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Integration
                 // empty, so no column is used as a key.
                 integratedTableDefinition = new DatabaseTableDefinition
                 {
-                    TableName = tableName,
+                    TableName = checkName,
                     IsTableNameQuoted = true,
                     DefinitionId = null,
                     EntityName = tableName,
@@ -276,7 +277,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Integration
                 // From here on integratedTableDefinition refers to the stored copy, whose
                 // DefinitionId the finally block deletes.
                 integratedTableDefinition = definitions[0];
-                FrameworkUnitTestAssertion.Assert(integratedTableDefinition != null && integratedTableDefinition.TableName == tableName, "Fail. Names of added table and integrated don't match");
+                FrameworkUnitTestAssertion.Assert(integratedTableDefinition != null && integratedTableDefinition.TableName == checkName, "Fail. Names of added table and integrated don't match");
 
                 // checking fields
                 foreach (var field in structure.Fields)
