@@ -102,7 +102,7 @@ namespace JaltaTec.UnitTests.Tests.Design
             {
                 EditorPath = editorPath,
                 NewInputName = "addedInput",
-                StepInputName = "input",
+                StepInputName = "account",
                 EditingContext = editingContext,
                 MappingContext = mappingContext
             };
