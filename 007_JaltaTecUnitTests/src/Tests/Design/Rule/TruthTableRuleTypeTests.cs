@@ -63,7 +63,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Rule
             RuleReturnStructure[] result = TruthTableService.Instance.RunRule(UserContextHolder.GetCurrent(), ACTION_TRUTHTABLE_ID, inputData, DataRuleExecutionType.SpecifiedThenBlank);
             DataPair[] outputData = result[0].RuleData;
             FrameworkUnitTestAssertion.Assert(Equals(outputData[0].Name, "result"), "name is wrong, expected 'result'");
-            FrameworkUnitTestAssertion.Assert(Equals(outputData[0].OutputValue, (bool)true), "value is wrong, expected true");
+            FrameworkUnitTestAssertion.Assert(Equals(outputData[0].OutputValue, condition), "value is wrong, expected true");
         }
 
         private const string MULTIPLEDATA_TRUTHTABLE_ID = "736186b8-9116-11e8-ae13-f466cab726f4";
