@@ -780,6 +780,7 @@ namespace JaltaTec.UnitTests.Tests.Design
                     item.ConverterName = null;
                     item.AsType = null;
                     sequenceSession = SequentialService.Instance.Update(userContext, sequenceSession.SessionId, item);
+                    item = sequenceSession.Sequence.First();
 
                     FrameworkUnitTestAssertion.AssertIsNull(item.ConverterName, "ConverterName should be null");
                     FrameworkUnitTestAssertion.AssertIsNull(item.AsType, "AsType should be null");
