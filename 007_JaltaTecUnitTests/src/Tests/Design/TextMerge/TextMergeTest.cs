@@ -295,9 +295,9 @@ namespace JaltaTec.UnitTests.Tests.Design.TextMerge
                 // for that instant, 02:00 or 03:00 depending on daylight time.
                 UtcNow = DateTime.SpecifyKind(UtcNow, DateTimeKind.Utc);
                 DateTime expectedDateTime = TimeZoneInfo.ConvertTimeFromUtc(UtcNow, nonDefaultTimeZoneInfo);
-                DateTime now = DateUtilities.Now();
+                DateTime now = UtcNow;
                 // The kind is cleared so ToUserTime treats the value as unzoned input; the
-                // equality check depends on both clocks being read within the same tick.
+                // same clock reading feeds both sides of the equality check.
                 now = DateTime.SpecifyKind(now, DateTimeKind.Unspecified);
                 DateTime userDate = TorveNor.Utilities.Data.MergeDataUtility.ToUserTime(now);
 
@@ -500,8 +500,7 @@ namespace JaltaTec.UnitTests.Tests.Design.TextMerge
             // order given; a shorter result throws IndexOutOfRangeException.
             for (int i = 0; i < dataPairs.Length; i++)
             {
-                if ((dataPairs[i].OutputValue).Equals(dataPairsResult[i].OutputValue))
-                    FrameworkUnitTestAssertion.Assert(true, "Fail : In cell merge data '{0}' not get added in '{1}' ", dataPairs[i].OutputValue, dataPairs[i].Name);
+                FrameworkUnitTestAssertion.Assert((dataPairs[i].OutputValue).Equals(dataPairsResult[i].OutputValue), "Fail : In cell merge data '{0}' not get added in '{1}' ", dataPairs[i].OutputValue, dataPairs[i].Name);
             }
         }
     }
