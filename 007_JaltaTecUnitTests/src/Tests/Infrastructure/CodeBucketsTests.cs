@@ -50,15 +50,19 @@ namespace JaltaTec.UnitTests.Tests.Infrastructure
 
             data = new FileData("TestMe2", Encoding.UTF8.GetBytes(code));
 
+            bool threw = false;
             try
             {
                 CodeBucketService.Instance.AddOrUpdateCodeBucket(new SystemUserContext(), "TestCodeBuckets", new[] { data });
-                // Reached only if the call above did not throw; the empty catch below swallows the
-                // expected failure.
-                FrameworkUnitTestAssertion.AssertAlways("expected exception");
             }
             catch (Exception)
             {
+                threw = true;
+            }
+            // Asserts only if the call above did not throw.
+            if (!threw)
+            {
+                FrameworkUnitTestAssertion.AssertAlways("expected exception");
             }
 
             var storedData = CodeBucketService.Instance.GetCodeBucketCodeFiles(new SystemUserContext(), "TestCodeBuckets");
@@ -151,13 +155,18 @@ namespace JaltaTec.UnitTests.Tests.Infrastructure
             // into compilation.
             FileData data = new CodeFileData("TestMe", Encoding.UTF8.GetBytes(code), typeof(TorveNor.ServiceLayer.Services.Folder.Folder).FullName, "SYSTEM FOLDER");
 
+            bool threw = false;
             try
             {
                 CodeBucketService.Instance.AddOrUpdateCodeBucket(new SystemUserContext(), "TestGoodIdWithBadCode", new[] { data });
-                FrameworkUnitTestAssertion.AssertAlways("should have thrown exception");
             }
             catch (Exception)
             {
+                threw = true;
+            }
+            if (!threw)
+            {
+                FrameworkUnitTestAssertion.AssertAlways("should have thrown exception");
             }
 
             var codeBucket = CodeBucketService.Instance.GetCodeBucket(new SystemUserContext(),"TestGoodIdWithBadCode");
