@@ -108,11 +108,11 @@ namespace JaltaTec.UnitTests.Tests.Infrastructure
 
             PropertyInfo property1 = dataStructureType.GetProperty("text1");
             FrameworkUnitTestAssertion.AssertNotNull(property1, "The expected property is not found on generated Folder Entity type");
-            FrameworkUnitTestAssertion.Assert(property1.GetType() != typeof(string), "The property has a wrong type on generated Folder Entity type");
+            FrameworkUnitTestAssertion.Assert(property1.PropertyType == typeof(string), "The property has a wrong type on generated Folder Entity type");
 
             PropertyInfo property2 = dataStructureType.GetProperty("number1");
             FrameworkUnitTestAssertion.AssertNotNull(property2, "The expected property is not found on generated Folder Entity type");
-            FrameworkUnitTestAssertion.Assert(property2.GetType() != typeof(int), "The property has a wrong type on generated Folder Entity type");
+            FrameworkUnitTestAssertion.Assert(property2.PropertyType == typeof(int), "The property has a wrong type on generated Folder Entity type");
 
             // Cleanup repeats the removal of both the data structure and its table so later runs
             // and other tests start without this type. It runs only when every assertion above
