@@ -779,13 +779,14 @@ namespace JaltaTec.UnitTests.Tests.Portal
 
                 try
                 {
-                    // The assertions inspect the objects fetched before UnArchive and do not
-                    // reload them, so they see only the state fetched earlier.
+                    // Each document is reloaded after UnArchive, so the assertions see the state
+                    // the server stored.
                     foreach (Document doc in archivedDocs)
                     {
                         DocumentService.Instance.UnArchive(currentContext, doc.DocumentID, doc.DocumentName);
-                        FrameworkUnitTestAssertion.Assert(doc.DocumentReferenceID == null, "Fail : DocumentReferenceID should be null.");
-                        FrameworkUnitTestAssertion.Assert(!doc.Hidden, "Fail : Unarchive file should not be hidden.");
+                        Document unarchivedDoc = DocumentService.Instance.GetDocument(currentContext, doc.DocumentID);
+                        FrameworkUnitTestAssertion.Assert(unarchivedDoc.DocumentReferenceID == null, "Fail : DocumentReferenceID should be null.");
+                        FrameworkUnitTestAssertion.Assert(!unarchivedDoc.Hidden, "Fail : Unarchive file should not be hidden.");
                     }
                 }
                 catch (Exception error)
