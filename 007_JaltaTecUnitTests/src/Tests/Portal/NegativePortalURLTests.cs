@@ -451,6 +451,7 @@ namespace JaltaTec.UnitTests.Tests.Portal
                 WebResponse response = PortalURLTests.MakeGETWebRequest(ruleURL, null);
                 StreamReader reader = new StreamReader(response.GetResponseStream());
                 responseText = reader.ReadToEnd();
+                FrameworkUnitTestAssertion.Assert(false, "Error: request with an invalid session should end in a 500, but succeeded: '{0}'", responseText);
             }
             catch (WebException ex)
             {
