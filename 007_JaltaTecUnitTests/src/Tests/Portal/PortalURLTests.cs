@@ -2328,6 +2328,7 @@ namespace JaltaTec.UnitTests.Tests.Portal
 
             // Make Guest Account Active
             guestAccount.IsActive = true;
+            new ORM<Account>().Store(guestAccount);
 
             // Create Group with folder permission
             Group group = WebElementHelper.CreateNewGroup("Group", "MY__DESIGNS__FOLDER__ID", null, null);
@@ -2389,6 +2390,7 @@ namespace JaltaTec.UnitTests.Tests.Portal
 
                 // To Change the Guest Account to Inactive
                 this.guestAccount.IsActive = this.isGuestActive;
+                new ORM<Account>().Store(this.guestAccount);
 
                 // To Disable the Guest Account
                 this.SavePortalSettingsForGuestAccount(this.isGuestEnabled);
@@ -3050,7 +3052,7 @@ namespace JaltaTec.UnitTests.Tests.Portal
             string responseText = string.Empty;
             try
             {
-                responseText = MakeGetRequestAndGetResponse(ruleURL);
+                ExecuteGetWebRequestWithNoResponse(ruleURL);
             }
             catch (WebException ex)
             {
