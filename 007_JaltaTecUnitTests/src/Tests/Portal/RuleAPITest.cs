@@ -291,9 +291,10 @@ namespace JaltaTec.UnitTests.Tests.Portal
                 string requestString = string.Format(@"{0}/?RuleId=Invalid+Rule&Action=api&sessionId={1}", baseurl, currentContext.SessionValue);
                 Dictionary<string, string> formValues = new Dictionary<string, string>();
                 formValues.Add("outputtype", "xml");
-                // If no WebException is thrown the catch never runs and the test passes without
-                // any assertion.
+                // If no WebException is thrown the catch never runs, so the assertion below fails
+                // the test.
                 PortalURLTests.ExecutePostWebRequestWithNoResponse(requestString, formValues);
+                FrameworkUnitTestAssertion.Assert(false, "Expected Error: Element Registration not found. The request with an invalid rule ID succeeded.");
             }
             catch (WebException ex)
             {
