@@ -29,8 +29,8 @@ namespace JaltaTec.UnitTests.Tests.Portal
             currentContext = Helpers.LoginAndGetSessionUserContext();
             baseURL = string.Format(@"{0}/", Helpers.GetBaseUrl());
 
-            // As in the rule tests, this appends '&' parameters to a URL that has no '?'.
-            string requestExecuted = string.Format("{0}&UnitTesting=1&TestContextID={1}", baseURL, testContextID);
+            // The base URL has no '?', so the query string starts with one here.
+            string requestExecuted = string.Format("{0}?UnitTesting=1&TestContextID={1}", baseURL, testContextID);
             PortalURLTests.ExecuteGetWebRequestWithNoResponse(requestExecuted);
         }
 
