@@ -35,10 +35,11 @@ namespace JaltaTec.UnitTests.Tests.Services
             Account user = Helpers.GetNewAccount();
             try
             {
-                // The flag is only changed on the object in memory before login, so the login is
+                // The account is stored as inactive before login, so the login is
                 // expected to fail with InvalidUserAndPasswordException; any other exception or a
                 // successful login fails the test.
                 user.IsActive = false;
+                new ORM<Account>().Store(user);
                 PasswordCredentialsUserContext passwordCredentialsUserContext = new PasswordCredentialsUserContext()
                 {
                     UserID = user.EmailAddress,
@@ -217,7 +218,7 @@ namespace JaltaTec.UnitTests.Tests.Services
             string[] outputObject = (string[])resultValue.OutputValue;
             // Compare Output
             var result = outputObject.Except(expectedOutput);
-            FrameworkUnitTestAssertion.Assert(result.Count() == 0, "Get Accounts For Group step doesn't give correct accounts");
+            FrameworkUnitTestAssertion.Assert(result.Count() == 0 && !expectedOutput.Except(outputObject).Any(), "Get Accounts For Group step doesn't give correct accounts");
         }
 
         public void CompareLastFourPasswordsTest()
