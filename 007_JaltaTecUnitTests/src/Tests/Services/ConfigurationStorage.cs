@@ -55,7 +55,7 @@ namespace JaltaTec.UnitTests.Tests.Services
             ElementRegistration copiedForm = null;
             string myFolderId = "836dcdc2-bfc7-11e7-a22e-c01885cff1d3"; //MyFolder
             string originalFormId = "9b603239-bfc7-11e7-a22e-c01885cff1d3"; //CopyBasicTestForm
-            string newFormName = "CopyBasicTestForm";
+            string newFormName = "CopyBasicTestFormCopy";
 
             try
             {
