@@ -87,15 +87,17 @@ namespace JaltaTec.UnitTests.Tests.Services.MT
 		public void AddInstanceWithDuplicateName()
 		{
 			InstanceData instance = null;
+			bool duplicateAccepted = false;
 			try
 			{
 				instance = MTAssert.AddInstanceByHandler( "duplicateName", MTAssert.DefaultContract.EntityId );
 				// The second add is expected to throw; reaching the next line means the duplicate
 				// was accepted and fails the test.
 				MTAssert.AddInstanceByHandler( "duplicateName", MTAssert.DefaultContract.EntityId );
+				duplicateAccepted = true;
 				FrameworkUnitTestAssertion.AssertAlways("Should never add an instance with duplicate name" );
 			}
-			catch ( Exception )
+			catch ( Exception ) when ( !duplicateAccepted )
 			{
 			}
 			finally
