@@ -198,7 +198,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 		
 		
 		/// <summary>
-		/// Writes 500000 random bytes starting at 275000, which lies inside the second entry. Two
+		/// Writes 500000 random bytes starting at 275000, which lies inside the second entry. Three
 		/// entries are damaged, and the reader is expected to skip over them to the rest.
 		/// </summary>
 		public void TestFileWithBadDataInMiddleOfFile()
@@ -226,7 +226,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 				stream.Write(GenerateBytes(500000), 0, 500000);
 				stream.Close();
 				store = new DataStore<byte[]>(file, TimeSpan.FromSeconds(10), TimeSpan.Zero, null, null);
-				FrameworkUnitTestAssertion.Assert(store.GetIndex().Length == 998, "expected it to ignore the rest");
+				FrameworkUnitTestAssertion.Assert(store.GetIndex().Length == 997, "expected it to ignore the rest");
 				for (int i = 0; i < 1000; i++)
 				{
 					store.Store(new DataStoreKey() { Key = i.ToString() + "file2" }, testFile);	
@@ -234,7 +234,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 				store.Close(true);
 
 				store = new DataStore<byte[]>(file, TimeSpan.FromSeconds(10), TimeSpan.Zero, null, null);
-				FrameworkUnitTestAssertion.Assert(store.GetIndex().Length == 1998, "overwriting of bad elements is expected");
+				FrameworkUnitTestAssertion.Assert(store.GetIndex().Length == 1997, "overwriting of bad elements is expected");
 			}
 			finally
 			{
