@@ -75,7 +75,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
             // DateTime.Today has no time part, so the full time of day is added back through the
             // TimeSpan. For example, at 14:30:10 this expects seven days earlier at 14:30:10 with
             // milliseconds dropped, which is why the time-gap tolerance is passed.
-            this.ParseDateAndAssert(now, @"lastweek", true, false, DateTime.Today.Subtract(new TimeSpan(7, now.Hour, now.Minute, now.Second)), true);
+            this.ParseDateAndAssert(now, @"lastweek", true, false, DateTime.Today.AddDays(-7).Add(new TimeSpan(now.Hour, now.Minute, now.Second)), true);
             this.ParseDateAndAssert(now, @"nextweek", true, false, DateTime.Today.Add(new TimeSpan(7, now.Hour, now.Minute, now.Second)), true);
             // Day 1 of the month after today, keeping the current time of day. Basing this on
             // Today.AddMonths avoids day clamping, since only the month and year are used.
@@ -149,11 +149,10 @@ namespace JaltaTec.UnitTests.Tests.Utilities
                 if (expectedWithTimeGap)
                 {
                     // The tolerance covers relative phrases that the parser resolves against its
-                    // own clock rather than the passed-in time. TimeSpan.Minutes is only the
-                    // minutes component, not the total, so a gap of 1 hour 1 minute reads as 1. A
-                    // parsed value earlier than expected gives a negative component and also
-                    // passes.
-                    timeEquals = timeEquals || (dt.Value.Subtract(expected.Value).Minutes <= 2);
+                    // own clock rather than the passed-in time. The total gap is compared: a parsed
+                    // value may be up to two minutes later, or less than a second earlier where the
+                    // text gives the time without its milliseconds.
+                    timeEquals = timeEquals || (dt.Value.Subtract(expected.Value).TotalSeconds > -1 && dt.Value.Subtract(expected.Value).TotalMinutes <= 2);
                 }
 
                 FrameworkUnitTestAssertion.Assert(timeEquals, string.Format("Parsed DateTime was not the expected one for text '{0}' Expected: '{1}' Actual: '{2}'.", text, expected.Value, dt.Value));
