@@ -57,8 +57,9 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 
 					if (parentObjectProperty != null && deserializedProperty.Name.Equals(parentObjectProperty.Name))
 					{
-						// Arrays must match in length, then each element pair is compared
-						// recursively. A pair where either element is null is skipped.
+						// Arrays must match in length, then each element pair is compared, value
+						// types with Equals and others recursively. A pair where either element is
+						// null is skipped.
 						if (parentObjectProperty.PropertyType.IsArray)
 						{
 							// Both arrays are fetched before the length check, and a null array on
@@ -71,7 +72,12 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 								for (int arrayIndex = 0; arrayIndex < parentObjArray.Length; arrayIndex++)
 								{
 									if (parentObjArray.GetValue(arrayIndex) != null && deserializedArray.GetValue(arrayIndex) != null)
-										AssertSerializeAndDeserializeObject(parentObjArray.GetValue(arrayIndex), deserializedArray.GetValue(arrayIndex), isAssert);
+									{
+										if (parentObjArray.GetValue(arrayIndex).GetType().IsValueType)
+											FrameworkUnitTestAssertion.Assert(deserializedArray.GetValue(arrayIndex).Equals(parentObjArray.GetValue(arrayIndex)), "Fail : Members are not get serialized.");
+										else
+											AssertSerializeAndDeserializeObject(parentObjArray.GetValue(arrayIndex), deserializedArray.GetValue(arrayIndex), isAssert);
+									}
 								}
 							}
 						}
@@ -196,7 +202,10 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 								{
 									if (parentObjArray.GetValue(arrayIndex) != null && deserializedArray.GetValue(arrayIndex) != null)
 									{
-										AssertWritableAndDataContractObjects<T>(parentObjArray.GetValue(arrayIndex), deserializedArray.GetValue(arrayIndex), isAssert);
+										if (parentObjArray.GetValue(arrayIndex).GetType().IsPrimitive || parentObjArray.GetValue(arrayIndex) is string)
+											FrameworkUnitTestAssertion.Assert(deserializedArray.GetValue(arrayIndex).Equals(parentObjArray.GetValue(arrayIndex)), "Fail : Members are not get serialized.");
+										else
+											AssertWritableAndDataContractObjects<T>(parentObjArray.GetValue(arrayIndex), deserializedArray.GetValue(arrayIndex), isAssert);
 									}
 								}
 							}
@@ -472,7 +481,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 			byte[] byteArray = Encoding.UTF8.GetBytes(normalString);
 
 			// The byte array property is compared by length and then element by element. Elements
-			// are boxed bytes, so each goes through the Equals branch of the recursive call.
+			// are boxed bytes, so each is compared with Equals.
 			FileData data = new FileData("Random File", byteArray);
 			var serializeBytes = ObjectGraphSerializer.Serialize(data);
 			FrameworkUnitTestAssertion.Assert(serializeBytes != null, "Fail: Expected serializeBytes to be NOT null");
