@@ -66,8 +66,8 @@ namespace JaltaTec.UnitTests.Tests.Utilities
         /// </summary>
         public void TestForToInt16ForOutOfRangeValue()
         {
-            // If no exception is thrown, the catch never runs and nothing is asserted, so this
-            // test only fails when an exception comes with a different message.
+            // If no exception is thrown, the assertion after the call fails the test; an exception
+            // with a different message also fails it.
             try
             {
                 short value1;
@@ -75,6 +75,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
                 // Builds "32767" + "1" = "327671", which is past short.MaxValue (32767), so the
                 // call should overflow and not parse.
                 value1 = JsonConversionUtility.ConvertToInt16(value2.ToString() + 1.ToString());
+                FrameworkUnitTestAssertion.Assert(false, "Fail : System.OverflowException . Value should be in range.");
             }
             catch (Exception exception)
             {
@@ -147,6 +148,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
                 // "2147483647" + "1" = "21474836471", which is about ten times int.MaxValue, so it
                 // should overflow an Int32.
                 int value1 = JsonConversionUtility.ConvertToInt32((int.MaxValue).ToString() + 1.ToString());
+                FrameworkUnitTestAssertion.Assert(false, "Fail : System.OverflowException . Value should be in range.");
             }
             catch (Exception exception)
             {
@@ -186,6 +188,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
                 // "9223372036854775807" + "1" gives a 20-digit value past long.MaxValue, so it
                 // should overflow an Int64.
                 long value1 = JsonConversionUtility.ConvertToInt64((long.MaxValue).ToString() + 1.ToString());
+                FrameworkUnitTestAssertion.Assert(false, "Fail : System.OverflowException . Value should be in range");
             }
             catch (Exception exception)
             {
@@ -357,6 +360,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
                 // "65535" + "1" = "655351", past ushort.MaxValue (65535). Unsigned types use "a
                 // UInt16" in the expected message, not "an".
                 value1 = JsonConversionUtility.ConvertToUInt16(value2.ToString() + 1.ToString());
+                FrameworkUnitTestAssertion.Assert(false, "Fail : System.OverflowException . Value should be in range.");
             }
             catch (Exception exception)
             {
@@ -392,6 +396,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
             {
                 // "4294967295" + "1" gives an 11-digit value past uint.MaxValue.
                 uint value = JsonConversionUtility.ConvertToUInt32((uint.MaxValue).ToString() + 1.ToString());
+                FrameworkUnitTestAssertion.Assert(false, "Fail : System.OverflowException . Value should be in range.");
             }
             catch (Exception exception)
             {
@@ -429,6 +434,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
             {
                 // "18446744073709551615" + "1" gives a 21-digit value past ulong.MaxValue.
                 ulong value = JsonConversionUtility.ConvertToUInt64((ulong.MaxValue).ToString() + 1.ToString());
+                FrameworkUnitTestAssertion.Assert(false, "Fail : System.OverflowException . Value should be in range.");
             }
             catch (Exception exception)
             {
