@@ -27,7 +27,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 			catch(Exception)
 			{
 				exceptionOccurred = true;
-				FrameworkUnitTestAssertion.Assert(userContext != null, "Fail: Expected 'userContext'. Received: {0}", userContext);
+				FrameworkUnitTestAssertion.Assert(!exceptionOccurred, "Fail: Expected no exception. Received: {0}", exceptionOccurred);
 			}
 			finally
 			{
@@ -37,7 +37,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 			}
 
 			// This assertion only runs when no exception occurred, so it always passes; an
-			// exception is recorded but never fails the test.
+			// exception fails the test through the assertion in the catch block.
 			if (!exceptionOccurred)
 			{
 				FrameworkUnitTestAssertion.Assert(!exceptionOccurred, "Fail: Expected true. Received: {0}", exceptionOccurred);
