@@ -177,8 +177,11 @@ namespace TorveNor.Tests.ORM
 
                 // A second DynamicORM instance is used so the reader runs on its own connection
                 // and transaction.
+                Exception threadError = null;
                 Thread thread = new Thread(() =>
                 {
+                    try
+                    {
                     DynamicORM orm2 = new DynamicORM();
                     orm2.StartTransaction(IsolationLevel.ReadUncommitted, "second thread");
                     SimpleSelectStatement select = new SimpleSelectStatement("TestTable");
@@ -192,6 +195,11 @@ namespace TorveNor.Tests.ORM
                     count2 = orm2.RunQueryForCount(select);
 
                     orm2.Commit("second thread");
+                    }
+                    catch (Exception e)
+                    {
+                        threadError = e;
+                    }
                 });
 
                 thread.Start();
@@ -201,6 +209,8 @@ namespace TorveNor.Tests.ORM
                 // The counts are checked only after the commit, so a failed assertion still leaves
                 // no transaction open.
                 orm.Commit(null);
+                if (threadError != null)
+                    throw threadError;
 
                 FrameworkUnitTestAssertion.Assert(count2 == 1, "TestTable must have only one row with a = 2");
                 FrameworkUnitTestAssertion.Assert(count1 == 0, "TestTable must not have rows with a = 1");
