@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Specialized;
+using System.Linq;
 using System.Runtime.Remoting.Lifetime;
 using JaltaTec.UnitTests.Tests.Design.Integration;
 using JaltaTec.UnitTests.Web.Extenders;
@@ -37,6 +38,7 @@ namespace JaltaTec.UnitTests.Web
         /// <summary>
         /// Actions detail page should respect showactions=false parameter
         /// </summary>
+        [Test]
         public void IsRespectingShowActionsParameter()
         {
 			WebTestRunner.LoginUserAndRunTest((driver) =>
@@ -55,6 +57,7 @@ namespace JaltaTec.UnitTests.Web
 			}); 
         }
 
+		[Test]
 		public void ExecuteAnAction()
 		{
 			WebTestRunner.LoginUserAndRunTest((driver) =>
@@ -94,7 +97,7 @@ namespace JaltaTec.UnitTests.Web
 
             // The search is scoped to the MenuActions element, so a reportActions element
             // elsewhere on the page is never returned.
-            var actionContaner = menu.FindElement(By.ClassName("reportActions"));
+            var actionContaner = menu.FindElements(By.ClassName("reportActions")).FirstOrDefault();
 
             return actionContaner;
         }
