@@ -94,7 +94,7 @@ namespace JaltaTec.UnitTests.Web.BackgroundForm_Controls
                 });
                 string textDecoration = spans2.GetCssValue("text-decoration");
                 FrameworkUnitTestAssertion.Assert(
-                    textDecoration == "underline",
+                    textDecoration.Contains("underline"),
                     $"Text-Decoration is not applied correctly.Expected:'underline',Getting:{textDecoration}");
 
                 string fontStyle = spans2.GetCssValue("font-style");
