@@ -150,9 +150,8 @@ namespace JaltaTec.UnitTests.Web.Containers
                     var imagePartInSecondCanvas = waitableDriver.GetElementByCssSelector(secondCanvas, "div[data-component-name='ImagePart']");
                     int widthOfImagePartInSecondCanvas = imagePartInSecondCanvas.Size.Width;
 
-                    // This lookup is scoped to firstCanvas while the surrounding values describe
-                    // the second canvas.
-                    var richTextPartInSecondCanvas = waitableDriver.GetElementByCssSelector(firstCanvas, "div[data-component-name='RichTextPart']");
+                    // This lookup is scoped to secondCanvas, like the surrounding values.
+                    var richTextPartInSecondCanvas = waitableDriver.GetElementByCssSelector(secondCanvas, "div[data-component-name='RichTextPart']");
                     int widthOfRichTextPartInSecondCanvas = richTextPartInSecondCanvas.Size.Width;
 
                     int totalWidthOfControlsInsideSecondCanvas = widthOfFirstColumnInSecondCanvas + widthOfSecondColumnInSecondCanvas +
@@ -209,7 +208,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                     // The middle column is treated as the resizable one, taking what the fixed
                     // columns leave: with a 600 px grid and 100 px and 150 px fixed columns it
                     // must be 350 px.
-                    int expectedResizableColumnWidth = totalWidthOfControlsInsideGrid - widthOfFirstColumnOfGridContainer - widthOfThirdColumnOfGridContainer;
+                    int expectedResizableColumnWidth = widthOfGridInsideCanvas - widthOfFirstColumnOfGridContainer - widthOfThirdColumnOfGridContainer;
                     exceptionHolder.Execute(() => FrameworkUnitTestAssertion.Assert(expectedResizableColumnWidth.Equals(widthOfSecondResizableColumnOfGridContainer),
                         $"Fail : Expected resizable width is '{expectedResizableColumnWidth}' and actual is '{widthOfSecondResizableColumnOfGridContainer}'"));
 
@@ -229,7 +228,7 @@ namespace JaltaTec.UnitTests.Web.Containers
 
                     // Same rule for rows: the middle row takes the height the first and third rows
                     // leave over.
-                    int expectedResizableRowHeight = totalHeightOfControlsInsideGrid - heightOfFirstRowOfGridContainer - heightOfThirdRowOfGridContainer;
+                    int expectedResizableRowHeight = heightOfGridInsideCanvas - heightOfFirstRowOfGridContainer - heightOfThirdRowOfGridContainer;
                     exceptionHolder.Execute(() => FrameworkUnitTestAssertion.Assert(expectedResizableRowHeight.Equals(heightOfSecondResizableRowOfGridContainer),
                         $"Fail : Expected resizable height is '{expectedResizableRowHeight}' and actual is '{heightOfSecondResizableRowOfGridContainer}'"));
 
