@@ -307,9 +307,9 @@ namespace JaltaTec.UnitTests.Web.Containers
                         });
                         exceptionHolder.Execute(()=>
                         {
-                            // The width sum is compared with ">" here, unlike the height
+                            // The width sum is compared with "<" here, like the height
                             // comparison above.
-                            FrameworkUnitTestAssertion.Assert(totalWidthOfElementsInsideFirstCanvas > widthOfFirstCanvas, 
+                            FrameworkUnitTestAssertion.Assert(totalWidthOfElementsInsideFirstCanvas < widthOfFirstCanvas, 
                                 string.Format("Fail : There should be no scroll bar to present. Canvas width is '{0}' and total width of elements inside canvas is '{1}'.", 
                                 widthOfFirstCanvas, 
                                 totalWidthOfElementsInsideFirstCanvas));
