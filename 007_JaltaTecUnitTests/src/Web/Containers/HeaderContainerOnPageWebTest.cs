@@ -408,10 +408,9 @@ namespace JaltaTec.UnitTests.Web.Containers
 				IWebElement headerContainerBlockOnPage = waitableDriver.GetElementByCssSelector(headerContainerBlockTestOnPage, false);
 
 				FrameworkUnitTestAssertion.AssertNotNull(headerContainerBlockOnPage, "Unable to find header container on page.");
-				// Both lookups target the same root component, once with a quoted id and once
-				// unquoted, and their widths must be equal.
-				IWebElement rootContainer = waitableDriver.GetElementByCssSelector("[data-component-id='760ab52f-f315-40cd-90fd-160d86884004']", false);
-				var headerContainerWidth = rootContainer.Size.Width;
+				// The header container's width must be equal to the width of the root
+				// component.
+				var headerContainerWidth = headerContainerBlockOnPage.Size.Width;
 
 				IWebElement rootContainerBlock = waitableDriver.GetElementByCssSelector("[data-component-id=760ab52f-f315-40cd-90fd-160d86884004]", false);
 				int rootContainerBlockWidth = rootContainerBlock.Size.Width;
