@@ -22,8 +22,8 @@ namespace JaltaTec.UnitTests.Web.Containers
         static Action<RemoteWebDriver> aop;
 
 
-        [Test]
-        void Init()
+        [OneTimeSetUp]
+        public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
         }
@@ -219,8 +219,8 @@ namespace JaltaTec.UnitTests.Web.Containers
 
                 // Each call pairs a section id with the computed background-position expected for
                 // that section's alignment settings.
-                TestHorizontalAndVerticalAlignedImage(waitableDriver, horizontaSplitSectionIdOfCenterAlignedImage, exceptions, "0% 0%");
-                TestHorizontalAndVerticalAlignedImage(waitableDriver, horizontaSplitSectionIdOfTopLeftImage, exceptions, "50% 50%");
+                TestHorizontalAndVerticalAlignedImage(waitableDriver, horizontaSplitSectionIdOfCenterAlignedImage, exceptions, "50% 50%");
+                TestHorizontalAndVerticalAlignedImage(waitableDriver, horizontaSplitSectionIdOfTopLeftImage, exceptions, "0% 0%");
                 TestHorizontalAndVerticalAlignedImage(waitableDriver, horizontaSplitSectionIdOfBottomRightImage, exceptions, "100% 100%");
                 exceptions.Assert();
             }, userName: "admin@vendor.example", password: "<PASSWORD>");
