@@ -77,7 +77,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 var formIDForHorizontalStackWithChildrenSizeModeScroll = "55aa9012-39bd-4daf-8a3d-9b3a051f09a6";
                 var horizontalStackWithChildrenSizeModeScroll = wait.GetElementByCssSelector(String.Format("div[id='{0}']", formIDForHorizontalStackWithChildrenSizeModeScroll));
                 exList.Execute(() => FrameworkUnitTestAssertion.AssertNotNull(horizontalStackWithChildrenSizeModeScroll, "Fail : 'Horizontal stack with children size mode scroll' not found on the form."));
-                var heightOfHorizontalStackWithChildrenSizeModeScroll = horizontalStackWithChildrenSizeModeScroll.Size.Height;
+                var widthOfHorizontalStackWithChildrenSizeModeScroll = horizontalStackWithChildrenSizeModeScroll.Size.Width;
 
                 
                 // In ChildrenSizeMode "Scroll" controls are expected to be rendered in default size if there is available space in vertical stack.
@@ -86,7 +86,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 var textControlWidth = driver.FindElement(By.Id("461bcf3c-d0d4-4033-a3e1-d1d1a45206c0")).Size.Width;
                 var numericInputWidth = driver.FindElement(By.Id("5ae09513-5d91-40a2-8ecd-5dbf31cdc5ef")).Size.Width;
 
-                bool horizontalStackCorrectlyRenderedWithScroll = heightOfHorizontalStackWithChildrenSizeModeScroll <= (verticalStackWithChildrenSizeModeScrollWidth + textControlWidth + numericInputWidth);
+                bool horizontalStackCorrectlyRenderedWithScroll = widthOfHorizontalStackWithChildrenSizeModeScroll <= (verticalStackWithChildrenSizeModeScrollWidth + textControlWidth + numericInputWidth);
                 exList.Execute(() => FrameworkUnitTestAssertion.Assert(horizontalStackCorrectlyRenderedWithScroll, "Fail : In Horizontal Stack with ChildSizeMode 'Scroll' all the controls should be render to its default size."));
 
                 var verticalStackWithChildrenSizeModeExpandThenScrollWidth = driver.FindElement(By.Id("4a9a8bd1-2744-4c27-95e2-976edffda4d9")).Size.Width;
