@@ -228,6 +228,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(childScrollPanelWidth.Equals(200), $"width is not applied correctly on 'Child Scroll Panel' inside of 'Parent Scroll Panel', expected:'200px', but getting:{childScrollPanelWidth}px"));
                 // Failures in this test are collected with Execute like the others.
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(childScrollPanelHeight.Equals(200), string.Format($"height is not applied correctly on 'Child Scroll Panel' expected:'200px' inside of 'Parent Scroll Panel', but getting:{childScrollPanelHeight}px")));
+                exceptions.Assert();
             });
         }
 
@@ -272,6 +273,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(
                     parentScrollPanelHeight < gridContainerHeight,
                     "Failed : Vertical Scroll Bar is not apply to parent scroll panel when 'Grid' as child container."));
+                exceptions.Assert();
             });
         }
 
@@ -315,6 +317,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(
                     parentScrollPanelHeight <= verticalStackHeight,
                     "Failed : Vertical Scroll Bar is not apply to parent scroll panel when 'Vertical Stack' as child container."));
+                exceptions.Assert();
             });
         }
 
@@ -364,6 +367,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(
                     parentScrollPanelHeight <= horizontalStackHeight,
                     "Failed : Vertical Scroll Bar is not apply to parent scroll panel when 'Horizontal Stack' as child container."));
+                exceptions.Assert();
             });
         }
 
@@ -393,6 +397,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 // The canvas must render at 550x400. The same canvas's size is used for the
                 // scrollbar checks in ScrollBarTestOfScrollPanel.
                 AssertSizeOfChildContainers(waitableDriver, parentScrollPanel, canvas, exceptions,550,400, "Canvas");
+                exceptions.Assert();
             });
         }
 
@@ -442,6 +447,7 @@ namespace JaltaTec.UnitTests.Web.Containers
                 exceptions.Execute(() => FrameworkUnitTestAssertion.Assert(
                     parentScrollPanelHeight <= tabContainerHeight,
                     "Failed : Vertical Scroll Bar is not apply to parent scroll panel when 'Tab Container' as child container."));
+                exceptions.Assert();
             });
         }
 
