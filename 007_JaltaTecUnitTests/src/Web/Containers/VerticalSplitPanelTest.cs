@@ -22,8 +22,8 @@ namespace JaltaTec.UnitTests.Web.Containers
         /// <summary>
         /// Checks that Selenium is configured before the web tests run.
         /// </summary>
-        [Test]
-        private void Init()
+        [OneTimeSetUp]
+        public void Init()
         {
             WebTestsHelper.CheckIfSelenimumIsConfigured();
         }
