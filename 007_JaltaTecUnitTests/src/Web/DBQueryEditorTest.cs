@@ -88,9 +88,8 @@ namespace JaltaTec.UnitTests.Web
 				string queryDataComponentId = "[data-component-id='c402c1d7-4fe1-46b8-9c52-f5940c7b3b9b']";
 
 				GridView gridView = new GridView(new ReportViewer(homePage, queryDataComponentId), "gridView");
-				// The result of IsRowPresent is not asserted here, so this line only proves the
-				// lookup ran without throwing.
-				gridView.IsRowPresent(queryName);
+				// The result of IsRowPresent is asserted here, so the saved query must be listed.
+				Assert.IsTrue(gridView.IsRowPresent(queryName));
 			});
 		}
 
