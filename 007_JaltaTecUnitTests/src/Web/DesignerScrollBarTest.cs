@@ -172,10 +172,10 @@ namespace JaltaTec.UnitTests.Web{
                                                                                                            var windowHeight = jsExe.ExecuteScript($@"return $(window).height()");
                                                                                                            var documentWidth = jsExe.ExecuteScript($@"return $(document).width()");
                                                                                                            var documentHeight = jsExe.ExecuteScript($@"return $(document).height()");
-                                                                                                           // Both width values run the same script, so they are
-                                                                                                           // normally equal, and the strict less-than between
-                                                                                                           // them is normally false.
-                                                                                                           var documentWidth2 = jsExe.ExecuteScript($@"return $(document).width()");
+                                                                                                           // The inner window width includes a vertical scroll
+                                                                                                           // bar, so it is larger than the document width only
+                                                                                                           // while a scroll bar is shown.
+                                                                                                           var documentWidth2 = jsExe.ExecuteScript($@"return window.innerWidth");
                                                                                                            
 
                                                                                                            // Both conditions must hold, so a taller document
