@@ -160,8 +160,8 @@ namespace JaltaTec.UnitTests.Web
             if (beforeAction != null)
                 beforeAction();
 
-            // If the container never goes stale the result checks are skipped, but afterAction
-            // still runs.
+            // If the container never goes stale the result checks are skipped and the test fails
+            // once afterAction has run.
             var isStale = webDriverWait
                 .UntilWithoutTimeout((s) => staleElem.IsStale());
 
@@ -183,6 +183,8 @@ namespace JaltaTec.UnitTests.Web
             // Runs only after the result checks, so any reset sees the filtered list first.
             if (afterAction != null)
                 afterAction();
+
+            FrameworkUnitTestAssertion.Assert(isStale, "Item list container was not re-rendered by the filter");
         }
     }
 }
