@@ -96,8 +96,7 @@ namespace JaltaTec.UnitTests.Web
 
 		/// <summary>
 		/// Takes the filter container before the action runs and waits for it to go stale, meaning
-		/// the list was re-rendered. If it never goes stale, the item checks are skipped and no
-		/// failure is raised.
+		/// the list was re-rendered. If it never goes stale, the test fails.
 		/// </summary>
 		private void VerifyFilterAfter(WebDriverWait webDriverWait, Action beforeAction, Action afterAction = null)
 		{
@@ -105,6 +104,7 @@ namespace JaltaTec.UnitTests.Web
 			FrameworkUnitTestAssertion.AssertNotNull(staleElem, "designerElement not found");
 			if (beforeAction != null) beforeAction();
 			bool success = webDriverWait.UntilWithoutTimeout(s => staleElem.IsStale());
+			FrameworkUnitTestAssertion.Assert(success, "Designer list was not re-rendered after the filter action");
 			if (success)
 			{
 				IWebElement transitionResult = webDriverWait.GetElementByCssSelector($".designerItem[entityid='{ELEMENT_REGISTRATION_TAGS_FLOW_ID}']");
