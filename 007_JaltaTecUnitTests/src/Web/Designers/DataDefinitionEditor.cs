@@ -51,7 +51,7 @@ namespace JaltaTec.UnitTests.Web.Designers
         }
         public void CheckDefaultInputSpecifyDisabled()
         {
-            IList<IWebElement> destinationCaclsList = WaitableDriver.GetElementByCssSelector(".dp-datadefinitions .dd-row", true).FindElements(By.Name("td")).ToList();
+            IList<IWebElement> destinationCaclsList = WaitableDriver.GetElementByCssSelector(".dp-datadefinitions .dd-row", true).FindElements(By.TagName("td")).ToList();
             FrameworkUnitTestAssertion.Assert(destinationCaclsList.Count < 5, "Wrong cells count");
         }
         public void PickSampleSet(string sampleSetName, int elementsCountAssert)
