@@ -54,9 +54,11 @@ namespace JaltaTec.UnitTests.Web.Designers.Flow
 
         internal FlowDesignerPage SelectCanvasElementByPoint(Point stepPoint)
         {
-            // This uses flowId, which only the constructor taking a flow id sets; with the
-            // name-based constructor the selector matches an empty data-flowid.
-            var canvas = WaitableDriver.GetElementByCssSelector($"[data-flowid='{flowId}'] canvas");
+            // This uses flowId when the constructor taking a flow id set it; with the
+            // name-based constructor the canvas is looked up inside the root element.
+            var canvas = flowId != null
+                ? WaitableDriver.GetElementByCssSelector($"[data-flowid='{flowId}'] canvas")
+                : WaitableDriver.GetElementByCssSelector(rootElement, "canvas");
             var action = new Actions(_driver);
             // The offset is measured from the canvas's top-left corner, so a point of (100, 50)
             // clicks 100 pixels right and 50 down from that corner.
@@ -127,7 +129,7 @@ namespace JaltaTec.UnitTests.Web.Designers.Flow
                 var selectParameter = (IWebElement)js.ExecuteScript($"return $(\"div[data-path*='{parameterName}']\")[0]");
                 if (selectParameter == null) return false;
                 var signalLabel = WaitableDriver.GetElementByCssSelector(selectParameter, ".dp-combobox__input", true);
-                return true;
+                return signalLabel.GetAttribute("value") == text;
             });
             return this;
         }
