@@ -67,6 +67,7 @@ namespace JaltaTec.UnitTests.Web.Designers.Form
 				}
 				catch (WebDriverTimeoutException)
 				{
+					throw;
 				}
 
 			});
