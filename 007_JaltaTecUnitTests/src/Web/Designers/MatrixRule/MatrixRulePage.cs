@@ -239,7 +239,7 @@ namespace JaltaTec.UnitTests.Web.Designers.MatrixRule
             // unless Until times out.
             WaitableDriver.Until(d => 
             {
-                webElements = d.FindElements(By.ClassName("mrd-intersection")).ToList();
+                webElements = rootElement.FindElements(By.ClassName("mrd-intersection")).ToList();
                 if (webElements == null || webElements.Count == 0) return false;
                 return true;
             });
