@@ -206,7 +206,7 @@ namespace JaltaTec.UnitTests.Web.Designers.Report
 		}
 
 		[Test]
-		private void TestGridView()
+		public void TestGridView()
 		{
 			if (portalLoaded)
 			{
