@@ -64,8 +64,8 @@ namespace JaltaTec.UnitTests.Web.Editors
                     linkArrayEditor = editForm.PropertyGrid.GetEditorByDataLabel<LinkArrayEditor>( editorLabel );
                     string editedDate = WebTestsHelper.ConvertDateTimeToDifferentFormat( dateToEdit, "g", new CultureInfo( "en-US" ) );
                     // Editing replaces the row in place, so the edited date stays at the top and
-                    // the earlier 2018 value remains second.
-                    linkArrayEditor.AssertItems( new[] { editedDate, secondDate }, $"Fail: Not getting expected dateTime value on dateTimeLinkArrayEditor after editing a dateTime value." );
+                    // the 1995 value remains second.
+                    linkArrayEditor.AssertItems( new[] { editedDate, firstDate }, $"Fail: Not getting expected dateTime value on dateTimeLinkArrayEditor after editing a dateTime value." );
 
                     // Removed added value via remove button
                     linkArrayEditor.ClickOnRemoveLink( "1" );
