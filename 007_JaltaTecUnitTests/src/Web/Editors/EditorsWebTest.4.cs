@@ -176,10 +176,10 @@ namespace JaltaTec.UnitTests.Web.Editors
                     complexTypeLinkArrayEditor.ClickOnEditLink("0");
                     // The nested edit dialog opens only after the portal spinner clears; looking
                     // for it sooner can fail to find it.
-                    propertyGridDialog.WaitForPortalSpinner(TimeSpan.FromSeconds(10));
+                    editedPropertyGridDialog.WaitForPortalSpinner(TimeSpan.FromSeconds(10));
                     // The nested dialog is opened from the outer dialog, not from the home page,
                     // because it sits on top of the form that is already open.
-                    PropertyGridDialog pgDialog = new PropertyGridDialog(propertyGridDialog, "Edit ComplexTypeLinkArrayEditor", true, true);
+                    PropertyGridDialog pgDialog = new PropertyGridDialog(editedPropertyGridDialog, "Edit ComplexTypeLinkArrayEditor", true, true);
                     pgDialog.IsColumnPropertyEditorDialog = true;
                     DigitsEditor ageDigitsEditor = pgDialog.PropertyGrid.GetEditorByDataLabel<DigitsEditor>("Age");
                     StringEditor nameDigitsEditor = pgDialog.PropertyGrid.GetEditorByDataLabel<StringEditor>("Name");
