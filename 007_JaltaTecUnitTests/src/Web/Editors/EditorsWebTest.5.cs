@@ -171,6 +171,7 @@ namespace JaltaTec.UnitTests.Web.Editors
                     // a library one.
                     editCreatedPropertyGrid = this.SaveAndEditCreatedEntity(driver, editCreatedPropertyGrid, homePage, dataLabel);
                     imagePickerEditor = editCreatedPropertyGrid.PropertyGrid.GetEditorByDataLabel<ImagePickerEditor>(dataLabel);
+                    imagePickerEditor.AssertSelectedImageTitle(url, $"Fail: Given URL is not displayed on image Picker editor when editing created entity.");
                 }
                 finally
                 {
