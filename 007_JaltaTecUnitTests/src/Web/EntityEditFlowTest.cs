@@ -69,8 +69,8 @@ namespace JaltaTec.UnitTests.Web{
                                                           if(jsExe != null) {
                                                               var sldExecScript = jsExe.ExecuteScript("return Welnotec.SLInitialized");
                                                               // If the page reports no SLInitialized value, the
-                                                              // cast fails instead of the wait polling again.
-                                                              if((bool)sldExecScript) {
+                                                              // wait polls again.
+                                                              if(sldExecScript is bool && (bool)sldExecScript) {
                                                                   return sldExecScript;
                                                               }
                                                               return null;
