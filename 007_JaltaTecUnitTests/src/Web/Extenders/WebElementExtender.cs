@@ -84,9 +84,9 @@ namespace JaltaTec.UnitTests.Web.Extenders
 
         public static bool HasClass(this IWebElement el, string className)
         {
-            // Splits on single spaces, so an element without a class attribute would hit Split on
-            // null.
-            return el.GetAttribute("class").Split(' ').Contains(className);
+            // Splits on single spaces; an element without a class attribute is treated as having
+            // no classes.
+            return (el.GetAttribute("class") ?? string.Empty).Split(' ').Contains(className);
         }
 
         public static bool HasSource(this IWebElement el, string src, bool relative=true)
