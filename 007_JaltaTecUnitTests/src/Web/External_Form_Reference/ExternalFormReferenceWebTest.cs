@@ -32,6 +32,8 @@ namespace JaltaTec.UnitTests.Web.External_Form_Reference
 	[TestFixture]
 	public class ExternalFormReferenceWebTest
 	{
+		private string mainWindowHandle;
+
 		[TestFixtureSetUp]
 		public void Init()
 		{
@@ -275,7 +277,7 @@ namespace JaltaTec.UnitTests.Web.External_Form_Reference
 
 		private void SwitchFocusToNewWindow(RemoteWebDriver driver)
 		{
-			var starterWindowHandle = driver.CurrentWindowHandle;
+			var starterWindowHandle = mainWindowHandle = driver.CurrentWindowHandle;
 			var nextWindowHandle = (string)null;
 			var waitableDriver = new WebDriverWait(driver, new TimeSpan(0, 0, 5));
 
@@ -317,6 +319,7 @@ namespace JaltaTec.UnitTests.Web.External_Form_Reference
 			// the built-in form again.
 			WebElementHelper.ExecuteClickEvent(lbExternalFormDone, driver);
 			Thread.Sleep(4000);
+			driver.SwitchTo().Window(mainWindowHandle);
 		}
 
 		private void CheckFormDislay(WebDriverWait waitableDriver)
