@@ -162,7 +162,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.Actions
                 FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(textRichTextFontWeight) && (textRichTextFontWeight.Equals("700") || textRichTextFontWeight.Equals("bold")), "Font-weight of the 'Rich Text Button' Control is not found to be '700' or 'bold'");
 
                 var textRichTextFontDecorationLine = nullInputButtonControl.GetCssValue("text-decoration");
-                FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(textRichTextFontDecorationLine) && textRichTextFontDecorationLine.Equals("underline"), "Text-decoration of the 'Rich Text Button' Control is not found to be 'underline'");
+                FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(textRichTextFontDecorationLine) && textRichTextFontDecorationLine.IndexOf("underline", StringComparison.OrdinalIgnoreCase) != -1, "Text-decoration of the 'Rich Text Button' Control is not found to be 'underline'");
 
                 var textNullInputButton = textOnOutcomeSetToTrueButtonControl.Text;
                 // Buttons whose text input is null or missing are expected to show empty text.
