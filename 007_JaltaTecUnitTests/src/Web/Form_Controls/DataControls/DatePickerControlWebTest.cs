@@ -113,19 +113,19 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
                 todayDateButtonWithStyle.Click();
                 var dataPickerInputWithStyle = AssertDatePickerInput(formControlCommandHandler, sectionIdOfDatePickerControlWithStyle);
                 string color = dataPickerInputWithStyle.GetCssValue("color");
-                FrameworkUnitTestAssertion.AssertNotNull(color == "rgba(255, 0, 0, 1)", "User defined color is not applying to 'Date Picker' control.");
+                FrameworkUnitTestAssertion.Assert(color == "rgba(255, 0, 0, 1)", "User defined color is not applying to 'Date Picker' control.");
 
                 string fontFamily = dataPickerInputWithStyle.GetCssValue("font-family");
-                FrameworkUnitTestAssertion.AssertNotNull(fontFamily == "Verdana", "User defined fontFamily is not applying to 'Date Picker' control.");
+                FrameworkUnitTestAssertion.Assert(fontFamily == "Verdana", "User defined fontFamily is not applying to 'Date Picker' control.");
 
                 string fontSize = dataPickerInputWithStyle.GetCssValue("font-size");
-                FrameworkUnitTestAssertion.AssertNotNull(fontSize == "12px", "User defined fontSize is not applying to 'Date Picker' control.");
+                FrameworkUnitTestAssertion.Assert(fontSize == "12px", "User defined fontSize is not applying to 'Date Picker' control.");
 
                 string fontStyle = dataPickerInputWithStyle.GetCssValue("font-style");
-                FrameworkUnitTestAssertion.AssertNotNull(fontStyle == "italic", "User defined fontStyle is not applying to 'Date Picker' control.");
+                FrameworkUnitTestAssertion.Assert(fontStyle == "italic", "User defined fontStyle is not applying to 'Date Picker' control.");
 
                 string fontWeight = dataPickerInputWithStyle.GetCssValue("font-weight");
-                FrameworkUnitTestAssertion.AssertNotNull(fontWeight == "bold", "User defined fontWeight is not applying to 'Date Picker' control.");
+                FrameworkUnitTestAssertion.Assert(fontWeight == "bold" || fontWeight == "700", "User defined fontWeight is not applying to 'Date Picker' control.");
 
                 // Test with visibility and enable disable property
                 string sectionIdOfEnableDisableDatePickerControl = "ad6dbbdd-498d-4e71-8c59-8e51ce16601e";
