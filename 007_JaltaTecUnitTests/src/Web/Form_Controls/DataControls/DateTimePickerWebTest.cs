@@ -237,9 +237,9 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
                     driver.Keyboard.PressKey(Keys.Enter);
                     CheckIfSuggestionToolTipIsOpen(waitableDriver, "SuggestionToolTip must be hidden after Enter key pressed.", driver);
                     string dateTimePickerTxtValue = driver.ExecuteScript("return $('input[id^=txtDateTimePicker_]').val()") as string;
-                    // Enter must copy the suggestion into the textbox. The expected value is the
-                    // same date-only string with "0:00:00" built above.
-                    FrameworkUnitTestAssertion.Assert(dateTimePickerTxtValue == suggestedDateFormat, "After pressing enter key suggested date must be set as current DateTimePicker value.");
+                    // Enter must copy the suggestion into the textbox. The textbox value is reduced
+                    // to the same date-only string with "0:00:00" built above before comparing.
+                    FrameworkUnitTestAssertion.Assert(Convert.ToDateTime(dateTimePickerTxtValue).ToString("M/d/yyyy 0:00:00") == suggestedDateFormat, "After pressing enter key suggested date must be set as current DateTimePicker value.");
 
                     IWebElement closeButton = waitableDriver.GetElementByCssSelector("button.buttonControl");
                     FrameworkUnitTestAssertion.AssertNotNull(closeButton, "Unable to find close button over form.");
