@@ -18,6 +18,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
             WebTestsHelper.CheckIfSelenimumIsConfigured();
         }
 
+        [Test]
         public void Testlabel()
         {
             WebTestRunner.LoginUserAndRunTest(driver =>
@@ -97,10 +98,9 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
                 FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(fontStyle) && fontStyle.Equals("italic"), "Label is not found to be Italic");
 
                 string fontdecoration = labelspan.GetCssValue("text-decoration");
-                // This compares the whole text-decoration value, so a browser that returns a
-                // shorthand such as colour and line style with the underline would fail this
-                // check.
-                FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(fontdecoration) && fontdecoration.Equals("underline"), "Label is not found to be underlined");
+                // The underline is matched by substring, so a browser that returns a shorthand
+                // such as colour and line style with the underline still passes this check.
+                FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(fontdecoration) && fontdecoration.IndexOf("underline", StringComparison.OrdinalIgnoreCase) != -1, "Label is not found to be underlined");
 
             //Visibility Rule Test
             var useriptextbox = waitableDriver.UntilWithoutTimeout(d => form.FindElement(By.Id("92e3533a-61b7-4a2d-bf3f-72653d997f32")));
@@ -137,6 +137,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
             }, null, true, null, "admin@company.example", "admin");
         }
 
+        [Test]
         public void TestAlignmentOfLabel()
         {
             WebTestRunner.LoginUserAndRunTest(driver =>
