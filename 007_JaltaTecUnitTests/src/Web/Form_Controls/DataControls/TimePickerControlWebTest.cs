@@ -131,7 +131,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
 
                 //assert formatted timePicker        
 
-                var formattedTimePicker = AssertTimePicker(waitableDriver, sectionIdOfSecondTimePickerControl,
+                var formattedTimePicker = AssertTimePicker(waitableDriver, sectionIdOfFormattedTimePickerControl,
                     "input[type='text']");
 
                 //Assert fontFamily
