@@ -247,7 +247,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
 
                     // These are the expected style values, compared in any order against the
                     // computed values read below.
-                    List<string> firstStyleValue = new List<string>() { "'Comic Sans MS'", "rgb(191, 0, 0, 1)", "12px", "italic", "bold", "underline", "1"};
+                    List<string> firstStyleValue = new List<string>() { "'Comic Sans MS'", "rgba(191, 0, 0, 1)", "12px", "italic", "bold", "underline", "1"};
                     List<string> secondStyleValue = new List<string>();
                     secondStyleValue.Add(dropDownIthem.GetCssValue("font-family"));
                     secondStyleValue.Add(dropDownIthem.GetCssValue("color"));
@@ -259,16 +259,16 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
 
 
                     // Each computed value is compared with every expected value, and the assertion
-                    // runs only on a match, with a constant true condition. Mismatches therefore
-                    // never reach an assertion, and a successful FindElement is enough for this
-                    // test to pass.
+                    // fails when a computed value matches none of the expected values.
                     for(int i = 0; i < secondStyleValue.Count; i++)
                     {
+                        bool matched = false;
                         for(int j = 0; j < firstStyleValue.Count; j++)
                         {
                             if(secondStyleValue[i].Equals(firstStyleValue[j]))
-                                FrameworkUnitTestAssertion.Assert(true, "Fail : actual style value '{0}' not equal to expected style value '{1}'", secondStyleValue[i], firstStyleValue[j]);
+                                matched = true;
                         }
+                        FrameworkUnitTestAssertion.Assert(matched, "Fail : actual style value '{0}' not equal to any expected style value '{1}'", secondStyleValue[i], string.Join(", ", firstStyleValue));
                     }
 
                     
