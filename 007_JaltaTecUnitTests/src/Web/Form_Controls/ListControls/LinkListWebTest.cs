@@ -220,7 +220,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
                     if (js != null)
                     {
                         var res = (string)js.ExecuteScript("return $('section#28237d61-219c-4bd8-8ca5-54977704e188 input:visible').val()");
-                        return res;
+                        return string.IsNullOrEmpty(res) ? null : res;
                     }
                     return (string)null;
                 });
@@ -283,7 +283,15 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
 
             // The form container can appear before the list renders, so at least one visible
             // SilverLinkList_ div is required before any test proceeds.
-            var linkListElements = driver.ExecuteScript("return $('#915f11d4-a140-429c-8933-9752a36972c5 div[id^=SilverLinkList_]:visible').length");
+            var linkListElements = waitableDriver.UntilWithoutTimeout((d) =>
+            {
+                var res = driver.ExecuteScript("return $('#915f11d4-a140-429c-8933-9752a36972c5 div[id^=SilverLinkList_]:visible').length");
+                if (Convert.ToInt32(res) > 0)
+                {
+                    return res;
+                }
+                return (object)null;
+            });
             FrameworkUnitTestAssertion.Assert((Convert.ToInt32(linkListElements) > 0),
                 "Link List is not loaded yet on form after click on Run Flow action.");
         }
