@@ -84,6 +84,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
             });
         }
 
+        [Test]
         public void RadioButtonListTest()
         {
             WebTestRunner.LoginUserAndRunTest((driver) =>
