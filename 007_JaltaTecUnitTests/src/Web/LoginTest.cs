@@ -309,6 +309,7 @@ namespace JaltaTec.UnitTests.Web
             // Both flags are set on the account before the browser logs in with it.
             account.MustChangePasswordOnNextLogin = true;
             account.CanUsePortal = true;
+            new ORM<Account>().Store(account);
 
             WebTestRunner.RunTest(delegate (RemoteWebDriver driver)
             {
