@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web
         /// </summary>
         public override void Run(IWebElement element) {
             // Throws NoSuchElementException when no link matches; only the first match is clicked.
-            var box = element.FindElement(By.CssSelector("a[data-folder-name='Unit Test']"));
+            var box = element.FindElement(By.CssSelector("a[data-folder-name='" + FolderName + "']"));
             box.Click();
         }
     }
