@@ -178,15 +178,14 @@ public abstract class BaseActionLayer : BaseSubPage
     private IWebElement FindSubAction(string actionName)
     {
         action = GetAllSubActions().FirstOrDefault(i => i.Text == actionName);
-        // Sub-actions throw when not found, unlike FindAction, so HasSubActionPresent never
-        // returns false.
+        // Sub-actions throw when not found, unlike FindAction.
         if (action == null) throw new Exception("Sub Action with name '" + actionName + "' not found on context menu.");
         return action;
     }
 
     public bool HasSubActionPresent(string actionName)
     {
-        return FindSubAction(actionName) != null;
+        return GetAllSubActions().Any(i => i.Text == actionName);
     }
 
     public void ClickOnSubAction(string actionName)
@@ -230,7 +229,7 @@ public abstract class BaseActionLayer : BaseSubPage
 
     public bool HasSubCategoryActionPresent(string actionName)
     {
-        return FindSubCategoryAction(actionName) != null;
+        return GetAllSubCategoryActions().Any(i => i.Text == actionName);
     }
 
     public void ClickOnSubCategoryAction(string actionName)
