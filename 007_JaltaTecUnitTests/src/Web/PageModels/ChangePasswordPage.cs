@@ -83,10 +83,13 @@ namespace JaltaTec.UnitTests.Web.PageModels
         public bool IsLoaded(int timeout = 10)
         {
             bool result = false;
-            // The heading text is read once, before the wait, so the wait keeps comparing that
-            // same value and does not pick up later changes to the page.
-            string title = loginContainer.FindElementSafe(By.ClassName("login_h2")).Text;
-            WaitUntil(() => result = title == "Change Password", TimeSpan.FromSeconds(timeout));
+            // The heading text is read on every poll of the wait, so later changes to the page
+            // are picked up.
+            WaitUntil(() =>
+            {
+                string title = loginContainer.FindElementSafe(By.ClassName("login_h2")).Text;
+                return result = title == "Change Password";
+            }, TimeSpan.FromSeconds(timeout));
             return result;
         }
 
