@@ -95,8 +95,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         }
 
         /// <summary>
-        /// The XPath starts with //, so it searches the whole document rather than only inside
-        /// holder; with several assignee lists on the page, a match may come from another list.
+        /// The XPath starts with .//, so it searches only inside holder rather than the whole
+        /// document; other assignee lists on the page are not matched.
         /// </summary>
         public bool HasAccount(string name) => holder.HasChild(GetAccountLocator(name));
 
@@ -204,12 +204,12 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             // The name is pasted between single quotes, so a name containing an apostrophe yields
             // an invalid XPath. contains(.) matches on substrings, so "Ann" also finds "Anne".
-            return By.XPath("//*[contains(@class,'dp-assignee-list')]//*[contains(@class,'assignee-item--group') and contains(., '" + groupText + "')]");
+            return By.XPath(".//*[contains(@class,'dp-assignee-list')]//*[contains(@class,'assignee-item--group') and contains(., '" + groupText + "')]");
         }
 
         private By GetAccountLocator(string accountText)
         {
-            return By.XPath("//*[contains(@class,'dp-assignee-list')]//*[contains(@class,'assignee-item--account') and contains(., '" + accountText + "')]");
+            return By.XPath(".//*[contains(@class,'dp-assignee-list')]//*[contains(@class,'assignee-item--account') and contains(., '" + accountText + "')]");
         }
 	}
 }
