@@ -125,8 +125,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             try
             {
-                GetItem(text);
-                return true;
+                return GetItem(text) != null;
             }
             catch (NoSuchElementException)
             {
