@@ -33,7 +33,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.File_Handling
 
         public bool IsZipLinkShown()
         {
-            return ZipLink.Displayed;
+            return ZipLink != null && ZipLink.Displayed;
         }
 
         /// <summary>
