@@ -9,6 +9,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 
         IWebElement _container;
 	    ComboBoxPageElement _dropdown;
+	    IWebElement _dropdownContainer;
 		IWebElement _fitToFrameElem;
 	    IWebElement _verticalStretchElem;
 	    IWebElement _horizontalStretchElem;
@@ -40,10 +41,12 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 		{
 			get
 			{
-				// The combo box is created once and is not rebuilt when the container goes stale.
-				if (_dropdown == null)
+				// The combo box is rebuilt whenever the container it was created for is replaced.
+				var container = Container;
+				if (_dropdown == null || !ReferenceEquals(_dropdownContainer, container))
 				{
-					_dropdown = new ComboBoxPageElement(imageGallery, Container);
+					_dropdownContainer = container;
+					_dropdown = new ComboBoxPageElement(imageGallery, container);
 				}
 				return _dropdown;
 			}
