@@ -69,9 +69,13 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Layouts
             bool result = false;
             // Inline style read; the image counts as stretched only when the size is exactly "100%
             // 100%".
-            string size = _driver.ExecuteScript("return arguments[0].style.backgroundSize", ControlLayoutElement).ToString();            
+            string size = null;
             // Returns false instead of throwing when the size never matches.
-            WaitUntil(() => result = size == "100% 100%", TimeSpan.FromSeconds(5));
+            WaitUntil(() =>
+            {
+                size = _driver.ExecuteScript("return arguments[0].style.backgroundSize", ControlLayoutElement).ToString();
+                return result = size == "100% 100%";
+            }, TimeSpan.FromSeconds(5));
             return result;            
         }
 
