@@ -101,10 +101,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Layouts
                 cellElement = WaitableDriver.GetElementByJavaScript($"return document.elementFromPoint({coordinates.X},{coordinates.Y})", null);
                 WaitUntil(() =>
                 {
-                    // An XPath that starts with "//" searches the whole document, not just
-                    // cellElement's subtree, so any matching control on the page satisfies this.
+                    // The XPath is relative to cellElement, so only cellElement itself or its
+                    // subtree can satisfy this.
                     dragElement = cellElement
-                    .FindElementSafe(By.XPath($"//*[contains(@class,'SilverFormComponentBase')]|//*[contains(@class,'Silverpart')]"));
+                    .FindElementSafe(By.XPath($"descendant-or-self::*[contains(@class,'SilverFormComponentBase')]|descendant-or-self::*[contains(@class,'Silverpart')]"));
                     return dragElement != null;
                 });
             });
@@ -173,9 +173,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Layouts
         public void AssertGridRows(List<GridCellLayout> cellLayout, int columnSize)
         {
             var expectedRows = GetComputedGridCells(cellLayout, columnSize);
-            // Heights are read from the cells of the first row, so the count compared below is the
-            // number of cells in that row.
-            var actualRows = GetAllRows().First().FindElementsSafe(By.ClassName("dp-grid__cell")).Select(i => i.Size.Height).ToList();
+            // Heights are read from each row, so the count compared below is the number of rows.
+            var actualRows = GetAllRows().Select(i => i.Size.Height).ToList();
 
             if (expectedRows.Count() == actualRows.Count())
             {
