@@ -65,9 +65,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Layouts
            
             // Container 600 wide holding cells of 200 and 250 leaves 150.
             int actualRemainingSpaces = ContainerSize.Width - GetTotalCellWidth();
-            // A value of zero or less, meaning the cells fill or overflow the container, is never
-            // reported as a failure.
-            if (actualRemainingSpaces != expectedRemainingSpaces && actualRemainingSpaces>0)
+            // Cells that overflow the container leave no remaining space, so a negative value
+            // counts as zero.
+            if (Math.Max(actualRemainingSpaces, 0) != expectedRemainingSpaces)
                 throw new Exception(String.Format("{0}, Expected Remaining Spaces '{1}', and Getting '{2}' ", failMessage, expectedRemainingSpaces, actualRemainingSpaces));
         }
         public void AssertCellsWidth(int[] expectedCellsWidth, String failMessage)
