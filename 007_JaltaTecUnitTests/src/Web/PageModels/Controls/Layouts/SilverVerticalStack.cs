@@ -90,13 +90,13 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Layouts
         }
 
         /// <summary>
-        /// A negative remaining space, where cells overflow the container, never fails. For
-        /// example, a 500 px container with 520 px of cells gives -20 and passes.
+        /// A negative remaining space, where cells overflow the container, counts as zero. For
+        /// example, a 500 px container with 520 px of cells gives -20 and passes an expected 0.
         /// </summary>
         public void AssertRemainingSpaces(int expectedRemainingSpaces, string failMessage)
         {
             int remainingSpaces = ContainerSize.Height - GetTotalCellHeight();
-            if (remainingSpaces != expectedRemainingSpaces && remainingSpaces > 0)
+            if (Math.Max(remainingSpaces, 0) != expectedRemainingSpaces)
                 throw new Exception($"{failMessage}, Expected Remaining Spaces '{expectedRemainingSpaces}', and Getting '{remainingSpaces}' ");
         }
 
