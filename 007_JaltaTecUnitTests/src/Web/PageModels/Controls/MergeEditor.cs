@@ -54,8 +54,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         }
 
         /// <summary>
-        /// The predicate builds a new MergeTree on each poll, so the wait ends after the first
-        /// check. The tree may wrap a null element when the id is not found.
+        /// Waits up to 2 seconds for the tree element. Null is returned if it never appears, and in
+        /// that case the next access searches again.
         /// </summary>
         public MergeTree MergeTree
         {
@@ -65,7 +65,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
                 {
                     WaitUntil(() =>
                     {
-                        mergeTree = new MergeTree(_driver, ControlLayoutElement.FindElementSafe(By.Id("MergeTree")));
+                        IWebElement treeElement = ControlLayoutElement.FindElementSafe(By.Id("MergeTree"));
+                        if (treeElement != null)
+                            mergeTree = new MergeTree(_driver, treeElement);
                         return mergeTree != null;
                     }, TimeSpan.FromSeconds(2));
                 }
