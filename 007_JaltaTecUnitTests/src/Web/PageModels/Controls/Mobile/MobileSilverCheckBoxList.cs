@@ -56,7 +56,12 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Mobile
             // ui-flipswitch-active class.
             IWebElement[] selectedTogglers = GetAllTogglers().Where(i => i.FindElementSafe(By.ClassName("ui-flipswitch-active")) != null).ToArray();
             string[] actualSelectedLabels = selectedTogglers.Select(i => i.FindElementSafe(By.TagName("label")).Text).ToArray();
-            WaitUntil(() => result = actualSelectedLabels.SequenceEqual(selectedLabels), TimeSpan.FromSeconds(timeOut));
+            WaitUntil(() =>
+            {
+                selectedTogglers = GetAllTogglers().Where(i => i.FindElementSafe(By.ClassName("ui-flipswitch-active")) != null).ToArray();
+                actualSelectedLabels = selectedTogglers.Select(i => i.FindElementSafe(By.TagName("label")).Text).ToArray();
+                return result = actualSelectedLabels.SequenceEqual(selectedLabels);
+            }, TimeSpan.FromSeconds(timeOut));
             if (!result)
                 throw new FrameworkAssertion($"{failMessage}, Expected : {string.Join(", ", selectedLabels)}, Actual : {string.Join(", ", actualSelectedLabels)}");
         }
