@@ -81,7 +81,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Mobile
         {
             bool result = false;
             int totalItems = GetAllItems().Count();
-            WaitUntil(() => result = totalItems.Equals(expectedCount), TimeSpan.FromSeconds(timeout));
+            WaitUntil(() => result = (totalItems = GetAllItems().Count()).Equals(expectedCount), TimeSpan.FromSeconds(timeout));
             if (!result)
                 throw new FrameworkAssertion($"{failMessage}, Expected : {expectedCount}, Actual : {totalItems}");
         }
