@@ -53,7 +53,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Mobile
             var actualValue = Value.ToString("yyyy-MM-dd");
             var expectedValue = value.ToString("yyyy-MM-dd");
 
-            WaitUntil(() => actualValue == expectedValue, wait);
+            WaitUntil(() => (actualValue = Value.ToString("yyyy-MM-dd")) == expectedValue, wait);
 
             if (actualValue != expectedValue)
                 throw new FrameworkAssertion($"Error: {errorMessage} Expected: {expectedValue} and actual:{actualValue}");
