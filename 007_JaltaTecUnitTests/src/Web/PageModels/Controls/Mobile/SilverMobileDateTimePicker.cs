@@ -55,7 +55,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Mobile
             var actualValue = Value.ToString("yyyy-MM-ddTHH:mm");
             var expectedValue = value.ToString("yyyy-MM-ddTHH:mm");
 
-            WaitUntil(() => actualValue == expectedValue, wait);
+            WaitUntil(() => (actualValue = Value.ToString("yyyy-MM-ddTHH:mm")) == expectedValue, wait);
 
             if (actualValue != expectedValue)
                 throw new FrameworkAssertion($"Error: {errorMessage} Expected: {expectedValue} and actual:{actualValue}");
