@@ -51,7 +51,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Mobile
             var actualValue = Value.ToString(@"hh\:mm");
             var expectedValue = value.ToString(@"hh\:mm");
 
-            WaitUntil(() => actualValue == expectedValue, wait);
+            WaitUntil(() => (actualValue = Value.ToString(@"hh\:mm")) == expectedValue, wait);
 
             if (actualValue != expectedValue)
                 throw new FrameworkAssertion($"Error: {errorMessage} Expected: {expectedValue} and actual:{actualValue}");
