@@ -131,7 +131,12 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 								for (int arrayIndex = 0; arrayIndex < parentObjArray.Length; arrayIndex++)
 								{
 									if (parentObjArray.GetValue(arrayIndex) != null && deserializedArray.GetValue(arrayIndex) != null)
-										AssertSerializeAndDeserializeObject(parentObjArray.GetValue(arrayIndex), deserializedArray.GetValue(arrayIndex), isAssert);
+									{
+										if (parentObjArray.GetValue(arrayIndex).GetType().IsValueType)
+											FrameworkUnitTestAssertion.Assert(deserializedArray.GetValue(arrayIndex).Equals(parentObjArray.GetValue(arrayIndex)), "Fail : Members are not get serialized.");
+										else
+											AssertSerializeAndDeserializeObject(parentObjArray.GetValue(arrayIndex), deserializedArray.GetValue(arrayIndex), isAssert);
+									}
 								}
 							}
 						}
@@ -254,7 +259,12 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 								for (int arrayIndex = 0; arrayIndex < parentObjArray.Length; arrayIndex++)
 								{
 									if (parentObjArray.GetValue(arrayIndex) != null && deserializedArray.GetValue(arrayIndex) != null)
-										AssertWritableAndDataContractObjects<T>(parentObjArray.GetValue(arrayIndex), deserializedArray.GetValue(arrayIndex), isAssert);
+									{
+										if (parentObjArray.GetValue(arrayIndex).GetType().IsPrimitive || parentObjArray.GetValue(arrayIndex) is string)
+											FrameworkUnitTestAssertion.Assert(deserializedArray.GetValue(arrayIndex).Equals(parentObjArray.GetValue(arrayIndex)), "Fail : Members are not get serialized.");
+										else
+											AssertWritableAndDataContractObjects<T>(parentObjArray.GetValue(arrayIndex), deserializedArray.GetValue(arrayIndex), isAssert);
+									}
 								}
 							}
 						}
