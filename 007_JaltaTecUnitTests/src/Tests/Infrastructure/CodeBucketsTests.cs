@@ -91,13 +91,18 @@ namespace JaltaTec.UnitTests.Tests.Infrastructure
 
             FileData data = new FileData("TestMe", Encoding.UTF8.GetBytes(code));
 
+            bool threw = false;
             try
             {
                 CodeBucketService.Instance.AddOrUpdateCodeBucket(new SystemUserContext(),"TestBadCodeBuckets", new[] { data });
-                FrameworkUnitTestAssertion.AssertAlways("expected exception");
             }
             catch (Exception)
             {
+                threw = true;
+            }
+            if (!threw)
+            {
+                FrameworkUnitTestAssertion.AssertAlways("expected exception");
             }
 
             CodeBucketHeader header = CodeBucketService.Instance.GetCodeBucket(new SystemUserContext(),"TestBadCodeBuckets");
