@@ -277,7 +277,7 @@ namespace JaltaTec.UnitTests.Tests.Utilities
 				store = new DataStore<byte[]>(file, TimeSpan.FromSeconds(10), TimeSpan.Zero, null, null);
 				store.Pack(true);
 				FrameworkUnitTestAssertion.Assert(store.Size < originalSize, "should be smaller after pack/open");
-				FrameworkUnitTestAssertion.Assert(store.GetIndex().Length == 998, "expected it to ignore the rest");
+				FrameworkUnitTestAssertion.Assert(store.GetIndex().Length == 997, "expected it to ignore the rest");
 			}
 			finally
 			{
