@@ -271,8 +271,11 @@ namespace TorveNor.Tests.ORM
                 long count1 = 0;
                 long count2 = 0;
 
+                Exception threadError = null;
                 Thread thread = new Thread(() =>
                 {
+                    try
+                    {
                     DynamicORM orm2 = new DynamicORM();
                     SimpleSelectStatement select = new SimpleSelectStatement("TestTable");
                     select.WhereSets.Add(new AndWhereSet(new[] { new FieldWhereCondition("a", QueryMatchType.Equals, 1) }));
@@ -284,12 +287,19 @@ namespace TorveNor.Tests.ORM
                     select.WhereSets.Clear();
                     select.WhereSets.Add(new AndWhereSet(new[] { new FieldWhereCondition("a", QueryMatchType.Equals, 2) }));
                     count2 = orm2.RunQueryForCount(select);
+                    }
+                    catch (Exception e)
+                    {
+                        threadError = e;
+                    }
                 });
 
                 thread.Start();
                 thread.Join();
 
                 orm.Commit(null);
+                if (threadError != null)
+                    throw threadError;
 
                 FrameworkUnitTestAssertion.Assert(count2 == 1, "TestTable must have only one row with a = 2");
                 FrameworkUnitTestAssertion.Assert(count1 == 0, "TestTable must not have rows with a = 1");
