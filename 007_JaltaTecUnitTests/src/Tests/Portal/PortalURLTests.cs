@@ -3082,7 +3082,7 @@ namespace JaltaTec.UnitTests.Tests.Portal
             {
                 // InputPWD appears twice and InputUName is absent.
                 callingURL = string.Format("{0}/?TruthTableId=null&Action=api&Outputtype=xml&InputPWD=admin@company.example&InputPWD=admin&sessionId={1}", this.portalBaseURL, this.currentContext.SessionValue);
-                responseText = MakeGetRequestAndGetResponse(callingURL);
+                ExecuteGetWebRequestWithNoResponse(callingURL);
             }
             catch (WebException wex)
             {
