@@ -41,9 +41,9 @@ namespace JaltaTec.UnitTests.Tests.Portal
             currentContext = Helpers.LoginAndGetSessionUserContext();
             // The trailing slash lets later formats append a query or a path directly.
             baseurl = string.Format(@"{0}/", Helpers.GetBaseUrl());
-            // Here the query starts with '&' and no '?', unlike the test requests; the response is
+            // The base URL has no '?', so the query string starts with one here; the response is
             // ignored.
-            string requestExecuted = string.Format("{0}&UnitTesting=1&TestContextID={1}", baseurl, testContextID);
+            string requestExecuted = string.Format("{0}?UnitTesting=1&TestContextID={1}", baseurl, testContextID);
             PortalURLTests.ExecuteGetWebRequestWithNoResponse(requestExecuted);
         }
 
