@@ -110,14 +110,13 @@ namespace JaltaTec.UnitTests.Web{
                                                   var isSilverlightLoaded = wait.UntilWithoutTimeout(d =>
                                                                                                      {
                                                                                                          // If the page reports no SLInitialized value, the
-                                                                                                         // cast to bool fails inside the wait instead of
-                                                                                                         // returning null.
+                                                                                                         // wait polls again.
                                                                                                          var jsExe = d as IJavaScriptExecutor;
                                                                                                          if (jsExe != null){
                                                                                                              var sldExecScript = jsExe.ExecuteScript("return Welnotec.SLInitialized");
                                                                                                              // A false value returns null so that the wait polls
                                                                                                              // again; only true ends it.
-                                                                                                             if ((bool) sldExecScript){
+                                                                                                             if (sldExecScript is bool && (bool) sldExecScript){
                                                                                                                  return sldExecScript;
                                                                                                              }
                                                                                                              return null;
