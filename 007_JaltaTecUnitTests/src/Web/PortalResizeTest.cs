@@ -66,7 +66,7 @@ namespace JaltaTec.UnitTests.Web
                     if (d is IJavaScriptExecutor)
                     {
                         var response = ((IJavaScriptExecutor)d).ExecuteScript("return Welnotec.SLInitialized");
-                        if ((bool)response)
+                        if (response is bool && (bool)response)
                         {
                             return response;
                         }
