@@ -516,9 +516,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             using (SwitchToRichTextFrame())
             {
                 // Left alignment is the editor's default, so a paragraph with no text-align style
-                // is counted as left aligned; the first branch matches any paragraph ancestor
-                // regardless of its style.
-                var alignedObj = _driver.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::p"
+                // is counted as left aligned.
+                var alignedObj = _driver.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::p[not(contains(@style,'text-align'))]"
                 + "| //p[text()='" + textValue + "'][not(contains(@style,'text-align'))]"));
                 return alignedObj != null ? true : false;
             }
@@ -529,7 +528,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             {
                 // The expected style text includes a space after the colon, matching how the
                 // editor writes text-align values.
-                var alignedObj = _driver.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::p"
+                var alignedObj = _driver.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::p[contains(@style,'text-align: right')]"
                 + "| //p[text()='" + textValue + "'][contains(@style,'text-align: right')]"));
                 return alignedObj != null ? true : false;
             }
@@ -538,7 +537,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             using (SwitchToRichTextFrame())
             {
-                var alignedObj = _driver.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::p"
+                var alignedObj = _driver.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::p[contains(@style,'text-align: center')]"
                 + "| //p[text()='" + textValue + "'][contains(@style,'text-align: center')]"));
                 return alignedObj != null ? true : false;
             }
@@ -547,7 +546,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             using (SwitchToRichTextFrame())
             {
-                var alignedObj = _driver.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::p"
+                var alignedObj = _driver.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::p[contains(@style,'text-align: justify')]"
                 + "| //p[text()='" + textValue + "'][contains(@style,'text-align: justify')]"));
                 return alignedObj != null ? true : false;
             }
