@@ -337,7 +337,7 @@ public class SequentialPicker : BasePage
 	public void AssertClearConverter(int pieceIndex)
 	{
 		ClearConverter(pieceIndex);
-		var result = WaitableDriver.UntilWithoutTimeout(driver => GetConverterLocator(pieceIndex).FindElement(holder));
+		var result = WaitableDriver.UntilWithoutTimeout(driver => GetNoConverterLocator(pieceIndex).FindElement(holder));
 		FrameworkUnitTestAssertion.Assert(result != null, $"Expected converter should be cleared");
 	}
 
