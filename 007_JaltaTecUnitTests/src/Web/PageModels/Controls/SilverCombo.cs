@@ -200,7 +200,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             return TotalItemsInList == expecetdItemCount;
         }
         /// <summary>
-        /// Only the last item decides the result; an empty argument list returns false.
+        /// Every item must be found; an empty argument list returns false.
         /// </summary>
         public bool IsInList(params string[] items)
         {
@@ -209,7 +209,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             foreach (var item in items)
             {
                 var listElement = GetListItem(item);
-                result = listElement != null ? 1 == 1 : 1 == 0;
+                if (listElement == null) return false;
+                result = true;
             }
             return result;
         }
