@@ -357,13 +357,14 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
                     actualValues = (bool?)actualValue;
 
                 // A click is added only when the tri-state box must move past an intermediate
-                // state to reach the target; the unconditional click below always follows. Each
-                // click appears to advance one state, so the pair covers two steps.
+                // state to reach the target; the click below follows whenever the value differs.
+                // Each click appears to advance one state, so the pair covers two steps.
                 if ((actualValues == null && boolValues == false) || (actualValues == true && boolValues == null) || ((actualValues == false) && (boolValues == true)))
                 {
                     editable.Click();
                 }
-                editable.Click();
+                if (actualValues != boolValues)
+                    editable.Click();
             }
             else if (type == typeof(DateTime))
             {
@@ -958,62 +959,61 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
                 {
                     case DateTimeFormat.ShortTime:
                         formatedDateTime = CultureInfo.DateTimeFormat.ShortTimePattern;
-                        // The culture is used only to pick the pattern. The pattern is applied
-                        // with the thread's current culture, so separators and names come from
-                        // that culture.
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        // The culture picks the pattern and is also used to apply it, so
+                        // separators and names come from that culture.
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     case DateTimeFormat.LongTime:
                         formatedDateTime = CultureInfo.DateTimeFormat.LongTimePattern;
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     case DateTimeFormat.ShortDate:
                     // FullDateTimeZone is formatted as a short date only.
                     case DateTimeFormat.FullDateTimeZone:
                         formatedDateTime = CultureInfo.DateTimeFormat.ShortDatePattern;
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     case DateTimeFormat.LongDate:
                         formatedDateTime = CultureInfo.DateTimeFormat.LongDatePattern;
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     case DateTimeFormat.ShortDateTime:
                         formatedDateTime = string.Format("{0} {1}", CultureInfo.DateTimeFormat.ShortDatePattern, CultureInfo.DateTimeFormat.ShortTimePattern);
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     case DateTimeFormat.LongDateTime:
                         formatedDateTime = string.Format("{0} {1}", CultureInfo.DateTimeFormat.LongDatePattern, CultureInfo.DateTimeFormat.LongTimePattern);
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     case DateTimeFormat.FullDateTime:
                         formatedDateTime = CultureInfo.DateTimeFormat.FullDateTimePattern;
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     case DateTimeFormat.YearMonth:
                         formatedDateTime = CultureInfo.DateTimeFormat.YearMonthPattern;
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     case DateTimeFormat.MonthDay:
                         formatedDateTime = CultureInfo.DateTimeFormat.MonthDayPattern;
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     case DateTimeFormat.Year:
                         formatedDateTime = "yyyy";
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     case DateTimeFormat.Month:
                         formatedDateTime = "MM";
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     case DateTimeFormat.Day:
                         formatedDateTime = "dd";
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                     // Uses customFormat for any other format value. When customFormat is null,
                     // ToString falls back to the general date and time format.
                     default: //custom format
                         formatedDateTime = customFormat;
-                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime));
+                        formattedValuesList.Add(keyValue.Value.ToString(formatedDateTime, CultureInfo));
                         break;
                 }
             }
