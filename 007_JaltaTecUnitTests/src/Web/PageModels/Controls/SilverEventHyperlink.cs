@@ -21,7 +21,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         public SilverEventHyperlink(BasePage page, string componentId) : base(page, componentId)
         {
             // Set default Actionable Element
-            ActionableElement = ControlLayoutElement.FindElement(By.TagName("button"));
+            ActionableElement = ControlLayoutElement.FindElementSafe(By.TagName("button"));
         }
         /// <summary>
         /// Re-queried when unset, hidden or stale. Because of the hidden check, a hidden container
@@ -31,7 +31,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             get
             {
-                if (eventHyperlinkContainer == null || !eventHyperlinkContainer.Displayed || eventHyperlinkContainer.IsStale())
+                if (eventHyperlinkContainer == null || eventHyperlinkContainer.IsStale() || !eventHyperlinkContainer.Displayed)
                     eventHyperlinkContainer = ControlLayoutElement.FindElement(By.ClassName("silver-eventhyperlink-container"));
 
                 return eventHyperlinkContainer;
@@ -42,7 +42,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             get
             {
-                if (eventHyperlink == null || !eventHyperlink.Displayed || eventHyperlink.IsStale())
+                if (eventHyperlink == null || eventHyperlink.IsStale() || !eventHyperlink.Displayed)
                     eventHyperlink = ControlLayoutElement.FindElement(By.ClassName("silver-eventhyperlink"));
 
                 return eventHyperlink;
