@@ -43,8 +43,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             {
                 // The cached element is looked up again when it is missing, hidden or stale, so a
                 // re-rendered control is still found.
-                if (this.hyperLinkButtonOpenURLContainer == null || !this.hyperLinkButtonOpenURLContainer.Displayed ||
-                    this.hyperLinkButtonOpenURLContainer.IsStale())
+                if (this.hyperLinkButtonOpenURLContainer == null || this.hyperLinkButtonOpenURLContainer.IsStale() ||
+                    !this.hyperLinkButtonOpenURLContainer.Displayed)
                 {
                     this.hyperLinkButtonOpenURLContainer = this.ControlLayoutElement.FindElement(By.ClassName("silver-hyperlink-button-open-url-container"));
                 }
@@ -55,7 +55,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             get
             {
-                if (this.hyperLinkButtonOpenURL == null || !this.hyperLinkButtonOpenURL.Displayed || this.hyperLinkButtonOpenURL.IsStale())
+                if (this.hyperLinkButtonOpenURL == null || this.hyperLinkButtonOpenURL.IsStale() || !this.hyperLinkButtonOpenURL.Displayed)
                 {
                     this.hyperLinkButtonOpenURL = this.ControlLayoutElement.FindElement(By.ClassName("silver-hyperlinkbuttonopenurl"));
                 }
