@@ -37,8 +37,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             get
             {
                 // Any of null, hidden or stale makes the getter search again under the layout.
-                if (this.hyperLinkPreviousButtonContainer == null || !this.hyperLinkPreviousButtonContainer.Displayed ||
-                    this.hyperLinkPreviousButtonContainer.IsStale())
+                if (this.hyperLinkPreviousButtonContainer == null || this.hyperLinkPreviousButtonContainer.IsStale() ||
+                    !this.hyperLinkPreviousButtonContainer.Displayed)
                 {
                     this.hyperLinkPreviousButtonContainer = this.ControlLayoutElement.FindElement(By.ClassName("hyperlink-button-holder"));
                 }
@@ -49,7 +49,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             get
             {
-                if (this.hyperLinkPreviousButton == null || !this.hyperLinkPreviousButton.Displayed || this.hyperLinkPreviousButton.IsStale())
+                if (this.hyperLinkPreviousButton == null || this.hyperLinkPreviousButton.IsStale() || !this.hyperLinkPreviousButton.Displayed)
                 {
                     this.hyperLinkPreviousButton = this.ControlLayoutElement.FindElement(By.ClassName("hyperlink-button"));
                 }
