@@ -32,7 +32,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             get
             {
-                if (hyperLinkButtonContainer == null || !hyperLinkButtonContainer.Displayed || hyperLinkButtonContainer.IsStale())
+                if (hyperLinkButtonContainer == null || hyperLinkButtonContainer.IsStale() || !hyperLinkButtonContainer.Displayed)
                     hyperLinkButtonContainer = ControlLayoutElement.FindElement(By.ClassName("hyperlink-button-container"));
 
                 return hyperLinkButtonContainer;
@@ -43,7 +43,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             get
             {
-                if (hyperLinkButton == null || !hyperLinkButton.Displayed || hyperLinkButton.IsStale())
+                if (hyperLinkButton == null || hyperLinkButton.IsStale() || !hyperLinkButton.Displayed)
                     hyperLinkButton = ControlLayoutElement.FindElement(By.ClassName("silver-button"));
 
                 return hyperLinkButton;
