@@ -67,6 +67,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 			var selection = true;
 			WaitUntil(() =>
 			{
+				selection = true;
 				foreach (var name in labelNames)
 				{
 					// Selection is shown by the "selected" class on the item container.
