@@ -391,7 +391,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             IWebElement popupLayer = GetPopuplayer();
 
-            return popupLayer != null;
+            return popupLayer != null && popupLayer.Displayed;
         }
 
         private List<IWebElement> ItemsInContainer
