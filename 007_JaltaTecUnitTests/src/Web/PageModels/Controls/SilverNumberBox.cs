@@ -13,10 +13,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
     {
         private IWebElement txtNumberBox;
         /// <summary>
-        /// Stays null until Culture is set; the parse and format members and GroupSeparator use it,
-        /// so set Culture first.
+        /// Holds en-US until Culture is set; the parse and format members and GroupSeparator use it.
         /// </summary>
-        protected CultureInfo cultureInfo { get; set; }
+        protected CultureInfo cultureInfo { get; set; } = new CultureInfo("en-US");
         private string culture = "en-US";
 
         protected SilverNumberBox(BasePage page) : base(page)
