@@ -48,7 +48,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             {
                 // The cached element is looked up again when it was never found, is hidden or has
                 // gone stale after a re-render.
-                if (subDataFlowLinkContainer == null || !subDataFlowLinkContainer.Displayed || subDataFlowLinkContainer.IsStale())
+                if (subDataFlowLinkContainer == null || subDataFlowLinkContainer.IsStale() || !subDataFlowLinkContainer.Displayed)
                     subDataFlowLinkContainer = ControlLayoutElement.FindElement(By.ClassName("SubDataFlowLinkContainer"));
                 return subDataFlowLinkContainer;
             }
@@ -59,7 +59,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             get
             {
-                if (subDataFlowLink == null || !subDataFlowLink.Displayed || subDataFlowLink.IsStale())
+                if (subDataFlowLink == null || subDataFlowLink.IsStale() || !subDataFlowLink.Displayed)
                     subDataFlowLink = ControlLayoutElement.FindElement(By.ClassName("SubDataFlowLink"));
                 return subDataFlowLink;
             }
