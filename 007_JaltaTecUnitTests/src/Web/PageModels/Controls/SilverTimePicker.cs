@@ -77,8 +77,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 
         public void SelectTime(TimeSpan time)
         {
-            // Clicks the clock once here, and reading TimePickerLayer clicks it again before
-            // looking for the visible list.
+            // Clicks the clock once here; reading TimePickerLayer clicks it again only when no list
+            // is visible yet.
             Clock.Click();
             var layer = TimePickerLayer;
             if (layer == null)
@@ -93,7 +93,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             get
             {
-                Clock.Click();
+                if (!_driver.FindElementsByClassName("ui-timepicker-list").Any(i => i.Displayed))
+                    Clock.Click();
                 // Several lists can exist on the page, so only the first displayed one is taken;
                 // null when none is visible.
                 return _driver.FindElementsByClassName("ui-timepicker-list").FirstOrDefault((i => i.Displayed));
@@ -262,8 +263,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 
         public TimeSpan GetSuggestedTime()
         {
-            // Parses the whole first suggestion; a failed parse yields TimeSpan.Zero.
-            TimeSpan.TryParse(SuggestionTooltip.GetSuggestion()[0], out var suggestedTime);
+            // Parses the first suggestion as ToolTipHasSuggestion does, without the AM/PM marker;
+            // a failed parse yields TimeSpan.Zero.
+            var suggestion = SuggestionTooltip.GetSuggestion()[0];
+            TimeSpan.TryParse(suggestion.Remove(suggestion.IndexOf(" ")), out var suggestedTime);
             return suggestedTime;
         }
     }
