@@ -35,9 +35,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
             get
             {
-                // The cast throws if the script returns something other than a double, for example
-                // a whole-number duration returned as a long.
-                duration = (double)_driver.ExecuteScript("return arguments[0].duration", videoElement);
+                // The script may return a double or, for a whole-number duration, a long; both are
+                // converted to double.
+                duration = Convert.ToDouble(_driver.ExecuteScript("return arguments[0].duration", videoElement));
                 return duration;
             }
         }
