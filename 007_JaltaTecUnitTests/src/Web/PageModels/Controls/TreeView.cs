@@ -162,8 +162,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
                         var val = e.Text;
                         // A root's text includes its descendants after a line break; only the
                         // first line, the root's own label, is kept.
-                        if (val.Contains(Environment.NewLine))
-                            val = val.Substring(0, e.Text.IndexOf('\r'));
+                        if (val.Contains("\n"))
+                            val = val.Substring(0, val.IndexOf('\n')).TrimEnd('\r');
                         nodesValue.Add(val);
                     }
                 }
