@@ -297,7 +297,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Designer.Helper
 
         public TitleAndDescriptionHandler AddFile()
         {
-            var addFileslink = filesContainer.FindElementSafe(By.CssSelector(".dp-info-list-footer:eq(1) .dp-link"));
+            var addFileslink = WaitableDriver.GetElementByCssSelector(filesContainer, ".dp-info-list-footer:eq(1) .dp-link", false);
             if (addFileslink == null) throw new Exception("Add file does not found on file tab.");
             addFileslink.Click();
             // This reuses the "Add Comment" dialog title for the file dialog.
@@ -307,7 +307,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Designer.Helper
         public ConfirmActionHandler DeleteFile()
         {
             // Always targets the list item at index 1 rather than a named file.
-            var deletefileText = filesContainer.FindElementSafe(By.CssSelector(".dp-info-listitem:eq(1) .dp-delete-icon"));
+            var deletefileText = WaitableDriver.GetElementByCssSelector(filesContainer, ".dp-info-listitem:eq(1) .dp-delete-icon", false);
             if (deletefileText == null) throw new Exception("Delete comment does not found on file tab.");
             deletefileText.Click();
 
@@ -469,7 +469,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Designer.Helper
         IWebElement tabContainerList = null;
         IWebElement selectAllCheckbox;
         public TabEditor(RemoteWebDriver driver, IWebElement parentElement) : base(driver){
-            tabContainer = parentElement.FindElementSafe(By.CssSelector(".tb-container:visible"));
+            tabContainer = WaitableDriver.GetElementByCssSelector(parentElement, ".tb-container:visible", false);
             selectAllCheckbox = tabContainer?.FindElementSafe(By.ClassName("select-deselect-all-checkbox"));
             tabContainerList = tabContainer?.FindElementSafe(By.CssSelector(".jstree-tabeditor .jstree-container-ul"));
         }
