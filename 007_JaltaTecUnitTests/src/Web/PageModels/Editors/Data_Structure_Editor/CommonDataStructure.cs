@@ -284,7 +284,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Editors.Data_Structure_Editor
             {
                 // The grid shows the name, three spaces, then the bracketed namespace; the text
                 // must match that spacing.
-                dataStructure = _driver.FindElement(By.XPath($"//span[contains(text(), '{name + "   " + dataStructureNamespace}')]"));
+                dataStructure = _driver.FindElementSafe(By.XPath($"//span[contains(text(), '{name + "   " + dataStructureNamespace}')]"));
 
                 if (dataStructure != null && !dataStructure.IsStale() && dataStructure.Displayed)
                 {
