@@ -564,6 +564,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Editors.Data_Structure_Editor
             catch (StaleElementReferenceException)
             {
                 InitializeMembers();
+                dataStructureNameValue = dataStructureNameInputBox.GetAttribute("value");
             }
             return dataStructureNameValue;
         }
