@@ -85,10 +85,14 @@ namespace JaltaTec.UnitTests.Web.PageModels.Mobile
         public bool HasEntityDescriptionContainsText(string text, int timeout = 5)
         {
             bool result = false;
-            // The text is read once before the wait, so polling never sees later changes; line
+            // The text is read again on each poll, so later changes are seen; line
             // breaks are turned into spaces so multi-line text can match a phrase.
-            string entityDescription = EntityDescription.Text.Replace("\r\n", " ");
-            WaitUntil(() => result = entityDescription.Contains(text), 
+            string entityDescription;
+            WaitUntil(() =>
+            {
+                entityDescription = EntityDescription.Text.Replace("\r\n", " ");
+                return result = entityDescription.Contains(text);
+            },
                 System.TimeSpan.FromSeconds(timeout));
             return result;
         }
