@@ -55,7 +55,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Mobile
             {
                 spinner = _driver.FindElementSafe(By.ClassName("ui-dialog-content-overlay"));
                 // Wait 2 seconds for hanging spinners to become visible, if one is there
-                WaitUntil(() => spinner != null || spinner.Displayed, TimeSpan.FromSeconds(2));
+                WaitUntil(() => spinner == null || spinner.Displayed, TimeSpan.FromSeconds(2));
                 // Uses the default wait timeout, since how long the overlay stays is not bounded
                 // here.
                 WaitUntil(() => spinner == null || !spinner.Displayed);
