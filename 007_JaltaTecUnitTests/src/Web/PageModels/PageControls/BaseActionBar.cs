@@ -78,11 +78,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls
 				primaryActionsName = actions.Select(t => t.Text.Trim()).ToList();
 			}
 
-			// The names are captured once before this wait and are never reread inside it. The
-			// wait can only succeed at once or time out, so a bar that changes after the read is
-			// not seen here.
+			// The names are reread on each attempt of this wait, so a bar that changes after the
+			// first read is seen here.
 			WaitUntil(() =>
 			{
+				primaryActionsName = GetAllActionsByCategory(actionCategory).Select(t => t.Text.Trim()).ToList();
 				return primaryActionsName.SequenceEqual(expectedActions);
 			}, TimeSpan.FromSeconds(timeOut));
 
