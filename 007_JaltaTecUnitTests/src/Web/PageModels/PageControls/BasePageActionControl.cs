@@ -67,9 +67,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls
         {
             get
             {
-                // A plain Button reports its trimmed inner text. Every other type reports the
+                // A Link reports its trimmed inner text. Every other type reports the
                 // "value" attribute, untrimmed.
-                return this.ButtonType == ButtonType.Button ? this.ActionControl().Text.Trim() : this.ActionControl().GetAttribute("value");
+                return this.ButtonType == ButtonType.Link ? this.ActionControl().Text.Trim() : this.ActionControl().GetAttribute("value");
             }
         }
 
