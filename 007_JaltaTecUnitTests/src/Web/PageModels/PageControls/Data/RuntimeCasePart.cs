@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Data
         {
             runtimeCaseContainer = FindElementByCss(SilverPartLayoutElement, ".runtime-case-part", true);
         }
-        IWebElement CommentBox() => runtimeCaseContainer.FindElement(By.ClassName("runtime-case-part__comment-box"));
+        IWebElement CommentBox() => runtimeCaseContainer.FindElements(By.ClassName("runtime-case-part__comment-box")).FirstOrDefault();
 
         IWebElement[] GetRuntimeStateList() => runtimeCaseContainer.FindElements(By.ClassName("runtime-state")).ToArray();
 
@@ -27,7 +27,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Data
         IWebElement GetRuntimeState(string stateName) => GetRuntimeStateList().FirstOrDefault(s => s.Text.Contains(stateName));
 
         /// <summary>
-        /// Uses FindElement, which throws when the box is absent rather than returning null.
+        /// Uses FindElements, so an absent box yields null rather than throwing.
         /// </summary>
         public bool IsCommentBoxDisplayed() => CommentBox() != null;
 
