@@ -18,7 +18,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Data_Control
         {
             // Reads the value attribute because an input's Text is empty in Selenium.
             get => textBox.GetAttribute("value");
-            set => textBox.SendKeys(value);
+            set { textBox.Clear(); textBox.SendKeys(value); }
         }
         /// <summary>
         /// Looks anywhere in the section, so any readonly descendant makes this true, not only the
