@@ -493,11 +493,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.FolderTimeLineSilverPar
 
         /// <summary>
         /// Calls the check with a zero timeout on each poll and waits up to 7 seconds for the
-        /// comment to be absent from the current state, despite the method name.
+        /// comment to appear in the current state.
         /// </summary>
         public void WaitUntilCommentIsInCurrentState(string comment)
         {
-            WaitUntil(() => IsCommentInCurrentSate(comment,0) == false, TimeSpan.FromSeconds(7));
+            WaitUntil(() => IsCommentInCurrentSate(comment,0) == true, TimeSpan.FromSeconds(7));
         }
 
         IWebElement[] GetCommentPanel(IWebElement state)
@@ -888,12 +888,12 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.FolderTimeLineSilverPar
         }
 
         /// <summary>
-        /// Unlike GetStateDataByName this does not strip spaces, so a state name containing a space
-        /// builds a selector that splits into separate tokens.
+        /// Like GetStateDataByName this strips spaces from the state name to build the class
+        /// selector.
         /// </summary>
         IWebElement[] SubStatesFromState(string stateName)
         {
-            return PageHolder.FindElementsSafe(By.CssSelector(".ah_for-state-name-" + stateName + " [data-type-name='TorveNor.ServiceLayer.Services.Folder.FolderState']")).ToArray();
+            return PageHolder.FindElementsSafe(By.CssSelector(".ah_for-state-name-" + GetConvertedStateDataName(stateName) + " [data-type-name='TorveNor.ServiceLayer.Services.Folder.FolderState']")).ToArray();
         }
         public bool StateHasSubstate(string stateName)
         {
