@@ -131,7 +131,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.FolderTimeLineSilverPar
 
         public String GetCommentBoxValue()
         {
-            return GetCommentBox().GetAttribute("val");
+            return GetCommentBox().GetAttribute("value");
         }
 
         private IWebElement SuggestionList()
