@@ -24,8 +24,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.FolderTimeLineSilverPar
             // Waits up to 2 seconds, then reads the displayed state again, so a timeout still ends
             // in a plain true or false.
             WaitUntil(() =>{
-                                       return switches.Displayed;}, TimeSpan.FromSeconds(2));
-            if (switches.Displayed)
+                                       return switches != null && switches.Displayed;}, TimeSpan.FromSeconds(2));
+            if (switches != null && switches.Displayed)
                 return true;
             return false;
         }
