@@ -68,6 +68,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Folders
 
         public void AssertAssignmentAssignedTo(string assignmentName, string expectedAssignedTo, string failMessage, int timeout = 10)
         {
+            FrameworkUnitTestAssertion.Assert(HasAssignment(assignmentName, timeout), $"{failMessage} Assignment '{assignmentName}' was not found");
             var assignment = GetAssignment(assignmentName);
             // The assignee is read from the div next to the assignment's div and compared exactly.
             var assignedToWeb = assignment.FindSibling("div");
