@@ -143,10 +143,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Folders
                 foreach (var item in this.GetEntitiesCategory())
                 {
                     // The loop body rebuilds the same list on every pass, so the result is the
-                    // same as a single pass. The regex removes a line break followed by one digit
-                    // or dash, which strips the first character of the count line; for example
-                    // "Flows\r\n12" becomes "Flows2".
-                    list = this.GetEntitiesCategory().Select(t => Regex.Replace(t.Text, @"\r\n[\d-]",string.Empty)).ToList();
+                    // same as a single pass. The regex removes a line break followed by the digits
+                    // or dashes of the count line; for example
+                    // "Flows\r\n12" becomes "Flows".
+                    list = this.GetEntitiesCategory().Select(t => Regex.Replace(t.Text, @"\r\n[\d-]+",string.Empty)).ToList();
                 }
                 return list;
             }
