@@ -24,21 +24,21 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Tiles
         public bool HasBold(string textValue)
         {
             // The text is inserted into the XPath as is, so a value containing a single quote
-            // produces an invalid expression. The branch after the pipe begins with //, so it
-            // searches the whole document, not just this paragraph.
-            var element = htmlElement.FindElementSafe(By.XPath($".//*[text()='{textValue}']/ancestor::span[contains(@style,'font-weight:bold')]| //span[contains(@style,'font-weight:bold')][text()='{textValue}']"));
+            // produces an invalid expression. The branch after the pipe begins with .//, so it
+            // searches only within this paragraph.
+            var element = htmlElement.FindElementSafe(By.XPath($".//*[text()='{textValue}']/ancestor::span[contains(@style,'font-weight:bold')]| .//span[contains(@style,'font-weight:bold')][text()='{textValue}']"));
             return element != null;
         }
 
         public bool HasUnderline(string textValue)
         {
-            var element = htmlElement.FindElementSafe(By.XPath($".//*[text()='{textValue}']/ancestor::span[contains(@style,'text-decoration:underline')]| //span[contains(@style,'text-decoration:underline')][text()='{textValue}']"));
+            var element = htmlElement.FindElementSafe(By.XPath($".//*[text()='{textValue}']/ancestor::span[contains(@style,'text-decoration:underline')]| .//span[contains(@style,'text-decoration:underline')][text()='{textValue}']"));
             return element != null;
         }
 
         public bool HasItalic(string textValue)
         {
-            var element = htmlElement.FindElementSafe(By.XPath($".//*[text()='{textValue}']/ancestor::span[contains(@style,'font-style:italic')]| //span[contains(@style,'font-style:italic')][text()='{textValue}']"));
+            var element = htmlElement.FindElementSafe(By.XPath($".//*[text()='{textValue}']/ancestor::span[contains(@style,'font-style:italic')]| .//span[contains(@style,'font-style:italic')][text()='{textValue}']"));
             return element != null;
         }
 
@@ -48,7 +48,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Tiles
         /// </summary>
         public bool HasColor(string textValue, string colorValue)
         {
-            var element = htmlElement.FindElementSafe(By.XPath($".//*[text()='{textValue}']/ancestor::span[contains(@style,'color:{colorValue}')]| //span[contains(@style,'color:{colorValue}')][text()='{textValue}']"));
+            var element = htmlElement.FindElementSafe(By.XPath($".//*[text()='{textValue}']/ancestor::span[contains(@style,'color:{colorValue}')]| .//span[contains(@style,'color:{colorValue}')][text()='{textValue}']"));
             return element != null;
         }
 
