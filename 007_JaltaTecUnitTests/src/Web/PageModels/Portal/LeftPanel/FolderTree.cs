@@ -84,11 +84,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Portal.LeftPanel
         public void AsserChildFoldersOrder(string parentNode, string[] childNodes)
         {
             bool hasChildren = false;
-            // The children are read once before the wait, so the loop compares the same list each
-            // time and cannot see later changes.
+            // The children are read again on each pass of the wait, so the loop sees later changes.
             List<String> actualChilds = GetChildrenNodes(parentNode);
             WaitUntil(() =>
             {
+                actualChilds = GetChildrenNodes(parentNode);
                 hasChildren = childNodes.SequenceEqual(actualChilds);
                 return hasChildren;
             }, TimeSpan.FromSeconds(10));
