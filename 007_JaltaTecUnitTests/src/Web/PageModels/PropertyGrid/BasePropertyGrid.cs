@@ -142,7 +142,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PropertyGrid
           try
           {
             // A stale container means it was removed from the page, and that counts as closed.
-            isPropertyGridClosed = !PropertyGridContainer().Displayed;
+            isPropertyGridClosed = !(PropertyGridContainer()?.Displayed ?? false);
           }
           catch (StaleElementReferenceException)
           {
