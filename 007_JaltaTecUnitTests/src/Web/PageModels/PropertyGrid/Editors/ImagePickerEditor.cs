@@ -34,15 +34,23 @@ namespace JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors
         public void AssertSelectedImageTitle(string imageTitle, string failMessage, int timeout = 10)
         {
             bool result = false;
-            // The label is found once before the wait, so a re-rendered label would not be seen by
-            // the polls.
-            var imageLabel = FieldContainer.FindElementSafe(By.ClassName("dp-image-editor__image-lable"));
+            string labelText = null;
+            // The label is looked up on each poll, so a re-rendered label is seen by the polls.
             WaitUntil(() =>
             {
-                return result = imageLabel.Text == imageTitle;
+                try
+                {
+                    var imageLabel = FieldContainer.FindElementSafe(By.ClassName("dp-image-editor__image-lable"));
+                    labelText = imageLabel?.Text;
+                }
+                catch (StaleElementReferenceException)
+                {
+                    return result = false;
+                }
+                return result = labelText == imageTitle;
             }, TimeSpan.FromSeconds(timeout));
-            // The label text is read again for the message after the wait.
-            TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(result, failMessage + ", expected image title as '" + imageTitle + "' but getting " + imageLabel.Text);
+            // The label text from the last poll is used for the message.
+            TorveNor.Utilities.FrameworkUnitTests.FrameworkUnitTestAssertion.Assert(result, failMessage + ", expected image title as '" + imageTitle + "' but getting " + labelText);
 
         }
     }
