@@ -22,13 +22,13 @@ namespace JaltaTec.UnitTests.Web.PageModels.PropertyGrid.Editors
             get
             {
                 string[] result = new string[] { };
-                // Splitting on Environment.NewLine ("\r\n" on Windows) means a value joined with a
-                // bare "\n" stays one item. A blank or whitespace-only area gives an empty array,
+                // Splitting on both "\r\n" and a bare "\n" gives one item per line whichever
+                // separator the browser reports. A blank or whitespace-only area gives an empty array,
                 // and inner blank lines are kept as empty items.
                 string text = stringArrayEditor.GetAttribute("value").Trim();
 
                 if (!string.IsNullOrEmpty(text))
-                    result = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                    result = text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
 
                 return result;
             }
