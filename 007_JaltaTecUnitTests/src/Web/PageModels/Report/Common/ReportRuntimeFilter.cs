@@ -63,8 +63,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Common
     {
       // The wait allows up to five seconds; whatever the wait ends with, the result comes from a
       // fresh lookup.
-      this.WaitUntil(() => this.GetEditLink().Displayed, TimeSpan.FromSeconds(5));
-      return this.GetEditLink().Displayed;
+      this.WaitUntil(() => this.GetEditLink()?.Displayed == true, TimeSpan.FromSeconds(5));
+      return this.GetEditLink()?.Displayed == true;
     }
 
     public void ClickOnEditLink()
@@ -82,8 +82,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Common
 
     public bool IsResetLinkDisplayed()
     {
-      this.WaitUntil(() => this.GetResetLink().Displayed, TimeSpan.FromSeconds(5));
-      return this.GetResetLink().Displayed;
+      this.WaitUntil(() => this.GetResetLink()?.Displayed == true, TimeSpan.FromSeconds(5));
+      return this.GetResetLink()?.Displayed == true;
     }
 
     public void ClickOnResetLink()
