@@ -121,8 +121,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
         }
 
         /// <summary>
-        /// Starts from true and never changes it, so this returns true whenever the wait ends, even
-        /// on timeout.
+        /// Waits for the row to become selected and returns whether it is selected when the wait ends.
         /// </summary>
         public bool HasRowSelectedWithWait(string rowId, TimeSpan timeout)
         {
@@ -130,7 +129,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 
             WaitUntil(() => { return isRowSelected == HasRowSelected(rowId); }, timeout);
 
-            return isRowSelected;
+            return HasRowSelected(rowId);
         }        
     }
 }
