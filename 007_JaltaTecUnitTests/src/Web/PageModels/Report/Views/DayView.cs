@@ -83,7 +83,13 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
             var result = false;
             var Eventtitles = AllEventsOnDate.Select(t => t.FindElementSafe(By.ClassName("wijmo-wijev-agenda-event-title"))).ToArray();
             var actualeventTitles = Eventtitles.Select(t => t.Text).ToArray();
-            WaitUntil(() => { return result = (actualeventTitles.SequenceEqual(eventTitles)); },
+            WaitUntil(() =>
+            {
+                actualeventTitles = AllEventsOnDate
+                    .Select(t => t.FindElementSafe(By.ClassName("wijmo-wijev-agenda-event-title")))
+                    .Select(t => t.Text).ToArray();
+                return result = (actualeventTitles.SequenceEqual(eventTitles));
+            },
                      TimeSpan.FromSeconds(10));
             if (!result)
                 throw new Exception($"{ failMessage} expected '{string.Join(", ",eventTitles)}' getting '{string.Join(", ", actualeventTitles)}'");
