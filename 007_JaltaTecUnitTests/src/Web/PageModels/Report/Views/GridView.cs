@@ -2683,45 +2683,44 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 			{
 				case DateTimeFormat.ShortTime:
 					format = cultureInfo.DateTimeFormat.ShortTimePattern;
-					// Only the pattern comes from cultureInfo. ToString(format) applies the
-					// current thread culture, so month names and separators follow that culture.
-					stringDate = dateTimeValue.ToString(format);
+					// Both the pattern and the month names and separators come from cultureInfo.
+					stringDate = dateTimeValue.ToString(format, cultureInfo);
 					break;
 				case DateTimeFormat.LongTime:
 					format = cultureInfo.DateTimeFormat.LongTimePattern;
-					stringDate = dateTimeValue.ToString(format);
+					stringDate = dateTimeValue.ToString(format, cultureInfo);
 					break;
 				case DateTimeFormat.ShortDate:
 				// ISOShortDate gives the same output as ShortDate: the culture's short date
 				// pattern.
 				case DateTimeFormat.ISOShortDate:
 					format = cultureInfo.DateTimeFormat.ShortDatePattern;
-					stringDate = dateTimeValue.ToString(format);
+					stringDate = dateTimeValue.ToString(format, cultureInfo);
 					break;
 				case DateTimeFormat.LongDate:
 					format = cultureInfo.DateTimeFormat.LongDatePattern;
-					stringDate = dateTimeValue.ToString(format);
+					stringDate = dateTimeValue.ToString(format, cultureInfo);
 					break;
 				case DateTimeFormat.MediumDateTime:
 					// For example, the en-US patterns give "M/d/yyyy h:mm tt".
 					format = string.Format("{0} {1}", cultureInfo.DateTimeFormat.ShortDatePattern, cultureInfo.DateTimeFormat.ShortTimePattern);
-					stringDate = dateTimeValue.ToString(format);
+					stringDate = dateTimeValue.ToString(format, cultureInfo);
 					break;
 				case DateTimeFormat.LongDateTime:
 					format = string.Format("{0} {1}", cultureInfo.DateTimeFormat.LongDatePattern, cultureInfo.DateTimeFormat.LongTimePattern);
-					stringDate = dateTimeValue.ToString(format);
+					stringDate = dateTimeValue.ToString(format, cultureInfo);
 					break;
 				case DateTimeFormat.FullDateTime:
 					format = cultureInfo.DateTimeFormat.FullDateTimePattern;
-					stringDate = dateTimeValue.ToString(format);
+					stringDate = dateTimeValue.ToString(format, cultureInfo);
 					break;
 				case DateTimeFormat.YearMonth:
 					format = cultureInfo.DateTimeFormat.YearMonthPattern;
-					stringDate = dateTimeValue.ToString(format);
+					stringDate = dateTimeValue.ToString(format, cultureInfo);
 					break;
 				case DateTimeFormat.MonthDay:
 					format = cultureInfo.DateTimeFormat.MonthDayPattern;
-					stringDate = dateTimeValue.ToString(format);
+					stringDate = dateTimeValue.ToString(format, cultureInfo);
 					break;
 				case DateTimeFormat.Year:
 					// Fixed patterns that ignore the culture. For example, 5 March 2021 gives
@@ -2740,7 +2739,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 				default:
 					// Uses the caller's format. A null format gives the general "G" output of
 					// DateTime.ToString.
-					stringDate = dateTimeValue.ToString(format);
+					stringDate = dateTimeValue.ToString(format, cultureInfo);
 					break;
 			}
 			return stringDate;
@@ -2762,8 +2761,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 			// A custom format replaces the standard one entirely. Either is used as a composite
 			// format string with the value as argument {0}.
 			string formatString = customFormat ?? CultureHelper.GetNumberFormatString(format);
-			// The given culture decides the decimal and group separators here, unlike the date
-			// method.
+			// The given culture decides the decimal and group separators here, as it does in the
+			// date method.
 			return string.Format(cultureInfo, formatString, value);
 		}
 
@@ -2789,7 +2788,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 			}
 			else if (cellValue < topBound)
 			{
-				percentDuplicate = (cellValue / (bottomBound + topBound) * 100);
+				percentDuplicate = ((cellValue - bottomBound) / (topBound - bottomBound) * 100);
 			}
 			// Truncated rather than rounded to match GetPercentageBarWidth, so 27.9 becomes 27 on
 			// both sides.
