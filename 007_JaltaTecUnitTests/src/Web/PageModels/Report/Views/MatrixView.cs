@@ -178,14 +178,13 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
         {
             if (leftCellValue == null)
             {
-                // FindElement throws rather than returning null, so the null check never filters
-                // anything: the first sibling either contains the switch icon or an exception is
-                // raised.
-                return GetHorizontalDimensionCellSiblings(parentLevel, parentValue, tagName: "td div")?.First(i => i.FindElement(By.ClassName("MatrixView_Switch_DimentionDataView")) != null);
+                // FindElementSafe returns null when the icon is missing, so the first sibling that
+                // contains the switch icon is picked.
+                return GetHorizontalDimensionCellSiblings(parentLevel, parentValue, tagName: "td div")?.First(i => i.FindElementSafe(By.ClassName("MatrixView_Switch_DimentionDataView")) != null);
             }
             else
             {
-                return GetHorizontalDimensionCellSiblings(parentLevel, parentValue, $"td td[dimentionname='{leftCellValue}'] +td div")?.First(i => i.FindElement(By.ClassName("MatrixView_Switch_DimentionDataView")) != null);
+                return GetHorizontalDimensionCellSiblings(parentLevel, parentValue, $"td td[dimentionname='{leftCellValue}'] +td div")?.First(i => i.FindElementSafe(By.ClassName("MatrixView_Switch_DimentionDataView")) != null);
             }
         }
 
