@@ -66,10 +66,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
         public void AssertRowsCount(int expectedRowCount, string failMessage, int timeout = 5)
         {
             var result = false;
-            // The count is taken once before the wait, so the wait only repeats the same
-            // comparison and does not see rows that load later.
+            // The count is taken again on each poll, so the wait sees rows that load later.
             var rowsCount = Rows.Count();
-            WaitUntil(() => result = rowsCount.Equals(expectedRowCount), TimeSpan.FromSeconds(timeout));
+            WaitUntil(() => result = (rowsCount = Rows.Count()).Equals(expectedRowCount), TimeSpan.FromSeconds(timeout));
             if(!result)
             {
                 throw new Exception($"{failMessage} Expected rows count - {expectedRowCount}, Actual rows count - {rowsCount}");
@@ -143,10 +142,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
         public void AssertGroupsCount(int expectedGroupsCount, string failMessage, int timeout = 5)
         {
             var result = false;
-            // Read once before the wait, the same as the row count, so groups that render during
-            // the wait are not counted.
+            // Read again on each poll, the same as the row count, so groups that render during
+            // the wait are counted.
             var groupsCount = Groups.Count();
-            WaitUntil(() => result = groupsCount.Equals(expectedGroupsCount), TimeSpan.FromSeconds(timeout));
+            WaitUntil(() => result = (groupsCount = Groups.Count()).Equals(expectedGroupsCount), TimeSpan.FromSeconds(timeout));
             if(!result)
             {
                 throw new Exception($"{failMessage} Expected groups count - {expectedGroupsCount}, Actual groups count - {groupsCount}");
@@ -207,10 +206,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
         public void AssertRowCountOfGroup(string groupText, int expectedRowCount, string failMessage, int timeout = 5)
         {
             var result = false;
-            // Counted once before the wait, like the other counts, so rows appearing after an
-            // expand are not picked up during the wait.
+            // Counted again on each poll, like the other counts, so rows appearing after an
+            // expand are picked up during the wait.
             var groupsRowCount = GetRowsOfGroup(groupText).Count();
-            WaitUntil(() => result = groupsRowCount.Equals(expectedRowCount), TimeSpan.FromSeconds(timeout));
+            WaitUntil(() => result = (groupsRowCount = GetRowsOfGroup(groupText).Count()).Equals(expectedRowCount), TimeSpan.FromSeconds(timeout));
             if (!result)
             {
                 throw new Exception($"{failMessage} Expected groups Rows count - {expectedRowCount}, Actual groups Rows count - {groupsRowCount}");
@@ -221,7 +220,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
         {
             var noDataElement = ReportView.FindElementSafe(By.ClassName("no-data-available-container"));
             var result = false;
-            WaitUntil(() => result = noDataElement != null && noDataElement.Displayed, TimeSpan.FromSeconds(timeout));
+            WaitUntil(() => result = (noDataElement = ReportView.FindElementSafe(By.ClassName("no-data-available-container"))) != null && noDataElement.Displayed, TimeSpan.FromSeconds(timeout));
             return result;
         }
 
