@@ -222,10 +222,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
         {
             List<IWebElement> items = new List<IWebElement>();
 
-            // The whole scan is repeated if a row goes stale, so items collected before a stale
-            // element can be added twice.
+            // The whole scan is repeated if a row goes stale, so the list is emptied before each
+            // scan.
             DoSafeFromStaling(() =>
             {
+                items.Clear();
                 foreach (var item in Rows)
                 {
                     // Both class names are matched so a selected header is still counted.
@@ -253,9 +254,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
             // Takes the first header whose text matches exactly; an unknown name makes
             // FirstOrDefault return null and the FindParent call fail.
             var rowWithGroupHeader = GetGroupHeaders().Where(s => s.Text.Equals(headerName)).FirstOrDefault().FindParent(".textView-row");
-            // Uses jQuery in the page to find the row of a group header among the sibling rows as
-            // the stop point for nextUntil.
-            var nextRowWitHGroupHeader = WaitableDriver.GetElementByJavaScript("return $(arguments[0]).siblings('.textView-row').find('.TextOutputReportGroupHeader,  .TextOutputReportGroupHeaderSelected').parent()[0]", new Object[] { rowWithGroupHeader });
+            // Uses jQuery in the page to find the row of a group header among the following sibling
+            // rows as the stop point for nextUntil.
+            var nextRowWitHGroupHeader = WaitableDriver.GetElementByJavaScript("return $(arguments[0]).nextAll('.textView-row').find('.TextOutputReportGroupHeader,  .TextOutputReportGroupHeaderSelected').parent()[0]", new Object[] { rowWithGroupHeader });
             List<string> names = new List<string>();
 
             // nextUntil collects the sibling rows after this header up to, but not including, the
