@@ -195,7 +195,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Assignment
                     // processFolder stays null when the cleanup below runs.
                     processFolder = assignmentFolder.AllFolderEntities?.FirstOrDefault(s => s.EntityName.Contains("PF_DataGridInsideAssignedForm"));
 
-                    FrameworkUnitTestAssertion.Assert(assignment.Completed, $"Fail: After Completing assignment, Assignment should be in completed state");
+                    Assignment completedAssignment = ((IBaseEntityService<Assignment>)AssignmentService.Instance).GetByID(adminUserContext, assignment.AssignmentId);
+                    FrameworkUnitTestAssertion.Assert(completedAssignment != null && completedAssignment.Completed, $"Fail: After Completing assignment, Assignment should be in completed state");
                 }
                 finally
                 {
