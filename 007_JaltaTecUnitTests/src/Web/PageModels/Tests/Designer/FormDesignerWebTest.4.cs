@@ -111,6 +111,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Designer
                 componentNameEditor.Text = "CancelButton";
 
                 //Adding TextBox
+                silverGridControl = formDesignerPage.GetContainerById<SilverGrid>(GRID_ROOT_CONTAINER_ID);
                 dropCordinatesForCellInSilverGridControl = silverGridControl.GetCellCoordinates(2, 2);
                 formDesignerPage.LeftSideBar.ToolBox.DragAndDrop("Text Box", silverGridControl, dropCordinatesForCellInSilverGridControl);
 
