@@ -374,9 +374,13 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Designer
                 finally
                 {
                     
-                    // The surface is read back only at the end of the try block, so it stays null
-                    // if any earlier step fails; in that case nothing is reverted and the stored
-                    // form keeps whatever the designer already saved.
+                    // The surface is read back at the end of the try block, or here if an earlier
+                    // step failed, so the stored form is reverted either way.
+                    if (formSurface == null)
+                    {
+                        byte[] surfaceData = ConfigurationStorageService.Instance.GetConfigurationData(UserContextHolder.GetCurrent(), DEFAULT_OUTCOME_SCENARIO_TEST_FORM_ID);
+                        formSurface = FormSurfaceHelpers.ReadSurface(surfaceData, DEFAULT_OUTCOME_SCENARIO_TEST_FORM_ID);
+                    }
                     if (formSurface != null)
                     {
                         //Revert properties those we have changed in form designer
