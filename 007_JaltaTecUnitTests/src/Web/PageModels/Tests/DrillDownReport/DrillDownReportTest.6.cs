@@ -520,11 +520,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
                     // The values are checked again after the move, so the drag has not left cells
                     // apart from their header or scrambled rows.
                     FrameworkUnitTestAssertion.Assert(
-                         drillDownDialog.ReportViewerPart.GridView.ColumnHasExpectedValuesWithWait(accountTypeColumnName, 1, expectedAccountTypes),
+                         drillDownDialog.ReportViewerPart.GridView.ColumnHasExpectedValuesWithWait(accountTypeColumnName, 0, expectedAccountTypes),
                           "Fail : RVSP : After performing move column operation, 'Account Type' Column data values not matching with expected values");
 
                     FrameworkUnitTestAssertion.Assert(
-                          drillDownDialog.ReportViewerPart.GridView.ColumnHasExpectedValuesWithWait("Account Id", 0, expectedAccountIds),
+                          drillDownDialog.ReportViewerPart.GridView.ColumnHasExpectedValuesWithWait("Account Id", 1, expectedAccountIds),
                          "Fail : RVSP : After performing move column operation, 'Account Id' Column data values not matching with expected values");
                 }
                 finally
