@@ -99,6 +99,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 					// Verify for Email Adress Column
 					string[] emailAdress = { "admin@company.example" };
 					FrameworkUnitTestAssertion.Assert(drillDialog.ReportViewerPart.GridView.ColumnHasExpectedValuesWithWait("Email Address", 1, emailAdress, false), "Fail : Drilldown : 'Email Address' Column data values not matching with expected values");
+					drillDialog.Close();
 				}
 				finally
 				{
