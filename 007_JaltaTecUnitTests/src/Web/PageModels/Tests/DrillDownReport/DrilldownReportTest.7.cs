@@ -34,6 +34,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
 
                 //Switched to Tiles view in the ReportViewerPart
                 reportViewerPartPage.ReportViewer.ReportHeader.ClickOnConfigurationIcon().LoadView(ReportViewMode.Tiles);
+                try
+                {
                 // The page object is fetched again after LoadView, and its ReportViewMode is set
                 // to Tiles again. Without both steps, later calls would still go through the
                 // reference and mode chosen for the Grid view.
@@ -55,6 +57,12 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.DrillDownReport
                 // built to test adding columns.
                 FrameworkUnitTestAssertion.Assert(drillReportDialog.ReportViewerPart.GridView.IsAddColumnIconPresent() == false,
                      "Fail : Add column icon is visible on the drill report dialog grid view.");
+                }
+                finally
+                {
+                    // Reset undoes the Tiles view stored by LoadView, even when an assertion fails.
+                    reportViewerPartPage.ReportViewer.ReportHeader.ClickOnConfigurationIcon().Reset();
+                }
                
             });
         }
