@@ -56,13 +56,13 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.End_Form_Controls
                 // ClickToConfirm is given the Yes and No captions the prompt is expected to show;
                 // this link takes its captions from the control itself, while its message is
                 // checked separately against the static text.
-                ConfirmDialog confirmDialogWithConfirmationMessageAndStaticYesNoText = linkCloseButtonWithYesNoTextAndMethodMapping.ClickToConfirm("Static Yes Button Text", "Static No Button Text");
+                ConfirmDialog confirmDialogWithConfirmationMessageAndStaticYesNoText = linkCloseButtonWithYesNoTextAtControlLevel.ClickToConfirm("Static Yes Button Text", "Static No Button Text");
                 FrameworkUnitTestAssertion.Assert(confirmDialogWithConfirmationMessageAndStaticYesNoText.GetMessage().Equals("Static Confirmation Message"), "Fail: Confirmation Message given from Control level does not match. Expected: 'Static Confirmation Message' but Getting: '" + confirmDialogWithConfirmationMessageAndStaticYesNoText.GetMessage() + "'");
                 confirmDialogWithConfirmationMessageAndStaticYesNoText.ClickNo();
                 // Answering No must leave the form open and hand focus back to the link that
                 // raised the prompt; a lost focus here fails the test even when the form is
                 // otherwise fine.
-                FrameworkUnitTestAssertion.Assert(linkCloseButtonWithYesNoTextAndMethodMapping.IsActive(), "Fail: After clicking on NoButton on confirmation dialog, same close link is not focused.");
+                FrameworkUnitTestAssertion.Assert(linkCloseButtonWithYesNoTextAtControlLevel.IsActive(), "Fail: After clicking on NoButton on confirmation dialog, same close link is not focused.");
 
                 // Message and captions here must equal the strings typed into the text boxes
                 // before Change Data was clicked, so changing those strings means changing these
