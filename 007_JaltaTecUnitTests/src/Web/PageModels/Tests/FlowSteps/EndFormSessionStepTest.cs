@@ -331,6 +331,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.FlowSteps
 					//reset report viewer 1
 					CommonReportViewTest.ResetReport(reportFirst.ReportViewer);
 					//reset report viewer 2
+					reportUpdate = homePage.GetComponentByID<ReportViewerPart>("d60d0569-4ef1-42f7-a2b6-cda726166cbd");
 					CommonReportViewTest.ResetReport(reportUpdate.ReportViewer);
 				}
 			});
