@@ -887,7 +887,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.FolderTimeline
                     SilverButton nextButtoninForm = new SilverButton(pageByPath, "8b835f9f-ead9-44df-8d1a-bd7eaf343324");
                     nextButtoninForm.Click();
                     pageByPath.WaitUntilSpinnerGone();
-                    folderTimelineSilverPart.Content.WaitUntilCommentIsInCurrentState(commentToBeAdded);
+                    folderTimelineSilverPart.WaitUntilSpinnerGone();
                     FrameworkUnitTestAssertion.Assert(!folderTimelineSilverPart.Content.IsCommentInCurrentSate(commentToBeAdded), "Fail :As state is changed now  '" + commentToBeAdded + "' comment should not be in current state");
 
                     // State mode still lists four states after the jump, because a revisited state
