@@ -167,13 +167,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 //Entering invalid values inside textboxes on current form.
                 textbox1.Text = "abc";
                 textbox2.Text = "xyz";
-                // The short 300 ms wait keeps this negative check quick: the button is expected to
-                // stay hidden, so a full default wait would only add delay before the same result.
-                FrameworkUnitTestAssertion.Assert(!googleOpenURLButton.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Open URL Button1' is visible when invalid value entered inside textebox1.");
+                // The button was visible, so the check waits up to 300 ms for the rule to hide it.
+                FrameworkUnitTestAssertion.Assert(googleOpenURLButton.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Open URL Button1' is visible when invalid value entered inside textebox1.");
                 FrameworkUnitTestAssertion.Assert(googleOpenURLButton.IsDisabled(), $"Open URL Button1' is enabled when invalid value entered inside textebox1.");
-                // Same short wait as above; only hiding is checked, and the button is expected to
-                // stay hidden.
-                FrameworkUnitTestAssertion.Assert(!TwitterOpenURLButtonOnForm2.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Open URL Button2' is visible when invalid value entered inside textebox2.");
+                // Same wait as above; only hiding is checked.
+                FrameworkUnitTestAssertion.Assert(TwitterOpenURLButtonOnForm2.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Open URL Button2' is visible when invalid value entered inside textebox2.");
                 FrameworkUnitTestAssertion.Assert(TwitterOpenURLButtonOnForm2.IsDisabled(), "'Open URL Button2' is enabled when invalid value entered inside textebox2.");
 
                 //Checking visibility rule on second form.
