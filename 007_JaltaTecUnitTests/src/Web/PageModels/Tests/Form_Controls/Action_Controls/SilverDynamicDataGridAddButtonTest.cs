@@ -89,9 +89,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 FrameworkUnitTestAssertion.Assert(initialDisableEnableFormData.IsDisabled(), "Silver Dynamic Data Grid Add Button: 'Disable' not gets disable from 'form Data' value");
 
                 var initiallyVisibleThenHiddenFormData = page.GetComponentByID<SilverDynamicDataGridAddButton>("369a6546-a4fa-4fe7-964f-ef2f60bf2639");
-                FrameworkUnitTestAssertion.Assert(!initialEnableDisableFormData.IsDisabled(), "Silver Dynamic Data Grid Add Button: 'Visible' not gets visible from 'form Data' value");
+                FrameworkUnitTestAssertion.Assert(initiallyVisibleThenHiddenFormData.IsVisible(), "Silver Dynamic Data Grid Add Button: 'Visible' not gets visible from 'form Data' value");
                 var initiallyHiddenThenVisibleFormData = page.GetComponentByID<SilverDynamicDataGridAddButton>("57855392-9d68-4f1c-8f79-7c7a6f577713");
-                FrameworkUnitTestAssertion.Assert(!initialEnableDisableFormData.IsDisabled(), "Silver Dynamic Data Grid Add Button: 'Hidden' not gets hidden from 'form Data' value");
+                FrameworkUnitTestAssertion.Assert(!initiallyHiddenThenVisibleFormData.IsVisible(), "Silver Dynamic Data Grid Add Button: 'Hidden' not gets hidden from 'form Data' value");
             });
         }
 
