@@ -410,10 +410,13 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 // Click the button to move to the second form.
                 eventButton.Click();
 
+                //Wait for form to be submitted
+                form.WaitForFormSubmit();
+
                 // Get silver event links on form2
                 SilverEventHyperlink eventLinkForm2 = form.GetComponentByID<SilverEventHyperlink>("e90c2321-eca0-4454-924f-9bdd013b88c3");
-                // No WaitForFormSubmit is called after this click, unlike the other tests. These
-                // lookups depend on GetComponentByID locating the second-form controls on its own.
+                // WaitForFormSubmit is called after this click, as in the other tests, so these
+                // lookups run against the second form.
                 SilverEventHyperlink eventLinkForm2_2 = form.GetComponentByID<SilverEventHyperlink>("0821d148-6d0b-4977-8940-2f85b1cd3ae5");
                 SilverEventHyperlink eventLinkForm2_3 = form.GetComponentByID<SilverEventHyperlink>("1eca115a-d2a2-445d-8f50-1b10084830cf");
 
