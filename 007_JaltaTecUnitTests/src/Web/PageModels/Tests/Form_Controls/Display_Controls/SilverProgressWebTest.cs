@@ -42,7 +42,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Display_Controls
                 numberBox04.ValueAsInt = 40;
                 // numberBox03 is above the progress bar maximum and is expected to be clamped to
                 // 100 after submit. numberBox02 is expected to come back as the minimum, 0.
-                numberBox01.ValueAsInt = 75; numberBox02.ValueAsInt = 25; numberBox03.ValueAsInt = 75;//for checking with value greater than max value
+                numberBox01.ValueAsInt = 75; numberBox02.ValueAsInt = 25; numberBox03.ValueAsInt = 200;//for checking with value greater than max value
                 // Only progressBar02 is checked before submit. It is bound to numberBox04, so
                 // setting 40 must appear at once without a round trip.
                 FrameworkUnitTestAssertion.Assert(progressBar02.Value == 40, $"Progress Bar value via data flow does not match, Expected:'40', Getting:{progressBar02.Value}.");
