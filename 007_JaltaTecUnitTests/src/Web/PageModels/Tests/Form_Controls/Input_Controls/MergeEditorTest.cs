@@ -270,6 +270,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
 				// With a valid value the submit goes through, and the next form shows the entered
 				// "admin".
 				submitButton.Click();
+				page.WaitForFormSubmit();
 				
 				MergeEditor innerMergeEditor = page.GetComponentByID<MergeEditor>("380134e0-1905-4c92-9674-a4ed97aeeb1a");
 				// The submit button belongs to the new form, so it is looked up again by its new
