@@ -111,7 +111,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls {
                 var expectedLoadedDate = new DateTime(2019, 12, 25);
                 // Both calendars share one input data name and receive the same constant, so at
                 // load they are expected to show the same date.
-                FrameworkUnitTestAssertion.Assert(calendarSameDataName1.HasDate(expectedLoadedDate) == calendarSameDataName2.HasDate(expectedLoadedDate), 
+                FrameworkUnitTestAssertion.Assert(calendarSameDataName1.HasDate(expectedLoadedDate) && calendarSameDataName2.HasDate(expectedLoadedDate), 
                                                  $"Fail: On Form 2: Value on both Calendar 1 and 2 does not match, when both control has same data name and provided with constant data. Expected date on first and second calendar:{expectedLoadedDate} but Date On First Calendar:'{calendarSameDataName1.Value}' and Date On Second Calendar:{calendarSameDataName2.Value}");
 
                 //Validating calendar again with ontime value change - validate if value change works from calendar with same data name
