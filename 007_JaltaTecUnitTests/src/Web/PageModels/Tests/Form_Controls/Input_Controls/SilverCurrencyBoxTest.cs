@@ -325,7 +325,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
                 //trigger goto control
 
                 firstCurrencyBoxWithTabIndex1.Text = "d";
-                secondCurrencyBoxToTriggerValidation.IsDoubleValueMatched(4563.12);
+                FrameworkUnitTestAssertion.Assert(secondCurrencyBoxToTriggerValidation.IsDoubleValueMatched(4563.12), "Fail: KeyTrigger - Set Value, secondCurrencyBox control does not have expected value '4563.12' after pressing key 'd', but getting:'" + secondCurrencyBoxToTriggerValidation.Text + "'");
 
                 // "c" moves focus to the next button.
                 firstCurrencyBoxWithTabIndex1.Text = "c";
