@@ -199,7 +199,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
             
                 // Pickers 1 and 2 share one data name and get the same constant date.
                 expectedDate = new DateTime(2019, 12, 25);
-                FrameworkUnitTestAssertion.Assert(datePickerWithDisplayedDataName.DateControl.HasDateTimeValue(expectedDate) == datePickerWithMappedDataName.DateControl.HasDateTimeValue(expectedDate), string.Format("Fail: On Form 2: Value on both DatePicker 1 and 2 does not match, when both control has same data name and provided with constant data. Expected date on first and second DatePicker:{0} but Date On First Calendar:'{1}' and Date On Second DatePicker:{2}", expectedDate, datePickerWithDisplayedDataName.DateControl.Value, datePickerWithMappedDataName.DateControl.Value));
+                FrameworkUnitTestAssertion.Assert(datePickerWithDisplayedDataName.DateControl.HasDateTimeValue(expectedDate) && datePickerWithMappedDataName.DateControl.HasDateTimeValue(expectedDate), string.Format("Fail: On Form 2: Value on both DatePicker 1 and 2 does not match, when both control has same data name and provided with constant data. Expected date on first and second DatePicker:{0} but Date On First Calendar:'{1}' and Date On Second DatePicker:{2}", expectedDate, datePickerWithDisplayedDataName.DateControl.Value, datePickerWithMappedDataName.DateControl.Value));
 
                 // A date picked on picker 1 must show up in picker 2, which shares its data name,
                 // and in picker 3, which gets it through a data flow that the value change
