@@ -117,6 +117,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
                 page.WaitForFormSubmit();
                 SilverDateTimePicker dtpOnSecondForm = page.GetComponentByID<SilverDateTimePicker>("e43342f3-5bf1-4efd-b4a5-6f03fa7896d0");
                 dtpOnSecondForm.DateControl.Culture = Culture;
+                dtpOnSecondForm.TimeFormat = TimeFormat;
                 FrameworkUnitTestAssertion.Assert(dtpOnSecondForm.IsLoaded, "DateTimePicker on 'DataTimePicker mapping Form' is not loaded");
                 FrameworkUnitTestAssertion.Assert(dtpOnSecondForm.DateControl.HasDateTimeValue(expectedDate),
                     "DateTimePicker mapping is not working on forms. Expected DateTime:'" + expectedDate + "' Getting:'" + dtpOnSecondForm.DateControl.Value + "'");
@@ -946,7 +947,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
                    {"today", ()=> DateTime.Now},
                    {"tomorrow",()=>{var dt = DateTime.Now.AddDays(1); var time = DateTime.Now; return new DateTime(dt.Year, dt.Month, dt.Day, time.Hour, time.Minute, time.Second);}},
                    {"now",()=>DateTime.Now},
-                   {"lastweek",()=>DateTime.Today.Subtract(new TimeSpan(7, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second))},
+                   {"lastweek",()=>DateTime.Today.AddDays(-7).Add(new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second))},
                    {"nextweek",()=>DateTime.Today.Add(new TimeSpan(7, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second))},
                    {"firstofnextmonth",()=>new DateTime(nextMonthsDate.Year, nextMonthsDate.Month, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second)},
                    {"nextmonth",()=>new DateTime(nextMonthsDate.Year, nextMonthsDate.Month, nextMonthsDate.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second)},
