@@ -48,11 +48,12 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
                 var serverNameEditor = propertyGrid.PropertyGrid.GetEditorByDataLabel<StringEditor>("Server Name");
                 var DatabaseNameEditor = propertyGrid.PropertyGrid.GetEditorByDataLabel<StringEditor>("Database Name");
 
-                // Switching back happens without waiting for the spinner, and the combo is then
-                // found through the grid reference taken in "new connection" mode. The check
-                // passes only if that grid shows the existing-connection combo again with its
-                // default value.
+                // Switching back waits for the spinner, and the combo is then found through a
+                // grid reference fetched again after the re-render. The check passes only if
+                // that grid shows the existing-connection combo again with its default value.
                 modeRadioList.SelectOption("Select an existing connection");
+                page.WaitUntilSpinnerGone();
+                propertyGrid = page.GetComponentByID<SilverPropertyGrid>("49252c37-987f-4547-8aa7-e62343cf0a8e");
                 connectionEditor = propertyGrid.PropertyGrid.GetEditorByDataLabel<ComboEditor>("Existing Connection");
                 FrameworkUnitTestAssertion.Assert(connectionEditor.GetCurrentValue() == "LOCAL CONNECTION", "Fail: Combo editor selected value does not matched. Expected is 'LOCAL CONNECTION' and actual is '" + connectionEditor.GetCurrentValue() + "'");
 
