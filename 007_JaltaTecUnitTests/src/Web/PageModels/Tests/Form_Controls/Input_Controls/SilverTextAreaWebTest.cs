@@ -270,9 +270,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
                 // and must be fetched again each time.
                 var textAreaID = "cf767c35-46d9-4b79-b3bc-0bab4925e7f8";
                 var textAreaWithOutcomeOnRuleOnNextClick = RFP.GetComponentByID<SilverTextArea>("2d3dd602-dc13-47df-ab65-ec2246d5d317");
-                // This outcome rule fires on the Next click. Setting the value alone is expected
-                // to be enough to reach the next page.
+                // This outcome rule fires on the Next click. The value is set and then Next is
+                // clicked to reach the next page.
                 textAreaWithOutcomeOnRuleOnNextClick.Text = "admin";
+                nextButton.Click();
                 RFP.WaitForFormSubmit();
                 var textAreaWithOutcome = RFP.GetComponentByID<SilverButton>(textAreaID);
                 textAreaWithOutcome.Click();
