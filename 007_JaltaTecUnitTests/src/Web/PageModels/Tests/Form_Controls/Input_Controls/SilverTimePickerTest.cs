@@ -259,7 +259,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
                     $"{string.Join(",", SilverTimePicker2.GetAllWarningValidations())}");
 
                 SilverTimePicker2.SelectTime(timeSelectedCorrect);
-                FrameworkUnitTestAssertion.Assert(timepickerValidationOnInitialLoad.WaitUntilAllValidationsGone(), "Warning validation should go away when time is greater than 12AM, Expected - Time picker 2 should not contain any warning validations.");
+                FrameworkUnitTestAssertion.Assert(SilverTimePicker2.WaitUntilAllValidationsGone(), "Warning validation should go away when time is greater than 12AM, Expected - Time picker 2 should not contain any warning validations.");
 
                 // Assert for warning and fatal on form submit
                 SilverTimePicker2.SelectTime(timeSelectedInCorrect);
@@ -360,7 +360,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
                 // The third form's first pickers are filled from a flow at startup with the same
                 // 10:10:10 produced earlier.
                 t3Input1.AssertSelectedTime(timeFromDataFlow, "Data flow does not get executed at startup. TimePicker 1 value does not match.");
-                t3Input1.AssertSelectedTime(timeFromDataFlow, "Data flow does not get executed by AutoRun. TimePicker 2 value does not match.");
+                t3Input2.AssertSelectedTime(timeFromDataFlow, "Data flow does not get executed by AutoRun. TimePicker 2 value does not match.");
 
                 var valueChangedTime = new System.TimeSpan(23, 0, 0);
                 // Both value-change pickers must mirror the producer immediately, without any
