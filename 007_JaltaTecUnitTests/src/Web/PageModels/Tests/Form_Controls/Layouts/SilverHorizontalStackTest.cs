@@ -332,7 +332,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Layouts
 				horizontalRight.AssertHorizontalAlignedBackgroundImage(LabelAlignment.Right, "Fail: Given background image is not horizontally aligned to given alignment.");
 				horizontalRight.AssertVerticalAlignedBackgroundImage(LabelVerticalAlignment.Bottom, "Fail: Given background image is not horizontally aligned to given alignment.");
 
-				hozrontalCenter.IsBackgroundImageStretched("Fail: Given background image is not stretched.");
+				stackableBackgroundImage.IsBackgroundImageStretched("Fail: Given background image is not stretched.");
 
 				// The three inner-margin checks share the same second and third arguments and
 				// differ only in the first value: 10, 4 and 20.
