@@ -258,7 +258,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Layouts
                 bgHorizontalVerticalAlignVerticalSplitPanel3.AssertHorizontalAlignedBackgroundImage(Welnotec.Components.LabelAlignment.Right, "Fail: Given background image is not vertically aligned to given alignment.");
                 bgHorizontalVerticalAlignVerticalSplitPanel3.AssertVerticalAlignedBackgroundImage(Welnotec.Components.LabelVerticalAlignment.Left, "Fail: Given background image is not vertically aligned to given alignment.");
 
-                bgHorizontalVerticalAlignVerticalSplitPanel.IsBackgroundImageStretched("Fail: Given background image is not stretched.");
+                bgStretchVerticalSplitPanel.IsBackgroundImageStretched("Fail: Given background image is not stretched.");
             });
         }
     }
