@@ -199,6 +199,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                 // The height is formatted through the grid view rather than typed as "5.5", so the
                 // filter value follows the same number format the grid uses. A hard-coded literal
                 // would not match in cultures that use a comma as the decimal separator.
+                cultureInfo = new CultureInfo(Culture);
                 string heightFieldValue = silverAdvDataGridInfoOnly.AdvancedGridView.GetFormattedNumber(default(NumberFormat), 5.5, cultureInfo);
                 silverAdvDataGridInfoOnly.AdvancedGridView.DoColumnFiltering(columnName: "Height", colFilterValue: heightFieldValue);
                 FrameworkUnitTestAssertion.Assert(silverAdvDataGridInfoOnly.AdvancedGridView.IsFilterIconDisplayed(columnName: "Height", colIndex: 1),
