@@ -69,7 +69,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                     // appears twice because its rows fall under both False and True.
                     FrameworkUnitTestAssertion.Assert(advancedDataGridOne.AdvancedGridView.HasGroupingRowsPresentByLevelByWait(1, new[] { "Adams  [Last Name]", "Brown  [Last Name]", "Clark  [Last Name]", "Clark  [Last Name]", "Davis  [Last Name]" }, TimeSpan.FromSeconds(10)), "Fail - After grouping on 'Last Name' column, field name is expected on grouping row but it is not shown for the second level of grouping, when 'Show Grouping Field Name' is set to 'Always'.");
 
-                    designerSettings.ShowGroupTitle = ShowGroupTitleDefaultOptions.Never;
+                    designerSettings.ShowGroupTitle = ShowGroupTitleDefaultOptions.MultipleGroupings;
                     ModuleSettingsAccessor<PortalSettings>.SaveSettings();
                     // The new setting only applies to grids rendered after the save. The
                     // restore-default button re-renders the form, and the second and third passes
