@@ -244,7 +244,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                 //Check whether data grid add button is working so that new row gets added
                 dataGreadAddButton.Click();
                 //Enter values into the new row
-                PropertyGridDialog addPropertyGrid = new PropertyGridDialog(flowPage, "Add", hasSubmit: true, isReadOnly: true);
+                PropertyGridDialog addPropertyGrid = new PropertyGridDialog(flowPage, "Add", hasSubmit: true, isReadOnly: false);
                 // Editors are found by data label, which can differ from the grid's column headers
                 // ("BikeName" here, "Bike Name" in the grid). "Name" is a separate field from
                 // "BikeName".
