@@ -135,6 +135,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 
                 // Change value of the 'Height' cell of first grid 'grdData1'
                 var Height = 5.1m;
+                cultureInfo = Culture != null ? new CultureInfo(Culture) : CultureInfo.CurrentCulture;
                 // The decimal is passed as a value together with its type so the grid's editor can
                 // format it. The matching check on grdData2 formats 5.1 with cultureInfo, so the
                 // expected text depends on that culture's decimal separator.
