@@ -254,7 +254,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                     "Fail: dataGridHiddenViaRuleRunAtStartup is not visible, expected to be visible by rule run at selection changed. ");
 
                 dataGridTriggerRulesGestAtRunTime.SelectRow(2);
-                FrameworkUnitTestAssertion.Assert(!hiddenDataBoundDataGridAccordingToRules.IsVisibleWithWait(),
+                FrameworkUnitTestAssertion.Assert(hiddenDataBoundDataGridAccordingToRules.IsHiddenWithWait(),
                     "Fail: dataGridHiddenViaRuleRunAtStartup is visible, expected not to be visible by rule run at selection changed. ");
             });
         }
