@@ -140,7 +140,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                 FrameworkUnitTestAssertion.Assert(infoOnlyDataGridForHiddenGrouping.IsGroupedIconVisibleWithWait("EmailAddress", TimeSpan.FromSeconds(1)), "Info Only: Default grouping applied on the hidden column 'Email Address' is not displayed as highlighted");
 
                 //Sorting state of AccountID column - Setting Can Sort to False for AccountID column
-                FrameworkUnitTestAssertion.Assert(gridWithDefaultGroupingToTestSorting.IsSortingEnable("AccountID"), "Sorting icon is still present on 'AccountID' column even if 'Can Sort' option is set to false");
+                FrameworkUnitTestAssertion.Assert(!gridWithDefaultGroupingToTestSorting.IsSortingEnable("AccountID"), "Sorting icon is still present on 'AccountID' column even if 'Can Sort' option is set to false");
 
                 //Grouping icon not found for AccountID column as this column can not be grouped - Setting Can Group option to False for AccountID column
                 FrameworkUnitTestAssertion.Assert(!gridWithDefaultGroupingToTestSorting.IsGroupingEnable("AccountID"), "Grouping icon is still present on 'AccountID' column even if 'Can Group' option is set to false");
