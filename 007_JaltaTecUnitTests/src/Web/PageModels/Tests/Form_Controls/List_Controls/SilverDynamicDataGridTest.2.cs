@@ -100,6 +100,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 
                dynamicDataGridOn_Event.SelectMultipleRows(1, 4);
 
+               eventButton.Click();
+
                FrameworkUnitTestAssertion.Assert(dynamicDataGridOn_Event.WaitUntilAllValidationsGone(), testName + ": Fatal validation still present on data grid after satisfying the rule, expected is validation have gone from data grid on triggered event");
 
 
@@ -129,17 +131,17 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 
 
                // Rows 2 and 3 were selected before the first submit to break the rule on this
-               // grid; they are cleared first so that only rows 1 to 4 remain when the next wait
+               // grid; they are cleared first so that only rows 1 to 4 remain when the next submit
                // runs.
                dynamicDataGridOn_All_Outcome.DeselectMultipleRows(2, 3);
                dynamicDataGridOn_All_Outcome.SelectMultipleRows(1, 4);
 
-               FrameworkUnitTestAssertion.Assert(dynamicDataGridOn_All_Outcome.WaitUntilAllValidationsGone(), testName + ": Fatal validation still present on data grid after satisfying the rule, expected is validation have gone on all outcomes after click on submit button");
-
-               // This third submit follows the last wait, so it is sent only once every grid has
-               // no validation left; WaitForFormSubmit then depends on the form actually being
-               // accepted.
+               // This third submit lets the outcome rule run again on rows 1 to 4; every grid
+               // then has no validation left, so WaitForFormSubmit depends on the form actually
+               // being accepted.
                FormSubmitbutton.Click();
+
+               FrameworkUnitTestAssertion.Assert(dynamicDataGridOn_All_Outcome.WaitUntilAllValidationsGone(), testName + ": Fatal validation still present on data grid after satisfying the rule, expected is validation have gone on all outcomes after click on submit button");
 
 
               
@@ -218,8 +220,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 
                dynamicDataGridOn_Event_Warning.SelectMultipleRows(1, 4);
 
-               // Unlike the fatal pass, this pass clicks the event button a second time so that
-               // the warning rule is checked again against rows 1 to 4 before the wait.
+               // As in the fatal pass, the event button is clicked a second time so that the
+               // warning rule is checked again against rows 1 to 4 before the wait.
                eventButton_Warning.Click();
                
                FrameworkUnitTestAssertion.Assert(dynamicDataGridOn_Event_Warning.WaitUntilAllValidationsGone(), testName + ": Warning validation still present on data grid after satisfying the rule, expected is validation have gone from data grid on triggered event");
