@@ -149,7 +149,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                     // A value that fails to parse leaves dateAndTime at DateTime.MinValue, so the
                     // SequenceEqual check below fails rather than skipping the row. Parsing uses
                     // the Culture property, so the grid must render dates in that culture.
-                    DateTime.TryParse(value, new CultureInfo(Culture), DateTimeStyles.None, out DateTime dateAndTime);
+                    DateTime.TryParse(value, new CultureInfo(Culture ?? CultureInfo.CurrentCulture.Name), DateTimeStyles.None, out DateTime dateAndTime);
                     actualDateList.Add(dateAndTime);
                 }
 
@@ -287,7 +287,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                 values = resultDataGrid.GetCellValuesFromAllrowsByColumnName("DOB");
                 foreach (var value in values)
                 {
-                    DateTime.TryParse(value, new CultureInfo(Culture), DateTimeStyles.None, out DateTime dateAndTime);
+                    DateTime.TryParse(value, new CultureInfo(Culture ?? CultureInfo.CurrentCulture.Name), DateTimeStyles.None, out DateTime dateAndTime);
                     actualDateList.Add(dateAndTime);
                 }
 
