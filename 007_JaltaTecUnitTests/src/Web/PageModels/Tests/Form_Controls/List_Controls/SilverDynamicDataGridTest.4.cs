@@ -325,6 +325,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 
                 // closing of validation message, when rule is satisfied
                 fatalMandatoryValidationGridOnTriggered.SelectRow(4);
+                triggerEventBtn.Click();
                 FrameworkUnitTestAssertion.Assert(fatalMandatoryValidationGridOnTriggered.WaitUntilAllValidationsGone(),
                     $"{description}: Fatal validation still present after satisfying the rule, expected is validation have gone from data grid on triggered event");
 
