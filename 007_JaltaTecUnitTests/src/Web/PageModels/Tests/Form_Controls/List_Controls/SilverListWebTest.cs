@@ -847,6 +847,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
                 FrameworkUnitTestAssertion.Assert(silverListOnTrigger5.WaitUntilAllValidationsGone(), "Fail: Validation does not remove from 'silver list for multiple type' after selection valid item from silver combo.");
                 // This click should move on to the form holding the hidden lists checked next.
                 submitButton.Click();
+                runFlowPage.WaitForFormSubmit();
 
                 // visibility check for listbox with validation applied on it by rule and also listbox has required outcome scenario.
                 SilverList multipleSilverListNonVisible = runFlowPage.GetComponentByID<SilverList>("5f3875ef-49ee-466d-9e03-15e6b43aabff");
