@@ -283,6 +283,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Miscellaneous
                 // Fetch the grid again after the reload; row counts read through the earlier
                 // reference would describe the page before the submit.
                 dataGrid = runFlowPage.GetComponentByID<SilverDynamicDataGrid>("60d4cdb7-91da-4caa-b0ba-c64790d51ff6");
+                silverFormField3 = runFlowPage.GetComponentByID<SilverTextBox>("32b09971-79f9-4cba-b6cf-44f0a80a1dbf");
                 FrameworkUnitTestAssertion.Assert(dataGrid.TotalRowCountWithWait(2, TimeSpan.FromSeconds(4)), $"Unable to trigger Silver Post Loop Back Button from textbox via shortcut key. Total row count on the grid does not match, expected: '2' but getting: '{dataGrid.TotalRowCount()}'");
 
                 //Data Grid Remove Button Hotkey is '2'
