@@ -173,9 +173,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Miscellaneous
                 FrameworkUnitTestAssertion.Assert(DatePicker.WaitUntilAllValidationsGone(),
                     "Fatal validation is still showing on silverDatePicker, even after passing correct value.");
                 DateTimePicker.DateControl.Culture = "en-US";
-                // Year 2017 satisfies the "less than 2018" rule; unlike the date picker, no
-                // suggestion is selected here and the image button click re-runs the rule.
+                // Year 2017 satisfies the "less than 2018" rule; the suggestion is selected
+                // and the image button click re-runs the rule.
                 DateTimePicker.DateControl.OpenToolTip(new System.DateTime(2017, 04, 25, 20, 20, 20));
+                DateTimePicker.DateControl.SuggestionTooltip.SelectToolTipSuggestion();
                 ImageButton.Click();
                 FrameworkUnitTestAssertion.Assert(DateTimePicker.WaitUntilAllValidationsGone(),
                     "Fatal validation is still showing on silverDateTimePicker, even after passing correct value.");
