@@ -111,10 +111,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
                 runFlowPage.WaitUntilSpinnerGone();
 
                 // After the button click a different form is shown; this grid ID is the mapped
-                // grid used in BasicTest, and the next and previous buttons are looked up again
-                // under their same IDs on the new page.
+                // grid used in BasicTest, the next button is looked up under its ID on that form,
+                // and the previous button is looked up again under its same ID on the new page.
                 wizardPropertyGrid = runFlowPage.GetComponentByID<SilverWizardPropertyGrid>("09d5c03f-646d-4692-bb29-510c13f70cb4");
-                wizardNextButton = runFlowPage.GetComponentByID<SilverWizardNextButton>("4b88148f-09c1-4b28-8e62-bc5f35574a73");
+                wizardNextButton = runFlowPage.GetComponentByID<SilverWizardNextButton>("7652d183-59bf-4330-823a-454deef894e9");
                 wizardPreviousButton = runFlowPage.GetComponentByID<SilverWizardPreviousButton>("11eeb9ce-e0b2-48fc-a1ab-87cd59146ecc");
 
                 FrameworkUnitTestAssertion.Assert(wizardNextButton.IsLoaded, "Fail: WizardNextButton is not loaded on form");
