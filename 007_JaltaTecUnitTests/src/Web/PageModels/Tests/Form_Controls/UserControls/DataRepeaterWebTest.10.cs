@@ -195,6 +195,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.UserControls
         /// are compared as displayed strings, so "25" and "2.5" depend on how the control formats
         /// integers and decimals.
         /// </summary>
+        [Test]
         public void DataRepeaterUsingDataStructureAsInputType()
         {
             WebTestRunner.RunTest( delegate ( RemoteWebDriver driver )
