@@ -199,6 +199,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.UserControls
 
                 //here changed the value in the age textbox which is source for rule
                 secondRowAgeTextbox.ValueAsInt = 20;
+                secondRowAgeTextbox.Tabout();
                 FrameworkUnitTestAssertion.Assert(datarepeaterForDataValueChange.WaitUntilAllValidationsGone(), "Validation is displayed on Data Repeater though rule evaluates true when rule trigger is set to data repeater value change and validation rule uses flow as source");
                 // Entering "admin" breaks the first-name rule; "Bob" then clears it again on the
                 // same field.
