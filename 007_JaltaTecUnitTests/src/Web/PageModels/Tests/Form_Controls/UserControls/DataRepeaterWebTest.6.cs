@@ -495,7 +495,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.UserControls
 
                 dataRepeaterWithSubDialog = page.GetComponentByID<DataRepeater>("ec45e3c5-c728-40db-93fa-94fae5cef7ba");
                 valueChangeCountBox = page.GetComponentByID<SilverNumberBox>("a23e2363-997e-447c-ad3c-2a9ffd4b3f06");
-                acceptBtn = dataRepeaterWithSubDialog.GetComponentByID<SilverButton>("2a85a5ce-3847-4150-8124-4e838b0834b5");
+                acceptBtn = page.GetComponentByID<SilverButton>("2a85a5ce-3847-4150-8124-4e838b0834b5");
                 FrameworkUnitTestAssertion.Assert(dataRepeaterWithSubDialog.IsLoaded, "Data Repeater is not re-loaded on the form after closing sub-dialog form");
                 FrameworkUnitTestAssertion.Assert(dataRepeaterWithSubDialog.GetAllItemsWithWait(1, TimeSpan.FromSeconds(10)), $"Data repeater row count does not match on form load where data repeater gets constant value, Expected: '1' but Getting: '{dataRepeaterWithSubDialog.GetAllItems().Count()}'");
                 firstNameInRepeater = dataRepeaterWithSubDialog.GetComponentByID<SilverTextBox>("8223612e-c495-4f9a-932c-3978b306eac0", 0);
