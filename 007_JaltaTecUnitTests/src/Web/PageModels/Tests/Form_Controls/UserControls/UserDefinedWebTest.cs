@@ -562,9 +562,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.UserControls
 
                 datetimeValue = new DateTime(2018, 4, 22);
                 sdtpDateTime.Text = datetimeValue.ToString(new System.Globalization.CultureInfo(Default_Culture));
-                // The "d" format is the short date pattern of the culture of the thread running
-                // the test.
-                dteDate.Text = datetimeValue.ToString("d");
+                // The "d" format is the short date pattern of the en-US culture.
+                dteDate.Text = datetimeValue.ToString("d", new System.Globalization.CultureInfo(Default_Culture));
                 textboxDataFlow.Text = "admin";
 
                 eventBtnDataFlow.Click();
