@@ -316,8 +316,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Mobile_Portal
                        "Fail: " + testPage.EntityName + "' page is displayed on left panel's folder tree, when not passing 'Mobile ' as display platforms for its pagedata.");
 
 
-                    // Mobile is added here, but testPage is not stored again before the refresh.
+                    // Mobile is added here, and testPage is stored again before the refresh.
                     testPage.DisplayPlatforms = new[] { "Computer", "Tablet", "Mobile" };
+                    page.Store(testPage);
 
                     mobilePage.RefreshBrowser();
                     mobilePage = new MobileHomePage(driver);
