@@ -50,7 +50,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Actions
                 //To Verify the functionlity of Property 'Show All Action=True'
                 FrameworkUnitTestAssertion.Assert(reportActionBarVisible.ActionBar.HasActionByCategory(ActionCategory.Secondary, "All"), "Fail : 'All' action button is not displayed on reportActionBarWithNotShowAllButton, after making its 'Show All Action' property as True.");
                 //To Verify the functionlity of Property 'Show All Action=False'
-                FrameworkUnitTestAssertion.Assert(!reportActionBarInitiallyEnable.ActionBar.HasActionByCategory(ActionCategory.Secondary, "All"), "Fail : 'All' action button is displayed on reportActionBarWithNotShowAllButton, after making its 'Show All Action' property as False.");
+                FrameworkUnitTestAssertion.Assert(!reportActionBarWithNotShowAllButton.ActionBar.HasActionByCategory(ActionCategory.Secondary, "All"), "Fail : 'All' action button is displayed on reportActionBarWithNotShowAllButton, after making its 'Show All Action' property as False.");
                 //To Verify the functionlity of Property 'Allow Manage Action=True'
                 reportActionBarVisible.ActionBar.ClickOnActionByCategory(ActionCategory.Secondary, "All");
                 ContextMenu contextmenu = new ContextMenu(driver);
