@@ -217,10 +217,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Actions
                 var runFlowButtonAsImageButton = homePage.GetComponentByID<RunFlowButton>("cabe6666-f8f4-4c15-b86b-49f653c2f3a0");
                 runFlowButtonAsImageButton.ButtonType = ButtonType.Image;
 
-                // In this test the id be87a1ed, which BasicPropertyTest treats as the initially
-                // disabled button, is styled as a primary action button. The style assertions
-                // below depend on that element.
-                var runFlowButtonAsPrimaryActionButton = homePage.GetComponentByID<RunFlowButton>("be87a1ed-fa34-4dd6-bb12-a1d94be87562");
+                // The id 3d8efdc3 is the same primary action button that BasicPropertyTest uses.
+                // The style assertions below depend on that element.
+                var runFlowButtonAsPrimaryActionButton = homePage.GetComponentByID<RunFlowButton>("3d8efdc3-b068-45af-be0a-2ef56ac4598e");
                 runFlowButtonAsPrimaryActionButton.ButtonType = ButtonType.PrimaryActionButton;
 
                 var runFlowButtonAsSecondaryActionButton = homePage.GetComponentByID<RunFlowButton>("2a98a60c-4245-4ad3-8428-673c5f48381c");
