@@ -267,10 +267,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Data
                     homePage.TopBar.NavigationBar.ClickOnDateRangeOption("Last Year");
                     FrameworkUnitTestAssertion.Assert(homePage.TopBar.NavigationBar.IsDateRangeFilterTextMatch("Last Year"), "Fail: 'Last Year' filter option for date range is not displayed on breadcrumb. Expected 'Last Year', Getting " + homePage.TopBar.NavigationBar.DateRangeFilterText);
                     reportViewerPart.ReportViewer.WaitUntilSpinnerGone();
-                    // This reuses the Dob values read under the "Last Year" combo box selection in
-                    // step #2, not values read now from the grid. It passes only if the
-                    // breadcrumb's "Last Year" gives the same rows as the combo box did.
-                    dateRangeFilterPart.AssertDatesInLastYear(dateTimeValues1);
+                    // This reads the Dob values from the grid as filtered by the breadcrumb's
+                    // "Last Year" option.
+                    var dobValues8 = reportViewerPart.ReportViewer.GridView.GetCellValuesByColumnName("Dob", 2, false);
+                    var dateTimeValues8 = dateRangeFilterPart.StringToDateTime(dobValues8);
+                    dateRangeFilterPart.AssertDatesInLastYear(dateTimeValues8);
 
                     homePage.TopBar.NavigationBar.ClickOnDateRangeAction();
                     FrameworkUnitTestAssertion.Assert(homePage.TopBar.NavigationBar.IsDateRangeOptionsListDisplayed(), "Fail : Date range option list does not gets displayed, when click on date range action of breadcrumb.");
