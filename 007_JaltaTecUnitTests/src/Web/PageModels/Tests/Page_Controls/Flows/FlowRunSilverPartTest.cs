@@ -538,7 +538,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Flows
                 closebtn = subFormDialog.GetComponentByID<SilverButton>("ff7aaf1e-a9b4-47e3-a980-c4fca9bb7625");
 
                 string accountTwo = "SYSTEM ACCOUNT";
-                accountIdListOnSubForm.SelectedItem = accountTwo;
+                accountIdListOnSecondSubForm.SelectedItem = accountTwo;
                 sampleTextControl.Click();
                 textboxOnBaseForm.AssertUntilTextMatch(accountTwo, "Textbox on basic form: account id does not matched with selected account id", TimeSpan.FromSeconds(2));
             });
