@@ -405,7 +405,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Flows
                 try
                 {
                     // starting flow which is returning assignments with Reference Data and visibility rule flow within assignment form
-                    FlowEngine.Start("6d6ee0c2-0795-11ea-97de-902b34399dbf");
+                    FlowEngine.StartSyncFlow("6d6ee0c2-0795-11ea-97de-902b34399dbf");
                     
                     HomePage HomePage = new HomePage(driver, CURRENT_FOLDER, "BasicTestPage");
                     HomePage.WaitForPortalSpinner(TimeSpan.FromSeconds(10));
@@ -443,7 +443,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Flows
                     FrameworkUnitTestAssertion.Assert(SilverTextBoxForVisibility.IsHiddenWithWait(), "Fail:Textbox is not hidden on assigned form, after initially hiding it.");
                     SilverTextBoxWithData.Text = "admin";
                     // The visibility rule should run once this text is entered.
-                    FrameworkUnitTestAssertion.Assert(SilverTextBoxWithData.IsVisibleWithWait(), "Fail: Textbox is not get visible on assigned form, after running visibility rule to make it visible.");
+                    FrameworkUnitTestAssertion.Assert(SilverTextBoxForVisibility.IsVisibleWithWait(), "Fail: Textbox is not get visible on assigned form, after running visibility rule to make it visible.");
 
                     //verifying that validation if entered value is incorrect.
                     SilverTextBoxForValidation.Text = "123";
