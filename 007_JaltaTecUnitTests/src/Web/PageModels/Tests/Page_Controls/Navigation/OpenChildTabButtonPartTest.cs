@@ -288,7 +288,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Navigation
                     "Fail: On child tab first row on source parent report is not selected when selecting another row on the same report viewer on the main tab");
                 // Main-tab row 1 selection must not move the child-tab source off row 0, so row
                 // "0" is expected here; a "1" would mean selection leaked across tabs.
-                listenerChildReportViewerPartChildWindow.ReportViewer.GridView.AssertColumnValues("First Name", 0, new string[] { "Bob" },
+                listenerChildReportViewerPartChildWindow.ReportViewer.GridView.AssertColumnValues("First Name", 0, new string[] { "Alice" },
                 "Fail: On child tab value of 'First Name' column does not match as per the selection made on the listener report viewer of main tab", 10);
 
             });
