@@ -140,7 +140,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Navigation
                 // on, so a fixed host would fail on other environments.
                 url = Helpers.GetBaseUrl() + "/Primary/StudioH/?FolderId=3347c0c1-c230-11e8-b124-e0d55e9239a6&pageName=DisplayAttributeTestPage";
                 FrameworkUnitTestAssertion.Assert(lnkOpenUrlAbsoluteUrl.IsURLMatched(relativeUrlWindow.GetCurrentURL(), url), " Fail: After clicking on openUrlAsButtonWithReleativeUrl  correct page is not opened in new window : Expected Url as '" + url + "', Getting Url as '" + relativeUrlWindow.GetCurrentURL() + "' .");
-                yahooWindow.Close();
+                relativeUrlWindow.Close();
                 lnkOpenUrlAbsoluteUrl.SwitchBack();
 
                 // 8. Verify open in same windows with the given title in html page.
