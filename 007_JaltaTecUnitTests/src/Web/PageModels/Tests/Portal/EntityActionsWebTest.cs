@@ -434,9 +434,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Portal
                     // match the keys the portal creates, or the favorites survive into later runs
                     // and break the baseline checks.
                     FavoritesManager.RemoveAsFavorite( FavoriteReferenceType.Action, "Delete Flow:none:none:ElementRegistration" );
-                    // The parent part is empty here, while the "Delete Flow" and "Run Form" keys
-                    // carry "none" in that part.
-                    FavoritesManager.RemoveAsFavorite( FavoriteReferenceType.Action, "Show Preview::none:ElementRegistration" );
+                    // The parent part is "none" here, as in the "Delete Flow" and "Run Form" keys,
+                    // since the preview action is top-level.
+                    FavoritesManager.RemoveAsFavorite( FavoriteReferenceType.Action, "Show Preview:none:none:ElementRegistration" );
                     FavoritesManager.RemoveAsFavorite( FavoriteReferenceType.Action, "Move To:Manage:none:ElementRegistration" );
                     // The account is deleted after its favorites are cleared.
                     new ORM<Account>().Delete( testAccount );
