@@ -722,7 +722,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Portal
             // block sets the value to true in every case, not back to the value read here.
             bool? isUserPortalVisible = folder.ShowInUserPortal;
             if (isUserPortalVisible == false)
+            {
                 folder.ShowInUserPortal = true;
+                folder.Store();
+            }
           
             WebTestRunner.RunTest(driver =>
             {
@@ -762,6 +765,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Portal
                 finally
                 {
                     folder.ShowInUserPortal = true;
+                    folder.Store();
                 }
             });
         }
