@@ -111,7 +111,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Portal{
 
                     //Now click on Home Icon in path
                     expectedPath = "Unit Tests>UI Testing>Form Controls";
-                    defaultFolderId = account.DefaultFolderId;
+                    defaultFolderId = "b1b932e6-9c5b-11e7-b72d-9cb6d0e06c46";
                     homePage.TopBar.NavigationBar.ClickOnHomeIcon();
                     homePage.WaitForPortalSpinner(TimeSpan.FromSeconds(5));
 
