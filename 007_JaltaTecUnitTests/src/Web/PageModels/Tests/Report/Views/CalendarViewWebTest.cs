@@ -880,6 +880,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
                     calendarWithSearch.ReportViewer.ReportHeader.ClickOnConfigurationIcon();
                     calendarWithSearch.ReportViewer.ReportHeader.LoadView(ReportViewMode.Calendar);
                     homePage.WaitUntilSpinnerGone();
+                    calendarWithSearch.ReportViewer.ReportHeader.ClickOnConfigurationIcon();
                     calendarWithSearch.ReportViewer.ReportViewMode = ReportViewMode.Calendar;
                     calendarWithSearch.ReportViewer.CalendarView.CalendarViewMode = CalendarType.Month;
                     calendarWithSearch.ReportViewer.CalendarView.Culture = "en-US";
