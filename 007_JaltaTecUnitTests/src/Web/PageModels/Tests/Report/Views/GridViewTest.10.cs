@@ -252,12 +252,12 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
                         reportView.ReportViewer.GridView.HasExpectedColumnNames(afterInterchangingPosition),
                         "Fail: RVSP - Grid view Column names not matching with expected values after interchanging column position");
 
-                    // The same positions 0 and 1 are passed after the move as before it. The cell
+                    // Each column is checked at its new position after the move. The cell
                     // values are expected to follow the column, matched by name, so the expected
                     // arrays are the same ones used before the move.
-                    reportView.ReportViewer.GridView.AssertColumnValues(firstColumnName, firstColumnPosition, expectedValuesOfColumnOne,
+                    reportView.ReportViewer.GridView.AssertColumnValues(firstColumnName, secondColumnPosition, expectedValuesOfColumnOne,
                         "Fail : RVSP - '" + firstColumnName + "' Column data values not matching with expected values", 2, false);
-                    reportView.ReportViewer.GridView.AssertColumnValues(secondColumnName, secondColumnPosition, expectedValuesOfColumnTwo,
+                    reportView.ReportViewer.GridView.AssertColumnValues(secondColumnName, firstColumnPosition, expectedValuesOfColumnTwo,
                         "Fail : RVSP - '" + secondColumnName + "' Column data values not matching with expected values", 2, false);
 
                     // Reset setting should be enabled after changing the column position
@@ -378,7 +378,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
                         $"Fail: After {columnName} size decreased '{columnName}' column width is wrong, Expected: '200'  and Actual: '{sizeAfterIncreasing}'");
 
                     // Navigated to the 'List' page
-                    homePage = new HomePage(driver, folderID, "List");
+                    homePage = new HomePage(driver, "b1b932e6-9c5b-11e7-b72d-9cb6d0e06c46", "List");
                     homePage.WaitForPortalSpinner(TimeSpan.FromSeconds(10));
                     ReportViewerPart listReportView = homePage.GetComponentByID<ReportViewerPart>("aa22f024-79f0-4fad-b1bf-7d6771f6dba9");
                     listReportView.ReportViewer.ReportViewMode = ReportViewMode.Grid;
