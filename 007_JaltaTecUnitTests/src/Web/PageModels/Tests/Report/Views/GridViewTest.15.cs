@@ -178,15 +178,14 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
                     "Fail: MultiSelect mode does not enabled on grid View by 'Ctrl + A' key when Show Group Actions Button is set to True..");
 
                 // For the viewer with the setting off, the selection icon must stay absent.
-                // Multi-select is judged here by the icon, while IsMultiSelectModeEnabled is only
-                // read on the other viewer.
+                // Multi-select itself is judged by IsMultiSelectModeEnabled after each key.
                 FrameworkUnitTestAssertion.Assert(!reportViewWithGroupActionsAsFalse.ReportViewer.ReportHeader.IsSelectionIconPresent(),
                     "Fail: Multiple Selection Icon is displayed when 'Show Group Actions Button' is set to False");
                 reportViewWithGroupActionsAsFalse.ReportViewer.GridView.SelectRowById("0");
 
                 reportViewWithGroupActionsAsFalse.ReportViewer.GridView.EnableMutiSelectModeByKeys(Keys.LeftControl);
 
-                FrameworkUnitTestAssertion.Assert(!reportViewWithGroupActionsAsFalse.ReportViewer.ReportHeader.IsSelectionIconPresent(),
+                FrameworkUnitTestAssertion.Assert(!reportViewWithGroupActionsAsFalse.ReportViewer.ReportHeader.IsMultiSelectModeEnabled,
                     "Fail: MultiSelect mode gets enabled on grid View by Ctrl key when Show Group Actions Button is set to False.");
                 // Row 0 is selected again before each key, so every key starts from the same
                 // single selection.
@@ -194,13 +193,13 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
 
                 reportViewWithGroupActionsAsFalse.ReportViewer.GridView.EnableMutiSelectModeByKeys(Keys.LeftShift);
 
-                FrameworkUnitTestAssertion.Assert(!reportViewWithGroupActionsAsFalse.ReportViewer.ReportHeader.IsSelectionIconPresent(),
+                FrameworkUnitTestAssertion.Assert(!reportViewWithGroupActionsAsFalse.ReportViewer.ReportHeader.IsMultiSelectModeEnabled,
                     "Fail: MultiSelect mode gets enabled on grid View by Shift key when Show Group Actions Button is set to False.");
                 reportViewWithGroupActionsAsFalse.ReportViewer.GridView.SelectRowById("0");
 
                 reportViewWithGroupActionsAsFalse.ReportViewer.GridView.EnableMutiSelectModeByKeys(Keys.LeftControl + "a");
 
-                FrameworkUnitTestAssertion.Assert(!reportViewWithGroupActionsAsFalse.ReportViewer.ReportHeader.IsSelectionIconPresent(),
+                FrameworkUnitTestAssertion.Assert(!reportViewWithGroupActionsAsFalse.ReportViewer.ReportHeader.IsMultiSelectModeEnabled,
                     "Fail: MultiSelect mode gets enabled on grid View by 'Ctrl + A' key when Show Group Actions Button is set to False.");
             });
         }
