@@ -208,6 +208,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
                 // Assert
                 FrameworkUnitTestAssertion.Assert(!reportViewerPart.ReportViewer.ReportHeader.IsResetSettingEnabled(), "Fail : Reset setting option is enable");
 
+                // click configuration icon
+                reportViewerPart.ReportViewer.ReportHeader.ClickOnConfigurationIcon();
+
                 // The Reset check before this block needs a clean view. Reset must be disabled
                 // while no settings have been changed.
                 try
