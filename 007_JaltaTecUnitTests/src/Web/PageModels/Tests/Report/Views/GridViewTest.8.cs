@@ -224,8 +224,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
 
 					reportViewerPart.ReportViewer.ReportHeader.ClickOnConfigurationIcon().Reset();
 
-					// Only the lookup and grid mode are restored for the runtime-grouping viewer;
-					// its grouping is not reset here.
+					// The runtime-grouping viewer is reset through its dialog so its grouping is
+					// cleared, then looked up again and put back into grid mode.
+					reportViewerRuntimeGrouping.ReportViewer.ReportHeader.ClickOnConfigurationIcon().Reset();
 					reportViewerRuntimeGrouping = homePage.GetComponentByID<ReportViewerPart>(componentIdRuntimeGrouping);
 					reportViewerRuntimeGrouping.ReportViewer.ReportViewMode = ReportViewMode.Grid;
 
