@@ -104,7 +104,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
                     // indicator separately from the row result.
                     FrameworkUnitTestAssertion.Assert(reportViewerComponent1.ReportViewer.GridView.CheckColumnHeaderCellHasExpectedFilterText(columnHeaderName, 6, "/", false), $"Fail : RVSP : After filter is applied to '{columnHeaderName}' column, filtering text has to be shown in column header cell but it is not shown.");
                     columnHeaderName = "get year";
-                    FrameworkUnitTestAssertion.Assert(!reportViewerComponent1.ReportViewer.GridView.CheckAnyFilterPresent(), $"Fail: RVSP : It is expected that no filtering is present on report viewer's sixth column but it has some filtering.");
+                    FrameworkUnitTestAssertion.Assert(reportViewerComponent1.ReportViewer.GridView.CheckAnyFilterPresent(), $"Fail: RVSP : It is expected that filtering is still present on report viewer's sixth column but it has no filtering.");
                     FrameworkUnitTestAssertion.Assert(reportViewerComponent1.ReportViewer.GridView.IsFilterIconPresent(columnHeaderName, 5, false), $"Fail: RVSP : It is expected that column '{columnHeaderName}' has filtering option enabled, but here it is disabled.");
                     FrameworkUnitTestAssertion.Assert(!reportViewerComponent1.ReportViewer.GridView.IsFilterIconDisplayed(columnHeaderName, 5, false), $"Fail: RVSP : It is expected that column '{columnHeaderName}' does not have default filter, but here it does. As header cell filter icon is visible");
                     reportViewerComponent1.ReportViewer.GridView.HoverOnColumnHeaderCellAndClickOnFilterIcon(columnHeaderName, 5, 2, false);
