@@ -187,10 +187,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
                        FrameworkUnitTestAssertion.Assert(reportDialog.ReportViewerPart.GridView.HasExpectedColumnNames(expectedColumnNames_AfterColumnMove), "Fail : Report : After performing move column operation, Grid view Column names not matching with expected values");
 
                        // VERIFY : Account Type Column Values after move column action
-                       FrameworkUnitTestAssertion.Assert(reportDialog.ReportViewerPart.GridView.ColumnHasExpectedValuesWithWait(initialColumnName, 1, initialAccountTypevalues, false), "Fail : Report : After performing move column operation, 'Account Type' Column data values not matching with expected values");
+                       FrameworkUnitTestAssertion.Assert(reportDialog.ReportViewerPart.GridView.ColumnHasExpectedValuesWithWait(initialColumnName, 0, initialAccountTypevalues, false), "Fail : Report : After performing move column operation, 'Account Type' Column data values not matching with expected values");
 
                        // VERIFY : Account Id Column values after move column action
-                       FrameworkUnitTestAssertion.Assert(reportDialog.ReportViewerPart.GridView.ColumnHasExpectedValuesWithWait("Account Id", 0, initialAccountIdvalues, false), "Fail : Report : After performing move column operation, 'Account Id' Column data values not matching with expected values");
+                       FrameworkUnitTestAssertion.Assert(reportDialog.ReportViewerPart.GridView.ColumnHasExpectedValuesWithWait("Account Id", 1, initialAccountIdvalues, false), "Fail : Report : After performing move column operation, 'Account Id' Column data values not matching with expected values");
                    }
                    finally
                    {
