@@ -155,8 +155,6 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.ReportViewer
                     FrameworkUnitTestAssertion.Assert(rp1.ReportViewer.GridView.IsViewLoaded(),
                        "Fail: reportWithNoSorting as GridView is not loaded , after Changing mode at runtime. ");
 
-                    rp1.ReportViewer.ReportHeader.ClickOnConfigurationIcon();
-
                     // Both 'Brian' rows should appear. This shows that the filter chosen in Matrix
                     // view was kept, and that the earlier 'Daniel' filter was replaced.
                     rp1.ReportViewer.GridView.AssertColumnValues("First Name", 0, new[] { "Brian", "Brian" },
