@@ -113,7 +113,7 @@ namespace JaltaTec.UnitTests.Web
 			// selecting the page from the folder listing.
 			commandHandler.Expand("Unit Tests").Expand("UI Testing").Click("CloseButton").Execute();
 			var exceptionHolder = new ExceptionHolder();
-			WebElementHelper.ClickOnSelectedPage(waitableDriver, driver, exceptionHolder, "EntityScrollerPage");
+			WebElementHelper.ClickOnSelectedPage(waitableDriver, driver, exceptionHolder, "PageWithNavigationTree");
 		}
 	}
 }
