@@ -109,7 +109,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
         private string GetProcessViewEntityId(RemoteWebDriver driver)
         {
             // The actions cell text carries JSON, and EntityID is read from it.
-            string processViewData = driver.ExecuteScript("return $('div.reportViewerData td[aria-describedby*=\"_actions\"]').text()") as string;
+            string processViewData = driver.ExecuteScript("return $('div.reportViewerData tr.ui-state-highlight:first td[aria-describedby*=\"_actions\"]').text()") as string;
             // Blank cell text gives an empty id, which fails the next assertion.
             string entityId = !string.IsNullOrWhiteSpace(processViewData) ? JsonUtility.GetValueByName(processViewData, "EntityID") : "";
             
