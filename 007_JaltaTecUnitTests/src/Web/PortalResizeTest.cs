@@ -121,7 +121,7 @@ namespace JaltaTec.UnitTests.Web
                    if (d is IJavaScriptExecutor)
                    {
                        var docHeight = ((IJavaScriptExecutor)d).ExecuteScript("return $(window).height()");
-                       var docWidth = ((IJavaScriptExecutor)d).ExecuteScript("return $(document).width()");
+                       var docWidth = ((IJavaScriptExecutor)d).ExecuteScript("return $(window).width()");
                        var winHeight = ((IJavaScriptExecutor)d).ExecuteScript("return $(document).height()");
                        var winWidth = ((IJavaScriptExecutor)d).ExecuteScript("return $(document).width()");
 
