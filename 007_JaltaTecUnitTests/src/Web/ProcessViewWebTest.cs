@@ -375,10 +375,12 @@ namespace JaltaTec.UnitTests.Web
                 var jsExecutor = d as IJavaScriptExecutor;
                 if (jsExecutor != null)
                 {
-                    var result = jsExecutor.ExecuteScript("return $(\"[id^='NotificationClose']\").length") as IWebElement;
+                    var result = jsExecutor.ExecuteScript("return $(\"[id^='NotificationClose']\").length");
                     if (Convert.ToInt32(result) != 0)
                     {
-                        result.Click();
+                        var notificationClose = jsExecutor.ExecuteScript("return $(\"[id^='NotificationClose']\")[0]") as IWebElement;
+                        if (notificationClose != null)
+                            notificationClose.Click();
                         return null;
                     }
                     return "closed";
