@@ -536,14 +536,14 @@ namespace JaltaTec.UnitTests.Web
 				editDummyEntityDialogAgeEditor.SendKey(Keys.Tab);
 				// The lambda returns non-null only when the element count is zero, so a non-null
 				// result means the Percent field is absent. The selector looks for the label
-				// 'Percent:' with a colon, while line 511 looks for 'Percent'.
+				// 'Percent', the same label that the lookup further below uses.
 				string validationAssertionMessageForPercentBox = waitableDriver.UntilWithoutTimeout(d =>
 				{
 					var js = d as IJavaScriptExecutor;
 					if (js != null)
 					{
 						var percentElementLength = js.ExecuteScript(
-							"return $('div[data-label=\"Percent:\"]').length");
+							"return $('div[data-label=\"Percent\"]').length");
 						if (Convert.ToInt32(percentElementLength) != 0)
 						{
 							return null;
