@@ -272,7 +272,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
                     
                     // Assertion to check that guage chart have refreshed its value.
                     string textValue = string.Empty;
-                    // Like the counter check, but the gauge must not fall below its earlier value.
+                    // Like the counter check, but the gauge must rise above its earlier value.
                     var isGaugeChartValueAutoRefresh = waitableDriverWithWaitiTimeTenSecond.UntilWithoutTimeout<string>(d =>
                     {
                         var js = d as IJavaScriptExecutor;
@@ -280,9 +280,9 @@ namespace JaltaTec.UnitTests.Web.RVSP
                         {
                             textValue = Convert.ToString(js.ExecuteScript($"return $(\"#fd0d9ba0-1e6d-4a9e-9f53-fe31f3fba6cf .ChartContainer .gaugeValue:visible\").text()"));
                             var intGaugeValueToCheck = GetIntValue(textValue);
-                            // An equal value is accepted, so this passes on the first poll when
-                            // the gauge has not moved; only a lower value keeps it waiting.
-                            if (intGaugeValueToCheck < valueOfGaugeBefore)
+                            // Only a higher value is accepted; an equal or lower value keeps it
+                            // waiting.
+                            if (intGaugeValueToCheck <= valueOfGaugeBefore)
                             {
                                 return null;
                             }
@@ -294,8 +294,8 @@ namespace JaltaTec.UnitTests.Web.RVSP
                         else
                             return null;
                     });
-                    // A null result means the gauge stayed below its starting value for the whole
-                    // ten seconds.
+                    // A null result means the gauge never rose above its starting value for the
+                    // whole ten seconds.
                     FrameworkUnitTestAssertion.AssertNotNull(isGaugeChartValueAutoRefresh, $"Fail : Counter chart value does not get Auto Refresh.Expected value should be greater. Value before adding account : { gaugeValueBefore } but value after adding account : { textValue }");
                 }
                 finally
