@@ -68,7 +68,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
 
                 // ":contains('Total')" is a substring match. The span must also be visible for the
                 // label to count as present.
-                IWebElement totalLabel = waitableDriver.GetElementByCssSelector("div.counterLabelDiv:contains('Total') span:Visible");
+                IWebElement totalLabel = waitableDriver.GetElementByCssSelector("div.counterLabelDiv:contains('Total') span:visible");
                 exceptionHolder.Execute(() => FrameworkUnitTestAssertion.AssertNotNull(totalLabel, "Fail : Counter Chart on page does not have total label on it"));
 
             }, userName: "admin@company.example");
