@@ -181,6 +181,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 exceptionHolder.Execute(() => FrameworkUnitTestAssertion.AssertNotNull(machineTrendArrow, "Fail : Machine counter trend arrow should be 'Downward' but getting 'Upward'."));
                 IWebElement personTrendArrow = waitableDriver.GetElementByCssSelector("div[data-value='Person'] img[src*='datagrid-sort-asc']");
                 exceptionHolder.Execute(() => FrameworkUnitTestAssertion.AssertNotNull(personTrendArrow, "Fail : Person counter trend arrow should be 'Upward' but getting 'Downward'."));
+                exceptionHolder.Assert();
             }, null, true, null, "admin@testsite.example", "admin");
         }
 
@@ -214,6 +215,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 }
                 );
                 exceptionHolder.Execute(() => FrameworkUnitTestAssertion.AssertNotNull(valueOfEntity, "Fail : Counter Chart does not have chart label 'Value' on it."));
+                exceptionHolder.Assert();
             }, null, true, null, "admin@testsite.example", "admin");
         }
 
