@@ -236,11 +236,11 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                             {
                                 if (d is IJavaScriptExecutor javaScriptExecutor)
                                 {
-                                    // Only the first character of the current transform is read
-                                    // and compared with the whole starting value. Returning
+                                    // The whole current transform is read and compared with the
+                                    // whole starting value. Returning
                                     // "closed" ends the wait; returning null sends another
                                     // mouseover and polls again.
-                                    object result = javaScriptExecutor.ExecuteScript("return $('#0ad89702-3573-4511-a238-ff8b508208ac .wijchart-tracker0').attr(\"transform\")[0]");
+                                    object result = javaScriptExecutor.ExecuteScript("return $('#0ad89702-3573-4511-a238-ff8b508208ac .wijchart-tracker0').attr(\"transform\")");
                                     if (Convert.ToString(result) != matrixvalue)
                                     {
                                         return "closed";
