@@ -249,10 +249,10 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                             {
                                 if (d is IJavaScriptExecutor javaScriptExecutor)
                                 {
-                                    // As in the pie test, only the first character of the
-                                    // transform is compared with the full starting value. A match
+                                    // The current transform is compared with the full
+                                    // starting value. A match
                                     // sends another scripted mouseover and keeps the wait polling.
-                                    object result = javaScriptExecutor.ExecuteScript("return $('#6ca44ebf-d640-470c-84b2-8a54582863f2 .wijchart-tracker0').attr(\"transform\")[0]");
+                                    object result = javaScriptExecutor.ExecuteScript("return $('#6ca44ebf-d640-470c-84b2-8a54582863f2 .wijchart-tracker0').attr(\"transform\")");
                                     if (Convert.ToString(result) != matrixvalue)
                                     {
                                         return "closed";
