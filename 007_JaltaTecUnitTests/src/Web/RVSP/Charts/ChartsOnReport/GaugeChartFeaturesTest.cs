@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
     /// </summary>
     [FrameworkUnitTestCategory("Report Dialog", "Charts")]
     [TestFixture]
-    class GaugeChartFeaturesTest
+    public class GaugeChartFeaturesTest
     {
         [OneTimeSetUp]
         public void Init()
