@@ -77,9 +77,8 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 var barChart = waitableDriver.GetElementByCssSelector("#ee0cb0bf-32a8-4e8a-abaa-c2db80e39a03 .wijmo-wijbarchart");
                 FrameworkUnitTestAssertion.AssertNotNull(barChart, "Fail : 'Unable to find Column Chart on page'.");
                 
-                // This label is searched in the area chart container, not the column chart
-                // container fetched above.
-                var columnChartLabel = waitableDriver.GetElementByCssSelector("#ae72db04-6540-4fff-a312-1d64e82a863f .wijchart-axis-label:contains('Machine')");
+                // This label is searched in the column chart container fetched above.
+                var columnChartLabel = waitableDriver.GetElementByCssSelector("#ee0cb0bf-32a8-4e8a-abaa-c2db80e39a03 .wijchart-axis-label:contains('Machine')");
                 FrameworkUnitTestAssertion.AssertNotNull(columnChartLabel, "Fail : 'Unable to find label on column chart'.");
                 
                 
@@ -93,9 +92,8 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
                 var dotChart= waitableDriver.GetElementByCssSelector("#5797b67a-58b5-49d9-870c-0acd1dc6da19 .wijmo-wijlinechart");
                 FrameworkUnitTestAssertion.AssertNotNull(dotChart, "Fail : 'Unable to find line Chart on page'.");
                 
-                // This lookup uses the same container as the line chart check above, not the dot
-                // chart container fetched just before.
-                var dotChartLabel = waitableDriver.GetElementByCssSelector("#1d06aed6-0166-40c9-b2e6-51dff19d65c9 .wijchart-axis-label:contains('Machine')");
+                // This lookup uses the dot chart container fetched just before.
+                var dotChartLabel = waitableDriver.GetElementByCssSelector("#5797b67a-58b5-49d9-870c-0acd1dc6da19 .wijchart-axis-label:contains('Machine')");
                 FrameworkUnitTestAssertion.AssertIsNull(dotChartLabel, "Fail : 'label is still present on dot chart'.");
             }, userName: "admin@portal.example", password: "PASSWORD_PLACEHOLDER");
         }
