@@ -151,14 +151,14 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts
 					IWebElement showDataButton = waitableDriver.GetElementByCssSelector(".showData", false);
 					FrameworkUnitTestAssertion.AssertNotNull(showDataButton, "Fail: Unable to find show data button on Lines chart.");
 					showDataButton.Click();
-					// The drill-down grid matches the same "reportGrid_" selector, so this relies
-					// on the show data grid being the last such table in the page.
+					// The drill-down grid matches the same "reportGrid_" selector, so the lookup is
+					// limited to the show data dialog to keep the report grid rows out.
 					IWebElement lastdrilldownrow = waitableDriver.UntilWithoutTimeout(d =>
 					{
 						IJavaScriptExecutor scriptExecutor = d as IJavaScriptExecutor;
 						if (scriptExecutor != null)
 						{
-							return (IWebElement)scriptExecutor.ExecuteScript(string.Format("return $(\"table[id^='reportGrid_'] tr.ui-row-ltr\").last()[0]"));
+							return (IWebElement)scriptExecutor.ExecuteScript(string.Format("return $(\".ui-dialog-title:contains('Show Data')\").last().closest('.ui-dialog').find(\"table[id^='reportGrid_'] tr.ui-row-ltr\").last()[0]"));
 						}
 						return null;
 					});
