@@ -183,7 +183,6 @@ namespace JaltaTec.UnitTests.Web.RVSP
                            FrameworkUnitTestAssertion.AssertNotNull(currentPageNumberLastPage, @"Current Page Number(459) on the Pager not found");
                            FrameworkUnitTestAssertion.Assert(currentPageNumberLastPage.Text.Contains("459"), "label '459' not found on the pager of the report when we are on the last page of the report");
 
-                           BackEnabled.Click();
                            // The last and second last pages are each recognised by a title
                            // expected only on that page.
                            var dataRowOnLastPage = waitableDriver.UntilWithoutTimeout(d =>
