@@ -166,9 +166,9 @@ namespace JaltaTec.UnitTests.Web.RVSP
                 {
                     // The picker is read through the old report element, so a redraw throws a
                     // stale reference exception, which the catch below turns into another poll.
-                    IWebElement viewPicker = reportElement.FindElement(By.ClassName("viewPickertxt"));
                     try
                     {
+                        IWebElement viewPicker = reportElement.FindElement(By.ClassName("viewPickertxt"));
                         if (viewPicker != null)
                         {
                             string viewPickerValue = viewPicker.GetAttribute("value");
@@ -195,7 +195,7 @@ namespace JaltaTec.UnitTests.Web.RVSP
 
                 // Find the newly created report so it can be deleted afterwards
                 string reportId = newIncarnation.FindElement(By.ClassName("reportHeader")).GetAttribute("instanceid");
-                IWebElement selectedReportData = reportElement.FindElement(By.Id("SelectedReportId_" + reportId));
+                IWebElement selectedReportData = newIncarnation.FindElement(By.Id("SelectedReportId_" + reportId));
                 string fullReportId = selectedReportData.GetAttribute("value");
                 // The finally block deletes the copy even when a comparison below fails, so
                 // repeated runs do not pile up saved reports.
