@@ -260,6 +260,7 @@ namespace JaltaTec.UnitTests.Web
         {
             IWebElement textboxElement = waitableDriver.GetElementByCssSelector("section#14e220b3-9fbe-4154-bd6e-bb241262cc70 input[type='text']:visible");
             FrameworkUnitTestAssertion.AssertNotNull(textboxElement, "Fail : Textbox control on form not found.");
+            textboxElement.Clear();
             textboxElement.SendKeys(textToPass);
             // Keys sent before the form has finished binding can be dropped, so the field value is
             // read back through jQuery and the text is sent again on each mismatch. Returning null
@@ -275,6 +276,7 @@ namespace JaltaTec.UnitTests.Web
                             // The element is looked up again because the earlier reference can go
                             // stale if the form re-renders.
                             textboxElement = waitableDriver.GetElementByCssSelector("section#14e220b3-9fbe-4154-bd6e-bb241262cc70 input[type='text']");
+                            textboxElement.Clear();
                             textboxElement.SendKeys(textToPass);
                             return null;
                         }
