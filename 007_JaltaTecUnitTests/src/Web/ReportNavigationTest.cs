@@ -60,7 +60,7 @@ namespace JaltaTec.UnitTests.Web
 				// A short 5 second wait is enough here because the layer should already be gone
 				// once navigation finishes; a layer that stays means the workflow is still
 				// waiting.
-				FrameworkUnitTestAssertion.AssertNotNull( new WebDriverWait(driver, TimeSpan.FromSeconds(5)).UntilWithoutTimeout(s=> navigationLayer.IsStale()), "Navigation layer exist.");
+				FrameworkUnitTestAssertion.Assert( new WebDriverWait(driver, TimeSpan.FromSeconds(5)).UntilWithoutTimeout(s=> navigationLayer.IsStale()), "Navigation layer exist.");
            });
 		}
 	}
