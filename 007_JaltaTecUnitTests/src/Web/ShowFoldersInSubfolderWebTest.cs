@@ -128,7 +128,8 @@ namespace JaltaTec.UnitTests.Web {
             waitableDriver.Timeout = TimeSpan.FromSeconds(defaultWaitTimeout);
 
             //Assert if folder specified is present in first level page header and more page
-            if (allFolders != null) {
+            bool showFoldersInSubMenu = PortalSettingsService.Instance.GetPortalSettings(new LocalMachineUserContext()).ShowFoldersInSubMenu;
+            if (showFoldersInSubMenu) {
                 FrameworkUnitTestAssertion.AssertNotNull(allFolders, $"Unable to find {folderName} folder inside top bar menu.");
             } else {
                 FrameworkUnitTestAssertion.AssertIsNull(allFolders, $"{folderName} folder is present on top bar menu.");
