@@ -258,7 +258,7 @@ namespace JaltaTec.UnitTests.Web
                      // enough to fail the rule and hide the box again.
                      visible = driver.ExecuteScript(@"return $('section#bb34e51d-524c-4b08-bfa9-c1e07d1e71ec').css('visibility')");
 
-                     FrameworkUnitTestAssertion.AssertNotNull(Convert.ToString(visible) == "collapse",
+                     FrameworkUnitTestAssertion.Assert(Convert.ToString(visible) == "collapse",
                          "Fail : 'Hide Show Number Box' should be invisible, but is visible.");
 
                      //it is disabled when the text is removed
