@@ -352,6 +352,7 @@ namespace JaltaTec.UnitTests.Web
 
 			foreach ( string file in scriptFiles ?? new string[] { } )
 			{
+				if ( sb[sb.Length - 1] != '(' ) sb.Append( "," );
 				sb.AppendFormat( "$.getScript(virtualPath + '{0}')", file );
 			}
 
@@ -391,6 +392,7 @@ namespace JaltaTec.UnitTests.Web
 
 			foreach ( string file in scriptFiles ?? new string[] { } )
 			{
+				if ( sb[sb.Length - 1] != '(' ) sb.Append( "," );
 				sb.AppendFormat( "$.getScript(virtualPath + '{0}')", file );
 			}
 
