@@ -123,14 +123,16 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 				if (currentValueObject != null)
 					currentValue = (bool)currentValueObject;
 
-				// Each click advances the box one step, so these transitions take two clicks and
-				// the rest take one; for example false to true takes two.
+				// Each click advances the box one step, so these transitions take two clicks, the
+				// rest take one and an unchanged value takes none; for example false to true takes
+				// two.
 				if (currentValue == null && updatedValue == false || currentValue == true && updatedValue == null ||
 				    (currentValue == false && updatedValue == true)) {
 					editableElement.Click();
 				}
 
-				editableElement.Click();
+				if (currentValue != updatedValue)
+					editableElement.Click();
 			}
 			else if (type == typeof(DateTime)) {
 				// The value must be a boxed DateTime here; any other type throws on the cast.
