@@ -35,7 +35,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             {
                 // Re-finds the box when it is hidden or stale, since the picker can re-render and
                 // drop the cached element.
-                if (timeInput == null || !timeInput.Displayed || timeInput.IsStale())
+                if (timeInput == null || timeInput.IsStale() || !timeInput.Displayed)
                     timeInput = timeSlider.FindElementSafe(By.ClassName("slider_head_textbox"));
                 return timeInput;
             }
