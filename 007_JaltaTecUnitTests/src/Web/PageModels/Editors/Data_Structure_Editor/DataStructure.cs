@@ -622,7 +622,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Editors.Data_Structure_Editor
                 // The rows are re-read until every one is displayed and attached, so callers never
                 // work on a list that is half re-rendered. If the safe lookup returns null, Any
                 // throws.
-                if (allMembers.Any(s => !s.Displayed || s.IsStale()))
+                if (allMembers.Any(s => s.IsStale() || !s.Displayed))
                     return false;
                 return true;
             }, TimeSpan.FromSeconds(10));
