@@ -582,15 +582,14 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.FolderTimeLineSilverPar
         }
 
         /// <summary>
-        /// The comment panels are captured once before the wait, so panels that appear later are
-        /// not seen; the loop only re-reads the text of the panels already found.
+        /// The comment panels are read again on each poll, so panels that appear later are seen.
         /// </summary>
         public bool IsCommentInState(string stateName, string commentName, int timeout = 10)
         {
-            IWebElement[] commentPanels = GetCommentPanel(GetStateDataByName(stateName));
             bool result = false;
             WaitUntil(() =>
             {
+                IWebElement[] commentPanels = GetCommentPanel(GetStateDataByName(stateName));
                 foreach (var panel in commentPanels)
                 {
                     if (panel.Text.Contains(commentName))
