@@ -16,13 +16,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         {
         }
 
-        /// <summary>
-        /// The constructor throws unless a button element already exists inside the layout.
-        /// </summary>
         public SilverEventButton(BasePage page, string componentId) : base(page,componentId)
         {
             // Set default Actionable Element
-            ActionableElement = ControlLayoutElement.FindElement(By.TagName("button"));
+            ActionableElement = ControlLayoutElement.FindElementSafe(By.TagName("button"));
             
         }
            
