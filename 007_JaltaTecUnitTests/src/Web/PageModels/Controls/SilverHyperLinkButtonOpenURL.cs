@@ -22,9 +22,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 
         public SilverHyperLinkButtonOpenURL(BasePage page, string componentId) : base(page, componentId)
         {
-            // FindElement throws if the layout has no anchor, so constructing this model for a
-            // control without one fails immediately.
-            this.ActionableElement = this.ControlLayoutElement.FindElement(By.TagName("a"));
+            this.ActionableElement = this.ControlLayoutElement.FindElementSafe(By.TagName("a"));
         }
 
         public void AssertValidationElementStyle(string css, string value, string message)
