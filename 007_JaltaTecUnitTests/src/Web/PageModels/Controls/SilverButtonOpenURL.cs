@@ -12,7 +12,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 		{
 		}
 		public SilverButtonOpenURL(BasePage page, string componentId) : base(page, componentId) {
-			ActionableElement = ControlLayoutElement.FindElement(By.TagName("input"));
+			ActionableElement = ControlLayoutElement.FindElementSafe(By.TagName("input"));
 		}
 
 		/// <summary>
