@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 
         public SilverImageButtonOpenURL(BasePage page, string componentId) : base(page, componentId)
         {
-            this.ActionableElement = this.ControlLayoutElement.FindElement(By.TagName("input"));
+            this.ActionableElement = this.ControlLayoutElement.FindElementSafe(By.TagName("input"));
         }
 
         public bool IsDisplayed()
