@@ -23,7 +23,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 
         public SilverHyperLinkPreviousButton(BasePage page, string componentId) : base(page, componentId)
         {
-            this.ActionableElement = this.ControlLayoutElement.FindElement(By.TagName("button"));
+            this.ActionableElement = this.ControlLayoutElement.FindElementSafe(By.TagName("button"));
             // The constructor caches the container by class "silver-previoushyperlinkbutton", but
             // a refresh through the property searches "hyperlink-button-holder", so the element
             // returned may differ after the first refresh.
