@@ -15,7 +15,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             string componentId) :
             base(page, componentId)
         {
-            this.ActionableElement = this.ControlLayoutElement.FindElement(By.TagName("button"));
+            this.ActionableElement = this.ControlLayoutElement.FindElementSafe(By.TagName("button"));
         }
         public bool IsDisplayed()
         {
