@@ -20,9 +20,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         }
         public SilverPreviousButton(BasePage page, string componentId) : base(page, componentId)
         {
-            // FindElement throws if there is no button, so IsSemantic on an instance built here
-            // can only return true.
-            ActionableElement = ControlLayoutElement.FindElement(By.TagName("button"));
+            ActionableElement = ControlLayoutElement.FindElementSafe(By.TagName("button"));
         }
         public string GetErrorMessage()
         {
