@@ -18,8 +18,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 
         public SilverHyperlinkButton(BasePage page, string componentId) : base(page, componentId)
         {
-            // All three lookups throw if the anchor, button or container has not rendered yet.
-            ActionableElement = ControlLayoutElement.FindElement(By.TagName("a"));
+            // The button and container lookups throw if they have not rendered yet; a missing
+            // anchor leaves ActionableElement null.
+            ActionableElement = ControlLayoutElement.FindElementSafe(By.TagName("a"));
             hyperLinkButton = ControlLayoutElement.FindElement(By.ClassName("silver-button"));
             hyperLinkButtonContainer = ControlLayoutElement.FindElement(By.ClassName("hyperlink-button-container"));
         }
