@@ -24,7 +24,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         }
         public SilverSubDataFlowLink(BasePage page, string componentId) : base(page, componentId)
         {
-            ActionableElement = ControlLayoutElement.FindElement(By.TagName("input"));
+            ActionableElement = ControlLayoutElement.FindElementSafe(By.TagName("input"));
         }
 
         public override string Text
