@@ -14,7 +14,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
 		{
 		}
 		public SilverButton(BasePage page, string componentId) : base(page, componentId) {
-			this.ActionableElement = this.ControlLayoutElement.FindElement(By.TagName("button"));
+			this.ActionableElement = this.ControlLayoutElement.FindElementSafe(By.TagName("button"));
 		}
 
 		/// <summary>
