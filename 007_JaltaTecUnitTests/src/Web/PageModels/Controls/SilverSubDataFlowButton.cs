@@ -13,7 +13,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         }
         public SilverSubDataFlowButton(BasePage page, string componentId) : base(page, componentId)
         {
-            ActionableElement = ControlLayoutElement.FindElement(By.TagName("button"));
+            ActionableElement = ControlLayoutElement.FindElementSafe(By.TagName("button"));
         }
 
         public bool IsDisplayed()
