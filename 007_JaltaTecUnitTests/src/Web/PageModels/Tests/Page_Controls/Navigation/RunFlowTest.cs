@@ -128,9 +128,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Navigation {
                 
 
                 //Verify LoopBack button is hidden and disabled
-                FrameworkUnitTestAssertion.Assert(!loopbackButton1.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Loop Back Button1' is visible when invalid value entered inside textebox1.");
+                FrameworkUnitTestAssertion.Assert(loopbackButton1.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Loop Back Button1' is visible when invalid value entered inside textebox1.");
                 FrameworkUnitTestAssertion.Assert(loopbackButton1.IsDisabled(), "Loop Back Button1' is enabled when invalid value entered inside textebox1.");
-                FrameworkUnitTestAssertion.Assert(!loopbackButton2.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Loop Back Button2' is visible when invalid value entered inside textebox2.");
+                FrameworkUnitTestAssertion.Assert(loopbackButton2.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Loop Back Button2' is visible when invalid value entered inside textebox2.");
                 FrameworkUnitTestAssertion.Assert(loopbackButton2.IsDisabled(), "'Loop Back Button2' is enabled when invalid value entered inside textebox2.");
 
                 //set text in paramater for passing data to next screen
