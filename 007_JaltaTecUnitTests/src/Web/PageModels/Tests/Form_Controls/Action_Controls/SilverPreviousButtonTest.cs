@@ -116,11 +116,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 FrameworkUnitTestAssertion.Assert(!Button2.IsDisabled(), "'Event Button2' is not enabled after entering valid value inside 'Textbox2'.");
                 Textbox1.Text = "abc";
                 Textbox2.Text = "xyz";
-                // A short 300 ms wait is used for the negative check so the test does not sit
-                // through the default timeout while confirming the button stays hidden.
-                FrameworkUnitTestAssertion.Assert(!Button1.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Button1' is visible when invalid value entered inside textebox1.");
+                // The buttons were visible, so each check waits up to 300 ms for the rule to hide
+                // the button.
+                FrameworkUnitTestAssertion.Assert(Button1.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Button1' is visible when invalid value entered inside textebox1.");
                 FrameworkUnitTestAssertion.Assert(Button1.IsDisabled(), "Previous Button1' is enabled when invalid value entered inside textebox1.");
-                FrameworkUnitTestAssertion.Assert(!Button2.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Button2' is visible when invalid value entered inside textebox2.");
+                FrameworkUnitTestAssertion.Assert(Button2.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Button2' is visible when invalid value entered inside textebox2.");
                 FrameworkUnitTestAssertion.Assert(Button2.IsDisabled(), "'Previous Button2' is enabled when invalid value entered inside textebox2.");
                 EventButton.Click();
                 page.WaitForFormSubmit();
