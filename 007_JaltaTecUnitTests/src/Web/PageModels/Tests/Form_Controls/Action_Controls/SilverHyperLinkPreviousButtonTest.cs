@@ -136,11 +136,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 input1.Text = "abc";
                 input2.Text = "xyz";
 
-                // This waits for the link to stay hidden, so the 300 ms bound keeps the negative
-                // check short. The IsDisabled checks after it run without a wait.
-                FrameworkUnitTestAssertion.Assert(!preLink1.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Link1' is visible when invalid value entered inside textebox1.");
+                // This waits up to 300 ms for the rule to hide the link. The IsDisabled checks
+                // after it run without a wait.
+                FrameworkUnitTestAssertion.Assert(preLink1.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Link1' is visible when invalid value entered inside textebox1.");
                 FrameworkUnitTestAssertion.Assert(preLink1.IsDisabled(), "Previous Link1' is enabled when invalid value entered inside textebox1.");
-                FrameworkUnitTestAssertion.Assert(!preLink2.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Link2' is visible when invalid value entered inside textebox2.");
+                FrameworkUnitTestAssertion.Assert(preLink2.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Link2' is visible when invalid value entered inside textebox2.");
                 FrameworkUnitTestAssertion.Assert(preLink2.IsDisabled(), "'Previous Link2' is enabled when invalid value entered inside textebox2.");
 
                 submit1.Click();
