@@ -165,14 +165,12 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 //Invalid input
                 txtBox1.Text = "abc";
                 txtBox2.Text = "xyz";
-                // A short 300 ms wait is enough here because the check expects the button to
-                // disappear; waiting the full default period for something that should not appear
-                // would only slow the test.
-                FrameworkUnitTestAssertion.Assert(!imageButton1.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Image Button1' is visible when invalid value entered inside textebox1.");
+                // The button was visible, so the check waits up to 300 ms for the rule to hide it.
+                FrameworkUnitTestAssertion.Assert(imageButton1.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Image Button1' is visible when invalid value entered inside textebox1.");
                 FrameworkUnitTestAssertion.Assert(imageButton1.IsDisabled(), "Previous Image Button1' is enabled when invalid value entered inside textebox1.");
                 // The same short wait applies to the second button, which is hidden by its own
                 // textbox rule in the same way.
-                FrameworkUnitTestAssertion.Assert(!imageButton2.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Image Button2' is visible when invalid value entered inside textebox2.");
+                FrameworkUnitTestAssertion.Assert(imageButton2.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Previous Image Button2' is visible when invalid value entered inside textebox2.");
                 FrameworkUnitTestAssertion.Assert(imageButton2.IsDisabled(), "'Previous Image Button2' is enabled when invalid value entered inside textebox2.");
 
                 //Previous event button and data check in next form
