@@ -151,11 +151,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 //Verify that both the control labels are not visible again after entering invalid value inside related textboxs
                 textbox1.Text = "abc";
                 textbox2.Text = "xyz";
-                // The short 300 ms wait keeps this negative check quick. The assertion expects the
-                // link to stay hidden for that whole window after invalid text is entered.
-                FrameworkUnitTestAssertion.Assert(!visibilityLink1.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), $"'Open URL Link1' is visible when invalid value entered inside textebox1.");
+                // The links were visible, so each check waits up to 300 ms for the rule to hide the
+                // link.
+                FrameworkUnitTestAssertion.Assert(visibilityLink1.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), $"'Open URL Link1' is visible when invalid value entered inside textebox1.");
                 FrameworkUnitTestAssertion.Assert(visibilityLink1.IsDisabled(), $"Open URL Link1' is enabled when invalid value entered inside textebox1.");
-                FrameworkUnitTestAssertion.Assert(!visibilityLink2.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), $"'Open URL Link2' is visible when invalid value entered inside textebox2.");
+                FrameworkUnitTestAssertion.Assert(visibilityLink2.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), $"'Open URL Link2' is visible when invalid value entered inside textebox2.");
                 FrameworkUnitTestAssertion.Assert(visibilityLink2.IsDisabled(), $"'Open URL Link2' is enabled when invalid value entered inside textebox2.");
                 //Verify form value is mapped to enabled and visible after submit the form.
                 btnSubmit.Click();
