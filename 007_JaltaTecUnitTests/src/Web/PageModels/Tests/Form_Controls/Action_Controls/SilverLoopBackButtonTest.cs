@@ -156,11 +156,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 // Disable
                 initialVisibleFalseTextBox.Text = "abc";
                 initialVisibleFalseTextBox2.Text = "xyz";
-                // A short wait is used because the button is expected to stay hidden; a full wait
-                // would only slow down the passing case.
-                FrameworkUnitTestAssertion.Assert(!loopBackButton.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Loop Back Button1' is visible when invalid value entered inside textebox1.");
+                // The buttons were visible, so each check waits up to 300 ms for the rule to hide
+                // the button.
+                FrameworkUnitTestAssertion.Assert(loopBackButton.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Loop Back Button1' is visible when invalid value entered inside textebox1.");
                 FrameworkUnitTestAssertion.Assert(loopBackButton.IsDisabled(), "Loop Back Button1' is enabled when invalid value entered inside textebox1.");
-                FrameworkUnitTestAssertion.Assert(!loopBackButton2.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)), "'Loop Back Button2' is visible when invalid value entered inside textebox2.");
+                FrameworkUnitTestAssertion.Assert(loopBackButton2.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)), "'Loop Back Button2' is visible when invalid value entered inside textebox2.");
                 FrameworkUnitTestAssertion.Assert(loopBackButton2.IsDisabled(), "'Loop Back Button2' is enabled when invalid value entered inside textebox2.");
 
 
