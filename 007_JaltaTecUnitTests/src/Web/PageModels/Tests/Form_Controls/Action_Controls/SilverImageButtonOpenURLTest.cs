@@ -161,11 +161,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
                 hidingElementsTextbox.Text = "abc";
                 clickElementsTextbox.Text = "xyz";
 
-                // A short 300 ms wait is used because the button is expected to stay hidden;
-                // waiting for the default period would only slow the test on success.
-                FrameworkUnitTestAssertion.Assert(openURLImageForHidingElements.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)) == false, "'Open URL Image1' is visible when invalid value entered inside textebox1.");
+                // The buttons were visible, so each check waits up to 300 ms for the rule to hide
+                // the button.
+                FrameworkUnitTestAssertion.Assert(openURLImageForHidingElements.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)) == true, "'Open URL Image1' is visible when invalid value entered inside textebox1.");
                 FrameworkUnitTestAssertion.Assert(openURLImageForHidingElements.IsDisabled() == true, "Open URL Image1' is enabled when invalid value entered inside textebox1.");
-                FrameworkUnitTestAssertion.Assert(openURLImageForClickElements.IsVisibleWithWait(TimeSpan.FromMilliseconds(300)) == false, "'Open URL Image2' is visible when invalid value entered inside textebox2.");
+                FrameworkUnitTestAssertion.Assert(openURLImageForClickElements.IsHiddenWithWait(TimeSpan.FromMilliseconds(300)) == true, "'Open URL Image2' is visible when invalid value entered inside textebox2.");
                 FrameworkUnitTestAssertion.Assert(openURLImageForClickElements.IsDisabled() == true, "'Open URL Image2' is enabled when invalid value entered inside textebox2.");
 
 
