@@ -467,17 +467,17 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
 
                 //Validate the outputs when false
                 errors.Execute(() => FrameworkUnitTestAssertion.Assert(textBox3GetEnableDisableWhenTriggerIsValueChange.IsDisabledWithWait(TimeSpan.FromSeconds(2)), $"Text Box 3 is expected to get disable for incorrect values when rule get trigger on value change, but it is enabled"));
-                errors.Execute(() => FrameworkUnitTestAssertion.Assert(!textBox8GetHideShowTriggerIsValueChange.IsVisibleWithWait(TimeSpan.FromSeconds(2)), $"Text Box 8 is expected to get hide for incorrect values when rule get trigger on value change, but it is visible."));
+                errors.Execute(() => FrameworkUnitTestAssertion.Assert(textBox8GetHideShowTriggerIsValueChange.IsHiddenWithWait(TimeSpan.FromSeconds(2)), $"Text Box 8 is expected to get hide for incorrect values when rule get trigger on value change, but it is visible."));
                 errors.Execute(() => FrameworkUnitTestAssertion.Assert(textBox4GetEnableDisableTriggerWhenStoppedTyping.IsDisabledWithWait(TimeSpan.FromSeconds(2)), $"Text Box 4 is expected to get disable for incorrect values when rule get trigger when typing stopped, but it is enabled"));
-                errors.Execute(() => FrameworkUnitTestAssertion.Assert(!textBox9GetHideShowTriggerWhenStoppedTyping.IsVisibleWithWait(TimeSpan.FromSeconds(2)), $"Text Box 9 is expected to get hide for incorrect values when rule get trigger when typing stopped, but it is visible."));
+                errors.Execute(() => FrameworkUnitTestAssertion.Assert(textBox9GetHideShowTriggerWhenStoppedTyping.IsHiddenWithWait(TimeSpan.FromSeconds(2)), $"Text Box 9 is expected to get hide for incorrect values when rule get trigger when typing stopped, but it is visible."));
                 errors.Execute(() => FrameworkUnitTestAssertion.Assert(textBox6GetEnableDisableOnValueChange.IsDisabledWithWait(TimeSpan.FromSeconds(2)), $"Text Box 6 is expected to get disable for incorrect values when rule run on value change, but it is enabled"));
-                errors.Execute(() => FrameworkUnitTestAssertion.Assert(!textBox11GetHideShowOnValueChange.IsVisibleWithWait(TimeSpan.FromSeconds(2)), $"Text Box 11 is expected to get hide for incorrect values when rule run on value change, but it is visible."));
+                errors.Execute(() => FrameworkUnitTestAssertion.Assert(textBox11GetHideShowOnValueChange.IsHiddenWithWait(TimeSpan.FromSeconds(2)), $"Text Box 11 is expected to get hide for incorrect values when rule run on value change, but it is visible."));
 
                 //Tab-out to remove focus from field 1
                 textBox1WhichTriggersRule.Tabout();
 
                 errors.Execute(() => FrameworkUnitTestAssertion.Assert(textBox5GetEnableDisableTriggerWhenExit.IsDisabledWithWait(TimeSpan.FromSeconds(2)), $"Text Box 5 is expected to get disable for incorrect values when rule get trigger on exit, but it is enabled"));
-                errors.Execute(() => FrameworkUnitTestAssertion.Assert(!textBox10GeHideShowTriggerWhenExit.IsVisibleWithWait(TimeSpan.FromSeconds(2)), $"Text Box 10 is expected to get hide for incorrect values when rule get trigger on exit, but it is visible."));
+                errors.Execute(() => FrameworkUnitTestAssertion.Assert(textBox10GeHideShowTriggerWhenExit.IsHiddenWithWait(TimeSpan.FromSeconds(2)), $"Text Box 10 is expected to get hide for incorrect values when rule get trigger on exit, but it is visible."));
 
                 errors.Assert();
                 
