@@ -88,9 +88,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         /// <returns>boolean</returns>
         public bool HasBold(string textValue)
         {
-            // The second branch starts with //, so it searches the whole document and not just
-            // this display.
-            var element = richTextDisplay.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::strong| //strong[text()='" + textValue + "']"));
+            // The second branch starts with .//, so it searches only within this display.
+            var element = richTextDisplay.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::strong| .//strong[text()='" + textValue + "']"));
             return element != null;
         }
 
@@ -102,7 +101,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         /// <returns>boolean</returns>
         public bool HasUnderline(string textValue)
         {
-            var element =  richTextDisplay.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::u| //u[text()='" + textValue + "']"));
+            var element =  richTextDisplay.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::u| .//u[text()='" + textValue + "']"));
             return element != null;
         }
 
@@ -114,7 +113,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
         /// <returns>boolean</returns>
         public bool HasItalic(string textValue)
         {
-            var element = richTextDisplay.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::em| //em[text()='" + textValue + "']"));
+            var element = richTextDisplay.FindElementSafe(By.XPath(".//*[text()='" + textValue + "']/ancestor::em| .//em[text()='" + textValue + "']"));
             return element != null;
         }
 
