@@ -94,6 +94,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
             WebTestsHelper.DoSafeFromStaling(WaitableDriver,
                 () =>
                 {
+                    rowValues.Clear();
                     WaitUntil(() => CellsViewContainer().FindElementSafe(By.CssSelector("td.cellViewColumnItem")) != null,
                         TimeSpan.FromSeconds(5));
                     foreach (var row in Rows)
