@@ -88,6 +88,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             List<string> cellsValue = new List<string>();
             DoSafeFromStaling(() =>
             {
+                cellsValue.Clear();
                 // Waits up to 5 seconds for at least one matching cell before reading all of them.
                 WaitUntil(()=>GetDataContainer().FindElementSafe(By.CssSelector(columnSelector))!=null, TimeSpan.FromSeconds(5));
                 var dataList = GetDataContainer().FindElements(By.CssSelector(columnSelector)).ToArray();
