@@ -677,6 +677,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 			List<string> groupingRowNames = new List<string>();
 			DoSafeFromStaling(() =>
 			{
+				groupingRowNames.Clear();
 				// Grouping rows carry "_{level}_" in their id. Level 0 is the top grouping level,
 				// as GetGroupingRowById also assumes.
 				var groupingRows = this.GetReportDataContainer().FindElementsSafe(By.CssSelector(string.Format("tr[id*=_{0}_].jqgroup", level)));
