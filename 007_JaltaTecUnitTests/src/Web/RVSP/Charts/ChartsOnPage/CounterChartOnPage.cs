@@ -70,6 +70,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnPage
                 // label to count as present.
                 IWebElement totalLabel = waitableDriver.GetElementByCssSelector("div.counterLabelDiv:contains('Total') span:visible");
                 exceptionHolder.Execute(() => FrameworkUnitTestAssertion.AssertNotNull(totalLabel, "Fail : Counter Chart on page does not have total label on it"));
+                exceptionHolder.Assert();
 
             }, userName: "admin@company.example");
         }
