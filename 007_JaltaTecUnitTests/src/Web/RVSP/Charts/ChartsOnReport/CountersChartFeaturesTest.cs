@@ -82,6 +82,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
                 // CSS selectors cannot do; this depends on the page loading jQuery.
                 IWebElement valueOfEntity = wait.UntilWithoutTimeout((d) => (d as IJavaScriptExecutor)?.ExecuteScript("return $(\"span.counterValue\").eq(1)[0]") as IWebElement);
                 exceptionHolder.Execute(() => FrameworkUnitTestAssertion.AssertNotNull(valueOfEntity, "Fail : Counter Chart does not have chart label 'Value' on it."));
+                exceptionHolder.Assert();
             });
         }
 
@@ -102,6 +103,7 @@ namespace JaltaTec.UnitTests.Web.RVSP.Charts.ChartsOnReport
 
                 IWebElement PersonUpTrendArrow = wait.GetElementByCssSelector("div[data-value='Person'] img[src*='datagrid-sort-asc']", false);
                 exceptionHolder.Execute(() => FrameworkUnitTestAssertion.AssertNotNull(PersonUpTrendArrow, $"Fail : Person counter trend arrow should be 'Upward' but getting 'Downward'."));
+                exceptionHolder.Assert();
             });
         }
     }
