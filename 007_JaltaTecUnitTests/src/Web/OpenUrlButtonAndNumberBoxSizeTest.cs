@@ -83,6 +83,7 @@ namespace JaltaTec.UnitTests.Web
 				// The button and the number box are both compared with the same second-column
 				// width.
 				exceptionHolder.Execute(() => FrameworkUnitTestAssertion.Assert(numberBoxWidth.Equals(secondColumnWidthOfChildGridContainer), string.Format("Fail : Expected : '{0}' and actual : '{1}'", secondColumnWidthOfChildGridContainer, numberBoxWidth)));
+				exceptionHolder.Assert();
 			});
 
 		}
