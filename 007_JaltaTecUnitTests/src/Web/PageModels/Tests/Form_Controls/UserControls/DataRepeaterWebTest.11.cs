@@ -215,6 +215,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.UserControls
                 // only the selected one.
                 WebElementHelper.CheckValueOnElement(driver, "$(\"[data-component-id='bb155035-ea63-4d4e-b600-bddd3b512d7f'] [id*='repeaterItemHolder']:eq(1) .silvertextbox:first .valueHolder\").val()",
                     "Dave", "Data Flow not updating all rows on Data Repeater", 4);
+                exceptionHolder2.Assert();
             });
         }
         #endregion
