@@ -514,6 +514,7 @@ namespace JaltaTec.UnitTests.Web.Containers
             exList.Execute(() => FrameworkUnitTestAssertion.Assert(horizontalStack1Location == horizontalStack1.Location, String.Format("Location of horizontal stack 1 is not equal to expected, Expected:{{{0}}}, Found:{{{1}}}", horizontalStack1Location, horizontalStack1.Location)));
             exList.Execute(() => FrameworkUnitTestAssertion.Assert(horizontalStack2Location == horizontalStack2.Location, String.Format("Location of horizontal stack 2 is not equal to expected, Expected:{{{0}}}, Found:{{{1}}}", horizontalStack2Location, horizontalStack2.Location)));
             exList.Execute(() => FrameworkUnitTestAssertion.Assert(horizontalStack3Location == horizontalStack3.Location, String.Format("Location of horizontal stack 3 is not equal to expected, Expected:{{{0}}}, Found:{{{1}}}", horizontalStack3Location, horizontalStack3.Location)));
+            exList.Assert();
         }
     }
 }
