@@ -126,7 +126,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
                  
                 // Verify the current user control name.
                 string controlName = currentUserControlEnable.GetAttribute("data-component-name");
-                FrameworkUnitTestAssertion.AssertNotNull(controlName.Equals("SilverCurrentUser"), string.Format("Fail : The control is not current user control. Expected component name is 'SilverCurrentUser' and actual is '{0}'.", controlName));
+                FrameworkUnitTestAssertion.Assert(controlName.Equals("SilverCurrentUser"), string.Format("Fail : The control is not current user control. Expected component name is 'SilverCurrentUser' and actual is '{0}'.", controlName));
 
                 // Assert Enable.
                 bool disableEnableCurrentUserControl = currentUserControlEnable.HasClass("DisableControl");
@@ -140,7 +140,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
                 var currentUserControlDisable = waitableDriver.GetElementById("73919a0b-88fd-4420-9d97-85d20b145b3d");
                 FrameworkUnitTestAssertion.AssertNotNull(currentUserControlDisable, "Fail : Disable current user control not found on page.");
                 controlName = currentUserControlDisable.GetAttribute("data-component-name");
-                FrameworkUnitTestAssertion.AssertNotNull(controlName.Equals("SilverCurrentUser"), string.Format("Fail : The control is not current user control. Expected component name is 'SilverCurrentUser' and actual is '{0}'.", controlName));
+                FrameworkUnitTestAssertion.Assert(controlName.Equals("SilverCurrentUser"), string.Format("Fail : The control is not current user control. Expected component name is 'SilverCurrentUser' and actual is '{0}'.", controlName));
 
                 // Assert Enable.
                 disableEnableCurrentUserControl = currentUserControlDisable.HasClass("DisableControl");
@@ -152,7 +152,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
                 var currentUserControlHide = waitableDriver.GetElementById("1918be6f-06f5-41a4-836c-2f38a75f3cd2");
                 FrameworkUnitTestAssertion.AssertNotNull(currentUserControlHide, "Fail : Hide current user control not found on page.");
                 controlName = currentUserControlHide.GetAttribute("data-component-name");
-                FrameworkUnitTestAssertion.AssertNotNull(controlName.Equals("SilverCurrentUser"), string.Format("Fail : The control is not current user control. Expected component name is 'SilverCurrentUser' and actual is '{0}'.", controlName));
+                FrameworkUnitTestAssertion.Assert(controlName.Equals("SilverCurrentUser"), string.Format("Fail : The control is not current user control. Expected component name is 'SilverCurrentUser' and actual is '{0}'.", controlName));
 
                 // Assert Visibility.
                 visibilityCurrentUserControl = currentUserControlHide.GetCssValue("visibility");
