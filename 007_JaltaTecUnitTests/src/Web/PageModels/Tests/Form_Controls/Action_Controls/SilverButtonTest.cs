@@ -302,7 +302,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Action_Controls
 
                 // The form counts as submitted when the event hyperlink from the following form
                 // can be found with its expected caption.
-                FrameworkUnitTestAssertion.AssertNotNull(eventHyperlinkToRunDataFlow.Text.Equals("Raise Event To Run DataFlow") , "Form is not submitted after pressing right arrow key which triggers submit button.");
+                FrameworkUnitTestAssertion.Assert(eventHyperlinkToRunDataFlow.Text.Equals("Raise Event To Run DataFlow") , "Form is not submitted after pressing right arrow key which triggers submit button.");
             }
             );
         }
