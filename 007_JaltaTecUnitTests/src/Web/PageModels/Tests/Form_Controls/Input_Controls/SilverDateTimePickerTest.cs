@@ -271,8 +271,8 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.Input_Controls
 
                 expectedDate = new DateTime(2019, 12, 25, 10, 10, 10);
                 // Pickers 1 and 2 share one data name and start from the same constant, 2019-12-25
-                // 10:10:10, so both checks must agree.
-                FrameworkUnitTestAssertion.Assert(form2DtpDataMapping.DateControl.HasDateTimeValue(expectedDate) == form2DtpDataMappingSynch.DateControl.HasDateTimeValue(expectedDate),
+                // 10:10:10, so both must hold it.
+                FrameworkUnitTestAssertion.Assert(form2DtpDataMapping.DateControl.HasDateTimeValue(expectedDate) && form2DtpDataMappingSynch.DateControl.HasDateTimeValue(expectedDate),
                     "Fail: On Form 2: Value on both DateTimePicker 1 and 2 does not match, when both control has same data name and provided with constant data. "
                     + "Expected date on first and second DateTimePicker:" + expectedDate + " but Date On First Calendar:'" + form2DtpDataMapping.DateControl.Value + "' and Date On Second DateTimePicker:" + form2DtpDataMappingSynch.DateControl.Value);
 
