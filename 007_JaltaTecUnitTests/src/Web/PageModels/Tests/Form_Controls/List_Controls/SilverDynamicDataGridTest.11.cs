@@ -82,6 +82,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 				// expected from the click alone.
 				FrameworkUnitTestAssertion.Assert(objDynamicDataGridSingleSelectEventTriggeredFatalValidation.HasValidationWithMessage("Validation Rule Broken by triggered on event button click"), mode+": Fatal validation not working on data grid with $"+ strKind + ", expected is validation is applied on triggered event.");
 				objDynamicDataGridSingleSelectEventTriggeredFatalValidation.SelectRow(4);
+				objEventButton.Click();
 				FrameworkUnitTestAssertion.Assert(objDynamicDataGridSingleSelectEventTriggeredFatalValidation.WaitUntilAllValidationsGone(), mode+": Fatal validation still present on data grid with $"+ strKind + " after satisfying the rule, expected is validation have gone from data grid on triggered event");
 
 
@@ -167,9 +168,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls.List_Controls
 				objEventButtonSQL.Click();
 				FrameworkUnitTestAssertion.Assert(objDynamicDataGridSingleSelectEventTriggeredFatalValidationSQL.HasValidationWithMessage("Validation Rule Broken by triggered on event button click"), mode+": Fatal validation not working on data grid with $"+ strKind + ", expected is validation is applied on triggered event.");
 				objDynamicDataGridSingleSelectEventTriggeredFatalValidationSQL.SelectRow("DESIGNER ACCOUNT");
-				// On the account-type form the event-triggered message is checked only after the
-				// event button is clicked a second time. Selecting the passing row alone is not
-				// relied on to clear it, unlike the defined-data-structure fatal check above.
+				// As in the defined-data-structure fatal check above, the event-triggered message is
+				// checked only after the event button is clicked a second time. Selecting the
+				// passing row alone does not re-run the rule.
 				objEventButtonSQL.Click();
 				FrameworkUnitTestAssertion.Assert(objDynamicDataGridSingleSelectEventTriggeredFatalValidationSQL.WaitUntilAllValidationsGone(), mode+": Fatal validation still present on data grid with $"+ strKind + " after satisfying the rule, expected is validation have gone from data grid on triggered event");
 
