@@ -79,6 +79,7 @@ public partial class SilverDynamicDataGridTest
             Trigered.SelectRow(1);
             conntextMnue = new ContextMenu(driver);
             conntextMnue.ClickOnAction("Delete");
+            ValueChangeEventButton.Click();
             FrameworkUnitTestAssertion.Assert(Trigered.WaitUntilAllValidationsGone(), $"{featureName}: Fatal validation still present on data grid after satisfying the rule, expected is validation have gone from data grid on triggered event");
 
 
@@ -145,7 +146,7 @@ public partial class SilverDynamicDataGridTest
             Trigered.SelectRow(1);
             conntextMnue = new ContextMenu(driver);
             conntextMnue.ClickOnAction("Delete");
-            // Unlike the fatal case, deleting the row alone is not what the assertion below waits
+            // As in the fatal case, deleting the row alone is not what the assertion below waits
             // on. The event button is clicked again, so the rule is evaluated once more on the
             // trimmed grid before the validation is expected to clear.
             ValueChangeEventButton.Click();
