@@ -359,19 +359,17 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Page_Controls.Flows
                 // Dataflow RunAtStartUp true and blank value
                 textBoxOne.Text = OpenQA.Selenium.Keys.Backspace;
                 FrameworkUnitTestAssertion.Assert(textBoxThree.IsDisabledWithWait(TimeSpan.FromSeconds(2)), "Text Box 3 is expected to get disable for incorrect values when rule get trigger on value change, but it is enabled");
-                // IsVisibleWithWait is negated here, so each of these lines waits the full 2
-                // seconds when the box is correctly hidden.
-                FrameworkUnitTestAssertion.Assert(!textBoxEight.IsVisibleWithWait(TimeSpan.FromSeconds(2)), "Text Box 8 is expected to get hide for incorrect values when rule get trigger on value change, but it is visible.");
+                FrameworkUnitTestAssertion.Assert(textBoxEight.IsHiddenWithWait(TimeSpan.FromSeconds(2)), "Text Box 8 is expected to get hide for incorrect values when rule get trigger on value change, but it is visible.");
                 FrameworkUnitTestAssertion.Assert(textBoxFour.IsDisabledWithWait(TimeSpan.FromSeconds(2)), "Text Box 4 is expected to get disable for incorrect values when rule get trigger when typing stopped, but it is enabled");
-                FrameworkUnitTestAssertion.Assert(!textBoxNine.IsVisibleWithWait(TimeSpan.FromSeconds(2)), "Text Box 9 is expected to get hide for incorrect values when rule get trigger when typing stopped, but it is visible.");
+                FrameworkUnitTestAssertion.Assert(textBoxNine.IsHiddenWithWait(TimeSpan.FromSeconds(2)), "Text Box 9 is expected to get hide for incorrect values when rule get trigger when typing stopped, but it is visible.");
                 FrameworkUnitTestAssertion.Assert(textBoxSix.IsDisabledWithWait(TimeSpan.FromSeconds(2)), "Text Box 6 is expected to get disable for incorrect values when rule run on value change, but it is enabled");
-                FrameworkUnitTestAssertion.Assert(!textBoxEleven.IsVisibleWithWait(TimeSpan.FromSeconds(2)), "Text Box 11 is expected to get hide for incorrect values when rule run on value change, but it is visible.");
+                FrameworkUnitTestAssertion.Assert(textBoxEleven.IsHiddenWithWait(TimeSpan.FromSeconds(2)), "Text Box 11 is expected to get hide for incorrect values when rule run on value change, but it is visible.");
 
                 // The exit-triggered boxes are checked only after this Tab-out, because clearing
                 // the text alone does not fire on-exit rules.
                 textBoxOne.Tabout();
                 FrameworkUnitTestAssertion.Assert(textBoxFive.IsDisabledWithWait(TimeSpan.FromSeconds(2)), "Text Box 5 is expected to get disable for incorrect values when rule get trigger on exit, but it is enabled");
-                FrameworkUnitTestAssertion.Assert(!textBoxTen.IsVisibleWithWait(TimeSpan.FromSeconds(2)), "Text Box 10 is expected to get hide for incorrect values when rule get trigger on exit, but it is visible.");
+                FrameworkUnitTestAssertion.Assert(textBoxTen.IsHiddenWithWait(TimeSpan.FromSeconds(2)), "Text Box 10 is expected to get hide for incorrect values when rule get trigger on exit, but it is visible.");
             });
         }
 
