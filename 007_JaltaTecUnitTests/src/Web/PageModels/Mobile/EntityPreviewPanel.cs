@@ -87,10 +87,9 @@ namespace JaltaTec.UnitTests.Web.PageModels.Mobile
             bool result = false;
             // The text is read again on each poll, so later changes are seen; line
             // breaks are turned into spaces so multi-line text can match a phrase.
-            string entityDescription;
             WaitUntil(() =>
             {
-                entityDescription = EntityDescription.Text.Replace("\r\n", " ");
+                string entityDescription = EntityDescription.Text.Replace("\r\n", " ");
                 return result = entityDescription.Contains(text);
             },
                 System.TimeSpan.FromSeconds(timeout));

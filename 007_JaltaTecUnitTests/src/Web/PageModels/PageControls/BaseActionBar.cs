@@ -72,11 +72,6 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls
 		{
 			// Stays empty when no actions are found, so an empty expected array still passes.
 			List<string> primaryActionsName = new List<string>();
-			IWebElement[] actions = GetAllActionsByCategory(actionCategory);
-			if (actions.Length > 0)
-			{
-				primaryActionsName = actions.Select(t => t.Text.Trim()).ToList();
-			}
 
 			// The names are reread on each attempt of this wait, so a bar that changes after the
 			// first read is seen here.

@@ -54,11 +54,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Mobile
             bool result = false;
             // A toggler counts as selected when it contains an element with the
             // ui-flipswitch-active class.
-            IWebElement[] selectedTogglers = GetAllTogglers().Where(i => i.FindElementSafe(By.ClassName("ui-flipswitch-active")) != null).ToArray();
-            string[] actualSelectedLabels = selectedTogglers.Select(i => i.FindElementSafe(By.TagName("label")).Text).ToArray();
+            string[] actualSelectedLabels = null;
             WaitUntil(() =>
             {
-                selectedTogglers = GetAllTogglers().Where(i => i.FindElementSafe(By.ClassName("ui-flipswitch-active")) != null).ToArray();
+                IWebElement[] selectedTogglers = GetAllTogglers().Where(i => i.FindElementSafe(By.ClassName("ui-flipswitch-active")) != null).ToArray();
                 actualSelectedLabels = selectedTogglers.Select(i => i.FindElementSafe(By.TagName("label")).Text).ToArray();
                 return result = actualSelectedLabels.SequenceEqual(selectedLabels);
             }, TimeSpan.FromSeconds(timeOut));

@@ -80,7 +80,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Mobile
         public void AssertTotalItemsCount(int expectedCount, string failMessage, int timeout = 5)
         {
             bool result = false;
-            int totalItems = GetAllItems().Count();
+            int totalItems = 0;
             WaitUntil(() => result = (totalItems = GetAllItems().Count()).Equals(expectedCount), TimeSpan.FromSeconds(timeout));
             if (!result)
                 throw new FrameworkAssertion($"{failMessage}, Expected : {expectedCount}, Actual : {totalItems}");

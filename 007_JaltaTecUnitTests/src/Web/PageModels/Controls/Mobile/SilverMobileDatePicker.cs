@@ -50,7 +50,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Mobile
         {
             // Both sides use the same format so only year, month and day take part in the
             // comparison.
-            var actualValue = Value.ToString("yyyy-MM-dd");
+            string actualValue = null;
             var expectedValue = value.ToString("yyyy-MM-dd");
 
             WaitUntil(() => (actualValue = Value.ToString("yyyy-MM-dd")) == expectedValue, wait);

@@ -52,7 +52,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Mobile
         public void AssertUntilValueMatch(DateTime value, string errorMessage, TimeSpan? wait = null)
         {
             // Minute precision on both sides, so values that differ only in seconds still match.
-            var actualValue = Value.ToString("yyyy-MM-ddTHH:mm");
+            string actualValue = null;
             var expectedValue = value.ToString("yyyy-MM-ddTHH:mm");
 
             WaitUntil(() => (actualValue = Value.ToString("yyyy-MM-ddTHH:mm")) == expectedValue, wait);

@@ -48,7 +48,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls.Mobile
         public void AssertUntilValueMatch(TimeSpan value, string errorMessage, TimeSpan? wait = null)
         {
             // Both sides are reduced to hours and minutes before comparing.
-            var actualValue = Value.ToString(@"hh\:mm");
+            string actualValue = null;
             var expectedValue = value.ToString(@"hh\:mm");
 
             WaitUntil(() => (actualValue = Value.ToString(@"hh\:mm")) == expectedValue, wait);

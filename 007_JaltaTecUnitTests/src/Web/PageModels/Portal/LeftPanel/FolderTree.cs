@@ -85,7 +85,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Portal.LeftPanel
         {
             bool hasChildren = false;
             // The children are read again on each pass of the wait, so the loop sees later changes.
-            List<String> actualChilds = GetChildrenNodes(parentNode);
+            List<String> actualChilds = null;
             WaitUntil(() =>
             {
                 actualChilds = GetChildrenNodes(parentNode);

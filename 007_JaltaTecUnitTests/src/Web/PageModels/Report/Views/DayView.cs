@@ -81,13 +81,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
         public void AssertEventsTitle(string[] eventTitles, string failMessage)
         {
             var result = false;
-            var Eventtitles = AllEventsOnDate.Select(t => t.FindElementSafe(By.ClassName("wijmo-wijev-agenda-event-title"))).ToArray();
-            var actualeventTitles = Eventtitles.Select(t => t.Text).ToArray();
+            string[] actualeventTitles = null;
             WaitUntil(() =>
             {
-                actualeventTitles = AllEventsOnDate
-                    .Select(t => t.FindElementSafe(By.ClassName("wijmo-wijev-agenda-event-title")))
-                    .Select(t => t.Text).ToArray();
+                var Eventtitles = AllEventsOnDate.Select(t => t.FindElementSafe(By.ClassName("wijmo-wijev-agenda-event-title"))).ToArray();
+                actualeventTitles = Eventtitles.Select(t => t.Text).ToArray();
                 return result = (actualeventTitles.SequenceEqual(eventTitles));
             },
                      TimeSpan.FromSeconds(10));

@@ -67,7 +67,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
         {
             var result = false;
             // The count is taken again on each poll, so the wait sees rows that load later.
-            var rowsCount = Rows.Count();
+            var rowsCount = 0;
             WaitUntil(() => result = (rowsCount = Rows.Count()).Equals(expectedRowCount), TimeSpan.FromSeconds(timeout));
             if(!result)
             {
@@ -144,7 +144,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
             var result = false;
             // Read again on each poll, the same as the row count, so groups that render during
             // the wait are counted.
-            var groupsCount = Groups.Count();
+            var groupsCount = 0;
             WaitUntil(() => result = (groupsCount = Groups.Count()).Equals(expectedGroupsCount), TimeSpan.FromSeconds(timeout));
             if(!result)
             {
@@ -208,7 +208,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
             var result = false;
             // Counted again on each poll, like the other counts, so rows appearing after an
             // expand are picked up during the wait.
-            var groupsRowCount = GetRowsOfGroup(groupText).Count();
+            var groupsRowCount = 0;
             WaitUntil(() => result = (groupsRowCount = GetRowsOfGroup(groupText).Count()).Equals(expectedRowCount), TimeSpan.FromSeconds(timeout));
             if (!result)
             {
@@ -218,7 +218,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 
         public bool HasNoDataToDisplay(int timeout = 5)
         {
-            var noDataElement = ReportView.FindElementSafe(By.ClassName("no-data-available-container"));
+            IWebElement noDataElement = null;
             var result = false;
             WaitUntil(() => result = (noDataElement = ReportView.FindElementSafe(By.ClassName("no-data-available-container"))) != null && noDataElement.Displayed, TimeSpan.FromSeconds(timeout));
             return result;
