@@ -292,7 +292,7 @@ namespace JaltaTec.UnitTests.Web.Designers.Rule
                 .Build().Perform();
             Thread.Sleep(TimeSpan.FromSeconds(1));
 
-            MouseUtilities.ClickOutside(keyboard);
+            MouseUtilities.ClickOutside(_driver);
             Thread.Sleep(TimeSpan.FromSeconds(1));
 
             // Assertion only runs when a text to check is given. It checks that the text is
