@@ -111,6 +111,7 @@ namespace JaltaTec.UnitTests.Web
             , null, true, null, "admin@testcorp.example", TEST_PASSWORD);
         }
 
+        [TestAttribute]
         public void FlowSchemaTest()
         {
             WebTestRunner.LoginUserAndRunTest((driver) =>
@@ -141,6 +142,7 @@ namespace JaltaTec.UnitTests.Web
             , null, true, null, "admin@testcorp.example", TEST_PASSWORD);
         }
 
+        [TestAttribute]
         public void RuleSchemaTest()
         {
             WebTestRunner.LoginUserAndRunTest((driver) =>
@@ -161,6 +163,7 @@ namespace JaltaTec.UnitTests.Web
             , null, true, null, "admin@testcorp.example", TEST_PASSWORD);
         }
 
+        [TestAttribute]
         public void TruthTableSchemaTest()
         {
             WebTestRunner.LoginUserAndRunTest((driver) =>
@@ -183,6 +186,7 @@ namespace JaltaTec.UnitTests.Web
         /// The flow opened here has input names that start with a digit or contain a comma. The
         /// page is expected to refuse the API and show an error instead of a schema.
         /// </summary>
+        [TestAttribute]
         public void FlowWithInputStartsWithDigitAndComma()
         {
             WebTestRunner.LoginUserAndRunTest((driver) =>
