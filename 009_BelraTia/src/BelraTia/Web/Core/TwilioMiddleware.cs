@@ -64,7 +64,7 @@ namespace BelraTia.Web.Core
                         int readCount = 0;
                         while (fileSize > 0 && ((readCount = input.Read(bytesBuffer, 0, bytesBuffer.Length)) > 0))
                         {
-                            outputStream.Write(bytesBuffer, 0, readCount);
+                            outputStream.WriteAsync(bytesBuffer, 0, readCount).GetAwaiter().GetResult();
                             fileSize -= readCount;
                         }
                     }
