@@ -90,6 +90,7 @@ namespace Decisions.TestManager.Service
 				// Runs on success and on failure, so once the try is entered each CreateApiCall
 				// above is matched by exactly one Done.
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -132,6 +133,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -173,6 +175,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -215,6 +218,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -256,6 +260,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -298,6 +303,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -339,6 +345,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -380,6 +387,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -421,6 +429,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -462,6 +471,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsers] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -503,6 +513,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -546,6 +557,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -588,6 +600,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -630,6 +643,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -671,6 +685,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -713,6 +728,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -754,6 +770,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		
@@ -795,6 +812,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - __methodStartTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(_traceId);
+				CloseClient(channelFactory);
 			}
 		}
 		#endregion
