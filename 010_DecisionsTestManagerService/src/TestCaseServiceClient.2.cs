@@ -66,6 +66,7 @@ namespace Decisions.TestManager.Service
                 // Done closes the profiler entry opened by CallingApi, even when the remote call
                 // threw.
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -97,6 +98,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -126,6 +128,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -158,6 +161,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -187,6 +191,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -216,6 +221,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -244,6 +250,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -274,6 +281,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -302,6 +310,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -331,6 +340,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -360,6 +370,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -389,6 +400,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -417,6 +429,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -446,6 +459,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -474,6 +488,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -503,6 +518,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -532,6 +548,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetNameAndDescription] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -562,6 +579,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
 
@@ -591,6 +609,7 @@ namespace Decisions.TestManager.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " +  Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
                 ClientsProfiler.Done(apiCall);
+                CloseClient(apiHandler);
             }
         }
     }
