@@ -76,6 +76,7 @@ namespace Decisions.TestManager.Service
                 // "1.23s" and very short calls can be logged as "0s".
                 log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -114,6 +115,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -153,6 +155,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -192,6 +195,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -231,6 +235,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -272,6 +277,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -311,6 +317,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -350,6 +357,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -388,6 +396,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -429,6 +438,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -467,6 +477,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -505,6 +516,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -544,6 +556,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -583,6 +596,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -622,6 +636,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [EnsureFolderName] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -660,6 +675,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -699,6 +715,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -737,6 +754,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -776,6 +794,7 @@ namespace Decisions.TestManager.Service
                 DateTime end = DateUtilities.Now();
                 log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((end - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilingId);
+                CloseClient(client);
             }
         }
     }
