@@ -77,6 +77,7 @@ namespace Decisions.TestManager.Service
 				// Done runs in finally, so every CreateApiCall above is paired with exactly one
 				// Done, whether the call returned or threw.
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -123,6 +124,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -167,6 +169,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -211,6 +214,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -254,6 +258,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -298,6 +303,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -342,6 +348,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -386,6 +393,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -429,6 +437,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -473,6 +482,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [FilterEntity] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -516,6 +526,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -559,6 +570,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -603,6 +615,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -646,6 +659,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -690,6 +704,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -733,6 +748,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -776,6 +792,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
@@ -819,6 +836,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(id);
+				CloseClient(client);
 			}
 		}
 
