@@ -67,6 +67,7 @@ namespace Decisions.TestManager.Service {
                 // s is logged as "1.23s", and an exact 0.125 s as "0.12s" rather than "0.13s".
                 log.LogDebug(null, ("[CLIENT] [GetMyRootFoldersForTree] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             // The service result is returned as received. A null or empty array is not replaced,
             // sorted or filtered here.
@@ -110,6 +111,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetSubFolders] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -159,6 +161,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [SearchSubFolders] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -208,6 +211,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -249,6 +253,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetSubFoldersForTree] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -290,6 +295,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetParentFolders] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -330,6 +336,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetAllEntities] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -375,6 +382,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetDescriptionForAnyEntity] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -422,6 +430,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetActionsForAnyEntity] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -466,6 +475,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetGroupActionsForEntities] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -507,6 +517,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetGlobalActions] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -548,6 +559,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetGlobalActionHeaders] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -592,6 +604,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [AddSubFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         /// <param name="userContext">
@@ -635,6 +648,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetFolderByParentIDAndName] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -680,6 +694,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -720,6 +735,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetRootFolderByName] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -760,6 +776,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetFolderByPath] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
@@ -800,6 +817,7 @@ namespace Decisions.TestManager.Service {
             finally {
                 log.LogDebug(null, ("[CLIENT] [GetFolderForTreeByPath] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
             return ret;
         }
