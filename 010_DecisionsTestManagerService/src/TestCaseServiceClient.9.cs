@@ -28,7 +28,7 @@ namespace Decisions.TestManager.Service {
 			// default.
 			var localVarBinding = Binding ?? TorveNor.ServiceClientFactory.Binding;
 			var localVarUrl = Url ?? TorveNor.ServiceClientFactory.BaseUrl + "TestCaseService";
-			// A new proxy is built on every call and never closed or disposed here, so no channel
+			// A new proxy is built on every call and closed in the finally block, so no channel
 			// state is shared between calls or threads.
 			ITestCaseService wcfClient = new TestCaseServiceWCFClient(localVarBinding, new EndpointAddress(localVarUrl));
 			// The start time is taken before the try so that the finally block can always compute
@@ -51,6 +51,7 @@ namespace Decisions.TestManager.Service {
 				// The elapsed time is logged in seconds, rounded to two places. A call taking 1234
 				// ms is written as "1.23s", and any call under 5 ms is written as "0s".
 				log.LogDebug(null, "[CLIENT] [IsUnexecutedTestsInSession] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				// Done runs in finally, so every CreateApiCall above is paired with exactly one
 				// Done, whether the call returns or throws.
 				TorveNor.ClientsProfiler.Done(call);
@@ -76,6 +77,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [CreateTaskForTestCase] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -99,6 +101,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [LinkMultipleTestCases] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -122,6 +125,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [CreateTaskForTestCaseWithPriority] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -145,6 +149,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetAllFoldersByBehaviorType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -167,6 +172,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetTestExecutionsForTestCase] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -190,6 +196,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetTestExecutionsOfSelectedTestSets] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -212,6 +219,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetParentTestSetsForTestExecutionsInSession] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -235,6 +243,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetTestExecutionsToRerunofSelectedTestSets] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -257,6 +266,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetParentTestSetsForRerunTestExecutionsInSession] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -280,6 +290,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetAssociatedTasksForCurrentTestExecution] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -303,6 +314,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [DeleteTestCaseAndRelatedEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -325,6 +337,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetTestExecutionsInSessionByState] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
@@ -347,6 +360,7 @@ namespace Decisions.TestManager.Service {
 				throw;
 			} finally {
 				log.LogDebug(null, "[CLIENT] [IsFailedExecutionInSession] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(wcfClient);
 				TorveNor.ClientsProfiler.Done(call);
 			}
 		}
