@@ -40,6 +40,27 @@ namespace Decisions.TestManager.Service
 			set { binding = value; }
 		}
 
+		/// <summary>
+		/// Closes the per-call WCF client, aborting it if it is faulted or cannot close cleanly.
+		/// </summary>
+		private static void CloseClient(object client)
+		{
+			var channel = client as ICommunicationObject;
+			if (channel == null)
+				return;
+			try
+			{
+				if (channel.State == CommunicationState.Faulted)
+					channel.Abort();
+				else
+					channel.Close();
+			}
+			catch (Exception)
+			{
+				channel.Abort();
+			}
+		}
+
 		///<summary>
 		/// Returns the SessionUserContext for the given parameters.
 		///</summary>
@@ -102,6 +123,7 @@ namespace Decisions.TestManager.Service
 				// Done sits in finally so every profiled call is closed, whether the remote call
 				// returns or throws. This keeps it paired with CallingApi above.
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -145,6 +167,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [GetPasswordUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -188,6 +211,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [GetGuestUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -231,6 +255,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [Exists] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -272,6 +297,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [GetByFolderID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -313,6 +339,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [GetByID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -353,6 +380,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [GetAll] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -396,6 +424,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [Save] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -437,6 +466,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [Delete] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -478,6 +508,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [Search] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -519,6 +550,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -560,6 +592,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [AddFolderToFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -601,6 +634,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -642,6 +676,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [FolderInFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -683,6 +718,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [GetMyFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -722,6 +758,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -763,6 +800,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -804,6 +842,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [RecentIsEmpty] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
 
@@ -845,6 +884,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug( null, "[CLIENT] [FavoritesIsEmpty] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				TorveNor.ClientsProfiler.Done(apiName);
+				CloseClient(client);
 			}
 		}
     }
