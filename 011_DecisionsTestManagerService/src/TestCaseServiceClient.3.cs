@@ -177,6 +177,7 @@ namespace Decisions.TestManager.Service
 				// This runs on success and on failure alike. The elapsed time is rounded to two
 				// decimals, so 1.2345 seconds is logged as "1.23s" and a 3 ms call as "0s".
 				log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				// Done sits in the finally block so that every call reaching the try closes its
 				// profiler entry, including failed ones. Moving it into the try would skip it
 				// whenever the call throws.
@@ -218,6 +219,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -257,6 +259,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -295,6 +298,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -332,6 +336,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -369,6 +374,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -404,6 +410,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -437,6 +444,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -470,6 +478,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -511,6 +520,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -550,6 +560,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -587,6 +598,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -626,6 +638,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -664,6 +677,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [FilterEntity] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -697,6 +711,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -730,6 +745,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
@@ -768,6 +784,7 @@ namespace Decisions.TestManager.Service
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				ClientsProfiler.Done(apiID);
 			}
 		}
