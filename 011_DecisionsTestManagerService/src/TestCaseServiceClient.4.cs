@@ -69,6 +69,7 @@ namespace Decisions.TestManager.Service {
                 // Done runs after the END log line and runs whether the call returned or threw, so
                 // each CallingApi above is always matched by one Done.
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -92,6 +93,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -115,6 +117,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -138,6 +141,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -161,6 +165,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -184,6 +189,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -207,6 +213,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -230,6 +237,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -254,6 +262,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -277,6 +286,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -300,6 +310,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -323,6 +334,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -346,6 +358,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -369,6 +382,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -392,6 +406,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -415,6 +430,7 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -438,6 +454,17 @@ namespace Decisions.TestManager.Service {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetGlobalActionHeaders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(_apiCallKey);
+                CloseClient(client);
+            }
+        }
+        private static void CloseClient(ITestCaseService client) {
+            ICommunicationObject channel = client as ICommunicationObject;
+            if (channel == null) return;
+            try {
+                if (channel.State == CommunicationState.Faulted) channel.Abort();
+                else channel.Close();
+            } catch (Exception) {
+                channel.Abort();
             }
         }
     }
