@@ -72,6 +72,7 @@ public partial class TestCaseServiceClient {
 				// This closes the profiler entry opened at the top, using the same ID. Because it
 				// is in finally, it runs whether the call returned or threw.
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -110,6 +111,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [SearchPlatformEntity] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -148,6 +150,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [GetSystemFolderID] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -186,6 +189,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [GetFolderViewData] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -224,6 +228,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [GetEntityByID] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -262,6 +267,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [GetEntitiesEnsuringPermission] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -300,6 +306,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [GetEntitiesForFolder] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -338,6 +345,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -376,6 +384,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [GetTypeEntities] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -414,6 +423,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [HasSubFoldersInTree] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -452,6 +462,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [GetActionByUniqueName] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -490,6 +501,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [GetMyRecentFolders] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -528,6 +540,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [Create] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -566,6 +579,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [FetchData] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -606,6 +620,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [DeleteFolderWithData] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -646,6 +661,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [SaveFolderWithData] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
@@ -684,6 +700,7 @@ public partial class TestCaseServiceClient {
 			} finally {
 				log.LogDebug(null, string.Format("[CLIENT] [CreateTestCase] [END] : {0}s", Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2))); 
 				TorveNor.ClientsProfiler.Done(APICallDTID); 
+				CloseClient(proxyForExecution);
 			}
 		}
 		#endregion
