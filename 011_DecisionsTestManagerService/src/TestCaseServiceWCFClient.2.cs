@@ -127,25 +127,29 @@ namespace Decisions.TestManager.Service
             {
                 System.EventHandler<AsyncCompletedEventArgs> oldOpenCompletedEvent = this.OpenCompletedEvent;
                 System.EventHandler<AsyncCompletedEventArgs> newOpenCompletedEvent;
+                System.EventHandler<AsyncCompletedEventArgs> comparandOpenCompletedEvent;
                 do
                 {
+                    comparandOpenCompletedEvent = oldOpenCompletedEvent;
                     newOpenCompletedEvent = oldOpenCompletedEvent;
                     System.EventHandler<AsyncCompletedEventArgs> handler = value as System.EventHandler<AsyncCompletedEventArgs>;
                     newOpenCompletedEvent = (System.EventHandler<AsyncCompletedEventArgs>)System.Delegate.Combine(newOpenCompletedEvent, handler);
-                    oldOpenCompletedEvent = System.Threading.Interlocked.CompareExchange<System.EventHandler<AsyncCompletedEventArgs>>(ref this.OpenCompletedEvent, newOpenCompletedEvent, oldOpenCompletedEvent);
-                } while (((object)oldOpenCompletedEvent != (object)newOpenCompletedEvent));
+                    oldOpenCompletedEvent = System.Threading.Interlocked.CompareExchange<System.EventHandler<AsyncCompletedEventArgs>>(ref this.OpenCompletedEvent, newOpenCompletedEvent, comparandOpenCompletedEvent);
+                } while (((object)oldOpenCompletedEvent != (object)comparandOpenCompletedEvent));
             }
             remove
             {
                 System.EventHandler<AsyncCompletedEventArgs> oldOpenCompletedEvent = this.OpenCompletedEvent;
                 System.EventHandler<AsyncCompletedEventArgs> newOpenCompletedEvent;
+                System.EventHandler<AsyncCompletedEventArgs> comparandOpenCompletedEvent;
                 do
                 {
+                    comparandOpenCompletedEvent = oldOpenCompletedEvent;
                     newOpenCompletedEvent = oldOpenCompletedEvent;
                     System.EventHandler<AsyncCompletedEventArgs> handler = value as System.EventHandler<AsyncCompletedEventArgs>;
                     newOpenCompletedEvent = (System.EventHandler<AsyncCompletedEventArgs>)System.Delegate.Remove(newOpenCompletedEvent, handler);
-                    oldOpenCompletedEvent = System.Threading.Interlocked.CompareExchange<System.EventHandler<AsyncCompletedEventArgs>>(ref this.OpenCompletedEvent, newOpenCompletedEvent, oldOpenCompletedEvent);
-                } while (((object)oldOpenCompletedEvent != (object)newOpenCompletedEvent));
+                    oldOpenCompletedEvent = System.Threading.Interlocked.CompareExchange<System.EventHandler<AsyncCompletedEventArgs>>(ref this.OpenCompletedEvent, newOpenCompletedEvent, comparandOpenCompletedEvent);
+                } while (((object)oldOpenCompletedEvent != (object)comparandOpenCompletedEvent));
             }
         }
 
@@ -158,25 +162,29 @@ namespace Decisions.TestManager.Service
             {
                 System.EventHandler<AsyncCompletedEventArgs> oldCloseCompletedEvent = this.CloseCompletedEvent;
                 System.EventHandler<AsyncCompletedEventArgs> newCloseCompletedEvent;
+                System.EventHandler<AsyncCompletedEventArgs> comparandCloseCompletedEvent;
                 do
                 {
+                    comparandCloseCompletedEvent = oldCloseCompletedEvent;
                     newCloseCompletedEvent = oldCloseCompletedEvent;
                     System.EventHandler<AsyncCompletedEventArgs> handler = value as System.EventHandler<AsyncCompletedEventArgs>;
                     newCloseCompletedEvent = (System.EventHandler<AsyncCompletedEventArgs>)System.Delegate.Combine(newCloseCompletedEvent, handler);
-                    oldCloseCompletedEvent = System.Threading.Interlocked.CompareExchange<System.EventHandler<AsyncCompletedEventArgs>>(ref this.CloseCompletedEvent, newCloseCompletedEvent, oldCloseCompletedEvent);
-                } while (((object)oldCloseCompletedEvent != (object)newCloseCompletedEvent));
+                    oldCloseCompletedEvent = System.Threading.Interlocked.CompareExchange<System.EventHandler<AsyncCompletedEventArgs>>(ref this.CloseCompletedEvent, newCloseCompletedEvent, comparandCloseCompletedEvent);
+                } while (((object)oldCloseCompletedEvent != (object)comparandCloseCompletedEvent));
             }
             remove
             {
                 System.EventHandler<AsyncCompletedEventArgs> oldCloseCompletedEvent = this.CloseCompletedEvent;
                 System.EventHandler<AsyncCompletedEventArgs> newCloseCompletedEvent;
+                System.EventHandler<AsyncCompletedEventArgs> comparandCloseCompletedEvent;
                 do
                 {
+                    comparandCloseCompletedEvent = oldCloseCompletedEvent;
                     newCloseCompletedEvent = oldCloseCompletedEvent;
                     System.EventHandler<AsyncCompletedEventArgs> handler = value as System.EventHandler<AsyncCompletedEventArgs>;
                     newCloseCompletedEvent = (System.EventHandler<AsyncCompletedEventArgs>)System.Delegate.Remove(newCloseCompletedEvent, handler);
-                    oldCloseCompletedEvent = System.Threading.Interlocked.CompareExchange<System.EventHandler<AsyncCompletedEventArgs>>(ref this.CloseCompletedEvent, newCloseCompletedEvent, oldCloseCompletedEvent);
-                } while (((object)oldCloseCompletedEvent != (object)newCloseCompletedEvent));
+                    oldCloseCompletedEvent = System.Threading.Interlocked.CompareExchange<System.EventHandler<AsyncCompletedEventArgs>>(ref this.CloseCompletedEvent, newCloseCompletedEvent, comparandCloseCompletedEvent);
+                } while (((object)oldCloseCompletedEvent != (object)comparandCloseCompletedEvent));
             }
         }
 
