@@ -53,6 +53,24 @@ namespace Torsanix.TestManager.Service {
             }
         }
 
+        private static void CloseClient(object client) {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if ((channel == null)) {
+                return;
+            }
+            try {
+                if ((channel.State == System.ServiceModel.CommunicationState.Faulted)) {
+                    channel.Abort();
+                }
+                else {
+                    channel.Close();
+                }
+            }
+            catch (Exception) {
+                channel.Abort();
+            }
+        }
+
         /// <summary>
         /// Returns the service's session context for the given user id and password. Both values
         /// are sent to the remote operation as plain call arguments. How they are protected on the
@@ -118,6 +136,7 @@ namespace Torsanix.TestManager.Service {
                 // written as "1.24s". Math.Round sends exact midpoints to the even digit, so 0.125
                 // s is written as "0.12s". This line runs after success and after failure.
                 log.LogDebug(null, (@"[CLIENT] [GetSessionUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 // Done sits in finally so every profiler entry that reached the try is closed,
                 // even when the remote call throws. On each path through the try, the profiler
                 // sees CreateApiCall, then CallingApi just before the request, then Done, in that
@@ -160,6 +179,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [GetPasswordUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -197,6 +217,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [GetGuestUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -238,6 +259,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [Exists] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -281,6 +303,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [GetByFolderID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -323,6 +346,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [GetByID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -364,6 +388,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [GetAll] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -408,6 +433,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [Save] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -449,6 +475,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [Delete] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -492,6 +519,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [Search] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -532,6 +560,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [GetMyRecentFoldersForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -573,6 +602,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [AddFolderToFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -614,6 +644,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [RemoveFolderFromFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -656,6 +687,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [FolderInFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -697,6 +729,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [GetMyFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -738,6 +771,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [GetMyFavoritesForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -781,6 +815,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [GetMyFavoriteEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
@@ -819,6 +854,7 @@ namespace Torsanix.TestManager.Service {
             }
             finally {
                 log.LogDebug(null, (@"[CLIENT] [RecentIsEmpty] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s"));
+                CloseClient(typeInstance);
                 TorveNor.ClientsProfiler.Done(clientProfiler);
             }
         }
