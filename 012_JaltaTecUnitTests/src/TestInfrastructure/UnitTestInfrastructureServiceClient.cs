@@ -49,6 +49,22 @@ namespace JaltaTec.UnitTests.TestInfrastructure {
 			finally {
                 this.log.LogDebug(null, "[CLIENT] [PostUnitTestValue] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientKey);
+				CloseClient(serviceClient);
+			}
+		}
+
+		private static void CloseClient(IUnitTestInfrastructureService client) {
+			System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+			if (channel == null)
+				return;
+			try {
+				if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+					channel.Abort();
+				else
+					channel.Close();
+			}
+			catch (System.Exception) {
+				channel.Abort();
 			}
 		}
     }
