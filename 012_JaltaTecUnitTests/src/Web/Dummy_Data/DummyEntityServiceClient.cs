@@ -72,6 +72,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
                 // Done is in the finally block so that the profiler entry opened by CreateApiCall
                 // is closed even when the call throws.
                 TorveNor.ClientsProfiler.Done(cid);
+                CloseClient(client);
             }
         }
 
@@ -102,6 +103,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
             {
                 log.LogDebug(null, "[CLIENT] [" + nameof(GetPasswordUserContext) + "] [END] : " + Math.Round((DateUtilities.Now() - getPasswordUserContextClock).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(cid);
+                CloseClient(client);
             }
         }
 
@@ -132,6 +134,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
             {
                 log.LogDebug(null, "[CLIENT] [" + nameof(GetGuestUserContext) + "] [END] : " + Math.Round((DateUtilities.Now() - getGuestUserContextClock).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(cid);
+                CloseClient(client);
             }
         }
 
@@ -162,6 +165,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
             {
                 log.LogDebug(null, "[CLIENT] [" + nameof(Exists) + "] [END] : " + Math.Round((DateUtilities.Now() - existsClock).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(cid);
+                CloseClient(client);
             }
         }
 
@@ -192,6 +196,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
             {
                 log.LogDebug(null, "[CLIENT] [" + nameof(GetByFolderID) + "] [END] : " + Math.Round((DateUtilities.Now() - getByFolderIDClock).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(cid);
+                CloseClient(client);
             }
         }
 
@@ -221,6 +226,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
             {
                 log.LogDebug(null, "[CLIENT] [" + nameof(GetByID) + "] [END] : " + Math.Round((DateUtilities.Now() - getByIDClock).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(cid);
+                CloseClient(client);
             }
         }
 
@@ -250,6 +256,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
             {
                 log.LogDebug(null, "[CLIENT] [" + nameof(GetAll) + "] [END] : " + Math.Round((DateUtilities.Now() - getAllClock).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(cid);
+                CloseClient(client);
             }
         }
 
@@ -280,6 +287,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
             {
                 log.LogDebug(null, "[CLIENT] [" + nameof(Save) + "] [END] : " + Math.Round((DateUtilities.Now() - saveClock).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(cid);
+                CloseClient(client);
             }
         }
 
@@ -310,6 +318,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
             {
                 log.LogDebug(null, "[CLIENT] [" + nameof(Delete) + "] [END] : " + Math.Round((DateUtilities.Now() - deleteClock).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(cid);
+                CloseClient(client);
             }
         }
 
@@ -340,6 +349,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
             {
                 log.LogDebug(null, "[CLIENT] [" + nameof(Search) + "] [END] : " + Math.Round((DateUtilities.Now() - searchClock).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(cid);
+                CloseClient(client);
             }
         }
 
@@ -348,5 +358,23 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data
         /// and are told apart by the bracketed method name in the message.
         /// </summary>
         private Log log = new Log(nameof(DummyEntityServiceClient));
+
+        private static void CloseClient(IDummyEntityService client)
+        {
+            ICommunicationObject channel = client as ICommunicationObject;
+            if (channel == null)
+                return;
+            try
+            {
+                if (channel.State == CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
+        }
 	}
 }
