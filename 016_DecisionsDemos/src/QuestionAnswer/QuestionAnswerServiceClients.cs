@@ -17,6 +17,24 @@ namespace Decisions.Demos.QuestionAnswer
         public virtual String Url { get; set; }
         public virtual Binding Binding { get; set; }
 
+        private static void CloseClient(IMyCustomFormService client)
+        {
+            ICommunicationObject channel = client as ICommunicationObject;
+            if (channel == null)
+                return;
+            try
+            {
+                if (channel.State == CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
+        }
+
         public virtual DataPair[] GetStepData(AbstractUserContext userContext, String flowTrackingId, String stepTrackingId)
         {
             string callName = ClientsProfiler.CreateApiCall("Decisions.Demos.QuestionAnswer.IMyCustomFormService", "GetStepData") ;
@@ -39,6 +57,7 @@ namespace Decisions.Demos.QuestionAnswer
                 {
                     log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetStepData] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                     ClientsProfiler.Done(callName);
+                    CloseClient(client);
                 }
         }
 
@@ -64,6 +83,7 @@ namespace Decisions.Demos.QuestionAnswer
                 {
                     log.LogDebug((AbstractUserContext)null, "[CLIENT] [CancelFlow] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                     ClientsProfiler.Done(callName);
+                    CloseClient(client);
                 }
         }
 
@@ -89,6 +109,7 @@ namespace Decisions.Demos.QuestionAnswer
                 {
                     log.LogDebug((AbstractUserContext)null, "[CLIENT] [CompleteStep] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                     ClientsProfiler.Done(callName);
+                    CloseClient(client);
                 }
         }
 
@@ -114,6 +135,7 @@ namespace Decisions.Demos.QuestionAnswer
                 {
                     log.LogDebug((AbstractUserContext)null, "[CLIENT] [RespondToMessageDialog] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                     ClientsProfiler.Done(callName);
+                    CloseClient(client);
                 }
         }
 
