@@ -14,6 +14,21 @@ namespace Decisions.Samples.Services
     public class InitialLandingBehaviorServiceClient
     {
         private TorveNor.Log log = new TorveNor.Log("InitialLandingBehaviorServiceClient");
+
+        private static void CloseClient(object client)
+        {
+            var channel = client as ICommunicationObject;
+            if (channel == null) return;
+            try
+            {
+                if (channel.State == CommunicationState.Faulted) channel.Abort();
+                else channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
+        }
         public virtual String Url { get; set; }
         public virtual System.ServiceModel.Channels.Binding Binding { get; set; }
         
@@ -41,6 +56,7 @@ namespace Decisions.Samples.Services
 			{
 				log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callContext);
+				CloseClient(source);
 			}
 		}
 
@@ -68,6 +84,7 @@ namespace Decisions.Samples.Services
 			{
 				log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callContext);
+				CloseClient(source);
 			}
 		}
 
@@ -95,6 +112,7 @@ namespace Decisions.Samples.Services
 			{
 				log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callContext);
+				CloseClient(source);
 			}
 		}
 
@@ -122,6 +140,7 @@ namespace Decisions.Samples.Services
 			{
 				log.LogDebug(null, "[CLIENT] [GetCMSSite] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callContext);
+				CloseClient(source);
 			}
 		}
 
