@@ -128,8 +128,9 @@ namespace BelraTia.SL
             catch (Exception ex)
             {
                 this.log.LogError(this, ex);
-                // On failure importResult may still be null, in which case ShowResults would fail
-                // when the worker completes.
+                // On failure importResult is cleared, so ShowResults shows nothing more when the
+                // worker completes.
+                this.importResult = null;
                 SilverErrorPopup.ShowException("Importing failed", "Exception while importing", ex);
             }
         }
@@ -155,6 +156,11 @@ namespace BelraTia.SL
 
         private void ShowResults()
         {
+            if (this.importResult == null)
+            {
+                return;
+            }
+
             // Any result other than success or not-necessary throws here, on the UI thread.
             switch (this.importResult.Result)
             {
