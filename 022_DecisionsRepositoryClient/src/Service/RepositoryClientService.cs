@@ -49,6 +49,10 @@ namespace Decisions.RepositoryClient.Service
                 log.LogError(null, $"Attempt to connect to proxy failed.");
                 return false;
             }
+            finally
+            {
+                CloseProxy();
+            }
 
             return true;
         }
@@ -243,6 +247,8 @@ namespace Decisions.RepositoryClient.Service
                     //if it hasn't been, check it in
 
                     var entityToSave = check.FirstOrDefault(f => f.EntityID == id);
+                    if (entityToSave == null)
+                        continue;
                     string folderId = null;
 
                     var header = ((EntityHeaderData)dynOrm.Fetch(typeof(EntityHeaderData), id, false, false));
@@ -1215,6 +1221,8 @@ namespace Decisions.RepositoryClient.Service
             }
         }
 
+        // One channel per thread: each call closes its own, not one that another request is using.
+        [ThreadStatic]
         private static IRepositoryService _proxy;
 
         private static IRepositoryService GetProxy()
@@ -1232,7 +1240,9 @@ namespace Decisions.RepositoryClient.Service
 
             string url = settings.GetRemoteServiceUrl();
 
-            return GetCommunicationFactory().CreateChannel(new EndpointAddress(url));
+            _proxy = GetCommunicationFactory().CreateChannel(new EndpointAddress(url));
+
+            return _proxy;
         }
 
         private static void CloseProxy()
