@@ -47,6 +47,21 @@ namespace Decisions.Repository.Data
 		/// </summary>
 		public virtual System.ServiceModel.Channels.Binding Binding { get { return binding; } set { binding = value; } }
 
+		private static void CloseClient(object client)
+		{
+			ICommunicationObject channel = client as ICommunicationObject;
+			if (channel == null) return;
+			try
+			{
+				if (channel.State == CommunicationState.Faulted) channel.Abort();
+				else channel.Close();
+			}
+			catch (Exception)
+			{
+				channel.Abort();
+			}
+		}
+
 		/// <summary>
 		/// The context and name are forwarded unchanged, and the service's FolderData is returned
 		/// as received. The name is not checked for null or empty on this side.
@@ -107,6 +122,7 @@ namespace Decisions.Repository.Data
 				// This closes the checkpoint on every path out of the try, so an exception from
 				// the remote call never leaves a profiler call open.
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -137,6 +153,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [CreateSubModule] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -167,6 +184,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetModules] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -196,6 +214,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRootModules] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -226,6 +245,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetSubModules] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -257,6 +277,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetModuleByStoredEntityId] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -286,6 +307,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetModuleById] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -316,6 +338,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetModuleByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -346,6 +369,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [ListItemsInModule] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -377,6 +401,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetRepositoryItemInfoById] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -406,6 +431,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetRepositoryItemInfoByStoredEntityId] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -436,6 +462,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetRepositoryItemInfoByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -465,6 +492,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetRepositoryItemInfoByRepositoryFolderId] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -495,6 +523,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [ListDependentItems] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -525,6 +554,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetItemData] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -556,6 +586,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [StartCheckinSession] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -586,6 +617,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [CreateSession] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -616,6 +648,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [CompleteCheckinSession] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -647,6 +680,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [CancelCheckinSession] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -679,6 +713,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [UpdateItem] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -710,6 +745,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [AddItem] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -738,6 +774,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteRepositoryItemById] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -766,6 +803,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteStoredEntity] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -795,6 +833,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteStoredEntityByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -825,6 +864,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetCheckoutObjectsInfoByRevision] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -855,6 +895,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetCheckoutObjectsInfo] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -885,6 +926,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetRevisionListForRepositoryPath] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -914,6 +956,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetRevisions] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -943,6 +986,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [SetItemState] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -973,6 +1017,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetStoredEntityIdByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1003,6 +1048,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [IsEntityStoredInRepository] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1033,6 +1079,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllVersions] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1062,6 +1109,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetVersionsForPath] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1092,6 +1140,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetAreaIdByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1122,6 +1171,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetAreaByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1151,6 +1201,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [ListRepositoriesWithAccess] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1180,6 +1231,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetSharedRepositoryPermissionForUser] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1209,6 +1261,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRepository] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1239,6 +1292,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [TagModuleAsVersion] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1270,6 +1324,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [ExportItems] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1300,6 +1355,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetLatestVersion] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1329,6 +1385,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [Ping] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1358,6 +1415,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [PingWithoutUserContext] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1388,6 +1446,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetUserAccessToRepository] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1418,6 +1477,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyAccessToRepository] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 
@@ -1448,6 +1508,7 @@ namespace Decisions.Repository.Data
 			{
 				log.LogDebug(null, "[CLIENT] [SendRepositoryEntityChangedNotification] [END] : " + Math.Round((DateUtilities.Now() - perfStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(CHECKPOINT);
+				CloseClient(client);
 			}
 		}
 	}
