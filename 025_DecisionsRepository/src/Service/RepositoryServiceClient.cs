@@ -58,6 +58,30 @@ namespace Decisions.Repository.Service
             }
         }
 
+        private void CloseChannel(IRepositoryService channel)
+        {
+            ICommunicationObject comm = channel as ICommunicationObject;
+            if (comm == null)
+            {
+                return;
+            }
+            try
+            {
+                if (comm.State == CommunicationState.Faulted)
+                {
+                    comm.Abort();
+                }
+                else
+                {
+                    comm.Close();
+                }
+            }
+            catch (Exception)
+            {
+                comm.Abort();
+            }
+        }
+
         public virtual FolderData CreateBaseModule(AbstractUserContext context, string name)
         {
             string apiName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Repository.Service.IRepositoryService", "CreateBaseModule");
@@ -98,6 +122,7 @@ namespace Decisions.Repository.Service
                 // "1.23s". Math.Round uses banker's rounding by default, so 0.125 becomes "0.12".
                 this.log.LogDebug((object)null, "[CLIENT] [CreateBaseModule] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -130,6 +155,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [CreateSubModule] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -162,6 +188,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetModules] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -193,6 +220,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetMyRootModules] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -224,6 +252,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetSubModules] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -256,6 +285,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetModuleByStoredEntityId] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -287,6 +317,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetModuleById] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -318,6 +349,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetModuleByRepositoryItemId] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -350,6 +382,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [ListItemsInModule] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -384,6 +417,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [ListModuleContent] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -416,6 +450,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetRepositoryItemById] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -448,6 +483,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetRepositoryItemInfoByStoredEntityId] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -476,6 +512,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetRepositoryItemInfoByRepositoryItemId] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -508,6 +545,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetRepositoryItemInfoByRepositoryFolderId] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -539,6 +577,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [ListDependentItems] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -571,6 +610,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetItemData] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -603,6 +643,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [StartCheckinSession] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -634,6 +675,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [CreateSession] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -666,6 +708,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [CompleteCheckinSession] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -696,6 +739,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [CancelCheckinSession] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -731,6 +775,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [UpdateItem] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -765,6 +810,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [AddItem] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -795,6 +841,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [DeleteRepositoryItemById] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -825,6 +872,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [DeleteStoredEntity] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -855,6 +903,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [DeleteStoredEntityByRepositoryItemId] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -886,6 +935,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetCheckinItemObjectInfo] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -916,6 +966,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [CheckinLocalItemsInSession] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -948,6 +999,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [CheckoutItems] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -980,6 +1032,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [CheckoutRepositoryItem] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1011,6 +1064,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetCheckoutObjectsInfoByRevision] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1042,6 +1096,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetCheckoutObjectsInfo] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1070,6 +1125,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetRevisionListForRepositoryPath] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1101,6 +1157,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetRevisions] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1131,6 +1188,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [SetItemState] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1159,6 +1217,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetStoredEntityIdByRepositoryItemId] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1187,6 +1246,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetLocalEntityData] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1218,6 +1278,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [IsEntityStoredInRepository] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1250,6 +1311,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetAllVersions] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1278,6 +1340,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetVersionsForPath] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1309,6 +1372,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetAreaIdByRepositoryItemId] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1337,6 +1401,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetAreaByRepositoryItemId] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1368,6 +1433,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [ListRepositoriesWithAccess] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1399,6 +1465,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetSharedRepositoryPermissionForUser] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1427,6 +1494,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetMyRepository] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1458,6 +1526,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [TagModuleAsVersion] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1489,6 +1558,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [ExportItems] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1521,6 +1591,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetLatestVersion] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1549,6 +1620,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [IsUsingRemoteRepository] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1577,6 +1649,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [UserHasValidCredentialsForRepository] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1607,6 +1680,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [Ping] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1637,6 +1711,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [SendRepositoryEntityChangedNotification] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1667,6 +1742,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [SetUserAccessForModule] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1697,6 +1773,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [RevokeUserAccessToRepository] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1727,6 +1804,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [SetUserAccessToRepository] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1759,6 +1837,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetUserAccessToRepository] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
 
@@ -1787,6 +1866,7 @@ namespace Decisions.Repository.Service
                 TimeSpan executionTime = endTime - startTime;
                 this.log.LogDebug((object)null, "[CLIENT] [GetMyAccessToRepository] [END] : " + Math.Round(executionTime.TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiName);
+                this.CloseChannel(channel);
             }
         }
     }
