@@ -265,9 +265,9 @@ namespace TorveNor.Design.Flow.FlowQueues
         }
 
         /// <summary>
-        /// Sets leased_until only on rows of this tracking id whose lease is unset or already past.
-        /// A lease that is still live is left untouched, so the call cannot extend it, and zero
-        /// rows being updated is not reported.
+        /// Sets leased_until only on rows of this tracking id whose lease is unset or ends before
+        /// untilWhen. A live lease is therefore extended but never shortened, and zero rows being
+        /// updated is not reported.
         /// </summary>
         public static void UpdateLock(String flowTrackingId, DateTime untilWhen)
         {
@@ -280,7 +280,7 @@ namespace TorveNor.Design.Flow.FlowQueues
                new FieldWhereCondition(
                    "leased_until", QueryMatchType.IsNull, (string)null),
                new FieldWhereCondition(
-                   "leased_until", QueryMatchType.LessThan, DateUtilities.Now())
+                   "leased_until", QueryMatchType.LessThan, untilWhen)
                );
 
             ormFlows.RunUpdateQuery(new UpdateStatement
