@@ -73,11 +73,18 @@ namespace Welnotec.Designers.InterceptorRules
 		}
 
 		/// <summary>
-		/// Subscriptions are added to each new context but never removed from the old one.
-		/// OnContextPropertyChanged therefore ignores any sender other than the current context.
+		/// Subscriptions are removed from the old context and added to each new context.
+		/// OnContextPropertyChanged also ignores any sender other than the current context.
 		/// </summary>
 		private void OnInterceptorRuleRowDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
+			if (context != null)
+			{
+				context.NewEditorMappingSet -= OnContextNewEditorMappingSet;
+				context.NewPopupMappingSet -= OnContextNewPopupMappingSet;
+				context.PropertyChanged -= OnContextPropertyChanged;
+			}
+
 			context = e.NewValue as InterceptorRuleLeafModel;
 			UpdateAdvancedModeView();
 
