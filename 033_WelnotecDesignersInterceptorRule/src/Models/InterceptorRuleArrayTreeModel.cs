@@ -148,6 +148,7 @@ namespace Welnotec.Designers.InterceptorRules.Models
             {
                 // The first load asks for only 4 items. ShowAll fetches the rest.
                 this.LoadNodes(4);
+                this.initialized = true;
 
                 if (this.initializedHandler != null)
                 {
@@ -199,6 +200,8 @@ namespace Welnotec.Designers.InterceptorRules.Models
 
         private ObservableCollection<ISilverNodeModel> nodes = null;
 
+        private readonly object nodesLock = new object();
+
         /// <summary>
         /// Runs on a background thread. The service call blocks, while node additions are forwarded
         /// to the UI thread by OnNodesCollectionChanged. The count asks the service for up to that
@@ -209,6 +212,7 @@ namespace Welnotec.Designers.InterceptorRules.Models
             InterceptorRuleServiceClient svc = new InterceptorRuleServiceClient();
             InterceptorNodeInfo allNode = svc.GetInterceptorArrayData(SilverServices.Context, interceptorContextId, this.root.Path, count);
 
+            lock (this.nodesLock)
             foreach (InterceptorNodeInfo rawChild in allNode.Children ?? new InterceptorNodeInfo[0])
             {
                 if (rawChild == null)
