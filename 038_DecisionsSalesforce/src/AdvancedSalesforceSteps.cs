@@ -23,8 +23,8 @@ namespace Decisions.Salesforce
     public static class AdvancedSalesforceSteps
     {
         /// <summary>
-        /// Posts a legacy Document record as multipart form data. Nothing is returned and the
-        /// response body is never read, so success and failure look the same to the caller.
+        /// Posts a legacy Document record as multipart form data. Nothing is returned; a failed
+        /// upload throws InvalidOperationException with the server's error body.
         /// </summary>
         public static void UploadDocument([TokenPicker] string tokenId, string folderId, string documentName, byte[] fileContents )
         {
@@ -85,16 +85,24 @@ namespace Decisions.Salesforce
                 // Non-success status codes arrive as WebException; its Response still carries the
                 // body.
                 wresp = e.Response; //300, 404 -500 Responses will show here
+                if (wresp == null)
+                    throw new InvalidOperationException("Error during upload: " + e.Message, e);
+                reader2 = new System.IO.StreamReader(wresp.GetResponseStream());
+                string errorData = reader2.ReadToEnd();
+                reader2.Close();
+                wresp.Close();
+                throw new InvalidOperationException("Error during upload: " + errorData);
             }
 
-            // Without any response, for example on a connection failure, the method returns
-            // without a signal.
+            // A connection failure without any response is raised from the catch above.
             if (wresp == null)
             {
                 return;
             }
 
             reader2 = new System.IO.StreamReader(wresp.GetResponseStream());
+            reader2.Close();
+            wresp.Close();
         }
 
         /// <summary>
