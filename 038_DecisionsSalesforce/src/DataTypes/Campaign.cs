@@ -13,7 +13,7 @@ namespace Decisions.Salesforce.DataTypes
     public class Campaign : SalesforceDataType
     {
         /// <summary>
-        /// The column names must match the query's API names exactly, including the "Heirarchy"
+        /// The column names must match the query's API names exactly, including the "Hierarchy"
         /// spellings, because the constructor reads values by these same names.
         /// </summary>
         private const string SELECT_SOQL_FOR_CAMP = @"select 
@@ -36,13 +36,13 @@ namespace Decisions.Salesforce.DataTypes
             StartDate,
             Status,
             HierarchyActualCost,
-            HeirarchyBudgetedCost,
+            HierarchyBudgetedCost,
             NumberOfContacts,
-            HeirarchyNumberOfContacts,
-            HeirarchyNumberOfConvertedLeads,
-            HeirarchyExpectedRevenue,
+            HierarchyNumberOfContacts,
+            HierarchyNumberOfConvertedLeads,
+            HierarchyExpectedRevenue,
             NumberOfLeads,
-            HeirarchyNumberOfLeads,
+            HierarchyNumberOfLeads,
             HierarchyNumberSent,
             HierarchyNumberOfOpportunities,
             NumberOfResponses,
@@ -88,13 +88,13 @@ namespace Decisions.Salesforce.DataTypes
             StartDate = ParseDate(GetTextValueOrNull(eachRecord, "StartDate"));
             Status = GetTextValueOrNull(eachRecord, "Status");
             HierarchyActualCost = GetIntValueOrNull(eachRecord, "HierarchyActualCost");
-            HeirarchyBudgetedCost = GetIntValueOrNull(eachRecord, "HeirarchyBudgetedCost");
+            HeirarchyBudgetedCost = GetIntValueOrNull(eachRecord, "HierarchyBudgetedCost");
             NumberOfContacts = GetIntValueOrNull(eachRecord, "NumberOfContacts");
-            HeirarchyNumberOfContacts = GetIntValueOrNull(eachRecord, "HeirarchyNumberOfContacts");
-            HeirarchyNumberOfConvertedLeads = GetIntValueOrNull(eachRecord, "HeirarchyNumberOfConvertedLeads");
-            HeirarchyExpectedRevenue = GetIntValueOrNull(eachRecord, "HeirarchyExpectedRevenue");
+            HeirarchyNumberOfContacts = GetIntValueOrNull(eachRecord, "HierarchyNumberOfContacts");
+            HeirarchyNumberOfConvertedLeads = GetIntValueOrNull(eachRecord, "HierarchyNumberOfConvertedLeads");
+            HeirarchyExpectedRevenue = GetIntValueOrNull(eachRecord, "HierarchyExpectedRevenue");
             NumberOfLeads = GetIntValueOrNull(eachRecord, "NumberOfLeads");
-            HeirarchyNumberOfLeads = GetIntValueOrNull(eachRecord, "HeirarchyNumberOfLeads");
+            HeirarchyNumberOfLeads = GetIntValueOrNull(eachRecord, "HierarchyNumberOfLeads");
             HierarchyNumberSent = GetIntValueOrNull(eachRecord, "HierarchyNumberSent");
             HierarchyNumberOfOpportunities = GetIntValueOrNull(eachRecord, "HierarchyNumberOfOpportunities");
             NumberOfResponses = GetIntValueOrNull(eachRecord, "NumberOfResponses");
