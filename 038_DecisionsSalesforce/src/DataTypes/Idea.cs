@@ -11,11 +11,11 @@ namespace Decisions.Salesforce.DataTypes
     public class Idea : SalesforceDataType
     {
         /// <summary>
-        /// The column name Catagories is used exactly as spelled, and the same spelling is used for
+        /// The column name Categories is selected, and the same spelling is used for
         /// the row key in the constructor.
         /// </summary>
         private const string SELECT_SOQL_FOR_IDEA = @"select 
-            Catagories,
+            Categories,
             Body,
             Status,
             Title
@@ -28,7 +28,7 @@ namespace Decisions.Salesforce.DataTypes
 
         public Idea(TorveNor.Design.Flow.CoreSteps.StandardSteps.DynamicDataRow eachRecord, string[] customFieldsToGet) : base(eachRecord, customFieldsToGet)
         {
-            Catagories = GetTextValueOrNull(eachRecord, "Catagories");
+            Catagories = GetTextValueOrNull(eachRecord, "Categories");
             Body = GetTextValueOrNull(eachRecord, "Body");
             Status = GetTextValueOrNull(eachRecord, "Status");
             Title = GetTextValueOrNull(eachRecord, "Title");
