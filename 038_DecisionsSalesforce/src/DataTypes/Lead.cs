@@ -12,7 +12,7 @@ namespace Decisions.Salesforce.DataTypes
     public class Lead : SalesforceDataType
     {
         /// <summary>
-        /// Name is not selected, but the constructor reads it, and Address is selected as a single
+        /// Name is selected and the constructor reads it, and Address is selected as a single
         /// column. DoNotCall and the opt-out flags are neither selected nor filled.
         /// </summary>
         private const string SELECT_SOQL_FOR_LEAD = @"select 
@@ -31,6 +31,7 @@ namespace Decisions.Salesforce.DataTypes
             LeadSource,
             Status,
             MobilePhone,
+            Name,
             Salutation,
             FirstName,
             LastName,
