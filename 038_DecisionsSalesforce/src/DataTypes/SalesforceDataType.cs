@@ -52,9 +52,10 @@ namespace Decisions.Salesforce.DataTypes
         /// <summary>
         /// ScriptIgnore keeps the array out of the JavaScriptSerializer output.
         /// CleanUpSerializedString adds it back as flat name/value pairs.
-        /// GetJsonIgnoringNullProperties still lets Json.NET write it, so there it appears as well.
+        /// JsonIgnore keeps it out of the Json.NET output used by GetJsonIgnoringNullProperties.
         /// </summary>
         [ScriptIgnore]
+        [JsonIgnore]
         [DataMember]
         public SalesforceCustomField[] CustomFields { get; set; }
         #endregion
