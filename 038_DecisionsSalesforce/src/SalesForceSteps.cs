@@ -261,10 +261,12 @@ namespace Decisions.Salesforce
             byte[] contentData;
             // The whole file is buffered in memory, so memory use grows with the document size.
             using (var ms = new MemoryStream())
+            using (response)
+            using (var responseStream = response.GetResponseStream())
             {
-                // The response is not closed after copying. Only the MemoryStream is disposed
-                // here.
-                response.GetResponseStream().CopyTo(ms);
+                // The response and its stream are disposed after copying, along with the
+                // MemoryStream.
+                responseStream.CopyTo(ms);
                 contentData = ms.ToArray();
             }
 
