@@ -408,21 +408,41 @@ namespace Decisions.Salesforce
         /// </summary>
         public static string CreateOpportunityWithProductId([TokenPicker] string tokenId, DataTypes.Opportunity newOpp, string priceBookEntryId)
         {
-            // res holds whatever GetIdOrError produced and is what this method returns, whether or
-            // not a line item is added.
-            string res = GetIdOrError(SalesforceAdvancedSteps.SalesforceInsertData(tokenId, "/services/data/v20.0/sobjects/Opportunity/", newOpp.GetJson()));
+            // res holds whatever GetIdOrError produced and is what this method returns, unless a
+            // line item insert fails.
+            string oppResponse = SalesforceAdvancedSteps.SalesforceInsertData(tokenId, "/services/data/v20.0/sobjects/Opportunity/", newOpp.GetJson());
+            string res = GetIdOrError(oppResponse);
             // With a null or empty price book entry id, only the opportunity is created.
             if(!string.IsNullOrEmpty(priceBookEntryId))
             {
+                // Without an id on newOpp or from the insert, there is no opportunity to attach to.
+                if (string.IsNullOrEmpty(newOpp.Id) && !HasId(oppResponse))
+                {
+                    return res;
+                }
                 DataTypes.OpportunityProduct op = new DataTypes.OpportunityProduct();
                 // An id already set on newOpp takes precedence over the id returned by the insert.
                 op.OpportunityId = string.IsNullOrEmpty(newOpp.Id) ? res : newOpp.Id;
                 op.PriceBookEntryId = priceBookEntryId;
-                // The line item insert result is not checked or returned. The caller only gets the
+                // When the line item insert returns no id, its response is returned instead of the
                 // opportunity result.
-                SalesforceAdvancedSteps.SalesforceInsertData(tokenId, "/services/data/v20.0/sobjects/OpportunityLineItem/", op.GetJson());
+                string lineRes = SalesforceAdvancedSteps.SalesforceInsertData(tokenId, "/services/data/v20.0/sobjects/OpportunityLineItem/", op.GetJson());
+                if (!HasId(lineRes))
+                {
+                    return lineRes;
+                }
             }
             return res;
+        }
+
+        private static bool HasId(string p)
+        {
+            if (string.IsNullOrEmpty(p))
+            {
+                return false;
+            }
+            Dictionary<string, object> stuff = new JavaScriptSerializer().DeserializeObject(p) as Dictionary<string, object>;
+            return stuff != null && stuff.ContainsKey("id");
         }
 
         /// <summary>
