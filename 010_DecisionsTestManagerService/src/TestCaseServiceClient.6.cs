@@ -29,7 +29,7 @@ namespace Decisions.TestManager.Service {
 			// ServiceClientFactory.Binding holds at the moment of the call, not at construction.
 			System.ServiceModel.Channels.Binding binding = ((Binding != null) ? Binding : TorveNor.ServiceClientFactory.Binding);
 			System.String endpoint = ((Url != null) ? Url : TorveNor.ServiceClientFactory.BaseUrl + "TestCaseService");
-			// A new proxy is built on every call and is never closed or disposed here. Each method
+			// A new proxy is built on every call and closed in the finally block. Each method
 			// therefore opens its own channel, and no connection state carries over between calls
 			// on the same client.
 			ITestCaseService proxy = new TestCaseServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(endpoint));
@@ -62,6 +62,7 @@ namespace Decisions.TestManager.Service {
                 // Done must pair with the CreateApiCall at the top for the same operationId. It
                 // runs after the timing line, so the profiler's span also includes that logging.
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -93,6 +94,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -123,6 +125,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -153,6 +156,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -183,6 +187,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -213,6 +218,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -243,6 +249,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -276,6 +283,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -302,6 +310,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -332,6 +341,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -358,6 +368,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [RevokeGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -388,6 +399,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -414,6 +426,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -445,6 +458,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -471,6 +485,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -501,6 +516,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -527,6 +543,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 
@@ -557,6 +574,7 @@ namespace Decisions.TestManager.Service {
 			finally
 			{	log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(operationId);
+                CloseClient(proxy);
 			}
 		}
 	}

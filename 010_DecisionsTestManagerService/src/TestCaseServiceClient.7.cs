@@ -71,9 +71,10 @@ namespace Decisions.TestManager.Service
 				// current culture: 1.2349 s logs as "1.23s", and anything under 0.005 s logs as
 				// "0s".
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
-				// Done stays last and inside the finally, so an exception cannot leave the
+				// Done stays inside the finally, so an exception cannot leave the
 				// profiler entry open, and the entry closes only after the END line is written.
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -108,6 +109,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -142,6 +144,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -176,6 +179,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -209,6 +213,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -239,6 +244,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsByPath] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -269,6 +275,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsByPath] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -303,6 +310,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersByPath] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -333,6 +341,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -369,6 +378,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -403,6 +413,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [SearchPlatformEntity] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -437,6 +448,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -470,6 +482,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -504,6 +517,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -538,6 +552,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -571,6 +586,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}
@@ -605,6 +621,7 @@ namespace Decisions.TestManager.Service
 			{
 				log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((DateUtilities.Now() - localStart).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallID);
+				CloseClient(service);
 			}
 
 		}

@@ -73,6 +73,7 @@ namespace Decisions.TestManager.Service
                 // matched even when the call fails; moving it out of finally would leave failed
                 // calls unclosed in the profiler.
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                  }
                  
@@ -118,6 +119,7 @@ namespace Decisions.TestManager.Service
             finally {
                 log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                  }
                  
@@ -161,6 +163,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                        }
                  
@@ -204,6 +207,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                 }
                  
@@ -247,6 +251,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                         }
                  
@@ -290,6 +295,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                }
                  
@@ -333,6 +339,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                }
                  
@@ -376,6 +383,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                }
                  
@@ -419,6 +427,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [CreateTestCase] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                  }
                  
@@ -462,6 +471,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [CreateTestCaseWithExpectedResults] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                  }
                  
@@ -505,6 +515,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [CreateTestExecutionForTestCase] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                  }
                  
@@ -548,6 +559,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [CreateTestExecutionForTestCaseInTestSession] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                  }
                  
@@ -591,6 +603,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [SetTestExecutionStatus] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                         }
                  
@@ -634,6 +647,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [SetTestExecutionStatusWithActualResults] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                         }
                  
@@ -677,6 +691,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [SkipTest] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                        }
                  
@@ -720,6 +735,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [CopyTestSession] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                 }
                  
@@ -763,6 +779,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [ArchivePreviousExecutionsForTestSession] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                         }
                  
@@ -806,6 +823,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [GetNextTestInSession] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                }
                  
@@ -849,6 +867,7 @@ namespace Decisions.TestManager.Service
                 finally{
                 log.LogDebug(null, "[CLIENT] [GetAllUnexecutedTestsInSession] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(fullApiName);
+                CloseClient(client);
             }
                                     }
                  }
