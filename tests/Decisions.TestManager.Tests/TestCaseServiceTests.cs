@@ -1,6 +1,7 @@
 extern alias client;
 using System;
 using System.Linq;
+using System.ServiceModel.Channels;
 using Decisions.TestManager.Service;
 using NUnit.Framework;
 using TorveNor.Data.ORMapper;
@@ -128,6 +129,60 @@ namespace Decisions.TestManager.Tests
         {
             AssociationType testToTask = new ORM<AssociationType>().Fetch(TestCaseService.TEST_TO_TASK_ASSOCIATION_ID);
             Assert.That(testToTask.RelatedAssociationType?.AssociationTypeID, Is.EqualTo(TestCaseService.TASK_TO_TEST_ASSOCIATION_ID));
+        }
+
+        [Test]
+        public void Each_call_through_the_client_closes_the_channel_it_opened()
+        {
+            ChannelCount count = new ChannelCount();
+            TestCaseServiceClient client = new TestCaseServiceClient();
+            client.Binding = new CustomBinding(new BindingElement[] { count }.Concat(TorveNor.ServiceClientFactory.Binding.CreateBindingElements()));
+            string search = client.CreateTestCase(User, NewTestSet(), "Search", null, null, "Low", null);
+            client.FetchData(User, search);
+            client.Exists(User, search);
+            client.IsFailedExecutionInSession(User, NewSession());
+            Assert.That(new[] { count.Opened, count.Closed }, Is.EqualTo(new[] { 4, 4 }));
+        }
+
+        /// <summary>Counts the channels a binding opens and those closed again.</summary>
+        private class ChannelCount : BindingElement
+        {
+            public int Opened, Closed;
+
+            public override BindingElement Clone() { return this; }
+
+            public override T GetProperty<T>(BindingContext context) { return context.GetInnerProperty<T>(); }
+
+            public override bool CanBuildChannelFactory<TChannel>(BindingContext context) { return context.CanBuildInnerChannelFactory<TChannel>(); }
+
+            public override IChannelFactory<TChannel> BuildChannelFactory<TChannel>(BindingContext context)
+            {
+                return new Factory<TChannel>(this, context.BuildInnerChannelFactory<TChannel>());
+            }
+
+            private class Factory<TChannel> : ChannelFactoryBase<TChannel>
+            {
+                private readonly ChannelCount count;
+                private readonly IChannelFactory<TChannel> inner;
+
+                public Factory(ChannelCount count, IChannelFactory<TChannel> inner) { this.count = count; this.inner = inner; }
+
+                public override T GetProperty<T>() { return inner.GetProperty<T>(); }
+
+                protected override TChannel OnCreateChannel(System.ServiceModel.EndpointAddress address, Uri via)
+                {
+                    TChannel channel = inner.CreateChannel(address, via);
+                    ((System.ServiceModel.ICommunicationObject)channel).Opened += delegate { count.Opened++; };
+                    ((System.ServiceModel.ICommunicationObject)channel).Closed += delegate { count.Closed++; };
+                    return channel;
+                }
+
+                protected override void OnOpen(TimeSpan timeout) { inner.Open(timeout); }
+
+                protected override IAsyncResult OnBeginOpen(TimeSpan timeout, AsyncCallback callback, object state) { return inner.BeginOpen(timeout, callback, state); }
+
+                protected override void OnEndOpen(IAsyncResult result) { inner.EndOpen(result); }
+            }
         }
     }
 }
