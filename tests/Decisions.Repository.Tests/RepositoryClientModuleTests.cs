@@ -2,6 +2,7 @@ extern alias client;
 using System;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using Decisions.Repository.Data;
 using Decisions.RepositoryClient.Service;
 using NUnit.Framework;
@@ -133,6 +134,25 @@ namespace Decisions.Repository.Tests
             ClientSettings stored = new TorveNor.Data.ORMapper.ORM<ClientSettings>().Fetch().Single();
             Assert.That(stored.ShowRepositoryActions, Is.True);
             Assert.That(stored.ServiceLocation, Is.EqualTo(TorveNor.ServiceClientFactory.BaseUrl + "RepositoryService"));
+        }
+
+        [Test]
+        public void Requests_at_the_same_time_each_reach_the_server()
+        {
+            int failed = 0;
+            Thread[] requests = Enumerable.Range(0, 8).Select(_ => new Thread(() =>
+            {
+                for (int i = 0; i < 5; i++)
+                    if (!ClientService.Instance.UserHasValidCredentialsForRepository(designerContext))
+                        Interlocked.Increment(ref failed);
+            })).ToArray();
+            foreach (Thread request in requests)
+                request.Start();
+            foreach (Thread request in requests)
+                request.Join();
+
+            Assert.That(failed, Is.EqualTo(0));
+            Assert.That(ClientService.Instance.UserHasValidCredentialsForRepository(designerContext), Is.True);
         }
 
         [Test]
