@@ -14,7 +14,7 @@ namespace Decisions.Repository.Data
 	/// Client for the repository service contract. Every public method runs the same steps in the
 	/// same order: open a ClientsProfiler entry, resolve binding and address, build a new proxy,
 	/// log, mark the call as started, call Begin and then End straight away, log and rethrow any
-	/// failure, and finally log the elapsed time and close the profiler entry. The only state kept
+	/// failure, and finally log the elapsed time and close the profiler entry and the proxy. The only state kept
 	/// between calls is Url, Binding and the log. A new proxy is built for every call, so no proxy
 	/// is shared between calls or threads.
 	/// </summary>
@@ -31,6 +31,24 @@ namespace Decisions.Repository.Data
 		private Binding binding = null;
 
 		private Log log = new Log("RepositoryServiceClient");
+
+		private static void CloseClient(IRepositoryService client)
+		{
+			ICommunicationObject channel = client as ICommunicationObject;
+			if (channel == null)
+				return;
+			try
+			{
+				if (channel.State == CommunicationState.Faulted)
+					channel.Abort();
+				else
+					channel.Close();
+			}
+			catch (Exception)
+			{
+				channel.Abort();
+			}
+		}
 
 		/// <summary>
 		/// Virtual, and read through this property by every method, so an override redirects all
@@ -120,6 +138,7 @@ namespace Decisions.Repository.Data
 				// CreateApiCall above once the try has been entered. Elapsed seconds are rounded
 				// to two places: 1.2345 s logs as "1.23s" and 0.004 s logs as "0s".
 				log.LogDebug(null, "[CLIENT] [CreateBaseModule] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -150,6 +169,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [CreateSubModule] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -180,6 +200,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetModules] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -209,6 +230,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRootModules] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -238,6 +260,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetSubModules] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -267,6 +290,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetModuleByStoredEntityId] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -296,6 +320,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetModuleById] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -325,6 +350,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetModuleByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -354,6 +380,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [ListItemsInModule] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -384,6 +411,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetRepositoryItemInfoById] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -414,6 +442,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetRepositoryItemInfoByStoredEntityId] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -443,6 +472,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetRepositoryItemInfoByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -472,6 +502,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetRepositoryItemInfoByRepositoryFolderId] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -501,6 +532,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [ListDependentItems] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -531,6 +563,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetItemData] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -561,6 +594,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [StartCheckinSession] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -591,6 +625,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [CreateSession] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -621,6 +656,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [CompleteCheckinSession] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -651,6 +687,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [CancelCheckinSession] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -684,6 +721,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [UpdateItem] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -717,6 +755,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [AddItem] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -747,6 +786,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteRepositoryItemById] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -777,6 +817,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteStoredEntity] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -806,6 +847,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteStoredEntityByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -836,6 +878,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetCheckoutObjectsInfoByRevision] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -866,6 +909,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetCheckoutObjectsInfo] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -895,6 +939,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetRevisionListForRepositoryPath] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -924,6 +969,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetRevisions] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -954,6 +1000,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [SetItemState] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -983,6 +1030,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetStoredEntityIdByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1012,6 +1060,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [IsEntityStoredInRepository] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1041,6 +1090,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllVersions] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1070,6 +1120,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetVersionsForPath] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1099,6 +1150,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetAreaIdByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1128,6 +1180,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetAreaByRepositoryItemId] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1157,6 +1210,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [ListRepositoriesWithAccess] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1186,6 +1240,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetSharedRepositoryPermissionForUser] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1215,6 +1270,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRepository] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1245,6 +1301,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [TagModuleAsVersion] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1275,6 +1332,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [ExportItems] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1304,6 +1362,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetLatestVersion] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1334,6 +1393,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [Ping] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1364,6 +1424,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [PingWithoutUserContext] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1393,6 +1454,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetUserAccessToRepository] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1422,6 +1484,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyAccessToRepository] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 
@@ -1452,6 +1515,7 @@ namespace Decisions.Repository.Data
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [SendRepositoryEntityChangedNotification] [END] : " + Math.Round((DateUtilities.Now() - st).TotalSeconds, 2) + "s"); ClientsProfiler.Done(c);
+				CloseClient(proxy);
 			}
 		}
 	}
