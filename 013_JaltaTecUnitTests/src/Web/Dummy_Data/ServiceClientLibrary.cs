@@ -70,6 +70,21 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data {
     
     public class DummyEntityServiceClient {
         
+        private static void CloseClient(JaltaTec.UnitTests.Web.Dummy_Data.IDummyEntityService client) {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if (channel == null)
+                return;
+            try {
+                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (System.Exception) {
+                channel.Abort();
+            }
+        }
+        
         private string url;
         
         private System.ServiceModel.Channels.Binding binding;
@@ -129,6 +144,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data {
                             + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) 
                             + "s")));
                 TorveNor.ClientsProfiler.Done(apiClientProfileId);
+                CloseClient(serviceClient);
             }
         }
 
@@ -167,6 +183,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data {
                             + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) 
                             + "s")));
                 TorveNor.ClientsProfiler.Done(apiClientProfileId);
+                CloseClient(serviceClient);
             }
         }
 
@@ -205,6 +222,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data {
                             + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) 
                             + "s")));
                 TorveNor.ClientsProfiler.Done(apiClientProfileId);
+                CloseClient(serviceClient);
             }
         }
 
@@ -243,6 +261,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data {
                             + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) 
                             + "s")));
                 TorveNor.ClientsProfiler.Done(apiClientProfileId);
+                CloseClient(serviceClient);
             }
         }
 
@@ -281,6 +300,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data {
                             + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) 
                             + "s")));
                 TorveNor.ClientsProfiler.Done(apiClientProfileId);
+                CloseClient(serviceClient);
             }
         }
 
@@ -319,6 +339,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data {
                             + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) 
                             + "s")));
                 TorveNor.ClientsProfiler.Done(apiClientProfileId);
+                CloseClient(serviceClient);
             }
         }
 
@@ -357,6 +378,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data {
                             + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) 
                             + "s")));
                 TorveNor.ClientsProfiler.Done(apiClientProfileId);
+                CloseClient(serviceClient);
             }
         }
 
@@ -395,6 +417,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data {
                             + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) 
                             + "s")));
                 TorveNor.ClientsProfiler.Done(apiClientProfileId);
+                CloseClient(serviceClient);
             }
         }
 
@@ -433,6 +456,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data {
                             + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) 
                             + "s")));
                 TorveNor.ClientsProfiler.Done(apiClientProfileId);
+                CloseClient(serviceClient);
             }
         }
 
@@ -471,6 +495,7 @@ namespace JaltaTec.UnitTests.Web.Dummy_Data {
                             + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) 
                             + "s")));
                 TorveNor.ClientsProfiler.Done(apiClientProfileId);
+                CloseClient(serviceClient);
             }
         }
     }
