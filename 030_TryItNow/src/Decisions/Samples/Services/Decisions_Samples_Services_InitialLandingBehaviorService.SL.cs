@@ -7,6 +7,21 @@ namespace Decisions.Samples.Services {
     /// </summary>
     public class InitialLandingBehaviorServiceClient {
         
+        private static void CloseClient(IInitialLandingBehaviorService client) {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if (channel == null)
+                return;
+            try {
+                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (Exception) {
+                channel.Abort();
+            }
+        }
+        
         private TorveNor.Log log = new TorveNor.Log("InitialLandingBehaviorServiceClient");
         
         private string url;
@@ -81,6 +96,7 @@ namespace Decisions.Samples.Services {
                 // Elapsed time is rounded to two decimals, so 1.234 seconds logs as "1.23s".
                 log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(client);
             }
         }
         
@@ -118,6 +134,7 @@ namespace Decisions.Samples.Services {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(client);
             }
         }
         
@@ -155,6 +172,7 @@ namespace Decisions.Samples.Services {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(client);
             }
         }
         
@@ -193,6 +211,7 @@ namespace Decisions.Samples.Services {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetCMSSite] [END] : " + Math.Round((DateTime.Now - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileName);
+                CloseClient(client);
             }
         }
     }
