@@ -189,6 +189,8 @@ namespace Decisions.Salesforce
                 wresp = request.GetResponse();
                 StreamReader reader2 = new StreamReader(wresp.GetResponseStream());
                 var resultData = reader2.ReadToEnd();
+                reader2.Close();
+                wresp.Close();
                 JObject respObject = JObject.Parse(resultData);
                 // A 2xx reply without a non-empty id is treated as a failure instead of returning
                 // null.
@@ -207,6 +209,8 @@ namespace Decisions.Salesforce
                     throw new InvalidOperationException("Error during upload: " + e.Message, e);
                 StreamReader reader2 = new StreamReader(wresp.GetResponseStream());
                 var resultData = reader2.ReadToEnd();
+                reader2.Close();
+                wresp.Close();
                 // The server's error body is put into the exception message so a flow can show the
                 // reason.
                 throw new InvalidOperationException("Error during upload: " + resultData);
