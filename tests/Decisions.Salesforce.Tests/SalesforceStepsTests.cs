@@ -227,6 +227,14 @@ namespace Decisions.Salesforce.Tests
         }
 
         [Test]
+        public void A_document_upload_the_server_refuses_fails_the_step()
+        {
+            new ORM<OAuthToken>().Store(new OAuthToken { TokenId = "refused", InstanceUrl = server.Address.TrimEnd('/'), TokenData = "refused-access" });
+            Dictionary<string, object> inputs = new Dictionary<string, object> { { "tokenId", "refused" }, { "folderId", "00l000000000001" }, { "documentName", "a.pdf" }, { "fileContents", new byte[1] } };
+            Assert.That(() => host.FindStep("UploadDocument").Run(inputs), Throws.InvalidOperationException.With.Message.Contains("INVALID_SESSION_ID"));
+        }
+
+        [Test]
         public void A_token_id_that_is_not_stored_fails_the_step()
         {
             Dictionary<string, object> inputs = new Dictionary<string, object> { { "tokenId", "no-such-token" }, { "documentName", "a.txt" }, { "fileContents", new byte[1] } };
