@@ -227,6 +227,22 @@ namespace Decisions.Salesforce.Tests
         }
 
         [Test]
+        public void Documents_are_uploaded_and_copied_one_after_another()
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                Run("UploadDocument", "folderId", "00l000000000001", "documentName", "minutes.pdf", "fileContents", new byte[0]);
+            }
+            SalesforceQueryResult documents = (SalesforceQueryResult)Run("RunSOQLQuery", "soqlQuery", "SELECT Id FROM Document WHERE Name = 'minutes.pdf'");
+            Assert.That(documents.TotalSize, Is.EqualTo(3));
+            for (int i = 0; i < 3; i++)
+            {
+                string copy = (string)Run("Copy Document to Salesforce Lightning", "documentId", documents.Records[i].GetByName("Id").TextValue, "folderId", "058000000000001", "copyAuditFields", false);
+                Run("SalesforceDeleteData", "serviceUrlAfterInstance", "/services/data/v46.0/sobjects/ContentVersion/" + copy);
+            }
+        }
+
+        [Test]
         public void A_document_upload_the_server_refuses_fails_the_step()
         {
             new ORM<OAuthToken>().Store(new OAuthToken { TokenId = "refused", InstanceUrl = server.Address.TrimEnd('/'), TokenData = "refused-access" });
