@@ -8,6 +8,7 @@ using JaltaTec.UnitTests.Web.Designers.Flow;
 using JaltaTec.UnitTests.Web.Extenders;
 using JaltaTec.UnitTests.Web.PageModels.Dialogs;
 using JaltaTec.UnitTests.Web.PageModels.PropertyGrid;
+using JaltaTec.UnitTests.Web.Utilities;
 using TorveNor;
 using TorveNor.ServiceLayer.Services.Portal;
 using TorveNor.Utilities.FrameworkUnitTests;
@@ -175,9 +176,9 @@ namespace JaltaTec.UnitTests.Web.Designers.MatrixRule
             var actions = new Actions(_driver);
             actions.SendKeys(value).Build().Perform();
             Thread.Sleep(TimeSpan.FromSeconds(1));
-            // Clicking far off the cell moves focus out of the inline editor, which commits the
+            // Clicking away from the cell moves focus out of the inline editor, which commits the
             // typed value.
-            actions.MoveByOffset(-10000,-10000).Click().Build().Perform();
+            MouseUtilities.ClickOutside(_driver);
             Thread.Sleep(TimeSpan.FromSeconds(1));
             
             if(intersectionTextValue != null)
