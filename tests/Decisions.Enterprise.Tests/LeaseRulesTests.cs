@@ -104,19 +104,22 @@ namespace Decisions.Enterprise.Tests
         }
 
         [Test]
-        public void RenewLease_sets_a_lease_only_where_none_is_running()
+        public void RenewLease_extends_a_running_lease_and_never_shortens_one()
         {
             WorkQueue queue = NewQueue(1);
             string tracking = Guid.NewGuid().ToString();
             DateTime running = DateTime.Now.AddMinutes(5);
+            DateTime longer = DateTime.Now.AddHours(2);
             string free = Row(queue, TimeSpan.Zero, r => { r.FlowTrackingId = tracking; });
             string leased = Row(queue, TimeSpan.Zero, r => { r.FlowTrackingId = tracking; r.LeasedUntil = running; });
+            string leasedLonger = Row(queue, TimeSpan.Zero, r => { r.FlowTrackingId = tracking; r.LeasedUntil = longer; });
 
             DateTime until = DateTime.Now.AddHours(1);
             new WorkQueueFlowQueue().RenewLease(tracking, until);
 
             Assert.That(orm.Fetch(free).LeasedUntil.Value, Is.EqualTo(until).Within(TimeSpan.FromSeconds(1)));
-            Assert.That(orm.Fetch(leased).LeasedUntil.Value, Is.EqualTo(running).Within(TimeSpan.FromSeconds(1)));
+            Assert.That(orm.Fetch(leased).LeasedUntil.Value, Is.EqualTo(until).Within(TimeSpan.FromSeconds(1)));
+            Assert.That(orm.Fetch(leasedLonger).LeasedUntil.Value, Is.EqualTo(longer).Within(TimeSpan.FromSeconds(1)));
         }
     }
 }
