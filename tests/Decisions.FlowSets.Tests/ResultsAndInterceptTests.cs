@@ -77,7 +77,9 @@ namespace Decisions.FlowSets.Tests
             Host.FindStep("Rerun Intercept Rules").Run(new System.Collections.Generic.Dictionary<string, object> { { "RuleSetId", setId } });
 
             DateTime until = DateTime.Now.AddSeconds(30);
-            while (client.GetInterceptedResults(new SystemUserContext(), setId + ".results_folder").Length > 0 && DateTime.Now < until)
+            // The rerun stores the result before the resumed flow reaches its end: wait for both.
+            while ((client.GetInterceptedResults(new SystemUserContext(), setId + ".results_folder").Length > 0
+                    || FlowEngine.GetFlowTrackingData(intercepted.Id) != null) && DateTime.Now < until)
             {
                 System.Threading.Thread.Sleep(100);
             }
