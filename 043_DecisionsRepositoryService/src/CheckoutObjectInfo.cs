@@ -90,9 +90,9 @@ namespace Decisions.Repository.Service
         public void AddToFolderContents(CheckoutObjectInfo i)
         {
             // The list may be null after deserialization since constructors do not run then, so it
-            // is recreated on demand.
+            // is recreated on demand from any received FolderContents.
             if (FolderContentsList == null)
-                FolderContentsList = new List<CheckoutObjectInfo>();
+                FolderContentsList = FolderContents == null ? new List<CheckoutObjectInfo>() : new List<CheckoutObjectInfo>(FolderContents);
             FolderContentsList.Add(i);
             FolderContents = FolderContentsList.ToArray();
         }
