@@ -25,7 +25,7 @@ namespace Decisions.Repository.Service.Datasources
         private bool filterItemState;
         private ItemState selectedItemState;
         /// <summary>
-        /// The selected root folder ID (module ID)
+        /// The selected folder ID (a repository item's folder)
         /// </summary>
         private string folderId;
 
@@ -98,7 +98,7 @@ namespace Decisions.Repository.Service.Datasources
             // deleted and removed filters below.
             if (FolderId != null)
             {
-                // Specified Module
+                // Specified item folder
                 if (ShowAllVersions)
                 {
                     // On ShowAllVersions limit the space for other versions of this repository item
@@ -123,7 +123,7 @@ namespace Decisions.Repository.Service.Datasources
                 else
                 {
                     // Limit search to only the specified folder
-                    statement.WhereConditions.WhereConditions.Add(new FieldWhereCondition("item_folder.entity_folder_id", QueryMatchType.Equals, FolderId));
+                    statement.WhereConditions.WhereConditions.Add(new FieldWhereCondition("ri.entity_folder_id", QueryMatchType.Equals, FolderId));
                 }
             }
 
