@@ -41,8 +41,8 @@ namespace Decisions.Docusign
 			get
 			{
 				return string.Format(@"<DocuSignCredentials><Username>{0}</Username><Password>{1}</Password><IntegratorKey>{2}</IntegratorKey></DocuSignCredentials>"
-					, DsSettings.UserName
-					, DsSettings.Password
+					, System.Security.SecurityElement.Escape(DsSettings.UserName)
+					, System.Security.SecurityElement.Escape(DsSettings.Password)
 					, DsSettings.IntegratorKey);
 			}
 		}
@@ -107,7 +107,7 @@ namespace Decisions.Docusign
 							UserName = email,
 							Type = RecipientTypeCode.Signer,
 							RoutingOrder = 1,
-							ID = "1", }
+							ID = (recipients.Count + 1).ToString(), }
 						);
 				}
 
@@ -129,7 +129,7 @@ namespace Decisions.Docusign
 							Recipients = recipients.ToArray(),
 							AccountId = DsSettings.AccountId,
 							Documents = docsToSend,
-							Tabs = new[] {
+							Tabs = recipients.Select(r =>
 						new Tab
 							{
 								// The signature is placed on page 1 of the single document "1", at
@@ -137,11 +137,11 @@ namespace Decisions.Docusign
 								PageNumber = "1",
 								XPosition = Convert.ToString(signatureXPosition),
 								YPosition = Convert.ToString(signatureYPosition),
-								RecipientID = "1",
+								RecipientID = r.ID,
 								DocumentID = "1",
 								Type = TabTypeCode.SignHere
 							}
-                    }
+                    ).ToArray()
 						}
 					).EnvelopeID;
 
@@ -174,7 +174,7 @@ namespace Decisions.Docusign
 							UserName = email,
 							Type = RecipientTypeCode.Signer,
 							RoutingOrder = 1,
-							ID = "1",
+							ID = (recipients.Count + 1).ToString(),
 						}
 					);
 				}
@@ -198,14 +198,13 @@ namespace Decisions.Docusign
 							Recipients = recipients.ToArray(),
 							AccountId = DsSettings.AccountId,
 							Documents = docsToSend,
-							Tabs = new[]
-							{
+							Tabs = recipients.Select(r =>
 								new Tab
 								{
 									// The signature is positioned relative to where the tag text
 									// occurs in the document, shifted by XOffset and YOffset.
 									PageNumber = "1",
-									RecipientID = "1",
+									RecipientID = r.ID,
 									DocumentID = "1",
 									Type = TabTypeCode.SignHere,
 									AnchorTabItem = new AnchorTab
@@ -215,7 +214,7 @@ namespace Decisions.Docusign
 										YOffset = YOffset
 									}
 								}
-							}
+							).ToArray()
 						}
 					).EnvelopeID;
 

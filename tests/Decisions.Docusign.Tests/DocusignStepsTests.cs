@@ -90,7 +90,7 @@ namespace Decisions.Docusign.Tests
 
             Envelope sent = service.Envelopes[envelopeId];
             Assert.That(sent.Recipients.Select(r => r.Email), Is.EqualTo(new[] { "ada@example.com", "bob@example.com" }));
-            Assert.That(new[] { sent.Tabs.Single().XPosition, sent.Tabs.Single().YPosition }, Is.EqualTo(new[] { "100", "200" }));
+            Assert.That(sent.Tabs.Select(t => t.XPosition + "," + t.YPosition), Is.EqualTo(new[] { "100,200", "100,200" }));
 
             Assert.That(Run("GetDocumentStatus", "envelopeId", envelopeId), Is.EqualTo("Sent"));
             FileData signed = (FileData)Run("GetSignedDocument", "envelopeId", envelopeId);
