@@ -13,6 +13,7 @@ namespace Decisions.ServiceManagement.UI.MVC.Helpers
     {
         private static string TaskPageId = string.Empty;
         private static Dictionary<string, object> folderViewDataCache = new Dictionary<string, object>();
+        private static readonly object folderViewDataLock = new object();
 
         /// <summary>
         /// Getting the specific valiable value related to tasksPage.
@@ -24,13 +25,16 @@ namespace Decisions.ServiceManagement.UI.MVC.Helpers
         {
             // Every call refetches from the service and rebuilds the cache, so the dictionary only
             // ever holds the last requested folder.
-            StoreViewData(folderId);
-            if (folderViewDataCache != null && folderViewDataCache.ContainsKey(dataName))
+            lock (folderViewDataLock)
             {
-                return folderViewDataCache[dataName];
-            }
+                StoreViewData(folderId);
+                if (folderViewDataCache != null && folderViewDataCache.ContainsKey(dataName))
+                {
+                    return folderViewDataCache[dataName];
+                }
 
-            return null;
+                return null;
+            }
         }
 
         /// <summary>
@@ -151,7 +155,7 @@ namespace Decisions.ServiceManagement.UI.MVC.Helpers
             {
                 // Past dates, including less than a day ago on an earlier calendar date, read
                 // "ago" for creation dates and "overdue" in red for due dates.
-                if (validateDate.Days <= 0)
+                if (validateDate.Ticks < 0)
                 {
                     forDateTaskMsgFormat.Add("Text", string.Format(isCreatedOnDate ? "{0} [{1} ago]" : "{0} [{1} overdue]", taskDateTime, calculateDays));
                     switch (isCreatedOnDate)
