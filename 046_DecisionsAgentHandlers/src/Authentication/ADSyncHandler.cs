@@ -130,10 +130,10 @@ namespace Decisions.Agent.Handlers.Authentication
                     useridsInGroup = UpdateMembersInGroup(server, foundGroup, adGroup.Members.ToArray(), assc);
                 }
 
-                // LastGroupUSN is only ever lowered here, to the smallest USN among the changed
-                // groups, and never raised. Whether and where this registration is persisted is
+                // LastGroupUSN is only ever raised here, to the largest USN among the changed
+                // groups, and never lowered. Whether and where this registration is persisted is
                 // decided outside this method.
-                if (server.LastGroupUSN > adGroup.USNChanged)
+                if (server.LastGroupUSN < adGroup.USNChanged)
                 {
                     server.LastGroupUSN = adGroup.USNChanged;
                 }
