@@ -49,7 +49,7 @@ namespace Decisions.Agent.Handlers.ExternalServices
                         var xmlSchemas = new List<XmlSchema>();
                         var serviceDescriptions = new List<ServiceDescription>();
 
-                        xmlSchemas.AddRange(GetSchemas(serviceDescription, serviceURL, null));
+                        xmlSchemas.AddRange(GetSchemas(serviceDescription, serviceURL, credentials));
                         LoadImportedService(serviceDescription, serviceURL, credentials, serviceDescriptions, xmlSchemas);
 
                         var xmlSchemasTexts = xmlSchemas.Select(s => SerializeXMLSchema(s));
