@@ -477,10 +477,10 @@ namespace FenveLix
 				// ParseTextAtPositionIntoData to handle positions past the end.
 				this.parserErrors= new string[] { @"ABS segment data missing." };
 			}
-			else if(messageParts.Length > 14)
+			else if(messageParts.Length > 15)
 			{
 				// The limit counts the name part as well as the fields, so it trips when the split
-				// gives more than 14 parts. Parts beyond index 14 are never read, and the message
+				// gives more than 15 parts. Parts beyond index 14 are never read, and the message
 				// is the only sign that they were dropped.
 				this.parserErrors= new string[] { @"Data is being LOST: ABS has too much data." };
 			}
