@@ -451,7 +451,7 @@ namespace FenveLix
 			{
 				this.parserErrors = new string[] { "ACC segment data missing." };
 			}
-			else if (segmentFields.Length > 13)
+			else if (segmentFields.Length > 14)
 				this.parserErrors = new string[] { "Data is being LOST: ACC has too much data." };
 
 			// Each position number here must match the position in that property's HL7Field
