@@ -277,82 +277,89 @@ namespace FenveLix
 					this.PDA = PopSegmentParseAndCheckRequired<PDA>( availableData , options, "PDA");
 			}
 			if ( HL7Version.v25 == options.Version ) {
+					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
 					this.EVN = PopSegmentParseAndCheckRequired<EVN>( availableData , options, "EVN");
 					this.PID = PopSegmentParseAndCheckRequired<PID>( availableData , options, "PID");
 					this.PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData , options, "PD1");
-					// In this version ROL is read straight after PD1, and SFT and PDA are read
-					// after OBX.
+					// In this version SFT is read first, straight after MSH, ROL straight after
+					// PD1, and PDA after OBX.
 					this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData , options, "ROL");
+					this.PV1 = PopSegmentParseAndCheckRequired<PV1>( availableData , options, "PV1");
 					this.PV2 = PopSegmentParseAndCheckRequired<PV2>( availableData , options, "PV2");
 					this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>( availableData , options, "DB1");
 					this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>( availableData , options, "OBX");
-					// SFT is read here even though its HL7Field position is 2, ahead of EVN.
-					// Whether it is found therefore depends on how the pop helper matches segment
-					// names.
-					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
 					this.PDA = PopSegmentParseAndCheckRequired<PDA>( availableData , options, "PDA");
 			}
 			if ( HL7Version.v251 == options.Version ) {
+					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
 					this.EVN = PopSegmentParseAndCheckRequired<EVN>( availableData , options, "EVN");
 					this.PID = PopSegmentParseAndCheckRequired<PID>( availableData , options, "PID");
 					this.PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData , options, "PD1");
 					this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData , options, "ROL");
+					this.PV1 = PopSegmentParseAndCheckRequired<PV1>( availableData , options, "PV1");
 					this.PV2 = PopSegmentParseAndCheckRequired<PV2>( availableData , options, "PV2");
 					this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>( availableData , options, "DB1");
 					this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>( availableData , options, "OBX");
-					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
 					this.PDA = PopSegmentParseAndCheckRequired<PDA>( availableData , options, "PDA");
 			}
 			if ( HL7Version.v26 == options.Version ) {
+					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
+					this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData , options, "UAC");
 					this.EVN = PopSegmentParseAndCheckRequired<EVN>( availableData , options, "EVN");
 					this.PID = PopSegmentParseAndCheckRequired<PID>( availableData , options, "PID");
 					this.PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData , options, "PD1");
-					// From this version on, ARV comes before ROL, and UAC and PDA are read after
-					// SFT.
+					// From this version on, UAC is read right after SFT, ARV comes before ROL, and
+					// PDA is read last.
 					this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>( availableData , options, "ARV");
 					this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData , options, "ROL");
+					this.PV1 = PopSegmentParseAndCheckRequired<PV1>( availableData , options, "PV1");
+					this.PV2 = PopSegmentParseAndCheckRequired<PV2>( availableData , options, "PV2");
 					this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>( availableData , options, "DB1");
 					this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>( availableData , options, "OBX");
-					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
-					this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData , options, "UAC");
 					this.PDA = PopSegmentParseAndCheckRequired<PDA>( availableData , options, "PDA");
 			}
 			if ( HL7Version.v27 == options.Version ) {
+					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
+					this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData , options, "UAC");
 					this.EVN = PopSegmentParseAndCheckRequired<EVN>( availableData , options, "EVN");
 					this.PID = PopSegmentParseAndCheckRequired<PID>( availableData , options, "PID");
 					this.PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData , options, "PD1");
 					this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>( availableData , options, "ARV");
 					this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData , options, "ROL");
+					this.PV1 = PopSegmentParseAndCheckRequired<PV1>( availableData , options, "PV1");
+					this.PV2 = PopSegmentParseAndCheckRequired<PV2>( availableData , options, "PV2");
 					this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>( availableData , options, "DB1");
 					this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>( availableData , options, "OBX");
-					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
-					this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData , options, "UAC");
 					this.PDA = PopSegmentParseAndCheckRequired<PDA>( availableData , options, "PDA");
 			}
 			if ( HL7Version.v28 == options.Version ) {
+					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
+					this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData , options, "UAC");
 					this.EVN = PopSegmentParseAndCheckRequired<EVN>( availableData , options, "EVN");
 					this.PID = PopSegmentParseAndCheckRequired<PID>( availableData , options, "PID");
 					this.PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData , options, "PD1");
 					this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>( availableData , options, "ARV");
 					this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData , options, "ROL");
+					this.PV1 = PopSegmentParseAndCheckRequired<PV1>( availableData , options, "PV1");
+					this.PV2 = PopSegmentParseAndCheckRequired<PV2>( availableData , options, "PV2");
 					this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>( availableData , options, "DB1");
 					this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>( availableData , options, "OBX");
-					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
-					this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData , options, "UAC");
 					this.PDA = PopSegmentParseAndCheckRequired<PDA>( availableData , options, "PDA");
 			}
 			if ( HL7Version.v281 == options.Version ) {
 					// This block is identical to the 2.6 through 2.8 blocks. A change to one of
 					// them needs to be made in all four.
+					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
+					this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData , options, "UAC");
 					this.EVN = PopSegmentParseAndCheckRequired<EVN>( availableData , options, "EVN");
 					this.PID = PopSegmentParseAndCheckRequired<PID>( availableData , options, "PID");
 					this.PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData , options, "PD1");
 					this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>( availableData , options, "ARV");
 					this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData , options, "ROL");
+					this.PV1 = PopSegmentParseAndCheckRequired<PV1>( availableData , options, "PV1");
+					this.PV2 = PopSegmentParseAndCheckRequired<PV2>( availableData , options, "PV2");
 					this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>( availableData , options, "DB1");
 					this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>( availableData , options, "OBX");
-					this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData , options, "SFT");
-					this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData , options, "UAC");
 					this.PDA = PopSegmentParseAndCheckRequired<PDA>( availableData , options, "PDA");
 			}
 			
@@ -447,6 +454,18 @@ namespace FenveLix
 				resultString.Add( this.MSH.GetER7(options) ) ; 
 			} 
 
+			//Segment- SFT - Software Segment
+			if( this.SFT != null && this.SFT.Length > 0 ) { 
+				for( int segIndex = 0; segIndex < this.SFT.Length; segIndex++ ) {
+					resultString.Add( this.SFT[segIndex].GetER7(options) );
+				} 
+			} 
+
+			//Segment- UAC - User Authentication Credential
+			if( this.UAC != null ) { 
+				resultString.Add( this.UAC.GetER7(options) ) ; 
+			} 
+
 			//Segment- EVN - Event Type
 			if( this.EVN != null ) { 
 				resultString.Add( this.EVN.GetER7(options) ) ; 
@@ -485,18 +504,6 @@ namespace FenveLix
 				for( int segIndex = 0; segIndex < this.OBX.Length; segIndex++ ) {
 					resultString.Add( this.OBX[segIndex].GetER7(options) );
 				} 
-			} 
-
-			//Segment- SFT - Software Segment
-			if( this.SFT != null && this.SFT.Length > 0 ) { 
-				for( int segIndex = 0; segIndex < this.SFT.Length; segIndex++ ) {
-					resultString.Add( this.SFT[segIndex].GetER7(options) );
-				} 
-			} 
-
-			//Segment- UAC - User Authentication Credential
-			if( this.UAC != null ) { 
-				resultString.Add( this.UAC.GetER7(options) ) ; 
 			} 
 
 			//Segment- ROL - Role
