@@ -102,7 +102,7 @@ namespace FenveLix
 
 		/// <summary>
 		/// Each version block pops segments in its own fixed order, so the statement order must
-		/// match that version's segment sequence. For example, v25 reads SFT after MRG here.
+		/// match that version's segment sequence. For example, v25 reads SFT before EVN here.
 		/// Reordering these calls makes a segment be read under the wrong type.
 		/// </summary>
 		internal override Stack<string> ConsumeTextSegments( Stack<string> availableData, HL7ParserOptions options )
@@ -132,29 +132,29 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
+				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
 			}
 			// Whatever is still on the stack once the version's segments are popped goes to custom
 			// Z-segment parsing. Leftover standard segments reach that path too.
@@ -188,15 +188,15 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == version)
 			{
-				return new string[] { "MSH","EVN","PID","PD1","MRG","SFT" } ;
+				return new string[] { "MSH","SFT","EVN","PID","PD1","MRG" } ;
 			}
 			if (HL7Version.v251 == version)
 			{
-				return new string[] { "MSH","EVN","PID","PD1","MRG","SFT" } ;
+				return new string[] { "MSH","SFT","EVN","PID","PD1","MRG" } ;
 			}
 			if (HL7Version.v26 == version)
 			{
-				return new string[] { "MSH","EVN","PID","PD1","MRG","SFT","UAC","ARV" } ;
+				return new string[] { "MSH","SFT","UAC","EVN","PID","PD1","ARV","MRG" } ;
 			}
 			// For a version not listed, the result is an empty array, not null.
 			return new string[0];
@@ -225,8 +225,8 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Segments are written in a fixed order whatever the version: MSH, EVN, PID, PD1, MRG,
-		/// SFT, UAC, ARV, then Z-segments. A null segment is skipped instead of being written
+		/// Segments are written in a fixed order whatever the version: MSH, SFT, UAC, EVN, PID,
+		/// PD1, ARV, MRG, then Z-segments. A null segment is skipped instead of being written
 		/// empty.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
@@ -235,22 +235,6 @@ namespace FenveLix
 			if (this.MSH != null) 
 			{
 				parsableSegments.Add(this.MSH.GetER7(options));
-			}
-			if (this.EVN != null) 
-			{
-				parsableSegments.Add(this.EVN.GetER7(options));
-			}
-			if (this.PID != null) 
-			{
-				parsableSegments.Add(this.PID.GetER7(options));
-			}
-			if (this.PD1 != null) 
-			{
-				parsableSegments.Add(this.PD1.GetER7(options));
-			}
-			if (this.MRG != null) 
-			{
-				parsableSegments.Add(this.MRG.GetER7(options));
 			}
 			// An empty SFT array adds nothing, the same as a null one.
 			if (this.SFT != null && this.SFT.Length != 0) 
@@ -264,12 +248,28 @@ namespace FenveLix
 			{
 				parsableSegments.Add(this.UAC.GetER7(options));
 			}
+			if (this.EVN != null) 
+			{
+				parsableSegments.Add(this.EVN.GetER7(options));
+			}
+			if (this.PID != null) 
+			{
+				parsableSegments.Add(this.PID.GetER7(options));
+			}
+			if (this.PD1 != null) 
+			{
+				parsableSegments.Add(this.PD1.GetER7(options));
+			}
 			if (this.ARV != null && this.ARV.Length != 0) 
 			{
 				for (int i=0;i<this.ARV.Length; i++)
 				{
 					parsableSegments.Add(this.ARV[i].GetER7(options));
 				}
+			}
+			if (this.MRG != null) 
+			{
+				parsableSegments.Add(this.MRG.GetER7(options));
 			}
 			parsableSegments.AddRange(GetZSegmentsER7(options));
 			// Segments are joined with a bare carriage return, so the output has no trailing
