@@ -194,6 +194,11 @@ namespace FenveLix
             
             if (HL7Version.v25 == options.Version)
             {
+                        // Repeating segments go through the array variant, so several consecutive
+                        // SFT lines are gathered into one property.
+                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            
+            
                         this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             
             
@@ -204,11 +209,6 @@ namespace FenveLix
             
             
                         this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-            
-            
-                        // Repeating segments go through the array variant, so several consecutive
-                        // SFT lines are gathered into one property.
-                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             
             
             }
@@ -216,6 +216,9 @@ namespace FenveLix
             
             if (HL7Version.v251 == options.Version)
             {
+                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            
+            
                         this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             
             
@@ -226,9 +229,6 @@ namespace FenveLix
             
             
                         this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-            
-            
-                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             
             
             }
@@ -236,18 +236,6 @@ namespace FenveLix
             
             if (HL7Version.v26 == options.Version)
             {
-                        this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-            
-            
-                        this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-            
-            
-                        this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-            
-            
-                        this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-            
-            
                         this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             
             
@@ -256,7 +244,19 @@ namespace FenveLix
                         this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             
             
+                        this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+            
+            
+                        this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+            
+            
+                        this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+            
+            
                         this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
+            
+            
+                        this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
             
             
             }
@@ -321,17 +321,17 @@ namespace FenveLix
             
             if (HL7Version.v25 == version)
             {
-                return new string[]{"MSH",  "EVN",   "PID",   "PD1",   "MRG",   "SFT"};
+                return new string[]{"MSH",  "SFT",   "EVN",   "PID",   "PD1",   "MRG"};
             }
             
             if (HL7Version.v251 == version)
             {
-                return new string[]{"MSH",  "EVN",   "PID",   "PD1",   "MRG",   "SFT"};
+                return new string[]{"MSH",  "SFT",   "EVN",   "PID",   "PD1",   "MRG"};
             }
             
             if (HL7Version.v26 == version)
             {
-                return new string[]{"MSH",  "EVN",   "PID",   "PD1",   "MRG",   "SFT",   "UAC",   "ARV"};
+                return new string[]{"MSH",  "SFT",   "UAC",   "EVN",   "PID",   "PD1",   "ARV",   "MRG"};
             }
             
 
@@ -358,6 +358,22 @@ namespace FenveLix
             }
             
             
+            // Each SFT entry becomes its own segment line, in array order.
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int i = 0; i < this.SFT.Length; i++)
+                {
+                    segs.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            
+            
+            if (this.UAC != null)
+            {
+               segs.Add(this.UAC.GetER7(options));
+            }
+            
+            
             if (this.EVN != null)
             {
                segs.Add(this.EVN.GetER7(options));
@@ -376,34 +392,18 @@ namespace FenveLix
             }
             
             
-            if (this.MRG != null)
-            {
-               segs.Add(this.MRG.GetER7(options));
-            }
-            
-            
-            // Each SFT entry becomes its own segment line, in array order.
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int i = 0; i < this.SFT.Length; i++)
-                {
-                    segs.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            
-            
-            if (this.UAC != null)
-            {
-               segs.Add(this.UAC.GetER7(options));
-            }
-            
-            
             if (this.ARV != null && this.ARV.Length > 0)
             {
                 for (int i = 0; i < this.ARV.Length; i++)
                 {
                     segs.Add(this.ARV[i].GetER7(options));
                 }
+            }
+            
+            
+            if (this.MRG != null)
+            {
+               segs.Add(this.MRG.GetER7(options));
             }
             
             
