@@ -453,7 +453,7 @@ namespace FenveLix
                 // kept.
                 this.parserErrors = new string[] { "AIP segment data missing." };
             }
-            else if (segmentDataArray.Length > 12)
+            else if (segmentDataArray.Length > 13)
             {
                 // The limit is compared against the array length, which includes the segment name
                 // at index 0. Only positions 1 through 12 are read below, so anything beyond them
