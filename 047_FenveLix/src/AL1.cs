@@ -357,7 +357,7 @@ namespace FenveLix
                     // so only the message from this call is kept.
                     this.parserErrors = new String[]{"AL1 segment data missing."};
                 }
-                else if (val.Length > 6)
+                else if (val.Length > 7)
                 {
                     // The same replace-not-append rule applies here. The two checks are exclusive,
                     // so at most one message is recorded per call.
