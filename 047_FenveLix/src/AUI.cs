@@ -53,7 +53,7 @@ public class AUI : AbstractDataType
 	public DT Date { get; set; }
 
 	/// <summary>
-	/// Emits all four properties in declaration order, so _date and Date each take a slot. With
+	/// Emits the properties in declaration order; when _date is empty, Date takes the second slot. With
 	/// both set, Date lands as the fourth component rather than the second.
 	/// </summary>
 	public override string GetER7(HL7ParserOptions options)
@@ -62,9 +62,9 @@ public class AUI : AbstractDataType
 			data.Add(AuthorizationNumber);
 			// Passing null here yields whatever GetER7TextForDataPart gives for a missing part.
 			// Only separators left at the end are stripped afterwards.
-			data.Add(GetER7TextForDataPart(_date, options));
+			data.Add(GetER7TextForDataPart(_date ?? Date, options));
 			data.Add(Source);
-			data.Add(GetER7TextForDataPart(Date, options));
+			data.Add(GetER7TextForDataPart(_date != null ? Date : null, options));
 		// Join keeps null entries as empty slots, so with AuthorizationNumber null and Source set
 		// the text still starts with a separator. Only trailing empties are removed.
 		return CleanUpTrailingComponentSeps(string.Join(options.ComponentSep.ToString(), data.ToArray()), options);
