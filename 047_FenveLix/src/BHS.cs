@@ -475,7 +475,7 @@ namespace FenveLix {
 			string[] fields = segmentTextData.Split(options.FieldSep);
 			if (fields == null || fields.Length == 0) {
 				parserErrors = new string[] { $"BHS segment data missing." };
-			} else if (fields.Length > 14) {
+			} else if (fields.Length > 15) {
 				parserErrors = new string[] { $"Data is being LOST: BHS has too much data." };
 			}
 			// The positions here must match the field numbers in the HL7Field attributes and the
