@@ -371,9 +371,9 @@ namespace FenveLix
                 // instead of adding to them.
                 this.parserErrors = new string[]{"BLC segment data missing."};
             }
-            else if(segmentData.Length > 2)
+            else if(segmentData.Length > 3)
             {
-                // Any split longer than two parts lands here. The whole error array is replaced
+                // Any split longer than three parts lands here. The whole error array is replaced
                 // rather than added to, so only this single message is kept. The two branches are
                 // exclusive, so at most one message is ever set by this method.
                 this.parserErrors = new string[]{"Data is being LOST: BLC has too much data."};
