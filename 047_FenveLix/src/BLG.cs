@@ -326,7 +326,7 @@ using System.Runtime.Serialization;
 			    // still run on the same array.
 			    parserErrors = new string[]{"BLG segment data missing."};
 				
-			} else if (data.Length > 4)
+			} else if (data.Length > 5)
 			{
 				// This is a warning, not a stop. The first four fields are still parsed, and
 				// anything past data[4] is dropped without being read.
