@@ -502,7 +502,7 @@ namespace FenveLix
             // are replaced, not appended to.
             if (segmentParts == null || segmentParts.Length == 0)
                 this.parserErrors = new[] { "BPO segment data missing." };
-            else if (segmentParts.Length > 14)
+            else if (segmentParts.Length > 15)
                 this.parserErrors = new[] { "Data is being LOST: BPO has too much data." };
             // Set ID is kept as raw text and is not parsed as a number, so GetER7 writes it back
             // unchanged.
