@@ -878,7 +878,7 @@ namespace FenveLix
 				// its position from whatever array was produced.
 				parserErrors = new string[] {"BPX segment data missing."};
 			}
-			else if (tempSplitData.Length > 21)
+			else if (tempSplitData.Length > 22)
 			{
 				// This replaces any earlier parserErrors value rather than appending to it.
 				// Parsing still continues, so the first 21 fields are kept.
