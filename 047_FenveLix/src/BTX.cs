@@ -506,7 +506,7 @@ namespace FenveLix
                 // left by this method.
                 parserErrors = new string [] { "BTX segment data missing." };
             }
-            else if (parts.Length > 20)
+            else if (parts.Length > 21)
             {
                 // If we have too many data fields in the segment received
                 // alert them to possible data loss.
