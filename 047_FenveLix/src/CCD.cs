@@ -49,7 +49,8 @@ public class CCD : AbstractDataType
 	{
 		List<string> data = new List<string>();
 			data.Add(InvocationEvent);
-			data.Add(GetER7TextForDataPart(_datetime, options));
+			if (_datetime != null || Datetime == null)
+				data.Add(GetER7TextForDataPart(_datetime, options));
 			data.Add(GetER7TextForDataPart(Datetime, options));
 		// A trailing empty Datetime is dropped by the cleanup, so a v24-style value renders as two
 		// components, not three.
