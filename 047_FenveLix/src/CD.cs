@@ -104,24 +104,21 @@ public class CD : AbstractDataType
 	public NR MinimumAndMaximumDataValues {get;set;}
 
 	/// <summary>
-	/// All eight properties are joined positionally, so the v26-era properties land as components 7
-	/// and 8, not 3 and 6. For example, setting only ChannelIdentifier and
-	/// ChannelSensitivityAndUnits gives the identifier, six separators, then the units. The cleanup
-	/// removes only the separator left after them.
+	/// Components 3 and 6 take whichever variant property is set, preferring the v23 to v251 one.
+	/// For example, setting only ChannelIdentifier and ChannelSensitivityAndUnits gives the
+	/// identifier, two separators, then the units. The cleanup removes the separators left after them.
 	/// </summary>
 	public override string GetER7(HL7ParserOptions options)
 	{
 		List<string> data = new List<string>();
 			data.Add(GetER7TextForDataPart(ChannelIdentifier, options));
 			data.Add(GetER7TextForDataPart(WaveformSource, options));
-			data.Add(GetER7TextForDataPart(ChannelSensitivityUnits, options));
+			data.Add(GetER7TextForDataPart(ChannelSensitivityUnits ?? ChannelSensitivityAndUnits, options));
 			data.Add(GetER7TextForDataPart(ChannelCalibrationParameters, options));
 			data.Add(GetER7TextForDataPart(ChannelSamplingFrequency, options));
-			data.Add(GetER7TextForDataPart(MinimumMaximumDataValues, options));
-			data.Add(GetER7TextForDataPart(ChannelSensitivityAndUnits, options));
-			data.Add(GetER7TextForDataPart(MinimumAndMaximumDataValues, options));
-		// When just the first five components are set, both variant pairs are empty at the end and
-		// are trimmed away, leaving five components.
+			data.Add(GetER7TextForDataPart(MinimumMaximumDataValues ?? MinimumAndMaximumDataValues, options));
+		// When just the first five components are set, component 6 is empty at the end and
+		// is trimmed away, leaving five components.
 		return CleanUpTrailingComponentSeps(string.Join(options.ComponentSep.ToString(), data.ToArray()), options);
 	}
 }
