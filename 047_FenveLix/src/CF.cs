@@ -112,19 +112,6 @@ namespace FenveLix
         [CodingSystem]
         public string NameofAlternateCodingSystem { get; set; }
 
-        [DataMember]
-        [PropertyClassification("1 identifier ID", 1)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "ID")]
-        public string identifierID { get; set; }
-
-        /// <summary>
-        /// This is the v24-only counterpart of AlternateIdentifier at position 4.
-        /// </summary>
-        [DataMember]
-        [PropertyClassification("4 alternate identifier ID", 4)]
-        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "ID")]
-        public string alternateidentifierID { get; set; }
-
         /// <summary>
         /// Components 7 through 22 exist only in v27, v28 and v281; older versions never declare
         /// them.
@@ -247,22 +234,37 @@ namespace FenveLix
         public DTM SecondAlternateValueSetVersionID { get; set; }
 
         /// <summary>
-        /// The output order follows the property declarations, not the component positions.
-        /// identifierID and alternateidentifierID are written in slots 7 and 8 even though they are
-        /// declared at positions 1 and 4. Likewise, OriginalText (position 9) is written before the
+        /// This is the v24-only counterpart of Identifier at position 1. It and alternateidentifierID
+        /// are declared last, since Parse fills the components in declaration order.
+        /// </summary>
+        [DataMember]
+        [PropertyClassification("1 identifier ID", 1)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "ID")]
+        public string identifierID { get; set; }
+
+        /// <summary>
+        /// This is the v24-only counterpart of AlternateIdentifier at position 4.
+        /// </summary>
+        [DataMember]
+        [PropertyClassification("4 alternate identifier ID", 4)]
+        [HL7Field(HL7Version.v24, 4, HL7Repeat.False, HL7Required.True, "ID")]
+        public string alternateidentifierID { get; set; }
+
+        /// <summary>
+        /// The output order follows the component positions.
+        /// identifierID and alternateidentifierID (v24 only) fill slots 1 and 4 when Identifier and
+        /// AlternateIdentifier are not set. Likewise, OriginalText (position 9) is written before the
         /// position 14 to 22 fields. Reordering these Add calls shifts every later component.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
             var items = new List<string>();
-            items.Add(Identifier);
+            items.Add(Identifier ?? identifierID);
             items.Add(FormattedText);
             items.Add(NameofCodingSystem);
-            items.Add(AlternateIdentifier);
+            items.Add(AlternateIdentifier ?? alternateidentifierID);
             items.Add(AlternateFormattedText);
             items.Add(NameofAlternateCodingSystem);
-            items.Add(identifierID);
-            items.Add(alternateidentifierID);
             items.Add(CodingSystemVersionID);
             items.Add(AlternateCodingSystemVersionID);
             items.Add(OriginalText);
@@ -281,7 +283,7 @@ namespace FenveLix
             items.Add(GetER7TextForDataPart(SecondAlternateValueSetVersionID, options));
             // The components are joined with the component separator, and any trailing separators
             // are then trimmed. For example, if only Identifier "A" and FormattedText "B" are set,
-            // this gives "A^B" rather than "A^B" followed by 22 separators, assuming '^' is the
+            // this gives "A^B" rather than "A^B" followed by 20 separators, assuming '^' is the
             // separator.
             return CleanUpTrailingComponentSeps(string.Join(options.ComponentSep.ToString(), items.ToArray()), options);
         }
