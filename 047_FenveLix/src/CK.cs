@@ -46,8 +46,8 @@ namespace FenveLix
         public HD assigningauthority { get; set; }
 
         /// <summary>
-        /// This is the v24-only form of position 2, but GetER7 appends it fifth, after
-        /// assigningauthority.
+        /// This is the v24-only form of position 2; GetER7 writes it at position 2 when
+        /// checkdigit is null.
         /// </summary>
         [DataMember]
         [PropertyClassification("2 check digit NM", 2)]
@@ -58,10 +58,9 @@ namespace FenveLix
         {
             var items = new List<string>();
             items.Add(GetER7TextForDataPart(IDnumberNM, options));
-            items.Add(GetER7TextForDataPart(checkdigit, options));
+            items.Add(GetER7TextForDataPart(checkdigit ?? checkdigitNM, options));
             items.Add(codeidentifyingthecheckdigitschemeemployed);
             items.Add(GetER7TextForDataPart(assigningauthority, options));
-            items.Add(GetER7TextForDataPart(checkdigitNM, options));
             // A null member is still added as an item, so it keeps its slot; only trailing empty
             // slots are trimmed.
             return CleanUpTrailingComponentSeps(string.Join(options.ComponentSep.ToString(), items.ToArray()), options);
