@@ -437,10 +437,10 @@ namespace FenveLix
 				// message in that array is dropped.
 				this.parserErrors = new string[] {"CM0 segment data missing."};
 			}
-			else if(dataFields.Length > 11)
+			else if(dataFields.Length > 12)
 			{
 				// The count includes the segment name at index 0. For example, a segment with all
-				// eleven fields splits into 12 parts, and 12 > 11.
+				// eleven fields splits into 12 parts, which is the most that fits.
 				this.parserErrors = new string[] {"Data is being LOST: CM0 has too much data."};
 			}
 			
