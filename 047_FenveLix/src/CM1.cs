@@ -304,7 +304,7 @@ namespace FenveLix {
 
 				this.parserErrors = new string[]{"CM1 segment data missing."};
 
-			}else if (textSegmentFields.Length > 3) {
+			}else if (textSegmentFields.Length > 4) {
 
 				// The message text says data is lost because only indices 1 to 3 are read below.
 				// Any element past index 3 is not kept in this object.
