@@ -318,7 +318,7 @@ namespace FenveLix
             {
                 parserErrors = new string[] { "CM2 segment data missing." };
             }
-            else if (segmentData.Length > 4)
+            else if (segmentData.Length > 5)
             {
                 parserErrors = new string[] { "Data is being LOST: CM2 has too much data." };
             }
