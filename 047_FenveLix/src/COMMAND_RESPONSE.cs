@@ -80,20 +80,19 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Reads in this order: ECD, SAC, ECR, ROL, then SPECIMEN_CONTAINER. This parse order puts
-        /// SPECIMEN_CONTAINER last, whereas its attribute positions (6/7) place it before ECR. Text
-        /// laid out by position would therefore meet SPECIMEN_CONTAINER before ECR, which does not
-        /// match this order.
+        /// Reads in this order: ECD, SAC, SPECIMEN_CONTAINER, ECR, then ROL. This parse order puts
+        /// SPECIMEN_CONTAINER before ECR, as its attribute positions (6/7) place it. Text laid out
+        /// by position therefore meets SPECIMEN_CONTAINER before ECR, which matches this order.
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
 	        ECD = PopSegmentParseAndCheckRequired<ECD>(availableData, options, "ECD");
-	        // SAC carries attributes only for v24, so in later versions it has no required entry
-	        // and is popped only if present.
-	        SAC = PopSegmentParseAndCheckRequired<SAC>(availableData, options, "SAC");
+	        // SAC carries attributes only for v24, so it is popped only for v24; in later versions
+	        // a SAC segment belongs to the SPECIMEN_CONTAINER group.
+	        SAC = options.Version == HL7Version.v24 ? PopSegmentParseAndCheckRequired<SAC>(availableData, options, "SAC") : null;
+	        SPECIMEN_CONTAINER = ProcessGroup<SPECIMEN_CONTAINER>(availableData, options, "SPECIMEN_CONTAINER");
 	        ECR = PopSegmentParseAndCheckRequired<ECR>(availableData, options, "ECR");
 	        ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-	        SPECIMEN_CONTAINER = ProcessGroup<SPECIMEN_CONTAINER>(availableData, options, "SPECIMEN_CONTAINER");
         }
 
         /// <summary>
@@ -171,6 +170,14 @@ namespace FenveLix
 			        lst.Add(strV);
 		        }
 	        }
+	        if (SPECIMEN_CONTAINER != null)
+	        {
+		        var strV = SPECIMEN_CONTAINER.GetER7(options);
+		        if (!string.IsNullOrEmpty(strV))
+		        {
+			        lst.Add(strV);
+		        }
+	        }
 	        if (ECR != null)
 	        {
 		        var strV = ECR.GetER7(options);
@@ -182,14 +189,6 @@ namespace FenveLix
 	        if (ROL != null)
 	        {
 		        var strV = ROL.GetER7(options);
-		        if (!string.IsNullOrEmpty(strV))
-		        {
-			        lst.Add(strV);
-		        }
-	        }
-	        if (SPECIMEN_CONTAINER != null)
-	        {
-		        var strV = SPECIMEN_CONTAINER.GetER7(options);
 		        if (!string.IsNullOrEmpty(strV))
 		        {
 			        lst.Add(strV);
