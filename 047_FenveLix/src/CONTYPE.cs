@@ -601,7 +601,7 @@ namespace FenveLix
                 // in that field is not kept.
                 parserErrors = new[] { "CONTYPE segment data missing." };
             }
-            else if (messageSplit.Length > 25)
+            else if (messageSplit.Length > 26)
             {
                 // This also assigns a new array rather than adding to one. The count includes
                 // index 0, the segment name, so the limit is measured against the whole split, not
