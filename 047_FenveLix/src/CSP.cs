@@ -325,7 +325,7 @@ namespace FenveLix
 			{
 				parserErrors = new string[] { "CSP segment data missing." };
 			}
-			else if (allData.Length > 4)
+			else if (allData.Length > 5)
 			{
 				parserErrors = new string[] { "Data is being LOST: CSP has too much data." };
 			}
