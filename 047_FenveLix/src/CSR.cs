@@ -576,7 +576,7 @@ namespace FenveLix
                 // than adding to them.
                 parserErrors = new string[] { "CSR segment data missing." };
             }
-            else if (data.Length > 16)
+            else if (data.Length > 17)
             {
                 // CSR defines sixteen fields, and this method reads no position past index 16.
                 // Text in later positions is not stored by this method, not even in the
