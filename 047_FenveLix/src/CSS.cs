@@ -306,12 +306,11 @@ namespace FenveLix
             {
                 parserErrors = new string[]{"CSS segment data missing."};
             }
-            else if (segmentData.Length > 3)
+            else if (segmentData.Length > 4)
             {
-                // A length above 3 already counts as too much here, even though index 3 is read
-                // below. For example, "CSS|a|b|c" splits into four entries and records this
-                // message, even though all three fields are parsed. Lengths of 4 and over get the
-                // same message, and nothing past index 3 is read or stored, the AdditionalValue
+                // A length above 4 means fields past CSS.3 are present. For example, "CSS|a|b|c"
+                // splits into four entries and records no message. Lengths of 5 and over get this
+                // message, and nothing past index 3 is read or stored, the AdditionalValue
                 // properties included.
                 parserErrors = new string[]{"Data is being LOST: CSS has too much data."};
             }
