@@ -470,7 +470,7 @@ namespace FenveLix
 			    parserErrors = new String[]{"CTD segment data missing."};
 			  }
 
-			else if (fields.Length > 7)
+			else if (fields.Length > 8)
 			  {
 			    // Recording this error does not stop parsing. CTD.1 to CTD.7 are still filled from
 			    // indexes 1 to 7, and anything beyond index 7 is not copied into any property.
