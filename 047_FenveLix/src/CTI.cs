@@ -310,11 +310,11 @@ namespace FenveLix
                     "CTI segment data missing."
                 };
             }
-            else if (segmentData.Length > 3)
+            else if (segmentData.Length > 4)
             {
                 // The check counts split pieces, including the leading segment name, so
-                // "CTI|A|B|C" gives four pieces and sets this message. Pieces beyond position 3
-                // are never read.
+                // "CTI|A|B|C" gives four pieces and does not set this message. Pieces beyond
+                // position 3 are never read.
                 parserErrors = new string[]
                 {
                     "Data is being LOST: CTI has too much data."
