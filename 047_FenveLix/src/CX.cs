@@ -94,28 +94,19 @@ namespace  FenveLix {
         [HL7Field(HL7Version.v281, 6, HL7Repeat.False, HL7Required.True, "HD")]
         public HD AssigningFacility { get; set; }
         
-        /// <summary>
-        /// This is the v24-only counterpart of IdentifierTypeCode at the same position 5. Both are
-        /// written by GetER7, so filling both puts two values into the output.
-        /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()]
-        [TorveNor.Design.Properties.PropertyClassificationAttribute("5 identifier type code ID", 5)]
-        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, "ID")]
-        [IdentifierType()]
-        public string identifiertypecodeID { get; set; }
+        [TorveNor.Design.Properties.PropertyClassificationAttribute("7 Effective Date", 7)]
+        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.True, "DT")]
+        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.True, "DT")]
+        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "DT")]
+        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "DT")]
+        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "DT")]
+        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "DT")]
+        public WelriFen.DataTypes.DT EffectiveDate { get; set; }
         
         /// <summary>
-        /// This is the v24-only effective date at position 7; from v25 on, EffectiveDate holds that
-        /// position.
-        /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        [TorveNor.Design.Properties.PropertyClassificationAttribute("7 effective date DT", 7)]
-        [HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "DT")]
-        public WelriFen.DataTypes.DT effectivedateDT { get; set; }
-        
-        /// <summary>
-        /// Expiration Date is position 8, yet GetER7 writes it after effectivedateDT and before
-        /// EffectiveDate, so its place in the output depends on which optional members are set.
+        /// Expiration Date is position 8, and GetER7 writes it right after the shared effective
+        /// date slot, so it stays at position 8.
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()]
         [TorveNor.Design.Properties.PropertyClassificationAttribute("8 Expiration Date", 8)]
@@ -127,16 +118,6 @@ namespace  FenveLix {
         [HL7Field(HL7Version.v28, 8, HL7Repeat.False, HL7Required.True, "DT")]
         [HL7Field(HL7Version.v281, 8, HL7Repeat.False, HL7Required.True, "DT")]
         public WelriFen.DataTypes.DT ExpirationDate { get; set; }
-        
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        [TorveNor.Design.Properties.PropertyClassificationAttribute("7 Effective Date", 7)]
-        [HL7Field(HL7Version.v25, 7, HL7Repeat.False, HL7Required.True, "DT")]
-        [HL7Field(HL7Version.v251, 7, HL7Repeat.False, HL7Required.True, "DT")]
-        [HL7Field(HL7Version.v26, 7, HL7Repeat.False, HL7Required.True, "DT")]
-        [HL7Field(HL7Version.v27, 7, HL7Repeat.False, HL7Required.True, "DT")]
-        [HL7Field(HL7Version.v28, 7, HL7Repeat.False, HL7Required.True, "DT")]
-        [HL7Field(HL7Version.v281, 7, HL7Repeat.False, HL7Required.True, "DT")]
-        public WelriFen.DataTypes.DT EffectiveDate { get; set; }
         
         /// <summary>
         /// Jurisdiction and agency exist only from v25 on; for older versions they should stay null
@@ -181,8 +162,28 @@ namespace  FenveLix {
         public string SecurityCheckScheme { get; set; }
         
         /// <summary>
-        /// Components are joined in list order, not in the declared position order, and every
-        /// property appears, including the version-specific duplicates. Null entries become empty
+        /// This is the v24-only counterpart of IdentifierTypeCode at the same position 5. GetER7
+        /// writes it at position 5 when IdentifierTypeCode is not set. The two v24-only members
+        /// are declared last, since Parse fills the components in declaration order.
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        [TorveNor.Design.Properties.PropertyClassificationAttribute("5 identifier type code ID", 5)]
+        [HL7Field(HL7Version.v24, 5, HL7Repeat.False, HL7Required.True, "ID")]
+        [IdentifierType()]
+        public string identifiertypecodeID { get; set; }
+        
+        /// <summary>
+        /// This is the v24-only effective date at position 7; from v25 on, EffectiveDate holds that
+        /// position.
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        [TorveNor.Design.Properties.PropertyClassificationAttribute("7 effective date DT", 7)]
+        [HL7Field(HL7Version.v24, 7, HL7Repeat.False, HL7Required.True, "DT")]
+        public WelriFen.DataTypes.DT effectivedateDT { get; set; }
+        
+        /// <summary>
+        /// Components are joined in list order, which follows the declared positions; each
+        /// version-specific pair shares one slot. Null entries become empty
         /// text in string.Join, so an unset member still takes a slot. For example, ID "123" with
         /// only AssigningAuthority set gives "123^^^HD" before cleanup when the component separator
         /// is '^'. Trailing empty components are then removed by CleanUpTrailingComponentSeps.
@@ -195,14 +196,12 @@ namespace  FenveLix {
             // Nested composites are rendered through GetER7TextForDataPart so that their own inner
             // separators are applied, rather than being inserted as raw strings.
             l_temp_List.Add(GetER7TextForDataPart(this.AssigningAuthority, options));
-            l_temp_List.Add(this.IdentifierTypeCode);
+            // The v24-only members share their slot with the later-version counterparts.
+            // Reordering these Add calls changes the wire layout.
+            l_temp_List.Add(this.IdentifierTypeCode ?? this.identifiertypecodeID);
             l_temp_List.Add(GetER7TextForDataPart(this.AssigningFacility, options));
-            // This sits after AssigningFacility, at output slot 7, even though its declared
-            // position is 5. Reordering these Add calls changes the wire layout.
-            l_temp_List.Add(this.identifiertypecodeID);
-            l_temp_List.Add(GetER7TextForDataPart(this.effectivedateDT, options));
+            l_temp_List.Add(GetER7TextForDataPart(this.EffectiveDate ?? this.effectivedateDT, options));
             l_temp_List.Add(GetER7TextForDataPart(this.ExpirationDate, options));
-            l_temp_List.Add(GetER7TextForDataPart(this.EffectiveDate, options));
             l_temp_List.Add(GetER7TextForDataPart(this.AssigningJurisdiction, options));
             l_temp_List.Add(GetER7TextForDataPart(this.AssigningAgencyorDepartment, options));
             l_temp_List.Add(this.SecurityCheck);
