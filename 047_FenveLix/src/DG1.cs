@@ -663,7 +663,7 @@ namespace FenveLix
 				// message on this instance is discarded.
 				this.parserErrors = new string[]{"DG1 segment data missing."};
 			}
-			else if (parts.Length > 26)
+			else if (parts.Length > 27)
 			{
 				// Parts past the highest field read below are never assigned anywhere, so their
 				// text is not kept on this object. The message is the only trace of them. It also
