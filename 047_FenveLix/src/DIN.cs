@@ -38,14 +38,12 @@ namespace  FenveLix {
         public WelriFen.DataTypes.DTM Date { get; set; }
         
         /// <summary>
-        /// Both date properties are written, _date first and Date third. A date set on the wrong
-        /// property for the target version therefore lands in the wrong component slot.
+        /// The first component is written from _date when it is set, otherwise from Date.
         /// </summary>
         public override string GetER7(HL7ParserOptions options) {
             System.Collections.Generic.List<string> l_temp_List = new System.Collections.Generic.List<string>();
-            l_temp_List.Add(GetER7TextForDataPart(this._date, options));
+            l_temp_List.Add(this._date != null ? GetER7TextForDataPart(this._date, options) : GetER7TextForDataPart(this.Date, options));
             l_temp_List.Add(GetER7TextForDataPart(this.InstitutionName, options));
-            l_temp_List.Add(GetER7TextForDataPart(this.Date, options));
             return CleanUpTrailingComponentSeps(string.Join(options.ComponentSep.ToString(), l_temp_List.ToArray()), options);
         }
     }
