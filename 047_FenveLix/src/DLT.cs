@@ -84,8 +84,8 @@ namespace FenveLix
 		public WelriFen.DataTypes.NM DaysRetained { get; set; }
 		/// <summary>
 		/// Writes the components in property order, joined by the component separator, and then
-		/// trims trailing separators. Both position-4 properties are written one after the other.
-		/// If only one of them is set, the trim removes the empty slot that follows it. If both are
+		/// trims trailing separators. Position 4 holds lengthoftimedays when it is set, followed by
+		/// DaysRetained; otherwise position 4 holds DaysRetained. If both are
 		/// set, the output has five components.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options) {
@@ -95,10 +95,10 @@ namespace FenveLix
 			// ChangeComputation is already a string, so it goes in as is. The typed parts go
 			// through GetER7TextForDataPart.
 			m.Add(ChangeComputation);
-			m.Add(GetER7TextForDataPart(lengthoftimedays, options));
-			m.Add(GetER7TextForDataPart(DaysRetained, options));
+			m.Add(GetER7TextForDataPart(lengthoftimedays ?? DaysRetained, options));
+			if (lengthoftimedays != null) m.Add(GetER7TextForDataPart(DaysRetained, options));
 			// Component texts that are empty or null still leave their slot in the join. For
-			// example, Range "1^5" with nothing else set gives "1^5^^^^" before the trim and "1^5"
+			// example, Range "1^5" with nothing else set gives "1^5^^^" before the trim and "1^5"
 			// after it. The order of the list defines the wire positions, so reordering the Add
 			// calls changes the output.
 			return CleanUpTrailingComponentSeps(String.Join(new String(new char[] { options.ComponentSep }), m.ToArray()),options);
