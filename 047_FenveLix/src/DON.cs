@@ -440,7 +440,7 @@ namespace FenveLix
 			// second message only records that.
 			if (null == segmentFields || segmentFields.Length == 0)
 				parserErrors = new string[] { "DON segment data missing." };
-			else if (segmentFields.Length > 33)
+			else if (segmentFields.Length > 34)
 				parserErrors = new string[] { "Data is being LOST: DON has too much data." };
 
 			// The position argument and the "DON.n" label must name the same field. Reading field
