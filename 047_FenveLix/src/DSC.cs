@@ -250,7 +250,7 @@ public class DSC : AbstractSegment {
 			parserErrors = new string[] {
 				"DSC segment data missing."
 			};
-		} else if (parts.Length > 2) {
+		} else if (parts.Length > 3) {
 			// The limit is on the number of split parts, and the segment name counts as one of
 			// them. With '|' as the separator, "DSC|ABC" gives 2 parts and "DSC|ABC|F" gives 3. As
 			// with the branch above, this replaces parserErrors.
