@@ -549,7 +549,7 @@ namespace FenveLix
 				// filled from whatever positions the parser can supply.
 				parserErrors = new string[] { "DSP segment data missing." };
 			}
-			else if (parts.Length > 5)
+			else if (parts.Length > 6)
 			{
 				// This records a problem but does not stop parsing. The five known positions are
 				// still read below, and anything past them is not copied into any property.
