@@ -328,9 +328,9 @@ namespace FenveLix
 			    // with short input depends on ParseTextAtPositionIntoData.
 			    parserErrors = new string[1] { "ECD segment data missing." };
             }
-			else if (segmentToParse.Length > 5)
+			else if (segmentToParse.Length > 6)
 			{
-			    // Six or more pieces means there is text beyond ECD.5. Only positions 1 to 5 are
+			    // Seven or more pieces means there is text beyond ECD.5. Only positions 1 to 5 are
 			    // read below, so anything after them is dropped. The error is recorded, and the
 			    // parse still goes on.
 			    parserErrors = new string[1] { "Data is being LOST: ECD has too much data." };
