@@ -453,7 +453,7 @@ namespace FenveLix {
             if ((myArray == null) || (myArray.Length == 0)) {
                 parserErrors = new string[]{"ECR segment data missing."};
             }
-            else if (myArray.Length > 3) {
+            else if (myArray.Length > 4) {
                 // This branch replaces parserErrors as well, so only one message survives a call.
                 // The fields below are still parsed whichever branch ran, so a caller sees both
                 // the errors and whatever data could be read.
