@@ -414,7 +414,7 @@ namespace FenveLix
 			if(segmentPart == null || segmentPart.Length == 0)
 			{
 				parserErrors = new string[] { "EDU segment data missing." };
-			} else if(segmentPart.Length > 9)
+			} else if(segmentPart.Length > 10)
 			{
 				// Only the first ten parts, indexes 0 to 9, are read below, so text past index 9
 				// is dropped when parsing. This message is the only trace of that loss.
