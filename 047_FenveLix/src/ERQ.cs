@@ -294,7 +294,7 @@ namespace FenveLix
                 {
                     "ERQ segment data missing."
                 };
-            else if ((uint) ((IEnumerable<string>) strArray).Count<string>() > 3U)
+            else if ((uint) ((IEnumerable<string>) strArray).Count<string>() > 4U)
                 this.parserErrors = new string[1]
                 {
                     "Data is being LOST: ERQ has too much data."
