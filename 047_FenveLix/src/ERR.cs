@@ -405,7 +405,7 @@ namespace FenveLix
             // These checks only set parserErrors. Parsing below still runs, so a caller gets
             // partly filled properties together with the message.
             if(d == null || d.Length == 0) parserErrors = new[] { "ERR segment data missing." };
-            else if (d.Length > 12) parserErrors = new[] { "Data is being LOST: ERR has too much data." };
+            else if (d.Length > 13) parserErrors = new[] { "Data is being LOST: ERR has too much data." };
 
             // The index passed to each helper must equal the field's HL7 number, because d[0] is
             // the segment id. The array helpers take repeating fields. The single-value helper
