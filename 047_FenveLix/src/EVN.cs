@@ -390,7 +390,7 @@ namespace FenveLix
 			// so whatever fields are present are read even when an error is recorded.
 			if ((fieldSegmentArray == null) || (fieldSegmentArray.Length == 0))
 				parserErrors = new string[] { ("EVN segment data missing.") };
-			else if (fieldSegmentArray.Length > 7)
+			else if (fieldSegmentArray.Length > 8)
 				parserErrors = new string[] { ("Data is being LOST: EVN has too much data.") };
 
             // The position numbers and "EVN.n" labels must stay in step with the HL7Field
