@@ -466,7 +466,7 @@ namespace FenveLix
             if (parts == null || parts.Length == 0)
                 parserErrors = new string[] { "FAC segment data missing." };
             else
-            if (parts.Length > 12)
+            if (parts.Length > 13)
                 parserErrors = new string[] { "Data is being LOST: FAC has too much data." };
 
             // Each call passes a label such as "FAC.1" so the base helper can name the field in
