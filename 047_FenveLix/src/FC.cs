@@ -52,15 +52,14 @@ namespace FenveLix
         public TS EffectiveDateTS { get; set; }
 
 		/// <summary>
-		/// The three values are joined in the order added. EffectiveDate and EffectiveDateTS each
-		/// fill their own slot in the joined text.
+		/// The two values are joined in the order added. EffectiveDate and EffectiveDateTS share
+		/// the second slot in the joined text; EffectiveDateTS is used when EffectiveDate is null.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{
 			List<string> cmps = new List<string>();
 			cmps.Add(base.GetER7TextForDataPart(this.FinancialClass, options));
-			cmps.Add(base.GetER7TextForDataPart(this.EffectiveDate, options));
-			cmps.Add(base.GetER7TextForDataPart(this.EffectiveDateTS, options));
+			cmps.Add(this.EffectiveDate != null ? base.GetER7TextForDataPart(this.EffectiveDate, options) : base.GetER7TextForDataPart(this.EffectiveDateTS, options));
 			return base.CleanUpTrailingComponentSeps(string.Join(options.ComponentSep.ToString(), cmps.ToArray()), options);
 		}
     }
