@@ -274,7 +274,7 @@ namespace FenveLix
 				// lost.
 				this.parserErrors = new string[] { "FTS segment data missing."};
 			}
-			else if (fields.Length > 2)
+			else if (fields.Length > 3)
 				this.parserErrors = new string[] { "Data is being LOST: FTS has too much data." };
 			// Position 1 is read as the numeric type. The "FTS.1" label is passed through so that
 			// a parse problem can name the field it came from. Parsing goes ahead even when an
