@@ -609,7 +609,7 @@ public class GOL
             // set properties
             if (stds == null || stds.Length == 0)
 		        parserErrors = new String[] { "GOL segment data missing." };
-            else if (stds.Length > 22)
+            else if (stds.Length > 23)
 		        parserErrors = new string[] { "Data is being LOST: GOL has too much data." };
 
             // ActionCode is the only scalar field here that is read as a plain String rather than
