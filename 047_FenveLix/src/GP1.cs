@@ -335,7 +335,7 @@ namespace FenveLix
             // either way, so the fields are still populated as far as the data allows.
             if (fields == null || fields.Length == 0)
                 parserErrors = new[] { "GP1 segment data missing." };
-            else if (fields.Length > 5)
+            else if (fields.Length > 6)
                 parserErrors = new[] { "Data is being LOST: GP1 has too much data." };
 
 
