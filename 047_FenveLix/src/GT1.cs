@@ -1070,7 +1070,7 @@ namespace FenveLix
             {
                 this.parserErrors = new string[] { "GT1 segment data missing." };
             }
-            else if (textArray.Length > 57)
+            else if (textArray.Length > 58)
             {
                 this.parserErrors = new string[] { "Data is being LOST: GT1 has too much data." };
             }
