@@ -592,7 +592,7 @@ namespace FenveLix {
 			        // and parsing is not stopped here.
 			        parserErrors = new string[] { "IAM segment data missing." };
 			      }
-			      else if (segments.Length > 30)
+			      else if (segments.Length > 31)
 			      {
 			        // Fields past IAM.30 are never read into any property, including the
 			        // AdditionalValue properties, so they are dropped from this object and from
