@@ -372,7 +372,7 @@ namespace FenveLix
             // even when an error was recorded.
             if (segments == null || segments.Length == 0)
                 this.parserErrors = new string[] { "IAR segment data missing." };
-            else if (segments.Length > 4)
+            else if (segments.Length > 5)
                 this.parserErrors = new string[] {
                     "Data is being LOST: IAR has too much data."
                 };
