@@ -447,7 +447,7 @@ namespace FenveLix
 			{
 				this.parserErrors = new String[] { "IIM segment data missing." };
 			}
-			else if (data.Length > 15) // has too much data!
+			else if (data.Length > 16) // has too much data!
 			{
 				// Only a message is recorded here. Elements past the positions read below are not
 				// copied into any property, including the AdditionalValue ones.
