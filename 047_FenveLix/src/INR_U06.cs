@@ -111,53 +111,53 @@ namespace FenveLix
                 this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
             }
-            // From v2.5, SFT is read after ROL, matching the v2.5 segment list.
+            // From v2.5, SFT is read first after MSH, matching the v2.5 segment list.
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
-            // UAC is read last from v2.6 on; it comes after SFT in the parse order here.
+            // UAC is read from v2.6 on; it comes right after SFT in the parse order here.
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // v2.8 and v2.8.1 carry no ROL attribute, so ROL is not read and any ROL text left
             // over falls through to the Z-segment step.
             if (HL7Version.v28 == options.Version)
             {
-                this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
             }
             if (HL7Version.v281 == options.Version)
             {
-                this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
             }
             // Whatever the version-specific reads did not consume is treated as custom Z segments;
             // the null check lets a caller pass an empty or missing stack.
@@ -186,28 +186,28 @@ namespace FenveLix
             }
             else if (HL7Version.v25 == version)
             {
-                return new [] { "MSH", "EQU", "INV", "ROL", "SFT" };
+                return new [] { "MSH", "SFT", "EQU", "INV", "ROL" };
             }
             else if (HL7Version.v251 == version)
             {
-                return new [] { "MSH", "EQU", "INV", "ROL", "SFT" };
+                return new [] { "MSH", "SFT", "EQU", "INV", "ROL" };
             }
             else if (HL7Version.v26 == version)
             {
-                return new [] { "MSH", "EQU", "INV", "ROL", "SFT", "UAC" };
+                return new [] { "MSH", "SFT", "UAC", "EQU", "INV", "ROL" };
             }
             else if (HL7Version.v27 == version)
             {
-                return new [] { "MSH", "EQU", "INV", "ROL", "SFT", "UAC" };
+                return new [] { "MSH", "SFT", "UAC", "EQU", "INV", "ROL" };
             }
             else if (HL7Version.v28 == version)
             {
                 // ROL is dropped here as in the v2.8 attributes, leaving five segments.
-                return new [] { "MSH", "EQU", "INV", "SFT", "UAC" };
+                return new [] { "MSH", "SFT", "UAC", "EQU", "INV" };
             }
             else if (HL7Version.v281 == version)
             {
-                return new [] { "MSH", "EQU", "INV", "SFT", "UAC" };
+                return new [] { "MSH", "SFT", "UAC", "EQU", "INV" };
             }
             else return new string[0];
         }
@@ -230,8 +230,8 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Writes the message as ER7 text, one segment per entry, in the order MSH, EQU, INV...,
-        /// ROL, SFT..., UAC, then Z segments. Null or empty members are skipped, so a required EQU
+        /// Writes the message as ER7 text, one segment per entry, in the order MSH, SFT..., UAC,
+        /// EQU, INV..., ROL, then Z segments. Null or empty members are skipped, so a required EQU
         /// that is null produces no line rather than an error.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
@@ -241,6 +241,19 @@ namespace FenveLix
             if (this.MSH != null)
             {
                 ErrorString.Add(this.MSH.GetER7(options));
+            }
+
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int m = 0; m < this.SFT.Length; m++)
+                {
+                    ErrorString.Add(this.SFT[m].GetER7(options));
+                }
+            }
+
+            if (this.UAC != null)
+            {
+                ErrorString.Add(this.UAC.GetER7(options));
             }
             if (this.EQU != null)
             {
@@ -262,19 +275,6 @@ namespace FenveLix
             if (this.ROL != null)
             {
                 ErrorString.Add(this.ROL.GetER7(options));
-            }
-
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int m = 0; m < this.SFT.Length; m++)
-                {
-                    ErrorString.Add(this.SFT[m].GetER7(options));
-                }
-            }
-
-            if (this.UAC != null)
-            {
-                ErrorString.Add(this.UAC.GetER7(options));
             }
 
 
