@@ -534,7 +534,7 @@ namespace FenveLix
                 // the position parser with the same fields array.
                 this.parserErrors = new[] { "INV segment data missing." };
             }
-            else if(fields.Length > 20)
+            else if(fields.Length > 21)
             {
                 // This assigns the error list but does not stop parsing. The twenty known
                 // positions are still read below, and anything past them is left out of the
