@@ -437,7 +437,7 @@ namespace FenveLix
 			    // array.
 			    this.parserErrors = new[] { "IPR segment data missing." };
 			}
-			else if (segmentData.Length > 8)
+			else if (segmentData.Length > 9)
 			{
 				// More than 8 fields after the segment name (index 0) means fields 9 and beyond
 				// are dropped, since only positions 1 to 8 are read below. For example,
