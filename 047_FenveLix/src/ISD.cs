@@ -340,7 +340,7 @@ namespace FenveLix
 		/// <summary>
 		/// Fills the three numbered fields from one segment's text, split on options.FieldSep.
 		/// Before it assigns the fields, it records a message in parserErrors when the data is
-		/// missing or has more than three pieces.
+		/// missing or has more than four pieces.
 		/// </summary>
 		internal override void ConsumeTextSegment(string segmentTextData, HL7ParserOptions options)
 		{
@@ -352,7 +352,7 @@ namespace FenveLix
 			{
 				this.parserErrors = new string[] { "ISD segment data missing." };
 			}
-			else if (pieces.Length > 3)
+			else if (pieces.Length > 4)
 			{
 				this.parserErrors = new string[] { "Data is being LOST: ISD has too much data." };
 			}
