@@ -749,7 +749,7 @@ namespace FenveLix
 			{
 				this.parserErrors = new string[]{ "ITM segment data missing." };
 			}
-			else if (fieldParsingArray.Length > 33)
+			else if (fieldParsingArray.Length > 34)
 			{
 				// The error array is replaced, not appended to, so this message is the only parser
 				// error this method leaves behind.
