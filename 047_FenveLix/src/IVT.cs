@@ -507,7 +507,7 @@ namespace FenveLix
             // is present.
             if (dataFields == null || dataFields.Length == 0)
                 parserErrors = new string[] { "IVT segment data missing." };
-            else if (dataFields.Length > 26)
+            else if (dataFields.Length > 27)
                 parserErrors = new string[] { "Data is being LOST: IVT has too much data." };
 
             // Field positions start at 1 because index 0 is the segment name. The last argument is
