@@ -319,7 +319,7 @@ namespace FenveLix
 			// whatever the field count.
 			if (fieldValues == null || fieldValues.Length == 0)
 				parserErrors = new string[] { "LAN segment data missing." };
-			else if (fieldValues.Length > 4)
+			else if (fieldValues.Length > 5)
 				parserErrors = new string[] { "Data is being LOST: LAN has too much data." };
 			// Positions must stay 1 to 4 to match LAN.1 to LAN.4. The last argument is the field
 			// label the helper receives.
