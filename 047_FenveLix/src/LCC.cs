@@ -326,7 +326,7 @@ namespace FenveLix
                 // is replaced, not appended to, so only one message from this check survives.
                 parserErrors=new [] {"LCC segment data missing."};
             }
-            else if(fields.Length>4)
+            else if(fields.Length>5)
             {
                 // Fields past the ones read below are not stored anywhere. This message is the
                 // only sign that input text was dropped, and the segment is still filled from the
