@@ -343,7 +343,7 @@ namespace FenveLix
 			{
 				this.parserErrors = new string[] { "LCH segment data missing." };
 			}
-			else if (pieces.Length > 5)
+			else if (pieces.Length > 6)
 			{
 				this.parserErrors = new string[] { "Data is being LOST: LCH has too much data." };
 			}
