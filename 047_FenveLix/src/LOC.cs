@@ -409,7 +409,7 @@ public class LOC : AbstractSegment {
 		// This assigns a new array rather than appending, so this message replaces any parser
 		// errors already held by the segment.
 		if (data == null || data.Length == 0) this.parserErrors = new string[] { "LOC segment data missing."};
-		else if (data.Length > 9) this.parserErrors = new string[] { "Data is being LOST: LOC has too much data."};
+		else if (data.Length > 10) this.parserErrors = new string[] { "Data is being LOST: LOC has too much data."};
 		// The LOC.n label passed to each call names the field in any error it reports. Keep the
 		// position argument and the label in step when editing.
 		this.PrimaryKeyValue= (PL)AbstractSegment.ParseTextAtPositionIntoData(data, 1, options, typeof(PL), "LOC.1");
