@@ -354,7 +354,7 @@ namespace FenveLix
 			// Only one of the two messages is ever set by a single call.
 			if(parsedData == null || parsedData.Length == 0)
 				this.parserErrors = new string[] { "LRL segment data missing." };
-			else if(parsedData.Length > 6)
+			else if(parsedData.Length > 7)
 				this.parserErrors = new string[] { "Data is being LOST: LRL has too much data." };
 			
 			// The order of these assignments follows the HL7 field numbers 1 to 6. The index and
