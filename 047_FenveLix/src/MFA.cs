@@ -477,7 +477,7 @@ namespace FenveLix
 			if (parsed == null || parsed.Length < 1)
 				parserErrors = new string[] { "MFA segment data missing." };
 
-			else if (parsed.Length > 6)
+			else if (parsed.Length > 7)
 				parserErrors = new string[] { "Data is being LOST: MFA has too much data." };
 
 
