@@ -355,7 +355,7 @@ namespace FenveLix
                 // still has every field it could read filled in.
                 this.parserErrors = new string[] { "MFE segment data missing." };
             }
-            else if (data.Length > 7)
+            else if (data.Length > 8)
             {
                 // This only records an error. Fields after position 7 are not read anywhere in
                 // this method, so they are dropped from the object. The seven known fields are
