@@ -551,7 +551,7 @@ namespace FenveLix
 					"MFI segment data missing."
 				};
 			}
-			else if (array.Length > 6)
+			else if (array.Length > 7)
 			{
 				parserErrors = new string[]
 				{
