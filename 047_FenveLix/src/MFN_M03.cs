@@ -74,32 +74,32 @@ namespace FenveLix {
 			// its segments are left for the Z-segment step.
 			if (HL7Version.v23 == options.Version) {
 				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-				MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
+				MF_TEST = ProcessGroupArray<MF_TEST_MFN_M03>(availableData, options, "MF_TEST");
 			}
 			if (HL7Version.v231 == options.Version) {
 				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-				MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
+				MF_TEST = ProcessGroupArray<MF_TEST_MFN_M03>(availableData, options, "MF_TEST");
 			}
 			if (HL7Version.v24 == options.Version) {
 				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-				MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
+				MF_TEST = ProcessGroupArray<MF_TEST_MFN_M03>(availableData, options, "MF_TEST");
 			}
 			if (HL7Version.v25 == options.Version) {
-				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-				MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
 				// SFT is read only for 2.5 and later, which matches the SFT attributes being
 				// declared only from v25 onward.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+				MF_TEST = ProcessGroupArray<MF_TEST_MFN_M03>(availableData, options, "MF_TEST");
 			}
 			if (HL7Version.v251 == options.Version) {
-				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-				MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+				MF_TEST = ProcessGroupArray<MF_TEST_MFN_M03>(availableData, options, "MF_TEST");
 			}
 			if (HL7Version.v26 == options.Version) {
-				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-				MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+				MF_TEST = ProcessGroupArray<MF_TEST_MFN_M03>(availableData, options, "MF_TEST");
 			}
 			// Whatever is still on the stack after the version's own segments is handed to the
 			// Z-segment reader. A null or empty stack skips that step, and the stack is returned
@@ -151,12 +151,17 @@ namespace FenveLix {
 		/// <summary>
 		/// Writes segments in a fixed order, MSH first and Z segments last, joined by a bare
 		/// carriage return with no trailing separator. For example, MSH, MFI and one SFT give
-		/// "MSH...\rMFI...\rSFT...". Null members and empty arrays add nothing.
+		/// "MSH...\rSFT...\rMFI...". Null members and empty arrays add nothing.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options) {
 			List<string> segments = new List<string>();
 			if (null != MSH) {
 				segments.Add(MSH.GetER7(options));
+			}
+			if (null != SFT && SFT.Length > 0) {
+				for (int index = 0; index < SFT.Length; index++) {
+					segments.Add(SFT[index].GetER7(options));
+				}
 			}
 			if (null != MFI) {
 				segments.Add(MFI.GetER7(options));
@@ -164,11 +169,6 @@ namespace FenveLix {
 			if (null != MF_TEST && MF_TEST.Length > 0) {
 				for (int index = 0; index < MF_TEST.Length; index++) {
 					segments.Add(MF_TEST[index].GetER7(options));
-				}
-			}
-			if (null != SFT && SFT.Length > 0) {
-				for (int index = 0; index < SFT.Length; index++) {
-					segments.Add(SFT[index].GetER7(options));
 				}
 			}
 			if (null != MF && MF.Length > 0) {
