@@ -73,7 +73,7 @@ namespace FenveLix {
 		public UAC UAC { get; set; }
 
 		/// <summary>
-		/// Declared for 2.8.1 only, so it is written out but never read by ConsumeTextSegments.
+		/// Declared for 2.8.1 only, so ConsumeTextSegments reads it only for that version.
 		/// </summary>
 		[DataMember, PropertyClassification("NTE", 5)]
 		[HL7Field(HL7Version.v281, 5, HL7Repeat.True, HL7Required.False, "NTE")]
@@ -119,43 +119,45 @@ namespace FenveLix {
 				MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
 			}
 			if (HL7Version.v25 == options.Version) {
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version) {
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version) {
-				// In the 2.6 block no MFI is read; this block starts directly with the MF group.
-				MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-				MF_CLIN_STUDY = ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
+				// In the 2.6 block MFI is read after SFT and UAC, followed by the MF group.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// UAC is a single optional segment, so this call takes at most one UAC from the
 				// stack.
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+				MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
+				MF_CLIN_STUDY = ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
 			}
 			if (HL7Version.v27 == options.Version) {
-				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-				MF_CLIN_STUDY = ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+				MF_CLIN_STUDY = ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
 			}
 			if (HL7Version.v28 == options.Version) {
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				MF_CLIN_STUDY = ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v281 == options.Version) {
-				// For 2.8.1, MF_CDM is read before SFT and UAC, and MF_CLIN_STUDY is read last.
+				// For 2.8.1, NTE is read after MFI, then MF_CDM, and MF_CLIN_STUDY is read last.
 				// Only this version fills MF_CDM when parsing.
-				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-				MF_CDM = ProcessGroupArray<MF_CDM_MFN_M04>(availableData, options, "MF_CDM");
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+				MF_CDM = ProcessGroupArray<MF_CDM_MFN_M04>(availableData, options, "MF_CDM");
 				MF_CLIN_STUDY = ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
 			}
 			// Whatever the version block did not take is handed to the Z-segment reader; a null or
@@ -213,22 +215,14 @@ namespace FenveLix {
 		}
 
 		/// <summary>
-		/// Writes segments in this fixed order no matter which version produced them: MSH, MFI,
-		/// MF_CDM, SFT, UAC, NTE, MF_CLIN_STUDY, MF, then Z segments, joined by a bare carriage
+		/// Writes segments in this fixed order no matter which version produced them: MSH, SFT,
+		/// UAC, MFI, NTE, MF_CDM, MF_CLIN_STUDY, MF, then Z segments, joined by a bare carriage
 		/// return. Null members and empty arrays write nothing.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options) {
 			List<string> segments = new List<string>();
 			if (null != MSH) {
 				segments.Add(MSH.GetER7(options));
-			}
-			if (null != MFI) {
-				segments.Add(MFI.GetER7(options));
-			}
-			if (null != MF_CDM && MF_CDM.Length > 0) {
-				for (int index = 0; index < MF_CDM.Length; index++) {
-					segments.Add(MF_CDM[index].GetER7(options));
-				}
 			}
 			if (null != SFT && SFT.Length > 0) {
 				for (int index = 0; index < SFT.Length; index++) {
@@ -239,9 +233,17 @@ namespace FenveLix {
 			if (null != UAC) {
 				segments.Add(UAC.GetER7(options));
 			}
+			if (null != MFI) {
+				segments.Add(MFI.GetER7(options));
+			}
 			if (null != NTE && NTE.Length > 0) {
 				for (int index = 0; index < NTE.Length; index++) {
 					segments.Add(NTE[index].GetER7(options));
+				}
+			}
+			if (null != MF_CDM && MF_CDM.Length > 0) {
+				for (int index = 0; index < MF_CDM.Length; index++) {
+					segments.Add(MF_CDM[index].GetER7(options));
 				}
 			}
 			if (null != MF_CLIN_STUDY && MF_CLIN_STUDY.Length > 0) {
