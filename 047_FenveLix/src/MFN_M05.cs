@@ -129,48 +129,48 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 MF = this.ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 MF = this.ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
-            // This block reads the MF groups first and then MF_LOCATION. The blocks above it read
-            // MFI first, so the first segment consumed here is taken by the group reader rather
-            // than by the MFI read.
+            // This block reads MFI first, as the blocks above it do, and then the MF groups and
+            // MF_LOCATION.
             if (HL7Version.v26 == options.Version)
             {
-                MF = this.ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-                MF_LOCATION = this.ProcessGroupArray<MF_LOCATION_MFN_M05>(availableData, options, "MF_LOCATION");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF = this.ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
+                MF_LOCATION = this.ProcessGroupArray<MF_LOCATION_MFN_M05>(availableData, options, "MF_LOCATION");
             }
             // From v27 on, the MF groups are not read. This matches the MF property, which carries
             // HL7Field entries only up to v26.
             if (HL7Version.v27 == options.Version)
             {
-                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                MF_LOCATION = this.ProcessGroupArray<MF_LOCATION_MFN_M05>(availableData, options, "MF_LOCATION");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_LOCATION = this.ProcessGroupArray<MF_LOCATION_MFN_M05>(availableData, options, "MF_LOCATION");
             }
             if (HL7Version.v28 == options.Version)
             {
-                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                MF_LOCATION = this.ProcessGroupArray<MF_LOCATION_MFN_M05>(availableData, options, "MF_LOCATION");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_LOCATION = this.ProcessGroupArray<MF_LOCATION_MFN_M05>(availableData, options, "MF_LOCATION");
             }
             if (HL7Version.v281 == options.Version)
             {
-                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                MF_LOCATION = this.ProcessGroupArray<MF_LOCATION_MFN_M05>(availableData, options, "MF_LOCATION");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_LOCATION = this.ProcessGroupArray<MF_LOCATION_MFN_M05>(availableData, options, "MF_LOCATION");
             }
             // Anything left after the version-specific reads is treated as trailing Z segments.
             // The null check keeps an absent stack from reaching that call, and an empty stack
@@ -366,7 +366,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// The segments are written in a fixed order: MSH, MFI, the location groups, SFT, UAC, the
+        /// The segments are written in a fixed order: MSH, SFT, UAC, MFI, the location groups, the
         /// MF groups, and then any Z segments. Null or empty parts are skipped, so no blank lines
         /// appear in the output.
         /// </summary>
@@ -376,17 +376,6 @@ namespace FenveLix
             if (this.MSH != null)
             {
                 lst.Add(this.MSH.GetER7(options));
-            }
-            if (this.MFI != null)
-            {
-                lst.Add(this.MFI.GetER7(options));
-            }
-            if (this.MF_LOCATION != null && this.MF_LOCATION.Length > 0)
-            {
-                for (int i = 0; i < MF_LOCATION.Length; i++)
-                {
-                    lst.Add(this.MF_LOCATION[i].GetER7(options));
-                }
             }
             if (this.SFT != null && this.SFT.Length > 0)
             {
@@ -399,6 +388,17 @@ namespace FenveLix
             {
                 lst.Add(this.UAC.GetER7(options));
             }
+            if (this.MFI != null)
+            {
+                lst.Add(this.MFI.GetER7(options));
+            }
+            if (this.MF_LOCATION != null && this.MF_LOCATION.Length > 0)
+            {
+                for (int i = 0; i < MF_LOCATION.Length; i++)
+                {
+                    lst.Add(this.MF_LOCATION[i].GetER7(options));
+                }
+            }
             if (this.MF != null && this.MF.Length > 0)
             {
                 for (int i = 0; i < MF.Length; i++)
@@ -410,7 +410,7 @@ namespace FenveLix
             // data at the end.
             lst.AddRange(this.GetZSegmentsER7(options));
             // Segments are separated by a carriage return with nothing after the last one. For
-            // example, MSH, MFI and one SFT give "MSH…\rMFI…\rSFT…".
+            // example, MSH, one SFT and MFI give "MSH…\rSFT…\rMFI…".
             return string.Join("\r", lst.ToArray());
         }
     }
