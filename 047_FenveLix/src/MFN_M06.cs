@@ -126,47 +126,47 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 MF = this.ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 MF = this.ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
-            // In this version the MF groups are read before MF_CLIN_STUDY, and no MFI read comes
-            // first, unlike the neighbouring blocks.
+            // In this version the MF groups are read before MF_CLIN_STUDY, after the MFI read.
             if (HL7Version.v26 == options.Version)
             {
-                MF = this.ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-                MF_CLIN_STUDY = this.ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF = this.ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
+                MF_CLIN_STUDY = this.ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
             }
             // From v27 on, the MF groups are not read. This matches the MF attributes, which stop
             // at v26.
             if (HL7Version.v27 == options.Version)
             {
-                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                MF_CLIN_STUDY = this.ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_CLIN_STUDY = this.ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
             }
             if (HL7Version.v28 == options.Version)
             {
-                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                MF_CLIN_STUDY = this.ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_CLIN_STUDY = this.ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
             }
             if (HL7Version.v281 == options.Version)
             {
-                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                MF_CLIN_STUDY = this.ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_CLIN_STUDY = this.ProcessGroupArray<MF_CLIN_STUDY_MFN_M06>(availableData, options, "MF_CLIN_STUDY");
             }
             // Segments still on the stack after the version reads go to Z-segment handling. The
             // null check protects an absent stack, and an empty stack skips the call.
@@ -339,7 +339,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// The output order is fixed: MSH, MFI, the study groups, SFT, UAC, the MF groups, then Z
+        /// The output order is fixed: MSH, SFT, UAC, MFI, the study groups, the MF groups, then Z
         /// segments. Null or empty members are left out entirely.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
@@ -348,17 +348,6 @@ namespace FenveLix
             if (this.MSH != null)
             {
                 lst.Add(this.MSH.GetER7(options));
-            }
-            if (this.MFI != null)
-            {
-                lst.Add(this.MFI.GetER7(options));
-            }
-            if (this.MF_CLIN_STUDY != null && this.MF_CLIN_STUDY.Length > 0)
-            {
-                for (int i = 0; i < MF_CLIN_STUDY.Length; i++)
-                {
-                    lst.Add(this.MF_CLIN_STUDY[i].GetER7(options));
-                }
             }
             if (this.SFT != null && this.SFT.Length > 0)
             {
@@ -370,6 +359,17 @@ namespace FenveLix
             if (this.UAC != null)
             {
                 lst.Add(this.UAC.GetER7(options));
+            }
+            if (this.MFI != null)
+            {
+                lst.Add(this.MFI.GetER7(options));
+            }
+            if (this.MF_CLIN_STUDY != null && this.MF_CLIN_STUDY.Length > 0)
+            {
+                for (int i = 0; i < MF_CLIN_STUDY.Length; i++)
+                {
+                    lst.Add(this.MF_CLIN_STUDY[i].GetER7(options));
+                }
             }
             if (this.MF != null && this.MF.Length > 0)
             {
