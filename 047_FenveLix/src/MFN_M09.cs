@@ -183,7 +183,7 @@ namespace FenveLix
         {
             if (HL7Version.v23 == version )
             {
-                return new string[]{"MSH", "MFI", "OM3", "OM4"};
+                return new string[]{"MSH", "MFI", "OM3", "OM4", "MFE", "OM1"};
             }
             else if (HL7Version.v231 == version )
             {
