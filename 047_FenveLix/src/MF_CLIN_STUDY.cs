@@ -72,12 +72,11 @@ namespace FenveLix
         private MF_PHASE_SCHED_DETAIL[] phaseSchedDetails;
 
         /// <summary>
-        /// Required up to v2.4 and optional from v2.5 on, so the same text can parse under one
-        /// version and fail the required check under another.
+        /// Optional in every supported version, so a study group may carry no detail groups.
         /// </summary>
-        [HL7Field(HL7Version.v23, 6, HL7Repeat.True, HL7Required.True, "MF_PHASE_SCHED_DETAIL")]
-        [HL7Field(HL7Version.v24, 6, HL7Repeat.True, HL7Required.True, "MF_PHASE_SCHED_DETAIL")]
-        [HL7Field(HL7Version.v231, 6, HL7Repeat.True, HL7Required.True, "MF_PHASE_SCHED_DETAIL")]
+        [HL7Field(HL7Version.v23, 6, HL7Repeat.True, HL7Required.False, "MF_PHASE_SCHED_DETAIL")]
+        [HL7Field(HL7Version.v24, 6, HL7Repeat.True, HL7Required.False, "MF_PHASE_SCHED_DETAIL")]
+        [HL7Field(HL7Version.v231, 6, HL7Repeat.True, HL7Required.False, "MF_PHASE_SCHED_DETAIL")]
         [HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "MF_PHASE_SCHED_DETAIL")]
         [HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "MF_PHASE_SCHED_DETAIL")]
         [HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "MF_PHASE_SCHED_DETAIL")]
