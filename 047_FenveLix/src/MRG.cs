@@ -367,7 +367,7 @@ namespace FenveLix
 				// is set here.
 				parserErrors = new string[] { "MRG segment data missing." };
 			}
-			else if (decomposedText.Length > 7)
+			else if (decomposedText.Length > 8)
 			{
 				// Anything past index 7 is never read into a property, so that text does not
 				// survive a parse and write round trip.
