@@ -363,10 +363,10 @@ namespace FenveLix
 				// of adding to them.
 				parserErrors = new string[] { "MSA segment data missing." };
 			}
-			else if (parsedSegments.Length > 8)
+			else if (parsedSegments.Length > 9)
 			{
 				// The limit counts the segment name at index 0 along with the fields. For example,
-				// "MSA|AA|1|t|4|5|6|7|8" splits into 9 elements and sets this message. Fields past
+				// "MSA|AA|1|t|4|5|6|7|8" splits into 9 elements and is complete. Fields past
 				// position 8 are never read below, so anything there is dropped from the object.
 				parserErrors = new string[] { "Data is being LOST: MSA has too much data." };
 			}
