@@ -444,7 +444,7 @@ namespace FenveLix
 		[DataMember]
 	    [TorveNor.Design.Properties.PropertyClassificationAttribute("23 PACKAGE", 23)]
         [HL7Field(HL7Version.v27, 23, HL7Repeat.True, HL7Required.False, "PACKAGE_ORL_O40")]
-        [HL7Field(HL7Version.v28, 24, HL7Repeat.True, HL7Required.True, "PACKAGE_ORL_O40")]
+        [HL7Field(HL7Version.v28, 24, HL7Repeat.True, HL7Required.False, "PACKAGE_ORL_O40")]
         [HL7Field(HL7Version.v281, 24, HL7Repeat.True, HL7Required.False, "PACKAGE_ORL_O40")]
 		public PACKAGE_ORL_O40[] PACKAGE
 		{
