@@ -215,8 +215,8 @@ namespace FenveLix
 
 		/// <summary>
 		/// The components are added in the sequence Name, StartDatetime, EndDatetime, PointofCare,
-		/// Room, Bed, facilityHD, LocationStatus, PatientLocationType, Building, Floor, Facility.
-		/// The output holds twelve entries before cleanup.
+		/// Room, Bed, facilityHD or Facility, LocationStatus, PatientLocationType, Building, Floor.
+		/// The output holds eleven entries before cleanup.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{
@@ -232,18 +232,15 @@ namespace FenveLix
 			partOutput.Add(this.PointofCare);
 			partOutput.Add(this.Room);
 			partOutput.Add(this.Bed);
-			// facilityHD goes into the seventh entry for every version, whether or not that
-			// version tags it.
-			partOutput.Add(this.GetER7TextForDataPart(facilityHD, options));
+			// facilityHD goes into the seventh entry; when it is not set, Facility, which later
+			// versions tag as component 7, goes there instead.
+			partOutput.Add(this.GetER7TextForDataPart(facilityHD ?? Facility, options));
 			partOutput.Add(this.LocationStatus);
 			partOutput.Add(this.PatientLocationType);
 			partOutput.Add(this.Building);
 			partOutput.Add(this.Floor);
-			// Facility is added last, after Floor. Leaving it empty adds only a trailing empty
-			// slot before the CleanUpTrailingComponentSeps call.
-			partOutput.Add(this.GetER7TextForDataPart(Facility, options));
 			// If only Name and Room are set, the join keeps the empty slots between them. With a
-			// separator of ^, that gives "name^^^^room" followed by seven more separators before
+			// separator of ^, that gives "name^^^^room" followed by six more separators before
 			// cleanup.
 			return CleanUpTrailingComponentSeps(String.Join(options.ComponentSep.ToString(), partOutput.ToArray()), options);
 		}
