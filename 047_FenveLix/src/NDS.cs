@@ -369,7 +369,7 @@ namespace FenveLix
                 // check parserErrors rather than rely on the fields alone to detect a bad segment.
                 parserErrors = new string[] { "NDS segment data missing." };
             }
-            else if (fieldData.Length  > 4) 
+            else if (fieldData.Length  > 5) 
             {
                 // This only records a message and does not stop the parse. Fields 1 to 4 are still
                 // read below, and any elements past index 4 are not stored in any property.
