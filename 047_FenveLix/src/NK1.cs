@@ -987,7 +987,7 @@ namespace FenveLix
                 // held at a time.
                 parserErrors = new string[] { "NK1 segment data missing." };
             }
-            else if (segmentPieces.Length >41)
+            else if (segmentPieces.Length >42)
             {
                 // Fields beyond the ones mapped below are not read into any property, so their
                 // text does not survive a later GetER7.
