@@ -372,7 +372,7 @@ namespace FenveLix
             // flagged segment still has whatever fields it has read.
             if(fields == null || fields.Length == 0){
                 parserErrors = new[] {"NSC segment data missing."};
-            }else if(fields.Length > 9){
+            }else if(fields.Length > 10){
                 parserErrors = new[] {"Data is being LOST: NSC has too much data."};
             }
             // Each call takes the index into fields, the target type and a label like "NSC.1" for
