@@ -1056,10 +1056,10 @@ namespace FenveLix
 			ObservationGroupID = (EI)ParseTextAtPositionIntoData(fields, 51, options, typeof(EI), "OBR.51");
 			ParentObservationGroupID = (EI)ParseTextAtPositionIntoData(fields, 52, options, typeof(EI), "OBR.52");
 			AlternatePlacerOrderNumber = (CX[])ParseTextAtPositionIntoDataArray<CX>(fields, 53, options, "OBR.53");
-			// Position 54 is read into this property, although its attributes declare 29.
-			ParentResultsObservationIdentifier = (EIP)ParseTextAtPositionIntoData(fields, 54, options, typeof(EIP), "OBR.54");
+			// Position 29 is read into this property as well, matching its v28 and v281 attributes.
+			ParentResultsObservationIdentifier = (EIP)ParseTextAtPositionIntoData(fields, 29, options, typeof(EIP), "OBR.29");
 			// This is the highest position read, which matches the length check at the top.
-			ParentOrder = (EIP)ParseTextAtPositionIntoData(fields, 55, options, typeof(EIP), "OBR.55");
+			ParentOrder = (EIP)ParseTextAtPositionIntoData(fields, 54, options, typeof(EIP), "OBR.54");
 		}
 
 		/// <summary>
@@ -1107,7 +1107,7 @@ namespace FenveLix
 			fields.Add(GetER7TextForSegmentPart(ParentResult, options)); // OBR.26
 			fields.Add(GetER7TextForSegmentArrayPart(QuantityTiming, options)); // OBR.27
 			fields.Add(GetER7TextForSegmentArrayPart(ResultCopiesTo, options)); // OBR.28
-			fields.Add(GetER7TextForSegmentPart(ParentNumber, options)); // OBR.29
+			fields.Add(GetER7TextForSegmentPart(ParentNumber ?? ParentResultsObservationIdentifier, options)); // OBR.29
 			fields.Add(TransportationMode); // OBR.30
 			fields.Add(GetER7TextForSegmentArrayPart(ReasonforStudy, options)); // OBR.31
 			fields.Add(GetER7TextForSegmentPart(PrincipalResultInterpreter, options)); // OBR.32
@@ -1132,10 +1132,9 @@ namespace FenveLix
 			fields.Add(GetER7TextForSegmentPart(ObservationGroupID, options)); // OBR.51
 			fields.Add(GetER7TextForSegmentPart(ParentObservationGroupID, options)); // OBR.52
 			fields.Add(GetER7TextForSegmentArrayPart(AlternatePlacerOrderNumber, options)); // OBR.53
-			fields.Add(GetER7TextForSegmentPart(ParentResultsObservationIdentifier, options)); // OBR.54
-			fields.Add(GetER7TextForSegmentPart(ParentOrder, options)); // OBR.55
+			fields.Add(GetER7TextForSegmentPart(ParentOrder, options)); // OBR.54
 			// Fields are joined with the same separator used to split them in ConsumeTextSegment.
-			// Trailing empty fields are kept, so the output always has 55 separators, for example
+			// Trailing empty fields are kept, so the output always has 54 separators, for example
 			// "OBR|1||..." even when most fields are empty.
 			return String.Join(options.FieldSep.ToString(), fields.ToArray());
 		}
