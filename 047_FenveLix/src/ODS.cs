@@ -421,7 +421,7 @@ namespace FenveLix
             // { "" } and parsing goes on with no error recorded.
             if (myFields == null || myFields.Length == 0)
                 parserErrors = new String[] { "ODS segment data missing." };
-            else if (myFields.Length > 4)
+            else if (myFields.Length > 5)
 	            parserErrors = new String[] {"Data is being LOST: ODS has too much data."};
 	
             // Parsing runs even after an error has been recorded, so a short or overlong segment
