@@ -504,7 +504,7 @@ namespace FenveLix
 				// run, and parserErrors is replaced outright rather than appended to.
 				parserErrors = new[] {"ODT segment data missing."};
 			}
-			else if(fields.Length > 3)
+			else if(fields.Length > 4)
             {
 			    parserErrors = new[] { "Data is being LOST: ODT has too much data." };
             }
