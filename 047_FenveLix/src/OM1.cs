@@ -1195,7 +1195,7 @@ namespace FenveLix
                 // The error list is replaced here, not appended to.
                 parserErrors = new string[] { "OM1 segment data missing." };
             }
-            else if (parts.Length > 54)
+            else if (parts.Length > 55)
             {
                 // This message replaces any earlier parserErrors value rather than adding to it.
                 parserErrors = new string[] { "Data is being LOST: OM1 has too much data." };
