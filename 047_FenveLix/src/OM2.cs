@@ -484,11 +484,11 @@ namespace FenveLix
 				// the helper to handle when its index is absent.
 				parserErrors = new string[] { "OM2 segment data missing." };
 			}
-            else if (data.Length > 10)
+            else if (data.Length > 11)
             {
-                // This fires when the split gives more than ten entries, counting the segment name
+                // This fires when the split gives more than eleven entries, counting the segment name
                 // at index 0. For example, "OM2|a|b" splits into 3 entries and passes, while a
-                // line with eleven or more entries gets this message. Entries beyond index 10 are
+                // line with twelve or more entries gets this message. Entries beyond index 10 are
                 // never read, so their text is dropped.
                 parserErrors = new string[] { "Data is being LOST: OM2 has too much data." };
             }
