@@ -407,7 +407,7 @@ namespace FenveLix
 				// parserErrors are replaced.
 				this.parserErrors = new[] { "OM3 segment data missing." };
 			}
-			else if (data.Length > 7)
+			else if (data.Length > 8)
 			{
 				// The length limit compares the number of split parts, and that count includes the
 				// segment name at index 0.
