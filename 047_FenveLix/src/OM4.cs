@@ -504,7 +504,7 @@ namespace FenveLix
 			{
 				parserErrors = new[] {"OM4 segment data missing."};
 			}
-			else if (lines.Length > 18)
+			else if (lines.Length > 19)
 			{
 				// The segment data is still parsed after this message is set. Each field is read
 				// from its fixed position whatever the count of parts.
