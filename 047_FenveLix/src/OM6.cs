@@ -352,7 +352,7 @@ namespace FenveLix
                 // what is reported to them.
                 parserErrors = new string[] { "OM6 segment data missing." };
             }
-            else if (data.Length > 2)
+            else if (data.Length > 3)
             {
                 // The check only counts the split entries and keeps them all. No entry is dropped
                 // here, and the two field reads below still run.
