@@ -86,7 +86,7 @@ namespace FenveLix{
 		[HL7Field(HL7Version.v26, 22, HL7Repeat.True, HL7Required.True , "SPECIMEN_OML_O35")]
 		[HL7Field(HL7Version.v27, 24, HL7Repeat.True, HL7Required.True , "SPECIMEN_OML_O35")]
 		[HL7Field(HL7Version.v28, 25, HL7Repeat.True, HL7Required.True , "SPECIMEN_OML_O35")]
-		[HL7Field(HL7Version.v281, 25, HL7Repeat.True, HL7Required.False , "SPECIMEN_OML_O35")]
+		[HL7Field(HL7Version.v281, 25, HL7Repeat.True, HL7Required.True , "SPECIMEN_OML_O35")]
 		public SPECIMEN_OML_O35 [] SPECIMEN {get; set; }
 	
 	
@@ -134,12 +134,14 @@ namespace FenveLix{
 				SPECIMEN = ProcessGroupArray<SPECIMEN_OML_O35>(availableData, options, "SPECIMEN");
 	
 			}
-			// From v2.6 on, UAC is read last here, after SPECIMEN, even though its HL7Field
-			// position (3) is lower than the others; the parse order and the attribute positions
-			// do not match for this segment.
+			// From v2.6 on, UAC is read right after SFT, matching its HL7Field
+			// position (3); the parse order and the attribute positions
+			// match for this segment.
 			if (HL7Version.v26.Equals(options.Version)){
 				
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+	
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 	
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 	
@@ -147,47 +149,45 @@ namespace FenveLix{
 				PATIENT = ProcessGroupArray<PATIENT_OML_O35>(availableData, options, "PATIENT");
 	 
 				SPECIMEN = ProcessGroupArray<SPECIMEN_OML_O35>(availableData, options, "SPECIMEN");
-	
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v27.Equals(options.Version)){
 				
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 	
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+	
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 	
 	 
 				PATIENT = ProcessGroupArray<PATIENT_OML_O35>(availableData, options, "PATIENT");
 	 
 				SPECIMEN = ProcessGroupArray<SPECIMEN_OML_O35>(availableData, options, "SPECIMEN");
-	
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v28.Equals(options.Version)){
 				
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 	
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+	
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 	
 	 
 				PATIENT = ProcessGroupArray<PATIENT_OML_O35>(availableData, options, "PATIENT");
 	 
 				SPECIMEN = ProcessGroupArray<SPECIMEN_OML_O35>(availableData, options, "SPECIMEN");
-	
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v281.Equals(options.Version)){
 				
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 	
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+	
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 	
 	 
 				PATIENT = ProcessGroupArray<PATIENT_OML_O35>(availableData, options, "PATIENT");
 	 
 				SPECIMEN = ProcessGroupArray<SPECIMEN_OML_O35>(availableData, options, "SPECIMEN");
-	
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Anything the standard segments left unread is handed to the Z-segment reader. The
 			// null check lets a null stack pass through and be returned unchanged.
@@ -265,6 +265,11 @@ namespace FenveLix{
 					parts.Add(SFT[n].GetER7(options));
 	        	}
 	        }
+	        // UAC is written after SFT to match where ConsumeTextSegments reads it, so that
+	        // text written here parses back the same way.
+	        if (UAC != null) {
+	            parts.Add(UAC.GetER7(options));
+	        }
 	        if(NTE != null && NTE.Length > 0) {
 	        	for(int n = 0; n < NTE.Length; n++){
 					parts.Add(NTE[n].GetER7(options));
@@ -279,11 +284,6 @@ namespace FenveLix{
 	        	for(int n = 0; n < SPECIMEN.Length; n++){
 					parts.Add(SPECIMEN[n].GetER7(options));
 	        	}
-	        }
-	        // UAC is written after SPECIMEN to match where ConsumeTextSegments reads it, so that
-	        // text written here parses back the same way.
-	        if (UAC != null) {
-	            parts.Add(UAC.GetER7(options));
 	        }
 	        parts.AddRange(GetZSegmentsER7(options));
 	        return String.Join("\r", parts.ToArray());
