@@ -106,14 +106,14 @@ namespace FenveLix {
         /// </summary>
         [DataMember]
         [PropertyClassification("ORDER", 10)]
-        [HL7Field(HL7Version.v26, 10, HL7Repeat.True, HL7Required.False, "ORDER_OPL_O37")]
-        [HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.False, "ORDER_OPL_O37")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.True, HL7Required.True, "ORDER_OPL_O37")]
+        [HL7Field(HL7Version.v27, 10, HL7Repeat.True, HL7Required.True, "ORDER_OPL_O37")]
         [HL7Field(HL7Version.v28, 10, HL7Repeat.True, HL7Required.True, "ORDER_OPL_O37")]
-        [HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.False, "ORDER_OPL_O37")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.True, HL7Required.True, "ORDER_OPL_O37")]
         public ORDER_OPL_O37[] ORDER
         {
-            // ORDER is marked required only for version 2.8. In 2.6, 2.7 and 2.8.1 it is optional,
-            // so a 2.8 message without ORDER is the only case flagged as missing it.
+            // ORDER is marked required for versions 2.6, 2.7, 2.8 and 2.8.1, so a message of any
+            // of these versions without ORDER is flagged as missing it.
             get; set; }
         
         /// <summary>
@@ -155,29 +155,29 @@ namespace FenveLix {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                // From 2.7 on, PRT takes the place of ROL, after NTE and before the groups. GetER7
+                // writes it there as well, so text produced here parses back in the same order.
+                this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
 				GUARANTOR = this.ProcessGroupArray<GUARANTOR_OPL_O37>(availableData, options, "GUARANTOR");
 				ORDER = this.ProcessGroupArray<ORDER_OPL_O37>(availableData, options, "ORDER");
-                // From 2.7 on, PRT is read after the ORDER groups. GetER7 writes it last as well,
-                // so text produced here parses back in the same order.
-                this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
             }
             if (HL7Version.v28 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
 				GUARANTOR = this.ProcessGroupArray<GUARANTOR_OPL_O37>(availableData, options, "GUARANTOR");
 				ORDER = this.ProcessGroupArray<ORDER_OPL_O37>(availableData, options, "ORDER");
-                this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
             }
             if (HL7Version.v281 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
 				GUARANTOR = this.ProcessGroupArray<GUARANTOR_OPL_O37>(availableData, options, "GUARANTOR");
 				ORDER = this.ProcessGroupArray<ORDER_OPL_O37>(availableData, options, "ORDER");
-                this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
             }
             // Whatever is left after the standard segments is treated as custom Z segments. The
             // null check allows a caller to pass no stack at all.
@@ -278,6 +278,13 @@ namespace FenveLix {
                      resultArray.Add(this.ROL[i].GetER7(options));
                 }
             }
+            if(null != this.PRT && this.PRT.Length != 0)
+            {
+                for(int i = 0; i < this.PRT.Length; i++)
+                {
+                     resultArray.Add(this.PRT[i].GetER7(options));
+                }
+            }
             if(GUARANTOR != null && GUARANTOR.Length != 0)
             {
                 for(int i = 0; i < GUARANTOR.Length; i++)
@@ -293,13 +300,6 @@ namespace FenveLix {
                 for(int i = 0; i < ORDER.Length; i++)
                 {
                      resultArray.Add(ORDER[i].GetER7(options));
-                }
-            }
-            if(null != this.PRT && this.PRT.Length != 0)
-            {
-                for(int i = 0; i < this.PRT.Length; i++)
-                {
-                     resultArray.Add(this.PRT[i].GetER7(options));
                 }
             }
 			// Custom Z segments always come last, matching where parsing collects them.
