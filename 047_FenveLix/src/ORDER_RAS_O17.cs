@@ -105,7 +105,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v25, 40, HL7Repeat.True, HL7Required.True, "ADMINISTRATION_RAS_O17")]
 		[HL7Field(HL7Version.v251, 40, HL7Repeat.True, HL7Required.True, "ADMINISTRATION_RAS_O17")]
 		[HL7Field(HL7Version.v26, 41, HL7Repeat.True, HL7Required.True, "ADMINISTRATION_RAS_O17")]
-		[HL7Field(HL7Version.v27, 48, HL7Repeat.True, HL7Required.False, "ADMINISTRATION_RAS_O17")]
+		[HL7Field(HL7Version.v27, 48, HL7Repeat.True, HL7Required.True, "ADMINISTRATION_RAS_O17")]
 		[HL7Field(HL7Version.v28, 51, HL7Repeat.True, HL7Required.True, "ADMINISTRATION_RAS_O17")]
 		[HL7Field(HL7Version.v281, 51, HL7Repeat.True, HL7Required.True, "ADMINISTRATION_RAS_O17")]
 	    public ADMINISTRATION_RAS_O17[] ADMINISTRATION { get; set; }
