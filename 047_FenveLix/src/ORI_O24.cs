@@ -158,43 +158,43 @@ namespace FenveLix
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = (FenveLix.RESPONSE_ORI_O24[])this.ProcessGroupArray<RESPONSE_ORI_O24>(availableData, options, "RESPONSE");
 			}
-			// From v26 onward UAC follows the response groups, so it is read last; reading it
-			// before RESPONSE would leave it behind as an unread segment.
+			// From v26 onward UAC follows the software segments, so it is read right after SFT;
+			// reading it later would leave it behind as an unread segment.
 			if(HL7Version.v26 == options.Version)
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = (FenveLix.RESPONSE_ORI_O24[])this.ProcessGroupArray<RESPONSE_ORI_O24>(availableData, options, "RESPONSE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v27 == options.Version)
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = (FenveLix.RESPONSE_ORI_O24[])this.ProcessGroupArray<RESPONSE_ORI_O24>(availableData, options, "RESPONSE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v28 == options.Version)
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = (FenveLix.RESPONSE_ORI_O24[])this.ProcessGroupArray<RESPONSE_ORI_O24>(availableData, options, "RESPONSE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v281 == options.Version)
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = (FenveLix.RESPONSE_ORI_O24[])this.ProcessGroupArray<RESPONSE_ORI_O24>(availableData, options, "RESPONSE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 			// Whatever is left after the known segments is treated as local Z segments so they are
 			// kept and written back instead of being dropped.
@@ -218,7 +218,7 @@ namespace FenveLix
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{
 			// The lists for v25 and v251 match each other, as do those for v26 through v281, which
-			// add UAC at the end; a change to one version's reading order needs the same change
+			// add UAC after SFT; a change to one version's reading order needs the same change
 			// here.
 			if(HL7Version.v25 == version)
 			{
@@ -230,19 +230,19 @@ namespace FenveLix
 			}
 			else if(HL7Version.v26 == version)
 			{
-				return new string[]{"MSH","MSA","ERR","SFT","NTE","PID","ORC","TQ1","TQ2","OBR","IPC","UAC"};
+				return new string[]{"MSH","MSA","ERR","SFT","UAC","NTE","PID","ORC","TQ1","TQ2","OBR","IPC"};
 			}
 			else if(HL7Version.v27 == version)
 			{
-				return new string[]{"MSH","MSA","ERR","SFT","NTE","PID","ORC","TQ1","TQ2","OBR","IPC","UAC"};
+				return new string[]{"MSH","MSA","ERR","SFT","UAC","NTE","PID","ORC","TQ1","TQ2","OBR","IPC"};
 			}
 			else if(HL7Version.v28 == version)
 			{
-				return new string[]{"MSH","MSA","ERR","SFT","NTE","PID","ORC","TQ1","TQ2","OBR","IPC","UAC"};
+				return new string[]{"MSH","MSA","ERR","SFT","UAC","NTE","PID","ORC","TQ1","TQ2","OBR","IPC"};
 			}
 			else if(HL7Version.v281 == version)
 			{
-				return new string[]{"MSH","MSA","ERR","SFT","NTE","PID","ORC","TQ1","TQ2","OBR","IPC","UAC"};
+				return new string[]{"MSH","MSA","ERR","SFT","UAC","NTE","PID","ORC","TQ1","TQ2","OBR","IPC"};
 			}
 			// An unsupported version gives an empty list rather than null, so callers can loop
 			// over the result without a null check.
@@ -295,6 +295,12 @@ namespace FenveLix
 					segments.Add(this.SFT[i].GetER7(options));
 				}
 			}
+			// UAC is written after the software segments to match the order the v26 and later
+			// readers expect, so written text can be read back.
+			if(this.UAC != null)
+			{
+				segments.Add(this.UAC.GetER7(options));
+			}
 			if(this.NTE != null && this.NTE.Length > 0)
 			{
 				for(int i = 0; i < this.NTE.Length; i++)
@@ -310,12 +316,6 @@ namespace FenveLix
 				{
 					segments.Add(RESPONSE[i].GetER7(options));
 				}
-			}
-			// UAC is written after the response groups to match the order the v26 and later
-			// readers expect, so written text can be read back.
-			if(this.UAC != null)
-			{
-				segments.Add(this.UAC.GetER7(options));
 			}
 			// Z segments always go last, after every known segment, so a reader that takes known
 			// segments first will find them at the end.
