@@ -263,8 +263,9 @@ namespace FenveLix
         public override string HL7ENTITY_TYPE_NAME => "ORM_O01";
 
         /// <summary>
-        /// Every field is written whatever the version, in this fixed order: NTE, PATIENT, GT1,
-        /// AL1, ORDER, CTI, BLG, FT1, ORDER_DIET, ORDER_TRAY, then custom segments. Null fields and
+        /// Every field is written whatever the version, in this order: NTE, PATIENT, GT1,
+        /// AL1, ORDER, CTI, BLG, FT1, ORDER_DIET, ORDER_TRAY, then custom segments. For 2.3,
+        /// ORDER_DIET is written after ORDER and before CTI. Null fields and
         /// empty arrays are skipped.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
@@ -336,6 +337,15 @@ namespace FenveLix
                 }
             }
 
+            // 2.3 places the diet groups before CTI and BLG, matching where they are read.
+            if (HL7Version.v23 == options.Version && ORDER_DIET != null && ORDER_DIET.Length != 0)
+            {
+                for(int n = 0 ; n < ORDER_DIET.Length ; n++)
+                {
+                    segments.Add(ORDER_DIET[n].GetER7(options));
+                }
+            }
+
             
 
             
@@ -373,9 +383,8 @@ namespace FenveLix
             
 
             
-            // Diet groups are written after BLG and FT1. For 2.3 data this places them later than
-            // where they were read.
-            if (ORDER_DIET != null && ORDER_DIET.Length != 0)
+            // Diet groups are written after BLG and FT1 for versions other than 2.3.
+            if (HL7Version.v23 != options.Version && ORDER_DIET != null && ORDER_DIET.Length != 0)
             {
                 for(int n = 0 ; n < ORDER_DIET.Length ; n++)
                 {
