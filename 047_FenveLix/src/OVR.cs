@@ -241,7 +241,7 @@ namespace FenveLix
 					"OVR segment data missing."
                 };
 			}
-			else if(data.Length > 5)
+			else if(data.Length > 6)
 			{
                 // Only fields 1 to 5 are read below. Anything beyond index 5 is left in the array
                 // and does not reach any property.
