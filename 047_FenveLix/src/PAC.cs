@@ -344,7 +344,7 @@ namespace FenveLix
 				// fields below still runs after this branch.
 				parserErrors = new string[]{"PAC segment data missing."};
 			}
-			else if( parts.Length > 8)
+			else if( parts.Length > 9)
 			{
 				// not much we can do here
 				parserErrors = new string[]{"Data is being LOST: PAC has too much data."};
