@@ -501,7 +501,7 @@ namespace FenveLix
             // not stop the rest of the message from parsing.
             if (arr == null || arr.Length == 0)
                 parserErrors = new string[] { "PDC segment data missing." };
-            else if (arr.Length > 15)
+            else if (arr.Length > 16)
                 parserErrors = new string[] { "Data is being LOST: PDC has too much data." };
 
             // The parse calls run even when an error was recorded above. A short or oversized
