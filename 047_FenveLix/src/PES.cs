@@ -441,7 +441,7 @@ namespace FenveLix {
 			if (data == null || data.Length == 0) {
 				this.parserErrors = new[] { "PES segment data missing." };
 			}
-			else if (data.Length > 13) {
+			else if (data.Length > 14) {
 				this.parserErrors = new[] { "Data is being LOST: PES has too much data." };
 			}
 			// Each field is read by its fixed position and tagged "PES.n" so errors can name it. A
