@@ -779,7 +779,7 @@ namespace FenveLix
             {
                 parserErrors = new string[] { "PID segment data missing." };
             }
-            else if (fields.Length > 41)
+            else if (fields.Length > 42)
             {
                 // The error is recorded, but parsing goes on, so the mapped fields are still
                 // filled from the same array.
