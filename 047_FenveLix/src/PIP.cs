@@ -106,13 +106,10 @@ namespace FenveLix
 			values.Add( GetER7TextForDataPart( ExpirationDate, options ) );
 			values.Add( GetER7TextForDataPart( ActivationDate, options ) );
 			// facilityEI and Facility both use display order 5. facilityEI carries HL7Field
-			// metadata for v231 and v24 only, and Facility for v25 through v281. Both are appended
-			// here one after the other, so each contributes its own slot to the joined text.
-			values.Add( GetER7TextForDataPart( facilityEI, options ) );
-			// When only facilityEI is set, the empty Facility slot is trailing and gets trimmed.
-			// When Facility is set, it follows facilityEI's slot whether or not facilityEI holds a
-			// value.
-			values.Add( GetER7TextForDataPart( Facility, options ) );
+			// metadata for v231 and v24 only, and Facility for v25 through v281. They share the
+			// single fifth slot in the joined text.
+			// When Facility is set, it fills that slot; otherwise facilityEI does.
+			values.Add( GetER7TextForDataPart( Facility ?? facilityEI, options ) );
 
 			// Only trailing empty components are removed. A privilege alone is written as a single
 			// component. A privilege and expiration date with no class keep an empty slot for the
