@@ -335,7 +335,7 @@ public string AdditionalValue20 { get; set; }
                 // run against the same array.
                 this.parserErrors = new string[]{"PKG segment data missing."};
             }
-            else if(data.Length > 8) this.parserErrors = new string[]{"Data is being LOST: PKG has too much data."};
+            else if(data.Length > 9) this.parserErrors = new string[]{"Data is being LOST: PKG has too much data."};
             // Each position here must match the position in the property's HL7Field attribute and
             // the order of the Add calls in GetER7. If they drift apart, a round trip moves values
             // between fields. The last argument is the field label, "PKG.n".
