@@ -151,8 +151,34 @@ namespace FenveLix
         [HL7Field(HL7Version.v281, 9, HL7Repeat.False, HL7Required.True, "ST")]
         public string LocationDescription { get; set; }
 		/// <summary>
+		/// Present only from v25 onward. Older versions have no position 10 in this type.
+		/// </summary>
+		[DataMember]
+        [PropertyClassification("10 Comprehensive Location Identifier", 10)]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.True, "EI")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "EI")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "EI")]
+        [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "EI")]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.True, "EI")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.True, "EI")]
+        public EI ComprehensiveLocationIdentifier { get; set; }
+		/// <summary>
+		/// Present only from v25 onward, at position 11.
+		/// </summary>
+		[DataMember]
+        [PropertyClassification("11 Assigning Authority for Location", 11)]
+        [HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.True, "HD")]
+        [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.True, "HD")]
+        [AssigningAuthority]
+        public HD AssigningAuthorityforLocation { get; set; }
+		/// <summary>
 		/// Shares position 1 and PropertyClassification order 1 with pointofcareID. This one
-		/// applies from v231, the other only in v23.
+		/// applies from v231, the other only in v23. It and Facility are declared last, since
+		/// Parse fills the components in declaration order.
 		/// </summary>
 		[DataMember]
         [PropertyClassification("1 Point of Care", 1)]
@@ -179,60 +205,34 @@ namespace FenveLix
         [HL7Field(HL7Version.v28, 4, HL7Repeat.False, HL7Required.True, "HD")]
         [HL7Field(HL7Version.v281, 4, HL7Repeat.False, HL7Required.True, "HD")]
         public HD Facility { get; set; }
-		/// <summary>
-		/// Present only from v25 onward. Older versions have no position 10 in this type.
-		/// </summary>
-		[DataMember]
-        [PropertyClassification("10 Comprehensive Location Identifier", 10)]
-        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.True, "EI")]
-        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "EI")]
-        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "EI")]
-        [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "EI")]
-        [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.True, "EI")]
-        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.True, "EI")]
-        public EI ComprehensiveLocationIdentifier { get; set; }
-		/// <summary>
-		/// Present only from v25 onward, at position 11.
-		/// </summary>
-		[DataMember]
-        [PropertyClassification("11 Assigning Authority for Location", 11)]
-        [HL7Field(HL7Version.v25, 11, HL7Repeat.False, HL7Required.True, "HD")]
-        [HL7Field(HL7Version.v251, 11, HL7Repeat.False, HL7Required.True, "HD")]
-        [HL7Field(HL7Version.v26, 11, HL7Repeat.False, HL7Required.True, "HD")]
-        [HL7Field(HL7Version.v27, 11, HL7Repeat.False, HL7Required.True, "HD")]
-        [HL7Field(HL7Version.v28, 11, HL7Repeat.False, HL7Required.True, "HD")]
-        [HL7Field(HL7Version.v281, 11, HL7Repeat.False, HL7Required.True, "HD")]
-        [AssigningAuthority]
-        public HD AssigningAuthorityforLocation { get; set; }
 
         /// <summary>
-        /// Builds the component text in a fixed order of all thirteen properties, whichever version
-        /// they belong to. Reordering these Adds changes which slot each value lands in.
+        /// Builds the component text in a fixed order of eleven positions. Positions 1 and 4 take
+        /// whichever property of their version pair is set. Reordering these Adds changes which
+        /// slot each value lands in.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
-            // One entry per property, in the order below. String.Join turns a null entry into an
+            // One entry per position, in the order below. String.Join turns a null entry into an
             // empty string, so an unset property still takes its slot and keeps later components
             // in position.
             var partsList = new List<string>();
             // String members are added raw. Composite members go through GetER7TextForDataPart
             // with the same options.
-            partsList.Add(this.pointofcareID);
+            partsList.Add(this.PointofCare != null ? GetER7TextForDataPart(this.PointofCare, options) : this.pointofcareID);
             partsList.Add(GetER7TextForDataPart(this.Room, options));
             partsList.Add(GetER7TextForDataPart(this.Bed, options));
-            partsList.Add(GetER7TextForDataPart(this.facilityHD, options));
+            partsList.Add(this.Facility != null ? GetER7TextForDataPart(this.Facility, options) : GetER7TextForDataPart(this.facilityHD, options));
             partsList.Add(this.LocationStatus);
             partsList.Add(this.PersonLocationType);
             partsList.Add(GetER7TextForDataPart(this.Building, options));
             partsList.Add(GetER7TextForDataPart(this.Floor, options));
             partsList.Add(this.LocationDescription);
-            partsList.Add(GetER7TextForDataPart(this.PointofCare, options));
-            partsList.Add(GetER7TextForDataPart(this.Facility, options));
             partsList.Add(GetER7TextForDataPart(this.ComprehensiveLocationIdentifier, options));
             partsList.Add(GetER7TextForDataPart(this.AssigningAuthorityforLocation, options));
             // Joins with the configured component separator, then passes the result to
             // CleanUpTrailingComponentSeps. For example, only the first two set with ComponentSep
-            // '^' gives "A^B" followed by eleven '^' before cleanup.
+            // '^' gives "A^B" followed by nine '^' before cleanup.
             return CleanUpTrailingComponentSeps(String.Join(options.ComponentSep.ToString(), partsList.ToArray()), options);
         }
     }
