@@ -82,18 +82,17 @@ namespace FenveLix
         public string StateotherQualifyingInformation { get; set; }
 
         /// <summary>
-        /// Emits five entries, including both position-3 properties, in declaration order. A null
-        /// string still occupies its slot after String.Join.
+        /// Emits four entries in position order, with position 3 taken from whichever position-3
+        /// property is set. A null string still occupies its slot after String.Join.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
             var partsList = new List<string>();
             partsList.Add(this.IDNumber);
             partsList.Add(GetER7TextForDataPart(this.TypeofIDNumber, options));
-            partsList.Add(this.stateotherqualifyinginfo);
+            partsList.Add(this.StateotherQualifyingInformation ?? this.stateotherqualifyinginfo);
             partsList.Add(GetER7TextForDataPart(this.ExpirationDate, options));
-            partsList.Add(this.StateotherQualifyingInformation);
-            // Example with ComponentSep '^' and only IDNumber "123" set: the join gives "123^^^^"
+            // Example with ComponentSep '^' and only IDNumber "123" set: the join gives "123^^^"
             // before CleanUpTrailingComponentSeps.
             return CleanUpTrailingComponentSeps(String.Join(options.ComponentSep.ToString(), partsList.ToArray()), options);
         }
