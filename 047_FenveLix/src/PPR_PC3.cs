@@ -223,12 +223,12 @@ namespace FenveLix
 				this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC3>(availableData, options, "PATIENT_VISIT");
 				this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC3>(availableData, options, "PROBLEM");
 				this.PATHWAY = ProcessGroupArray<PATHWAY_PPR_PC3>(availableData, options, "PATHWAY");
+				// Only version 2.3.1 reads PATHWAY_OBSERVATION, right after PATHWAY,
+				// and PROBLEM_OBSERVATION is not read at all in this version.
+				this.PATHWAY_OBSERVATION = ProcessGroupArray<PATHWAY_OBSERVATION_PPR_PC1>(availableData, options, "PATHWAY_OBSERVATION");
 				this.GOAL = ProcessGroupArray<GOAL_PPR_PC3>(availableData, options, "GOAL");
 				this.GOAL_OBSERVATION = ProcessGroupArray<GOAL_OBSERVATION_PPR_PC3>(availableData, options, "GOAL_OBSERVATION");
 				this.ORDER = ProcessGroupArray<ORDER_PPR_PC3>(availableData, options, "ORDER");
-				// Only version 2.3.1 reads PATHWAY_OBSERVATION, and it is read last, after ORDER,
-				// and PROBLEM_OBSERVATION is not read at all in this version.
-				this.PATHWAY_OBSERVATION = ProcessGroupArray<PATHWAY_OBSERVATION_PPR_PC1>(availableData, options, "PATHWAY_OBSERVATION");
 			}
 			if(HL7Version.v24 == options.Version) {
 				//MSH is already parsed
@@ -243,52 +243,52 @@ namespace FenveLix
 			}
 			if(HL7Version.v25 == options.Version) {
 				//MSH is already parsed
-				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC3>(availableData, options, "PATIENT_VISIT");
-				this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC3>(availableData, options, "PROBLEM");
 				// From version 2.5 onward only PID, PATIENT_VISIT, PROBLEM and SFT are read; the
 				// older groups keep whatever value they had before parsing.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC3>(availableData, options, "PATIENT_VISIT");
+				this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC3>(availableData, options, "PROBLEM");
 			}
 			if(HL7Version.v251 == options.Version) {
 				//MSH is already parsed
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC3>(availableData, options, "PATIENT_VISIT");
 				this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC3>(availableData, options, "PROBLEM");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if(HL7Version.v26 == options.Version) {
 				//MSH is already parsed
-				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC3>(availableData, options, "PATIENT_VISIT");
-				this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC3>(availableData, options, "PROBLEM");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// Versions 2.6 through 2.8.1 add a single UAC segment, read after SFT.
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC3>(availableData, options, "PATIENT_VISIT");
+				this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC3>(availableData, options, "PROBLEM");
 			}
 			if(HL7Version.v27 == options.Version) {
 				//MSH is already parsed
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC3>(availableData, options, "PATIENT_VISIT");
 				this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC3>(availableData, options, "PROBLEM");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v28 == options.Version) {
 				//MSH is already parsed
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC3>(availableData, options, "PATIENT_VISIT");
 				this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC3>(availableData, options, "PROBLEM");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v281 == options.Version) {
 				//MSH is already parsed
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC3>(availableData, options, "PATIENT_VISIT");
 				this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC3>(availableData, options, "PROBLEM");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Any segments still on the stack after the version's standard ones are treated as Z
 			// segments; a null or empty stack skips this step and is returned as it was.
@@ -351,11 +351,21 @@ namespace FenveLix
 		/// Build your message as an ER7 String to be sent to the server
 		///</summary>
 		public override string GetER7(HL7ParserOptions options) {
-			// The output order is fixed by this method and does not follow any version's parse
-			// order; for example SFT is written after PROBLEM here, and ProcessGroupArray in
-			// ConsumeTextSegments also reads SFT after PROBLEM for version 2.5 onward.
+			// The output order is fixed by this method and follows the parse order: SFT and UAC
+			// come right after MSH, as ConsumeTextSegments reads them before PID from version 2.5
+			// on, and PATHWAY_OBSERVATION follows PATHWAY, as version 2.3.1 reads it.
 			List<string> segments = new List<string>();			if(this.MSH != null) {
 				segments.Add(this.MSH.GetER7(options));
+			}			if(this.SFT != null) {
+				// SFT is written whenever it is set, so a message built by hand for an older
+				// version can still carry SFT in its output.
+				for(int i2 = 0; i2 < this.SFT.Length; i2++) {
+					segments.Add(this.SFT[i2].GetER7(options));
+				}
+			}			if(this.UAC != null) {
+				// UAC is written whenever it is set, even when the options name a version before
+				// 2.6 that never parses it.
+				segments.Add(this.UAC.GetER7(options));
 			}			if(this.PID != null) {
 				segments.Add(this.PID.GetER7(options));
 			}			if(this.PATIENT_VISIT != null) {
@@ -371,6 +381,10 @@ namespace FenveLix
 			}			if(this.PATHWAY != null) {
 				for(int i9 = 0; i9 < this.PATHWAY.Length; i9++) {
 					segments.Add(this.PATHWAY[i9].GetER7(options));
+				}
+			}			if(this.PATHWAY_OBSERVATION != null) {
+				for(int i8 = 0; i8 < this.PATHWAY_OBSERVATION.Length; i8++) {
+					segments.Add(this.PATHWAY_OBSERVATION[i8].GetER7(options));
 				}
 			}			if(this.PROBLEM_OBSERVATION != null) {
 				for(int i9 = 0; i9 < this.PROBLEM_OBSERVATION.Length; i9++) {
@@ -388,20 +402,6 @@ namespace FenveLix
 				for(int i9 = 0; i9 < this.ORDER.Length; i9++) {
 					segments.Add(this.ORDER[i9].GetER7(options));
 				}
-			}			if(this.PATHWAY_OBSERVATION != null) {
-				for(int i8 = 0; i8 < this.PATHWAY_OBSERVATION.Length; i8++) {
-					segments.Add(this.PATHWAY_OBSERVATION[i8].GetER7(options));
-				}
-			}			if(this.SFT != null) {
-				// SFT is written whenever it is set, so a message built by hand for an older
-				// version can still carry SFT in its output.
-				for(int i2 = 0; i2 < this.SFT.Length; i2++) {
-					segments.Add(this.SFT[i2].GetER7(options));
-				}
-			}			if(this.UAC != null) {
-				// UAC is written whenever it is set, even when the options name a version before
-				// 2.6 that never parses it.
-				segments.Add(this.UAC.GetER7(options));
 			}
 
 			// Z segments are always appended last, after every standard segment, whatever version
