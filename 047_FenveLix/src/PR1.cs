@@ -644,7 +644,7 @@ namespace FenveLix
             {
                 parserErrors = new string[] { "PR1 segment data missing." };
             }
-            else if (parts.Length > 25)
+            else if (parts.Length > 26)
             {
                 // Only an error is recorded. Fields past position 25 are never read, and parsing
                 // of the first 25 goes on as normal.
