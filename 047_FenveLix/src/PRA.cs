@@ -465,7 +465,7 @@ namespace FenveLix
 			{
 				this.parserErrors = new string[] { "PRA segment data missing." };
 			}
-			else if ( fields.Length > 12 )
+			else if ( fields.Length > 13 )
 			{
 				// Text beyond the pieces read below is not stored in any property. GetER7 will not
 				// reproduce it, so the round trip drops it.
