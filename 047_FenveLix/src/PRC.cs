@@ -589,7 +589,7 @@ namespace FenveLix {
 			// Parsing goes on afterwards, so a flagged segment still fills every property it can.
 			if (mshParts == null || mshParts.Length == 0) 
 				parserErrors = new[] {"PRC segment data missing."}; 
-			else if (mshParts.Length > 18) 
+			else if (mshParts.Length > 19) 
 				parserErrors = new[] {"Data is being LOST: PRC has too much data."};
 
 			// The position argument must equal the index produced by the split above. The "PRC.n"
