@@ -462,7 +462,7 @@ namespace FenveLix
 				// This assignment replaces any earlier parserErrors. It does not append to them.
 				this.parserErrors = new string[] { "PRD segment data missing." };
 			}
-			else if (lineParts.Length > 14)
+			else if (lineParts.Length > 15)
 			{
 				// Indexes above 14 are never read below, so any parts past that point are dropped.
 				// Because this is an else-if, only one of the two messages can be recorded per
