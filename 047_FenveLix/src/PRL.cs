@@ -106,8 +106,8 @@ namespace FenveLix
         #endregion
 
         /// <summary>
-        /// Writes all six properties as one component list, old set first and then the version
-        /// 2.5-and-later set. The order of the Add calls fixes each value's position in the output.
+        /// Writes the version 2.3.1/2.4 set when any of it is filled, otherwise the version
+        /// 2.5-and-later set, as components 1 to 3. The order of the Add calls fixes each value's position in the output.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
@@ -117,15 +117,21 @@ namespace FenveLix
             List<string> messageParts = new List<string>();
             // Composite values go through GetER7TextForDataPart to become text. Plain string
             // properties are added as they are.
-            messageParts.Add(GetER7TextForDataPart(OBX3observationidentifierofparentresult, options));
-            messageParts.Add(OBX4subIDofparentresult);
-            messageParts.Add(partofOBX5observationresultfromparent);
-            messageParts.Add(GetER7TextForDataPart(this.ParentObservationIdentifier, options));
-            messageParts.Add(this.ParentObservationSubidentifier);
-            messageParts.Add(this.ParentObservationValueDescriptor);
+            if (OBX3observationidentifierofparentresult != null || !string.IsNullOrEmpty(OBX4subIDofparentresult) || !string.IsNullOrEmpty(partofOBX5observationresultfromparent))
+            {
+                messageParts.Add(GetER7TextForDataPart(OBX3observationidentifierofparentresult, options));
+                messageParts.Add(OBX4subIDofparentresult);
+                messageParts.Add(partofOBX5observationresultfromparent);
+            }
+            else
+            {
+                messageParts.Add(GetER7TextForDataPart(this.ParentObservationIdentifier, options));
+                messageParts.Add(this.ParentObservationSubidentifier);
+                messageParts.Add(this.ParentObservationValueDescriptor);
+            }
             // Join writes an empty component for each null or empty string, so "A^^" comes out for
             // one filled value. The cleanup call then removes the trailing separators this leaves
-            // when the later properties are unset.
+            // when the later components are unset.
             return CleanUpTrailingComponentSeps(string.Join(options.ComponentSep.ToString(), messageParts.ToArray()), options);
         }
     }
