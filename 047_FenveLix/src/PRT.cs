@@ -425,7 +425,7 @@ namespace FenveLix
 			{
 				// This only records a message. Parsing below goes on either way, and no element
 				// after index 15 is read, so anything there is not kept on the object.
-				if (data.Length > 15)
+				if (data.Length > 16)
 				{
 				    parserErrors = new string[] { "Data is being LOST: PRT has too much data." };
 				}
