@@ -603,7 +603,7 @@ namespace FenveLix
                 // messages can be set by this method.
                 parserErrors = new string[] { "PSH segment data missing." };
             }
-            else if (SegData.Length > 14)
+            else if (SegData.Length > 15)
             {
                 // The segment is still parsed after this message. Entries past index 14 are never
                 // read, so their text is dropped.
