@@ -298,10 +298,10 @@ namespace FenveLix
 				// either branch.
 				parserErrors = new string[] { "PSS segment data missing." };
 			}
-			else if (segmentTextArray.Length > 5)
+			else if (segmentTextArray.Length > 6)
 			{
 				// The array includes the segment name, so a segment with all five fields and
-				// nothing after them already splits into six elements and is reported here. Any
+				// nothing after them splits into six elements and is not reported here. Any
 				// text beyond position 5 is not read into a property.
 				parserErrors = new string[] { "Data is being LOST: PSS has too much data." };
 			}
