@@ -272,7 +272,7 @@ namespace FenveLix
 			// rather than adding to it. Parsing still goes on after an error is recorded, so the
 			// fields below are read even when a message has been set.
 			if (segmentParts == null || segmentParts.Length == 0) parserErrors = new string[] { "QID segment data missing." };
-			else if (segmentParts.Length > 2) parserErrors = new string[] { "Data is being LOST: QID has too much data." };
+			else if (segmentParts.Length > 3) parserErrors = new string[] { "Data is being LOST: QID has too much data." };
 
 			// Split keeps the leading segment name, so index 0 holds "QID" and field N sits at
 			// index N. The "QID.1" label ties this value to its field for the parser helper.
