@@ -67,8 +67,8 @@ namespace FenveLix
         #endregion
 
         /// <summary>
-        /// Writes all three properties in order. When only one of the two component-2 properties is
-        /// set, the other still takes up a slot.
+        /// Writes all three properties in order. When value1value2value3 is null, it takes no slot
+        /// and Values becomes component 2.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
@@ -79,10 +79,11 @@ namespace FenveLix
             messageParts.Add(this.SegmentFieldName);
             // value1value2value3 and Values are both emitted. If both are set, the output carries
             // three components even though the attributes map only two per version.
-            messageParts.Add(this.value1value2value3);
+            if (this.value1value2value3 != null)
+                messageParts.Add(this.value1value2value3);
             messageParts.Add(this.Values);
-            // An empty Values at the end is trimmed by the cleanup call. An empty
-            // value1value2value3 in the middle is kept as an empty component.
+            // An empty Values at the end is trimmed by the cleanup call. A null
+            // value1value2value3 is skipped so Values lands in component 2.
             return CleanUpTrailingComponentSeps(string.Join(options.ComponentSep.ToString(), messageParts.ToArray()), options);
         }
     }
