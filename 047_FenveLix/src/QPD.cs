@@ -335,7 +335,7 @@ namespace FenveLix
                 // set.
                 parserErrors = new string[] { "QPD segment data missing." };
             }
-            else if (segmentData.Length > 3)
+            else if (segmentData.Length > 4)
             {
                 // Only a warning. The three fields below are read anyway, and parts past position
                 // 3 are not copied into any property.
