@@ -365,7 +365,7 @@ namespace FenveLix {
 			// earlier value. Parsing still goes on, so the properties are filled from whatever
 			// fields are present.
 			if (parsedVals == null || parsedVals.Length == 0) this.parserErrors = new[] { "QRF segment data missing."};
-			else if (parsedVals.Length > 10) this.parserErrors = new[] { "Data is being LOST: QRF has too much data."};
+			else if (parsedVals.Length > 11) this.parserErrors = new[] { "Data is being LOST: QRF has too much data."};
 
 			// Repeating fields go through the array helper and single fields through the typed
 			// helper. The last argument is the field label used by the helpers, so it should match
