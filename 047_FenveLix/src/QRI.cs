@@ -332,7 +332,7 @@ namespace FenveLix
 				// on after this line, so the error list and the parsed fields can both be set.
 				this.parserErrors = new String[] { "QRI segment data missing." };
 			}
-			else if (fieldDataElementArr.Length > 3)
+			else if (fieldDataElementArr.Length > 4)
 			{
 				// Records the error but does not stop. The first three fields are still parsed,
 				// and anything past index 3 is dropped.
