@@ -201,10 +201,10 @@ public class RDF : WelriFen.DataTypes.AbstractSegment
             // because the branches are exclusive.
             this.parserErrors = new string[] { "RDF segment data missing." };
         }
-        else if (rdfSegmentParts.Length > 2)
+        else if (rdfSegmentParts.Length > 3)
         {
-            // Set whenever the split yields more than two parts. The identifier counts as one of
-            // those parts: "RDF|2|a" splits into three and already takes this branch. The message
+            // Set whenever the split yields more than three parts. The identifier counts as one of
+            // those parts: "RDF|2|a" splits into three and does not take this branch. The message
             // is recorded, but both fields are still parsed below.
             this.parserErrors = new string[] { $"Data is being LOST: RDF has too much data." };
         }
