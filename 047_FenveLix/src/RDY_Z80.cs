@@ -149,6 +149,7 @@ namespace FenveLix
 				ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR"); 
 				QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK"); 
 				QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD"); 
+				DSP = this.PopSegmentParseAndCheckRequiredArray<DSP>(availableData, options, "DSP"); 
 				// For v28 and v281 the SEGMENT_PATTERN group is read before DSC, while the v27
 				// block reads it after DSC.
 				SEGMENT_PATTERN = this.ProcessGroup<SEGMENT_PATTERN_RSP_K11>(availableData, options, "SEGMENT_PATTERN"); 
@@ -162,6 +163,7 @@ namespace FenveLix
 				ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR"); 
 				QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK"); 
 				QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD"); 
+				DSP = this.PopSegmentParseAndCheckRequiredArray<DSP>(availableData, options, "DSP"); 
 				SEGMENT_PATTERN = this.ProcessGroup<SEGMENT_PATTERN_RSP_K11>(availableData, options, "SEGMENT_PATTERN"); 
 				DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC"); 
 			}
@@ -208,6 +210,15 @@ namespace FenveLix
 				QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD"); 
 				DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC"); 
 				SEGMENT_PATTERN = this.ProcessGroup<SEGMENT_PATTERN_RSP_K11>(availableData, options, "SEGMENT_PATTERN"); 
+			}
+			if (HL7Version.v24 == options.Version)
+			{
+				MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA"); 
+				ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR"); 
+				QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK"); 
+				QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD"); 
+				Zxx = this.PopSegmentParseAndCheckRequired<Zxx>(availableData, options, "Zxx"); 
+				DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC"); 
 			}
 			// Whatever is still on the stack after the version-specific pops is handed over as Z
 			// segments. A null or empty stack skips this step, so a fully consumed message adds no
@@ -339,12 +350,13 @@ namespace FenveLix
 				}
 			}
 			
+			if (Zxx != null)
+			{
+				result.Add(Zxx.GetER7(options));
+			}
 			if (DSC != null)
 			{
 				result.Add(DSC.GetER7(options));
-			}		if (Zxx != null)
-			{
-				result.Add(Zxx.GetER7(options));
 			}
 			
 			if (ROW_DEFINITION != null && ROW_DEFINITION.Length > 0)
