@@ -485,6 +485,43 @@ namespace FenveLix
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
                 
             }
+            if( HL7Version.v26 == options.Version)
+            {
+                RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options,"RF1");
+                
+                PID = PopSegmentParseAndCheckRequired<PID>(availableData, options,"PID");
+                
+                NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options,"NK1");
+                
+                GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options,"GT1");
+                
+                INSURANCE = ProcessGroupArray<INSURANCE_REF_I13>(availableData, options,"INSURANCE");
+                
+                ACC = PopSegmentParseAndCheckRequired<ACC>(availableData, options,"ACC");
+                
+                DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options,"DG1");
+                
+                DRG = PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options,"DRG");
+                
+                AL1 = PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options,"AL1");
+                
+                PROCEDURE = ProcessGroupArray<PROCEDURE_REF_I13>(availableData, options,"PROCEDURE");
+                
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options,"NTE");
+                
+                AUTHORIZATION_CONTACT = ProcessGroupArray<AUTHORIZATION_CONTACT_REF_I12>(availableData, options,"AUTHORIZATION_CONTACT");
+                
+                OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options,"OBSERVATION");
+                
+                PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options,"PATIENT_VISIT");
+                
+                PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options,"PROVIDER_CONTACT");
+                
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
+                
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
+                
+            }
             // v27 matches v251 with UAC appended after SFT.
             if( HL7Version.v27 == options.Version)
             {
@@ -653,7 +690,7 @@ namespace FenveLix
             }
             else if( HL7Version.v26 == version)
             {
-                // v26 is listed here with UAC, even though ConsumeTextSegments has no v26 branch.
+                // v26 is listed here with UAC, matching the v26 branch in ConsumeTextSegments.
                 return new string[] { "MSH","RF1","PID","NK1","GT1","ACC","DG1","DRG","AL1","NTE","AUT","CTD","OBR","OBX","PV1","PV2","PRD","SFT","UAC"};
             }
             else if( HL7Version.v27 == version)
