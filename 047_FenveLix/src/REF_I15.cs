@@ -414,6 +414,26 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
 			}
 			// UAC is read after SFT.
+			if (HL7Version.v26 == options.Version)
+			{
+				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, @"RF1");
+				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID");
+				NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, @"NK1");
+				GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, @"GT1");
+				INSURANCE = ProcessGroupArray<INSURANCE_REF_I15>(availableData, options, @"INSURANCE");
+				ACC = PopSegmentParseAndCheckRequired<ACC>(availableData, options, @"ACC");
+				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, @"DG1");
+				DRG = PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options, @"DRG");
+				AL1 = PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, @"AL1");
+				PROCEDURE = ProcessGroupArray<PROCEDURE_REF_I15>(availableData, options, @"PROCEDURE");
+				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE");
+				AUTHORIZATION_CONTACT = ProcessGroupArray<AUTHORIZATION_CONTACT_REF_I12>(availableData, options, @"AUTHORIZATION_CONTACT");
+				OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, @"OBSERVATION");
+				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, @"PATIENT_VISIT");
+				PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, @"PROVIDER_CONTACT");
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
+			}
 			if (HL7Version.v27 == options.Version)
 			{
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, @"RF1");
