@@ -349,7 +349,7 @@ namespace FenveLix
                 // Like the branch below, this only records an error and does not return.
                 parserErrors = new string[] { "RFI segment data missing." };
             }
-            else if(pieces.Length > 4)
+            else if(pieces.Length > 5)
             {
                 // This message is stored in parserErrors, but execution falls through to the field
                 // reads below. Any pieces past index 4 are never read into a property.
