@@ -457,7 +457,7 @@ namespace FenveLix
 			{
 				this.parserErrors = new string[] { "ROL segment data missing." };
 			}
-			else if (segmentData.Length > 14)
+			else if (segmentData.Length > 15)
 			{
 				this.parserErrors = new string[] { "Data is being LOST: ROL has too much data." };
 			}
