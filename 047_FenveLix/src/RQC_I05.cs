@@ -101,13 +101,13 @@ namespace FenveLix {
                 "PROVIDER"}, 6)]
         [HL7Field(HL7Version.v23, 6, HL7Repeat.True, HL7Required.False, "PROVIDER_RQC_I05")]
         [HL7Field(HL7Version.v231, 6, HL7Repeat.True, HL7Required.False, "PROVIDER_RQC_I05")]
-        [HL7Field(HL7Version.v24, 6, HL7Repeat.True, HL7Required.True, "PROVIDER_RQC_I05")]
+        [HL7Field(HL7Version.v24, 6, HL7Repeat.True, HL7Required.False, "PROVIDER_RQC_I05")]
         [HL7Field(HL7Version.v25, 5, HL7Repeat.True, HL7Required.False, "PROVIDER_RQC_I05")]
         [HL7Field(HL7Version.v251, 5, HL7Repeat.True, HL7Required.False, "PROVIDER_RQC_I05")]
         [HL7Field(HL7Version.v26, 6, HL7Repeat.True, HL7Required.False, "PROVIDER_RQC_I05")]
         [HL7Field(HL7Version.v27, 6, HL7Repeat.True, HL7Required.False, "PROVIDER_RQC_I05")]
         public PROVIDER_RQC_I05[] PROVIDER {
-            // By the attributes, PROVIDER is required only in v24 and optional in every other
+            // By the attributes, PROVIDER is optional in every
             // version. It repeats in all of them.
             get;
             set;
