@@ -80,7 +80,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v25, 7, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z86")]
 		[HL7Field(HL7Version.v251, 7, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z86")]
 		[HL7Field(HL7Version.v26, 8, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z86")]
-		[HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.True, "QUERY_RESPONSE_RSP_Z86")]
+		[HL7Field(HL7Version.v27, 8, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z86")]
 		[HL7Field(HL7Version.v28, 8, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z86")]
 		[HL7Field(HL7Version.v281, 8, HL7Repeat.True, HL7Required.False, "QUERY_RESPONSE_RSP_Z86")]
 		[PropertyClassification("QUERY_RESPONSE", 8)]
