@@ -372,7 +372,7 @@ namespace FenveLix
             {
                 parserErrors = new string[] { "RXC segment data missing." };
             }
-            else if (pieces.Length > 11)
+            else if (pieces.Length > 12)
             {
                 parserErrors = new string[] { "Data is being LOST: RXC has too much data." };
             }
