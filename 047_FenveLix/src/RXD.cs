@@ -755,7 +755,7 @@ namespace FenveLix
             // still read as far as its data goes.
             if (segData == null || segData.Length == 0)
                 parserErrors = new string[] { "RXD segment data missing." };
-            else if (segData.Length > 36)
+            else if (segData.Length > 37)
                 parserErrors = new string[] { "Data is being LOST: RXD has too much data." };
             // Index 0 of segData holds the segment name, so field RXD.n is read from index n. For
             // example, "RXD|1|X" gives RXD.1 = "1" from index 1 and RXD.2 = "X" from index 2.
