@@ -871,9 +871,9 @@ namespace FenveLix
 			{
 				parserErrors = new string[] { "RXE segment data missing." };
 			}
-			else if (segmentData.Length > 46)
+			else if (segmentData.Length > 47)
 			{
-				// With more than 46 entries the message warns that data is lost, because entries
+				// With more than 47 entries the message warns that data is lost, because entries
 				// past the last index read below are never assigned to a property.
 				parserErrors = new string[] { "Data is being LOST: RXE has too much data." };
 			}
