@@ -757,9 +757,9 @@ namespace FenveLix
 			{
 				parserErrors = new string[] { "RXG segment data missing." };
 			}
-			else if (fields.Length > 34)
+			else if (fields.Length > 35)
 			{
-				// This branch fires when the split gives more than 34 entries. Entries past index
+				// This branch fires when the split gives more than 35 entries. Entries past index
 				// 34 are never read, and parsing still goes on below.
 				parserErrors = new string[] { "Data is being LOST: RXG has too much data." };
 			}
