@@ -593,7 +593,7 @@ namespace FenveLix
             // parserErrors held before this call rather than adding to them.
             if (parts == null || parts.Length == 0)
                 parserErrors = new string[] {"RXV segment data missing."};
-            else if (parts.Length > 22)
+            else if (parts.Length > 23)
                         parserErrors = new string[] {"Data is being LOST: RXV has too much data."};
 
             // Each position here must equal the field number in the property's HL7Field attribute,
