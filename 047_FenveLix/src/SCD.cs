@@ -580,7 +580,7 @@ namespace FenveLix
 				// parserErrors held before.
 				parserErrors = new string[] { "SCD segment data missing." };
 			}
-			else if (fields.Length > 37)
+			else if (fields.Length > 38)
 			{
 				parserErrors = new string[] { "Data is being LOST: SCD has too much data." };
 			}
