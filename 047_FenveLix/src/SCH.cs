@@ -665,7 +665,7 @@ namespace FenveLix
             // is kept.
             if (fields == null || fields.Length == 0)
                 this.parserErrors = new[] {"SCH segment data missing."};
-            else if (fields.Length > 27)
+            else if (fields.Length > 28)
                 this.parserErrors = new[] {"Data is being LOST: SCH has too much data."};
 
             // The position numbers here must match the HL7Field position on each property and the
