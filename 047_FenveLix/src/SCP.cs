@@ -436,7 +436,7 @@ namespace FenveLix {
 			// should really only happen if the version of the
 			// segment is mismatched with the actual version of the
 			// data.
-			else if (hl7Fields.Length > 8) {
+			else if (hl7Fields.Length > 9) {
 				// The message is recorded but nothing is trimmed; any values past the positions
 				// read below are not stored anywhere, including the AdditionalValue properties.
 				this.parserErrors = new string[] { "Data is being LOST: SCP has too much data." };
