@@ -322,7 +322,7 @@ namespace FenveLix
 				// on after either message, so callers get whatever fields could be read along with
 				// the error.
 				parserErrors = new string[]{"SDD segment data missing."};
-			}else if (fields.Length > 7) {
+			}else if (fields.Length > 8) {
 				parserErrors = new string[]{ "Data is being LOST: SDD has too much data." };
 			}
 
