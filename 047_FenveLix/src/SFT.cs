@@ -391,7 +391,7 @@ namespace FenveLix
 				// kept per consume.
 				this.parserErrors = new string[]{"SFT segment data missing."};
 			}
-			else if (dataItemsInSegment.Length > 6)
+			else if (dataItemsInSegment.Length > 7)
 			{
 				// The message is recorded, but parsing does not stop: positions 1 to 6 are still
 				// read below, and any piece beyond index 6 is not stored in any property.
