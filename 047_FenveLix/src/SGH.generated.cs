@@ -259,7 +259,7 @@ namespace FenveLix
 			// The count includes element 0, the segment name. Any element past index 2 is not
 			// mapped to a property by this method. Parsing still goes on after this message is
 			// set.
-			if ( data.Length > 2 ) { this.parserErrors = new string [] { "Data is being LOST: SGH has too much data."}; }
+			if ( data.Length > 3 ) { this.parserErrors = new string [] { "Data is being LOST: SGH has too much data."}; }
 			
 			// Position 1 is the first value after the segment name. With '|' as the separator,
 			// "SGH|1|LAB" yields "1" here.
