@@ -445,7 +445,7 @@ namespace FenveLix
 		// message is set, so the fields below are still filled from whatever text is present.
 		if (s == null || s.Length == 0)
 			parserErrors = new string[] { "SHP segment data missing." };
-		else if (s.Length > 11)
+		else if (s.Length > 12)
 			parserErrors = new string[] { "Data is being LOST: SHP has too much data." };
 
 
