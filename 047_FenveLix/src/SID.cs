@@ -380,7 +380,7 @@ namespace FenveLix
 				// still run and read from the same array.
 				this.parserErrors = new string[] { "SID segment data missing." };
 			}
-			else if (data.Length > 4)
+			else if (data.Length > 5)
 			{
 				// This assigns a new array rather than appending to one, so parserErrors holds a
 				// single message from this method. Any earlier content of parserErrors is
