@@ -63,7 +63,7 @@ namespace FenveLix
 
 		/// <summary>
 		/// The v2.4+ form of component 3, kept as its own property; its attributes give position 3,
-		/// yet GetER7 writes it fifth.
+		/// and GetER7 writes it third when SeparatorOrSuffix is null.
 		/// </summary>
 		[DataMember]
 		[HL7Field(HL7Version.v24,           3, HL7Repeat.False, HL7Required.True, "ST")]
@@ -77,8 +77,8 @@ namespace FenveLix
 		public string SeparatorSuffix { get; set; }
 
         /// <summary>
-        /// Writes the five properties in Add order; SeparatorOrSuffix lands third and
-        /// SeparatorSuffix fifth, after Num2.
+        /// Writes the four components in Add order; SeparatorOrSuffix, or else
+        /// SeparatorSuffix, lands third, before Num2.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
@@ -86,10 +86,9 @@ namespace FenveLix
             parts.Add(Comparator);
             parts.Add(GetER7TextForDataPart(Num1, options));
             // If only SeparatorSuffix is set and SeparatorOrSuffix is null, the separator goes out
-            // as fifth component, after Num2, because output position is fixed by Add order.
-            parts.Add(SeparatorOrSuffix);
+            // as third component, before Num2, because output position is fixed by Add order.
+            parts.Add(SeparatorOrSuffix ?? SeparatorSuffix);
             parts.Add(GetER7TextForDataPart(Num2, options));
-            parts.Add(SeparatorSuffix);
 
             // Trailing empty parts are trimmed; a lone comparator with nothing else set writes
             // just that comparator.
