@@ -475,7 +475,7 @@ namespace FenveLix
 				// present.
 				parserErrors =  new string[]{ @"DB1 segment data missing." };
 			}
-			else if (segmentStr.Length > 8)
+			else if (segmentStr.Length > 9)
 			{
 				// Only indices 1 through 8 are read below. Anything past index 8 is never stored
 				// in this object and is not written back by GetER7. This message records that
