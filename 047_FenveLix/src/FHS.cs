@@ -443,7 +443,7 @@ namespace FenveLix
                 // The length checked here includes the segment name at index 0. When both checks
                 // apply, this assignment replaces any earlier error array rather than adding to
                 // it.
-                if (fieldValues.Length > 14)
+                if (fieldValues.Length > 15)
                     this.parserErrors = new String[] { "Data is being LOST: FHS has too much data." };
             }
 
