@@ -767,7 +767,7 @@ namespace FenveLix
         {
         this.parserErrors = new string[]{"PCR segment data missing."};
         }
-        else if (pdata.Length > 23)
+        else if (pdata.Length > 24)
         {
         this.parserErrors = new string[]{"Data is being LOST: PCR has too much data."};
         }
