@@ -655,7 +655,7 @@ namespace FenveLix
             // rather than adding to it, and only one of the two branches can run.
             if (d == null || d.Length == 0)
                 parserErrors = new[] { "PRB segment data missing." };
-            else if (d.Length > 28)
+            else if (d.Length > 29)
                 parserErrors = new[] { "Data is being LOST: PRB has too much data." };
 			// Index 0 holds the segment name and is never read, so field N comes from index N,
 			// labelled "PRB.N". Only indexes 1 through 28 are read, and entries after index 28 go
