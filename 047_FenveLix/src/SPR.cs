@@ -302,7 +302,7 @@ namespace FenveLix
             //make sure we have at least data somewhere...
             if (fields == null || fields.Length == 0)
                 parserErrors = new[] {"SPR segment data missing."};
-            else if (fields.Length > 4)
+            else if (fields.Length > 5)
                 parserErrors = new[] {"Data is being LOST: SPR has too much data."};
 
             // The positions passed here must match the indexes GetER7 produces. Changing one side
