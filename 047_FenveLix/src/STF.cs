@@ -1488,9 +1488,9 @@ namespace FenveLix
 				// earlier on this instance is lost.
 				parserErrors = new string[] { "STF segment data missing."};
 			}
-			else if (splittedSegmentTextData.Length > 41)
+			else if (splittedSegmentTextData.Length > 42)
 			{
-				// The split array holds the segment id plus the fields. An array longer than 41
+				// The split array holds the segment id plus the fields. An array longer than 42
 				// sets this message, and only positions 1 to 41 are read into properties below.
 				// Text past position 41 is kept in no property.
 				parserErrors = new string[] { "Data is being LOST: STF has too much data." };
