@@ -305,7 +305,7 @@ namespace FenveLix {
 			if (data == null || data.Length == 0) {
 				parserErrors = new[] { "STZ segment data missing." };
 			}
-			else if (data.Length > 4) {
+			else if (data.Length > 5) {
 				parserErrors = new[] { "Data is being LOST: STZ has too much data." };
 			}
 			// Element 0 of the split holds the segment ID, so field n is read from data[n]. That
