@@ -651,7 +651,7 @@ namespace FenveLix
             {
                 parserErrors = new [] { "PSL segment data missing." };
             }
-            else if (fields.Length > 48)
+            else if (fields.Length > 49)
             {
                 // An over-long segment only records this message. The extra fields are not kept
                 // anywhere, because parsing stops at field 48.
