@@ -516,7 +516,7 @@ namespace FenveLix
 				// checks record.
 				this.parserErrors = new string[]{ "TCC segment data missing." };
 			}
-			else if (items.Length > 15)
+			else if (items.Length > 16)
 			{
 				// The count includes the segment name at index 0. Pieces past index 15 are never
 				// read below. This flag does not stop the fifteen fields from being parsed.
