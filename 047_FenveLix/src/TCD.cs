@@ -395,8 +395,8 @@ namespace FenveLix{
          // Replaces any earlier errors instead of appending to them.
          parserErrors = new string[] { "TCD segment data missing." };
      }
-     // TCD cannot have a length longer than 8
-     else if (parts.Length > 8)
+     // TCD cannot have a length longer than 9 (the name and 8 fields)
+     else if (parts.Length > 9)
      {
          // Length counts the leading name element as well as the fields. The error is recorded,
          // but the positions that exist are still parsed below. Elements beyond those positions
