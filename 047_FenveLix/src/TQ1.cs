@@ -429,7 +429,7 @@ namespace FenveLix
 				// This replaces any earlier parserErrors rather than appending to them.
 				this.parserErrors=new string[]{"TQ1 segment data missing."};
 			}
-			else if(str.Length>14)
+			else if(str.Length>15)
 			{
 				// Overwrites parserErrors in the same way. Parsing still continues, and only
 				// positions up to 14 are read into properties.
