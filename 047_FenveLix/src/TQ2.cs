@@ -386,7 +386,7 @@ namespace FenveLix
             {
                 this.parserErrors = new string[] { "TQ2 segment data missing." };
             }
-			else if (bits.Length > 10)
+			else if (bits.Length > 11)
 			{
 				// Parsing is not stopped here. The fields below are still filled from positions 1
 				// to 10, and any pieces past index 10 are not copied into any property.
@@ -411,7 +411,7 @@ namespace FenveLix
                         SequenceConditionTimeInterval = (CQ)AbstractSegment.ParseTextAtPositionIntoData(bits, 8, options, typeof(CQ), "TQ2.8");
                         CyclicGroupMaximumNumberofRepeats = (NM)AbstractSegment.ParseTextAtPositionIntoData(bits, 9, options, typeof(NM), "TQ2.9");
                         // Position 10 is the last field read. Keep this index in line with the
-                        // bits.Length > 10 check above if fields are added.
+                        // bits.Length > 11 check above if fields are added.
                         SpecialServiceRequestRelationship = (string)AbstractSegment.ParseTextAtPositionIntoData(bits, 10, options, typeof(String), "TQ2.10");
 
 
