@@ -631,9 +631,9 @@ namespace FenveLix
                 // dropped.
                 parserErrors = new string[] { "TXA segment data missing." };
             }
-            else if (splat.Length > 26)
+            else if (splat.Length > 27)
             {
-                // Any split with more than 26 pieces records this error. Parsing does not stop,
+                // Any split with more than 27 pieces records this error. Parsing does not stop,
                 // and only pieces 1 to 26 are read below.
                 parserErrors = new string[] { "Data is being LOST: TXA has too much data." };
             }
