@@ -280,7 +280,7 @@ namespace FenveLix
                 // single message is kept for the segment.
                 parserErrors = new string[] { "UAC segment data missing." };
             }
-            else if (xx.Length > 2)
+            else if (xx.Length > 3)
             {
                 // Like the branch above, this replaces parserErrors rather than adding to it, and
                 // the parse calls below still run afterwards.
