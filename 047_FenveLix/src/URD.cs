@@ -350,7 +350,7 @@ namespace FenveLix
                 parserErrors = new string[] {
                         "URD segment data missing."};
             }
-            else if (allSegmentParts.Length > 7)
+            else if (allSegmentParts.Length > 8)
             {
                 // When there are more parts than this check allows, the message is recorded and
                 // parsing then continues. Only positions 1 to 7 are read, so any text past
