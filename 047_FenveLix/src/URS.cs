@@ -394,7 +394,7 @@ namespace FenveLix
 
             else
             {
-                if (messageParts.Length > 9) { this.parserErrors = new[] { "Data is being LOST: URS has too much data." }; }
+                if (messageParts.Length > 10) { this.parserErrors = new[] { "Data is being LOST: URS has too much data." }; }
             }
             // The string-array reads cover the fields marked HL7Repeat.True. The single-value
             // reads with a typeof argument cover the non-repeating ones. The "URS.n" label passed
