@@ -474,7 +474,7 @@ namespace FenveLix
 				// of these two messages is kept.
 				parserErrors = new string[] { "VND segment data missing." };
 			}
-			else if(messageSegmentSplits.Length > 5)
+			else if(messageSegmentSplits.Length > 6)
 			{
 				parserErrors = new string[] { "Data is being LOST: VND has too much data." };
 			}
