@@ -400,7 +400,7 @@ namespace FenveLix
 				{
 				parserErrors = new string[] { "VTQ segment data missing." };
 				}
-			else if (pieceData.Length > 5)
+			else if (pieceData.Length > 6)
 				{
 				// This assignment replaces any earlier parserErrors array rather than appending to
 				// it.
