@@ -371,7 +371,7 @@ namespace FenveLix
                 // is reported while whatever fields can be read are still set.
                 this.parserErrors = new string[] { "OM5 segment data missing." };
             }
-            else if (data.Length > 3)
+            else if (data.Length > 4)
             {
                 // Only counts items; it does not stop the reads below. Items past position 3 are
                 // not stored anywhere, which is what the message warns about. The count includes
