@@ -311,7 +311,7 @@ namespace FenveLix
                 // to them.
                 this.parserErrors = new string[] { "RGS segment data missing." };
             }
-            else if (fieldDataArray.Length > 3)
+            else if (fieldDataArray.Length > 4)
             {
                 // Like the missing-data case, this only records a message. The field reads below
                 // still run, and only positions 1 to 3 are kept.
