@@ -811,7 +811,7 @@ namespace FenveLix
 					"ORC segment data missing."
 				};
 			}
-            else if (data.Length > 35)
+            else if (data.Length > 36)
 			{
 				parserErrors = new[]
 				{
