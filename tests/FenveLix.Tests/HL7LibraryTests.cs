@@ -224,5 +224,19 @@ namespace FenveLix.Tests
             Assert.That(ValidationEngine.RunRulesOnObject(pid), Is.Empty);
             Assert.That(table.RunRule("Sex", pid, pid.Sex), Is.Empty);
         }
+
+        [Test]
+        public void An_identifier_with_effective_and_expiration_dates_is_read_and_written_at_components_7_and_8()
+        {
+            string withDates = Adt.Replace("12345^^^HOSP^MR~", "12345^^^HOSP^MR^^20240101^20301231~");
+
+            ADT_A01 message = (ADT_A01)Parse(withDates).HL7Message;
+            CX id = message.PID.PatientIdentifierListInternal[0];
+            Assert.That(id.EffectiveDate?.Value, Is.EqualTo(new DateTime(2024, 1, 1)));
+            Assert.That(id.ExpirationDate?.Value, Is.EqualTo(new DateTime(2030, 12, 31)));
+
+            string[] written = message.GetER7(new HL7ParserOptions()).Split('\r').Single(s => s.StartsWith("PID|")).Split('|');
+            Assert.That(written[3], Is.EqualTo("12345^^^HOSP^MR^^20240101^20301231~67890^^^CLIN^PI"));
+        }
     }
 }
