@@ -118,18 +118,6 @@ namespace FenveLix
         [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "OSD")]
         public OSD OrderSequencing { get; set; }
 
-        /// <summary>
-        /// Numbered 8 yet written after OrderSequencing, so when set it lands in the eleventh
-        /// output slot, not the eighth.
-        /// </summary>
-        [DataMember]
-        [PropertyClassification("8 Text", 8)]
-        [HL7Field(HL7Version.v231, 8, HL7Repeat.False, HL7Required.True, "ST")]
-        [HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "TX")]
-        [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "TX")]
-        [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "TX")]
-        public string Text { get; set; }
-
         [DataMember]
         [PropertyClassification("11 Occurrence Duration", 11)]
         [HL7Field(HL7Version.v231, 11, HL7Repeat.False, HL7Required.True, "CE")]
@@ -148,6 +136,18 @@ namespace FenveLix
         [HL7Field(HL7Version.v26, 12, HL7Repeat.False, HL7Required.True, "NM")]
         public NM TotalOccurrences { get; set; }
 
+        /// <summary>
+        /// The later form of component 8; GetER7 writes it there when textTX is not set. It is
+        /// declared last, since Parse fills the components in declaration order.
+        /// </summary>
+        [DataMember]
+        [PropertyClassification("8 Text", 8)]
+        [HL7Field(HL7Version.v231, 8, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v25, 8, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.False, HL7Required.True, "TX")]
+        [HL7Field(HL7Version.v26, 8, HL7Repeat.False, HL7Required.True, "TX")]
+        public string Text { get; set; }
+
 
 
         /// <inherit />
@@ -162,12 +162,10 @@ namespace FenveLix
             parts.Add(GetER7TextForDataPart(EndDateTime, options));
             parts.Add(Priority);
             parts.Add(Condition);
-            // Both textTX and Text are always added, so the output has thirteen slots even though
-            // only twelve component numbers are declared.
-            parts.Add(textTX);
+            // textTX and Text share component 8.
+            parts.Add(textTX ?? Text);
             parts.Add(Conjunction);
             parts.Add(GetER7TextForDataPart(OrderSequencing, options));
-            parts.Add(Text);
             parts.Add(GetER7TextForDataPart(OccurrenceDuration, options));
             parts.Add(GetER7TextForDataPart(TotalOccurrences, options));
 
