@@ -238,5 +238,26 @@ namespace FenveLix.Tests
             string[] written = message.GetER7(new HL7ParserOptions()).Split('\r').Single(s => s.StartsWith("PID|")).Split('|');
             Assert.That(written[3], Is.EqualTo("12345^^^HOSP^MR^^20240101^20301231~67890^^^CLIN^PI"));
         }
+
+        [Test]
+        public void A_v25_ADT_A21_reads_its_software_segment_after_the_header_and_its_visit()
+        {
+            string leave =
+                "MSH|^~\\&|ADM|NORTH|EHR|NORTH|20240306080000||ADT^A21|ADM0050|P|2.5\r" +
+                "SFT|North Systems|4.1|NorthADT|B41\r" +
+                "EVN|A21|20240306080000\r" + Pid + "\r" +
+                "PV1|1|I|W2^12^1";
+
+            ADT_A21 message = (ADT_A21)Parse(leave).HL7Message;
+
+            Assert.That(message.SFT.Select(s => s.SoftwareProductName), Is.EqualTo(new[] { "NorthADT" }));
+            Assert.That(message.EVN.EventTypeCode, Is.EqualTo("A21"));
+            Assert.That(message.PV1.PatientClass.Identifier, Is.EqualTo("I"));
+            Assert.That(message.ExtraSegments, Is.Empty);
+
+            string written = message.GetER7(new HL7ParserOptions());
+            Assert.That(written.Split('\r').Select(s => s.Substring(0, 3)), Is.EqualTo(new[] { "MSH", "SFT", "EVN", "PID", "PV1" }));
+            Assert.That(Parse(written).HL7Message.GetER7(new HL7ParserOptions()), Is.EqualTo(written));
+        }
     }
 }
