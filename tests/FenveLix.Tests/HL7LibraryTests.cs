@@ -259,5 +259,22 @@ namespace FenveLix.Tests
             Assert.That(written.Split('\r').Select(s => s.Substring(0, 3)), Is.EqualTo(new[] { "MSH", "SFT", "EVN", "PID", "PV1" }));
             Assert.That(Parse(written).HL7Message.GetER7(new HL7ParserOptions()), Is.EqualTo(written));
         }
+
+        [Test]
+        public void An_MFN_M03_reads_each_test_entry_into_its_test_group()
+        {
+            string tests =
+                "MSH|^~\\&|LAB|NORTH|EHR|NORTH|20240307090000||MFN^M03|MFN0007|P|2.3.1\r" +
+                "MFI|OMA|LAB|UPD|||AL\r" +
+                "MFE|MAD|||GLU\r" +
+                "OM1|1|GLU^Glucose^L";
+
+            MFN_M03 message = (MFN_M03)Parse(tests).HL7Message;
+
+            Assert.That(message.MF_TEST, Has.Length.EqualTo(1));
+            Assert.That(message.MF_TEST[0].MFE.RecordLevelEventCode, Is.EqualTo("MAD"));
+            Assert.That(message.MF_TEST[0].OM1.ProducersServiceTestObservationID.Identifier, Is.EqualTo("GLU"));
+            Assert.That(message.ExtraSegments, Is.Empty);
+        }
     }
 }
