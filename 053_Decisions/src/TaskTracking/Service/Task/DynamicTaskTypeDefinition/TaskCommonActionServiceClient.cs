@@ -6,8 +6,8 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
     /// <summary>
     /// Wraps the TaskCommonActionService WCF proxy. Every method follows one pattern: resolve the
     /// binding and address, create a fresh proxy, then log, time and profile the call, rethrowing
-    /// any failure after logging it. A new method added here should keep the same order so its log
-    /// and profiler entries match the others.
+    /// any failure after logging it, and close the proxy. A new method added here should keep the
+    /// same order so its log and profiler entries match the others.
     /// </summary>
     public class TaskCommonActionServiceClient
     {
@@ -19,6 +19,24 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 
         string url;
         System.ServiceModel.Channels.Binding binding;
+
+        private static void CloseClient(ITaskCommonActionService client)
+        {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if (channel == null)
+                return;
+            try
+            {
+                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
+        }
 
         /// <summary>
         /// Leave null to use the shared base URL from ServiceClientFactory. Because the value is
@@ -68,7 +86,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             // this client.
             if (this.Binding == null) { binding = TorveNor.ServiceClientFactory.Binding; } else { binding = this.Binding; }
             if (this.Url == null) { endpointAddress = new System.ServiceModel.EndpointAddress(TorveNor.ServiceClientFactory.BaseUrl + "TaskCommonActionService"); } else { endpointAddress = new System.ServiceModel.EndpointAddress(this.Url); }
-            // A new WCF proxy is built for every call and is never closed or disposed here, so
+            // A new WCF proxy is built for every call and closed in the finally block, so
             // each call pays the cost of building a channel.
             ITaskCommonActionService apiInstance = new TaskCommonActionServiceWCFClient(binding, endpointAddress);
             // The start time is taken after the proxy is built, so the logged duration covers the
@@ -86,7 +104,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 // callers see the WCF fault or communication error unchanged; the client only adds
                 // a log entry.
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         public virtual TorveNor.ServiceLayer.Utilities.PasswordCredentialsUserContext GetPasswordUserContext(string userId, string password) {
             string ProfileGID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskCommonActionService", "GetPasswordUserContext");
@@ -103,7 +121,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [GetPasswordUserContext] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         public virtual TorveNor.ServiceLayer.Utilities.GuestUserContext GetGuestUserContext() {
             string ProfileGID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskCommonActionService", "GetGuestUserContext");
@@ -120,7 +138,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [GetGuestUserContext] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         /// <summary>
         /// Returns whatever array the service sends back; no null or empty check is made here.
@@ -140,7 +158,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [GetRootClassificationsForTask] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [GetRootClassificationsForTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [GetRootClassificationsForTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         /// <summary>
         /// The path is passed through unchanged; its meaning and any empty or null handling are
@@ -161,7 +179,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [GetChildClassificationsForTask] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [GetChildClassificationsForTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [GetChildClassificationsForTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         /// <summary>
         /// Returns the string array the service sends back after setting the classification; it is
@@ -182,7 +200,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [SetTaskClassification] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [SetTaskClassification] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [SetTaskClassification] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         public virtual TaskContact[] GetContactforTask(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string taskFolderId) {
             string ProfileGID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskCommonActionService", "GetContactforTask");
@@ -199,7 +217,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [GetContactforTask] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [GetContactforTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [GetContactforTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         public virtual TorveNor.ServiceLayer.Services.Folder.Folder[] GetAssetsForAccountLinkedToTask(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string taskFolderId, string accountId) {
             string ProfileGID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskCommonActionService", "GetAssetsForAccountLinkedToTask");
@@ -216,7 +234,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [GetAssetsForAccountLinkedToTask] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [GetAssetsForAccountLinkedToTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [GetAssetsForAccountLinkedToTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         /// <summary>
         /// The parameter names use "ID" rather than "Id", but they are passed in the same order as
@@ -237,7 +255,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [GetAccountAssetsNotLinkedToTask] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [GetAccountAssetsNotLinkedToTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [GetAccountAssetsNotLinkedToTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         public virtual TaskContact[] GetTaskContacts(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string taskFolderId) {
             string ProfileGID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskCommonActionService", "GetTaskContacts");
@@ -254,7 +272,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [GetTaskContacts] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [GetTaskContacts] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [GetTaskContacts] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         public virtual TorveNor.ServiceLayer.Services.Folder.Folder[] GetUnlinkedAssetsForTask(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string taskFolderID) {
             string ProfileGID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskCommonActionService", "GetUnlinkedAssetsForTask");
@@ -271,7 +289,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [GetUnlinkedAssetsForTask] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [GetUnlinkedAssetsForTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [GetUnlinkedAssetsForTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         /// <summary>
         /// This void call has no return inside the try, so it completes after the finally block has
@@ -292,7 +310,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [RemoveAssetAssociation] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [RemoveAssetAssociation] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [RemoveAssetAssociation] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
         public virtual TaskContacts[] GetTaskContactsforTask(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId) {
             string ProfileGID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition.ITaskCommonActionService", "GetTaskContactsforTask");
@@ -309,7 +327,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             } catch (Exception e) {
                 log.LogError((object)null, e, "[CLIENT] [GetTaskContactsforTask] error calling");
                 throw;
-            } finally { log.LogDebug((object)null, "[CLIENT] [GetTaskContactsforTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); }
+            } finally { log.LogDebug((object)null, "[CLIENT] [GetTaskContactsforTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - CLIENTMETHODTIMING).TotalSeconds, 2) + "s"); TorveNor.ClientsProfiler.Done(ProfileGID); CloseClient(apiInstance); }
         }
     }
 }
