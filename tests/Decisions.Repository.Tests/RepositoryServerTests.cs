@@ -269,5 +269,17 @@ namespace Decisions.Repository.Tests
             source.Apply(statement);
             return new DynamicORM().RunQuery(statement).Tables[0];
         }
+
+        [Test]
+        public void The_check_in_history_of_an_item_folder_without_all_versions_lists_that_folders_check_ins()
+        {
+            FolderData module = NewModule();
+            RepositoryItemInfo item = ItemOf(CheckIn(adminContext, module, Guid.NewGuid().ToString(), "in its folder", ItemState.Development));
+            string itemFolderId = (string)Run(new RepositoryItemCheckInHistoryDatasource()).Rows.Cast<DataRow>().Single(r => (string)r["repository_item_id"] == item.Id)["entity_folder_id"];
+
+            DataTable history = Run(new RepositoryItemCheckInHistoryDatasource { FolderId = itemFolderId, ShowAllVersions = false });
+
+            Assert.That(history.Rows.Cast<DataRow>().Select(r => r["repository_item_id"]), Is.EqualTo(new[] { item.Id }));
+        }
     }
 }
