@@ -125,5 +125,16 @@ namespace Decisions.Docusign.Tests
             Settings(null, null);
             Assert.That(() => Run("GetDocumentStatus", "envelopeId", "any"), Throws.InstanceOf<FaultException>().With.Message.Contains("USER_AUTHENTICATION_FAILED"));
         }
+
+        [Test]
+        public void Each_recipient_of_a_tagged_PDF_gets_an_id_of_its_own_and_a_signature_tab()
+        {
+            string envelopeId = (string)Run("SendDocumentWithTagForSigning", "emailAddresses", new[] { "ada@example.com", "bob@example.com" }, "subject", "Tagged",
+                "emailBlurb", "Sign at the tag", "document", Pdf, "tag", "/sig1/", "XOffset", 5, "YOffset", -3);
+
+            Envelope sent = service.Envelopes[envelopeId];
+            Assert.That(sent.Recipients.Select(r => r.ID).Distinct().Count(), Is.EqualTo(2));
+            Assert.That(sent.Tabs.Select(t => t.RecipientID), Is.EquivalentTo(sent.Recipients.Select(r => r.ID)));
+        }
     }
 }
