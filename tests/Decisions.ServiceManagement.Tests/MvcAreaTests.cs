@@ -163,5 +163,14 @@ namespace Decisions.ServiceManagement.Tests
                 }
             }
         }
+
+        [Test]
+        public void A_due_date_early_on_the_next_day_reads_in_less_than_1_day_and_is_not_overdue()
+        {
+            DateTime due = DateTime.Today.AddDays(1);
+            Dictionary<string, string> label = Decisions.ServiceManagement.UI.MVC.Helpers.FolderDataHelper.GetDaysForCompletion(due, false);
+            Assert.That(label["Text"], Is.EqualTo(string.Format("{0} [In Less than 1 day]", due)));
+            Assert.That(label["Foreground"], Is.Empty);
+        }
     }
 }
