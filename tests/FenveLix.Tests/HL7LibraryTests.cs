@@ -276,5 +276,37 @@ namespace FenveLix.Tests
             Assert.That(message.MF_TEST[0].OM1.ProducersServiceTestObservationID.Identifier, Is.EqualTo("GLU"));
             Assert.That(message.ExtraSegments, Is.Empty);
         }
+
+        [Test]
+        public void A_v25_PPR_PC3_with_SFT_after_the_header_fills_SFT_and_PID_and_writes_them_back_in_place()
+        {
+            string problem =
+                "MSH|^~\\&|CARE|NORTH|EHR|NORTH|20240306090000||PPR^PC3|CARE0007|P|2.5\r" +
+                "SFT|North Software|1.0|CarePlan|42\r" +
+                "PID|1||555^^^HOSP^MR||Roe^Jane";
+
+            PPR_PC3 message = (PPR_PC3)Parse(problem).HL7Message;
+
+            Assert.That(message.SFT, Has.Length.EqualTo(1));
+            Assert.That(message.PID.PatientName[0].FamilyName.Surname, Is.EqualTo("Roe"));
+            Assert.That(message.ExtraSegments, Is.Empty);
+            string written = message.GetER7(new HL7ParserOptions(message));
+            Assert.That(written.Split('\r').Select(s => s.Substring(0, 3)), Is.EqualTo(new[] { "MSH", "SFT", "PID" }));
+        }
+
+        [Test]
+        public void A_v26_REF_I13_fills_its_referral_and_patient_segments()
+        {
+            string referral =
+                "MSH|^~\\&|REF|NORTH|EHR|SOUTH|20240307100000||REF^I13|REF0003|P|2.6\r" +
+                "RF1|P^Pending|R^Routine\r" +
+                "PID|1||555^^^HOSP^MR||Roe^Jane";
+
+            REF_I13 message = (REF_I13)Parse(referral).HL7Message;
+
+            Assert.That(message.RF1, Is.Not.Null);
+            Assert.That(message.PID.PatientName[0].FamilyName.Surname, Is.EqualTo("Roe"));
+            Assert.That(message.ExtraSegments, Is.Empty);
+        }
     }
 }
