@@ -33,14 +33,14 @@ namespace FenveLix
         public SPM SPM { get; set; }
 
         /// <summary>
-        /// OBX is optional in v26 and marked required from v27 on.
+        /// OBX is optional and repeating in every listed version.
         /// </summary>
         [DataMember]
         [PropertyClassificationAttribute("13 OBX", 13)]
         [HL7Field(HL7Version.v26, 13, HL7Repeat.True, HL7Required.False, "OBX")]
-        [HL7Field(HL7Version.v27, 15, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(HL7Version.v28, 16, HL7Repeat.False, HL7Required.True, "OBX")]
-        [HL7Field(HL7Version.v281, 16, HL7Repeat.False, HL7Required.True, "OBX")]
+        [HL7Field(HL7Version.v27, 15, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v28, 16, HL7Repeat.True, HL7Required.False, "OBX")]
+        [HL7Field(HL7Version.v281, 16, HL7Repeat.True, HL7Required.False, "OBX")]
         public OBX[] OBX { get; set; }
         /// <summary>
         /// SAC lines are read directly as segments, not through a nested group, and are optional in
