@@ -127,7 +127,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v251, 12, HL7Repeat.True, HL7Required.True, "RESOURCES_SRM_S01")]
         [HL7Field(HL7Version.v26, 13, HL7Repeat.True, HL7Required.True, "RESOURCES_SRM_S01")]
         [HL7Field(HL7Version.v27, 12, HL7Repeat.True, HL7Required.True, "RESOURCES_SRM_S01")]
-        [HL7Field(HL7Version.v28, 15, HL7Repeat.True, HL7Required.False, "RESOURCES_SRM_S01")]
+        [HL7Field(HL7Version.v28, 15, HL7Repeat.True, HL7Required.True, "RESOURCES_SRM_S01")]
         [HL7Field(HL7Version.v281, 15, HL7Repeat.True, HL7Required.True, "RESOURCES_SRM_S01")]
         public RESOURCES_SRM_S10[] RESOURCES { get; set; }
 
