@@ -129,26 +129,26 @@ namespace FenveLix
 				RDT = PopSegmentParseAndCheckRequiredArray<RDT>(availableData, options, "RDT");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
-			// For v25 and v251, SFT is popped last, after DSC, and the segment list and GetER7
-			// also put SFT last. These three places have to stay in the same order. Moving SFT in
+			// For v25 and v251, SFT is popped first, right after MSH, and the segment list and GetER7
+			// also put SFT there. These three places have to stay in the same order. Moving SFT in
 			// only one of them would misread or reorder segments.
 			if ( HL7Version.v25 == options.Version ) {
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				RDF = PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				RDT = PopSegmentParseAndCheckRequiredArray<RDT>(availableData, options, "RDT");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if ( HL7Version.v251 == options.Version ) {
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				RDF = PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				RDT = PopSegmentParseAndCheckRequiredArray<RDT>(availableData, options, "RDT");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			// Whatever remains after the last known segment is passed to the Z-segment reader,
 			// provided the stack is non-null and not empty.
@@ -174,7 +174,7 @@ namespace FenveLix
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{
-			// v231 and v24 share one list, and v25 and v251 share a longer one ending in SFT.
+			// v231 and v24 share one list, and v25 and v251 share a longer one with SFT after MSH.
 			// Unsupported versions return an empty array.
 			if ( HL7Version.v231 == version ) {
 				return new string[] {
@@ -201,25 +201,25 @@ namespace FenveLix
 			if ( HL7Version.v25 == version ) {
 				return new string[] {
 					"MSH",
+					"SFT",
 					"MSA",
 					"ERR",
 					"QAK",
 					"RDF",
 					"RDT",
-					"DSC",
-					"SFT"
+					"DSC"
 				};
 			}
 			if ( HL7Version.v251 == version ) {
 				return new string[] {
 					"MSH",
+					"SFT",
 					"MSA",
 					"ERR",
 					"QAK",
 					"RDF",
 					"RDT",
-					"DSC",
-					"SFT"
+					"DSC"
 				};
 			}
 			return new string[] {};
@@ -250,13 +250,22 @@ namespace FenveLix
 		/// </summary>
 		public override string GetER7( HL7ParserOptions options )
 		{
-			// Segments are emitted in the order MSH, MSA, ERR, QAK, RDF, RDT, DSC, SFT, then Z
+			// Segments are emitted in the order MSH, SFT, MSA, ERR, QAK, RDF, RDT, DSC, then Z
 			// segments, joined by "\r" with no trailing separator. Null members and empty arrays
 			// are skipped. For example, MSA, QAK, RDF, two RDT and one SFT plus MSH give seven
 			// segments.
 			List<string> segmentsER7 = new List<string>();
 			if (MSH != null)
 				segmentsER7.Add(MSH.GetER7(options));
+			// SFT is written after MSH to match the parse order. An SFT array set on a v231 or v24
+			// message is still written here, because output does not check the version.
+			if (SFT != null && SFT.Length != 0)
+			{
+				for (int x = 0; x < SFT.Length; x++)
+				{
+					segmentsER7.Add(SFT[x].GetER7(options));
+				}
+			}
 			if (MSA != null)
 				segmentsER7.Add(MSA.GetER7(options));
 			if (ERR != null)
@@ -274,15 +283,6 @@ namespace FenveLix
 			}
 			if (DSC != null)
 				segmentsER7.Add(DSC.GetER7(options));
-			// SFT is written after DSC to match the parse order. An SFT array set on a v231 or v24
-			// message is still written here, because output does not check the version.
-			if (SFT != null && SFT.Length != 0)
-			{
-				for (int x = 0; x < SFT.Length; x++)
-				{
-					segmentsER7.Add(SFT[x].GetER7(options));
-				}
-			}
 			segmentsER7.AddRange(GetZSegmentsER7(options));
 			return String.Join("\r", segmentsER7.ToArray());
 		}
