@@ -102,20 +102,20 @@ namespace FenveLix {
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
 
-            // From 2.5 on, SFT may repeat. It is read as an array after DSC, the same position it
-            // has in GetSegmentListForVersion and GetER7.
+            // From 2.5 on, SFT may repeat. It is read as an array directly after MSH, the same
+            // position it has in GetSegmentListForVersion and GetER7.
             if (HL7Version.v25 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.VTQ = this.PopSegmentParseAndCheckRequired<VTQ>(availableData, options, "VTQ");
                 this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.VTQ = this.PopSegmentParseAndCheckRequired<VTQ>(availableData, options, "VTQ");
                 this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             
 
@@ -154,11 +154,11 @@ namespace FenveLix {
             }
 
             if (HL7Version.v25 == version) {
-                return new string[] {"MSH", "VTQ", "RDF", "DSC", "SFT" };
+                return new string[] {"MSH", "SFT", "VTQ", "RDF", "DSC" };
             }
 
             if (HL7Version.v251 == version) {
-                return new string[] {"MSH", "VTQ", "RDF", "DSC", "SFT" };
+                return new string[] {"MSH", "SFT", "VTQ", "RDF", "DSC" };
             }
             
             // An empty array here means the version is not supported by this message.
@@ -193,6 +193,13 @@ namespace FenveLix {
                 msgSegments.Add(this.MSH.GetER7(options));
             }
 
+            // An empty SFT array adds nothing. Each entry becomes its own segment line.
+            if (this.SFT != null && this.SFT.Length > 0) {
+                for (int i=0; i<this.SFT.Length; i++) {
+                    msgSegments.Add(this.SFT[i].GetER7(options)); 
+                }
+            }
+
             if (this.VTQ != null) {
                 msgSegments.Add(this.VTQ.GetER7(options)); 
             }
@@ -203,13 +210,6 @@ namespace FenveLix {
 
             if (this.DSC != null) {
                 msgSegments.Add(this.DSC.GetER7(options)); 
-            }
-
-            // An empty SFT array adds nothing. Each entry becomes its own segment line.
-            if (this.SFT != null && this.SFT.Length > 0) {
-                for (int i=0; i<this.SFT.Length; i++) {
-                    msgSegments.Add(this.SFT[i].GetER7(options)); 
-                }
             }
 
             // Z segments always follow the known segments, mirroring how they are consumed last
