@@ -36,7 +36,7 @@ namespace WelriFen
             // When no separator is given or the value does not contain it, the whole value becomes
             // a single element, so "Smith" with '^' yields ["Smith"].
             string[] valueArray;
-            if (whichSep.HasValue && value.Contains(whichSep.Value))
+            if (whichSep.HasValue && value != null && value.Contains(whichSep.Value))
             {
                 valueArray = value.Split(whichSep.Value);
             }
