@@ -216,10 +216,14 @@ namespace WelriFen.DataTypes
                 catch (WelriFen.Generated.AbstractMessage.SegmentRequiredException) //Group could not find the required segments, but it wasn't required so just go on
                 {
                     // A SegmentRequiredException from inside the group, or raised just above, is
-                    // swallowed and null is returned, whether or not the group itself is required.
+                    // swallowed and null is returned only when the group itself is not required.
                     if (!IsRequired(segmentGroupName, options.Version))
                     {
                         LOG.Debug("Required segment error swallowed because owning group {0} not required.", segmentGroupName);
+                    }
+                    else
+                    {
+                        throw;
                     }
                 }
             }
