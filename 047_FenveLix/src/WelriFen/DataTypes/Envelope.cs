@@ -50,6 +50,8 @@ namespace WelriFen.DataTypes
             }
             set
             {
+                if (AllMessages == null)
+                    AllMessages = new List<AbstractMessage>();
                 AllMessages.Clear();
                 // AddRange throws on null, so a null array cannot be assigned.
                 AllMessages.AddRange(value);
