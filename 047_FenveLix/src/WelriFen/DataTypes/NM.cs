@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace WelriFen.DataTypes
 {
@@ -45,9 +46,8 @@ namespace WelriFen.DataTypes
         private void ParseAsDecimal(string value, string dataName)
         {
             var parsedDecimalValue = 0.0M;
-            // Uses the current culture, so on cultures with a comma as decimal mark a dotted value
-            // may parse differently.
-            if (decimal.TryParse(value, out parsedDecimalValue))
+            // Uses the invariant culture, so a dot is always read as the decimal mark.
+            if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out parsedDecimalValue))
             {
                 ValueAsDecimal = parsedDecimalValue;
                 // Casting to an integer type truncates toward zero, e.g. 3.9 gives 3. Out-of-range
@@ -63,8 +63,9 @@ namespace WelriFen.DataTypes
 
         public override string GetER7(HL7ParserOptions options)
         {
-            // Output always comes from the decimal value, so "007" round-trips as "7".
-            return ValueAsDecimal.HasValue ? ValueAsDecimal.ToString() : null;
+            // Output always comes from the decimal value, so "007" round-trips as "7". The
+            // invariant culture writes a dot as the decimal mark, as Parse reads it.
+            return ValueAsDecimal.HasValue ? ValueAsDecimal.Value.ToString(CultureInfo.InvariantCulture) : null;
         }
     }
 }
