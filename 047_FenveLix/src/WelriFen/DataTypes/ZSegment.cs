@@ -225,8 +225,7 @@ namespace WelriFen.DataTypes
         }
 
         /// <summary>
-        /// Writes the name, Value1, and then AdditionalData; Value2 through Value20 are not
-        /// included in the output.
+        /// Writes the name, Value1 through Value20 up to the last one set, and then AdditionalData.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
@@ -241,6 +240,25 @@ namespace WelriFen.DataTypes
 
             // A null Value1 still takes up a slot, which Join renders as an empty field.
             dataList.Add(this.Value1);
+            dataList.Add(this.Value2);
+            dataList.Add(this.Value3);
+            dataList.Add(this.Value4);
+            dataList.Add(this.Value5);
+            dataList.Add(this.Value6);
+            dataList.Add(this.Value7);
+            dataList.Add(this.Value8);
+            dataList.Add(this.Value9);
+            dataList.Add(this.Value10);
+            dataList.Add(this.Value11);
+            dataList.Add(this.Value12);
+            dataList.Add(this.Value13);
+            dataList.Add(this.Value14);
+            dataList.Add(this.Value15);
+            dataList.Add(this.Value16);
+            dataList.Add(this.Value17);
+            dataList.Add(this.Value18);
+            dataList.Add(this.Value19);
+            dataList.Add(this.Value20);
             
             if (AdditionalData != null && AdditionalData.Length > 0)
             {
@@ -249,6 +267,10 @@ namespace WelriFen.DataTypes
                     dataList.Add(dat);
                 }
             }
+
+            // Fields never set at the end add no separators, so "ZAB|a|b" is written back as read.
+            while (dataList.Count > 2 && dataList[dataList.Count - 1] == null)
+                dataList.RemoveAt(dataList.Count - 1);
 
             // This depends on whether or not 'show #', implies we don't want a number of fields.
             if (this.NumberFieldsToOutput > 0)
