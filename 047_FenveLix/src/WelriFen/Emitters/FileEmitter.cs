@@ -88,9 +88,15 @@ namespace WelriFen.Emitters
                     if (!appendAllMessagesToOneFile)
                     {
                         // Name uses the current tick count, for example prefix "Envelope" and
-                        // extension "hl7" give "Envelope638...hl7"; two sends within one tick
-                        // would get the same name and the second would overwrite the first.
-                        filename = System.IO.Path.Combine(this.Directory, string.Format("{0}{1}.{2}", this.FileNamePrefix, DateUtilities.Now().Ticks, this.FileExtension));
+                        // extension "hl7" give "Envelope638...hl7"; if that name is already taken,
+                        // the tick value is raised until a free name is found.
+                        long ticks = DateUtilities.Now().Ticks;
+                        filename = System.IO.Path.Combine(this.Directory, string.Format("{0}{1}.{2}", this.FileNamePrefix, ticks, this.FileExtension));
+                        while (File.Exists(filename))
+                        {
+                            ticks++;
+                            filename = System.IO.Path.Combine(this.Directory, string.Format("{0}{1}.{2}", this.FileNamePrefix, ticks, this.FileExtension));
+                        }
                         File.WriteAllText(filename, textEnvelope);
                     }
                     else
