@@ -118,6 +118,8 @@ namespace WelriFen.Emitters
 
         void SetupClient()
         {
+            if (client != null)
+                client.Close();
             client = new TcpClient();
             // An empty address falls back to IPAddress.Any, and a malformed one makes
             // IPAddress.Parse throw a FormatException.
@@ -181,7 +183,7 @@ namespace WelriFen.Emitters
 
 
                     // A new TcpClient is made and connected on every call, and the earlier one is
-                    // replaced without being closed here.
+                    // closed before it is replaced.
                     SetupClient();
 
                     // ASCII encoding turns any character above 0x7F into '?', so non-ASCII text in
