@@ -222,7 +222,7 @@ namespace WelriFen.FlowSteps
                 if (groupType != null)
                 {
                     outcomes.Add(new OutcomeScenarioData(_outputGroup.ToString(),
-                        new DataDescription(new DecisionsNativeType(groupType), "Message Data")));
+                        new DataDescription(new DecisionsNativeType(groupType), OUTPUT_MESSAGE_DATA)));
                 }
                 outcomes.Add(new OutcomeScenarioData(DONE));
                 return outcomes.ToArray();
@@ -230,7 +230,7 @@ namespace WelriFen.FlowSteps
         }
 
         [PropertyClassification("Configuration")]
-        [TorveNor.Design.Properties.Attributes.EnumList(typeof(HL7Message))]
+        [TorveNor.Design.Properties.Attributes.EnumList(typeof(HL7Group))]
         public HL7Group OutputGroupTypes
         {
             get { return _outputGroup; }
@@ -512,9 +512,8 @@ namespace WelriFen.FlowSteps
                 var properties = msg.GetType().GetProperties();
                 foreach (var property in properties)
                 {
-                    // Matches on the name of the PropertyInfo object's own type, not on the
-                    // property's type or its name.
-                    if (property.GetType().Name == Group.ToString())
+                    // Matches on the property's name, which is the group's name.
+                    if (property.Name == Group.ToString())
                     {
                         Dictionary<string, object> results = new Dictionary<string, object>();
                         results[OUTPUT_GROUP_DATA] = property.GetValue(msg);
