@@ -62,7 +62,12 @@ namespace WelriFen.FlowSteps
                             // path inside it. For "patient.Name.Given", "patient" is looked up in
                             // flow state and "Name.Given" is set.
                             string[] parts = path.Split('.');
-                            // A path with no dot makes Substring run past the end and throw.
+                            // A path with no dot names the whole flow variable, which is set directly.
+                            if (parts.Length == 1)
+                            {
+                                flowState[parts[0]] = data.Data["New Value for Property"];
+                                continue;
+                            }
                             path = path.Substring(parts[0].Length + 1);
                             DataUtilities.SetValue(flowState[parts[0]], path, data.Data["New Value for Property"]);
                         }
