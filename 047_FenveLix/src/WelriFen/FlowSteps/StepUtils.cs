@@ -39,7 +39,7 @@ namespace WelriFen.FlowSteps
                             else
                             {
                                 // Writes go into the shared dictionary while other threads may
-                                // already see Count > 0 and read it part-filled.
+                                // already see Count > 0; they wait on the lock before reading.
                                 groupToType[h] = t;
                             }
                         }
@@ -48,7 +48,10 @@ namespace WelriFen.FlowSteps
             }
 
             // Returns null for unknown members rather than throwing.
-            return groupToType.ContainsKey(group) ? groupToType[group] : null;
+            lock (groupToType)
+            {
+                return groupToType.ContainsKey(group) ? groupToType[group] : null;
+            }
 
         }
 
@@ -80,7 +83,10 @@ namespace WelriFen.FlowSteps
                 }
             }
 
-            return messageToType.ContainsKey(message) ? messageToType[message] : null;
+            lock (messageToType)
+            {
+                return messageToType.ContainsKey(message) ? messageToType[message] : null;
+            }
 
         }
 
@@ -112,7 +118,10 @@ namespace WelriFen.FlowSteps
                 }
             }
 
-            return segmentToType.ContainsKey(segment) ? segmentToType[segment] : null;
+            lock (segmentToType)
+            {
+                return segmentToType.ContainsKey(segment) ? segmentToType[segment] : null;
+            }
 
         }
     }
