@@ -37,6 +37,9 @@ namespace WelriFen
         [ORMField("filter_message_types")]
         private Boolean onlyAllowSpecificMessageTypes = false;
 
+        [ORMField(typeof(StringArrayFieldConverter))]
+        private String[] allowedMessageTypes;
+
         
         /// <summary>
         /// The version that the interface will return inbound messages as
@@ -71,7 +74,7 @@ namespace WelriFen
         [WritableValue, PropertyClassification(2, "Accepted Message Types", "Settings", "Message Parsing")]
         [PropertyHiddenByValue("OnlyAllowSpecificMessageTypes", true)]
         [StringList("MessageTypes")]
-        public String[] AllowedMessageTypes { get; set; }
+        public String[] AllowedMessageTypes { get { return this.allowedMessageTypes; } set { this.allowedMessageTypes = value; } }
 
         private String[] allMessageTypes;
         [PropertyHidden]
