@@ -128,11 +128,13 @@ namespace WelriFen
         /// <summary>
         /// Options are cached per interface id for the life of the process, so a change to
         /// RaiseErrorWhenMessageIsNotPerfect takes effect only after CleanOptionsCache is called.
-        /// The dictionary has no locking, so concurrent callers share it unguarded.
+        /// Access to the dictionary is guarded by a lock on the dictionary itself.
         /// </summary>
         private static Dictionary<string, HL7ParserOptions> OPTIONS_CACHE = new Dictionary<string, HL7ParserOptions>();
         internal static HL7ParserOptions GetOptionsForInterface(string hl7InterfaceId)
         {
+            lock (OPTIONS_CACHE)
+            {
             if (!OPTIONS_CACHE.ContainsKey(hl7InterfaceId))
             {
                 HL7ParserOptions options = new HL7ParserOptions();
@@ -148,11 +150,12 @@ namespace WelriFen
             }
 
             return OPTIONS_CACHE[hl7InterfaceId];
+            }
         }
 
         public static void CleanOptionsCache()
         {
-            OPTIONS_CACHE.Clear();
+            lock (OPTIONS_CACHE) OPTIONS_CACHE.Clear();
         }
 
         public void ProcessTextEnvelopeFromFlow(AbstractUserContext userContext, string hl7InterfaceId, string hl7MessageEnvelope, string flowId, string sourceDescription, ProcessingStage stage)
