@@ -180,10 +180,12 @@ namespace WelriFen
             data.PreProcessingFlow = HL7FlowsHelper.SetupPreProcessingFlow(interfaceId, HL7FlowsHelper.BuildPreProcessingFlowName(createObject.Name));
             data.ProcessingFlow = HL7FlowsHelper.SetupProcessingFlow(interfaceId, HL7FlowsHelper.BuildProcessingFlowName(createObject.Name));
             data.PostProcessingFlow = HL7FlowsHelper.SetupPostProcessingFlow(interfaceId, HL7FlowsHelper.BuildPostProcessingFlowName(createObject.Name));
-            // Only these settings are copied across; message version, strict parsing and the
-            // accepted type list on the create object are not written to the interface data here.
+            // The settings chosen on the create object are copied across to the interface data.
             data.Enabled = createObject.Enabled;
+            data.Version = createObject.MessageVersion;
+            data.RaiseErrorWhenMessageIsNotPerfect = createObject.RaiseErrorWhenMessageIsNotPerfect;
             data.OnlyAllowSpecificMessageTypes = createObject.OnlyAllowSpecificMessageTypes;
+            data.AllowedMessageTypes = createObject.AllowedMessageTypes;
             data.MessageStorageModeOnReceive = createObject.MessageStorageModeOnReceive;
             data.MessageStorageModeOnSend = createObject.MessageStorageModeOnSend;
 
