@@ -104,7 +104,7 @@ namespace FenveLix
         [HL7Field(HL7Version.v231, 9, HL7Repeat.True, HL7Required.False, "GOAL_PGL_PC6")]
         [HL7Field(HL7Version.v24, 9, HL7Repeat.True, HL7Required.False, "GOAL_PGL_PC6")]
         [HL7Field(HL7Version.v25, 8, HL7Repeat.True, HL7Required.False, "GOAL_PGL_PC6")]
-        [HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.True, "GOAL_PGL_PC6")]
+        [HL7Field(HL7Version.v251, 8, HL7Repeat.True, HL7Required.False, "GOAL_PGL_PC6")]
         [HL7Field(HL7Version.v26, 9, HL7Repeat.True, HL7Required.False, "GOAL_PGL_PC6")]
         [HL7Field(HL7Version.v27, 9, HL7Repeat.True, HL7Required.False, "GOAL_PGL_PC6")]
         [HL7Field(HL7Version.v28, 9, HL7Repeat.True, HL7Required.False, "GOAL_PGL_PC6")]
