@@ -75,6 +75,7 @@ namespace WelriFen.Receivers
                     if (String.IsNullOrEmpty(receiverId))
                     {
                         RUNNING_JOBS.Remove(receiverId);
+                        SHARED_JOB_QUEUED = false;
                     }
                 }
             }
@@ -98,8 +99,8 @@ namespace WelriFen.Receivers
 
         internal static void AddJobToQueue()
         {
-            // This flag is static per process and nothing shown resets it, so at most one shared
-            // job is queued per process.
+            // This flag is static per process and is reset when the shared job stops requeueing
+            // itself, so at most one shared job is queued at a time.
             if (!SHARED_JOB_QUEUED)
             {
                 ThreadJobService.AddToQueue(DateUtilities.Now(), new TCPIPQueuedDataJob(), "HL7FileReceiverQueue");
