@@ -588,7 +588,7 @@ namespace WelriFen.Receivers
 
         private object lockObject = new object();
 
-        private TCPIPEmitter ackEmitter = new TCPIPEmitter();
+        private TCPIPEmitter ackEmitter;
         public AbstractHL7Emitter GetAckEmitter()
         {
             return ackEmitter ??
