@@ -23,9 +23,9 @@ namespace WelriFen
                 return;
 
             // The parsed value is always assigned before the millisecond check, so Value holds the
-            // full parse result when the flag is off.
+            // full parse result when the flag is on.
             this.Value = HL7Parser.Base.ParseDateField(value);
-            if (this[UseMilliseconds])
+            if (!this[UseMilliseconds])
                 Value = TruncateDateTimeMilliseconds(Value);
         }
 
@@ -36,9 +36,9 @@ namespace WelriFen
             {
                 var segmentResult = this.Value.ToString("HHmmss");
                 // A two-digit millisecond count gets one leading zero, so 45 ms becomes ".045"; a
-                // one-digit count gets none, so 5 ms becomes ".5".
+                // one-digit count gets two, so 5 ms becomes ".005".
                 if (this[UseMilliseconds]) 
-                    segmentResult += "." + ((Value.Millisecond.ToString().Length == 2) ? "0" : "") + Value.Millisecond;
+                    segmentResult += "." + ((Value.Millisecond.ToString().Length == 2) ? "0" : (Value.Millisecond.ToString().Length == 1) ? "00" : "") + Value.Millisecond;
                 return segmentResult;
             }
             return string.Empty;
