@@ -182,13 +182,6 @@ namespace FenveLix
         [Nameaddressrepresentation]
         public string AddressRepresentationCode { get; set; }
         /// <summary>
-        /// This field contains the street address.
-        /// </summary>
-        [DataMember]
-        [PropertyClassification("1 street address SAD", 1)]
-        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "SAD")]
-        public SAD streetaddressSAD { get; set; }
-        /// <summary>
         /// This is used to specify the valid date range of one address.
         /// </summary>
         [DataMember]
@@ -320,6 +313,14 @@ namespace FenveLix
         [HL7Field(HL7Version.v281, 23, HL7Repeat.False, HL7Required.True, "EI")]
         public EI AddressIdentifier { get; set; }
         /// <summary>
+        /// This field contains the street address. It is the v24 counterpart of StreetAddress and
+        /// is declared last, since Parse fills the components in declaration order.
+        /// </summary>
+        [DataMember]
+        [PropertyClassification("1 street address SAD", 1)]
+        [HL7Field(HL7Version.v24, 1, HL7Repeat.False, HL7Required.True, "SAD")]
+        public SAD streetaddressSAD { get; set; }
+        /// <summary>
         /// Builds the ER7 text for this address as one field, one component for each property,
         /// split by options.ComponentSep. Plain string properties are added as they stand. Nested
         /// data types go through GetER7TextForDataPart so that each one renders its own text.
@@ -332,7 +333,7 @@ namespace FenveLix
             List<string> parts = new List<string>();
             // Nested parts are rendered with the same options as this field, so they share its
             // separators.
-            parts.Add(GetER7TextForDataPart(StreetAddress, options));
+            parts.Add(GetER7TextForDataPart(StreetAddress ?? streetaddressSAD, options));
             // Plain strings go in as they stand and are not escaped here. A value that contains a
             // separator character will split into extra components.
             parts.Add(OtherDesignation);
@@ -347,10 +348,8 @@ namespace FenveLix
             // AddressRepresentationCode has no v23 mapping, but it still takes the eleventh slot,
             // so that the components after it keep their positions.
             parts.Add(AddressRepresentationCode);
-            // This value goes in the twelfth slot, after AddressRepresentationCode, even though
-            // its PropertyClassification and HL7Field attributes carry the number 1. Output
-            // position is set by this list alone, not by those attributes.
-            parts.Add(GetER7TextForDataPart(streetaddressSAD, options));
+            // streetaddressSAD carries component 1 for v24, so it fills the first slot above
+            // when StreetAddress is unset, rather than taking a slot of its own.
             // AddressValidityRange is itself an XAD. It is rendered through the same helper with
             // the same options, so it uses the same component separator as this outer address.
             parts.Add(GetER7TextForDataPart(AddressValidityRange, options));
@@ -373,7 +372,7 @@ namespace FenveLix
             // Joining with null or empty entries still emits a separator for each, so every later
             // value stays in its place. Only separators left at the very end are then trimmed.
             // Example, with '^' as the separator and only City set to "Springfield": the join
-            // gives "^^Springfield" plus 21 trailing '^' (24 parts, 23 separators), and the trim
+            // gives "^^Springfield" plus 20 trailing '^' (23 parts, 22 separators), and the trim
             // leaves "^^Springfield".
             return CleanUpTrailingComponentSeps(string.Join(options.ComponentSep.ToString(), parts.ToArray()), options);
         }
