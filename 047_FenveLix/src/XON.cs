@@ -140,10 +140,21 @@ namespace FenveLix
         public string NameRepresentationCode { get; set; }
         
 
+        [DataMember]
+        [PropertyClassification(10, @"10 Organization Identifier", new string[] {""} )]
+        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.True, "ST")]
+        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.True, "ST")]
+        public string OrganizationIdentifier { get; set; }
+
         /// <summary>
         /// Second property classified at position 4, shown only under v24 where
-        /// IdentifierCheckDigit has no mapping; GetER7 still writes it as the tenth component, not
-        /// the fourth.
+        /// IdentifierCheckDigit has no mapping; GetER7 writes it as the fourth component when
+        /// IdentifierCheckDigit is not set. It and IDNumber are declared last, since Parse fills
+        /// the components in declaration order.
         /// </summary>
         [DataMember]
         [PropertyClassification(4, @"4 check digit NM", new string[] {""} )]
@@ -152,8 +163,8 @@ namespace FenveLix
         
         /// <summary>
         /// Also classified at position 3, sharing that slot with IDnumberNM, which covers v23 to
-        /// v24 while this covers v25 onward without v27. GetER7 emits it as the eleventh component,
-        /// after checkdigitNM.
+        /// v24 while this covers v25 onward without v27. GetER7 emits it as the third component
+        /// when IDnumberNM is not set.
         /// </summary>
         [DataMember]
         [PropertyClassification(3, @"3 ID Number", new string[] {""} )]
@@ -164,21 +175,11 @@ namespace FenveLix
         [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.True, "XON")]
         public XON IDNumber { get; set; }
         
-        [DataMember]
-        [PropertyClassification(10, @"10 Organization Identifier", new string[] {""} )]
-        [HL7Field(HL7Version.v25, 10, HL7Repeat.False, HL7Required.True, "ST")]
-        [HL7Field(HL7Version.v251, 10, HL7Repeat.False, HL7Required.True, "ST")]
-        [HL7Field(HL7Version.v26, 10, HL7Repeat.False, HL7Required.True, "ST")]
-        [HL7Field(HL7Version.v27, 10, HL7Repeat.False, HL7Required.True, "ST")]
-        [HL7Field(HL7Version.v28, 10, HL7Repeat.False, HL7Required.True, "ST")]
-        [HL7Field(HL7Version.v281, 10, HL7Repeat.False, HL7Required.True, "ST")]
-        public string OrganizationIdentifier { get; set; }
-        
 
         /// <summary>
         /// Writes every property in a fixed order joined by the component separator, so the list
         /// position, not the PropertyClassification number, decides where each value lands. With
-        /// three properties set and the rest null, the output is e.g. "Name^TypeText^^^^^^^^^^"
+        /// three properties set and the rest null, the output is e.g. "Name^TypeText^^^^^^^^"
         /// before trailing separators are removed.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
@@ -190,15 +191,13 @@ namespace FenveLix
             // GetER7TextForDataPart.
             result.Add( OrganizationName );
             result.Add( GetER7TextForDataPart(OrganizationNameTypeCode, options) );
-            result.Add( GetER7TextForDataPart(IDnumberNM, options) );
-            result.Add( GetER7TextForDataPart(IdentifierCheckDigit, options) );
+            result.Add( IDnumberNM != null ? GetER7TextForDataPart(IDnumberNM, options) : GetER7TextForDataPart(IDNumber, options) );
+            result.Add( IdentifierCheckDigit != null ? GetER7TextForDataPart(IdentifierCheckDigit, options) : GetER7TextForDataPart(checkdigitNM, options) );
             result.Add( GetER7TextForDataPart(CheckDigitScheme, options) );
             result.Add( GetER7TextForDataPart(AssigningAuthority, options) );
             result.Add( IdentifierTypeCode );
             result.Add( GetER7TextForDataPart(AssigningFacility, options) );
             result.Add( NameRepresentationCode );
-            result.Add( GetER7TextForDataPart(checkdigitNM, options) );
-            result.Add( GetER7TextForDataPart(IDNumber, options) );
             result.Add( OrganizationIdentifier );
 
             // Appending "" makes the separator, a char or other value, into a string for
