@@ -117,6 +117,8 @@ namespace Decisions.Samples.UI
 
             this.cmsSiteData = cmsSiteData;
 
+            spSubPages.Children.Clear();
+
             RadioButton mainPageButton = new RadioButton();
             // The shared style sets GroupName to "SubPages", so checking one tab unchecks the
             // others.
