@@ -40,7 +40,7 @@ namespace TorveNor.Utilities
         /// <returns>User Account</returns>
         public Account GetAccount(string userId, string password)
         {
-            if (_proxy == null) _proxy = Proxy;
+            if (_proxy == null || (_proxy as ICommunicationObject)?.State == CommunicationState.Faulted) _proxy = Proxy;
             PasswordCredentialsUserContext context = new PasswordCredentialsUserContext();
             context.UserID = userId;
             context.Password = password;
@@ -64,7 +64,7 @@ namespace TorveNor.Utilities
         }
         public void CheckUserContext(AbstractUserContext context)
         {
-            if (_proxy == null) _proxy = Proxy;
+            if (_proxy == null || (_proxy as ICommunicationObject)?.State == CommunicationState.Faulted) _proxy = Proxy;
 
             // Hands session validation to the portal; any exception from the remote call reaches
             // the caller unchanged.
