@@ -30,6 +30,21 @@ namespace Decisions.ServiceManagement.Forum {
             }
         }
 
+        private static void CloseService(object service) {
+            var channel = service as System.ServiceModel.ICommunicationObject;
+            if (channel == null)
+                return;
+            try {
+                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (System.Exception) {
+                channel.Abort();
+            }
+        }
+
         public virtual void CreateTopic(AbstractUserContext user, string categoryId, string title, string text) {
             string tag = ClientsProfiler.CreateApiCall("Decisions.ServiceManagement.Forum.IForumService", "CreateTopic");
             Binding binding;
@@ -49,7 +64,7 @@ namespace Decisions.ServiceManagement.Forum {
             else
                 url = this.Url;
             
-            // A new WCF client is built on every call and never closed or cached here, so each
+            // A new WCF client is built on every call and closed when the call ends, so each
             // call opens its own channel to the resolved endpoint.
             IForumService service = new ForumServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             
@@ -71,6 +86,7 @@ namespace Decisions.ServiceManagement.Forum {
                 // logs as 1.23s.
                 log.LogDebug("[CLIENT] [CreateTopic] [END] : " + System.Math.Round((DateUtilities.Now() - now).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(tag);
+                CloseService(service);
             }
         }
         
@@ -103,6 +119,7 @@ namespace Decisions.ServiceManagement.Forum {
             } finally {
                 log.LogDebug("[CLIENT] [MarkPostAsFavorite] [END] : " + System.Math.Round((DateUtilities.Now() - now).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(tag);
+                CloseService(service);
             }
         }
 
@@ -139,6 +156,7 @@ namespace Decisions.ServiceManagement.Forum {
             } finally {
                 log.LogDebug("[CLIENT] [FetchTopicPosts] [END] : " + System.Math.Round((DateUtilities.Now() - now).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(tag);
+                CloseService(service);
             }
         }
     }
