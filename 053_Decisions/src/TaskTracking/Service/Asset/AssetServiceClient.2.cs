@@ -62,6 +62,7 @@ namespace Decisions.TaskTracking.Service.Asset
 				// The duration is rounded to two decimals: 1.237 s logs as "1.24s", and any call
 				// under 0.005 s logs as "0s".
 				log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				// Done sits in finally so every call that reached the try is closed in the
 				// profiler, whether it returned or threw.
 				ClientsProfiler.Done(profileKey);
@@ -96,6 +97,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -126,6 +128,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -155,6 +158,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -184,6 +188,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -215,6 +220,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -245,6 +251,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -275,6 +282,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -305,6 +313,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -335,6 +344,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [FilterEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -365,6 +375,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -395,6 +406,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -425,6 +437,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -454,6 +467,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -483,6 +497,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -513,6 +528,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -543,6 +559,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
 			}
 		}
@@ -573,7 +590,21 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s") ;
+				CloseAssetServiceClient(service);
 				ClientsProfiler.Done(profileKey);
+			}
+		}
+		private static void CloseAssetServiceClient(IAssetService service)
+		{
+			ICommunicationObject channel = service as ICommunicationObject;
+			if (channel == null) return;
+			try
+			{
+				if (channel.State == CommunicationState.Faulted) channel.Abort(); else channel.Close();
+			}
+			catch (Exception)
+			{
+				channel.Abort();
 			}
 		}
 	}
