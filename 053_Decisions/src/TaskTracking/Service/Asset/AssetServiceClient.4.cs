@@ -60,6 +60,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 // Done comes after the END line, so the profiler entry closes whether the remote
                 // call returned or threw.
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -87,6 +88,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -116,6 +118,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -143,6 +146,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -170,6 +174,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -199,6 +204,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -228,6 +234,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -257,6 +264,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -284,6 +292,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -313,6 +322,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -339,6 +349,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [RevokeGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -366,6 +377,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -393,6 +405,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -420,6 +433,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -447,6 +461,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -474,6 +489,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -500,6 +516,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -527,6 +544,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
 
@@ -554,6 +572,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStarted).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseAssetServiceClient(innerClient);
             }
         }
     }
