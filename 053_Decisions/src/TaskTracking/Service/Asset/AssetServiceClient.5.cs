@@ -76,6 +76,7 @@ namespace Decisions.TaskTracking.Service.Asset
 				// Because Done sits in finally, every call that reached the try is closed in the
 				// profiler, whether it returned or threw.
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -108,6 +109,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -138,6 +140,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -167,6 +170,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -197,6 +201,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -226,6 +231,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -255,6 +261,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -284,6 +291,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -313,6 +321,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -342,6 +351,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -374,6 +384,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -404,6 +415,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -434,6 +446,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -464,6 +477,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -494,6 +508,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -523,6 +538,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -553,6 +569,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug((object)null, "[CLIENT] [" + METHODNAME + "] [END] : " + Math.Round((DateUtilities.Now() - totalTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -584,6 +601,7 @@ namespace Decisions.TaskTracking.Service.Asset
 				// Each method creates and closes its own key, so a failure in one call leaves the
 				// profiler state of the others untouched.
 				ClientsProfiler.Done(key);
+				CloseAssetServiceClient(service);
 			}
 		}
 		#endregion
