@@ -66,6 +66,7 @@ namespace Decisions.TaskTracking.Service.Asset
 				// Done is in finally so every CreateApiCall is matched by exactly one Done, even
 				// on failure; moving it into try would leave failed calls open in the profiler.
 				ClientsProfiler.Done(callId);
+				CloseAssetServiceClient(source);
 			}
 		}
 
@@ -92,6 +93,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyComputers] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseAssetServiceClient(source);
 			}
 		}
 
@@ -122,6 +124,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetAssetByAgentId] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseAssetServiceClient(source);
 			}
 		}
 
@@ -148,6 +151,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyPeripherals] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseAssetServiceClient(source);
 			}
 		}
 
@@ -174,6 +178,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyOfficeEquipment] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseAssetServiceClient(source);
 			}
 		}
 
@@ -204,6 +209,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [AssociateTaskToAsset] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseAssetServiceClient(source);
 			}
 		}
 
@@ -230,6 +236,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllAssets] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseAssetServiceClient(source);
 			}
 		}
 
@@ -260,6 +267,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [DiscoverAssetsOnNetwork] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseAssetServiceClient(source);
 			}
 		}
 
@@ -290,6 +298,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [CreateManufacturer] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseAssetServiceClient(source);
 			}
 		}
 
@@ -320,6 +329,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [CreateAssetWithId] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseAssetServiceClient(source);
 			}
 		}
 	}
