@@ -35,6 +35,17 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			set { binding = value; }
 		}
 
+		private static void CloseClient(System.ServiceModel.ICommunicationObject client) {
+			try {
+				if (client.State == System.ServiceModel.CommunicationState.Faulted)
+					client.Abort();
+				else
+					client.Close();
+			} catch (Exception) {
+				client.Abort();
+			}
+		}
+
 		/// <remarks/>
 		public virtual TorveNor.ServiceLayer.Utilities.SessionUserContext GetSessionUserContext(string userId, string password) {
 			// The profiler entry is keyed by the service contract name and the operation name. The
@@ -77,6 +88,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 				// Done runs in the finally block so each profiler entry opened by CreateApiCall is
 				// closed even when the service call fails.
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -103,6 +115,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -129,6 +142,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -155,6 +169,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -181,6 +196,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -207,6 +223,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -233,6 +250,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -258,6 +276,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -284,6 +303,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -310,6 +330,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -335,6 +356,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [AddHardwareCatalogItem] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -359,6 +381,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetAllHardwareCatalogItem] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -385,6 +408,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetAllHardwareCatalogItemByAssetType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -411,6 +435,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [CreateAssetFromHardwareCatalogItem] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -437,6 +462,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [GetSettings] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         
@@ -462,6 +488,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
 			} finally {
 				log.LogDebug(null, "[CLIENT] [SetSettings] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now()-start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
     }
