@@ -74,6 +74,7 @@ namespace Decisions.TaskTracking.Service {
                 // Done must stay in the finally block, after the END log, so profiler bookkeeping
                 // completes on every path through the method.
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -119,6 +120,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetPrimaryTaskContacts] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -165,6 +167,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [CreateFullTask] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -209,6 +212,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [CreateFullTaskWithCreatorForTask] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -252,6 +256,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [AddTaskContact] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -292,6 +297,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [AssociateAssetToTask] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -332,6 +338,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [RemoveTaskContact] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -370,6 +377,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [SetTaskContactAsPrimary] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -410,6 +418,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [SetTaskContactAsNotPrimary] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -452,6 +461,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetRootTaskClassifications] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -494,6 +504,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetChildTaskClassifications] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -536,6 +547,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [HasSubClassifications] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -577,6 +589,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetTaskClassification] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -617,6 +630,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [SetTaskClassification] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -655,6 +669,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [SetTaskPriority] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -695,6 +710,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetTaskPriority] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -736,6 +752,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetTaskData] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -774,6 +791,28 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [SetTaskState] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
+            }
+        }
+        
+        private static void CloseClient(Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData client) {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if ((channel == null)) {
+                return;
+            }
+            try {
+                if ((channel.State == System.ServiceModel.CommunicationState.Faulted)) {
+                    channel.Abort();
+                }
+                else {
+                    channel.Close();
+                }
+            }
+            catch (System.ServiceModel.CommunicationException) {
+                channel.Abort();
+            }
+            catch (System.TimeoutException) {
+                channel.Abort();
             }
         }
     }
