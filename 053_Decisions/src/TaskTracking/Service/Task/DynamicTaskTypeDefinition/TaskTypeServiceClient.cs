@@ -13,6 +13,21 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
     public partial class TaskTypeServiceClient
     {
         private Log log = new Log("TaskTypeServiceClient");
+
+        private static void CloseClient(object client)
+        {
+            var channel = client as ICommunicationObject;
+            if (channel == null) return;
+            try
+            {
+                if (channel.State == CommunicationState.Faulted) channel.Abort();
+                else channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
+        }
         /// <summary>
         /// Returns the task type's default priority from the remote service; see
         /// GetDefaultTaskPriority for the shared call, log and profiler pattern.
@@ -27,7 +42,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			// separator, so BaseUrl must end with a slash.
 			var url = Url != null ? Url : ServiceClientFactory.BaseUrl + "TaskTypeService";
 
-            // A new WCF client is built per call and never closed or cached here, so each call
+            // A new WCF client is built per call, closed when the call ends and never cached, so each call
             // opens its own channel; binding and URL changes take effect on the next call.
             var wcfClient = new TaskTypeServiceWCFClient(binding, new EndpointAddress(url));
             DateTime start = DateUtilities.Now();
@@ -51,6 +66,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                  // Done is in finally so every CallingApi is matched even when the call throws; an
                  // exception before the try never reaches CallingApi or Done.
                  ClientsProfiler.Done(apiName);
+                 CloseClient(wcfClient);
             }
         }
         
@@ -80,6 +96,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                  log.LogDebug(null, "[CLIENT] [GetTaskPriorityByName] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                  ClientsProfiler.Done(apiName);
+                 CloseClient(wcfClient);
             }
         }
         
@@ -109,6 +126,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                  log.LogDebug(null, "[CLIENT] [GetSLADefinitionByName] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                  ClientsProfiler.Done(apiName);
+                 CloseClient(wcfClient);
             }
         }
         
