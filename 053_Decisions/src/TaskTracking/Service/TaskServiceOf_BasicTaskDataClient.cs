@@ -45,7 +45,7 @@ namespace Decisions.TaskTracking.Service{
                 url = TorveNor.ServiceClientFactory.BaseUrl + "BasicTaskService";
             else
                 url = this.Url;
-            // A new channel client is built on every call and is never closed or disposed here.
+            // A new channel client is built on every call and is closed in the finally block.
             ITaskServiceOf_BasicTaskData client = new TaskServiceOf_BasicTaskDataWCFClient(clientBinding, new System.ServiceModel.EndpointAddress(url));
             DateTime start = TorveNor.Utilities.DateUtilities.Now();
 			try
@@ -68,6 +68,7 @@ namespace Decisions.TaskTracking.Service{
 				// Runs on success and on failure, so every call logs its duration and is reported
 				// done to the profiler; the time is rounded to two decimals, e.g. 1.2345 seconds
 				// logs as "1.23s".
+				CloseWcfClient(client);
 				log.LogDebug(null, "[CLIENT] [GetTasksInFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callString);
 			}
@@ -107,6 +108,7 @@ namespace Decisions.TaskTracking.Service{
 			}
 			finally
 			{
+				CloseWcfClient(client);
 				log.LogDebug(null, "[CLIENT] [GetTasksInFolderWithState] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callString);
 			}
@@ -146,9 +148,28 @@ namespace Decisions.TaskTracking.Service{
 			}
 			finally
 			{
+				CloseWcfClient(client);
 				log.LogDebug(null, "[CLIENT] [SetTestExecutionIdForTask] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callString);
 			}
+        }
+
+        private static void CloseWcfClient(object client)
+        {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if (channel == null)
+                return;
+            try
+            {
+                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
         }
 
 	}
