@@ -20,6 +20,26 @@ namespace Decisions.Tasks.Service.CMDB
 		/// </summary>
 		private Log log = new Log("SoftwareServiceClient");
 		/// <summary>
+		/// Closes the per-call WCF client, aborting it when it is faulted or cannot close cleanly.
+		/// </summary>
+		private static void CloseClient(object client)
+		{
+			var channel = client as ICommunicationObject;
+			if (channel == null)
+				return;
+			try
+			{
+				if (channel.State == CommunicationState.Faulted)
+					channel.Abort();
+				else
+					channel.Close();
+			}
+			catch (Exception)
+			{
+				channel.Abort();
+			}
+		}
+		/// <summary>
 		/// Lists the entities in one folder, limited to the given entity types, asking the service
 		/// for at most desiredCount of them. The call is only forwarded; no checks are made here on
 		/// folderid, typeNames or the count.
@@ -67,6 +87,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 				// and anything under 5 milliseconds shows as 0s. This runs on success and failure
 				// alike, so every call leaves an END entry.
 				log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				// Done runs last so the profiler entry is closed even when logging the end line
 				// throws.
 				TorveNor.ClientsProfiler.Done(___monitoringId);
@@ -101,6 +122,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -133,6 +155,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -165,6 +188,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -197,6 +221,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -229,6 +254,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -261,6 +287,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -292,6 +319,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -324,6 +352,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -356,6 +385,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -388,6 +418,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllSoftware] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -419,6 +450,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllSoftwareTitles] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -450,6 +482,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [AddSoftware] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -483,6 +516,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [AddNewSoftwareTitle] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -514,6 +548,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteSoftware] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -545,6 +580,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [GetSettings] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
@@ -577,6 +613,7 @@ url = Url != null ? Url : ServiceClientFactory.BaseUrl + "SoftwareService";
 			finally 
 			{
 				log.LogDebug(null, "[CLIENT] [SetSettings] [END] : " + Math.Round((DateUtilities.Now() - ___startTime).TotalSeconds, 2) + "s");
+				CloseClient(client);
 				TorveNor.ClientsProfiler.Done(___monitoringId);
 			}
 			
