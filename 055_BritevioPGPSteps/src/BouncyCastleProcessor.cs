@@ -18,7 +18,7 @@ namespace Britevio.PGP.Steps
 					INTERNAL_FILE_NAME,
 					pgpPublicKey,
 					outputStream,
-					asciiArmor, false, false);
+					asciiArmor, true, false);
 		}
 
 		private static void EncryptStream(Stream dataStream, String p, PgpPublicKey pgpPublicKey, Stream outputStream, Boolean asciiArmor, Boolean withIntegrityPacket, Boolean p_3)
@@ -251,6 +251,10 @@ namespace Britevio.PGP.Steps
 			fileName = Decrypt((PgpLiteralData)message, signature, outputStream);
 
 			Object pgpsignatiure = factory.NextPgpObject();
+			if (pgpsignatiure == null && publicKeyStream != null)
+			{
+				throw new Exceptions.VerifyStepsException();
+			}
 			if (pgpsignatiure != null && publicKeyStream != null)
 			{
 				PgpSignatureList p3 = (PgpSignatureList)pgpsignatiure;
@@ -350,6 +354,10 @@ namespace Britevio.PGP.Steps
 					throw new Exceptions.StepsException("Incorrect data type " + message.GetType());
 				}
 
+				if (isVerify)
+				{
+					throw new Exceptions.StepsException("No sign");
+				}
 				fileName = Decrypt((PgpLiteralData)message, outputStream);
 			}
 			if (encryptedData != null && ((PgpEncryptedData)encryptedData).IsIntegrityProtected())
@@ -416,6 +424,8 @@ namespace Britevio.PGP.Steps
 
 				if (obj is PgpLiteralData)
 				{
+					if (publicKeyStream != null)
+						throw new Exceptions.StepsException("No sign");
 					PgpLiteralData literalData = (PgpLiteralData)obj;
 					return Decrypt(literalData, outputSt);
 				}
@@ -588,13 +598,17 @@ namespace Britevio.PGP.Steps
 
 			PgpObjectFactory pgpFactory = new PgpObjectFactory(inputStream);
 			Object messageObj = pgpFactory.NextPgpObject();
-			if (!(messageObj is PgpCompressedData))
+			if (!(messageObj is PgpCompressedData) && !(messageObj is PgpOnePassSignatureList))
 			{
 				throw new Exceptions.FileIsEncryptedStepsException();
 			}
-			PgpCompressedData compressedData = (PgpCompressedData)messageObj;
-			pgpFactory = new PgpObjectFactory(compressedData.GetDataStream());
-			PgpOnePassSignatureList signatureList = (PgpOnePassSignatureList)pgpFactory.NextPgpObject();
+			if (messageObj is PgpCompressedData)
+			{
+				PgpCompressedData compressedData = (PgpCompressedData)messageObj;
+				pgpFactory = new PgpObjectFactory(compressedData.GetDataStream());
+				messageObj = pgpFactory.NextPgpObject();
+			}
+			PgpOnePassSignatureList signatureList = (PgpOnePassSignatureList)messageObj;
 			PgpOnePassSignature signature = signatureList[0];
 			PgpLiteralData literalData = (PgpLiteralData)pgpFactory.NextPgpObject();
 			Stream literalStream = literalData.GetInputStream();
