@@ -120,7 +120,7 @@ namespace Britevio.PGP.Steps
         protected HashAlgorithmTag GetHashAlgorithm(PgpPublicKey key)
         {
             // Returned only when no signature carries a recognised preferred hash algorithm.
-            var result = HashAlgorithmTag.MD2;
+            var result = HashAlgorithmTag.Sha256;
             var current = -1;
 
             foreach (PgpSignature signature in key.GetSignatures())
@@ -128,13 +128,13 @@ namespace Britevio.PGP.Steps
                 if (signature.GetHashedSubPackets() != null && signature.GetHashedSubPackets().GetPreferredHashAlgorithms() != null)
                 {
                     var hashed = signature.GetHashedSubPackets().GetPreferredHashAlgorithms();
-                    // Walks the whole preference list, so the last recognised entry wins, not the
-                    // most preferred first one.
+                    // Takes the first recognised entry, the most preferred one.
                     foreach (var alg in hashed)
                     {
                         if (Enum.IsDefined(typeof(HashAlgorithmTag), alg))
                         {
                             current = alg;
+                            break;
                         }
                     }
                 }
@@ -192,13 +192,13 @@ namespace Britevio.PGP.Steps
                 if (signature.GetHashedSubPackets() != null && signature.GetHashedSubPackets().GetPreferredCompressionAlgorithms() != null)
                 {
                     var hashed = signature.GetHashedSubPackets().GetPreferredCompressionAlgorithms();
-                    // As with hashes, the last recognised entry in the list overwrites earlier
-                    // ones.
+                    // As with hashes, the first recognised entry, the most preferred one, is taken.
                     foreach (var t in hashed)
                     {
                         if (Enum.IsDefined(typeof (CompressionAlgorithmTag), t))
                         {
                             current = t;
+                            break;
                         }
                     }
                 }
@@ -231,6 +231,7 @@ namespace Britevio.PGP.Steps
                         if (Enum.IsDefined(typeof (SymmetricKeyAlgorithmTag), t))
                         {
                             current = (SymmetricKeyAlgorithmTag)t;
+                            break;
                         }
                     }
                 }
