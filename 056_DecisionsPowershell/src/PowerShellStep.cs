@@ -223,7 +223,7 @@ namespace Decisions.Powershell
                     // example, three objects with a Name member give a three-item Name output.
                     if (item.Members.Match(output).Count > 0)
                     {
-                        string val = item.Members[output].Value.ToString();
+                        string val = item.Members[output].Value?.ToString();
                         retDataList[output].Add(val);
                     }
                 }
