@@ -86,7 +86,7 @@ namespace Decisions.Tasks.UI.Component.Asset
             // refresh.
             if (obj.FolderId == context.FolderId)
             {
-                UpdateUILayout();
+                TypedContent.Dispatcher.BeginInvoke(() => UpdateUILayout());
             }
         }
 
