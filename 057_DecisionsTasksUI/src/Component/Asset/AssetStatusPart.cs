@@ -125,7 +125,7 @@ namespace Decisions.Tasks.UI.Component.Asset
         {
             if (obj.FolderId == context.FolderId)
             {
-                UpdateUILayout();
+                TypedContent.Dispatcher.BeginInvoke(() => UpdateUILayout());
             }
         }
     }
