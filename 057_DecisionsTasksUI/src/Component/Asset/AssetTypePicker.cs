@@ -49,7 +49,24 @@ namespace Decisions.Tasks.UI.Component.Asset
                 SubscribeToNotificationBusEvents();
                 UpdateUILayout();
                 TypedContent.Click += OnButton_Click;
+                TypedContent.Loaded += OnContent_Loaded;
+                TypedContent.Unloaded += OnContent_Unloaded;
             }
+        }
+
+        private void OnContent_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (!string.IsNullOrEmpty(listenerId)) return;
+            SubscribeToNotificationBusEvents();
+            UpdateUILayout();
+        }
+
+        private void OnContent_Unloaded(object sender, RoutedEventArgs e)
+        {
+            if (string.IsNullOrEmpty(listenerId)) return;
+            NotificationBusRepository.GetBus(KnownNotificationBuses.FolderNotificationBus).RemoveListener(listenerId);
+            ClientEventsHandler.UnRegister(listenerId);
+            listenerId = string.Empty;
         }
 
         private void UpdateUILayout()
@@ -68,8 +85,7 @@ namespace Decisions.Tasks.UI.Component.Asset
         }
 
         /// <summary>
-        /// Listener removal happens only in the finalizer, so it stays registered until this part
-        /// is collected.
+        /// The listener is removed when the content unloads; the finalizer also removes it.
         /// </summary>
         ~AssetTypePicker()
         {
