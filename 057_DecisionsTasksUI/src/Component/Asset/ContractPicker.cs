@@ -49,14 +49,33 @@ namespace Decisions.Tasks.UI.Component.Asset
                 SubscribeToNotificationBusEvents();
                 UpdateUILayout();
                 TypedContent.Click += OnButton_Click;
+                TypedContent.Loaded += OnContent_Loaded;
+                TypedContent.Unloaded += OnContent_Unloaded;
             }
         }
 
         /// <summary>
-        /// The listener is unregistered only when the finalizer runs, not when the form closes.
+        /// The listener is unregistered when the content unloads, and again here if still set.
         /// </summary>
         ~ContractPicker()
         {
+            ClientEventsHandler.UnRegister(listenerId);
+            listenerId = string.Empty;
+        }
+
+        private void OnContent_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (string.IsNullOrEmpty(listenerId))
+            {
+                SubscribeToNotificationBusEvents();
+                UpdateUILayout();
+            }
+        }
+
+        private void OnContent_Unloaded(object sender, RoutedEventArgs e)
+        {
+            if (string.IsNullOrEmpty(listenerId)) return;
+            NotificationBusRepository.GetBus(KnownNotificationBuses.FolderNotificationBus).RemoveListener(listenerId);
             ClientEventsHandler.UnRegister(listenerId);
             listenerId = string.Empty;
         }
