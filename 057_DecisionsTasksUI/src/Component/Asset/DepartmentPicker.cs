@@ -46,6 +46,8 @@ namespace Decisions.Tasks.UI.Component.Asset
                 this.UpdateUILayout();
 
                 this.TypedContent.Click += OnButton_Click;
+                this.Loaded += OnLoaded;
+                this.Unloaded += OnUnloaded;
             }
         }
 
@@ -53,8 +55,26 @@ namespace Decisions.Tasks.UI.Component.Asset
         {
             // Uses the id kept at subscription so the registration made with ClientEventsHandler
             // can be removed.
+            this.UnsubscribeFromNotificationBusEvents();
+        }
+        private void UnsubscribeFromNotificationBusEvents()
+        {
+            if (string.IsNullOrEmpty(this.listenerId)) return;
+            NotificationBusRepository.GetBus(KnownNotificationBuses.FolderNotificationBus).RemoveListener(this.listenerId);
             Decisions.Silverlight.UI.Core.ClientEventsHandler.UnRegister(this.listenerId);
             this.listenerId = string.Empty;
+        }
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            if (string.IsNullOrEmpty(this.listenerId))
+            {
+                this.SubscribeToNotificationBusEvents();
+                this.UpdateUILayout();
+            }
+        }
+        private void OnUnloaded(object sender, RoutedEventArgs e)
+        {
+            this.UnsubscribeFromNotificationBusEvents();
         }
         private void UpdateUILayout()
         {
