@@ -28,7 +28,7 @@ namespace Decisions.Tasks.UI.Component
         /// Backs the designer-visible HideIfEmpty setting.
         /// </summary>
         public static readonly DependencyProperty HideIfEmptyProperty =
-DependencyProperty.Register("HideIfEmpty", typeof(bool), typeof(DropDownSLA), new PropertyMetadata(null));
+DependencyProperty.Register("HideIfEmpty", typeof(bool), typeof(DropDownSLA), new PropertyMetadata(false));
 
         public override void Read(ReadStream stream)
         {
