@@ -44,6 +44,7 @@ namespace Decisions.Tasks.UI.Component
 		{
 			count++;
 			ListBoxItem def = sender as ListBoxItem;
+			def.Loaded -= item_Loaded;
 			FrameworkElement[] textBlockElement = def.FindDownInTree(typeof(TextBlock));
 			if (textBlockElement != null && textBlockElement.Length > 0)
 			{
