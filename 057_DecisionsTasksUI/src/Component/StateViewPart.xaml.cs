@@ -104,6 +104,8 @@ namespace Decisions.Tasks.UI.Component
 			// AllStates must hold a TaskState[] and CurrentState a string, or the casts throw. The
 			// first match wins if names repeat.
 			currentStateView = ((TaskState[])allStates.OutputValue).FirstOrDefault(v => v.EntityName == (string)currentStateData.OutputValue);
+			if (currentStateView == null)
+				return;
 			// Controls are only touched inside the Send callback, because this method also runs
 			// from the folder notification.
 			SilverDispatcher.Send(new System.Action(() =>
