@@ -57,7 +57,7 @@ namespace Decisions.Tasks.UI.Component.TaskAssignment
         }
 
         public static readonly DependencyProperty OnlyCurrentAssignmentProperty =
-            DependencyProperty.Register("OnlyCurrentAssignment", typeof(bool), typeof(TaskAssignmentsPart), new PropertyMetadata(null));
+            DependencyProperty.Register("OnlyCurrentAssignment", typeof(bool), typeof(TaskAssignmentsPart), new PropertyMetadata(false));
 
 
         public TaskAssignmentsPart()
@@ -327,10 +327,10 @@ namespace Decisions.Tasks.UI.Component.TaskAssignment
                                                  if (control != null && control.Length > 0)
                                                  {
                                                      var items = new List<StateAssignmentItem>(control);
-                                                     // Assignees are matched by type and exact name
-                                                     // (ordinal, case-sensitive), not by AssignmentID.
+                                                     // Assignees are matched by AssignmentID, type and
+                                                     // exact name (ordinal, case-sensitive).
                                                      // The loop stops after the first state holding a
-                                                     // match, so the same name under a later state stays
+                                                     // match, so the same name under another state stays
                                                      // in the saved data.
                                                      foreach (StateAssignmentItem i in items)
                                                      {
@@ -341,6 +341,7 @@ namespace Decisions.Tasks.UI.Component.TaskAssignment
                                                          var removedAssigneeitem =
                                                              ass.Where(
                                                                  item =>
+                                                                 item.AssignmentID == removedItem.AssignmentID &&
                                                                  item.ItemType == removedItem.ItemType &&
                                                                  string.Equals(item.AssigneeName, removedItem.AssigneeName))
                                                                  .FirstOrDefault();
