@@ -24,9 +24,9 @@ namespace Decisions.Tasks.UI.Component
                 {
                     if (dataPair.Name.Equals("ParentCreatedOnDate", StringComparison.CurrentCultureIgnoreCase))
                     {
-                        // Day-first with a 12-hour clock and no AM/PM marker, so 14:05:09 shows as
-                        // "02:05:09".
-                        return ((DateTime) dataPair.OutputValue).ToString("dd/MM/yyyy hh:mm:ss");
+                        // Day-first with a 24-hour clock, so 14:05:09 shows as
+                        // "14:05:09".
+                        return ((DateTime) dataPair.OutputValue).ToString("dd/MM/yyyy HH:mm:ss");
                     }
                     return (string) dataPair.OutputValue;
                 }
