@@ -234,8 +234,7 @@ namespace Decisions.ServiceManagement.UI.ForumParts
                 var post = element.DataContext as Decisions.ServiceManagement.Forum.TopicPosts;
                 if (post != null)
                 {
-                    MarkPostAsFavorite(post.PostId);
-                    UpdatePostsForTopic(post.PostEntityFolderID);
+                    SilverDispatcher.StartSafeThread<string, string>(this.MarkPostAsFavoriteAndReload, post.PostId, post.PostEntityFolderID);
                 }
             }
             
@@ -251,6 +250,12 @@ namespace Decisions.ServiceManagement.UI.ForumParts
 
             Decisions.ServiceManagement.Forum.ForumServiceClient serviceClient = new Decisions.ServiceManagement.Forum.ForumServiceClient();
             serviceClient.MarkPostAsFavorite(SilverServices.Context, postId);
+        }
+
+        private void MarkPostAsFavoriteAndReload(string postId, string folderId)
+        {
+            MarkPostAsFavorite(postId);
+            UpdatePostsForTopic(folderId);
         }
 
     }
