@@ -209,6 +209,11 @@ namespace Decisions.Tasks.UI.Designers
 		{
 			//Remove what's in there now.
 			panel.Children.Clear();
+			foreach (TaskStateTransitionView oldTransition in linkLayer.Children.OfType<TaskStateTransitionView>().ToArray())
+			{
+				oldTransition.DisplayInfoUpdated -= OnTransitionDisplayInfoUpdated;
+				linkLayer.Children.Remove(oldTransition);
+			}
 
 			//If the state list is null or empty, there are no instances to deal with.
 			if (states == null || states.Length == 0)
