@@ -216,7 +216,7 @@ namespace Decisions.Tasks.UI
                     if (taskPair != null)
                         Task_Number.Text = taskPair.OutputValue as String;
                     // parentFolderId is set only here. Until this runs, or when there is no
-                    // ParentFolderID, a click throws.
+                    // ParentFolderID, a click is ignored.
                     if (taskParentFolderID != null)
                        this.parentFolderId = taskParentFolderID.OutputValue as String;
                 });
@@ -228,7 +228,7 @@ namespace Decisions.Tasks.UI
         private void Parent_TaskNumber_Click(object sender, RoutedEventArgs e)
         {
             if (String.IsNullOrEmpty(parentFolderId))
-                throw new Exception("parentFolderId is null");
+                return;
             LocalServicesHelper.NavigationService.OpenFolder(parentFolderId, new DataPair[0]);
         }
 
