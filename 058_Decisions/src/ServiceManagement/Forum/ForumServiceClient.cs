@@ -100,6 +100,7 @@ namespace Decisions.ServiceManagement.Forum
 				log.LogDebug(null, ("[CLIENT] [CreateTopic] [END] : " 
 								+ (System.Math.Round(((TorveNor.Utilities.DateUtilities.Now() - then).TotalSeconds), 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseProxy(proxy);
 			}
 		}
 		/// <summary>
@@ -146,6 +147,7 @@ namespace Decisions.ServiceManagement.Forum
 				log.LogDebug(null, ("[CLIENT] [MarkPostAsFavorite] [END] : " 
 								+ (System.Math.Round(((TorveNor.Utilities.DateUtilities.Now() - then).TotalSeconds), 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseProxy(proxy);
 			}
 		}
 		/// <summary>
@@ -192,6 +194,30 @@ namespace Decisions.ServiceManagement.Forum
 				log.LogDebug(null, ("[CLIENT] [FetchTopicPosts] [END] : " 
 								+ (System.Math.Round(((TorveNor.Utilities.DateUtilities.Now() - then).TotalSeconds), 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseProxy(proxy);
+			}
+		}
+		private static void CloseProxy(IForumService proxy)
+		{
+			ICommunicationObject channel = proxy as ICommunicationObject;
+			if (channel == null)
+			{
+				return;
+			}
+			try
+			{
+				if (channel.State == CommunicationState.Faulted)
+				{
+					channel.Abort();
+				}
+				else
+				{
+					channel.Close();
+				}
+			}
+			catch (System.Exception)
+			{
+				channel.Abort();
 			}
 		}
 	}
