@@ -17,6 +17,30 @@ namespace Decisions.TaskTracking.Service.Asset
         /// </summary>
         private TorveNor.Log log = new TorveNor.Log("AssetServiceClient");
 
+        private static void CloseClient(object client)
+        {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if (channel == null)
+            {
+                return;
+            }
+            try
+            {
+                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+                {
+                    channel.Abort();
+                }
+                else
+                {
+                    channel.Close();
+                }
+            }
+            catch (System.Exception)
+            {
+                channel.Abort();
+            }
+        }
+
         /// <summary>
         /// When Binding and Url are null, each call falls back to the factory defaults.
         /// </summary>
@@ -85,6 +109,7 @@ namespace Decisions.TaskTracking.Service.Asset
                 // and closed in the profiler. The time is rounded to two decimals; 1.2371 seconds
                 // logs as "1.24s".
                 log.LogDebug(null, "[CLIENT] [GetMyPeripherals] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
+                CloseClient(serv);
 				// Done must pair with the CreateApiCall above for the same callId. Keep it in
 				// finally so a thrown exception does not leave the profiler entry open.
 				TorveNor.ClientsProfiler.Done(callId);                
@@ -129,6 +154,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyOfficeEquipment] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
+                CloseClient(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }
@@ -174,6 +200,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [AssociateTaskToAsset] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
+                CloseClient(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }
@@ -216,6 +243,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetAllAssets] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
+                CloseClient(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }
@@ -261,6 +289,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [DiscoverAssetsOnNetwork] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
+                CloseClient(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }
@@ -306,6 +335,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [CreateManufacturer] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
+                CloseClient(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }
@@ -351,6 +381,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [CreateAssetWithId] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
+                CloseClient(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }
