@@ -20,6 +20,14 @@ using TorveNor.SL;
 namespace Decisions.TaskTracking.Service.Asset  {
     public partial class AssetServiceClient
     {
+        private static void ReleaseClient(IAssetService client)
+        {
+            ICommunicationObject channel = client as ICommunicationObject;
+            if (channel == null) return;
+            if (channel.State == CommunicationState.Faulted) { channel.Abort(); return; }
+            try { channel.Close(); }
+            catch (Exception) { channel.Abort(); }
+        }
         /// <summary>
         /// Issues GetFolderSummaryByVisibility on a new WCF channel and blocks until the reply
         /// arrives. Every method in this class follows the same shape: resolve the binding, resolve
@@ -43,8 +51,8 @@ namespace Decisions.TaskTracking.Service.Asset  {
                 url = Url;
             else url = TorveNor.SL.ServiceClientFactory.BaseUrl + "AssetService";
 
-            // A new WCF client is built on every call and is not closed here. No channel or state
-            // is shared between calls or between methods.
+            // A new WCF client is built on every call and is released in the finally block. No
+            // channel or state is shared between calls or between methods.
             IAssetService client =
                 new AssetServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 
@@ -80,6 +88,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
                 // Done must run exactly once for each CreateApiCall, so it stays in the finally
                 // block after the END log line.
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -118,6 +127,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -156,6 +166,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -193,6 +204,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -231,6 +243,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -268,6 +281,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -306,6 +320,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -343,6 +358,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -381,6 +397,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -419,6 +436,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -456,6 +474,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -493,6 +512,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -531,6 +551,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -569,6 +590,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -607,6 +629,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -647,6 +670,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
@@ -684,6 +708,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
+                ReleaseClient(client);
             }
         }
 
