@@ -16,6 +16,21 @@ namespace Decisions.TaskTracking.Service.Asset
 {
 	public partial class AssetServiceClient
 	{
+
+private static void CloseClient(IAssetService client)
+{
+	var channel = client as ICommunicationObject;
+	if (channel == null) return;
+	try
+	{
+		if (channel.State == CommunicationState.Faulted) channel.Abort();
+		else channel.Close();
+	}
+	catch (Exception)
+	{
+		channel.Abort();
+	}
+}
 		
 /// <summary>
 /// Removes the direct right of a group on a folder. Nothing comes back, so success is shown only by
@@ -80,6 +95,7 @@ client.EndRevokeGroupPermission(asyncResult);
 		// 1.24 and anything under 0.005 s as 0. This line runs on failure as well, so a failed
 		// call still logs its end and elapsed time.
 		log.LogDebug(null, "[CLIENT] [RevokeGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		// Done runs in finally, so it runs on success, on a service fault and on a transport error
 		// alike. It should stay the last step so that CallingApi and Done are always called as a
 		// pair inside the try.
@@ -124,6 +140,7 @@ client.EndSetAccountPermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -165,6 +182,7 @@ client.EndSetGroupPermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -204,6 +222,7 @@ return client.EndGetAccountPermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -243,6 +262,7 @@ return client.EndGetAccountEffectivePermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -282,6 +302,7 @@ return client.EndGetGroupPermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -320,6 +341,7 @@ return client.EndGetGroupEffectivePermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -359,6 +381,7 @@ return client.EndGetAllUsersWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -398,6 +421,7 @@ return client.EndGetAllUsersIDsWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -437,6 +461,7 @@ return client.EndGetAllEffectiveUsersWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -475,6 +500,7 @@ return client.EndGetAllEffectiveUsersIDsWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -512,6 +538,7 @@ return client.EndGetAllEffectiveUsers(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -550,6 +577,7 @@ return client.EndGetAllEffectiveUsersIDs(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -588,6 +616,7 @@ return client.EndGetAllGroupsWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -626,6 +655,7 @@ return client.EndGetAllGroupsIDsWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -663,6 +693,7 @@ return client.EndGetAllGroups(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -700,6 +731,7 @@ return client.EndGetAllGroupsIDs(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
+		CloseClient(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
