@@ -48,6 +48,23 @@ namespace Decisions.TaskTracking.Service.Asset {
                 this.binding = value;
             }
         }
+        private static void CloseProxy(IAssetService proxy) {
+            System.ServiceModel.ICommunicationObject channel = proxy as System.ServiceModel.ICommunicationObject;
+            if ((channel == null)) {
+                return;
+            }
+            try {
+                if ((channel.State == System.ServiceModel.CommunicationState.Faulted)) {
+                    channel.Abort();
+                }
+                else {
+                    channel.Close();
+                }
+            }
+            catch (System.Exception) {
+                channel.Abort();
+            }
+        }
         /// <summary>
         /// This fetches a session context for the given user id and password from the service. Both
         /// values are passed through as given, with no check on this side. Any failure is logged
@@ -105,6 +122,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 // The elapsed time is rounded to two decimals and suffixed with "s". For example,
                 // an elapsed 1.23456 seconds logs as "1.23s", and 0.004 seconds logs as "0s".
                 this.log.LogDebug(null, ("[CLIENT] [GetSessionUserContext] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 // This closes the profiler entry opened at the start of the method. Every call
                 // path reaches it exactly once.
                 TorveNor.ClientsProfiler.Done(profCallId);
@@ -144,6 +162,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetPasswordUserContext] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -181,6 +200,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetGuestUserContext] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -218,6 +238,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [Exists] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -255,6 +276,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetByFolderID] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -292,6 +314,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetByID] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -329,6 +352,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetAll] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -368,6 +392,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [Save] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -407,6 +432,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [Delete] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -444,6 +470,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [Search] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -481,6 +508,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetMyRecentFoldersForTree] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -518,6 +546,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [AddFolderToFavorites] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -555,6 +584,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [RemoveFolderFromFavorites] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -592,6 +622,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [FolderInFavorites] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -628,6 +659,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetMyFavorites] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -664,6 +696,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetMyFavoritesForTree] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -701,6 +734,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetMyFavoriteEntities] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
@@ -738,6 +772,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [RecentIsEmpty] [END] : " + (System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(m1).TotalSeconds, 2) + "s")));
+                CloseProxy(proxy);
                 TorveNor.ClientsProfiler.Done(profCallId);
             }
         }
