@@ -12,6 +12,7 @@ namespace Decisions.TaskTracking.Service.Asset {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string AssetTagField;
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public string AssetTag {
             get {
                 return this.AssetTagField;
@@ -43,6 +44,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public string FolderID {
             get {
                 return this.folderIDField;
