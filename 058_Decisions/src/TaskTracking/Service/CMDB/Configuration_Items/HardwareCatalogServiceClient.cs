@@ -101,6 +101,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 				// Closes the profiler entry opened by CreateApiCall. Because it sits in finally,
 				// an error never leaves the entry open.
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>Create a user session.</summary>
@@ -142,6 +143,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>Returns guest user context.</summary>
@@ -180,6 +182,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -223,6 +226,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -265,6 +269,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -308,6 +313,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -350,6 +356,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -392,6 +399,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -433,6 +441,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -477,6 +486,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -519,6 +529,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [AddHardwareCatalogItem] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -559,6 +570,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllHardwareCatalogItem] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -601,6 +613,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllHardwareCatalogItemByAssetType] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -643,6 +656,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [CreateAssetFromHardwareCatalogItem] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -685,6 +699,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [GetSettings] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
 		/// <summary>
@@ -727,8 +742,34 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
 			{
 				log.LogDebug(null, "[CLIENT] [SetSettings] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callStatus);
+				CloseService(callService);
 			}
 		}
+		/// <summary>
+		/// Closes the per-call WCF client, or aborts it if it is faulted or cannot close cleanly.
+		/// </summary>
+		private static void CloseService(IHardwareCatalogService service)
+		{
+			ICommunicationObject channel = service as ICommunicationObject;
+			if (channel == null)
+				return;
+			try
+			{
+				if (channel.State == CommunicationState.Faulted)
+					channel.Abort();
+				else
+					channel.Close();
+			}
+			catch (CommunicationException)
+			{
+				channel.Abort();
+			}
+			catch (TimeoutException)
+			{
+				channel.Abort();
+			}
+		}
+
 		/// <summary>
 		/// Null until set. The call methods treat null as a request for the factory default.
 		/// </summary>
