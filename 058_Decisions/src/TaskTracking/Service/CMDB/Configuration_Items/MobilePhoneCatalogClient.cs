@@ -53,6 +53,29 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
                 this.binding = value;
             }
         }
+        private static void CloseService(Decisions.TaskTracking.Service.CMDB.Configuration_Items.IMobilePhoneCatalog service)
+        {
+            System.ServiceModel.ICommunicationObject channel = service as System.ServiceModel.ICommunicationObject;
+            if (channel == null)
+            {
+                return;
+            }
+            try
+            {
+                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+                {
+                    channel.Abort();
+                }
+                else
+                {
+                    channel.Close();
+                }
+            }
+            catch (System.Exception)
+            {
+                channel.Abort();
+            }
+        }
         /// <summary>
         /// Exchanges a user id and password for a session context. Like every method here, it
         /// blocks until the reply or a fault arrives, and it rethrows any failure after logging it.
@@ -121,6 +144,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
                 // Must pair with CreateApiCall on every path that enters the try, which is why it
                 // sits in finally.
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -171,6 +195,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -219,6 +244,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -268,6 +294,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [AddMobilePhoneDevice] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -314,6 +341,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [DeleteMobilePhoneDevice] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -361,6 +389,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [EditMobilePhoneDevice] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -408,6 +437,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [AddMobilePhoneCarrier] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -455,6 +485,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [DeleteMobilePhoneCarrier] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -502,6 +533,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [EditMobilePhoneCarrier] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -548,6 +580,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [AddMobilePhoneCarrierPlan] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -595,6 +628,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [DeleteMobilePhoneCarrierPlan] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -642,6 +676,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [EditMobilePhoneCarrierPlan] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -693,6 +728,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [CreateMobilePhoneAsset] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -741,6 +777,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [GetAllMobilePhoneCarriers] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -788,6 +825,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [GetAllMobileDeviceCatalogItems] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -835,6 +873,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [GetAllMobilePhoneCarrierPlan] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -882,6 +921,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [GetMobileSettings] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
 
@@ -929,6 +969,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items
             {
                 log.LogDebug(null, "[CLIENT] [SaveMobileSettings] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilingId);
+                CloseService(service);
             }
         }
     }
