@@ -17,6 +17,24 @@ namespace Decisions.TaskTracking.Service {
     /// </CreatedFrom>
     public partial class TaskServiceOf_BasicTaskDataClient {
         
+        private static void CloseClient(Decisions.TaskTracking.Service.ITaskServiceOf_BasicTaskData client) {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if ((channel == null)) {
+                return;
+            }
+            try {
+                if ((channel.State == System.ServiceModel.CommunicationState.Faulted)) {
+                    channel.Abort();
+                }
+                else {
+                    channel.Close();
+                }
+            }
+            catch (System.Exception) {
+                channel.Abort();
+            }
+        }
+        
         public virtual bool RecentIsEmpty(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext) {
             // The profiler entry is created before anything can fail, so the finally block always
             // has a name to pass to Done, even when building the binding or the endpoint throws
@@ -65,6 +83,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 // This runs on success and on failure alike. The elapsed time is rounded to two
                 // decimals, so a call lasting 1.2349 seconds logs as "1.23s" and one under 5
                 // milliseconds logs as "0s".
@@ -111,6 +130,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [FavoritesIsEmpty] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -154,6 +174,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [MoveToFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -195,6 +216,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [EnablePermissionInheritance] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -234,6 +256,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [DisablePermissionInheritance] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -275,6 +298,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -314,6 +338,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [GetMyDefaultFolderViewData] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -355,6 +380,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [GetDefaultFolderIDForAccount] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -394,6 +420,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [GetMyDefaultFolderID] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -434,6 +461,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [GetHomeFolderIDForAccount] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -473,6 +501,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [GetMyHomeFolderID] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -512,6 +541,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [SetMyDefaultFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -554,6 +584,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [SetAccountDefaultFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -593,6 +624,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [SetGroupDefaultFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -632,6 +664,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [SetPortalDefaultFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -671,6 +704,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [ClearMyDefaultFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
@@ -710,6 +744,7 @@ namespace Decisions.TaskTracking.Service {
                 throw;
             }
             finally {
+                CloseClient(client);
                 this.log.LogDebug(null, ("[CLIENT] [ClearGroupDefaultFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCallName);
