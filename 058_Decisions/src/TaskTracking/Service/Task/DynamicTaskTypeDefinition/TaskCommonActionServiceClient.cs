@@ -61,6 +61,34 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             }
         }
 
+        private static void CloseClient(object client)
+        {
+            var comm = client as ICommunicationObject;
+            if (comm == null)
+            {
+                return;
+            }
+            try
+            {
+                if (comm.State == CommunicationState.Faulted)
+                {
+                    comm.Abort();
+                }
+                else
+                {
+                    comm.Close();
+                }
+            }
+            catch (CommunicationException)
+            {
+                comm.Abort();
+            }
+            catch (TimeoutException)
+            {
+                comm.Abort();
+            }
+        }
+
         public virtual TorveNor.ServiceLayer.Utilities.SessionUserContext GetSessionUserContext(string userId, string password)
         {
             // The interface name and operation name identify this call in the profiler. They are
@@ -111,6 +139,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 // ClientsProfiler.Done pairs with CreateApiCall above and has to stay in the
                 // finally block, so a failed call still closes its profiler entry.
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -142,6 +171,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -172,6 +202,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -203,6 +234,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [GetRootClassificationsForTask] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -234,6 +266,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [GetChildClassificationsForTask] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -265,6 +298,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [SetTaskClassification] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -296,6 +330,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [GetContactforTask] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -326,6 +361,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [GetAssetsForAccountLinkedToTask] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -357,6 +393,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [GetAccountAssetsNotLinkedToTask] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -384,6 +421,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [GetTaskContacts] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -411,6 +449,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [GetUnlinkedAssetsForTask] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -445,6 +484,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [RemoveAssetAssociation] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
 
@@ -475,6 +515,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug("[CLIENT] [GetTaskContactsforTask] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profiler);
+                CloseClient(inst);
             }
         }
     }
