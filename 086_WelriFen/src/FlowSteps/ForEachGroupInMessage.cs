@@ -47,7 +47,7 @@ namespace WelriFen.FlowSteps
             }
         }
 
-        [EnumList(typeof(FenveLix.HL7Message))]
+        [EnumList(typeof(FenveLix.HL7Group))]
         [PropertyClassification("Configuration")]
         public FenveLix.HL7Group OutputGroupTypes
         {
