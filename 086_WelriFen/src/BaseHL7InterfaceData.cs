@@ -90,7 +90,14 @@ namespace WelriFen
         [PropertyClassification(2, "Accepted Message Types", new string[] {"Settings", "Message Parsing"})]
         [PropertyHiddenByValue("OnlyAllowSpecificMessageTypes", true, false)]
         [WritableValue]
-        public string[] AllowedMessageTypes { get; set; }
+        public string[] AllowedMessageTypes
+        {
+            get { return allowedMessageTypes; }
+            set { allowedMessageTypes = value; }
+        }
+
+        [ORMField(typeof(StringArrayFieldConverter))]
+        private string[] allowedMessageTypes;
 
         /// <summary>
         /// Built from the enum on first read, then cached for this instance.
