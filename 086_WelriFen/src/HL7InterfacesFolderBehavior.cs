@@ -199,10 +199,13 @@ namespace WelriFen {
             hl7Data.PreProcessingFlow = HL7FlowsHelper.SetupPreProcessingFlow(hl7FolderID, HL7FlowsHelper.BuildPreProcessingFlowName(state.Name));
             hl7Data.ProcessingFlow = HL7FlowsHelper.SetupProcessingFlow(hl7FolderID, HL7FlowsHelper.BuildProcessingFlowName(state.Name));
             hl7Data.PostProcessingFlow = HL7FlowsHelper.SetupPostProcessingFlow(hl7FolderID, HL7FlowsHelper.BuildPostProcessingFlowName(state.Name));
-            // MessageVersion, the parsing-mode flags and AllowedMessageTypes on the form are not
-            // copied here, so they do not reach the saved interface.
+            // The settings chosen on the form are copied to the saved interface.
             hl7Data.Enabled = state.Enabled;
+            hl7Data.Version = state.MessageVersion;
+            hl7Data.RaiseErrorWhenMessageIsNotPerfect = state.RaiseErrorWhenMessageIsNotPerfect;
+            hl7Data.ParseIntoGenericStructure = state.GenericParsingMode;
             hl7Data.OnlyAllowSpecificMessageTypes = state.OnlyAllowSpecificMessageTypes;
+            hl7Data.AllowedMessageTypes = state.AllowedMessageTypes;
             hl7Data.MessageStorageModeOnReceive = state.MessageStorageModeOnReceive;
             hl7Data.MessageStorageModeOnSend = state.MessageStorageModeOnSend;
             
