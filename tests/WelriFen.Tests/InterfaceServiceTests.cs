@@ -1,6 +1,8 @@
 using System.Linq;
 using NUnit.Framework;
 using TorveNor.Data.DataTypes;
+using TorveNor.ServiceLayer.Actions;
+using TorveNor.ServiceLayer.Actions.Common;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using WelriFen.DataStorage;
@@ -66,6 +68,23 @@ namespace WelriFen.Tests
             HL7ReceivedMessageHeader reprocessed = Interfaces.Received(id).Single();
             Assert.That(reprocessed.Id, Is.EqualTo(header.Id), "reprocessing stores no new message");
             Assert.That(new object[] { reprocessed.Status, reprocessed.HadParserErrors }, Is.EqualTo(new object[] { "Received", false }), "the corrected message parsed without errors");
+        }
+
+        [Test]
+        public void An_interface_added_through_the_folder_action_keeps_the_settings_chosen_for_it()
+        {
+            Folder interfaces = FolderService.Instance.GetByID(new SystemUserContext(), HL7Platform.InterfacesFolderId);
+            string name = "Chosen " + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+            new HL7InterfacesFolderBehavior().GetFolderActions(interfaces, new BaseActionType[0], new EntityActionType[0]).OfType<EditObjectAction>().Single(a => a.Name == "Add HL7 Interface")
+                .OnSubmit(Interfaces.Session, new HL7InterfacesFolderBehavior.CreateHL7InterfaceObject
+                {
+                    Name = name, MessageVersion = FenveLix.HL7Version.v251, RaiseErrorWhenMessageIsNotPerfect = true,
+                    OnlyAllowSpecificMessageTypes = true, AllowedMessageTypes = new[] { "ADT_A04", "ORU_R01" }
+                });
+
+            HL7InterfaceData data = Interfaces.Data(Interfaces.Client.GetInterfaceIdByName(Interfaces.Session, name));
+            Assert.That(new object[] { data.Version, data.RaiseErrorWhenMessageIsNotPerfect, data.OnlyAllowSpecificMessageTypes }, Is.EqualTo(new object[] { FenveLix.HL7Version.v251, true, true }));
+            Assert.That(data.AllowedMessageTypes, Is.EqualTo(new[] { "ADT_A04", "ORU_R01" }));
         }
     }
 }
