@@ -77,6 +77,7 @@ namespace Decisions.TaskTracking.Service
                 // profiler entry. A failure while resolving the address or building the client
                 // happens before the try block, so it skips this step and the error log.
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -120,6 +121,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -163,6 +165,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -203,6 +206,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -245,6 +249,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -285,6 +290,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [RevokeGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -327,6 +333,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -367,6 +374,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -408,6 +416,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -449,6 +458,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -489,6 +499,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -529,6 +540,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -570,6 +582,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -611,6 +624,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -654,6 +668,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -695,6 +710,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - timeBefore).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profilerCallId);
+                CloseClient(serviceClient);
             }
         }
     }

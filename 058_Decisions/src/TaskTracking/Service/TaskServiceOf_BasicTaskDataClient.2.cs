@@ -104,6 +104,7 @@ namespace Decisions.TaskTracking.Service
                 // decimal separator may be a comma.
                 log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -162,6 +163,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -217,6 +219,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [EnsureFolderName] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -271,6 +274,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -325,6 +329,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -378,6 +383,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -433,6 +439,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -488,6 +495,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -541,6 +549,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -594,6 +603,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -647,6 +657,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -700,6 +711,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -757,6 +769,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -810,6 +823,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -863,6 +877,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
 
@@ -916,6 +931,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - __StartTime).TotalSeconds, 2).ToString() + "s");
                 ClientsProfiler.Done(__APIInstanceID);
+                CloseClient(client);
             }
         }
     }

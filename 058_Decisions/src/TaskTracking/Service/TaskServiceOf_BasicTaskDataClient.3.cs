@@ -78,6 +78,7 @@ namespace Decisions.TaskTracking.Service
 				// Done is called last, after the END log, so the profiler entry closes even if the
 				// call threw.
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -122,6 +123,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -164,6 +166,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -208,6 +211,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -250,6 +254,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -292,6 +297,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -334,6 +340,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -375,6 +382,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -416,6 +424,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -458,6 +467,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -499,6 +509,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -544,6 +555,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -588,6 +600,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -630,6 +643,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -672,6 +686,7 @@ namespace Decisions.TaskTracking.Service
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}
@@ -718,6 +733,7 @@ namespace Decisions.TaskTracking.Service
 				// entries for one call can be paired in the log.
 				this.log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profileKey);
+				CloseClient(client);
 			}
 
 		}

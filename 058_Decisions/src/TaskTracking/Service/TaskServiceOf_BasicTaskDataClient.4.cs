@@ -56,6 +56,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual global::TorveNor.ServiceLayer.Actions.BaseActionType[] GetActionsForAnyEntity(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, global::TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, System.String typeName, System.String entityID)
@@ -108,6 +109,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual global::TorveNor.ServiceLayer.Services.Folder.GroupAction[] GetGroupActionsForEntities(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, global::TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, global::TorveNor.ServiceLayer.Services.Folder.EntityTypeAndId[] entities)
@@ -160,6 +162,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual global::TorveNor.ServiceLayer.Actions.BaseActionType[] GetGlobalActions(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, global::TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes)
@@ -212,6 +215,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual global::TorveNor.ServiceLayer.Actions.ActionHeader[] GetGlobalActionHeaders(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, global::TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes)
@@ -264,6 +268,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetGlobalActionHeaders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual void AddSubFolder(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String parentFolderId, System.String subFolderId)
@@ -317,6 +322,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [AddSubFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual global::TorveNor.ServiceLayer.Services.Folder.Folder GetFolderByParentIDAndName(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String parentFolderId, System.String folderName)
@@ -369,6 +375,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderByParentIDAndName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual System.Boolean ExistsFolderByParentIDAndName(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String parentFolderId, System.String folderName)
@@ -421,6 +428,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual global::TorveNor.ServiceLayer.Services.Folder.Folder GetRootFolderByName(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String folderName)
@@ -473,6 +481,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual global::TorveNor.ServiceLayer.Services.Folder.Folder GetFolderByPath(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String folderPath)
@@ -525,6 +534,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual global::TorveNor.ServiceLayer.Services.Folder.FolderForTree GetFolderForTreeByPath(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String folderPath)
@@ -577,6 +587,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderForTreeByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual global::TorveNor.ServiceLayer.Services.Folder.FolderForTree GetFolderForTreeById(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String folderId)
@@ -629,6 +640,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderForTreeById] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual global::TorveNor.ServiceLayer.Services.Folder.Folder GetFolderByPathIfHaveAccess(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String folderPath)
@@ -681,6 +693,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual System.Boolean VerifyFolderPathExistsAndHaveAccess(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String folderPath)
@@ -733,6 +746,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual System.Boolean VerifyIHavePermissionToFolder(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String folderId, global::TorveNor.ServiceLayer.Services.Folder.FolderPermission permission)
@@ -785,6 +799,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
         public virtual global::TorveNor.ServiceLayer.Services.Folder.SubFolderData[] GetFoldersByPath(global::TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path)
@@ -837,6 +852,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallId);
+                CloseClient(channel);
             }
         }
     }

@@ -67,6 +67,7 @@ namespace Decisions.TaskTracking.Service
                     // Done is paired with CallingApi on the same key inside finally. The profiler
                     // entry is closed whether the call returns or throws.
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -96,6 +97,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -125,6 +127,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -151,6 +154,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -177,6 +181,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -203,6 +208,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -230,6 +236,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAllUsers] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -256,6 +263,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -284,6 +292,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -311,6 +320,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -338,6 +348,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -365,6 +376,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -392,6 +404,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -418,6 +431,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -445,6 +459,7 @@ namespace Decisions.TaskTracking.Service
                } finally {
                     log.LogDebug (null, "[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
         
@@ -473,6 +488,7 @@ namespace Decisions.TaskTracking.Service
                     // has a matching END line.
                     log.LogDebug (null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + Math.Round ((TorveNor.Utilities.DateUtilities.Now () - startTime).TotalSeconds, 2) + "s");
                     TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                    CloseClient(channel);
                }
         }
     }

@@ -45,8 +45,8 @@ namespace Decisions.TaskTracking.Service {
                 url = this.Url;
             }
             // A new WCF client and endpoint are built on every call and never reused, so a change
-            // made to Binding or Url takes effect on the next call. The client object is not
-            // closed or disposed here.
+            // made to Binding or Url takes effect on the next call. The client object is
+            // closed in the finally block.
             ITaskServiceOf_BasicTaskData taskServiceOf_BasicTaskDataClient = new TaskServiceOf_BasicTaskDataWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             // The start time is taken before the try block, so the elapsed time logged in finally
             // also covers a call that fails.
@@ -74,6 +74,7 @@ namespace Decisions.TaskTracking.Service {
                 // Done must run exactly once for each CreateApiCall. That is why it sits in
                 // finally, after the duration log.
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -114,6 +115,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetAllEffectiveUsersIDsByPathTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -154,6 +156,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetAllGroupsWithAccessByPathTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -192,6 +195,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetAllGroupsIDsWithAccessByPathTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -230,6 +234,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsByPath] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetAllGroupsByPathTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -267,6 +272,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsIDsByPath] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetAllGroupsIDsByPathTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -305,6 +311,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllUsersByPath] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetAllUsersByPathTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -342,6 +349,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllUsersIDsByPath] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetAllUsersIDsByPathTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -385,6 +393,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [SearchEntities] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginSearchEntitiesTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -426,6 +435,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [SearchPlatformEntity] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginSearchPlatformEntityTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -464,6 +474,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetSystemFolderID] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetSystemFolderIDTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -502,6 +513,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderViewData] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetFolderViewDataTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -540,6 +552,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetEntityByID] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetEntityByIDTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -578,6 +591,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetEntitiesEnsuringPermissionTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
         
@@ -618,6 +632,7 @@ namespace Decisions.TaskTracking.Service {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetEntitiesForFolder] [END] : " + System.Math.Round(DateUtilities.Now().Subtract(beginGetEntitiesForFolderTime).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGUID);
+                CloseClient(taskServiceOf_BasicTaskDataClient);
             }
         }
     }

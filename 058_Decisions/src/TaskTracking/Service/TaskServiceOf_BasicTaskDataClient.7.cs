@@ -73,6 +73,7 @@ namespace Decisions.TaskTracking.Service {
                 // CreateApiCall identifier is closed. If this moves out of finally, failed calls
                 // stay open in the profiler.
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -97,6 +98,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -121,6 +123,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -145,6 +148,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -169,6 +173,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -193,6 +198,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -217,6 +223,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -242,6 +249,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -268,6 +276,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -292,6 +301,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [CreateSimpleTask] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -316,6 +326,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [CreateTask] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -342,6 +353,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [CreateTaskWithDates] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -368,6 +380,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [ChangeTaskState] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -391,6 +404,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [GetTaskState] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -415,6 +429,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [GetTaskContacts] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
         /// <summary>
@@ -439,6 +454,7 @@ namespace Decisions.TaskTracking.Service {
           } finally {
                 log.LogDebug(null, "[CLIENT] [GetPrimaryTaskContacts] [END] : " + Math.Round((DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(identifier);
+                CloseClient(theClient);
         }
        }
     }

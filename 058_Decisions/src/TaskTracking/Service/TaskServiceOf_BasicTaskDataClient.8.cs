@@ -83,6 +83,7 @@ namespace Decisions.TaskTracking.Service
                 // Done sits in the finally block so that the profiler entry opened by
                 // CreateApiCall is always closed, including when the call throws.
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -125,6 +126,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [CreateFullTaskWithCreatorForTask] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -168,6 +170,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [AddTaskContact] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -208,6 +211,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [AssociateAssetToTask] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -248,6 +252,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [RemoveTaskContact] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -288,6 +293,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetTaskContactAsPrimary] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -328,6 +334,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetTaskContactAsNotPrimary] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -368,6 +375,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetRootTaskClassifications] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -408,6 +416,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetChildTaskClassifications] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -448,6 +457,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [HasSubClassifications] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -488,6 +498,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetTaskClassification] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -528,6 +539,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetTaskClassification] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -568,6 +580,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetTaskPriority] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -607,6 +620,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetTaskPriority] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -647,6 +661,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetTaskData] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -687,6 +702,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetTaskState] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
 
@@ -729,6 +745,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetTasksInFolder] [END] : " + Math.Round((DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(__inst);
             }
         }
     }

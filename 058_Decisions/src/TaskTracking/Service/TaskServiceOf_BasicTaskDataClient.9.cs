@@ -64,6 +64,7 @@ namespace Decisions.TaskTracking.Service
                 // 1.236 s is logged as 1.24s.
                 log.LogDebug(null, "[CLIENT] [GetTasksInFolderWithState] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callingApiContext);
+                CloseClient(client);
             };
 				}
 		/// <summary>
@@ -104,6 +105,7 @@ namespace Decisions.TaskTracking.Service
             { 
                 log.LogDebug(null, "[CLIENT] [SetTestExecutionIdForTask] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(__callingApiContext);
+                CloseClient(client);
             };
 				}
 	}

@@ -87,6 +87,7 @@ namespace Decisions.TaskTracking.Service
                 // Done runs in the finally block so the profiler entry opened by CallingApi is
                 // closed even when the remote call throws.
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -116,6 +117,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -147,6 +149,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -175,6 +178,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -204,6 +208,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -233,6 +238,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -262,6 +268,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -296,6 +303,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -328,6 +336,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -359,6 +368,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -388,6 +398,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -420,6 +431,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -452,6 +464,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -480,6 +493,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -508,6 +522,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -536,6 +551,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
         /// <summary>
@@ -567,6 +583,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - dateObject).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(methodString);
+                CloseClient(service);
             }
         }
     }

@@ -35,7 +35,7 @@ namespace Decisions.TaskTracking.Service
             {
                 url = Url;
             }
-            // The client object is never closed or disposed in this method. It is constructed
+            // The client object is closed in the finally block. It is constructed
             // outside the try, so an invalid url makes the EndpointAddress constructor throw
             // before the error log and before the finally block. Such a failure is not logged here
             // and ClientsProfiler.Done is not called for it.
@@ -75,6 +75,7 @@ namespace Decisions.TaskTracking.Service
                 // Done runs in finally, so every call that reaches the try block is closed out in
                 // the profiler, whether it returns or throws.
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -122,6 +123,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SetNameAndDescription] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -172,6 +174,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -218,6 +221,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -264,6 +268,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -311,6 +316,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -358,6 +364,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -404,6 +411,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -450,6 +458,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -499,6 +508,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -544,6 +554,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -590,6 +601,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -635,6 +647,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -682,6 +695,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -728,6 +742,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
 
@@ -774,6 +789,7 @@ namespace Decisions.TaskTracking.Service
             {
                 log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__profilerKey);
+                CloseClient(svcTyped);
             }
         }
     }
