@@ -71,6 +71,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 // 1.23456 s logs as "[END] : 1.23s", and anything under 5 ms logs as "0s".
                 this.log.LogDebug(null, ("[CLIENT] [GetMyRootFoldersForTree] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -115,6 +116,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetSubFolders] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -160,6 +162,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [SearchSubFolders] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -204,6 +207,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -246,6 +250,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetSubFoldersForTree] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -288,6 +293,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetParentFolders] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -330,6 +336,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllEntities] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -373,6 +380,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetDescriptionForAnyEntity] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -416,6 +424,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetActionsForAnyEntity] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -458,6 +467,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetGroupActionsForEntities] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -499,6 +509,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetGlobalActions] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -541,6 +552,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetGlobalActionHeaders] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -592,6 +604,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 // catch.
                 this.log.LogDebug(null, ("[CLIENT] [AddSubFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -635,6 +648,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderByParentIDAndName] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -680,6 +694,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -721,6 +736,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetRootFolderByName] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -763,6 +779,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderByPath] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
         
@@ -805,6 +822,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderForTreeByPath] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __startTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(__apiCall);
+                CloseAssetServiceClient(__client);
             }
         }
     }

@@ -85,6 +85,7 @@ namespace Decisions.TaskTracking.Service.Asset
                 // 1.23456 s is logged as "1.23s" and 0.004 s as "0s".
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -118,6 +119,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -151,6 +153,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -184,6 +187,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -217,6 +221,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -250,6 +255,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -283,6 +289,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -316,6 +323,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -353,6 +361,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -389,6 +398,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [SearchPlatformEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -422,6 +432,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -455,6 +466,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -488,6 +500,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -522,6 +535,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -555,6 +569,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -588,6 +603,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -621,6 +637,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 
@@ -654,6 +671,7 @@ namespace Decisions.TaskTracking.Service.Asset
             {
                 log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - clientTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerApiCall);
+                CloseAssetServiceClient(proxy);
             }
         }
 

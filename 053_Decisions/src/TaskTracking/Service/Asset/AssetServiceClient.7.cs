@@ -79,6 +79,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 // Done sits in finally so the profiler entry is closed even when the remote call
                 // throws. Moving it into the try would leave failed calls open.
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -121,6 +122,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -167,6 +169,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -206,6 +209,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -244,6 +248,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -283,6 +288,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -322,6 +328,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAssetStatus] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -358,6 +365,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAssetStatuses] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -395,6 +403,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAssetStatusByName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -434,6 +443,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAssetOperationStatus] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -470,6 +480,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAssetOperationStatuses] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -507,6 +518,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAssetOperationStatusByName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -544,6 +556,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetComputerType] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -580,6 +593,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetComputerTypes] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -617,6 +631,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetComputerTypeByName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -655,6 +670,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetManufacturerByName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -692,6 +708,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetContractByName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -729,6 +746,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetDepartmentByName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
         
@@ -768,6 +786,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetLeaseByName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientApiCallId);
+                CloseAssetServiceClient(client);
             }
         }
     }

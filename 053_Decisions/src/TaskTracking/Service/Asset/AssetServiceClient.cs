@@ -65,6 +65,7 @@ namespace Decisions.TaskTracking.Service.Asset
 				// anything under 0.005 shows as "0s".
 				log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -95,6 +96,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -125,6 +127,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -157,6 +160,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -187,6 +191,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -217,6 +222,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -247,6 +253,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -277,6 +284,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -307,6 +315,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -337,6 +346,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -367,6 +377,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -397,6 +408,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -427,6 +439,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -456,6 +469,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -485,6 +499,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -514,6 +529,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -544,6 +560,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [SetNameAndDescription] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -575,6 +592,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }
@@ -605,6 +623,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			{
 				log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseAssetServiceClient(channel);
 			}
             
         }

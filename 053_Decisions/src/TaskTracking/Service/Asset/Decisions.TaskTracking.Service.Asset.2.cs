@@ -63,6 +63,7 @@ namespace Decisions.TaskTracking.Service.Asset
 				// Done must pair with the CreateApiCall above on every path that enters the try,
 				// which is why it sits in finally.
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -86,6 +87,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -110,6 +112,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -134,6 +137,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -158,6 +162,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		public virtual string CreateHistoryFolderWithId(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string historyFolderId, string entityTypeName, string folderBehaviorType){
@@ -181,6 +186,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -204,6 +210,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -227,6 +234,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [GetCreateRootFolderActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -251,6 +259,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [GetCreateSubFolderActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -275,6 +284,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [CommitAdditionalFolderData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -298,6 +308,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [GetTaggedEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -322,6 +333,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [SearchTaggedEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -346,6 +358,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [DeleteFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -370,6 +383,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -394,6 +408,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [EnsureFolderName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -417,6 +432,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -440,6 +456,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [SetFolderState] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -463,6 +480,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 		/// <summary>
@@ -487,6 +505,7 @@ namespace Decisions.TaskTracking.Service.Asset
 			finally{
 				log.LogDebug(null,"[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseAssetServiceClient(service);
 			}
 		}
 	}

@@ -75,6 +75,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 // Done sits in the finally, so every call that got past client construction is
                 // closed in the profiler, whether the remote call returned or threw.
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -105,6 +106,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -135,6 +137,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -165,6 +168,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -195,6 +199,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -225,6 +230,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -255,6 +261,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -290,6 +297,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -324,6 +332,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -354,6 +363,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -383,6 +393,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -417,6 +428,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -451,6 +463,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -481,6 +494,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -510,6 +524,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -539,6 +554,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -569,6 +585,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -599,6 +616,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
         /// <summary>
@@ -629,6 +647,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 log.LogDebug(null, "[CLIENT] [FavoritesIsEmpty] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
+                CloseAssetServiceClient(client);
             }
         }
     }
