@@ -63,6 +63,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 // seconds is logged as "1.24s".
                 log.LogDebug(null, string.Concat("[CLIENT] [GetDefaultTaskPriority] [END] : ", Math.Round((double)(TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2), "s"), new object[0]);
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -104,6 +105,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetTaskPriorityByName] [END] : ", Math.Round((double)(TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2), "s"), new object[0]);
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>
@@ -145,6 +147,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetSLADefinitionByName] [END] : ", Math.Round((double)(TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2), "s"), new object[0]);
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(serviceClient);
             }
         }
         /// <summary>

@@ -64,6 +64,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 // Done runs in the finally block, so every profile entry begun above is closed
                 // even when the call fails.
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -95,6 +96,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [FavoritesIsEmpty] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -126,6 +128,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -158,6 +161,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -189,6 +193,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -221,6 +226,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -253,6 +259,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -283,6 +290,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -313,6 +321,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -344,6 +353,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -374,6 +384,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -406,6 +417,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -438,6 +450,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -469,6 +482,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -501,6 +515,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -532,6 +547,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
 
@@ -563,6 +579,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallProfile);
+                CloseClient(client);
             }
         }
     }

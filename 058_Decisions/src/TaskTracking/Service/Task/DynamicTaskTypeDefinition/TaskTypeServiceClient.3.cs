@@ -67,6 +67,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 				// Every handle from CreateApiCall that reaches the try is closed here exactly
 				// once, whatever the outcome.
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -94,6 +95,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [SetNameAndDescription] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -123,6 +125,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -149,6 +152,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -176,6 +180,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -203,6 +208,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -230,6 +236,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -257,6 +264,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -283,6 +291,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -310,6 +319,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -337,6 +347,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -363,6 +374,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -389,6 +401,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -415,6 +428,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -442,6 +456,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -468,6 +483,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				this.log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(handle);
+				CloseClient(client);
 			}
 		}
 		#endregion

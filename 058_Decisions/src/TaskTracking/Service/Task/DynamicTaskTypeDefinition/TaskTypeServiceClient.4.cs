@@ -79,6 +79,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 				log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				// This runs in finally so the token is closed on both success and failure.
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -114,6 +115,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -150,6 +152,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [EnsureFolderName] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -184,6 +187,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -219,6 +223,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -252,6 +257,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -287,6 +293,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -321,6 +328,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -354,6 +362,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -387,6 +396,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -420,6 +430,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -454,6 +465,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -488,6 +500,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -522,6 +535,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -556,6 +570,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}
@@ -590,6 +605,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
 				log.LogDebug(null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startMethod).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(doneApiCallToken);
+				CloseClient(channel);
 			}
 		
 		}

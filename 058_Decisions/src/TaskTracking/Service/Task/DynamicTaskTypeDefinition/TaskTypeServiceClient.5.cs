@@ -81,6 +81,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 // Done is called in the finally block, so every CreateApiCall is paired with one
                 // Done whether the call returned or threw.
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.FolderSummary</returns>
@@ -128,6 +129,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 // Done runs whether or not the call succeeded.
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.FolderStateSummary</returns>
@@ -168,6 +170,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummary] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.FolderSummary</returns>
@@ -208,6 +211,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.FolderStateSummary</returns>
@@ -247,6 +251,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.Folder</returns>
@@ -287,6 +292,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.Folder</returns>
@@ -326,6 +332,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.Folder</returns>
@@ -365,6 +372,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.Folder</returns>
@@ -404,6 +412,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.FolderForTree</returns>
@@ -443,6 +452,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.Folder</returns>
@@ -481,6 +491,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.Folder</returns>
@@ -521,6 +532,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.Folder</returns>
@@ -560,6 +572,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.FolderForTree</returns>
@@ -598,6 +611,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.ServiceLayer.Services.Folder.ParentFolderData</returns>
@@ -637,6 +651,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>Array of TorveNor.Data.ORMapper.EntityHeaderData</returns>
@@ -677,6 +692,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
         /// <returns>System.String</returns>
@@ -720,6 +736,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - before).TotalSeconds, 2) + "s");
                 // Done closes the profiler record on every path.
                 TorveNor.ClientsProfiler.Done(apicall);
+                CloseClient(client);
             }
         }
     }

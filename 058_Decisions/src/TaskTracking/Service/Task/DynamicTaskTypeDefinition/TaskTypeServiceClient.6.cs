@@ -69,6 +69,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 				// Done is paired with the CreateApiCall key above. Because it sits in the finally
 				// block, the profiler entry is closed even when the call throws.
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -109,6 +110,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -143,6 +145,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -177,6 +180,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [GetGlobalActionHeaders] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -217,6 +221,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [AddSubFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -252,6 +257,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderByParentIDAndName] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -287,6 +293,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -320,6 +327,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootFolderByName] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -354,6 +362,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderByPath] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -388,6 +397,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderForTreeByPath] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -422,6 +432,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderForTreeById] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -456,6 +467,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -490,6 +502,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -525,6 +538,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -559,6 +573,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
         
@@ -595,6 +610,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - __profileBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(__callKey);
+				CloseClient(serviceClient);
 			}
         }
     }

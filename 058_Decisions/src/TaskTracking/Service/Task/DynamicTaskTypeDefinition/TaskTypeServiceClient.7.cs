@@ -78,6 +78,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 // Done runs on every exit path, on success and on error, so each CreateApiCall
                 // above is matched by exactly one Done.
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -119,6 +120,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "AddAccountPermission" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -158,6 +160,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "AddGroupPermission" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -196,6 +199,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "RevokeAccountPermission" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -233,6 +237,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "RevokeGroupPermission" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -271,6 +276,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "SetAccountPermission" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -308,6 +314,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "SetGroupPermission" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -346,6 +353,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetAccountPermission" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -384,6 +392,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetAccountEffectivePermission" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -421,6 +430,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetGroupPermission" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -458,6 +468,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetGroupEffectivePermission" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -496,6 +507,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetAllUsersWithAccess" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -534,6 +546,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetAllUsersIDsWithAccess" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -572,6 +585,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetAllEffectiveUsersWithAccess" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -610,6 +624,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetAllEffectiveUsersIDsWithAccess" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -650,6 +665,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetAllEffectiveUsers" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiName);
+                CloseClient(client);
             }
         }
     }

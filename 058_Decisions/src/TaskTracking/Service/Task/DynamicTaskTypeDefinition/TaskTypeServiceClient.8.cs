@@ -70,6 +70,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 				// Done closes the profiler entry opened by CreateApiCall. It sits in finally so a
 				// failed call is still closed, and it runs after the END log line.
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -116,6 +117,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 				// 0.456 seconds is logged as "0.46s".
 				log.LogDebug((object)null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -159,6 +161,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 				// even when it fails.
 				log.LogDebug((object)null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -199,6 +202,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -239,6 +243,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -280,6 +285,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllUsers] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -319,6 +325,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -361,6 +368,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -403,6 +411,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -444,6 +453,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -486,6 +496,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -527,6 +538,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -566,6 +578,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -607,6 +620,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -647,6 +661,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	
@@ -688,6 +703,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 				// This closes the profiler entry on every exit from the try block, whether the
 				// call succeeded or failed.
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(_ServiceClient);
 			}
 		}
 	}

@@ -31,7 +31,7 @@ public partial class TaskTypeServiceClient
 		string tempUrl=Url==null?ServiceClientFactory.BaseUrl + "TaskTypeService":Url;
 		// A new WCF client is built for every call and is never reused. A change to Binding, Url
 		// or the factory defaults therefore takes effect on the next call without rebuilding
-		// anything. None of these per-call clients are closed or disposed here.
+		// anything. Each per-call client is closed when its call ends.
 		ITaskTypeService client = new TaskTypeServiceWCFClient(tempB , new EndpointAddress(tempUrl));
 		// The start time is taken after the client and endpoint are built. The logged duration
 		// therefore covers only the logging, the profiler mark and the remote round trip.
@@ -65,6 +65,7 @@ public partial class TaskTypeServiceClient
 			// EndpointAddress rejecting a malformed address, skips this line, the END log and the
 			// error log.
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -94,6 +95,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -123,6 +125,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -151,6 +154,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetAllGroupsByPath] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -179,6 +183,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetAllGroupsIDsByPath] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -207,6 +212,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetAllUsersByPath] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -235,6 +241,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetAllUsersIDsByPath] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -268,6 +275,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [SearchEntities] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -298,6 +306,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [SearchPlatformEntity] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -327,6 +336,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetSystemFolderID] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -356,6 +366,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetFolderViewData] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -384,6 +395,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetEntityByID] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -413,6 +425,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -442,6 +455,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetEntitiesForFolder] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 	/// <summary>
@@ -471,6 +485,7 @@ public partial class TaskTypeServiceClient
 		{
 			log.LogDebug(new System.Nullable<global::TorveNor.LogVerbosity>(), "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + System.Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(clientProfilerId);
+			CloseClient(client);
 		}
 	}
 }

@@ -20,6 +20,24 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
         
         private System.ServiceModel.Channels.Binding binding;
         
+        private static void CloseClient(ITaskTypeService client)
+        {
+            ICommunicationObject channel = client as ICommunicationObject;
+            if (channel == null)
+                return;
+            try
+            {
+                if (channel.State == CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
+        }
+        
         /// <summary>
         /// Endpoint address for every call. When null, each call builds the address from the shared
         /// factory base URL. The value is read per call and never cached.
@@ -128,6 +146,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 // Done is in the finally block so every call that reached CallingApi is closed in
                 // the profiler, even when the service call throws.
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -175,6 +194,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [GetPasswordUserContext] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -222,6 +242,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [GetGuestUserContext] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -268,6 +289,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [Exists] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -314,6 +336,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [GetByFolderID] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -359,6 +382,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [GetByID] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -405,6 +429,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [GetAll] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -453,6 +478,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [Save] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -501,6 +527,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [Delete] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -547,6 +574,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [Search] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -593,6 +621,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [GetMyRecentFoldersForTree] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -639,6 +668,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [AddFolderToFavorites] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -685,6 +715,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [RemoveFolderFromFavorites] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -731,6 +762,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [FolderInFavorites] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -776,6 +808,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [GetMyFavorites] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -821,6 +854,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [GetMyFavoritesForTree] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         
@@ -870,6 +904,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
             {
                 this.log.LogDebug((object)null, ("[CLIENT] [GetMyFavoriteEntities] [END] : " + (System.Math.Round((DateUtilities.Now() - callStartTime).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
     }

@@ -74,6 +74,7 @@ public partial class TaskTypeServiceClient
 				// Done runs in finally, so every call that reached CallingApi is closed in the
 				// profiler even when the service call throws.
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -113,6 +114,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -152,6 +154,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -191,6 +194,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -231,6 +235,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -270,6 +275,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -312,6 +318,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -352,6 +359,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -390,6 +398,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [GetTaskStates] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -429,6 +438,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [GetTaskStateTransitions] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -469,6 +479,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [AddOrUpdateTaskDefinition] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -509,6 +520,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteTaskStates] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -548,6 +560,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteTaskStateTransitions] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -587,6 +600,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [GetTaskStateAddContext] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -625,6 +639,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [GetTaskStateTransitionEditContext] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 
@@ -664,6 +679,7 @@ public partial class TaskTypeServiceClient
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllTaskPriorities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiResourceName);
+				CloseClient(service);
 			}
 		}
 	}
