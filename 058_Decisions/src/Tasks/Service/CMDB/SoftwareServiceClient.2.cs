@@ -71,6 +71,7 @@ public partial class SoftwareServiceClient {
                 // closed, even when the call throws. If you move it into the try block, failed
                 // calls stay open in the profiler.
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -112,6 +113,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -143,6 +145,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -175,6 +178,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -207,6 +211,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -239,6 +244,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -271,6 +277,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -302,6 +309,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -334,6 +342,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -365,6 +374,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -397,6 +407,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -429,6 +440,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -461,6 +473,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -493,6 +506,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -525,6 +539,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -556,6 +571,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
 
@@ -587,6 +603,7 @@ public partial class SoftwareServiceClient {
             {
                 log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - timeStart).TotalSeconds, 2) + "s");            
                 TorveNor.ClientsProfiler.Done(api);
+                CloseClient(client);
             }
         }
     }

@@ -72,6 +72,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done runs last, after the duration is logged, and matches the key from
 				// CreateApiCall, so the profiler sees each call end exactly once.
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -108,6 +109,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -142,6 +144,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -176,6 +179,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetFolderUrl] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -208,6 +212,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -240,6 +245,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -272,6 +278,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -304,6 +311,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -337,6 +345,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -369,6 +378,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -400,6 +410,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -432,6 +443,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -467,6 +479,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -499,6 +512,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetTaggedEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -530,6 +544,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [SearchTaggedEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -565,6 +580,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [DeleteFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 		
@@ -600,6 +616,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(key);
+				CloseClient(client);
 			}
 		}
 	}

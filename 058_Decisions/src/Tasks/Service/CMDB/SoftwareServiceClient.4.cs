@@ -82,6 +82,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // Done must run on every path that reached CallingApi, which is why it sits in the
                 // finally block. Otherwise the profiler would keep open entries for failed calls.
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -128,6 +129,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "MoveAsRootFolder] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -173,6 +175,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "SetFolderState] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -217,6 +220,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "GetFolderEntitySummaries] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -262,6 +266,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "AddRootNodeFolder] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -307,6 +312,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "AddRootNodeFolderObject] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -351,6 +357,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "GetRootNodeByFolderId] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -394,6 +401,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -437,6 +445,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "GetSubFolderInfo] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -480,6 +489,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "GetFolderPath] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -527,6 +537,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "SearchEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -573,6 +584,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "GetEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -617,6 +629,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "GetRootFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -660,6 +673,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "GetSubFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -704,6 +718,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "FilterEntity] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -747,6 +762,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "GetFolderSummary] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 
@@ -790,6 +806,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 log.LogDebug(null, "[CLIENT] [" + "" + "GetFolderStateSummary] [END] : " + Math.Round((DateUtilities.Now() - logDT).TotalSeconds, 2).ToString() + "s");
                 TorveNor.ClientsProfiler.Done(ak);
+                CloseClient(channel);
             }
 		}
 

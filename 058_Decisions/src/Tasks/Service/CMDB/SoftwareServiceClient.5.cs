@@ -71,6 +71,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // decimals, so 1.23456 seconds is logged as "1.23s".
                 log.LogDebug(null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -107,6 +108,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -142,6 +144,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -177,6 +180,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -213,6 +217,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -249,6 +254,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -285,6 +291,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -320,6 +327,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -356,6 +364,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -392,6 +401,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -428,6 +438,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -463,6 +474,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -498,6 +510,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -534,6 +547,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -570,6 +584,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -606,6 +621,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}
@@ -642,6 +658,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseClient(proxy);
 
 			}
 		}

@@ -78,6 +78,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done runs last, after the timing log, so each profiler id is closed exactly once
                 // whichever way the try block exits.
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -114,6 +115,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -148,6 +150,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -185,6 +188,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -220,6 +224,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -254,6 +259,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -288,6 +294,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -323,6 +330,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -358,6 +366,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -392,6 +401,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -426,6 +436,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -460,6 +471,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -493,6 +505,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -527,6 +540,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -561,6 +575,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -594,6 +609,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }
@@ -628,6 +644,7 @@ namespace Decisions.Tasks.Service.CMDB
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profilerCallId);
+                CloseClient(proxy);
             }
 
         }

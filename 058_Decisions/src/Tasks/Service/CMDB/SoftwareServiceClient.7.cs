@@ -31,8 +31,7 @@ namespace Decisions.Tasks.Service.CMDB
 			// transport without affecting the others.
 			System.ServiceModel.Channels.Binding binding = Binding ?? ServiceClientFactory.Binding;
 			string url = Url ?? ServiceClientFactory.BaseUrl + "SoftwareService";
-			// A new proxy is built on every call and is not closed or reused here. Any channel
-			// lifetime or pooling therefore rests with the WCF client type, not with this method.
+			// A new proxy is built on every call, never reused, and closed when the call ends.
 			ISoftwareService client = new SoftwareServiceWCFClient(binding, new EndpointAddress(url));
 			// The start time is taken before the try, so the elapsed time logged in finally is
 			// always defined, even when Begin itself throws.
@@ -68,6 +67,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// failed calls too, so an error is followed by its own END entry.
 				log.LogDebug((object)null, "[CLIENT] [GetAllUsers] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -98,6 +98,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -128,6 +129,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -158,6 +160,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -187,6 +190,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -216,6 +220,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -245,6 +250,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -274,6 +280,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -303,6 +310,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -331,6 +339,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -360,6 +369,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -388,6 +398,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -417,6 +428,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -445,6 +457,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -474,6 +487,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllGroupsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -502,6 +516,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllGroupsIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCall);
+				CloseClient(client);
 			}
 		}
 	}

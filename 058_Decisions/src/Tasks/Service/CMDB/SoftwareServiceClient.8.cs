@@ -79,6 +79,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Math.Round rounds halves to even by default, so 0.125 logs as "0.12s".
 				log.LogDebug(null, "[CLIENT] [GetAllUsersByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -110,6 +111,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -144,6 +146,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -177,6 +180,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SearchPlatformEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -204,6 +208,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -234,6 +239,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -261,6 +267,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -292,6 +299,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -323,6 +331,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -354,6 +363,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -384,6 +394,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -414,6 +425,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -441,6 +453,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -472,6 +485,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
         }
 
@@ -505,6 +519,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
 		}
 		
@@ -536,6 +551,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseClient(service);
 			}
 		}
 		

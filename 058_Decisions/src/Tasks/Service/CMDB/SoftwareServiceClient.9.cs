@@ -91,6 +91,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done closes the token from CreateApiCall. It is reached whether End returned or
                 // threw, so every call that gets into the try closes its token once.
                 TorveNor.ClientsProfiler.Done(profilerToken);
+                CloseClient(service);
             }
         }
         
@@ -137,6 +138,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [SaveFolderWithData] [END] : " + (System.Math.Round(((TorveNor.Utilities.DateUtilities.Now() - timestamp).TotalSeconds), 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerToken);
+                CloseClient(service);
             }
         }
         
@@ -185,6 +187,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllSoftware] [END] : " + (System.Math.Round(((TorveNor.Utilities.DateUtilities.Now() - timestamp).TotalSeconds), 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerToken);
+                CloseClient(service);
             }
         }
         
@@ -231,6 +234,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllSoftwareTitles] [END] : " + (System.Math.Round(((TorveNor.Utilities.DateUtilities.Now() - timestamp).TotalSeconds), 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerToken);
+                CloseClient(service);
             }
         }
         
@@ -276,6 +280,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [AddSoftware] [END] : " + (System.Math.Round(((TorveNor.Utilities.DateUtilities.Now() - timestamp).TotalSeconds), 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerToken);
+                CloseClient(service);
             }
         }
         
@@ -325,6 +330,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [AddNewSoftwareTitle] [END] : " + (System.Math.Round(((TorveNor.Utilities.DateUtilities.Now() - timestamp).TotalSeconds), 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerToken);
+                CloseClient(service);
             }
         }
         
@@ -371,6 +377,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [DeleteSoftware] [END] : " + (System.Math.Round(((TorveNor.Utilities.DateUtilities.Now() - timestamp).TotalSeconds), 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerToken);
+                CloseClient(service);
             }
         }
         
@@ -417,6 +424,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetSettings] [END] : " + (System.Math.Round(((TorveNor.Utilities.DateUtilities.Now() - timestamp).TotalSeconds), 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerToken);
+                CloseClient(service);
             }
         }
         
@@ -463,6 +471,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [SetSettings] [END] : " + (System.Math.Round(((TorveNor.Utilities.DateUtilities.Now() - timestamp).TotalSeconds), 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerToken);
+                CloseClient(service);
             }
         }
     }

@@ -34,6 +34,24 @@ namespace Decisions.Tasks.Service.CMDB
         /// </summary>
         private Binding binding;
 
+        private static void CloseClient(ISoftwareService client)
+        {
+            ICommunicationObject channel = client as ICommunicationObject;
+            if (channel == null)
+                return;
+            try
+            {
+                if (channel.State == CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
+        }
+
         /// <summary>
         /// When set, this must be the full endpoint address including the service name. It replaces
         /// the BaseUrl + "SoftwareService" default rather than being appended to it.
@@ -96,6 +114,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done must run even when the call throws. Otherwise the profiler would keep an
                 // open entry for a call that has finished.
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -127,6 +146,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -156,6 +176,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -187,6 +208,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -216,6 +238,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -244,6 +267,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -273,6 +297,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -305,6 +330,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -337,6 +363,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -366,6 +393,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -395,6 +423,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -427,6 +456,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -457,6 +487,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -485,6 +516,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -514,6 +546,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -542,6 +575,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -571,6 +605,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 
@@ -600,6 +635,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallInfoId);
+                CloseClient(client);
             }
         }
 

@@ -63,6 +63,7 @@ public partial class SoftwareServiceClient
 			// for example, 1.2345 seconds is logged as "1.23s".
 			log.LogDebug("[CLIENT] [GetGlobalActionHeaders] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -99,6 +100,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [AddSubFolder] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -129,6 +131,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [GetFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -159,6 +162,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -188,6 +192,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -217,6 +222,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [GetFolderByPath] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -246,6 +252,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [GetFolderForTreeByPath] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -275,6 +282,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [GetFolderForTreeById] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -305,6 +313,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -335,6 +344,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -365,6 +375,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -395,6 +406,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -425,6 +437,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [CreateRootFolder] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -458,6 +471,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [CreateSubFolder] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -492,6 +506,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [AddAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -524,6 +539,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [AddGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
@@ -558,6 +574,7 @@ public partial class SoftwareServiceClient
 		{
 			log.LogDebug("[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - messageTime).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(mthbinsnXXcCN);
+			CloseClient(svcfclNXXcCN);
 		}
 	}
 
