@@ -28,6 +28,24 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
             }
         }
         
+        private static void CloseClient(Decisions.TaskTracking.Service.CMDB.Configuration_Items.IMobilePhoneCatalog client) {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if ((channel == null)) {
+                return;
+            }
+            try {
+                if ((channel.State == System.ServiceModel.CommunicationState.Faulted)) {
+                    channel.Abort();
+                }
+                else {
+                    channel.Close();
+                }
+            }
+            catch (System.Exception) {
+                channel.Abort();
+            }
+        }
+        
         public virtual TorveNor.ServiceLayer.Utilities.SessionUserContext GetSessionUserContext(string userId, string password) {
             string apiCallID = TorveNor.ClientsProfiler.CreateApiCall("Decisions.TaskTracking.Service.CMDB.Configuration_Items.IMobilePhoneCatalog", "GetSessionUserContext");
             System.ServiceModel.Channels.Binding currentBinding;
@@ -59,6 +77,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [GetSessionUserContext] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -93,6 +112,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [GetPasswordUserContext] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -127,6 +147,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [GetGuestUserContext] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -161,6 +182,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [AddMobilePhoneDevice] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -195,6 +217,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [DeleteMobilePhoneDevice] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -229,6 +252,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [EditMobilePhoneDevice] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -263,6 +287,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [AddMobilePhoneCarrier] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -297,6 +322,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [DeleteMobilePhoneCarrier] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -331,6 +357,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [EditMobilePhoneCarrier] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -365,6 +392,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [AddMobilePhoneCarrierPlan] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -399,6 +427,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [DeleteMobilePhoneCarrierPlan] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -433,6 +462,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [EditMobilePhoneCarrierPlan] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -467,6 +497,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [CreateMobilePhoneAsset] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -501,6 +532,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllMobilePhoneCarriers] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -535,6 +567,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllMobileDeviceCatalogItems] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -569,6 +602,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllMobilePhoneCarrierPlan] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -603,6 +637,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [GetMobileSettings] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
         
@@ -637,6 +672,7 @@ namespace Decisions.TaskTracking.Service.CMDB.Configuration_Items {
                 this.log.LogDebug(null, ("[CLIENT] [SaveMobileSettings] [END] : " 
                             + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - now).TotalSeconds, 2)) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallID);
+                CloseClient(client);
             }
         }
     }
