@@ -98,7 +98,7 @@ namespace Decisions.Tasks.UI.Component.Asset
             // Only changes to this form's folder cause a reload from folder data.
             if (obj.FolderId == context.FolderId)
             {
-                UpdateUILayout();
+                TypedContent.Dispatcher.BeginInvoke(() => UpdateUILayout());
             }
         }
 
