@@ -100,7 +100,7 @@ namespace Decisions.Tasks.UI.Component.Asset
             // name.
             if (obj.FolderId == context.FolderId)
             {
-                UpdateUILayout();
+                TypedContent.Dispatcher.BeginInvoke(() => UpdateUILayout());
             }
         }
 
