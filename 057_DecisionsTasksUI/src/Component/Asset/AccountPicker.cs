@@ -51,12 +51,28 @@ namespace Decisions.Tasks.UI.Component.Asset
                 SubscribeToNotificationBusEvents();
                 UpdateUILayout();
                 TypedContent.Click += OnButton_Click;
+                TypedContent.Loaded += OnContent_Loaded;
+                TypedContent.Unloaded += OnContent_Unloaded;
             }
         }
 
+        private void OnContent_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (!string.IsNullOrEmpty(listenerId)) return;
+            SubscribeToNotificationBusEvents();
+            UpdateUILayout();
+        }
+
+        private void OnContent_Unloaded(object sender, RoutedEventArgs e)
+        {
+            if (string.IsNullOrEmpty(listenerId)) return;
+            NotificationBusRepository.GetBus(KnownNotificationBuses.FolderNotificationBus).RemoveListener(listenerId);
+            ClientEventsHandler.UnRegister(listenerId);
+            listenerId = string.Empty;
+        }
+
         /// <summary>
-        /// The finalizer is the only place the listener is unregistered, so the subscription lasts
-        /// until this part is collected.
+        /// The listener is removed when the content unloads; the finalizer also removes it.
         /// </summary>
         ~AccountPicker()
         {
