@@ -46,7 +46,24 @@ namespace Decisions.Tasks.UI.Component.Asset
                 SubscribeToNotificationBusEvents();
                 UpdateUILayout();
                 TypedContent.SelectionChanged += SelectedAssetStatusChanged;
+                TypedContent.Loaded += OnContent_Loaded;
+                TypedContent.Unloaded += OnContent_Unloaded;
             }
+        }
+
+        private void OnContent_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (!string.IsNullOrEmpty(listenerId)) return;
+            SubscribeToNotificationBusEvents();
+            UpdateUILayout();
+        }
+
+        private void OnContent_Unloaded(object sender, RoutedEventArgs e)
+        {
+            if (string.IsNullOrEmpty(listenerId)) return;
+            NotificationBusRepository.GetBus(KnownNotificationBuses.FolderNotificationBus).RemoveListener(listenerId);
+            ClientEventsHandler.UnRegister(listenerId);
+            listenerId = string.Empty;
         }
 
         private void UpdateUILayout()
@@ -112,8 +129,7 @@ namespace Decisions.Tasks.UI.Component.Asset
         }
 
         /// <summary>
-        /// Listener removal happens only at finalization, so a collected part stops receiving
-        /// folder changes late.
+        /// The listener is removed when the content unloads; the finalizer also removes it.
         /// </summary>
         ~AssetStatusPart()
         {
