@@ -48,6 +48,8 @@ namespace Decisions.Tasks.UI.Component.Asset
                 this.UpdateUILayout();
 
                 this.TypedContent.Click += OnButton_Click;
+                this.Loaded += OnLoaded;
+                this.Unloaded += OnUnloaded;
             }
         }
 
@@ -55,6 +57,19 @@ namespace Decisions.Tasks.UI.Component.Asset
         {
             // Uses the id kept at subscription so the ClientEventsHandler registration can be
             // removed.
+            Decisions.Silverlight.UI.Core.ClientEventsHandler.UnRegister(this.listenerId);
+            this.listenerId = string.Empty;
+        }
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            if (!string.IsNullOrEmpty(this.listenerId)) return;
+            this.SubscribeToNotificationBusEvents();
+            this.UpdateUILayout();
+        }
+        private void OnUnloaded(object sender, RoutedEventArgs e)
+        {
+            if (string.IsNullOrEmpty(this.listenerId)) return;
+            NotificationBusRepository.GetBus(KnownNotificationBuses.FolderNotificationBus).RemoveListener(this.listenerId);
             Decisions.Silverlight.UI.Core.ClientEventsHandler.UnRegister(this.listenerId);
             this.listenerId = string.Empty;
         }
