@@ -4,6 +4,7 @@ using System.Text;
 using Britevio.PGP.Steps.Exceptions;
 using NUnit.Framework;
 using Org.BouncyCastle.Bcpg;
+using Org.BouncyCastle.Bcpg.OpenPgp;
 using TorveNor.Data.DataTypes;
 using TorveNor.Design.Flow;
 using TorveNor.Host;
@@ -159,6 +160,27 @@ namespace Britevio.PGP.Steps.Tests
             FileData decrypted = Decrypt(signedAndEncrypted.Contents, "bob.sec.asc", "bob-pass");
             Assert.That(Encoding.UTF8.GetString(decrypted.Contents), Is.EqualTo(Text));
             Assert.Throws<FileIsEncryptedStepsException>(() => Verify(signedAndEncrypted.Contents));
+        }
+
+        [Test]
+        public void VerifyFile_accepts_a_signed_message_made_without_compression()
+        {
+            Assert.That(Verify(Key("alice-uncompressed-signed.asc")), Is.True);
+        }
+
+        [Test]
+        public void EncryptFile_uses_the_receivers_first_cipher_and_an_integrity_packet()
+        {
+            byte[] encrypted = ((FileData)Run("EncryptFile", new Dictionary<string, object>
+            {
+                { "publicKey", Key("bob.pub.asc") }, { "data", Encoding.UTF8.GetBytes(Text) }, { "binary", true }, { "outputFileName", "m.pgp" }
+            })).Contents;
+
+            PgpPublicKeyEncryptedData data = (PgpPublicKeyEncryptedData)((PgpEncryptedDataList)new PgpObjectFactory(encrypted).NextPgpObject())[0];
+            PgpPrivateKey key = new PgpSecretKeyRingBundle(PgpUtilities.GetDecoderStream(new MemoryStream(Key("bob.sec.asc"))))
+                .GetSecretKey(data.KeyId).ExtractPrivateKey("bob-pass".ToCharArray());
+            Assert.That(data.GetSymmetricAlgorithm(key), Is.EqualTo(SymmetricKeyAlgorithmTag.Aes256));
+            Assert.That(data.IsIntegrityProtected(), Is.True);
         }
     }
 }
