@@ -168,5 +168,14 @@ namespace Decisions.Powershell.Tests
             inputs["Port Number"] = "5985";
             Assert.That(() => Run(step, inputs), Throws.TypeOf<InvalidCastException>());
         }
+
+        [Test]
+        public void An_output_member_without_a_value_gives_a_null_entry_instead_of_a_crash()
+        {
+            AddScript("Blank", new string[0], new[] { "Greeting" }, "[pscustomobject]@{ Greeting = $null }");
+            ResultData result = Run(Step("Blank"), new Dictionary<string, object>());
+            Assert.That(result.ExitPointName, Is.EqualTo("Done"));
+            Assert.That(result["Greeting"], Is.EqualTo(new string[] { null }));
+        }
     }
 }
