@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using NUnit.Framework;
 using TorveNor;
 using WelriFen;
@@ -307,6 +309,22 @@ namespace FenveLix.Tests
             Assert.That(message.RF1, Is.Not.Null);
             Assert.That(message.PID.PatientName[0].FamilyName.Surname, Is.EqualTo("Roe"));
             Assert.That(message.ExtraSegments, Is.Empty);
+        }
+
+        [Test]
+        public void An_address_with_effective_and_expiration_dates_is_read_and_written_at_components_13_and_14()
+        {
+            string withDates = Adt.Replace("62701||", "62701^^H^^^^^^20240101^20301231||");
+
+            ADT_A01 message = (ADT_A01)Parse(withDates).HL7Message;
+            XAD address = message.PID.PatientAddress[0];
+            Assert.That(address.EffectiveDate?.Value, Is.EqualTo(new DateTime(2024, 1, 1)));
+            Assert.That(address.ExpirationDate?.Value, Is.EqualTo(new DateTime(2030, 12, 31)));
+
+            XAD again = ((ADT_A01)Parse(message.GetER7(new HL7ParserOptions())).HL7Message).PID.PatientAddress[0];
+            Assert.That(again.AddressType, Is.EqualTo("H"));
+            Assert.That(again.EffectiveDate?.Value, Is.EqualTo(new DateTime(2024, 1, 1)));
+            Assert.That(again.ExpirationDate?.Value, Is.EqualTo(new DateTime(2030, 12, 31)));
         }
     }
 }
