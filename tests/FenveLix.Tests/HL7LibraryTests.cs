@@ -326,5 +326,19 @@ namespace FenveLix.Tests
             Assert.That(again.EffectiveDate?.Value, Is.EqualTo(new DateTime(2024, 1, 1)));
             Assert.That(again.ExpirationDate?.Value, Is.EqualTo(new DateTime(2030, 12, 31)));
         }
+
+        [Test]
+        public void An_organization_identifier_is_read_and_written_at_component_10()
+        {
+            string withFacility = Adt.Replace(Pid + "\r", Pid + "\rPD1|||North Clinic^L^^^^^^^^ORG77\r");
+
+            ADT_A01 message = (ADT_A01)Parse(withFacility).HL7Message;
+            XON facility = message.PD1.PatientPrimaryFacility[0];
+            Assert.That(facility.OrganizationName, Is.EqualTo("North Clinic"));
+            Assert.That(facility.OrganizationIdentifier, Is.EqualTo("ORG77"));
+
+            string[] written = message.GetER7(new HL7ParserOptions()).Split('\r').Single(s => s.StartsWith("PD1|")).Split('|');
+            Assert.That(written[3], Is.EqualTo("North Clinic^L^^^^^^^^ORG77"));
+        }
     }
 }
