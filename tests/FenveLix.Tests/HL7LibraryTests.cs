@@ -340,5 +340,23 @@ namespace FenveLix.Tests
             string[] written = message.GetER7(new HL7ParserOptions()).Split('\r').Single(s => s.StartsWith("PD1|")).Split('|');
             Assert.That(written[3], Is.EqualTo("North Clinic^L^^^^^^^^ORG77"));
         }
+
+        [Test]
+        public void A_decimal_is_read_and_written_with_a_dot_whatever_the_culture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                NM value = new NM();
+                value.Parse("7.25", new HL7ParserOptions(), "NM", null);
+                Assert.That(value.ValueAsDecimal, Is.EqualTo(7.25m));
+                Assert.That(value.GetER7(new HL7ParserOptions()), Is.EqualTo("7.25"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
