@@ -358,5 +358,14 @@ namespace FenveLix.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Test]
+        public void A_Z_segment_is_written_back_with_every_field_it_was_read_with()
+        {
+            ADT_A01 message = (ADT_A01)Parse(Adt + "\rZPI|a|b|c").HL7Message;
+
+            string written = message.GetER7(new HL7ParserOptions());
+            Assert.That(written.Split('\r').Last(), Is.EqualTo("ZPI|a|b|c"));
+        }
     }
 }
