@@ -17,30 +17,6 @@ namespace Decisions.TaskTracking.Service.Asset
         /// </summary>
         private TorveNor.Log log = new TorveNor.Log("AssetServiceClient");
 
-        private static void CloseClient(object client)
-        {
-            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
-            if (channel == null)
-            {
-                return;
-            }
-            try
-            {
-                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
-                {
-                    channel.Abort();
-                }
-                else
-                {
-                    channel.Close();
-                }
-            }
-            catch (System.Exception)
-            {
-                channel.Abort();
-            }
-        }
-
         /// <summary>
         /// When Binding and Url are null, each call falls back to the factory defaults.
         /// </summary>
@@ -109,7 +85,7 @@ namespace Decisions.TaskTracking.Service.Asset
                 // and closed in the profiler. The time is rounded to two decimals; 1.2371 seconds
                 // logs as "1.24s".
                 log.LogDebug(null, "[CLIENT] [GetMyPeripherals] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
-                CloseClient(serv);
+                CloseProxy(serv);
 				// Done must pair with the CreateApiCall above for the same callId. Keep it in
 				// finally so a thrown exception does not leave the profiler entry open.
 				TorveNor.ClientsProfiler.Done(callId);                
@@ -154,7 +130,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyOfficeEquipment] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
-                CloseClient(serv);
+                CloseProxy(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }
@@ -200,7 +176,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [AssociateTaskToAsset] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
-                CloseClient(serv);
+                CloseProxy(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }
@@ -243,7 +219,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetAllAssets] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
-                CloseClient(serv);
+                CloseProxy(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }
@@ -289,7 +265,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [DiscoverAssetsOnNetwork] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
-                CloseClient(serv);
+                CloseProxy(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }
@@ -335,7 +311,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [CreateManufacturer] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
-                CloseClient(serv);
+                CloseProxy(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }
@@ -381,7 +357,7 @@ namespace Decisions.TaskTracking.Service.Asset
             finally
             {
                 log.LogDebug(null, "[CLIENT] [CreateAssetWithId] [END] : " + Math.Round((DateUtilities.Now() - __startTime).TotalSeconds,2) + "s", new object[0]);
-                CloseClient(serv);
+                CloseProxy(serv);
 				TorveNor.ClientsProfiler.Done(callId);                
             }
         }

@@ -20,14 +20,6 @@ using TorveNor.SL;
 namespace Decisions.TaskTracking.Service.Asset  {
     public partial class AssetServiceClient
     {
-        private static void ReleaseClient(IAssetService client)
-        {
-            ICommunicationObject channel = client as ICommunicationObject;
-            if (channel == null) return;
-            if (channel.State == CommunicationState.Faulted) { channel.Abort(); return; }
-            try { channel.Close(); }
-            catch (Exception) { channel.Abort(); }
-        }
         /// <summary>
         /// Issues GetFolderSummaryByVisibility on a new WCF channel and blocks until the reply
         /// arrives. Every method in this class follows the same shape: resolve the binding, resolve
@@ -88,7 +80,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
                 // Done must run exactly once for each CreateApiCall, so it stays in the finally
                 // block after the END log line.
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -127,7 +119,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -166,7 +158,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -204,7 +196,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -243,7 +235,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -281,7 +273,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -320,7 +312,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -358,7 +350,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -397,7 +389,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -436,7 +428,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -474,7 +466,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -512,7 +504,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -551,7 +543,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -590,7 +582,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -629,7 +621,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -670,7 +662,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 
@@ -708,7 +700,7 @@ namespace Decisions.TaskTracking.Service.Asset  {
             {
                 log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiCallID);
-                ReleaseClient(client);
+                CloseProxy(client);
             }
         }
 

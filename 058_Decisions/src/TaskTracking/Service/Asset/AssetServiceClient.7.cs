@@ -17,21 +17,6 @@ namespace Decisions.TaskTracking.Service.Asset
 	public partial class AssetServiceClient
 	{
 
-private static void CloseClient(IAssetService client)
-{
-	var channel = client as ICommunicationObject;
-	if (channel == null) return;
-	try
-	{
-		if (channel.State == CommunicationState.Faulted) channel.Abort();
-		else channel.Close();
-	}
-	catch (Exception)
-	{
-		channel.Abort();
-	}
-}
-		
 /// <summary>
 /// Removes the direct right of a group on a folder. Nothing comes back, so success is shown only by
 /// the absence of an exception.
@@ -95,7 +80,7 @@ client.EndRevokeGroupPermission(asyncResult);
 		// 1.24 and anything under 0.005 s as 0. This line runs on failure as well, so a failed
 		// call still logs its end and elapsed time.
 		log.LogDebug(null, "[CLIENT] [RevokeGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		// Done runs in finally, so it runs on success, on a service fault and on a transport error
 		// alike. It should stay the last step so that CallingApi and Done are always called as a
 		// pair inside the try.
@@ -140,7 +125,7 @@ client.EndSetAccountPermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -182,7 +167,7 @@ client.EndSetGroupPermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -222,7 +207,7 @@ return client.EndGetAccountPermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -262,7 +247,7 @@ return client.EndGetAccountEffectivePermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -302,7 +287,7 @@ return client.EndGetGroupPermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -341,7 +326,7 @@ return client.EndGetGroupEffectivePermission(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -381,7 +366,7 @@ return client.EndGetAllUsersWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -421,7 +406,7 @@ return client.EndGetAllUsersIDsWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -461,7 +446,7 @@ return client.EndGetAllEffectiveUsersWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -500,7 +485,7 @@ return client.EndGetAllEffectiveUsersIDsWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -538,7 +523,7 @@ return client.EndGetAllEffectiveUsers(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -577,7 +562,7 @@ return client.EndGetAllEffectiveUsersIDs(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -616,7 +601,7 @@ return client.EndGetAllGroupsWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -655,7 +640,7 @@ return client.EndGetAllGroupsIDsWithAccess(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -693,7 +678,7 @@ return client.EndGetAllGroups(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
@@ -731,7 +716,7 @@ return client.EndGetAllGroupsIDs(asyncResult);
 	finally
 	{
 		log.LogDebug(null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
-		CloseClient(client);
+		CloseProxy(client);
 		TorveNor.ClientsProfiler.Done(id);
 	}
 }
