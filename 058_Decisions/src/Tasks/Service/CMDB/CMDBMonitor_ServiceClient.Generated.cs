@@ -32,6 +32,16 @@ namespace Decisions.Tasks.Service.CMDB {
         /// </summary>
         public virtual Binding Binding { get { return binding; } set { binding = value; } }
         
+        private static void CloseClient(IMonitorService client) {
+            ICommunicationObject channel = client as ICommunicationObject;
+            if (channel == null) return;
+            try {
+                if (channel.State == CommunicationState.Faulted) channel.Abort(); else channel.Close();
+            } catch (Exception) {
+                channel.Abort();
+            }
+        }
+        
         /// <summary>
         /// Get the SessionUserContext object for the web client, this should be stored and used for future web service calls.
         /// </summary>
@@ -75,6 +85,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // Done sits in the finally block so that the profiler entry created above is
                 // closed even when the call throws.
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -101,6 +112,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -124,6 +136,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -148,6 +161,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -172,6 +186,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -196,6 +211,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -220,6 +236,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -246,6 +263,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -271,6 +289,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -295,6 +314,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -319,6 +339,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -343,6 +364,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -367,6 +389,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -391,6 +414,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -414,6 +438,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -438,6 +463,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -466,6 +492,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
         
@@ -490,6 +517,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((DateUtilities.Now() - lastCallTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callID);
+                CloseClient(_svcClient);
             }
         }
     }
