@@ -69,6 +69,7 @@ namespace Decisions.Tasks.Service.CMDB
 		        log.LogDebug(null, "[CLIENT] [" + "FavoritesIsEmpty" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				// Closes the profiler entry opened above, whether the call returned or threw.
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -105,6 +106,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "MoveToFolder" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -135,6 +137,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "EnablePermissionInheritance" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -165,6 +168,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "DisablePermissionInheritance" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -194,6 +198,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "GetDefaultFolderViewDataForAccount" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -223,6 +228,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "GetMyDefaultFolderViewData" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -252,6 +258,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "GetDefaultFolderIDForAccount" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -280,6 +287,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "GetMyDefaultFolderID" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -309,6 +317,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "GetHomeFolderIDForAccount" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -337,6 +346,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "GetMyHomeFolderID" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -367,6 +377,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "SetMyDefaultFolder" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -397,6 +408,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "SetAccountDefaultFolder" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -427,6 +439,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "SetGroupDefaultFolder" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -457,6 +470,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "SetPortalDefaultFolder" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -486,6 +500,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "ClearMyDefaultFolder" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -516,6 +531,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "ClearGroupDefaultFolder" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
         /// <summary>
@@ -546,6 +562,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    {
 		        log.LogDebug(null, "[CLIENT] [" + "ClearAccountDefaultFolder" + "] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallData);
+		        CloseProxy(client);
 		    }
         }
     }
