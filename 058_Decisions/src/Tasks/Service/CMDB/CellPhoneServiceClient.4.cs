@@ -64,6 +64,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done runs on success and on failure, so every profiler entry created above is
 				// closed exactly once.
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 			
 		}
@@ -100,6 +101,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [EnsureFolderName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
@@ -137,6 +139,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 			
 		}
@@ -172,6 +175,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 			
 		}
@@ -208,6 +212,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
@@ -243,6 +248,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 			
 		}
@@ -278,6 +284,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 			
 		}
@@ -312,6 +319,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
@@ -346,6 +354,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
@@ -380,6 +389,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
@@ -414,6 +424,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
@@ -452,6 +463,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
@@ -486,6 +498,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
@@ -520,6 +533,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
@@ -554,6 +568,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
@@ -588,6 +603,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [FilterEntity] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
@@ -622,6 +638,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds,2) + "s");
 				TorveNor.ClientsProfiler.Done(callID);
+				CloseProxy(client);
 			}
 		
 		}
