@@ -83,6 +83,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Runs on success and on failure alike, so every CallingApi inside the try is
 				// matched by a Done.
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -134,6 +135,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [RevokeGroupPermission] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -186,6 +188,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [SetAccountPermission] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -238,6 +241,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [SetGroupPermission] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -291,6 +295,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetAccountPermission] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -343,6 +348,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetAccountEffectivePermission] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -397,6 +403,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetGroupPermission] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -449,6 +456,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetGroupEffectivePermission] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -501,6 +509,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetAllUsersWithAccess] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -553,6 +562,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetAllUsersIDsWithAccess] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -605,6 +615,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -656,6 +667,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -707,6 +719,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetAllEffectiveUsers] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -758,6 +771,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetAllEffectiveUsersIDs] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -810,6 +824,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetAllGroupsWithAccess] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
@@ -861,6 +876,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug( (System.Object)null,"[CLIENT] [GetAllGroupsIDsWithAccess] [END] : "+ (((Double)(System.Math.Round((Double)(((DateTime)(TorveNor.Utilities.DateUtilities.Now() )) - ((DateTime)startTime)).TotalSeconds,2))).ToString() + "s"));
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(service);
 			}
 
 		}
