@@ -67,6 +67,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done runs after the END log on every path that reached the try block, so each
                 // CallingApi is matched by exactly one Done.
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -99,6 +100,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -130,6 +132,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAllUsers] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -160,6 +163,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -191,6 +195,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -222,6 +227,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -253,6 +259,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -284,6 +291,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -315,6 +323,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -346,6 +355,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -377,6 +387,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -407,6 +418,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -438,6 +450,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -468,6 +481,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -499,6 +513,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
@@ -529,6 +544,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug("[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileKey);
+                CloseProxy(_proxy);
             }
         }
         
