@@ -88,6 +88,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Closes the profiler entry opened for this call ID, on every path that reached
 				// the try block.
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -140,6 +141,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -190,6 +192,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetAllUsersByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -240,6 +243,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -294,6 +298,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -346,6 +351,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [SearchPlatformEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -396,6 +402,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -446,6 +453,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -496,6 +504,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -546,6 +555,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -596,6 +606,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -646,6 +657,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -695,6 +707,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -745,6 +758,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -795,6 +809,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
 
@@ -845,6 +860,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - requestStart).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_apiCallID);
+				CloseProxy(service);
 			}
 		}
     }
