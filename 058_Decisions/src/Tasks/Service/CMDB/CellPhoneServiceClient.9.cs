@@ -55,6 +55,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // "1.23s".
                 log.LogDebug((object)null, $"[CLIENT] [Create] [END] : { System.Math.Round((endTime - startTime).TotalSeconds, 2)}s"  );
                 TorveNor.ClientsProfiler.Done(methodProfileSettings);
+                CloseProxy(service);
             }
         }
         
@@ -83,6 +84,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var endTime = TorveNor.Utilities.DateUtilities.Now();
                 log.LogDebug((object)null, $"[CLIENT] [FetchData] [END] : { System.Math.Round((endTime - startTime).TotalSeconds, 2)}s"  );
                 TorveNor.ClientsProfiler.Done(methodProfileSettings);
+                CloseProxy(service);
             }
         }
         
@@ -112,6 +114,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var endTime = TorveNor.Utilities.DateUtilities.Now();
                 log.LogDebug((object)null, $"[CLIENT] [DeleteFolderWithData] [END] : { System.Math.Round((endTime - startTime).TotalSeconds, 2)}s"  );
                 TorveNor.ClientsProfiler.Done(methodProfileSettings);
+                CloseProxy(service);
             }
         }
         
@@ -140,6 +143,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var endTime = TorveNor.Utilities.DateUtilities.Now();
                 log.LogDebug((object)null, $"[CLIENT] [SaveFolderWithData] [END] : { System.Math.Round((endTime - startTime).TotalSeconds, 2)}s"  );
                 TorveNor.ClientsProfiler.Done(methodProfileSettings);
+                CloseProxy(service);
             }
         }
         
