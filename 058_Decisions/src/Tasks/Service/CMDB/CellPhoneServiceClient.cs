@@ -54,6 +54,24 @@ namespace Decisions.Tasks.Service.CMDB
         } 
 
         /// <summary>
+        /// Closes the per-call proxy, or aborts it when it is faulted or the close fails.
+        /// </summary>
+        private static void CloseProxy(object port)
+        {
+            System.ServiceModel.ICommunicationObject _channel = port as System.ServiceModel.ICommunicationObject;
+            if (_channel == null) return;
+            try
+            {
+                if (_channel.State == System.ServiceModel.CommunicationState.Faulted) _channel.Abort();
+                else _channel.Close();
+            }
+            catch (System.Exception)
+            {
+                _channel.Abort();
+            }
+        }
+
+        /// <summary>
         /// Sends userId and password to the service and returns the session context it builds. The
         /// log lines here carry only fixed text, so neither argument is written to the log.
         /// </summary>
@@ -112,6 +130,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// once, whether the call returns or throws.
 				log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -145,6 +164,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -177,6 +197,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -210,6 +231,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -242,6 +264,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -274,6 +297,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -306,6 +330,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -339,6 +364,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -371,6 +397,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -404,6 +431,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -436,6 +464,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -468,6 +497,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -500,6 +530,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -533,6 +564,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -565,6 +597,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -598,6 +631,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -631,6 +665,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
 
@@ -664,6 +699,7 @@ namespace Decisions.Tasks.Service.CMDB
 		    { 
 				log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _beforeCallTime).TotalSeconds, 2) + "s"); 
 				TorveNor.ClientsProfiler.Done(_clientProfilerId); 
+				CloseProxy(_port);
 			}
         }
     } 
