@@ -70,6 +70,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // Done is in the finally block so that every call that reached CallingApi is
                 // closed in the profiler, whether it returned or threw.
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -122,6 +123,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [SearchForActionsForAnyEntity] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -168,6 +170,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -210,6 +213,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [GetFolderUrl] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -254,6 +258,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [GetHistoryFolderId] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -298,6 +303,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [HasHistoryFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -342,6 +348,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [CreateHistoryFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -385,6 +392,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [CreateDefaultHistoryFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -431,6 +439,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [CreateHistoryFolderWithId] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -474,6 +483,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [GetFoldersByBehaviorType] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -516,6 +526,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [GetCreateRootFolderActions] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -558,6 +569,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [GetCreateSubFolderActions] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -603,6 +615,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [CommitAdditionalFolderData] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -645,6 +658,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [GetTaggedEntities] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -687,6 +701,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [SearchTaggedEntities] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -732,6 +747,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [DeleteFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -777,6 +793,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 log.LogDebug(null, ("[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " 
                                 + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - callTimer).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerIdentity);
+                CloseClient(client);
             }
         }
     }
