@@ -73,6 +73,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done runs in finally, so every profiled call is closed whether it returned or
                 // threw.
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -125,6 +126,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -178,6 +180,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -231,6 +234,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [SearchPlatformEntity] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -280,6 +284,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -330,6 +335,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -379,6 +385,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -429,6 +436,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -479,6 +487,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -529,6 +538,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -578,6 +588,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -628,6 +639,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -677,6 +689,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -727,6 +740,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -780,6 +794,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [Create] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
 
@@ -832,6 +847,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[]
                     {});
                 TorveNor.ClientsProfiler.Done(apiCall);
+                CloseClient(client);
             }
         }
         #endregion code458
