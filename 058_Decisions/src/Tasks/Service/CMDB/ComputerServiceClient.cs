@@ -58,6 +58,28 @@ namespace Decisions.Tasks.Service.CMDB {
 		}
 		
 
+        private static void CloseClient(IComputerService client)
+        {
+            ICommunicationObject channel = client as ICommunicationObject;
+            if (channel == null)
+            {
+                return;
+            }
+            if (channel.State == CommunicationState.Faulted)
+            {
+                channel.Abort();
+                return;
+            }
+            try
+            {
+                channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
+        }
+
         public virtual TorveNor.ServiceLayer.Utilities.SessionUserContext GetSessionUserContext(string userId, string password)
         {
 
@@ -98,6 +120,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -147,6 +170,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -196,6 +220,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -246,6 +271,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -296,6 +322,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -346,6 +373,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -396,6 +424,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -447,6 +476,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -496,6 +526,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -547,6 +578,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -597,6 +629,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -648,6 +681,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -697,6 +731,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -747,6 +782,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -797,6 +833,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -846,6 +883,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -896,6 +934,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
@@ -945,6 +984,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally
             {
                 log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((DateUtilities.Now() - dtm).TotalSeconds,2) + "s");
+                CloseClient(client);
 
 #if CLIENT_PROFILER
                 // In the finally block, tell the client profiler we're done so it can 
