@@ -125,6 +125,7 @@ public virtual  SessionUserContext GetSessionUserContext(string userId,string pa
                 // Done sits in the finally block so that every profiler entry opened above is
                 // closed, even when the call fails.
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -173,6 +174,7 @@ public virtual  PasswordCredentialsUserContext GetPasswordUserContext(string use
             {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -218,6 +220,7 @@ public virtual  GuestUserContext GetGuestUserContext()
             {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -264,6 +267,7 @@ public virtual  bool Exists(AbstractUserContext userContext ,string id)
             {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -310,6 +314,7 @@ public virtual  TorveNor.ServiceLayer.Services.Folder.Folder[] GetByFolderID(Abs
             {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -356,6 +361,7 @@ public virtual  TorveNor.ServiceLayer.Services.Folder.Folder GetByID(AbstractUse
             {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -402,6 +408,7 @@ public virtual  TorveNor.ServiceLayer.Services.Folder.Folder[] GetAll(AbstractUs
             {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -450,6 +457,7 @@ public virtual  void Save(AbstractUserContext userContext ,TorveNor.ServiceLayer
             {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -496,6 +504,7 @@ public virtual  void Delete(AbstractUserContext userContext ,string id)
             {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -542,6 +551,7 @@ public virtual  TorveNor.ServiceLayer.Services.Folder.Folder[] Search(AbstractUs
             {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -588,6 +598,7 @@ public virtual  TorveNor.ServiceLayer.Services.Folder.FolderForTree[] GetMyRecen
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -634,6 +645,7 @@ public virtual  void AddFolderToFavorites(AbstractUserContext userContext ,strin
             {
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -680,6 +692,7 @@ public virtual  void RemoveFolderFromFavorites(AbstractUserContext userContext ,
             {
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -725,6 +738,7 @@ public virtual  bool FolderInFavorites(AbstractUserContext userContext ,string f
             {
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -771,6 +785,7 @@ public virtual  TorveNor.ServiceLayer.Services.Folder.Folder[] GetMyFavorites(Ab
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -816,6 +831,7 @@ public virtual  TorveNor.ServiceLayer.Services.Folder.FolderForTree[] GetMyFavor
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -862,6 +878,7 @@ public virtual  TorveNor.ServiceLayer.Services.FavoriteReturn[] GetMyFavoriteEnt
             {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
@@ -907,6 +924,7 @@ public virtual  bool RecentIsEmpty(AbstractUserContext userContext )
             {
                 log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeStarted).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callKeyApi);
+                CloseClient(proxy);
             }
 		}
 	
