@@ -79,6 +79,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Closing the profiler entry in finally keeps CreateApiCall and Done paired for
 				// every call that reaches the try block.
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -117,6 +118,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [SetAccountPermission] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -155,6 +157,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [SetGroupPermission] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -196,6 +199,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAccountPermission] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -235,6 +239,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAccountEffectivePermission] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -273,6 +278,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetGroupPermission] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -312,6 +318,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetGroupEffectivePermission] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -351,6 +358,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAllUsersWithAccess] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -390,6 +398,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -429,6 +438,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -467,6 +477,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -506,6 +517,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAllEffectiveUsers] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -544,6 +556,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -583,6 +596,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAllGroupsWithAccess] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -621,6 +635,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -659,6 +674,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAllGroups] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
 			}
 		}
 		 
@@ -697,6 +713,34 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				 log.LogDebug(null, @"[CLIENT] [GetAllGroupsIDs] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2)) + "s");
 				ClientsProfiler.Done(apiCallId);
+				CloseWcfClient(client);
+			}
+		}
+
+		/// <summary>
+		/// Closes a per-call channel client, aborting it when it is faulted or cannot close cleanly.
+		/// </summary>
+		private static void CloseWcfClient(object client)
+		{
+			ICommunicationObject channel = client as ICommunicationObject;
+			if (channel == null)
+			{
+				return;
+			}
+			try
+			{
+				if (channel.State == CommunicationState.Faulted)
+				{
+					channel.Abort();
+				}
+				else
+				{
+					channel.Close();
+				}
+			}
+			catch (Exception)
+			{
+				channel.Abort();
 			}
 		}
 		
