@@ -56,6 +56,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // Done runs in finally so the profiler entry opened by CreateApiCall is always
                 // closed, even when the call throws.
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -81,6 +82,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -106,6 +108,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -130,6 +133,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -155,6 +159,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -180,6 +185,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -204,6 +210,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -229,6 +236,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -254,6 +262,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -279,6 +288,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -303,6 +313,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -328,6 +339,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -352,6 +364,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -377,6 +390,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -402,6 +416,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -427,6 +442,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
             }
         }
         /// <summary>
@@ -452,6 +468,17 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__ClientCallId);
+                CloseProxy(__proxy);
+            }
+        }
+        private static void CloseProxy(object proxy) {
+            var __channel = proxy as System.ServiceModel.ICommunicationObject;
+            if (__channel == null) return;
+            try {
+                if (__channel.State == System.ServiceModel.CommunicationState.Faulted) __channel.Abort();
+                else __channel.Close();
+            } catch (System.Exception) {
+                __channel.Abort();
             }
         }
     }
