@@ -4,6 +4,24 @@ namespace Decisions.Tasks.Service.CMDB {
 
     public partial class FixtureServiceClient {
 		
+        private static void CloseClient(object client) {
+			System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+			if (channel == null) {
+				return;
+			}
+			try {
+				if (channel.State == System.ServiceModel.CommunicationState.Faulted) {
+					channel.Abort();
+				}
+				else {
+					channel.Close();
+				}
+			}
+			catch (Exception) {
+				channel.Abort();
+			}
+		}
+
         /// <summary>
         /// Each public method here follows one pattern. It resolves the binding and address, opens
         /// a new service client, sends one request, waits for the reply and returns it. The call is
@@ -70,6 +88,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			    // Done is called exactly once per token, on every path through the try, and pairs
 			    // with the CreateApiCall above.
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -112,6 +131,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -154,6 +174,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -196,6 +217,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -237,6 +259,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -279,6 +302,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -320,6 +344,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -361,6 +386,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -405,6 +431,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -449,6 +476,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -490,6 +518,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -532,6 +561,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -573,6 +603,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -617,6 +648,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -661,6 +693,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -703,6 +736,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
 
@@ -744,6 +778,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 			    log.LogDebug((object)null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 			    TorveNor.ClientsProfiler.Done(clientsProfilerToken);
+			    CloseClient(client);
 			}
 		}
     }
