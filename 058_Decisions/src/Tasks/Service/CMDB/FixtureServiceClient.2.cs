@@ -73,6 +73,7 @@ finally
 log.LogDebug(null, "[CLIENT] [RevokeGroupPermission] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -133,6 +134,7 @@ finally
 log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -190,6 +192,7 @@ finally
 log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -246,6 +249,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -302,6 +306,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -355,6 +360,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -408,6 +414,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -464,6 +471,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -519,6 +527,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -573,6 +582,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -626,6 +636,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -680,6 +691,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -733,6 +745,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -788,6 +801,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -841,6 +855,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -893,6 +908,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAllGroups] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
@@ -947,6 +963,7 @@ finally
 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDs] [END] : " + System.Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(startTime).TotalSeconds, 2) + "s");
 // For DLG insight
 TorveNor.ClientsProfiler.Done(apiHook);
+CloseClient(cl);
 }
 
 }
