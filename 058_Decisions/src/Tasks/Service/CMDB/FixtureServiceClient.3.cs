@@ -85,6 +85,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // Done runs in finally so every profiler entry opened by CreateApiCall is closed,
                 // whether the call returns or throws.
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -136,6 +137,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // lines from all calls compare directly.
                 this.log.LogDebug(null, (("[CLIENT] [GetAllUsersIDsByPath] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -186,6 +188,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [SearchEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -235,6 +238,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [SearchPlatformEntity] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -281,6 +285,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [GetSystemFolderID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -327,6 +332,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [GetFolderViewData] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -373,6 +379,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [GetEntityByID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -420,6 +427,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -467,6 +475,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [GetEntitiesForFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -513,6 +522,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -560,6 +570,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [GetTypeEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -606,6 +617,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [HasSubFoldersInTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -652,6 +664,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [GetActionByUniqueName] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -699,6 +712,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [GetMyRecentFolders] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -748,6 +762,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [Create] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
 
@@ -794,6 +809,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                 this.log.LogDebug(null, (("[CLIENT] [FetchData] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - appCall_start_time).TotalSeconds, 2)) + "s"));
                 TorveNor.ClientsProfiler.Done(profiler_call_id);
+                CloseClient(proxy);
             }
         }
     }
