@@ -79,6 +79,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Closes the profiler entry opened at the top. Because it sits in finally, an
                 // exception cannot leave the entry open.
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -116,6 +117,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -150,6 +152,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -182,6 +185,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -214,6 +218,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -246,6 +251,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -277,6 +283,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -309,6 +316,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -341,6 +349,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -374,6 +383,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -406,6 +416,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -437,6 +448,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -471,6 +483,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -503,6 +516,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -534,6 +548,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -568,6 +583,7 @@ namespace Decisions.Tasks.Service.CMDB
              	var ___end = DateUtilities.Now();
              	log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + Math.Round((___end - ___start).TotalSeconds, 2) + "s"); 
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
 
@@ -606,6 +622,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Every wrapper in this client ends the same way, so profiler entries and the
                 // "[END]" log lines match one to one with the calls made.
                 ClientsProfiler.Done(callID);
+                CloseClient(b);
              }
         }
     }

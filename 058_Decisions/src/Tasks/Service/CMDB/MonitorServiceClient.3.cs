@@ -68,6 +68,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done is placed in finally so the profiler entry opened by CreateApiCall is
                 // closed on failure as well as on success.
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -101,6 +102,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -134,6 +136,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -164,6 +167,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -197,6 +201,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -227,6 +232,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -258,6 +264,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -289,6 +296,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -320,6 +328,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -351,6 +360,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -384,6 +394,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -415,6 +426,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -446,6 +458,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -477,6 +490,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -508,6 +522,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [FilterEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -538,6 +553,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
 
@@ -569,6 +585,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _startTimestamp).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_apicallId);
+                CloseClient(monitorServiceWCF);
             }
         }
     }

@@ -29,8 +29,8 @@ namespace Decisions.Tasks.Service.CMDB
             System.ServiceModel.Channels.Binding binding = (Binding == null ? TorveNor.SL.ServiceClientFactory.Binding : Binding);
             string url = (Url == null ? TorveNor.SL.ServiceClientFactory.BaseUrl + "MonitorService" : Url);
             // A new client is built per call and never shared between methods, so concurrent calls
-            // on one wrapper do not share channel state. The instance is never closed or disposed
-            // here.
+            // on one wrapper do not share channel state. The instance is closed in the finally
+            // block.
             Decisions.Tasks.Service.CMDB.IMonitorService serviceInstance = new Decisions.Tasks.Service.CMDB.MonitorServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
             // Captured after the client is built, so the logged duration covers the remote round
             // trip and not endpoint setup.
@@ -63,6 +63,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Closes the profiler entry opened with the key above; skipping it would leave the
                 // call recorded as still running.
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -92,6 +93,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -121,6 +123,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -149,6 +152,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -177,6 +181,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         public virtual TorveNor.ServiceLayer.Services.Folder.Folder[] GetMyRootFolders(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext)
@@ -202,6 +207,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -231,6 +237,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -260,6 +267,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -289,6 +297,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -318,6 +327,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         public virtual TorveNor.ServiceLayer.Services.Folder.FolderForTree[] GetSubFoldersForTree(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext , System.String id)
@@ -343,6 +353,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -372,6 +383,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -401,6 +413,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -430,6 +443,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -459,6 +473,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -488,6 +503,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
         /// <summary>
@@ -516,6 +532,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingKey);
+                CloseClient(serviceInstance);
             }
         }
     }

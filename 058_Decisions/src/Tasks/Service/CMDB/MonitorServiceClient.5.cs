@@ -85,6 +85,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // throws, such as building the EndpointAddress from a malformed url, Done is never
                 // reached for this profiler call.
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -131,6 +132,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [AddSubFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -177,6 +179,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderByParentIDAndName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -221,6 +224,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -262,6 +266,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -305,6 +310,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -346,6 +352,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderForTreeByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -387,6 +394,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderForTreeById] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -428,6 +436,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -469,6 +478,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -513,6 +523,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -554,6 +565,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -592,6 +604,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [CreateRootFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -632,6 +645,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [CreateSubFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -675,6 +689,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [AddAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -718,6 +733,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [AddGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
         
@@ -760,6 +776,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, ("[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profilerCall);
+                CloseClient(client);
             }
         }
     }

@@ -63,6 +63,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done runs in finally, so every profiler entry opened above is closed even when
                 // the call fails.
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -91,6 +92,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -120,6 +122,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -149,6 +152,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -178,6 +182,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -206,6 +211,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -235,6 +241,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -263,6 +270,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -292,6 +300,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -320,6 +329,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -349,6 +359,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -377,6 +388,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -406,6 +418,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -434,6 +447,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -462,6 +476,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 		/// <summary>
@@ -493,6 +508,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsByPath] [END] : " + Math.Round(DateUtilities.Now().Subtract(startTime).TotalSeconds,2) + "s");
                 ClientsProfiler.Done(profilerId);
+                CloseClient(client);
             }
 		}
 	}

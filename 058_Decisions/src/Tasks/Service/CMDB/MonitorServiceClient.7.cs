@@ -75,6 +75,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done pairs with the CallingApi above. Because it sits in finally, the profiler
                 // entry is closed even when the call throws.
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -128,6 +129,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -180,6 +182,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -230,6 +233,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [SearchPlatformEntity] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -279,6 +283,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -328,6 +333,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -377,6 +383,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -426,6 +433,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -474,6 +482,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -522,6 +531,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -571,6 +581,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -620,6 +631,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -669,6 +681,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -717,6 +730,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -771,6 +785,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [Create] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
         /// <summary>
@@ -822,6 +837,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 #pragma warning restore CS0618
                 TorveNor.ClientsProfiler.Done(__key);
+                CloseClient(__wsdlInterface);
             }
         }
     }

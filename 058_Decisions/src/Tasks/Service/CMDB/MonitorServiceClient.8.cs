@@ -63,6 +63,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // to two places, for example 1.2345 s is logged as "1.23s".
                 this.log.LogDebug("[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[0]);
                 ClientsProfiler.Done(profilerCallName);
+                CloseClient(clientService);
             }
         }
 
@@ -105,6 +106,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug("[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s", new object[0]);
                 ClientsProfiler.Done(profilerCallName);
+                CloseClient(clientService);
             }
         }
     }

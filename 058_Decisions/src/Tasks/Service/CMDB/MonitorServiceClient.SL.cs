@@ -37,7 +37,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } else { 
                 endpointAddressUrl = TorveNor.SL.ServiceClientFactory.BaseUrl + "MonitorService";
             }
-            // A new client is created for every call and nothing here closes it. Binding and
+            // A new client is created for every call and closed when it ends. Binding and
             // address are read again each time, so changes to Binding or Url take effect on the
             // next call.
             IMonitorService client = new MonitorServiceWCFClient(useBinding, new System.ServiceModel.EndpointAddress(endpointAddressUrl));
@@ -70,6 +70,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // Done must stay in the finally block. If it moved into the try, any failed call
                 // would leave its profiler entry open.
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -107,6 +108,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -144,6 +146,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -180,6 +183,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -216,6 +220,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -251,6 +256,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -286,6 +292,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -322,6 +329,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -358,6 +366,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -394,6 +403,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -429,6 +439,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -465,6 +476,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -500,6 +512,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -535,6 +548,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -570,6 +584,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -606,6 +621,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         
@@ -641,6 +657,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateUtilities.Now() - startedCallingWCF).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerApiCall);
+                CloseClient(client);
             }
         }
         

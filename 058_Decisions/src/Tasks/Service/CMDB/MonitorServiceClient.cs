@@ -66,6 +66,7 @@ namespace Decisions.Tasks.Service.CMDB
   				// Because it sits in finally, every entry that reached the try is closed exactly
   				// once, even when the call throws.
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -100,6 +101,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -131,6 +133,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -162,6 +165,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		public virtual FolderViewData GetDefaultFolderViewDataForAccount( AbstractUserContext userContext,string accountId,EntityActionType[] actionTypes)
@@ -193,6 +197,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -225,6 +230,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		public virtual string GetDefaultFolderIDForAccount( AbstractUserContext userContext,string accountId)
@@ -255,6 +261,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -286,6 +293,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -318,6 +326,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		public virtual string GetMyHomeFolderID( AbstractUserContext userContext)
@@ -346,6 +355,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -378,6 +388,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -408,6 +419,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -438,6 +450,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -469,6 +482,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -500,6 +514,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -531,6 +546,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
   		/// <summary>
@@ -562,6 +578,7 @@ namespace Decisions.Tasks.Service.CMDB
   			{
   				log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] [END] : " + (Math.Round(( DateUtilities.Now() - startTime ).TotalSeconds, 2) + "s"));
   				ClientsProfiler.Done(CallID);
+  				CloseClient(client);
   			}
   		}
 	}
