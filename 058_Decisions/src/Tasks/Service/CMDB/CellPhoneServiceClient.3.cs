@@ -76,6 +76,7 @@ namespace Decisions.Tasks.Service.CMDB {
         // Done runs after the END log line and pairs with the CreateApiCall above, so each call is
         // closed exactly once in the profiler.
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -136,6 +137,7 @@ namespace Decisions.Tasks.Service.CMDB {
         // The finally block logs the rounded duration even when End threw.
         log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -192,6 +194,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -244,6 +247,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -299,6 +303,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -352,6 +357,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -407,6 +413,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -460,6 +467,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -515,6 +523,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -569,6 +578,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -620,6 +630,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -672,6 +683,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -724,6 +736,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -775,6 +788,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -826,6 +840,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
     
@@ -880,6 +895,7 @@ namespace Decisions.Tasks.Service.CMDB {
       finally {
         log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
         TorveNor.ClientsProfiler.Done(callProfilerKey);
+        CloseProxy(client);
       }
     }
   }

@@ -75,6 +75,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -105,6 +106,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -133,6 +135,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -161,6 +164,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -189,6 +193,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -216,6 +221,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -243,6 +249,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -271,6 +278,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -299,6 +307,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -329,6 +338,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -357,6 +367,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -385,6 +396,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -413,6 +425,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -441,6 +454,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -469,6 +483,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -500,6 +515,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
         /// <summary>
@@ -531,6 +547,7 @@ string logEntry = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Servic
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(logEntry);
+				CloseProxy(service);
             }
         }
     }
