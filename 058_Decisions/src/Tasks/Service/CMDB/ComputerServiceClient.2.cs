@@ -73,6 +73,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [FavoritesIsEmpty] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				// This closes the profiler entry opened at the top, even when the call threw.
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -114,6 +115,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -153,6 +155,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -192,6 +195,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -232,6 +236,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -270,6 +275,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -308,6 +314,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -345,6 +352,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -383,6 +391,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -420,6 +429,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -461,6 +471,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -501,6 +512,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -542,6 +554,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -580,6 +593,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -618,6 +632,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -656,6 +671,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
 
@@ -694,6 +710,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(profilerCallId);
+				CloseClient(client);
             }
         }
     }

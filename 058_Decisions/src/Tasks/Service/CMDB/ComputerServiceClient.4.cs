@@ -86,6 +86,7 @@ namespace Decisions.Tasks.Service.CMDB {
 				// Done closes the token opened by CreateApiCall. Keeping it in the finally block
 				// means a failed call does not leave the profiler entry open.
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -129,6 +130,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -173,6 +175,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -216,6 +219,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -260,6 +264,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -303,6 +308,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -345,6 +351,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -387,6 +394,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -428,6 +436,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -470,6 +479,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -513,6 +523,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -555,6 +566,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -597,6 +609,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -640,6 +653,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -683,6 +697,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [FilterEntity] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -725,6 +740,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 		
@@ -767,6 +783,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				this.log.LogDebug(null, "[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((DateUtilities.Now() - executingTime).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(apiCallToken);
+				CloseClient(client);
 			}
 		}
 	}

@@ -71,6 +71,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Pairs with CallingApi above. The profiler identifier is closed even when the
 				// call throws.
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -108,6 +109,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -143,6 +145,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -177,6 +180,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -212,6 +216,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -246,6 +251,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -281,6 +287,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -315,6 +322,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -353,6 +361,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -390,6 +399,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -425,6 +435,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -460,6 +471,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -495,6 +507,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -532,6 +545,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -569,6 +583,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -604,6 +619,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 
@@ -638,6 +654,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				this.log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((DateUtilities.Now() - timeBeforeCall).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerIdentifier);
+				CloseClient(client);
 			}
 		}
 	}

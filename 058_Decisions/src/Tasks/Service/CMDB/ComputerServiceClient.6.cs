@@ -64,6 +64,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done is paired with CreateApiCall above and runs in finally, so the profiler
                 // always sees the call finish, even when it fails.
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -97,6 +98,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [AddSubFolder] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -130,6 +132,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -163,6 +166,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -195,6 +199,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -227,6 +232,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderByPath] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -259,6 +265,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderForTreeByPath] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -291,6 +298,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderForTreeById] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -324,6 +332,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -357,6 +366,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -390,6 +400,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -422,6 +433,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -455,6 +467,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -490,6 +503,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -521,6 +535,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -552,6 +567,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -584,6 +600,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTimeNow).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
     }

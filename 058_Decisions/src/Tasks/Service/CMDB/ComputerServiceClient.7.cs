@@ -89,6 +89,7 @@ using TorveNor.ServiceLayer.Utilities;
                 this.log.LogDebug(null, ("[CLIENT] [GetAllUsers] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 // Balances the CallingApi registration above, whether the call returned or threw.
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -142,6 +143,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllUsersIDs] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -193,6 +195,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAccountPermissionByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -243,6 +246,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -292,6 +296,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetGroupPermissionByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -342,6 +347,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -392,6 +398,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -441,6 +448,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -490,6 +498,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -539,6 +548,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -589,6 +599,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -638,6 +649,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -687,6 +699,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -736,6 +749,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -785,6 +799,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
         
@@ -834,6 +849,7 @@ using TorveNor.ServiceLayer.Utilities;
             {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllGroupsIDsByPath] [END] : " + (Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(call);
+                CloseClient(client);
             }
         }
     }

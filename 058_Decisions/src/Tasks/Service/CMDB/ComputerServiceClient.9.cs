@@ -39,6 +39,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done is in finally so every CreateApiCall handle is closed even when the call
 				// throws.
 				TorveNor.ClientsProfiler.Done(apiHandle);
+				CloseClient(cl);
 			}
 		}
 		public virtual void SaveFolderWithData(TorveNor.ServiceLayer.Utilities.AbstractUserContext context, string folderEntityID, Computer data)
@@ -65,6 +66,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug($"[CLIENT] [SaveFolderWithData] [END] : {System.Math.Round(( TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds,2)}s");
 				TorveNor.ClientsProfiler.Done(apiHandle);
+				CloseClient(cl);
 			}
 		}
 

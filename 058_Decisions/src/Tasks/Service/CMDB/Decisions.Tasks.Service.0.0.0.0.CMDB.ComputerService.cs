@@ -60,6 +60,7 @@ namespace Decisions.Tasks.Service.CMDB
     			// Done pairs with the CreateApiCall at the top of the method and runs even when
     			// the call throws, so no profiler entry is left open.
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -95,6 +96,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -125,6 +127,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -158,6 +161,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -189,6 +193,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -219,6 +224,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -249,6 +255,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -280,6 +287,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -310,6 +318,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -340,6 +349,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -370,6 +380,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -401,6 +412,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -431,6 +443,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -461,6 +474,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -491,6 +505,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -522,6 +537,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
@@ -552,6 +568,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
     			TorveNor.ClientsProfiler.Done(profilerName); 
+    			CloseClient(client);
             } 
         }
 
