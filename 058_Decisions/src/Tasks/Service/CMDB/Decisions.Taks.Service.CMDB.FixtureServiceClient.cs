@@ -66,6 +66,7 @@ public partial class FixtureServiceClient
                 // Done pairs with CreateApiCall for the same GUID. It sits in the finally so the
                 // profiler entry is closed even when the call throws.
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -100,6 +101,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -132,6 +134,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [SetFolderState] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -163,6 +166,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -195,6 +199,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -227,6 +232,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -258,6 +264,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -289,6 +296,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -320,6 +328,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -351,6 +360,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [GetFolderPath] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -384,6 +394,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -417,6 +428,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -448,6 +460,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -478,6 +491,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -511,6 +525,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [FilterEntity] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -542,6 +557,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [GetFolderSummary] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 
@@ -573,6 +589,7 @@ public partial class FixtureServiceClient
 			{
 				log.LogDebug(null,"[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientProfilerGUID);
+                CloseClient(service);
             }
 		}
 

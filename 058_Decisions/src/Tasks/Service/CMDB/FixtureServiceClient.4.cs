@@ -44,6 +44,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// call is closed either way; 1.236 seconds logs as "1.24s".
 				log.LogDebug((object)null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s", new object[0]);
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -69,6 +70,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s", new object[0]);
 				TorveNor.ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 	}

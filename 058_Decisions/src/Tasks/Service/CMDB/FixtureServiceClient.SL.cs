@@ -75,6 +75,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // Done is in the finally block so every CreateApiCall entry is closed, even when
                 // the call throws.
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -128,6 +129,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -177,6 +179,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -226,6 +229,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -276,6 +280,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -324,6 +329,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -371,6 +377,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -417,6 +424,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -464,6 +472,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -509,6 +518,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -557,6 +567,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -606,6 +617,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -655,6 +667,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -703,6 +716,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -749,6 +763,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -796,6 +811,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
 
@@ -845,6 +861,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			{
 				log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(__perfcallid);
+                CloseClient(service);
 			}
         }
     }

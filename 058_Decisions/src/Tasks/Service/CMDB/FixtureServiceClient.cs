@@ -73,6 +73,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done must pair with CreateApiCall for this key on every path that enters the try
                 // block.
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -107,6 +108,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [AddSubFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -138,6 +140,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderByParentIDAndName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -169,6 +172,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -199,6 +203,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -230,6 +235,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -261,6 +267,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderForTreeByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -291,6 +298,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderForTreeById] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -322,6 +330,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -353,6 +362,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -383,6 +393,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -414,6 +425,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -447,6 +459,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -479,6 +492,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -513,6 +527,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -546,6 +561,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         
@@ -580,6 +596,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseClient(_client);
             }
         }
         #endregion

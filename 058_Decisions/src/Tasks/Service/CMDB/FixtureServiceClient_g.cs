@@ -77,6 +77,7 @@ namespace Decisions.Tasks.Service.CMDB
 			log.LogDebug(null as string, "[CLIENT] [GetAllUsers] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			// Pairs with the CreateApiCall at the top, once for each call that got past set-up.
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -112,6 +113,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -147,6 +149,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -182,6 +185,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -216,6 +220,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -250,6 +255,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -284,6 +290,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -318,6 +325,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -352,6 +360,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -386,6 +395,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -419,6 +429,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -452,6 +463,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -486,6 +498,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -520,6 +533,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -553,6 +567,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAllGroupsByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}
@@ -586,6 +601,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			log.LogDebug(null as string, "[CLIENT] [GetAllGroupsIDsByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)  + "s");
 			TorveNor.ClientsProfiler.Done(apiTag);
+			CloseClient(client);
 			}
 					
 		}

@@ -80,6 +80,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // This runs on every path that leaves the try block, so each handle opened above
                 // is closed exactly once.
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -122,6 +123,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -162,6 +164,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -202,6 +205,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -242,6 +246,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -283,6 +288,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -323,6 +329,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -363,6 +370,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -405,6 +413,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -444,6 +453,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -484,6 +494,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -523,6 +534,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -566,6 +578,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -605,6 +618,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -645,6 +659,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -687,6 +702,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 		/// <summary>
@@ -728,6 +744,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + Math.Round((DateUtilities.Now() - from).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallHandle);
+                CloseClient(serviceClient);
 			}
 		}
 	}
