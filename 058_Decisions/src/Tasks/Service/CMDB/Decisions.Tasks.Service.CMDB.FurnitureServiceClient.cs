@@ -78,6 +78,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // Done closes the profiler entry opened by CreateApiCall. Because it sits in the
                 // finally block, a failed call still ends its timing and no entry is left open.
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -123,6 +124,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -166,6 +168,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -207,6 +210,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -249,6 +253,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -291,6 +296,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -331,6 +337,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -371,6 +378,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -411,6 +419,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -451,6 +460,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -493,6 +503,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -533,6 +544,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -573,6 +585,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -612,6 +625,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -652,6 +666,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [FilterEntity] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -691,6 +706,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
         
@@ -730,6 +746,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
 				this.log.LogDebug(null, "[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((DateUtilities.Now() - beginTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallToken);
+                CloseWcfClient(serviceInterface);
             }
         }
     }

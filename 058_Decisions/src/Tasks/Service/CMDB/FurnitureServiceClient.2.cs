@@ -73,6 +73,7 @@ namespace Decisions.Tasks.Service.CMDB
 					// Closing the profile entry in finally keeps every CreateApiCall paired with
 					// exactly one Done, even when the call throws.
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -106,6 +107,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -137,6 +139,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -165,6 +168,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [GetFolderUrl] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -194,6 +198,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -225,6 +230,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -254,6 +260,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -283,6 +290,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -315,6 +323,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -344,6 +353,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -373,6 +383,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [GetCreateRootFolderActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -402,6 +413,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [GetCreateSubFolderActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -433,6 +445,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [CommitAdditionalFolderData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -461,6 +474,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [GetTaggedEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -490,6 +504,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [SearchTaggedEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -520,6 +535,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [DeleteFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
      			/// <summary>
@@ -551,6 +567,7 @@ namespace Decisions.Tasks.Service.CMDB
 				{
 				    log.LogDebug("[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profileID);
+					CloseWcfClient(client);
 				}
 			}
 	}

@@ -68,6 +68,7 @@ namespace Decisions.Tasks.Service.CMDB
 			   // Done is in the finally block so that every call that reaches the try closes its
 			   // profiler entry, even when the request throws.
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -106,6 +107,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -143,6 +145,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -179,6 +182,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -215,6 +219,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -249,6 +254,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -286,6 +292,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -321,6 +328,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -358,6 +366,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -395,6 +404,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -429,6 +439,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -463,6 +474,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -497,6 +509,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -533,6 +546,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -569,6 +583,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -605,6 +620,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		
@@ -640,6 +656,7 @@ namespace Decisions.Tasks.Service.CMDB
 			} finally {
 			   log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((DateUtilities.Now() - fBeforeRequest).TotalSeconds, 2).ToString() + "s");
 			   ClientsProfiler.Done(apiCallID);
+			   CloseWcfClient(client);
 			}
 			}
 		}

@@ -81,6 +81,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done sits in finally so that every CallingApi made above is matched by exactly
                 // one Done, whether End returns or throws.
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -129,6 +130,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [AddSubFolder] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -173,6 +175,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderByParentIDAndName] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -217,6 +220,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -258,6 +262,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetRootFolderByName] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -300,6 +305,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderByPath] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -342,6 +348,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderForTreeByPath] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -383,6 +390,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderForTreeById] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -425,6 +433,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -467,6 +476,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -509,6 +519,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -550,6 +561,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFoldersByPath] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -594,6 +606,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateRootFolder] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -638,6 +651,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateSubFolder] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -683,6 +697,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [AddAccountPermission] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -728,6 +743,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [AddGroupPermission] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
 
@@ -774,6 +790,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] " + "[END] : " + Math.Round((DateUtilities.Now() - __callStartTime).TotalSeconds,2) + "s");
                 TorveNor.ClientsProfiler.Done(key);
+                CloseWcfClient(channel);
             }
         }
     }

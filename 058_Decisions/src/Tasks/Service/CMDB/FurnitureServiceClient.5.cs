@@ -67,6 +67,7 @@ namespace Decisions.Tasks.Service.CMDB {
 				// Done runs in finally so that every CreateApiCall is matched by exactly one Done,
 				// even when the call throws.
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -94,6 +95,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAllUsersIDs] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -123,6 +125,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAccountPermissionByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -150,6 +153,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -179,6 +183,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetGroupPermissionByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -206,6 +211,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -233,6 +239,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -259,6 +266,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -286,6 +294,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -312,6 +321,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -338,6 +348,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -364,6 +375,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -390,6 +402,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -416,6 +429,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -442,6 +456,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAllGroupsByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 		/// <summary>
@@ -468,6 +483,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			finally {
 				log.LogDebug("[CLIENT] [GetAllGroupsIDsByPath] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s");
 				TorveNor.ClientsProfiler.Done(profilerKey);
+				CloseWcfClient(client);
 			}
 		}
 	}

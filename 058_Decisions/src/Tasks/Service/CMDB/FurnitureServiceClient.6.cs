@@ -100,6 +100,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done closes the step opened by CreateApiCall. Because it is in the finally, an
 				// exception thrown inside the try still ends the step.
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -149,6 +150,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -200,6 +202,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [SearchEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -249,6 +252,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [SearchPlatformEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -296,6 +300,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -346,6 +351,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -393,6 +399,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -440,6 +447,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -487,6 +495,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -536,6 +545,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -583,6 +593,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -630,6 +641,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -677,6 +689,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -725,6 +738,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -775,6 +789,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [Create] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
         /// <summary>
@@ -824,6 +839,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
             	log.LogDebug((string)null, "[CLIENT] [FetchData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - nowForTiming).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(clientProfileStepName);
+				CloseWcfClient(client);
             }            
         }
 

@@ -64,6 +64,7 @@ namespace Decisions.Tasks.Service.CMDB
                     log.LogDebug(null, string.Format("[CLIENT] [DeleteFolderWithData] [END] : {0}s", Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2)));
 		      // api call done
               TorveNor.ClientsProfiler.Done(apiName);
+              CloseWcfClient(client);
                 }
 		}
 
@@ -103,6 +104,7 @@ namespace Decisions.Tasks.Service.CMDB
                     log.LogDebug(null, string.Format("[CLIENT] [SaveFolderWithData] [END] : {0}s", Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2)));
 		      // api call done
               TorveNor.ClientsProfiler.Done(apiName);
+              CloseWcfClient(client);
                 }
 		}
     }

@@ -83,6 +83,7 @@ public partial class FurnitureServiceClient
 				// by an END entry. The elapsed time is rounded to two decimals, so 1.2345 s is
 				// logged as "1.23s".
 				log.LogDebug(null, $"[CLIENT] [FavoritesIsEmpty] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -150,6 +151,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [MoveToFolder] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -212,6 +214,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [EnablePermissionInheritance] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -272,6 +275,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [DisablePermissionInheritance] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -331,6 +335,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -389,6 +394,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [GetMyDefaultFolderViewData] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -447,6 +453,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [GetDefaultFolderIDForAccount] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -504,6 +511,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [GetMyDefaultFolderID] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -562,6 +570,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [GetHomeFolderIDForAccount] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -620,6 +629,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [GetMyHomeFolderID] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -680,6 +690,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [SetMyDefaultFolder] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -740,6 +751,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [SetAccountDefaultFolder] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -800,6 +812,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [SetGroupDefaultFolder] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -860,6 +873,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [SetPortalDefaultFolder] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -921,6 +935,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [ClearMyDefaultFolder] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -981,6 +996,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [ClearGroupDefaultFolder] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally
@@ -1041,6 +1057,7 @@ public partial class FurnitureServiceClient
 			finally
 			{
 				log.LogDebug(null, $"[CLIENT] [ClearAccountDefaultFolder] [END] : {Math.Round((TorveNor.Utilities.DateUtilities.Now() - st).TotalSeconds, 2)}s");	
+				CloseWcfClient(client);
 			}
 		}
 		finally

@@ -121,6 +121,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // The profiler entry is closed in finally, so calls that fail are counted as
                 // finished too.
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -171,6 +172,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -218,6 +220,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -268,6 +271,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -318,6 +322,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -368,6 +373,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -416,6 +422,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -468,6 +475,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -518,6 +526,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -569,6 +578,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -616,6 +626,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -666,6 +677,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -715,6 +727,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -765,6 +778,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -813,6 +827,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -857,6 +872,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -908,6 +924,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 
@@ -956,6 +973,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(apiProfilerName);
+                CloseWcfClient(client);
 			}
 		}
 	}
