@@ -88,6 +88,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done is paired with the CreateApiCall above and is reached whenever the try
 				// block was entered, even if the call threw.
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -140,6 +141,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [MoveToFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -190,6 +192,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [EnablePermissionInheritance] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -238,6 +241,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [DisablePermissionInheritance] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -287,6 +291,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -336,6 +341,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [GetMyDefaultFolderViewData] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -384,6 +390,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -430,6 +437,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [GetMyDefaultFolderID] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -477,6 +485,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [GetHomeFolderIDForAccount] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -523,6 +532,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [GetMyHomeFolderID] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -573,6 +583,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [SetMyDefaultFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -623,6 +634,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [SetAccountDefaultFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -672,6 +684,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [SetGroupDefaultFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -720,6 +733,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [SetPortalDefaultFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -770,6 +784,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [ClearMyDefaultFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -817,6 +832,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [ClearGroupDefaultFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
 
@@ -864,6 +880,7 @@ namespace Decisions.Tasks.Service.CMDB
 				log.LogDebug(null, ("[CLIENT] [ClearAccountDefaultFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate)
 								.TotalSeconds, 2) + "s")), new System.Object[0]);
 				TorveNor.ClientsProfiler.Done(__apiInstanceId);
+				CloseProxy(service);
 			}
         }
     }

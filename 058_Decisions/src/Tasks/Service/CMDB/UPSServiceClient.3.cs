@@ -85,6 +85,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done runs in finally, so every profiler entry opened by CreateApiCall is closed,
 				// whether the call succeeded or threw.
 				TorveNor.ClientsProfiler.Done(profileCallID);
+				CloseProxy(channel);
             }
         }
 
@@ -141,6 +142,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // operations by the bracketed method name.
                 log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -189,6 +191,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -236,6 +239,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -284,6 +288,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -332,6 +337,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -380,6 +386,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -428,6 +435,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -477,6 +485,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -525,6 +534,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -573,6 +583,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -621,6 +632,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -669,6 +681,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -716,6 +729,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -764,6 +778,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -815,6 +830,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
 
@@ -865,6 +881,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileCallID);
+                CloseProxy(channel);
             }
         }
     }

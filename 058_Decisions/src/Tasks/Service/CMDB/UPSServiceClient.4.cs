@@ -81,6 +81,7 @@ namespace Decisions.Tasks.Service.CMDB
                // Done pairs with CreateApiCall above. Because it sits in finally, a failed call is
                // still closed off in the profiler instead of being left open.
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -123,6 +124,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -165,6 +167,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -206,6 +209,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -246,6 +250,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -286,6 +291,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -327,6 +333,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -368,6 +375,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -409,6 +417,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -450,6 +459,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -493,6 +503,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -534,6 +545,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -575,6 +587,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -616,6 +629,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -657,6 +671,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [FilterEntity] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -698,6 +713,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
         
@@ -739,6 +755,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                log.LogDebug(null, "[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profileKey);
+               CloseProxy(wcfClientClass);
             }
         }
     }

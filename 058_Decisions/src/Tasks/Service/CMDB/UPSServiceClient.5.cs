@@ -74,6 +74,7 @@ namespace Decisions.Tasks.Service.CMDB
 			   // is rounded to two decimals in seconds; for example 1.2345 s is logged as "1.23s".
 			   log.LogDebug(null,"[CLIENT] [RevokeGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -123,6 +124,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [SetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -170,6 +172,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [SetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -219,6 +222,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -266,6 +270,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -312,6 +317,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -358,6 +364,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -407,6 +414,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -453,6 +461,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -500,6 +509,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -546,6 +556,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -592,6 +603,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -638,6 +650,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -685,6 +698,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -731,6 +745,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -777,6 +792,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAllGroups] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}
@@ -823,6 +839,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 			   log.LogDebug(null,"[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateUtilities.Now() - now).TotalSeconds,2) + "s");
 			   TorveNor.ClientsProfiler.Done(apiCall);
+			   CloseProxy(client);
 			}
 			
 		}

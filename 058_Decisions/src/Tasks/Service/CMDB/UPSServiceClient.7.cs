@@ -54,6 +54,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // This always closes the profiler step, including on failure, so every step opened
                 // by CreateApiCall is finished exactly once.
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -81,6 +82,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -112,6 +114,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -140,6 +143,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [SearchPlatformEntity] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -166,6 +170,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -194,6 +199,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -220,6 +226,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -246,6 +253,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -271,6 +279,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -298,6 +307,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -324,6 +334,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -350,6 +361,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -376,6 +388,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -404,6 +417,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -437,6 +451,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
         
@@ -464,6 +479,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round( (TorveNor.Utilities.DateUtilities.Now() - startDateTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileStep);
+                CloseProxy(client);
             }
         }
     }

@@ -51,6 +51,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done runs in finally, so every key from CreateApiCall is closed, whether the
 				// call succeeds or throws.
 				TorveNor.ClientsProfiler.Done(key);
+				CloseProxy(client);
 			}
         }
 
@@ -88,6 +89,7 @@ namespace Decisions.Tasks.Service.CMDB
 				this.log.LogDebug(null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s" );
 				
 				TorveNor.ClientsProfiler.Done(key);
+				CloseProxy(client);
 			}
         }
 

@@ -103,6 +103,7 @@ namespace Decisions.Tasks.Service.CMDB {
                     // logged as "1.24s". This runs on both success and failure.
                     log.LogDebug(null, ("[CLIENT] [GetSessionUserContext] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -137,6 +138,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [GetPasswordUserContext] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -175,6 +177,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [GetGuestUserContext] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -209,6 +212,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [Exists] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -243,6 +247,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [GetByFolderID] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -277,6 +282,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [GetByID] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -311,6 +317,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [GetAll] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -352,6 +359,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [Save] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -387,6 +395,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [Delete] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -425,6 +434,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [Search] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -459,6 +469,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [GetMyRecentFoldersForTree] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -494,6 +505,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [AddFolderToFavorites] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -529,6 +541,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [RemoveFolderFromFavorites] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -563,6 +576,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [FolderInFavorites] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -597,6 +611,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [GetMyFavorites] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -631,6 +646,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [GetMyFavoritesForTree] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -669,6 +685,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [GetMyFavoriteEntities] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
         
@@ -703,6 +720,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 finally {
                     log.LogDebug(null, ("[CLIENT] [RecentIsEmpty] [END] : " + (Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
                     TorveNor.ClientsProfiler.Done(profileId);
+                    CloseProxy(serviceClient);
                 }
         }
     }

@@ -80,6 +80,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done pairs with the CallingApi made inside the try block and runs whether or not
 				// the call threw.
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 
@@ -122,6 +123,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [AddSubFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 
@@ -162,6 +164,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderByParentIDAndName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 
@@ -202,6 +205,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -241,6 +245,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -281,6 +286,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -320,6 +326,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderForTreeByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -359,6 +366,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderForTreeById] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -399,6 +407,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -439,6 +448,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -479,6 +489,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 
@@ -519,6 +530,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -561,6 +573,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -601,6 +614,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -643,6 +657,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -682,6 +697,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 		
@@ -724,6 +740,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - timeBegin).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiCall);
+				CloseProxy(channel);
 			}
 		}
 	}
