@@ -2,11 +2,13 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using Decisions.Tasks.Service.CMDB;
 using Decisions.TaskTracking.Service;
 using Decisions.TaskTracking.Service.Asset;
 using Decisions.TaskTracking.Service.Task;
 using Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition;
+using Decisions.Tests;
 using NUnit.Framework;
 using TorveNor.Host;
 using TorveNor.ServiceLayer.Services.Folder;
@@ -66,6 +68,18 @@ namespace Decisions.ServiceManagement.Tests
             AssetServiceClient assets = new AssetServiceClient();
             Assert.That(assets.GetMyComputers(user).Select(c => c.Name), Does.Contain(name));
             Assert.That(assets.GetAllAssets(system).Select(a => a.Name), Does.Contain(name));
+        }
+
+        [Test]
+        public void Each_call_through_a_CMDB_client_closes_the_channel_it_opened()
+        {
+            ChannelCount count = new ChannelCount();
+            ComputerServiceClient computers = new ComputerServiceClient();
+            computers.Binding = new CustomBinding(new BindingElement[] { count }.Concat(TorveNor.ServiceClientFactory.Binding.CreateBindingElements()));
+            string name = ServiceManagementFixture.Unique("Desktop ");
+            string id = computers.Create(ServiceManagementFixture.System, name, "", AssetService.Asset_BASE_FOLDER_ID, new Computer { Name = name });
+            computers.FetchData(ServiceManagementFixture.System, id);
+            Assert.That(new[] { count.Opened, count.Closed }, Is.EqualTo(new[] { 2, 2 }));
         }
     }
 }
