@@ -75,6 +75,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done runs in the finally block so each profiled call is closed even when the
                 // service throws. Otherwise the profiler would keep the call open.
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -108,6 +109,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -139,6 +141,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -170,6 +173,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -201,6 +205,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -232,6 +237,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -263,6 +269,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -294,6 +301,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -326,6 +334,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -356,6 +365,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -387,6 +397,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -418,6 +429,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -453,6 +465,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -483,6 +496,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -514,6 +528,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
 
@@ -553,6 +568,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - profileStart).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(_autoProfilerCall);
+                CloseClient(svc);
             }
         }
     }
