@@ -74,6 +74,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done is called in finally so the profiler entry is closed even when the call
                 // throws.
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -116,6 +117,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // both an error line and an END line.
                 log.LogDebug(null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -155,6 +157,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // The END log and Done always run as a pair, whatever the outcome of the call.
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -194,6 +197,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Elapsed time is rounded to hundredths of a second before logging.
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -232,6 +236,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // The END line is logged whether or not the call succeeded.
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -269,6 +274,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Closes the profiler entry opened at the start of this method.
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -307,6 +313,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // The END line is logged on both success and failure.
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -346,6 +353,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Closes the profiler entry even if the call above threw.
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -384,6 +392,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Elapsed time for this call, rounded to two decimal places.
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -422,6 +431,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // The END line is logged whether the search succeeded or threw.
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -461,6 +471,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Closes the timing and the profiler entry for this search.
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -497,6 +508,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // The END line is logged on both success and failure.
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -534,6 +546,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Closes the profiler entry for this call.
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -570,6 +583,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // The END line is logged whether or not the call threw.
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -609,6 +623,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Elapsed time is logged in seconds, rounded to two decimal places.
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -647,6 +662,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Closes the profiler entry even when the call failed.
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
             
         }
@@ -685,6 +701,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // The END line and Done always run, whatever the outcome.
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round(TorveNor.Utilities.DateUtilities.Now().Subtract(dtNow).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(profId);
+                CloseClient(port);
             }
         }
     }
