@@ -74,6 +74,7 @@ ClientsProfiler.CallingApi(callId);
 // Done pairs with CreateApiCall. Because it sits in finally, a failed call does not leave an open
 // profiler entry.
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -104,6 +105,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [GetGlobalActionHeaders] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -138,6 +140,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [AddSubFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -169,6 +172,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [GetFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -200,6 +204,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -229,6 +234,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -259,6 +265,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [GetFolderByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -288,6 +295,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [GetFolderForTreeByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -317,6 +325,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [GetFolderForTreeById] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -347,6 +356,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -377,6 +387,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -407,6 +418,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -436,6 +448,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -468,6 +481,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [CreateRootFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -501,6 +515,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [CreateSubFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -535,6 +550,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [AddAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
         /// <summary>
@@ -570,6 +586,7 @@ ClientsProfiler.CallingApi(callId);
 			finally {
 				log.LogDebug("[CLIENT] [AddGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 	}
