@@ -34,7 +34,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				url = this.Url;
 			}
-			// A new proxy is created on every call and never reused or closed here, so binding or
+			// A new proxy is created on every call and closed once the call ends, so binding or
 			// URL changes take effect on the next call with no reset step.
 			_client = new IPPhoneServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(url));
 			// The timer starts after the proxy is built, so the logged duration covers only the
@@ -66,6 +66,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done must be reached for every CreateApiCall, which is why it sits in finally
 				// and not after the return.
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -113,6 +114,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [RevokeGroupPermission] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -162,6 +164,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [SetAccountPermission] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -209,6 +212,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [SetGroupPermission] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -258,6 +262,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetAccountPermission] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -304,6 +309,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetAccountEffectivePermission] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -349,6 +355,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetGroupPermission] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -394,6 +401,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetGroupEffectivePermission] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -440,6 +448,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetAllUsersWithAccess] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -486,6 +495,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -532,6 +542,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -577,6 +588,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -624,6 +636,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsers] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -669,6 +682,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -714,6 +728,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetAllGroupsWithAccess] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 		/// <summary>
@@ -759,6 +774,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, ("[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(profilerId);
+				CloseClient(_client);
 			}
 		}
 	}
