@@ -76,6 +76,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // exception from Begin or End still marks the call as done. This line must stay
                 // after the END log line to keep the same order in every method.
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -114,6 +115,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAllGroupsIDs] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -152,6 +154,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAllUsers] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -190,6 +193,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAllUsersIDs] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -228,6 +232,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAccountPermissionByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -266,6 +271,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAccountEffectivePermissionByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -304,6 +310,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetGroupPermissionByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -342,6 +349,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetGroupEffectivePermissionByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -380,6 +388,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAllUsersWithAccessByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -417,6 +426,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -455,6 +465,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -493,6 +504,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -531,6 +543,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAllEffectiveUsersByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -568,6 +581,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -606,6 +620,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAllGroupsWithAccessByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
 
@@ -644,6 +659,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, string.Concat("[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : ", System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - overallStart).TotalSeconds, 2), "s"));
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(clientObject);
             }
         }
     }
