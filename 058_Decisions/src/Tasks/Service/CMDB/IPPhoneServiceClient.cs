@@ -35,6 +35,16 @@ namespace Decisions.Tasks.Service.CMDB {
 			}
 		}
 
+		private static void CloseClient(object client) {
+			var comm = client as System.ServiceModel.ICommunicationObject;
+			if (comm == null) return;
+			try {
+				if (comm.State == System.ServiceModel.CommunicationState.Faulted) comm.Abort(); else comm.Close();
+			} catch (Exception) {
+				comm.Abort();
+			}
+		}
+
         /// <summary>
         /// Gets a session context for the given credentials. Like every method in this class, it
         /// builds a new WCF client, waits on the Begin/End pair, and logs and profiles the call.
@@ -80,6 +90,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // This pairs with CreateApiCall above. Because it sits in finally, a call that
                 // throws is still marked done in the profiler.
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -106,6 +117,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -132,6 +144,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -158,6 +171,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -184,6 +198,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -210,6 +225,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -235,6 +251,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -265,6 +282,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -293,6 +311,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -319,6 +338,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -344,6 +364,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -372,6 +393,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -400,6 +422,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -426,6 +449,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -452,6 +476,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -477,6 +502,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -503,6 +529,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -528,6 +555,7 @@ namespace Decisions.Tasks.Service.CMDB {
             } finally {
                 log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - __start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(tmpClientCall);
+                CloseClient(client);
             }
         }
 	}
