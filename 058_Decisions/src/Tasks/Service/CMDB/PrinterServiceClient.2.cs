@@ -67,6 +67,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// remote call throws, so the profiler is told this call has finished on every
 				// path.
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -112,6 +113,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -150,6 +152,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -188,6 +191,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -228,6 +232,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -265,6 +270,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -302,6 +308,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -339,6 +346,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -376,6 +384,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -412,6 +421,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -450,6 +460,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -489,6 +500,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -528,6 +540,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -565,6 +578,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -603,6 +617,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -640,6 +655,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 		/// <summary>
@@ -677,6 +693,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(clientsProfileCall);
+				CloseClient(client);
 			}
 		}
 	}
