@@ -76,6 +76,7 @@ public partial class PrinterServiceClient
 			// Because it sits in the finally block, the profiler is notified even when the service
 			// call throws.
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -111,6 +112,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -146,6 +148,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -183,6 +186,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -217,6 +221,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -250,6 +255,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -284,6 +290,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -318,6 +325,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -351,6 +359,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -385,6 +394,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -418,6 +428,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -451,6 +462,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -484,6 +496,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -517,6 +530,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -550,6 +564,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -583,6 +598,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
 	}
@@ -616,8 +632,27 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
 			ClientsProfiler.Done(apiCall);
+			CloseClient(wcfClient);
 		}
 
+	}
+
+	private static void CloseClient(IPrinterService client)
+	{
+		ICommunicationObject channel = client as ICommunicationObject;
+		if (channel == null)
+			return;
+		try
+		{
+			if (channel.State == CommunicationState.Faulted)
+				channel.Abort();
+			else
+				channel.Close();
+		}
+		catch (Exception)
+		{
+			channel.Abort();
+		}
 	}
 }
 }
