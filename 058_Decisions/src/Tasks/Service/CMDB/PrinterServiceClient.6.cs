@@ -69,6 +69,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done runs in finally, so every call that reached CallingApi is closed in the
                 // profiler whether it returned or threw.
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -105,6 +106,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -141,6 +143,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -177,6 +180,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -213,6 +217,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -246,6 +251,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -281,6 +287,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -314,6 +321,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -348,6 +356,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -381,6 +390,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -415,6 +425,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -448,6 +459,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -482,6 +494,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -515,6 +528,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -551,6 +565,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
 
@@ -584,6 +599,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiKeyForProfiler);
+                CloseClient(servicerClient);
             }
         }
     }
