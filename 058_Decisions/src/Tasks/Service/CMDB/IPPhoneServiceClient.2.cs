@@ -61,6 +61,7 @@ namespace Decisions.Tasks.Service.CMDB
                 log.LogDebug(null, "[CLIENT] [" + "FavoritesIsEmpty" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 // This always closes the profiler entry, whether the call returned or threw.
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -97,6 +98,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "MoveToFolder" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -131,6 +133,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "EnablePermissionInheritance" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -163,6 +166,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "DisablePermissionInheritance" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -197,6 +201,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetDefaultFolderViewDataForAccount" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -229,6 +234,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetMyDefaultFolderViewData" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -260,6 +266,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetDefaultFolderIDForAccount" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -291,6 +298,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetMyDefaultFolderID" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -323,6 +331,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetHomeFolderIDForAccount" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -354,6 +363,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "GetMyHomeFolderID" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -385,6 +395,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "SetMyDefaultFolder" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -418,6 +429,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "SetAccountDefaultFolder" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -452,6 +464,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "SetGroupDefaultFolder" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -483,6 +496,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "SetPortalDefaultFolder" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -514,6 +528,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "ClearMyDefaultFolder" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -545,6 +560,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "ClearGroupDefaultFolder" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 
@@ -578,6 +594,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [" + "ClearAccountDefaultFolder" + "] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startLogging).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallGuid);
+                CloseClient(theClient);
             }
         }
 

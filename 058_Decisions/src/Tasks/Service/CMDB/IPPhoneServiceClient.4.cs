@@ -87,6 +87,7 @@ DateTime methodStart  = DateUtilities.Now();
 				// Done runs in finally, so every call that reached CallingApi is closed in the
 				// profiler, even when the call throws.
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -142,6 +143,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [EnsureFolderName] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -193,6 +195,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [MoveAsRootFolder] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -244,6 +247,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [SetFolderState] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -293,6 +297,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderEntitySummaries] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -343,6 +348,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [AddRootNodeFolder] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -393,6 +399,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [AddRootNodeFolderObject] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -442,6 +449,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [GetRootNodeByFolderId] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -491,6 +499,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -538,6 +547,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [GetSubFolderInfo] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -586,6 +596,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderPath] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -636,6 +647,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [SearchEntitiesWithFilters] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -686,6 +698,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [GetEntitiesWithFilters] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -735,6 +748,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [GetRootFoldersWithFilters] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -784,6 +798,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [GetSubFoldersWithFilters] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -834,6 +849,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [FilterEntity] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
         
@@ -882,6 +898,7 @@ DateTime methodStart  = DateUtilities.Now();
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderSummary] [END] : " 
                                 + (Math.Round((DateUtilities.Now() - methodStart).TotalSeconds, 2) + "s")));
 				TorveNor.ClientsProfiler.Done(apiString);
+				CloseClient(client);
             }
         }
     }
