@@ -64,6 +64,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // rounded to two decimals. For example, 1.23456 seconds is logged as "1.23s".
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetFolderSummaryByVisibility] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -95,6 +96,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -124,6 +126,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -153,6 +156,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -181,6 +185,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -209,6 +214,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -238,6 +244,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -267,6 +274,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -298,6 +306,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -329,6 +338,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -358,6 +368,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -386,6 +397,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -415,6 +427,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -446,6 +459,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -477,6 +491,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -506,6 +521,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 
@@ -536,6 +552,7 @@ namespace Decisions.Tasks.Service.CMDB {
 			} finally {
                 log.LogDebug((AbstractUserContext)null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(_clientProfileTimer);
+				CloseClient(_client);
 			}
 		}
 

@@ -93,6 +93,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done is in the finally so every CreateApiCall above is closed, even when the
 				// remote call throws.
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -138,6 +139,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -181,6 +183,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -220,6 +223,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -262,6 +266,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -304,6 +309,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -342,6 +348,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -381,6 +388,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -418,6 +426,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -457,6 +466,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -497,6 +507,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -536,6 +547,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -574,6 +586,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -612,6 +625,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -650,6 +664,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [FilterEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -687,6 +702,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 		/// <summary>
@@ -725,6 +741,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(api);
+				CloseClient(client);
 			}
         }
 

@@ -70,6 +70,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // and "[END]" but no "error calling" means the call succeeded.
                 log.LogDebug(null, "[CLIENT] [GetGlobalActionHeaders] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -106,6 +107,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [AddSubFolder] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -137,6 +139,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [GetFolderByParentIDAndName] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -168,6 +171,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -199,6 +203,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [GetRootFolderByName] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -230,6 +235,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [GetFolderByPath] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -261,6 +267,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [GetFolderForTreeByPath] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -291,6 +298,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [GetFolderForTreeById] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -322,6 +330,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -353,6 +362,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -384,6 +394,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -415,6 +426,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -448,6 +460,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -481,6 +494,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -515,6 +529,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -549,6 +564,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
         /// <summary>
@@ -585,6 +601,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var elapsed = Math.Round((TorveNor.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2);
                 log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + elapsed + "s");
                 global::TorveNor.ClientsProfiler.Done(api);
+                CloseClient(sw);
             }
         }
     }

@@ -71,6 +71,7 @@ public partial class PrinterServiceClient
             // This Done pairs with the CreateApiCall at the start of the method. Removing it or
             // moving it into the try block would leave failed calls open in the profiler.
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -102,6 +103,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -137,6 +139,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -171,6 +174,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [SearchPlatformEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -202,6 +206,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -233,6 +238,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -265,6 +271,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -297,6 +304,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -329,6 +337,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -361,6 +370,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -393,6 +403,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -425,6 +436,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -456,6 +468,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -488,6 +501,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -523,6 +537,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 	/// <summary>
@@ -556,6 +571,7 @@ public partial class PrinterServiceClient
 		{
 			log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
             TorveNor.ClientsProfiler.Done(profilingString);
+            CloseClient(myService);
         }
 	}
 

@@ -54,6 +54,7 @@ using TorveNor.ServiceLayer.Utilities;
 					 // profiler entry is closed. A 1.234-second call logs "1.23s".
 					 log.LogDebug( null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round( ( DateUtilities.Now() - start).TotalSeconds, 2 ) + "s" );
 				    ClientsProfiler.Done(callKey);
+				    CloseClient(client);
 				}
 			}
 				
@@ -87,6 +88,7 @@ using TorveNor.ServiceLayer.Utilities;
 				{
 					 log.LogDebug( null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round( ( DateUtilities.Now() - start).TotalSeconds, 2 ) + "s" );
 				    ClientsProfiler.Done(callKey);
+				    CloseClient(client);
 				}
 			}
 				

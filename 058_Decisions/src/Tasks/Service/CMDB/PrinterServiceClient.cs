@@ -114,6 +114,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // Done sits in finally so that every profiled call is closed whether End returned
                 // or threw.
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -154,6 +155,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -196,6 +198,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -238,6 +241,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -278,6 +282,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -318,6 +323,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -358,6 +364,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -404,6 +411,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -446,6 +454,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -488,6 +497,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -528,6 +538,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -571,6 +582,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -613,6 +625,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -653,6 +666,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -693,6 +707,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -732,6 +747,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -774,6 +790,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
 
@@ -814,6 +831,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(profileId);
+                CloseClient(client);
             }
         }
     }
