@@ -79,7 +79,9 @@ namespace Decisions.ServiceManagement.Tests
             string name = ServiceManagementFixture.Unique("Desktop ");
             string id = computers.Create(ServiceManagementFixture.System, name, "", AssetService.Asset_BASE_FOLDER_ID, new Computer { Name = name });
             computers.FetchData(ServiceManagementFixture.System, id);
-            Assert.That(new[] { count.Opened, count.Closed }, Is.EqualTo(new[] { 2, 2 }));
+            new PrinterServiceClient { Binding = computers.Binding }.Exists(ServiceManagementFixture.System, id);
+            new IPPhoneServiceClient { Binding = computers.Binding }.Exists(ServiceManagementFixture.System, id);
+            Assert.That(new[] { count.Opened, count.Closed }, Is.EqualTo(new[] { 4, 4 }));
         }
     }
 }
