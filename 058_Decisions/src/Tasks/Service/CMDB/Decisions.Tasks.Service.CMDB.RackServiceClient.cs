@@ -98,6 +98,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Closes the profiler entry opened at the top of the method. Moving this out of
                 // finally would leave entries open whenever a call throws.
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -160,6 +161,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -216,6 +218,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -272,6 +275,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -330,6 +334,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -385,6 +390,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -441,6 +447,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -496,6 +503,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -552,6 +560,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -606,6 +615,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -662,6 +672,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -718,6 +729,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -774,6 +786,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -829,6 +842,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -885,6 +899,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -941,6 +956,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }
@@ -997,6 +1013,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime_).TotalSeconds, 2) + "s", new System.Object[]{});
                 TorveNor.ClientsProfiler.Done(ProfilerID);
+                CloseClient(client);
             }
 
         }

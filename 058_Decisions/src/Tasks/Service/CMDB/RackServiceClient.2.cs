@@ -77,6 +77,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// call throws. Moving it into the try would leave failed calls open in the
 				// profiler.
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -117,6 +118,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -152,6 +154,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -184,6 +187,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -218,6 +222,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -252,6 +257,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -287,6 +293,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -319,6 +326,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -352,6 +360,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 		
@@ -400,6 +409,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -433,6 +443,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -465,6 +476,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 		
@@ -501,6 +513,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -532,6 +545,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 		
@@ -565,6 +579,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -600,6 +615,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 
@@ -633,6 +649,7 @@ namespace Decisions.Tasks.Service.CMDB
 			finally {
 				log.LogDebug(null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + Math.Round((DateUtilities.Now() - start).TotalSeconds, 2) + "s");
 				ClientsProfiler.Done(callId);
+				CloseClient(client);
 			}
 		}
 	}

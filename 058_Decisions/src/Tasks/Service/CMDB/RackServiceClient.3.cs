@@ -79,6 +79,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // whether the call returns or throws. The same id from CreateApiCall must be
                 // passed here, or the profiler cannot match the start and end of this call.
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -115,6 +116,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -151,6 +153,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -189,6 +192,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -225,6 +229,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -260,6 +265,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -296,6 +302,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -331,6 +338,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -366,6 +374,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -404,6 +413,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -439,6 +449,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -475,6 +486,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -511,6 +523,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -547,6 +560,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -583,6 +597,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -619,6 +634,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
 
@@ -654,6 +670,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiid);
+                CloseClient(client);
             }
         }
     }

@@ -58,6 +58,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // once, even when the call throws; moving it into the try would leave failed calls
                 // open in the profiler.
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -85,6 +86,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [AddSubFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -109,6 +111,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -133,6 +136,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -156,6 +160,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -179,6 +184,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -202,6 +208,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderForTreeByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -225,6 +232,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderForTreeById] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -249,6 +257,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -273,6 +282,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -296,6 +306,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -319,6 +330,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -342,6 +354,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -366,6 +379,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -391,6 +405,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -416,6 +431,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
 
@@ -443,6 +459,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callReference);
+                CloseClient(client);
             }
         }
     }

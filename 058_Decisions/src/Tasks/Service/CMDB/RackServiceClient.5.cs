@@ -65,6 +65,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done closes the record opened by CreateApiCall. Keep it in finally so that
                 // failed calls are also closed in the profiler.
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -102,6 +103,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [SetAccountPermission] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -137,6 +139,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [SetGroupPermission] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -172,6 +175,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAccountPermission] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -207,6 +211,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAccountEffectivePermission] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -239,6 +244,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetGroupPermission] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -272,6 +278,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetGroupEffectivePermission] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -308,6 +315,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAllUsersWithAccess] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -341,6 +349,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAllUsersIDsWithAccess] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -374,6 +383,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersWithAccess] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -406,6 +416,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -441,6 +452,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsers] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -473,6 +485,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAllEffectiveUsersIDs] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -505,6 +518,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAllGroupsWithAccess] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -537,6 +551,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAllGroupsIDsWithAccess] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -570,6 +585,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAllGroups] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
 
@@ -602,6 +618,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug((object)null, "[CLIENT] [GetAllGroupsIDs] " + "[END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(apiCallDetails);
+                CloseClient(proxy);
             }
         }
     }

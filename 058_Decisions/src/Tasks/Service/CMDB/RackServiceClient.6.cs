@@ -62,6 +62,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Runs after the error log when the call fails, so every profiler entry is closed
 				// exactly once.
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -99,6 +100,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllUsersIDs] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -138,6 +140,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAccountPermissionByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -176,6 +179,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -214,6 +218,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetGroupPermissionByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -252,6 +257,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -290,6 +296,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -326,6 +333,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -364,6 +372,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -399,6 +408,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -436,6 +446,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -471,6 +482,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -507,6 +519,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -542,6 +555,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -579,6 +593,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllGroupsByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -614,6 +629,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllGroupsIDsByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 		
@@ -651,6 +667,7 @@ namespace Decisions.Tasks.Service.CMDB
                 var duration = System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - startDate).TotalSeconds, 2);
 				log.LogDebug("[CLIENT] [GetAllUsersByPath] [END] : " + duration + "s");
 				TorveNor.ClientsProfiler.Done(__apiCallId);
+				CloseClient(_serviceInstance);
 			}
 		}
 	}

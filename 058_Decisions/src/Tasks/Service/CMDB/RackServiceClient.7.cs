@@ -45,6 +45,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -74,6 +75,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [SearchEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -103,6 +105,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [SearchPlatformEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -132,6 +135,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -162,6 +166,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -192,6 +197,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -221,6 +227,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -250,6 +257,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -279,6 +287,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -308,6 +317,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -337,6 +347,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -366,6 +377,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -395,6 +407,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -424,6 +437,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [Create] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -453,6 +467,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [FetchData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -483,6 +498,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 
 		}
@@ -513,6 +529,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug((object)null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - executionStartDateTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallName);
+				CloseClient(client);
 			}
 		}
 

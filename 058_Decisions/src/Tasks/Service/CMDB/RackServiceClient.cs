@@ -23,6 +23,23 @@ namespace Decisions.Tasks.Service.CMDB{
         /// </summary>            
         /// <value>This is the binding.</value>            
         public virtual System.ServiceModel.Channels.Binding Binding { get{ return binding; } set{ binding = value; } }            
+        private static void CloseClient(Decisions.Tasks.Service.CMDB.IRackService client)
+        {
+            System.ServiceModel.ICommunicationObject channel = client as System.ServiceModel.ICommunicationObject;
+            if (channel == null)
+                return;
+            try
+            {
+                if (channel.State == System.ServiceModel.CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (System.Exception)
+            {
+                channel.Abort();
+            }
+        }
         /// <summary>            
         /// Calls the service method GetSessionUserContext.            
         /// </summary>            
@@ -72,6 +89,7 @@ namespace Decisions.Tasks.Service.CMDB{
                // Closes the profiler entry opened by CreateApiCall whether the call returned or
                // threw.
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -103,6 +121,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -130,6 +149,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -159,6 +179,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [Exists] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -187,6 +208,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -215,6 +237,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -243,6 +266,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -273,6 +297,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [Save] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -300,6 +325,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [Delete] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -330,6 +356,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [Search] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -358,6 +385,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -385,6 +413,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -412,6 +441,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -440,6 +470,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -468,6 +499,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -496,6 +528,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -526,6 +559,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         /// <summary>            
@@ -554,6 +588,7 @@ namespace Decisions.Tasks.Service.CMDB{
             finally {            
                log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - ___start).TotalSeconds,2) + "s");            
                TorveNor.ClientsProfiler.Done(___decisionsTaskName);            
+               CloseClient(___service);
             }
         }
         }

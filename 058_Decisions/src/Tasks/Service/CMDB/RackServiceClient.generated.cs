@@ -69,6 +69,7 @@ namespace Decisions.Tasks.Service.CMDB {
                 // Done is in the finally block so each profiler entry opened by CreateApiCall is
                 // closed exactly once, including when the call throws.
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -116,6 +117,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [MoveAsRootFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -160,6 +162,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [SetFolderState] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -201,6 +204,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderEntitySummaries] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -243,6 +247,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [AddRootNodeFolder] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -286,6 +291,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [AddRootNodeFolderObject] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -327,6 +333,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetRootNodeByFolderId] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -367,6 +374,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -407,6 +415,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetSubFolderInfo] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -448,6 +457,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderPath] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -492,6 +502,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [SearchEntitiesWithFilters] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -534,6 +545,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetEntitiesWithFilters] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -575,6 +587,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetRootFoldersWithFilters] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -616,6 +629,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetSubFoldersWithFilters] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -658,6 +672,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [FilterEntity] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -699,6 +714,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderSummary] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
         
@@ -740,6 +756,7 @@ namespace Decisions.Tasks.Service.CMDB {
             finally {
                 this.log.LogDebug(null, ("[CLIENT] [GetFolderStateSummary] [END] : " + (System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s")));
                 TorveNor.ClientsProfiler.Done(profilerGuid);
+                CloseClient(service);
             }
         }
     }
