@@ -31,7 +31,7 @@ namespace Decisions.Tasks.Service.CMDB
 			// separator, so BaseUrl must already end with a slash. A non-null Url is used exactly
 			// as given, with nothing appended.
 			var uri = (this.Url == null) ? TorveNor.SL.ServiceClientFactory.BaseUrl + "ScannerService" : this.Url;
-			// A new client is built for every call and is never closed or reused here, so
+			// A new client is built for every call and closed once the call ends, so
 			// per-instance settings such as Binding and Url take effect on the next call without
 			// any reset.
 			IScannerService channelFactory = new Decisions.Tasks.Service.CMDB.ScannerServiceWCFClient(binding, new System.ServiceModel.EndpointAddress(uri));
@@ -68,6 +68,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done runs in the finally so every profiler entry opened by CreateApiCall is
 				// closed, whether the call succeeded or threw.
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -100,6 +101,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [MoveToFolder] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -130,6 +132,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [EnablePermissionInheritance] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -159,6 +162,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [DisablePermissionInheritance] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -188,6 +192,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetDefaultFolderViewDataForAccount] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -217,6 +222,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderViewData] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -246,6 +252,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetDefaultFolderIDForAccount] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -275,6 +282,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyDefaultFolderID] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -304,6 +312,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		public virtual System.String GetMyHomeFolderID(AbstractUserContext userContext)
@@ -329,6 +338,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -359,6 +369,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -388,6 +399,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -416,6 +428,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -444,6 +457,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -473,6 +487,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -501,6 +516,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 		/// <summary>
@@ -529,6 +545,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{
 				log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] [END] : " + Math.Round(DateUtilities.Now().Subtract(start).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(id);
+				CloseClient(channelFactory);
 			}
 		}
 	}

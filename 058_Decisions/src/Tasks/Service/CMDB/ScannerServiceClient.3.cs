@@ -87,6 +87,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // Done must run exactly once for each CreateApiCall key. The finally block
                 // guarantees this even when an exception is rethrown.
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -136,6 +137,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -180,6 +182,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -222,6 +225,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -266,6 +270,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -308,6 +313,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -352,6 +358,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -394,6 +401,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -439,6 +447,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -481,6 +490,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -522,6 +532,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -564,6 +575,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -608,6 +620,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -650,6 +663,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -692,6 +706,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -736,6 +751,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -780,6 +796,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 log.LogDebug(null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + Math.Round((DateUtilities.Now() - time).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(clientsProfilerKey);
+                CloseClient(client);
             }
         }
     }

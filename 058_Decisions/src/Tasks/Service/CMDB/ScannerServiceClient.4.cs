@@ -75,6 +75,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// Done closes the record opened by CreateApiCall, so each CallingApi is paired
 				// with exactly one Done.
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__EnsureFolderName__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -125,6 +126,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // line with the elapsed time.
                 log.LogDebug( null, "[CLIENT] [MoveAsRootFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__MoveAsRootFolder__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -171,6 +173,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [SetFolderState] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__SetFolderState__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -216,6 +219,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__GetFolderEntitySummaries__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -260,6 +264,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [AddRootNodeFolder] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__AddRootNodeFolder__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -304,6 +309,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__AddRootNodeFolderObject__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -348,6 +354,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__GetRootNodeByFolderId__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -394,6 +401,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__GetAllEnabledRootNodeFolders__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -437,6 +445,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [GetSubFolderInfo] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__GetSubFolderInfo__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -481,6 +490,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [GetFolderPath] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__GetFolderPath__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -529,6 +539,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [SearchEntitiesWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__SearchEntitiesWithFilters__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -574,6 +585,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [GetEntitiesWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__GetEntitiesWithFilters__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -616,6 +628,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [GetRootFoldersWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__GetRootFoldersWithFilters__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -661,6 +674,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [GetSubFoldersWithFilters] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__GetSubFoldersWithFilters__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -706,6 +720,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [FilterEntity] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__FilterEntity__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -749,6 +764,7 @@ namespace Decisions.Tasks.Service.CMDB
             } finally {
                 log.LogDebug( null, "[CLIENT] [GetFolderSummary] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__GetFolderSummary__CreateApiCall);
+				CloseClient(client);
             }            
             
         }
@@ -794,6 +810,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // failed calls are measured too.
                 log.LogDebug( null, "[CLIENT] [GetFolderStateSummary] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - startTime).TotalSeconds, 2) + "s" ); 
 				TorveNor.ClientsProfiler.Done(Decisions__Tasks__Service__CMDB__IScannerService__GetFolderStateSummary__CreateApiCall);
+				CloseClient(client);
             }            
             
         }

@@ -78,6 +78,7 @@ namespace Decisions.Tasks.Service.CMDB
                 // when the call throws. Without this, the profiler would keep an open entry for
                 // each failed call.
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
 
@@ -108,6 +109,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetFolderStateSummaryByVisibility] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -137,6 +139,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetAllMyFolders] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -166,6 +169,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetAllFoldersByAccountId] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -194,6 +198,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetRootFolders] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -223,6 +228,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetMyRootFolders] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -252,6 +258,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetMyRootFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -280,6 +287,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetSubFolders] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -309,6 +317,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [SearchSubFolders] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -338,6 +347,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [SearchForSameFolderBehaviorType] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -367,6 +377,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetSubFoldersForTree] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -396,6 +407,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetParentFolders] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -425,6 +437,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetAllEntities] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -454,6 +467,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetDescriptionForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -483,6 +497,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetActionsForAnyEntity] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -512,6 +527,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetGroupActionsForEntities] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
         /// <summary>
@@ -540,6 +556,7 @@ namespace Decisions.Tasks.Service.CMDB
             {
                 this.log.LogDebug(null, "[CLIENT] [GetGlobalActions] [END] : " + Math.Round((DateUtilities.Now() - callStart).TotalSeconds, 2) + "s");
                 ClientsProfiler.Done(callStackString);
+                CloseClient(client);
             }
         }
     }

@@ -84,6 +84,7 @@ namespace Decisions.Tasks.Service.CMDB
 					// Done runs in the finally block so each profiler entry made above is closed
 					// exactly once, whether the call returned or threw.
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -133,6 +134,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [SetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -179,6 +181,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [SetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -229,6 +232,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -276,6 +280,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAccountEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -322,6 +327,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -368,6 +374,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetGroupEffectivePermission] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -415,6 +422,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAllUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -462,6 +470,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAllUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -508,6 +517,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -554,6 +564,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -600,6 +611,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsers] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -646,6 +658,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAllEffectiveUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -692,6 +705,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAllGroupsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -738,6 +752,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAllGroupsIDsWithAccess] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -784,6 +799,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAllGroups] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 
@@ -830,6 +846,7 @@ namespace Decisions.Tasks.Service.CMDB
                 {
                     log.LogDebug(null, "[CLIENT] [GetAllGroupsIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 					TorveNor.ClientsProfiler.Done(profilerRequestID);
+					CloseClient(client);
 				}
 				
 

@@ -46,6 +46,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllUsers] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual System.String[] GetAllUsersIDs(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String folderId) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllUsersIDs");
@@ -76,6 +77,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllUsersIDs] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual TorveNor.ServiceLayer.Services.Folder.FolderPermission GetAccountPermissionByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path, System.String accountId) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAccountPermissionByPath");
@@ -106,6 +108,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAccountPermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual TorveNor.ServiceLayer.Services.Folder.FolderPermission GetAccountEffectivePermissionByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path, System.String accountId) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAccountEffectivePermissionByPath");
@@ -136,6 +139,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAccountEffectivePermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual TorveNor.ServiceLayer.Services.Folder.FolderPermission GetGroupPermissionByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path, System.String groupId) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetGroupPermissionByPath");
@@ -166,6 +170,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetGroupPermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual TorveNor.ServiceLayer.Services.Folder.FolderPermission GetGroupEffectivePermissionByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path, System.String groupId) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetGroupEffectivePermissionByPath");
@@ -196,6 +201,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetGroupEffectivePermissionByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual TorveNor.ServiceLayer.Services.Accounts.Account[] GetAllUsersWithAccessByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path, TorveNor.ServiceLayer.Services.Folder.FolderPermission permission) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllUsersWithAccessByPath");
@@ -226,6 +232,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllUsersWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual System.String[] GetAllUsersIDsWithAccessByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path, TorveNor.ServiceLayer.Services.Folder.FolderPermission permission) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllUsersIDsWithAccessByPath");
@@ -256,6 +263,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllUsersIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual TorveNor.ServiceLayer.Services.Accounts.Account[] GetAllEffectiveUsersWithAccessByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path, TorveNor.ServiceLayer.Services.Folder.FolderPermission permission) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllEffectiveUsersWithAccessByPath");
@@ -286,6 +294,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllEffectiveUsersWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual System.String[] GetAllEffectiveUsersIDsWithAccessByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path, TorveNor.ServiceLayer.Services.Folder.FolderPermission permission) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllEffectiveUsersIDsWithAccessByPath");
@@ -316,6 +325,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllEffectiveUsersIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual TorveNor.ServiceLayer.Services.Accounts.Account[] GetAllEffectiveUsersByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllEffectiveUsersByPath");
@@ -346,6 +356,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllEffectiveUsersByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual System.String[] GetAllEffectiveUsersIDsByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllEffectiveUsersIDsByPath");
@@ -376,6 +387,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllEffectiveUsersIDsByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual TorveNor.ServiceLayer.Services.Accounts.Group[] GetAllGroupsWithAccessByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path, TorveNor.ServiceLayer.Services.Folder.FolderPermission permission) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllGroupsWithAccessByPath");
@@ -406,6 +418,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllGroupsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual System.String[] GetAllGroupsIDsWithAccessByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path, TorveNor.ServiceLayer.Services.Folder.FolderPermission permission) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllGroupsIDsWithAccessByPath");
@@ -436,6 +449,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllGroupsIDsWithAccessByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual TorveNor.ServiceLayer.Services.Accounts.Group[] GetAllGroupsByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllGroupsByPath");
@@ -466,6 +480,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllGroupsByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}		public virtual System.String[] GetAllGroupsIDsByPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.String path) {
             string apiCallKey = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.CMDB.IScannerService", "GetAllGroupsIDsByPath");
@@ -496,6 +511,7 @@ Decisions.Tasks.Service.CMDB.IScannerService servicesClient = new ScannerService
 			finally {
 				log.LogDebug((object)null, ((System.Object)("[CLIENT] [GetAllGroupsIDsByPath] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2)) + "s"));
 				TorveNor.ClientsProfiler.Done(apiCallKey);
+				CloseClient(servicesClient);
 			}
 		}	}
 }

@@ -65,6 +65,7 @@ namespace Decisions.Tasks.Service.CMDB
 				// This closes the profiler entry opened at the start, on both the success path and
 				// the failure path.
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -98,6 +99,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [GetAllUsersIDsByPath] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -133,6 +135,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [SearchEntities] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -166,6 +169,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [SearchPlatformEntity] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -199,6 +203,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [GetSystemFolderID] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -232,6 +237,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [GetFolderViewData] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -265,6 +271,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [GetEntityByID] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -298,6 +305,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [GetEntitiesEnsuringPermission] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -331,6 +339,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [GetEntitiesForFolder] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -364,6 +373,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [GetElementRegistrationEntitiesForFolder] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -397,6 +407,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [GetTypeEntities] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -430,6 +441,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [HasSubFoldersInTree] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -463,6 +475,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [GetActionByUniqueName] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -496,6 +509,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [GetMyRecentFolders] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -530,6 +544,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [Create] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 		/// <summary>
@@ -563,6 +578,7 @@ namespace Decisions.Tasks.Service.CMDB
 			{                              
 				log.LogDebug(null, "[CLIENT] [FetchData] [END] : " + Math.Round((DateUtilities.Now() - timestarted).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(profilerCallID);
+				CloseClient(thisClient);
 			}
 		}
 	}

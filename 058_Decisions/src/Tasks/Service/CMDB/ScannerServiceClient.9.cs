@@ -43,6 +43,7 @@ string apiUri = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.
 				// elapsed time is rounded to two places, e.g. 1.2345 s logs as "1.23s".
 				log.LogDebug(null, "[CLIENT] [DeleteFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiUri);
+				CloseClient(client);
 			}
             
         }
@@ -70,6 +71,7 @@ string apiUri = TorveNor.ClientsProfiler.CreateApiCall("Decisions.Tasks.Service.
 			finally {
 				log.LogDebug(null, "[CLIENT] [SaveFolderWithData] [END] : " + Math.Round((DateUtilities.Now() - startTime).TotalSeconds, 2) + "s");
 				TorveNor.ClientsProfiler.Done(apiUri);
+				CloseClient(client);
 			}
             
         } }

@@ -29,6 +29,24 @@ namespace Decisions.Tasks.Service.CMDB{
             set { this.binding = value; } 
         }
 
+        private static void CloseClient(IScannerService client)
+        {
+            ICommunicationObject channel = client as ICommunicationObject;
+            if (channel == null)
+                return;
+            try
+            {
+                if (channel.State == CommunicationState.Faulted)
+                    channel.Abort();
+                else
+                    channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
+        }
+
         public virtual TorveNor.ServiceLayer.Utilities.SessionUserContext GetSessionUserContext( string userId,  string password)
         {
             // Every method in this class follows the same pattern: register a profiler call,
@@ -53,7 +71,7 @@ return _port.EndGetSessionUserContext(_port.BeginGetSessionUserContext(userId, p
 // The bare throw rethrows the same exception with its original stack. Callers see the service
 // fault itself, not a wrapper, after it has been logged once here.
 log.LogError(null, e,"[CLIENT] [GetSessionUserContext] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -70,7 +88,7 @@ log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] calling" ); TorveNor.Clien
 return _port.EndGetPasswordUserContext(_port.BeginGetPasswordUserContext(userId, password, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [GetPasswordUserContext] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -86,7 +104,7 @@ log.LogDebug(null, "[CLIENT] [GetGuestUserContext] calling" ); TorveNor.ClientsP
 return _port.EndGetGuestUserContext(_port.BeginGetGuestUserContext(null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [GetGuestUserContext] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -103,7 +121,7 @@ log.LogDebug(null, "[CLIENT] [Exists] calling" ); TorveNor.ClientsProfiler.Calli
 return _port.EndExists(_port.BeginExists(userContext, id, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [Exists] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -120,7 +138,7 @@ log.LogDebug(null, "[CLIENT] [GetByFolderID] calling" ); TorveNor.ClientsProfile
 return _port.EndGetByFolderID(_port.BeginGetByFolderID(userContext, folderID, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [GetByFolderID] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -137,7 +155,7 @@ log.LogDebug(null, "[CLIENT] [GetByID] calling" ); TorveNor.ClientsProfiler.Call
 return _port.EndGetByID(_port.BeginGetByID(userContext, id, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [GetByID] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -154,7 +172,7 @@ log.LogDebug(null, "[CLIENT] [GetAll] calling" ); TorveNor.ClientsProfiler.Calli
 return _port.EndGetAll(_port.BeginGetAll(userContext, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [GetAll] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -174,7 +192,7 @@ _port.EndSave(_port.BeginSave(userContext, entity, null ,null ));
 return;
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [Save] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -192,7 +210,7 @@ _port.EndDelete(_port.BeginDelete(userContext, id, null ,null ));
 return;
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [Delete] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -209,7 +227,7 @@ log.LogDebug(null, "[CLIENT] [Search] calling" ); TorveNor.ClientsProfiler.Calli
 return _port.EndSearch(_port.BeginSearch(userContext, searchFor, matchType, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [Search] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -226,7 +244,7 @@ log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] calling" ); TorveNor.Cl
 return _port.EndGetMyRecentFoldersForTree(_port.BeginGetMyRecentFoldersForTree(userContext, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [GetMyRecentFoldersForTree] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -245,7 +263,7 @@ _port.EndAddFolderToFavorites(_port.BeginAddFolderToFavorites(userContext, folde
 return;
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [AddFolderToFavorites] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -264,7 +282,7 @@ _port.EndRemoveFolderFromFavorites(_port.BeginRemoveFolderFromFavorites(userCont
 return;
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [RemoveFolderFromFavorites] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -281,7 +299,7 @@ log.LogDebug(null, "[CLIENT] [FolderInFavorites] calling" ); TorveNor.ClientsPro
 return _port.EndFolderInFavorites(_port.BeginFolderInFavorites(userContext, folderId, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [FolderInFavorites] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -298,7 +316,7 @@ log.LogDebug(null, "[CLIENT] [GetMyFavorites] calling" ); TorveNor.ClientsProfil
 return _port.EndGetMyFavorites(_port.BeginGetMyFavorites(userContext, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [GetMyFavorites] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -314,7 +332,7 @@ log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] calling" ); TorveNor.Client
 return _port.EndGetMyFavoritesForTree(_port.BeginGetMyFavoritesForTree(userContext, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [GetMyFavoritesForTree] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -331,7 +349,7 @@ log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] calling" ); TorveNor.Client
 return _port.EndGetMyFavoriteEntities(_port.BeginGetMyFavoriteEntities(userContext, types, filterNames, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [GetMyFavoriteEntities] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 
 /// <summary>
@@ -348,7 +366,7 @@ log.LogDebug(null, "[CLIENT] [RecentIsEmpty] calling" ); TorveNor.ClientsProfile
 return _port.EndRecentIsEmpty(_port.BeginRecentIsEmpty(userContext, null ,null ));
  } catch(Exception e){
 log.LogError(null, e,"[CLIENT] [RecentIsEmpty] error calling" ); throw ;}  finally{
-log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID);}
+log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + Math.Round((TorveNor.Utilities.DateUtilities.Now() - _t1).TotalSeconds, 2) + "s" ); TorveNor.ClientsProfiler.Done(CMCALLID); CloseClient(_port);}
 }
 }
 }

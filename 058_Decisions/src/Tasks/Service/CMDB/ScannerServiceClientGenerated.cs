@@ -65,6 +65,7 @@ namespace Decisions.Tasks.Service.CMDB {
                // The line is written on both success and failure because it sits in finally.
                log.LogDebug(null, "[CLIENT] [GetGlobalActionHeaders] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -100,6 +101,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [AddSubFolder] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -130,6 +132,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [GetFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -160,6 +163,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [ExistsFolderByParentIDAndName] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -189,6 +193,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [GetRootFolderByName] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -219,6 +224,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [GetFolderByPath] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -249,6 +255,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [GetFolderForTreeByPath] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -278,6 +285,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [GetFolderForTreeById] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -308,6 +316,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [GetFolderByPathIfHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -338,6 +347,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [VerifyFolderPathExistsAndHaveAccess] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -367,6 +377,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [VerifyIHavePermissionToFolder] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -397,6 +408,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [GetFoldersByPath] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -427,6 +439,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [CreateRootFolder] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -457,6 +470,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [CreateSubFolder] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -490,6 +504,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [AddAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -521,6 +536,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [AddGroupPermission] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
@@ -554,6 +570,7 @@ namespace Decisions.Tasks.Service.CMDB {
             {
                log.LogDebug(null, "[CLIENT] [RevokeAccountPermission] [END] : " + Math.Round((DateUtilities.Now() - callTime).TotalSeconds, 2) + "s");
                ClientsProfiler.Done(profilerKey);
+               CloseClient(client);
             }
         }
 
