@@ -81,7 +81,9 @@ namespace Decisions.ServiceManagement.Tests
             computers.FetchData(ServiceManagementFixture.System, id);
             new PrinterServiceClient { Binding = computers.Binding }.Exists(ServiceManagementFixture.System, id);
             new IPPhoneServiceClient { Binding = computers.Binding }.Exists(ServiceManagementFixture.System, id);
-            Assert.That(new[] { count.Opened, count.Closed }, Is.EqualTo(new[] { 4, 4 }));
+            new RackServiceClient { Binding = computers.Binding }.Exists(ServiceManagementFixture.System, id);
+            new ScannerServiceClient { Binding = computers.Binding }.Exists(ServiceManagementFixture.System, id);
+            Assert.That(new[] { count.Opened, count.Closed }, Is.EqualTo(new[] { 6, 6 }));
         }
     }
 }
