@@ -51,7 +51,7 @@ namespace Decisions.SAML.Service
 						xmlWriter.WriteEndElement();
 						xmlWriter.WriteStartElement("samlp", "Status", null);
 						xmlWriter.WriteStartElement ("samlp", "StatusCode", null);
-						xmlWriter.WriteAttributeString ("Value", "urn:oasis:names:tc:SAML:2.0:status:PartialLogout");
+						xmlWriter.WriteAttributeString ("Value", "urn:oasis:names:tc:SAML:2.0:status:Success");
 						xmlWriter.WriteEndElement ();
 						xmlWriter.WriteEndElement();
 						xmlWriter.WriteEndElement();
@@ -73,7 +73,7 @@ namespace Decisions.SAML.Service
 						xmlWriter.WriteAttributeString("format", "urn:oasis:names:tc:SAML:2.0:nameid-format:entity");
 						xmlWriter.WriteString(this.userId);
 						xmlWriter.WriteEndElement();
-						xmlWriter.WriteStartElement("samlp", "sessionindex", null);
+						xmlWriter.WriteStartElement("samlp", "SessionIndex", null);
 						xmlWriter.WriteString(this.samlSessionId);
 						xmlWriter.WriteEndElement();
 						xmlWriter.WriteEndElement();
