@@ -248,7 +248,7 @@ namespace SAMLIdentityProvider
             XmlElement request = ReadMessage(context.Request.QueryString["SAMLRequest"], "LogoutRequest");
             XmlNamespaceManager namespaces = new XmlNamespaceManager(request.OwnerDocument.NameTable);
             namespaces.AddNamespace("samlp", Protocol);
-            string sessionIndex = request.SelectSingleNode("samlp:sessionindex | samlp:SessionIndex", namespaces)?.InnerText;
+            string sessionIndex = request.SelectSingleNode("samlp:SessionIndex", namespaces)?.InnerText;
             bool ended;
             lock (sessions)
                 ended = sessionIndex != null && sessions.Remove(sessionIndex);
