@@ -191,8 +191,8 @@ namespace FenveLix
             // GetER7TextForDataPart.
             result.Add( OrganizationName );
             result.Add( GetER7TextForDataPart(OrganizationNameTypeCode, options) );
-            result.Add( IDnumberNM != null ? GetER7TextForDataPart(IDnumberNM, options) : GetER7TextForDataPart(IDNumber, options) );
-            result.Add( IdentifierCheckDigit != null ? GetER7TextForDataPart(IdentifierCheckDigit, options) : GetER7TextForDataPart(checkdigitNM, options) );
+            result.Add( GetER7TextForDataPart((AbstractDataType)IDnumberNM ?? IDNumber, options) );
+            result.Add( GetER7TextForDataPart((AbstractDataType)IdentifierCheckDigit ?? checkdigitNM, options) );
             result.Add( GetER7TextForDataPart(CheckDigitScheme, options) );
             result.Add( GetER7TextForDataPart(AssigningAuthority, options) );
             result.Add( IdentifierTypeCode );
