@@ -234,27 +234,24 @@ namespace Decisions.ServiceManagement.UI.ForumParts
                 var post = element.DataContext as Decisions.ServiceManagement.Forum.TopicPosts;
                 if (post != null)
                 {
-                    SilverDispatcher.StartSafeThread<string, string>(this.MarkPostAsFavoriteAndReload, post.PostId, post.PostEntityFolderID);
+                    MarkPostAsFavorite(post.PostId, post.PostEntityFolderID);
                 }
             }
             
         }
 
-        private void MarkPostAsFavorite(string postId)
+        private void MarkPostAsFavorite(string postId, string folderId)
         {
             if (SilverDispatcher.IsOnUIThread)
             {
-                SilverDispatcher.StartSafeThread<string>(this.MarkPostAsFavorite, postId);
+                SilverDispatcher.StartSafeThread<string, string>(this.MarkPostAsFavorite, postId, folderId);
                 return;
             }
 
+            // The mark and the reload run in order on the same worker thread, so the reload runs
+            // after the mark.
             Decisions.ServiceManagement.Forum.ForumServiceClient serviceClient = new Decisions.ServiceManagement.Forum.ForumServiceClient();
             serviceClient.MarkPostAsFavorite(SilverServices.Context, postId);
-        }
-
-        private void MarkPostAsFavoriteAndReload(string postId, string folderId)
-        {
-            MarkPostAsFavorite(postId);
             UpdatePostsForTopic(folderId);
         }
 
