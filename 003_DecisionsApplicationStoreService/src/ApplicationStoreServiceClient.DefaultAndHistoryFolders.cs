@@ -17,19 +17,19 @@ namespace Decisions.ApplicationStore.Service.AppStore {
     ///</summary>
     public partial class ApplicationStoreServiceClient {
         private static void CloseClient(object client) {
-            var ___comm = client as ICommunicationObject;
-            if (___comm == null) {
+            var communicationObject = client as ICommunicationObject;
+            if (communicationObject == null) {
                 return;
             }
             try {
-                if (___comm.State == CommunicationState.Faulted) {
-                    ___comm.Abort();
+                if (communicationObject.State == CommunicationState.Faulted) {
+                    communicationObject.Abort();
                 }
                 else {
-                    ___comm.Close();
+                    communicationObject.Close();
                 }
             } catch (Exception) {
-                ___comm.Abort();
+                communicationObject.Abort();
             }
         }
         #region Wrapper Methods
@@ -63,50 +63,50 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         public virtual string GetHomeFolderIDForAccount(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string accountId) {
             // The profile handle is made before the try block, so the finally block below can pass
             // the same handle to Done whether the remote call returns or throws.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetHomeFolderIDForAccount");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetHomeFolderIDForAccount");
+            Binding binding;
             // An explicit Binding on this instance takes priority. Only when it is null does the
             // shared ServiceClientFactory binding apply, so one instance can be pointed at a
             // different transport without changing the others.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
             // A new WCF client is built on every call from the binding and address resolved above.
             // Changing Binding or Url between calls therefore takes effect on the next call.
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
             // The start time is taken after the client is built, so the logged duration covers
             // only the logging, the profiler notice and the remote call.
-            var ___c0 = System.DateTime.Now;
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [GetHomeFolderIDForAccount] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // The account's home folder ID comes back as given by the service. This wrapper
                 // does not check or change it.
-                return ___client.GetHomeFolderIDForAccount(userContext, accountId);
-            } catch (Exception ___e0) {
+                return serviceProxy.GetHomeFolderIDForAccount(userContext, accountId);
+            } catch (Exception e) {
                 // The error is logged with the exception, then rethrown with a bare throw so the
                 // caller sees the original exception type and stack trace.
-                log.LogError((string)(null), ___e0, "[CLIENT] [GetHomeFolderIDForAccount] error calling");
+                log.LogError(null, e, "[CLIENT] [GetHomeFolderIDForAccount] error calling");
                 throw ;
             } finally {
                 // The duration is rounded to two decimals. For example, 1.2371 s is logged as
                 // "1.24s" and 0.004 s as "0s". It runs on both success and failure, so every call
                 // gets an [END] line.
-                log.LogDebug((string)(null), "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
+                log.LogDebug(null, "[CLIENT] [GetHomeFolderIDForAccount] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
                 // Done is called from finally so the profiler entry opened by CreateApiCall is
                 // closed even when the remote call throws.
-                TorveNor.ClientsProfiler.Done(___profileString);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -136,44 +136,44 @@ namespace Decisions.ApplicationStore.Service.AppStore {
             // Every wrapper in this class repeats the same shape: profile handle, binding and URL
             // resolution, a fresh client, a timed call, error logging with rethrow, and closing in
             // finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetMyHomeFolderID");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetMyHomeFolderID");
+            Binding binding;
             // This uses the same fallback as the other wrappers: the instance Binding if set,
             // otherwise the factory binding.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // This uses the same fallback as the other wrappers: the instance Url if set,
             // otherwise the factory base URL plus the service name.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [GetMyHomeFolderID] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // The only argument is the user context, so whose home folder is returned depends
                 // on the context the caller passes.
-                return ___client.GetMyHomeFolderID(userContext);
-            } catch (Exception ___e0) {
+                return serviceProxy.GetMyHomeFolderID(userContext);
+            } catch (Exception e) {
                 // The exception is logged before it is rethrown, so a failure shows up in the log
                 // even if the caller swallows it.
-                log.LogError((string)(null), ___e0, "[CLIENT] [GetMyHomeFolderID] error calling");
+                log.LogError(null, e, "[CLIENT] [GetMyHomeFolderID] error calling");
                 throw ;
             } finally {
                 // The timing line is written in finally, so a failed call still logs how long it
                 // took before failing.
-                log.LogDebug((string)(null), "[CLIENT] [GetMyHomeFolderID] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [GetMyHomeFolderID] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -203,40 +203,40 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         public virtual void SetMyDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId) {
             // The profiler handle is created here and released in finally. These two calls must
             // stay paired.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SetMyDefaultFolder");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SetMyDefaultFolder");
+            Binding binding;
             // Binding falls back to the factory default when none is set on this instance.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // With no Url set, the service name is appended to the factory base URL.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [SetMyDefaultFolder] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // This returns nothing. Success is signalled only by the absence of an exception.
-                ___client.SetMyDefaultFolder(userContext, folderId);
-            } catch (Exception ___e0) {
+                serviceProxy.SetMyDefaultFolder(userContext, folderId);
+            } catch (Exception e) {
                 // The original exception is rethrown unchanged after logging.
-                log.LogError((string)(null), ___e0, "[CLIENT] [SetMyDefaultFolder] error calling");
+                log.LogError(null, e, "[CLIENT] [SetMyDefaultFolder] error calling");
                 throw ;
             } finally {
                 // This runs on both success and failure, with the elapsed seconds rounded to two
                 // places.
-                log.LogDebug((string)(null), "[CLIENT] [SetMyDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [SetMyDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -271,40 +271,40 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         public virtual void SetAccountDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string accountId, string folderId) {
             // The profiler handle is opened before any setup, so setup failures happen outside the
             // try block.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SetAccountDefaultFolder");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SetAccountDefaultFolder");
+            Binding binding;
             // An instance-level Binding overrides the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The factory base URL plus "ApplicationStoreService" is used when no Url is set.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [SetAccountDefaultFolder] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // Both IDs are passed to the service as given. No null or empty check is made
                 // here.
-                ___client.SetAccountDefaultFolder(userContext, accountId, folderId);
-            } catch (Exception ___e0) {
+                serviceProxy.SetAccountDefaultFolder(userContext, accountId, folderId);
+            } catch (Exception e) {
                 // The error is logged, then rethrown without wrapping.
-                log.LogError((string)(null), ___e0, "[CLIENT] [SetAccountDefaultFolder] error calling");
+                log.LogError(null, e, "[CLIENT] [SetAccountDefaultFolder] error calling");
                 throw ;
             } finally {
                 // The elapsed time is logged whether or not the call succeeded.
-                log.LogDebug((string)(null), "[CLIENT] [SetAccountDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [SetAccountDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -338,40 +338,40 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual void SetGroupDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string groupId, string folderId) {
             // The profiler handle is created for SetGroupDefaultFolder and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SetGroupDefaultFolder");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SetGroupDefaultFolder");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [SetGroupDefaultFolder] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // The group and folder IDs are forwarded unchanged. Any validation happens in the
                 // service.
-                ___client.SetGroupDefaultFolder(userContext, groupId, folderId);
-            } catch (Exception ___e0) {
+                serviceProxy.SetGroupDefaultFolder(userContext, groupId, folderId);
+            } catch (Exception e) {
                 // The error is logged with the exception and rethrown as is.
-                log.LogError((string)(null), ___e0, "[CLIENT] [SetGroupDefaultFolder] error calling");
+                log.LogError(null, e, "[CLIENT] [SetGroupDefaultFolder] error calling");
                 throw ;
             } finally {
                 // The [END] line with the rounded duration is always written.
-                log.LogDebug((string)(null), "[CLIENT] [SetGroupDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [SetGroupDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -400,40 +400,40 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual void SetPortalDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId) {
             // The profiler handle is created for SetPortalDefaultFolder and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SetPortalDefaultFolder");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SetPortalDefaultFolder");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [SetPortalDefaultFolder] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // Only the folder ID is sent. No user, group or account is named, so the setting
                 // is portal-wide.
-                ___client.SetPortalDefaultFolder(userContext, folderId);
-            } catch (Exception ___e0) {
+                serviceProxy.SetPortalDefaultFolder(userContext, folderId);
+            } catch (Exception e) {
                 // The error is logged, then the same exception is rethrown.
-                log.LogError((string)(null), ___e0, "[CLIENT] [SetPortalDefaultFolder] error calling");
+                log.LogError(null, e, "[CLIENT] [SetPortalDefaultFolder] error calling");
                 throw ;
             } finally {
                 // The duration is logged on both paths, rounded to two decimals.
-                log.LogDebug((string)(null), "[CLIENT] [SetPortalDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [SetPortalDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -453,40 +453,40 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </param>
         public virtual void ClearMyDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext) {
             // The profiler handle is created for ClearMyDefaultFolder and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "ClearMyDefaultFolder");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "ClearMyDefaultFolder");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [ClearMyDefaultFolder] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // Only the user context is sent. The folder to clear is the one tied to that
                 // context.
-                ___client.ClearMyDefaultFolder(userContext);
-            } catch (Exception ___e0) {
+                serviceProxy.ClearMyDefaultFolder(userContext);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [ClearMyDefaultFolder] error calling");
+                log.LogError(null, e, "[CLIENT] [ClearMyDefaultFolder] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [ClearMyDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [ClearMyDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -515,39 +515,39 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual void ClearGroupDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string groupId) {
             // The profiler handle is created for ClearGroupDefaultFolder and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "ClearGroupDefaultFolder");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "ClearGroupDefaultFolder");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [ClearGroupDefaultFolder] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // The group ID is forwarded as given.
-                ___client.ClearGroupDefaultFolder(userContext, groupId);
-            } catch (Exception ___e0) {
+                serviceProxy.ClearGroupDefaultFolder(userContext, groupId);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [ClearGroupDefaultFolder] error calling");
+                log.LogError(null, e, "[CLIENT] [ClearGroupDefaultFolder] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [ClearGroupDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [ClearGroupDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -576,39 +576,39 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual void ClearAccountDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string accountId) {
             // The profiler handle is created for ClearAccountDefaultFolder and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "ClearAccountDefaultFolder");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "ClearAccountDefaultFolder");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [ClearAccountDefaultFolder] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // The account ID is forwarded as given.
-                ___client.ClearAccountDefaultFolder(userContext, accountId);
-            } catch (Exception ___e0) {
+                serviceProxy.ClearAccountDefaultFolder(userContext, accountId);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [ClearAccountDefaultFolder] error calling");
+                log.LogError(null, e, "[CLIENT] [ClearAccountDefaultFolder] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [ClearAccountDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [ClearAccountDefaultFolder] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -645,40 +645,40 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual void SetNameAndDescription(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string name, string description) {
             // The profiler handle is created for SetNameAndDescription and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SetNameAndDescription");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SetNameAndDescription");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [SetNameAndDescription] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [SetNameAndDescription] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // Name and description are sent together in one call, and both are passed through
                 // exactly as the caller gave them.
-                ___client.SetNameAndDescription(userContext, folderId, name, description);
-            } catch (Exception ___e0) {
+                serviceProxy.SetNameAndDescription(userContext, folderId, name, description);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [SetNameAndDescription] error calling");
+                log.LogError(null, e, "[CLIENT] [SetNameAndDescription] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [SetNameAndDescription] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [SetNameAndDescription] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -747,41 +747,41 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         public virtual TorveNor.ServiceLayer.Actions.BaseActionType[] SearchForActionsForAnyEntity(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, string typeName, string entityID, string[] searchActionText, TorveNor.ServiceLayer.Actions.ActionSearchType searchType) {
             // The profiler handle is created for SearchForActionsForAnyEntity and closed in
             // finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SearchForActionsForAnyEntity");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "SearchForActionsForAnyEntity");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [SearchForActionsForAnyEntity] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // All six arguments, including possibly null or empty actionTypes and
                 // searchActionText arrays, are forwarded untouched. How empty filters are treated
                 // is decided by the service.
-                return ___client.SearchForActionsForAnyEntity(userContext, actionTypes, typeName, entityID, searchActionText, searchType);
-            } catch (Exception ___e0) {
+                return serviceProxy.SearchForActionsForAnyEntity(userContext, actionTypes, typeName, entityID, searchActionText, searchType);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [SearchForActionsForAnyEntity] error calling");
+                log.LogError(null, e, "[CLIENT] [SearchForActionsForAnyEntity] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [SearchForActionsForAnyEntity] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -825,40 +825,40 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         public virtual TorveNor.ServiceLayer.Services.Folder.EntityDescriptionAndActions GetDescriptionAndActionsForAnyEntity(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, string typeName, string entityID) {
             // The profiler handle is created for GetDescriptionAndActionsForAnyEntity and closed
             // in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetDescriptionAndActionsForAnyEntity");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetDescriptionAndActionsForAnyEntity");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [GetDescriptionAndActionsForAnyEntity] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // The description and the actions come back together in one result object from a
                 // single remote call.
-                return ___client.GetDescriptionAndActionsForAnyEntity(userContext, actionTypes, typeName, entityID);
-            } catch (Exception ___e0) {
+                return serviceProxy.GetDescriptionAndActionsForAnyEntity(userContext, actionTypes, typeName, entityID);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] error calling");
+                log.LogError(null, e, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [GetDescriptionAndActionsForAnyEntity] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -892,40 +892,40 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual string GetFolderUrl(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId) {
             // The profiler handle is created for GetFolderUrl and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetFolderUrl");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetFolderUrl");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // This is the address of the service endpoint, not the folder link the method returns.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [GetFolderUrl] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [GetFolderUrl] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // The folder link is built by the service. This wrapper adds no base address to
                 // it.
-                return ___client.GetFolderUrl(userContext, folderId);
-            } catch (Exception ___e0) {
+                return serviceProxy.GetFolderUrl(userContext, folderId);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [GetFolderUrl] error calling");
+                log.LogError(null, e, "[CLIENT] [GetFolderUrl] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [GetFolderUrl] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [GetFolderUrl] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -965,39 +965,39 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual string GetHistoryFolderId(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName) {
             // The profiler handle is created for GetHistoryFolderId and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetHistoryFolderId");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetHistoryFolderId");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [GetHistoryFolderId] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // A null result is passed straight back to the caller. Callers must handle it.
-                return ___client.GetHistoryFolderId(userContext, entityId, entityTypeName);
-            } catch (Exception ___e0) {
+                return serviceProxy.GetHistoryFolderId(userContext, entityId, entityTypeName);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [GetHistoryFolderId] error calling");
+                log.LogError(null, e, "[CLIENT] [GetHistoryFolderId] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [GetHistoryFolderId] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -1037,40 +1037,40 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual bool HasHistoryFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName) {
             // The profiler handle is created for HasHistoryFolder and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "HasHistoryFolder");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "HasHistoryFolder");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [HasHistoryFolder] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [HasHistoryFolder] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // This is a separate remote call from GetHistoryFolderId. Calling both means two
                 // round trips.
-                return ___client.HasHistoryFolder(userContext, entityId, entityTypeName);
-            } catch (Exception ___e0) {
+                return serviceProxy.HasHistoryFolder(userContext, entityId, entityTypeName);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [HasHistoryFolder] error calling");
+                log.LogError(null, e, "[CLIENT] [HasHistoryFolder] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [HasHistoryFolder] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -1116,40 +1116,40 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual string CreateHistoryFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName, string folderBehaviorType) {
             // The profiler handle is created for CreateHistoryFolder and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "CreateHistoryFolder");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "CreateHistoryFolder");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [CreateHistoryFolder] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // The behavior is passed as a type-name string, so a mistyped name is not caught
                 // here and surfaces only from the service.
-                return ___client.CreateHistoryFolder(userContext, entityId, entityTypeName, folderBehaviorType);
-            } catch (Exception ___e0) {
+                return serviceProxy.CreateHistoryFolder(userContext, entityId, entityTypeName, folderBehaviorType);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [CreateHistoryFolder] error calling");
+                log.LogError(null, e, "[CLIENT] [CreateHistoryFolder] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [CreateHistoryFolder] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -1189,39 +1189,39 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual string CreateDefaultHistoryFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName) {
             // The profiler handle is created for CreateDefaultHistoryFolder and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "CreateDefaultHistoryFolder");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "CreateDefaultHistoryFolder");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [CreateDefaultHistoryFolder] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // No behavior argument is sent. The service picks the default.
-                return ___client.CreateDefaultHistoryFolder(userContext, entityId, entityTypeName);
-            } catch (Exception ___e0) {
+                return serviceProxy.CreateDefaultHistoryFolder(userContext, entityId, entityTypeName);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [CreateDefaultHistoryFolder] error calling");
+                log.LogError(null, e, "[CLIENT] [CreateDefaultHistoryFolder] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [CreateDefaultHistoryFolder] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -1273,41 +1273,41 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual string CreateHistoryFolderWithId(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string historyFolderId, string entityTypeName, string folderBehaviorType) {
             // The profiler handle is created for CreateHistoryFolderWithId and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "CreateHistoryFolderWithId");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "CreateHistoryFolderWithId");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [CreateHistoryFolderWithId] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // The arguments follow the service order (entityId, historyFolderId,
                 // entityTypeName, folderBehaviorType). Swapping the two middle strings would still
                 // compile.
-                return ___client.CreateHistoryFolderWithId(userContext, entityId, historyFolderId, entityTypeName, folderBehaviorType);
-            } catch (Exception ___e0) {
+                return serviceProxy.CreateHistoryFolderWithId(userContext, entityId, historyFolderId, entityTypeName, folderBehaviorType);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [CreateHistoryFolderWithId] error calling");
+                log.LogError(null, e, "[CLIENT] [CreateHistoryFolderWithId] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [CreateHistoryFolderWithId] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion
@@ -1347,39 +1347,39 @@ namespace Decisions.ApplicationStore.Service.AppStore {
         /// </remarks>
         public virtual TorveNor.ServiceLayer.Services.Folder.Folder[] GetFoldersByBehaviorType(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string parentFolderId, string folderBehaviorTypeName) {
             // The profiler handle is created for GetFoldersByBehaviorType and closed in finally.
-            var ___profileString = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetFoldersByBehaviorType");
-            Binding ___actualBinding;
+            var profileName = TorveNor.ClientsProfiler.CreateApiCall("Decisions.ApplicationStore.Service.AppStore.IApplicationStoreService", "GetFoldersByBehaviorType");
+            Binding binding;
             // An instance-level Binding takes priority over the factory default.
             if (Binding == null) {
-                ___actualBinding = ServiceClientFactory.Binding;
+                binding = ServiceClientFactory.Binding;
             }
             else {
-                ___actualBinding = Binding;
+                binding = Binding;
             }
-            String ___actualUrl;
+            String url;
             // The URL falls back to the factory base plus the service name when Url is null.
             if (Url == null) {
-                ___actualUrl = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
+                url = ServiceClientFactory.BaseUrl + "ApplicationStoreService";
             }
             else {
-                ___actualUrl = Url;
+                url = Url;
             }
-            var ___client = new ApplicationStoreServiceWCFClient(___actualBinding, new EndpointAddress(___actualUrl));
-            var ___c0 = System.DateTime.Now;
+            var serviceProxy = new ApplicationStoreServiceWCFClient(binding, new EndpointAddress(url));
+            var timeStarted = System.DateTime.Now;
             try {
-                log.LogDebug((string)(null), "[CLIENT] [GetFoldersByBehaviorType] calling");
-                TorveNor.ClientsProfiler.CallingApi(___profileString);
+                log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] calling");
+                TorveNor.ClientsProfiler.CallingApi(profileName);
                 // The folder array is returned exactly as the service sends it.
-                return ___client.GetFoldersByBehaviorType(userContext, parentFolderId, folderBehaviorTypeName);
-            } catch (Exception ___e0) {
+                return serviceProxy.GetFoldersByBehaviorType(userContext, parentFolderId, folderBehaviorTypeName);
+            } catch (Exception e) {
                 // The error is logged, then rethrown unchanged.
-                log.LogError((string)(null), ___e0, "[CLIENT] [GetFoldersByBehaviorType] error calling");
+                log.LogError(null, e, "[CLIENT] [GetFoldersByBehaviorType] error calling");
                 throw ;
             } finally {
                 // The [END] timing line is always written.
-                log.LogDebug((string)(null), "[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((System.DateTime.Now - ___c0).TotalSeconds, 2) + "s");
-                CloseClient(___client);
-                TorveNor.ClientsProfiler.Done(___profileString);
+                log.LogDebug(null, "[CLIENT] [GetFoldersByBehaviorType] [END] : " + Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s");
+                CloseClient(serviceProxy);
+                TorveNor.ClientsProfiler.Done(profileName);
             }
         } 
             #endregion

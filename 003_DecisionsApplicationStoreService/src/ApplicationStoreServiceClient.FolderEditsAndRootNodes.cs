@@ -60,7 +60,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 // This line runs on success, on failure and after the return value has been
                 // produced. For example, an elapsed time of 1.23456 seconds is rounded to 1.23 and
                 // logged as "1.23s". The [END] marker pairs with the "calling" line above it.
-                this.log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [GetCreateRootFolderActions] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 // Done is called in the finally block so every profile entry opened by
                 // CreateApiCall is closed, even when the call throws.
                 TorveNor.ClientsProfiler.Done(profileName);
@@ -100,7 +100,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [GetCreateSubFolderActions] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -140,7 +140,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [CommitAdditionalFolderData] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -178,7 +178,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [GetTaggedEntities] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -217,7 +217,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [SearchTaggedEntities] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -255,7 +255,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [DeleteFolder] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -293,7 +293,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [DeleteFolderMoveChildFoldersToNewFolder] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -333,7 +333,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [EnsureFolderName] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [EnsureFolderName] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -371,7 +371,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [MoveAsRootFolder] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -409,7 +409,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [SetFolderState] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -447,7 +447,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [GetFolderEntitySummaries] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -485,7 +485,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolder] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -523,7 +523,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [AddRootNodeFolderObject] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -561,7 +561,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [GetRootNodeByFolderId] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -598,7 +598,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [GetAllEnabledRootNodeFolders] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -636,7 +636,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [GetAllEnabledSpecialRootNodeFolders] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [GetAllEnabledSpecialRootNodeFolders] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -674,7 +674,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [GetSubFolderInfo] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -711,7 +711,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [GetFolderPath] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }
@@ -749,7 +749,7 @@ namespace Decisions.ApplicationStore.Service.AppStore {
                 throw;
             }
             finally {
-                this.log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + ((double)(System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2)) + "s"));
+                this.log.LogDebug(null, "[CLIENT] [GetFolderSummary] [END] : " + (System.Math.Round((System.DateTime.Now - timeStarted).TotalSeconds, 2) + "s"));
                 TorveNor.ClientsProfiler.Done(profileName);
                 CloseClient(serviceProxy);
             }

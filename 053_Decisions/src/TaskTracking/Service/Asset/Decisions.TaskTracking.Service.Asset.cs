@@ -71,7 +71,7 @@ namespace Decisions.TaskTracking.Service.Asset {
             finally {
                 // Elapsed seconds are rounded to two places, so 1.2345 seconds is logged as
                 // "1.23s". This runs after success and after a rethrown failure alike.
-                log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 // Done sits in the finally, so every call that got past client construction is
                 // closed in the profiler, whether the remote call returned or threw.
                 TorveNor.ClientsProfiler.Done(callingApi);
@@ -104,7 +104,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -135,7 +135,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -166,7 +166,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [Exists] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [Exists] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -197,7 +197,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -228,7 +228,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -259,7 +259,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -295,7 +295,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 }
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [Save] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [Save] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -330,7 +330,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 }
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [Delete] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [Delete] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -361,7 +361,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [Search] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [Search] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -391,7 +391,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [GetMyRecentFoldersForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -426,7 +426,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 }
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [AddFolderToFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -461,7 +461,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 }
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [RemoveFolderFromFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -492,7 +492,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [FolderInFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -522,7 +522,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [GetMyFavorites] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -552,7 +552,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [GetMyFavoritesForTree] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -583,7 +583,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [GetMyFavoriteEntities] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -614,7 +614,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [RecentIsEmpty] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }
@@ -645,7 +645,7 @@ namespace Decisions.TaskTracking.Service.Asset {
                 throw;
             }
             finally {
-                log.LogDebug(null, "[CLIENT] [FavoritesIsEmpty] [END] : " + System.Math.Round((double)((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds), 2) + "s");
+                log.LogDebug(null, "[CLIENT] [FavoritesIsEmpty] [END] : " + System.Math.Round((TorveNor.Utilities.DateUtilities.Now() - start).TotalSeconds, 2) + "s");
                 TorveNor.ClientsProfiler.Done(callingApi);
                 CloseAssetServiceClient(client);
             }

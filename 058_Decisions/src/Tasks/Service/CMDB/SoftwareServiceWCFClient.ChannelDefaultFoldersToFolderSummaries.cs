@@ -25,8 +25,8 @@ namespace Decisions.Tasks.Service.CMDB {
                 // asyncState. Here two inputs give new object[2]. If a parameter is added to the
                 // contract without resizing this array, the request cannot be built.
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderId));
+                _args[0] = userContext;
+                _args[1] = folderId;
                 System.IAsyncResult _result = base.BeginInvoke("SetMyDefaultFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -50,9 +50,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginSetAccountDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string accountId, string folderId, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(accountId));
-                _args[2] = ((object)(folderId));
+                _args[0] = userContext;
+                _args[1] = accountId;
+                _args[2] = folderId;
                 System.IAsyncResult _result = base.BeginInvoke("SetAccountDefaultFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -68,9 +68,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginSetGroupDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string groupId, string folderId, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(groupId));
-                _args[2] = ((object)(folderId));
+                _args[0] = userContext;
+                _args[1] = groupId;
+                _args[2] = folderId;
                 System.IAsyncResult _result = base.BeginInvoke("SetGroupDefaultFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -82,8 +82,8 @@ namespace Decisions.Tasks.Service.CMDB {
             
             public System.IAsyncResult BeginSetPortalDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderId));
+                _args[0] = userContext;
+                _args[1] = folderId;
                 System.IAsyncResult _result = base.BeginInvoke("SetPortalDefaultFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -99,7 +99,7 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginClearMyDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[1];
-                _args[0] = ((object)(userContext));
+                _args[0] = userContext;
                 System.IAsyncResult _result = base.BeginInvoke("ClearMyDefaultFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -111,8 +111,8 @@ namespace Decisions.Tasks.Service.CMDB {
             
             public System.IAsyncResult BeginClearGroupDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string groupId, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(groupId));
+                _args[0] = userContext;
+                _args[1] = groupId;
                 System.IAsyncResult _result = base.BeginInvoke("ClearGroupDefaultFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -124,8 +124,8 @@ namespace Decisions.Tasks.Service.CMDB {
             
             public System.IAsyncResult BeginClearAccountDefaultFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string accountId, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(accountId));
+                _args[0] = userContext;
+                _args[1] = accountId;
                 System.IAsyncResult _result = base.BeginInvoke("ClearAccountDefaultFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -141,10 +141,10 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginSetNameAndDescription(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string name, string description, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[4];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderId));
-                _args[2] = ((object)(name));
-                _args[3] = ((object)(description));
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = name;
+                _args[3] = description;
                 System.IAsyncResult _result = base.BeginInvoke("SetNameAndDescription", _args, callback, asyncState);
                 return _result;
             }
@@ -161,12 +161,12 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginSearchForActionsForAnyEntity(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, string typeName, string entityID, string[] searchActionText, TorveNor.ServiceLayer.Actions.ActionSearchType searchType, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[6];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(actionTypes));
-                _args[2] = ((object)(typeName));
-                _args[3] = ((object)(entityID));
-                _args[4] = ((object)(searchActionText));
-                _args[5] = ((object)(searchType));
+                _args[0] = userContext;
+                _args[1] = actionTypes;
+                _args[2] = typeName;
+                _args[3] = entityID;
+                _args[4] = searchActionText;
+                _args[5] = searchType;
                 System.IAsyncResult _result = base.BeginInvoke("SearchForActionsForAnyEntity", _args, callback, asyncState);
                 return _result;
             }
@@ -188,10 +188,10 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetDescriptionAndActionsForAnyEntity(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, string typeName, string entityID, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[4];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(actionTypes));
-                _args[2] = ((object)(typeName));
-                _args[3] = ((object)(entityID));
+                _args[0] = userContext;
+                _args[1] = actionTypes;
+                _args[2] = typeName;
+                _args[3] = entityID;
                 System.IAsyncResult _result = base.BeginInvoke("GetDescriptionAndActionsForAnyEntity", _args, callback, asyncState);
                 return _result;
             }
@@ -208,8 +208,8 @@ namespace Decisions.Tasks.Service.CMDB {
             
             public System.IAsyncResult BeginGetFolderUrl(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderId));
+                _args[0] = userContext;
+                _args[1] = folderId;
                 System.IAsyncResult _result = base.BeginInvoke("GetFolderUrl", _args, callback, asyncState);
                 return _result;
             }
@@ -226,9 +226,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetHistoryFolderId(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(entityId));
-                _args[2] = ((object)(entityTypeName));
+                _args[0] = userContext;
+                _args[1] = entityId;
+                _args[2] = entityTypeName;
                 System.IAsyncResult _result = base.BeginInvoke("GetHistoryFolderId", _args, callback, asyncState);
                 return _result;
             }
@@ -241,9 +241,9 @@ namespace Decisions.Tasks.Service.CMDB {
             
             public System.IAsyncResult BeginHasHistoryFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(entityId));
-                _args[2] = ((object)(entityTypeName));
+                _args[0] = userContext;
+                _args[1] = entityId;
+                _args[2] = entityTypeName;
                 System.IAsyncResult _result = base.BeginInvoke("HasHistoryFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -264,10 +264,10 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginCreateHistoryFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName, string folderBehaviorType, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[4];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(entityId));
-                _args[2] = ((object)(entityTypeName));
-                _args[3] = ((object)(folderBehaviorType));
+                _args[0] = userContext;
+                _args[1] = entityId;
+                _args[2] = entityTypeName;
+                _args[3] = folderBehaviorType;
                 System.IAsyncResult _result = base.BeginInvoke("CreateHistoryFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -284,9 +284,9 @@ namespace Decisions.Tasks.Service.CMDB {
             
             public System.IAsyncResult BeginCreateDefaultHistoryFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string entityTypeName, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(entityId));
-                _args[2] = ((object)(entityTypeName));
+                _args[0] = userContext;
+                _args[1] = entityId;
+                _args[2] = entityTypeName;
                 System.IAsyncResult _result = base.BeginInvoke("CreateDefaultHistoryFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -304,11 +304,11 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginCreateHistoryFolderWithId(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string historyFolderId, string entityTypeName, string folderBehaviorType, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[5];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(entityId));
-                _args[2] = ((object)(historyFolderId));
-                _args[3] = ((object)(entityTypeName));
-                _args[4] = ((object)(folderBehaviorType));
+                _args[0] = userContext;
+                _args[1] = entityId;
+                _args[2] = historyFolderId;
+                _args[3] = entityTypeName;
+                _args[4] = folderBehaviorType;
                 System.IAsyncResult _result = base.BeginInvoke("CreateHistoryFolderWithId", _args, callback, asyncState);
                 return _result;
             }
@@ -325,9 +325,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetFoldersByBehaviorType(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string parentFolderId, string folderBehaviorTypeName, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(parentFolderId));
-                _args[2] = ((object)(folderBehaviorTypeName));
+                _args[0] = userContext;
+                _args[1] = parentFolderId;
+                _args[2] = folderBehaviorTypeName;
                 System.IAsyncResult _result = base.BeginInvoke("GetFoldersByBehaviorType", _args, callback, asyncState);
                 return _result;
             }
@@ -344,8 +344,8 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetCreateRootFolderActions(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(actionTypes));
+                _args[0] = userContext;
+                _args[1] = actionTypes;
                 System.IAsyncResult _result = base.BeginInvoke("GetCreateRootFolderActions", _args, callback, asyncState);
                 return _result;
             }
@@ -362,9 +362,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetCreateSubFolderActions(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Actions.EntityActionType[] actionTypes, string folderId, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(actionTypes));
-                _args[2] = ((object)(folderId));
+                _args[0] = userContext;
+                _args[1] = actionTypes;
+                _args[2] = folderId;
                 System.IAsyncResult _result = base.BeginInvoke("GetCreateSubFolderActions", _args, callback, asyncState);
                 return _result;
             }
@@ -381,9 +381,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginCommitAdditionalFolderData(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, TorveNor.ServiceLayer.Services.ContextData.DataPair[] data, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderId));
-                _args[2] = ((object)(data));
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = data;
                 System.IAsyncResult _result = base.BeginInvoke("CommitAdditionalFolderData", _args, callback, asyncState);
                 return _result;
             }
@@ -400,8 +400,8 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetTaggedEntities(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string tagName, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(tagName));
+                _args[0] = userContext;
+                _args[1] = tagName;
                 System.IAsyncResult _result = base.BeginInvoke("GetTaggedEntities", _args, callback, asyncState);
                 return _result;
             }
@@ -418,8 +418,8 @@ namespace Decisions.Tasks.Service.CMDB {
 
             public System.IAsyncResult BeginSearchTaggedEntities(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string tagToSearch, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(tagToSearch));
+                _args[0] = userContext;
+                _args[1] = tagToSearch;
                 System.IAsyncResult _result = base.BeginInvoke("SearchTaggedEntities", _args, callback, asyncState);
                 return _result;
             }
@@ -436,9 +436,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginDeleteFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, bool preserveSubFolders, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderID));
-                _args[2] = ((object)(preserveSubFolders));
+                _args[0] = userContext;
+                _args[1] = folderID;
+                _args[2] = preserveSubFolders;
                 System.IAsyncResult _result = base.BeginInvoke("DeleteFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -454,9 +454,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginDeleteFolderMoveChildFoldersToNewFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, string newParentFolderID, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderID));
-                _args[2] = ((object)(newParentFolderID));
+                _args[0] = userContext;
+                _args[1] = folderID;
+                _args[2] = newParentFolderID;
                 System.IAsyncResult _result = base.BeginInvoke("DeleteFolderMoveChildFoldersToNewFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -472,10 +472,10 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginEnsureFolderName(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string parentFolderId, string name, bool isRootFolder, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[4];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(parentFolderId));
-                _args[2] = ((object)(name));
-                _args[3] = ((object)(isRootFolder));
+                _args[0] = userContext;
+                _args[1] = parentFolderId;
+                _args[2] = name;
+                _args[3] = isRootFolder;
                 System.IAsyncResult _result = base.BeginInvoke("EnsureFolderName", _args, callback, asyncState);
                 return _result;
             }
@@ -496,8 +496,8 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginMoveAsRootFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderId));
+                _args[0] = userContext;
+                _args[1] = folderId;
                 System.IAsyncResult _result = base.BeginInvoke("MoveAsRootFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -512,9 +512,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginSetFolderState(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, string state, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderId));
-                _args[2] = ((object)(state));
+                _args[0] = userContext;
+                _args[1] = folderId;
+                _args[2] = state;
                 System.IAsyncResult _result = base.BeginInvoke("SetFolderState", _args, callback, asyncState);
                 return _result;
             }
@@ -526,8 +526,8 @@ namespace Decisions.Tasks.Service.CMDB {
             
             public System.IAsyncResult BeginGetFolderEntitySummaries(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderId));
+                _args[0] = userContext;
+                _args[1] = folderId;
                 System.IAsyncResult _result = base.BeginInvoke("GetFolderEntitySummaries", _args, callback, asyncState);
                 return _result;
             }
@@ -544,9 +544,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginAddRootNodeFolder(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, bool isEnabled, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderID));
-                _args[2] = ((object)(isEnabled));
+                _args[0] = userContext;
+                _args[1] = folderID;
+                _args[2] = isEnabled;
                 System.IAsyncResult _result = base.BeginInvoke("AddRootNodeFolder", _args, callback, asyncState);
                 return _result;
             }
@@ -562,8 +562,8 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginAddRootNodeFolderObject(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Services.RootNodes.RootNodeFolder rootNodeFolder, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(rootNodeFolder));
+                _args[0] = userContext;
+                _args[1] = rootNodeFolder;
                 System.IAsyncResult _result = base.BeginInvoke("AddRootNodeFolderObject", _args, callback, asyncState);
                 return _result;
             }
@@ -578,8 +578,8 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetRootNodeByFolderId(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderID));
+                _args[0] = userContext;
+                _args[1] = folderID;
                 System.IAsyncResult _result = base.BeginInvoke("GetRootNodeByFolderId", _args, callback, asyncState);
                 return _result;
             }
@@ -595,7 +595,7 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetAllEnabledRootNodeFolders(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[1];
-                _args[0] = ((object)(userContext));
+                _args[0] = userContext;
                 System.IAsyncResult _result = base.BeginInvoke("GetAllEnabledRootNodeFolders", _args, callback, asyncState);
                 return _result;
             }
@@ -608,8 +608,8 @@ namespace Decisions.Tasks.Service.CMDB {
             
             public System.IAsyncResult BeginGetSubFolderInfo(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderId));
+                _args[0] = userContext;
+                _args[1] = folderId;
                 System.IAsyncResult _result = base.BeginInvoke("GetSubFolderInfo", _args, callback, asyncState);
                 return _result;
             }
@@ -622,8 +622,8 @@ namespace Decisions.Tasks.Service.CMDB {
             
             public System.IAsyncResult BeginGetFolderPath(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderId, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderId));
+                _args[0] = userContext;
+                _args[1] = folderId;
                 System.IAsyncResult _result = base.BeginInvoke("GetFolderPath", _args, callback, asyncState);
                 return _result;
             }
@@ -641,11 +641,11 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginSearchEntitiesWithFilters(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Services.Folder.EntityTypeInfo[] types, string folderId, string textToSearch, string[] filterNames, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[5];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(types));
-                _args[2] = ((object)(folderId));
-                _args[3] = ((object)(textToSearch));
-                _args[4] = ((object)(filterNames));
+                _args[0] = userContext;
+                _args[1] = types;
+                _args[2] = folderId;
+                _args[3] = textToSearch;
+                _args[4] = filterNames;
                 System.IAsyncResult _result = base.BeginInvoke("SearchEntitiesWithFilters", _args, callback, asyncState);
                 return _result;
             }
@@ -662,10 +662,10 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetEntitiesWithFilters(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Services.Folder.EntityTypeInfo[] types, string folderId, string[] filterNames, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[4];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(types));
-                _args[2] = ((object)(folderId));
-                _args[3] = ((object)(filterNames));
+                _args[0] = userContext;
+                _args[1] = types;
+                _args[2] = folderId;
+                _args[3] = filterNames;
                 System.IAsyncResult _result = base.BeginInvoke("GetEntitiesWithFilters", _args, callback, asyncState);
                 return _result;
             }
@@ -681,9 +681,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetRootFoldersWithFilters(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Services.Folder.EntityTypeInfo[] types, string[] filterNames, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(types));
-                _args[2] = ((object)(filterNames));
+                _args[0] = userContext;
+                _args[1] = types;
+                _args[2] = filterNames;
                 System.IAsyncResult _result = base.BeginInvoke("GetRootFoldersWithFilters", _args, callback, asyncState);
                 return _result;
             }
@@ -700,10 +700,10 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetSubFoldersWithFilters(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, TorveNor.ServiceLayer.Services.Folder.EntityTypeInfo[] types, string folderId, string[] filterNames, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[4];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(types));
-                _args[2] = ((object)(folderId));
-                _args[3] = ((object)(filterNames));
+                _args[0] = userContext;
+                _args[1] = types;
+                _args[2] = folderId;
+                _args[3] = filterNames;
                 System.IAsyncResult _result = base.BeginInvoke("GetSubFoldersWithFilters", _args, callback, asyncState);
                 return _result;
             }
@@ -720,9 +720,9 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginFilterEntity(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string entityId, string[] filterNames, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[3];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(entityId));
-                _args[2] = ((object)(filterNames));
+                _args[0] = userContext;
+                _args[1] = entityId;
+                _args[2] = filterNames;
                 System.IAsyncResult _result = base.BeginInvoke("FilterEntity", _args, callback, asyncState);
                 return _result;
             }
@@ -735,8 +735,8 @@ namespace Decisions.Tasks.Service.CMDB {
             
             public System.IAsyncResult BeginGetFolderSummary(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderID));
+                _args[0] = userContext;
+                _args[1] = folderID;
                 System.IAsyncResult _result = base.BeginInvoke("GetFolderSummary", _args, callback, asyncState);
                 return _result;
             }
@@ -757,8 +757,8 @@ namespace Decisions.Tasks.Service.CMDB {
             /// </summary>
             public System.IAsyncResult BeginGetFolderStateSummary(TorveNor.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[2];
-                _args[0] = ((object)(userContext));
-                _args[1] = ((object)(folderID));
+                _args[0] = userContext;
+                _args[1] = folderID;
                 System.IAsyncResult _result = base.BeginInvoke("GetFolderStateSummary", _args, callback, asyncState);
                 return _result;
             }
