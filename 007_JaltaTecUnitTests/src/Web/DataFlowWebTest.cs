@@ -23,7 +23,7 @@ namespace JaltaTec.UnitTests.Web
         }
 
         /// <summary>
-        /// CN-2828 : Selecting value in second dependency combo will not bind proper text in second dependency.
+        /// Selecting value in second dependency combo will not bind proper text in second dependency.
         /// </summary>
         [Test]
         public void DataFlowBlockingWithValidationTest()
@@ -204,7 +204,7 @@ namespace JaltaTec.UnitTests.Web
         }
 
         /// <summary>
-        /// CN-5630 : Folder TypeList - Data Flow, Displays all folders within CM instead of just the base folder type configured in the data flow
+        /// Folder TypeList - Data Flow, Displays all folders within CM instead of just the base folder type configured in the data flow
         /// </summary>
         [Test]
         public void FolderEntityTypeDataFlow()
@@ -224,7 +224,7 @@ namespace JaltaTec.UnitTests.Web
         }
 
         /// <summary>
-        /// CN-5411 : Allow syncing of data flows on pick lists based on TypeLists and Enums- Defined Data Structure
+        /// Allow syncing of data flows on pick lists based on TypeLists and Enums- Defined Data Structure
         /// </summary>
         [Test]
         public void DefinedDataStructureDataTypeDataFlow()
@@ -242,7 +242,7 @@ namespace JaltaTec.UnitTests.Web
         }
 
         /// <summary>
-        /// CN-5815 : Data Flow- Enum type not syncing on radio button list
+        /// Data Flow- Enum type not syncing on radio button list
         /// </summary>
         [Test]
         public void ValueListEnumTypeDataFlow()
@@ -262,7 +262,7 @@ namespace JaltaTec.UnitTests.Web
             });
         }
         /// <summary>
-        /// CN-3888 : Data Flow is stubbed- Simple Data Structure
+        /// Data Flow is stubbed- Simple Data Structure
         /// </summary>
         [Test]
         public void SimpleDataStructureTypeDataFlow()
@@ -279,7 +279,7 @@ namespace JaltaTec.UnitTests.Web
             });
         }
         /// <summary>
-        /// CN-5831 : Case - TypeList - Data Flow
+        /// Case - TypeList - Data Flow
         /// </summary>
         [Test]
         public void CaseEntityTypeDataFlow()
@@ -297,7 +297,7 @@ namespace JaltaTec.UnitTests.Web
         }
 
         /// <summary>
-        /// CN-3889 : Data Flow is stubbed- Execution
+        /// Data Flow is stubbed- Execution
         /// </summary>
         [Test]
         public void DataFlowExecutionTest()

@@ -156,7 +156,7 @@ namespace JaltaTec.UnitTests.Web
             // Testing that the folder has opened succesfully and no javascript error thrown
             WebElementHelper.DetectErrorDialog(driver, "Modules");
 
-            // Checking if 'blurb' inside modules is present or not ( part of MD-34456 )
+            // Checking if 'blurb' inside modules is present or not
             var blurb = waitableDriver.GetElementByCssSelector(".reportBlurbViewerData");
             // Checks the blurb report viewer shown on the Modules page.
             FrameworkUnitTestAssertion.AssertNotNull(blurb, "'Blurb View Report' not found on the Modules Folder");

@@ -18,7 +18,6 @@ namespace JaltaTec.UnitTests.Web.Mobile
             WebTestsHelper.CheckIfSelenimumIsConfigured();
         }
 
-        // SEL-287
         [Test]
         public void JoinChatAction()
         {

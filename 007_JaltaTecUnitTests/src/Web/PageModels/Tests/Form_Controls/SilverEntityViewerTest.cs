@@ -80,7 +80,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
         /// <summary>
         /// Check IsVisbile and isEnable rule for entityViewer control.
         /// Check first set of controls on this page loads correctly when textBox6 is provided with correct data
-        /// and second set of controls loads correctly when corresponding checkboxes are clicked, and contnames after them(CH-162642)
+        /// and second set of controls loads correctly when corresponding checkboxes are clicked, and contnames after them
         /// </summary>
         [Test]
         public void VisibilityRuleTest()
@@ -112,7 +112,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
                 // changes, not at once.
                 FrameworkUnitTestAssertion.Assert(visibilityControl.IsEnabledWithWait(), "Fail: entityViewer control is not enable, even after entering 'enable' text into disableTextBox. ");
 
-                /* Navigate to next page to verify if for WND-11370 visibility rule is checked after hidden and enable controls are loaded again after submit action*/
+                /* Navigate to next page to verify if visibility rule is checked after hidden and enable controls are loaded again after submit action*/
                 testBtn.Click();
                 // The next form's controls are only looked up after the submit completes; looking
                 // them up earlier would find the controls of the form being left.
@@ -132,17 +132,17 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
                 // the references from before navigation point at the earlier page load.
                 page.WaitForFormSubmit();
 
-                SilverCheckBox isvisbileInByCH162642 = page.GetComponentByID<SilverCheckBox>("899aafb6-276e-455f-be4e-efbe8159ecba");
-                SilverCheckBox isEnableInByCH162642 = page.GetComponentByID<SilverCheckBox>("ac320566-42fd-4bf0-ae5a-b7baa2320fc0");
+                SilverCheckBox visibleCheckBox = page.GetComponentByID<SilverCheckBox>("899aafb6-276e-455f-be4e-efbe8159ecba");
+                SilverCheckBox enableCheckBox = page.GetComponentByID<SilverCheckBox>("ac320566-42fd-4bf0-ae5a-b7baa2320fc0");
                 SilverButton testbtn = page.GetComponentByID<SilverButton>("70c82815-a3f1-4db6-9b7b-9acdb8fffd19");
 
-                FrameworkUnitTestAssertion.Assert(isvisbileInByCH162642.IsLoaded, "Fail: visibleSilverCheckBox control is not loaded on form.");
-                FrameworkUnitTestAssertion.Assert(isEnableInByCH162642.IsLoaded, "Fail: EnableSilverCheckBox control is not loaded on form.");
+                FrameworkUnitTestAssertion.Assert(visibleCheckBox.IsLoaded, "Fail: visibleSilverCheckBox control is not loaded on form.");
+                FrameworkUnitTestAssertion.Assert(enableCheckBox.IsLoaded, "Fail: EnableSilverCheckBox control is not loaded on form.");
 
                 // Both checkboxes drive the visibility and enable rules of the viewers on the next
                 // form, so they must be set before the submit below.
-                isvisbileInByCH162642.Value = true;
-                isEnableInByCH162642.Value = true;
+                visibleCheckBox.Value = true;
+                enableCheckBox.Value = true;
                 testbtn.Click();
                 page.WaitForFormSubmit();
 
@@ -161,11 +161,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
 
         /// <summary>
         /// Verify silver entity viewer control's data flow configured as 
-        /// entity viewer id from ->text box text (CH-178606), 
-        /// entity type from  -> Data name (CH-178607)
+        /// entity viewer id from ->text box text, 
+        /// entity type from  -> Data name
         /// is qualifying as entityViewer control and displaying summary and actions correctly.
         /// Correcting displaying of Data is dependent upon EntityClass DataFlow test so keeping one set of control for sake of implementing Data name configuration,
-        /// also adding use case CH-183612 to this test.
+        /// also checks that clicking the Delete action stops the flow on input.
         /// </summary>
         [Test]
         public void DataFlowTest()
@@ -195,7 +195,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Form_Controls
 
                 FrameworkUnitTestAssertion.Assert(dataFlowEntityViewer.HasDescription("Name: Honda"), "Fail: Expected Text is not present under loaded entity description on silverEntityViewer of user defined type entity, expected text as 'Name: Honda'");
                 FrameworkUnitTestAssertion.Assert(dataFlowEntityViewer.EntityAction.HasActionPresent("Delete"), $"Fail: 'Delete' is not present for entity displayed on entity viewer of user defined type entity.");
-                //Check if clicking on action, flow will stop on input, (becasue no destination is configured on delete action) done for CH-183612
+                //Check if clicking on action, flow will stop on input, (becasue no destination is configured on delete action)
                 dataFlowEntityViewer.EntityAction.ClickOnAction("Delete");
                 //Check that the delete dialog is shown
                 PropertyGridDialog dialog = new PropertyGridDialog(page, "Delete", true, true);
