@@ -27,14 +27,14 @@ namespace JaltaTec.UnitTests.Web
 			new FolderTreeCommandHandler(webDriverWait, driver).Click("System").Execute();
 			// The folder is located by its exact trimmed label, because several action items share
 			// the same markup.
-			IWebElement webElement = webDriverWait.UntilWithoutTimeout<IWebElement>((IWebDriver d) => (d as IJavaScriptExecutor) != null ? (IWebElement)((IJavaScriptExecutor)d).ExecuteScript("return $('span.Action-text-center p').filter(function(){return $.trim($(this).html())=='Unit Tests'})[0]", new object[0]) : null);
-			FrameworkUnitTestAssertion.AssertNotNull(webElement, "Unable to find unit test folder.");
+			IWebElement unitTestsFolder = webDriverWait.UntilWithoutTimeout<IWebElement>((IWebDriver d) => (d as IJavaScriptExecutor) != null ? (IWebElement)((IJavaScriptExecutor)d).ExecuteScript("return $('span.Action-text-center p').filter(function(){return $.trim($(this).html())=='Unit Tests'})[0]", new object[0]) : null);
+			FrameworkUnitTestAssertion.AssertNotNull(unitTestsFolder, "Unable to find unit test folder.");
 			var actions = new Actions(driver);
-			actions.MoveToElement(webElement).ContextClick(webElement).Build().Perform();
+			actions.MoveToElement(unitTestsFolder).ContextClick(unitTestsFolder).Build().Perform();
 			// A right-click must open the context menu without navigating, so the System page
 			// heading has to still be present.
-			IWebElement webElement2 = webDriverWait.UntilWithoutTimeout<IWebElement>((IWebDriver d) => (d as IJavaScriptExecutor) != null ? (IWebElement)((IJavaScriptExecutor)d).ExecuteScript("return $('section.SilverPartSection h3').filter(function(){return $.trim($(this).html())=='System information'})[0]", new object[0]) : null);
-			FrameworkUnitTestAssertion.AssertNotNull(webElement2, "after right click on folder,navigation happen.");
+			IWebElement systemInformationHeader = webDriverWait.UntilWithoutTimeout<IWebElement>((IWebDriver d) => (d as IJavaScriptExecutor) != null ? (IWebElement)((IJavaScriptExecutor)d).ExecuteScript("return $('section.SilverPartSection h3').filter(function(){return $.trim($(this).html())=='System information'})[0]", new object[0]) : null);
+			FrameworkUnitTestAssertion.AssertNotNull(systemInformationHeader, "after right click on folder,navigation happen.");
 			new FolderTreeCommandHandler(webDriverWait, driver).Click("Unit Tests").Execute();
 			IWebElement selectedFolder = webDriverWait.UntilWithoutTimeout<IWebElement>((IWebDriver d) => (d as IJavaScriptExecutor) != null ? (IWebElement)((IJavaScriptExecutor)d).ExecuteScript("return $('div.jstree-selected a em.triangle')[0]", new object[0]) : null);
 			FrameworkUnitTestAssertion.AssertNotNull(selectedFolder, "Unable to find  folder.");
@@ -48,8 +48,8 @@ namespace JaltaTec.UnitTests.Web
 				{
 					return null;
 				}
-				object obj = javaScriptExecutor.ExecuteScript("return $('ul.Menu-Alternate:visible').length", new object[0]);
-				if (Convert.ToInt32(obj) == 0)
+				object visibleMenuCount = javaScriptExecutor.ExecuteScript("return $('ul.Menu-Alternate:visible').length", new object[0]);
+				if (Convert.ToInt32(visibleMenuCount) == 0)
 				{
 					selectedFolder.Click();
 					return null;
@@ -59,8 +59,8 @@ namespace JaltaTec.UnitTests.Web
 			FrameworkUnitTestAssertion.AssertNotNull(text, "Unable to open action panel after click on 'Unit Tests' folder.");
 			// The left-click menu must hold the same action as the right-click menu; "Add Designer
 			// Folder" is the one compared.
-			IWebElement webElement3 = webDriverWait.UntilWithoutTimeout<IWebElement>((IWebDriver d) => (d as IJavaScriptExecutor) != null ? (IWebElement)((IJavaScriptExecutor)d).ExecuteScript("return $('div.menu-container:visible a span').filter(function(){return $.trim($(this).html())=='Add Designer Folder'})[0]", new object[0]) : null);
-			FrameworkUnitTestAssertion.AssertNotNull(webElement3, "Actions are not same,Unable to find action 'Add Designer Folder' after click on 'Unit Tests' folder.");
+			IWebElement addDesignerFolderAction = webDriverWait.UntilWithoutTimeout<IWebElement>((IWebDriver d) => (d as IJavaScriptExecutor) != null ? (IWebElement)((IJavaScriptExecutor)d).ExecuteScript("return $('div.menu-container:visible a span').filter(function(){return $.trim($(this).html())=='Add Designer Folder'})[0]", new object[0]) : null);
+			FrameworkUnitTestAssertion.AssertNotNull(addDesignerFolderAction, "Actions are not same,Unable to find action 'Add Designer Folder' after click on 'Unit Tests' folder.");
 		};
 
 		[Test]
