@@ -35,8 +35,8 @@ namespace JaltaTec.UnitTests.Web
                 // seconds.
                 var Wait = new WebDriverWait(driver, TimeSpan.FromSeconds(60));
 
-                FolderTreeCommandHandler obj = new FolderTreeCommandHandler(driver);
-                obj.Click("Unit Tests").Execute();
+                FolderTreeCommandHandler folderTreeHandler = new FolderTreeCommandHandler(driver);
+                folderTreeHandler.Click("Unit Tests").Execute();
 
                 var designerContainerDiv = WebDriverExtender.UntilWithoutTimeout(Wait, d => d.FindElement(By.CssSelector("div[id^='DesignerContainer']")));
                 FrameworkUnitTestAssertion.AssertNotNull(designerContainerDiv, "Designer Container on 'Unit Tests' Designer Folder not found");

@@ -51,10 +51,10 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
             {
                 if (d is IJavaScriptExecutor js)
                 {
-                    object flag = js.ExecuteScript("return $('.datetime-picker-container:visible').length");
+                    object visibleCalendarCount = js.ExecuteScript("return $('.datetime-picker-container:visible').length");
 
                     // A count of zero means the calendar container has not appeared yet.
-                    if (Convert.ToInt32(flag) == 0)
+                    if (Convert.ToInt32(visibleCalendarCount) == 0)
                     {
                         // because on some fast machine tests, icon is clicked before calendar binding is evaluated in web page
                         dateTimePickerIcon = waitableDriver.GetElementByCssSelector(
@@ -103,9 +103,9 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
                 {
                     // Any visible calendar container on the page counts, not only the one for a
                     // particular section.
-                    object flag = js.ExecuteScript(string.Format("return $('.datetime-picker-container:visible').length"));
+                    object visibleCalendarCount = js.ExecuteScript(string.Format("return $('.datetime-picker-container:visible').length"));
 
-                    if (Convert.ToInt32(flag) != 0)
+                    if (Convert.ToInt32(visibleCalendarCount) != 0)
                     {
                         // Clicks every matching icon through jQuery, which toggles any open
                         // calendar; the loop then re-checks until none is visible.

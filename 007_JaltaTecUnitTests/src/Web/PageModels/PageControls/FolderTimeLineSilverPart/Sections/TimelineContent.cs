@@ -746,14 +746,14 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.FolderTimeLineSilverPar
                 {
                     var actionElements = assignment.FindElementsSafe(By.ClassName("action-name"));
                     actionButton = actionElements.FirstOrDefault(t => t.Text.Equals(actionName, StringComparison.OrdinalIgnoreCase));
-                    var flag = (actionButton != null && actionButton.Displayed );
-                    if (flag)
+                    var actionButtonShown = (actionButton != null && actionButton.Displayed );
+                    if (actionButtonShown)
                     {
                         actionButton.Click();
                         WaitForAssignmentDialog();
                     }
 
-                    return flag;
+                    return actionButtonShown;
 
                 }, TimeSpan.FromSeconds(10));
 
