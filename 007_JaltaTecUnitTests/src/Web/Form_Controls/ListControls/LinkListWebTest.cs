@@ -38,7 +38,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
                         // so this checks the styled label the user sees.
                         return (IWebElement)js.ExecuteScript("return $('#915f11d4-a140-429c-8933-9752a36972c5 li span').filter(function(){return $.trim($(this).html())=='Apple'})[0]");
                     }
-                    return (IWebElement)null;
+                    return null;
                 });
 
                 FrameworkUnitTestAssertion.AssertNotNull(linkListItem, "Unable to find item named as 'Apple' from LinkList.");
@@ -92,11 +92,11 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
                             // active, so the wait retries instead of tabbing from whatever element
                             // the click left focused.
                             driver.ExecuteScript("$('section#915f11d4-a140-429c-8933-9752a36972c5 div[id^=SilverLinkList_]').focus()");
-                            return (string)null;
+                            return null;
                         }
                         return "Focused";
                     }
-                    return (string)null;
+                    return null;
                 });
                 // The loop above only ends once an a.activeLink exists in the list section, so
                 // this Tab starts from the clicked link; focusing the SilverLinkList_ div each
@@ -161,9 +161,9 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
                         {
                             return "true";
                         }
-                        return (string)null;
+                        return null;
                     }
-                    return (string)null;
+                    return null;
                 });
                 FrameworkUnitTestAssertion.AssertNotNull(enabledSection,
                     "Link List with secionId 'b75604b3-bb48-4479-bbc7-87abaaa056a3' is expected to enabled after entering admin in to textBox..");
@@ -222,7 +222,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
                         var res = (string)js.ExecuteScript("return $('section#28237d61-219c-4bd8-8ca5-54977704e188 input:visible').val()");
                         return string.IsNullOrEmpty(res) ? null : res;
                     }
-                    return (string)null;
+                    return null;
                 });
                 // The value carried to the second form is the selected item's listvalue, which
                 // equals its label "Apple" here.
@@ -232,7 +232,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
 
         IWebElement GetCurrentlyElementOnForm(WebDriverWait waitableDriver)
         {
-            var element = waitableDriver.UntilWithoutTimeout((d) =>
+            return waitableDriver.UntilWithoutTimeout((d) =>
             {
                 IJavaScriptExecutor js = d as IJavaScriptExecutor;
                 if (js != null)
@@ -241,9 +241,8 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
                     // returns on the first pass and reflects focus right after the key press.
                     return (IWebElement)js.ExecuteScript("return $(document.activeElement)[0]");
                 }
-                return (IWebElement)null;
+                return null;
             });
-            return element;
         }
 
         IWebElement GetLinkForListElement(WebDriverWait waitableDriver,string itemName)
@@ -258,7 +257,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
                     // the jQuery selector invalid.
                     return (IWebElement)js.ExecuteScript(string.Format("return $('section#915f11d4-a140-429c-8933-9752a36972c5 li[listvalue={0}] a')[0]",itemName));
                 }
-                return (IWebElement)null;
+                return null;
             });
             FrameworkUnitTestAssertion.AssertNotNull(linkListItem,
                 string.Format("Unable to find link for {0} LinkList item.", itemName));
@@ -290,7 +289,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.ListControls
                 {
                     return res;
                 }
-                return (object)null;
+                return null;
             });
             FrameworkUnitTestAssertion.Assert((Convert.ToInt32(linkListElements) > 0),
                 "Link List is not loaded yet on form after click on Run Flow action.");
