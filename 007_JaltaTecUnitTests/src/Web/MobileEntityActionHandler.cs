@@ -115,8 +115,7 @@ namespace JaltaTec.UnitTests.Web
         {
             // Expand matches the span.ui-btn-text inside the link, so that span is what gets
             // clicked and returned.
-            string query = string.Format("find('span.ui-btn-text').{0}", base.GetContainerQuery());
-            return query;
+            return string.Format("find('span.ui-btn-text').{0}", base.GetContainerQuery());
         }
     }
 

@@ -174,8 +174,7 @@ namespace JaltaTec.UnitTests.Web.Designers
             var fastDriver = WebTestsHelper.GetWaitableDriver(webDriver, 2);
             // Only a visible validation group inside the designer counts. If none shows within the
             // 2-second driver, null is returned.
-            var element = fastDriver.GetElementByCssSelector(".dp-designer .validation-group-text:visible", false);
-            return element;
+            return fastDriver.GetElementByCssSelector(".dp-designer .validation-group-text:visible", false);
         }
 
 

@@ -18,8 +18,7 @@ namespace JaltaTec.UnitTests.Web.Designers
             // returned so that the row's icons can be reached.
             var script = "return $('[data-path*=\"" + dataPathPart + "\"] " + ".link-array-editor" + " a').filter(function(){ return $(this).html() === '" + title + "'}).closest('li')[0]";
 
-            var item = waitDriver.GetElementByJavaScript(script, null, true, "No link array editor item found with title: " + title);
-            return item;
+            return waitDriver.GetElementByJavaScript(script, null, true, "No link array editor item found with title: " + title);
         }
 
         public static void EditLinkItem(WebDriverWait waitDriver, string dataPathPart, string title)

@@ -18,8 +18,7 @@ namespace JaltaTec.UnitTests.Web.Extenders
 				// Turns a timeout into default(TResult), null for reference types, so callers
 				// check for null instead of catching the exception. Other exceptions still
 				// propagate.
-				var result = webDriverWait.Until(condition);
-				return result;
+				return webDriverWait.Until(condition);
 			}
 			catch (WebDriverTimeoutException)
 			{

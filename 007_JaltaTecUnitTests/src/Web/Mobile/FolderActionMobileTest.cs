@@ -57,8 +57,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                     {
                         if (jsDriver != null)
                         {
-                            bool Result = (bool)jsDriver.ExecuteScript(String.Format("return $('#actions').hasClass('ui-panel-open')"));
-                            return Result;
+                            return (bool)jsDriver.ExecuteScript(String.Format("return $('#actions').hasClass('ui-panel-open')"));
 
                         }
                         else

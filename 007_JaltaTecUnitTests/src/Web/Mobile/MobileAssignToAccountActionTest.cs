@@ -81,8 +81,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                             // The folder button gets "active-btn" before the panel finishes
                             // opening. This check and the next one together make sure the panel is
                             // usable before the back button is clicked.
-                            var result = (bool)driverPanel.ExecuteScript(string.Format("return $('#dec-folder-button').hasClass('active-btn')"), new object[0]);
-                            return result;
+                            return (bool)driverPanel.ExecuteScript(string.Format("return $('#dec-folder-button').hasClass('active-btn')"), new object[0]);
                         }
                         return false;
                     }
@@ -117,8 +116,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                             var jse = d as IJavaScriptExecutor;
                             if(jse!=null)
                             {
-                                var result = (bool)jse.ExecuteScript(string.Format("return $('#main-page').hasClass('ui-page-active')",new object[0]),new object[0]);
-                                return result;
+                                return (bool)jse.ExecuteScript(string.Format("return $('#main-page').hasClass('ui-page-active')",new object[0]),new object[0]);
                             }
                             return false;
                         });
@@ -134,8 +132,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
 
                         if (driverPanel != null)
                         {
-                            var result = (bool)driverPanel.ExecuteScript(string.Format("return $('#folder-actions').hasClass('ui-panel-open')", new object[0]), new object[0]);
-                            return result;
+                            return (bool)driverPanel.ExecuteScript(string.Format("return $('#folder-actions').hasClass('ui-panel-open')", new object[0]), new object[0]);
                         }
                         return false;
                     });
@@ -191,8 +188,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                         var jse = d as IJavaScriptExecutor;
                         if (jse != null)
                         {
-                            var result = (bool)jse.ExecuteScript(string.Format("return $('#main-page').hasClass('ui-page-active')", new object[0]), new object[0]);
-                            return result;
+                            return (bool)jse.ExecuteScript(string.Format("return $('#main-page').hasClass('ui-page-active')", new object[0]), new object[0]);
                         }
                         return false;
                     });
@@ -222,8 +218,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                     var jse = d as IJavaScriptExecutor;
                     if (jse != null)
                     {
-                        var result = (bool)jse.ExecuteScript(string.Format("return $('#main-page').hasClass('ui-page-active')", new object[0]), new object[0]);
-                        return result;
+                        return (bool)jse.ExecuteScript(string.Format("return $('#main-page').hasClass('ui-page-active')", new object[0]), new object[0]);
                     }
                     return false;
                 });
@@ -271,8 +266,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                         var jse = d as IJavaScriptExecutor;
                         if (jse != null)
                         {
-                            var result = (bool)jse.ExecuteScript(string.Format("return $('#main-page').hasClass('ui-page-active')", new object[0]), new object[0]);
-                            return result;
+                            return (bool)jse.ExecuteScript(string.Format("return $('#main-page').hasClass('ui-page-active')", new object[0]), new object[0]);
                         }
                         return false;
                     });
@@ -310,8 +304,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                 var driverPanel = d as IJavaScriptExecutor;
                 if (driverPanel != null)
                 {
-                    var result = (bool)driverPanel.ExecuteScript(string.Format(@"return $('#folder-actions').hasClass('ui-panel-open')", new object[0]), new object[0]);
-                    return result;
+                    return (bool)driverPanel.ExecuteScript(string.Format(@"return $('#folder-actions').hasClass('ui-panel-open')", new object[0]), new object[0]);
                 }
                 return false;
             });
@@ -375,8 +368,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                 var jse = d as IJavaScriptExecutor;
                 if (jse != null)
                 {
-                    var result = (bool)jse.ExecuteScript(string.Format("return $('#action-page').hasClass('ui-page-active')", new object[0]), new object[0]);
-                    return result;
+                    return (bool)jse.ExecuteScript(string.Format("return $('#action-page').hasClass('ui-page-active')", new object[0]), new object[0]);
                 }
                 return false;
             });
@@ -418,8 +410,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                 var jse = d as IJavaScriptExecutor;
                 if (jse != null)
                 {
-                    var result = (bool)jse.ExecuteScript(string.Format("return $('#actions').hasClass('ui-panel-open')", new object[0]), new object[0]);
-                    return result;
+                    return (bool)jse.ExecuteScript(string.Format("return $('#actions').hasClass('ui-panel-open')", new object[0]), new object[0]);
                 }
                 return false;
             });
@@ -454,8 +445,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
 
                 if (driverPanel != null)
                 {
-                    var result = (bool)driverPanel.ExecuteScript(string.Format("return $('#actions').hasClass('ui-panel-open')", new object[0]), new object[0]);
-                    return result;
+                    return (bool)driverPanel.ExecuteScript(string.Format("return $('#actions').hasClass('ui-panel-open')", new object[0]), new object[0]);
                 }
                 return false;
             });
@@ -468,8 +458,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                 var jse = d as IJavaScriptExecutor;
                 if (jse != null)
                 {
-                    var result = (bool)jse.ExecuteScript(string.Format("return $('#action-page').hasClass('ui-page-active')", new object[0]), new object[0]);
-                    return result;
+                    return (bool)jse.ExecuteScript(string.Format("return $('#action-page').hasClass('ui-page-active')", new object[0]), new object[0]);
                 }
                 return false;
             });
@@ -482,8 +471,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                 var jse = d as IJavaScriptExecutor;
                 if (jse != null)
                 {
-                    var result = (bool)jse.ExecuteScript(string.Format("return $('#main-page').hasClass('ui-page-active')", new object[0]), new object[0]);
-                    return result;
+                    return (bool)jse.ExecuteScript(string.Format("return $('#main-page').hasClass('ui-page-active')", new object[0]), new object[0]);
                 }
                 return false;
             });

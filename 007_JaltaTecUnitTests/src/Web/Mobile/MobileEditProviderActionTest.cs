@@ -179,8 +179,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                     {
                         // The same visible-link filter as for "Create Account" is used here,
                         // matching "Module Right" exactly under the "Add" action.
-                        var element = (IWebElement)((IJavaScriptExecutor)d).ExecuteScript("return $('ul.sub-action-list-items a.ui-link-inherit:visible').filter(function(){{return $.trim($(this).html())=='Module Right'}})[0]");
-                        return element;
+                        return (IWebElement)((IJavaScriptExecutor)d).ExecuteScript("return $('ul.sub-action-list-items a.ui-link-inherit:visible').filter(function(){{return $.trim($(this).html())=='Module Right'}})[0]");
                     }
                     return null;
                 });

@@ -61,8 +61,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                         if (javaScriptExecutor != null)
                         {
                             var script = $"return $('#action-page').hasClass('ui-page-active')";
-                            var result = (bool)javaScriptExecutor.ExecuteScript(script);
-                            return result;
+                            return (bool)javaScriptExecutor.ExecuteScript(script);
                         }
                         return false;
                     }
@@ -132,8 +131,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
                         if (javaScriptExecutor != null)
                         {
                             var script = $"return $('#actions').hasClass('ui-panel-open')";
-                            var result = (bool)javaScriptExecutor.ExecuteScript(script);
-                            return result;
+                            return (bool)javaScriptExecutor.ExecuteScript(script);
                         }
                         return false;
                     }

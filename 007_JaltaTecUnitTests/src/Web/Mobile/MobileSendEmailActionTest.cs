@@ -53,8 +53,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
 					IJavaScriptExecutor js = d as IJavaScriptExecutor;
 					if (js != null)
 					{
-						bool check = (bool)js.ExecuteScript(string.Format("return $('#actions').hasClass('ui-panel-open')"));
-						return check;
+						return (bool)js.ExecuteScript(string.Format("return $('#actions').hasClass('ui-panel-open')"));
 					}
 					return false;
 				});
@@ -70,8 +69,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
 					IJavaScriptExecutor js = d as IJavaScriptExecutor;
 					if (js != null)
 					{
-						bool check = (bool)js.ExecuteScript(string.Format("return $('#Page-CNT-action-mob').hasClass('action-Page-CNT')"));
-						return check;
+						return (bool)js.ExecuteScript(string.Format("return $('#Page-CNT-action-mob').hasClass('action-Page-CNT')"));
 					}
 					return false;
 				});

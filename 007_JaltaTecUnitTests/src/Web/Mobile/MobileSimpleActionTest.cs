@@ -52,8 +52,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
 					IJavaScriptExecutor js = d as IJavaScriptExecutor;
 					if (js != null)
 					{
-						bool check = (bool)js.ExecuteScript(string.Format("return $('#actions').hasClass('ui-panel-open')"));
-						return check;
+						return (bool)js.ExecuteScript(string.Format("return $('#actions').hasClass('ui-panel-open')"));
 					}
 					return false;
 				});

@@ -116,8 +116,7 @@ namespace JaltaTec.UnitTests.Web.Mobile
 					var jsExe = d as IJavaScriptExecutor;
 					if (jsExe != null)
 					{
-						var booleanResult = (bool)jsExe.ExecuteScript($"return $('#main-page').hasClass('ui-page-active')");
-						return booleanResult;
+						return (bool)jsExe.ExecuteScript($"return $('#main-page').hasClass('ui-page-active')");
 					}
 					return false;
 				});

@@ -88,8 +88,7 @@ namespace JaltaTec.UnitTests.Web.PageModels
         {
             // Counts as maximized when the form surface is within 10 pixels of the window in both
             // height and width.
-            bool result = (RunningInWindow.Size.Height - FormSurfaceSize.Height < 10 && RunningInWindow.Size.Width - FormSurfaceSize.Width < 10);
-            return result;
+            return (RunningInWindow.Size.Height - FormSurfaceSize.Height < 10 && RunningInWindow.Size.Width - FormSurfaceSize.Width < 10);
         }
 
         public void AssertBackgroundColor(string colorValue, string failMessage)

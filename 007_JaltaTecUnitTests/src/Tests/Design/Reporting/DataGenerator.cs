@@ -21,8 +21,7 @@ namespace JaltaTec.UnitTests.Tests.Design.Reporting
             // Next's upper bound is exclusive, so i ranges over 0 to Length-1; an empty array
             // makes the indexing throw.
             int i = r.Next(1, values.Length + 1) - 1;
-            string val = values[i];
-            return val;
+            return values[i];
         }
     }
 }

@@ -106,8 +106,7 @@ public class SequentialPicker : BasePage
 	{
 		// Index starts from 1 here as well, matching nth-child.
 		var selector = By.CssSelector($".{PICKER_CLASS} .{SELECT_NEXT_ITEM_LIST}:nth-child({index})");
-		var item = WaitableDriver.UntilWithoutTimeout(driver => selector.FindElement(holder));
-		return item;
+		return WaitableDriver.UntilWithoutTimeout(driver => selector.FindElement(holder));
 	}
 
 	public bool SequenceContainsItem(int index, string propertyName, string typeName, bool isList = false)
@@ -170,8 +169,7 @@ public class SequentialPicker : BasePage
 	public string GetSelectionType(int pieceIndex)
 	{
 		var item = GetSelectionTypeLocator(pieceIndex).FindElement(holder);
-		var title = item.Text;
-		return title;
+		return item.Text;
 	}
 
 	public bool IsListSelectionType(int pieceIndex, string listSelectionType)

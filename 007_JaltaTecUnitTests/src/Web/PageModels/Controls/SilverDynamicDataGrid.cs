@@ -103,8 +103,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
                 // Throws KeyNotFoundException when the index is not cached; that is caught below
                 // and turned into null so that GetRowById rebuilds the cache and tries once more.
                 var tableId = dataRowsId[index];
-                var element = data.FindElementSafe(By.CssSelector("tr[id='" + tableId + "']"));
-                return element;
+                return data.FindElementSafe(By.CssSelector("tr[id='" + tableId + "']"));
             }
             catch (Exception)
             {

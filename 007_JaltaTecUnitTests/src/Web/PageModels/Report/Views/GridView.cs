@@ -384,8 +384,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
 			// The icon holder is keyed by the converted column name, and the icon inside it by an
 			// id equal to the enum member's name, for example "#sorting". Returns null when the
 			// icon is absent; this method never throws.
-			IWebElement element = ReportView.FindElementSafe(By.CssSelector(".icons-holder[columnname='" + columnName + "'] #" + actionName));
-			return element;
+			return ReportView.FindElementSafe(By.CssSelector(".icons-holder[columnname='" + columnName + "'] #" + actionName));
 		}
 
 		#endregion Column Action Icon

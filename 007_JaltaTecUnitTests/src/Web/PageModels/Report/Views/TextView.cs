@@ -268,8 +268,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Report.Views
                 names.Add(element);
             }
 
-            var total = names.ToArray();
-                return total;
+            return names.ToArray();
         }
 
         public override void AssertRowBackgroundColor(string rowId, string rbgaValue, string message)
