@@ -18,8 +18,7 @@ namespace HL7UnitTests
 			try
 			{
 				StreamReader sr = new StreamReader( resourceStream );
-				string output = sr.ReadToEnd();
-				return output;
+				return sr.ReadToEnd();
 			}
 			finally
 			{

@@ -190,8 +190,7 @@ namespace Decisions.Salesforce
             string responseText = GetStringFromResponse(response);
             JavaScriptSerializer serializer = new JavaScriptSerializer();
 
-            var result = serializer.Deserialize<DataTypes.DescribeGlobalResult>(responseText);
-            return result;
+            return serializer.Deserialize<DataTypes.DescribeGlobalResult>(responseText);
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace Decisions.Docusign
 		{
 			get
 			{
-				DocusignSettings ret = ModuleSettingsAccessor<DocusignSettings>.GetSettings();
-				return ret;
+				return ModuleSettingsAccessor<DocusignSettings>.GetSettings();
 			}
 		}
 
