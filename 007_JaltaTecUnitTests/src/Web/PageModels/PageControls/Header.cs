@@ -36,16 +36,16 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls
         {
             // Active titles expect 12px size, 19px line height and weight 700. Every other style
             // expects 16px, 28px and 600.
-            string isActiveTestRequired = titleBarStyle == TitleBarStyle.Active ? "12px" : "16px";
-            string isTitileBarActive = titleBarStyle == TitleBarStyle.Active ? "19px" : "28px";
-            string isFontWeight = titleBarStyle == TitleBarStyle.Active ? "700" : "600";
+            string expectedFontSize = titleBarStyle == TitleBarStyle.Active ? "12px" : "16px";
+            string expectedLineHeight = titleBarStyle == TitleBarStyle.Active ? "19px" : "28px";
+            string expectedFontWeight = titleBarStyle == TitleBarStyle.Active ? "700" : "600";
 
             // The font family is checked before the computed CSS values, and each check fails on
             // its own message.
             FrameworkUnitTestAssertion.Assert(HasFontFamily(headerTitle, "Nunito"), "Fail: Correct font family is not applied on header title for "+titleBarStyle.ToString()+" Titlebar Length Size.");
-            AssertCssValue(headerTitle, "font-size", isActiveTestRequired, "Fail: Correct font size is not applied on header title for " + titleBarStyle.ToString() + " Titlebar Length Size.");
-            AssertCssValue(headerTitle, "line-height", isTitileBarActive, "Fail: Correct line height is not applied on header title for " + titleBarStyle.ToString() + " Titlebar Length Size.");
-            AssertCssValue(headerTitle, "font-weight", isFontWeight, "Fail: Correct font weight is not applied on header title for " + titleBarStyle.ToString() + " Titlebar Length Size.");
+            AssertCssValue(headerTitle, "font-size", expectedFontSize, "Fail: Correct font size is not applied on header title for " + titleBarStyle.ToString() + " Titlebar Length Size.");
+            AssertCssValue(headerTitle, "line-height", expectedLineHeight, "Fail: Correct line height is not applied on header title for " + titleBarStyle.ToString() + " Titlebar Length Size.");
+            AssertCssValue(headerTitle, "font-weight", expectedFontWeight, "Fail: Correct font weight is not applied on header title for " + titleBarStyle.ToString() + " Titlebar Length Size.");
 
         }
     }
