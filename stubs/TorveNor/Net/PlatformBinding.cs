@@ -21,8 +21,8 @@ namespace TorveNor.Net
         public override BindingElementCollection CreateBindingElements()
         {
             BindingElementCollection elements = base.CreateBindingElements();
-            int text = elements.IndexOf(elements.Find<TextMessageEncodingBindingElement>());
-            elements[text] = new CREncoding((TextMessageEncodingBindingElement)elements[text]);
+            int textEncodingIndex = elements.IndexOf(elements.Find<TextMessageEncodingBindingElement>());
+            elements[textEncodingIndex] = new CREncoding((TextMessageEncodingBindingElement)elements[textEncodingIndex]);
             elements.Insert(0, new FaultReading());
             return elements;
         }
