@@ -295,11 +295,11 @@ namespace Welnotec.Designers.InterceptorRules
             foreach (string mapKey in mappingValues ?? new string[] {})
             {
                 string key = mapKey;
-                string tmp = key;
-                if (tmp.IndexOf('+') >= 0)
-                    tmp = tmp.Substring(tmp.IndexOf('+') + 1);
+                string label = key;
+                if (label.IndexOf('+') >= 0)
+                    label = label.Substring(label.IndexOf('+') + 1);
 
-                ContextMenuItem item = new ContextMenuItem(tmp, SetNewMapping)
+                ContextMenuItem item = new ContextMenuItem(label, SetNewMapping)
                 {
                     Tag = key
                 };
