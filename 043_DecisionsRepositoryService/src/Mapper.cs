@@ -64,8 +64,8 @@ namespace Decisions.Repository.Service
         public static void AddToFolderContents(this CheckoutObjectInfo parent, CheckoutObjectInfo i)
         {
             // FolderContents is an array, so each add copies it; a null array starts a new list.
-            var tmp = parent.FolderContents;
-            var final = (tmp != null) ? tmp.ToList() : new System.Collections.Generic.List<CheckoutObjectInfo>();
+            var existing = parent.FolderContents;
+            var final = (existing != null) ? existing.ToList() : new System.Collections.Generic.List<CheckoutObjectInfo>();
             final.Add(i);
             parent.FolderContents = final.ToArray();
         }

@@ -46,7 +46,7 @@ namespace Decisions.Repository.Service.Data
                 itemStates = string.Empty;
 
             var itemStateStrings = itemStates.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            var temp = new System.Collections.Generic.List<ItemState>();
+            var parsedStates = new System.Collections.Generic.List<ItemState>();
             ItemState state;
             foreach (string itemStateString in itemStateStrings)
             {
@@ -54,10 +54,10 @@ namespace Decisions.Repository.Service.Data
                 // the whole read.
                 if (Enum.TryParse(itemStateString, out state))
                 {
-                    temp.Add(state);
+                    parsedStates.Add(state);
                 }
             }
-            ItemStates = temp.ToArray();
+            ItemStates = parsedStates.ToArray();
         }
 
         internal static RepositoryAccessSetting[] GetAll()
