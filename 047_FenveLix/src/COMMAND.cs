@@ -89,29 +89,29 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-	        bool str1 = availableData.StartsWith("ECD", System.StringComparison.OrdinalIgnoreCase);
+	        bool startsWithECD = availableData.StartsWith("ECD", System.StringComparison.OrdinalIgnoreCase);
 	        // A required member that is absent ends the check with false; an optional absent
 	        // member moves on to the next one.
-	        if (IsRequired("ECD", options.Version) || str1)
+	        if (IsRequired("ECD", options.Version) || startsWithECD)
 	        {
-		        return str1;
+		        return startsWithECD;
 	        }
-	        bool str2 = availableData.StartsWith("TQ1", System.StringComparison.OrdinalIgnoreCase);
-	        if (IsRequired("TQ1", options.Version) || str2)
+	        bool startsWithTQ1 = availableData.StartsWith("TQ1", System.StringComparison.OrdinalIgnoreCase);
+	        if (IsRequired("TQ1", options.Version) || startsWithTQ1)
 	        {
-		        return str2;
+		        return startsWithTQ1;
 	        }
 	        // A throwaway instance exists only to ask the nested group whether it can start here.
-	        SPECIMEN_CONTAINER obj3 = new SPECIMEN_CONTAINER();
-	        bool str3 = obj3.CanConsume(availableData, options);
-	        if (IsRequired("SPECIMEN_CONTAINER", options.Version) || str3)
+	        SPECIMEN_CONTAINER specimenContainer = new SPECIMEN_CONTAINER();
+	        bool canConsumeSpecimenContainer = specimenContainer.CanConsume(availableData, options);
+	        if (IsRequired("SPECIMEN_CONTAINER", options.Version) || canConsumeSpecimenContainer)
 	        {
-		        return str3;
+		        return canConsumeSpecimenContainer;
 	        }
-	        bool str4 = availableData.StartsWith("CNS", System.StringComparison.OrdinalIgnoreCase);
-	        if (IsRequired("CNS", options.Version) || str4)
+	        bool startsWithCNS = availableData.StartsWith("CNS", System.StringComparison.OrdinalIgnoreCase);
+	        if (IsRequired("CNS", options.Version) || startsWithCNS)
 	        {
-		        return str4;
+		        return startsWithCNS;
 	        }
 	        return false;
         }

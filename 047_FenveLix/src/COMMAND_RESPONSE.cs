@@ -101,32 +101,32 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-	        bool str1 = availableData.StartsWith("ECD", System.StringComparison.OrdinalIgnoreCase);
-	        if (IsRequired("ECD", options.Version) || str1)
+	        bool startsWithECD = availableData.StartsWith("ECD", System.StringComparison.OrdinalIgnoreCase);
+	        if (IsRequired("ECD", options.Version) || startsWithECD)
 	        {
-		        return str1;
+		        return startsWithECD;
 	        }
-	        bool str2 = availableData.StartsWith("SAC", System.StringComparison.OrdinalIgnoreCase);
-	        if (IsRequired("SAC", options.Version) || str2)
+	        bool startsWithSAC = availableData.StartsWith("SAC", System.StringComparison.OrdinalIgnoreCase);
+	        if (IsRequired("SAC", options.Version) || startsWithSAC)
 	        {
-		        return str2;
+		        return startsWithSAC;
 	        }
-	        bool str3 = availableData.StartsWith("ECR", System.StringComparison.OrdinalIgnoreCase);
-	        if (IsRequired("ECR", options.Version) || str3)
+	        bool startsWithECR = availableData.StartsWith("ECR", System.StringComparison.OrdinalIgnoreCase);
+	        if (IsRequired("ECR", options.Version) || startsWithECR)
 	        {
-		        return str3;
+		        return startsWithECR;
 	        }
-	        bool str4 = availableData.StartsWith("ROL", System.StringComparison.OrdinalIgnoreCase);
-	        if (IsRequired("ROL", options.Version) || str4)
+	        bool startsWithROL = availableData.StartsWith("ROL", System.StringComparison.OrdinalIgnoreCase);
+	        if (IsRequired("ROL", options.Version) || startsWithROL)
 	        {
-		        return str4;
+		        return startsWithROL;
 	        }
 	        // A temporary nested group is used only for its start test.
-	        SPECIMEN_CONTAINER obj5 = new SPECIMEN_CONTAINER();
-	        bool str5 = obj5.CanConsume(availableData, options);
-	        if (IsRequired("SPECIMEN_CONTAINER", options.Version) || str5)
+	        SPECIMEN_CONTAINER specimenContainer = new SPECIMEN_CONTAINER();
+	        bool canConsumeSpecimenContainer = specimenContainer.CanConsume(availableData, options);
+	        if (IsRequired("SPECIMEN_CONTAINER", options.Version) || canConsumeSpecimenContainer)
 	        {
-		        return str5;
+		        return canConsumeSpecimenContainer;
 	        }
 	        return false;
         }

@@ -88,28 +88,28 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-	        bool str1 = availableData.StartsWith("ORC", System.StringComparison.OrdinalIgnoreCase);
-	        if (IsRequired("ORC", options.Version) || str1)
+	        bool startsWithORC = availableData.StartsWith("ORC", System.StringComparison.OrdinalIgnoreCase);
+	        if (IsRequired("ORC", options.Version) || startsWithORC)
 	        {
-		        return str1;
+		        return startsWithORC;
 	        }
-	        ORDER obj2 = new ORDER();
-	        bool str2 = obj2.CanConsume(availableData, options);
-	        if (IsRequired("ORDER", options.Version) || str2)
+	        ORDER order = new ORDER();
+	        bool canConsumeOrder = order.CanConsume(availableData, options);
+	        if (IsRequired("ORDER", options.Version) || canConsumeOrder)
 	        {
-		        return str2;
+		        return canConsumeOrder;
 	        }
-	        OBSERVATION obj3 = new OBSERVATION();
-	        bool str3 = obj3.CanConsume(availableData, options);
-	        if (IsRequired("OBSERVATION", options.Version) || str3)
+	        OBSERVATION observation = new OBSERVATION();
+	        bool canConsumeObservation = observation.CanConsume(availableData, options);
+	        if (IsRequired("OBSERVATION", options.Version) || canConsumeObservation)
 	        {
-		        return str3;
+		        return canConsumeObservation;
 	        }
-	        TIMING_QUANTITY obj4 = new TIMING_QUANTITY();
-	        bool str4 = obj4.CanConsume(availableData, options);
-	        if (IsRequired("TIMING_QUANTITY", options.Version) || str4)
+	        TIMING_QUANTITY timingQuantity = new TIMING_QUANTITY();
+	        bool canConsumeTimingQuantity = timingQuantity.CanConsume(availableData, options);
+	        if (IsRequired("TIMING_QUANTITY", options.Version) || canConsumeTimingQuantity)
 	        {
-		        return str4;
+		        return canConsumeTimingQuantity;
 	        }
 	        return false;
         }

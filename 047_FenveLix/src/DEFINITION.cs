@@ -78,21 +78,21 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-	        bool str1 = availableData.StartsWith("QRD", System.StringComparison.OrdinalIgnoreCase);
-	        if (IsRequired("QRD", options.Version) || str1)
+	        bool startsWithQRD = availableData.StartsWith("QRD", System.StringComparison.OrdinalIgnoreCase);
+	        if (IsRequired("QRD", options.Version) || startsWithQRD)
 	        {
-		        return str1;
+		        return startsWithQRD;
 	        }
-	        bool str2 = availableData.StartsWith("QRF", System.StringComparison.OrdinalIgnoreCase);
-	        if (IsRequired("QRF", options.Version) || str2)
+	        bool startsWithQRF = availableData.StartsWith("QRF", System.StringComparison.OrdinalIgnoreCase);
+	        if (IsRequired("QRF", options.Version) || startsWithQRF)
 	        {
-		        return str2;
+		        return startsWithQRF;
 	        }
-	        PATIENT obj3 = new PATIENT();
-	        bool str3 = obj3.CanConsume(availableData, options);
-	        if (IsRequired("PATIENT", options.Version) || str3)
+	        PATIENT patient = new PATIENT();
+	        bool canConsumePatient = patient.CanConsume(availableData, options);
+	        if (IsRequired("PATIENT", options.Version) || canConsumePatient)
 	        {
-		        return str3;
+		        return canConsumePatient;
 	        }
 	        return false;
         }
