@@ -132,25 +132,25 @@ namespace FenveLix
     /// </summary>
     internal override bool CanConsume(string availableData, HL7ParserOptions options)
     {
-      bool flag = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
-      if ((IsRequired("PID", options.Version) || flag))
+      bool startsWithPID = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
+      if ((IsRequired("PID", options.Version) || startsWithPID))
       {
-        return flag;
+        return startsWithPID;
       }
-      bool flag4 = availableData.StartsWith("PD1", StringComparison.OrdinalIgnoreCase);
-      if ((IsRequired("PD1", options.Version) || flag4))
+      bool startsWithPD1 = availableData.StartsWith("PD1", StringComparison.OrdinalIgnoreCase);
+      if ((IsRequired("PD1", options.Version) || startsWithPD1))
       {
-        return flag4;
+        return startsWithPD1;
       }
-      bool flag7 = availableData.StartsWith("MRG", StringComparison.OrdinalIgnoreCase);
-      if ((IsRequired("MRG", options.Version) || flag7))
+      bool startsWithMRG = availableData.StartsWith("MRG", StringComparison.OrdinalIgnoreCase);
+      if ((IsRequired("MRG", options.Version) || startsWithMRG))
       {
-        return flag7;
+        return startsWithMRG;
       }
-      bool flag10 = availableData.StartsWith("PV1", StringComparison.OrdinalIgnoreCase);
-      if ((IsRequired("PV1", options.Version) || flag10))
+      bool startsWithPV1 = availableData.StartsWith("PV1", StringComparison.OrdinalIgnoreCase);
+      if ((IsRequired("PV1", options.Version) || startsWithPV1))
       {
-        return flag10;
+        return startsWithPV1;
       }
       // Reached only when every segment is optional for the version and none matches the text.
       return false;

@@ -163,44 +163,44 @@ namespace FenveLix
     /// </summary>
     internal override bool CanConsume(string availableData, HL7ParserOptions options)
     {
-      bool flag = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
-      if ((IsRequired("PID", options.Version) || flag))
+      bool startsWithPID = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
+      if ((IsRequired("PID", options.Version) || startsWithPID))
       {
-        return flag;
+        return startsWithPID;
       }
-      bool flag4 = availableData.StartsWith("PV1", StringComparison.OrdinalIgnoreCase);
-      if ((IsRequired("PV1", options.Version) || flag4))
+      bool startsWithPV1 = availableData.StartsWith("PV1", StringComparison.OrdinalIgnoreCase);
+      if ((IsRequired("PV1", options.Version) || startsWithPV1))
       {
-        return flag4;
+        return startsWithPV1;
       }
-      bool flag7 = availableData.StartsWith("PV2", StringComparison.OrdinalIgnoreCase);
-      if ((IsRequired("PV2", options.Version) || flag7))
+      bool startsWithPV2 = availableData.StartsWith("PV2", StringComparison.OrdinalIgnoreCase);
+      if ((IsRequired("PV2", options.Version) || startsWithPV2))
       {
-        return flag7;
+        return startsWithPV2;
       }
-      bool flag10 = availableData.StartsWith("ACC", StringComparison.OrdinalIgnoreCase);
-      if ((IsRequired("ACC", options.Version) || flag10))
+      bool startsWithACC = availableData.StartsWith("ACC", StringComparison.OrdinalIgnoreCase);
+      if ((IsRequired("ACC", options.Version) || startsWithACC))
       {
-        return flag10;
+        return startsWithACC;
       }
       // A throwaway instance is used only to ask whether the nested group could begin at this
       // text, and nothing is parsed.
-      INSURANCE groupEntity = new INSURANCE();
-      bool flag12 = groupEntity.CanConsume(availableData, options);
-      if ((IsRequired("INSURANCE", options.Version) || flag12))
+      INSURANCE insurance = new INSURANCE();
+      bool canConsumeInsurance = insurance.CanConsume(availableData, options);
+      if ((IsRequired("INSURANCE", options.Version) || canConsumeInsurance))
       {
-        return flag12;
+        return canConsumeInsurance;
       }
-      DIAGNOSIS groupEntity1 = new DIAGNOSIS();
-      bool flag15 = groupEntity1.CanConsume(availableData, options);
-      if ((IsRequired("DIAGNOSIS", options.Version) || flag15))
+      DIAGNOSIS diagnosis = new DIAGNOSIS();
+      bool canConsumeDiagnosis = diagnosis.CanConsume(availableData, options);
+      if ((IsRequired("DIAGNOSIS", options.Version) || canConsumeDiagnosis))
       {
-        return flag15;
+        return canConsumeDiagnosis;
       }
-      bool flag17 = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
-      if ((IsRequired("OBX", options.Version) || flag17))
+      bool startsWithOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
+      if ((IsRequired("OBX", options.Version) || startsWithOBX))
       {
-        return flag17;
+        return startsWithOBX;
       }
       return false;
     }

@@ -65,15 +65,15 @@ namespace FenveLix
     /// </summary>
     internal override bool CanConsume(string availableData, HL7ParserOptions options)
     {
-      bool flag = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
-      if ((IsRequired("OBX", options.Version) || flag))
+      bool startsWithOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
+      if ((IsRequired("OBX", options.Version) || startsWithOBX))
       {
-        return flag;
+        return startsWithOBX;
       }
-      bool flag4 = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
-      if ((IsRequired("PRT", options.Version) || flag4))
+      bool startsWithPRT = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
+      if ((IsRequired("PRT", options.Version) || startsWithPRT))
       {
-        return flag4;
+        return startsWithPRT;
       }
       return false;
     }

@@ -74,17 +74,17 @@ namespace FenveLix
     internal override bool CanConsume(string availableData, HL7ParserOptions options)
     {
       // A temporary instance is used only for its CanConsume test.
-      PATIENT groupEntity = new PATIENT();
-      bool flag = groupEntity.CanConsume(availableData, options);
-      if ((IsRequired("PATIENT", options.Version) || flag))
+      PATIENT patient = new PATIENT();
+      bool canConsumePatient = patient.CanConsume(availableData, options);
+      if ((IsRequired("PATIENT", options.Version) || canConsumePatient))
       {
-        return flag;
+        return canConsumePatient;
       }
-      ORDER_OBSERVATION groupEntity1 = new ORDER_OBSERVATION();
-      bool flag4 = groupEntity1.CanConsume(availableData, options);
-      if ((IsRequired("ORDER_OBSERVATION", options.Version) || flag4))
+      ORDER_OBSERVATION orderObservation = new ORDER_OBSERVATION();
+      bool canConsumeOrderObservation = orderObservation.CanConsume(availableData, options);
+      if ((IsRequired("ORDER_OBSERVATION", options.Version) || canConsumeOrderObservation))
       {
-        return flag4;
+        return canConsumeOrderObservation;
       }
       return false;
     }
