@@ -78,20 +78,20 @@ namespace FenveLix
 		/// </summary>
 		internal override bool CanConsume(string availableData, HL7ParserOptions options)
 		{
-			bool flag = availableData.StartsWith("IN1", StringComparison.OrdinalIgnoreCase);
-			if (IsRequired("IN1", options.Version) || flag)
+			bool startsWithIN1 = availableData.StartsWith("IN1", StringComparison.OrdinalIgnoreCase);
+			if (IsRequired("IN1", options.Version) || startsWithIN1)
 			{
-				return flag;
+				return startsWithIN1;
 			}
-			bool flag2 = availableData.StartsWith("IN2", StringComparison.OrdinalIgnoreCase);
-			if (IsRequired("IN2", options.Version) || flag2)
+			bool startsWithIN2 = availableData.StartsWith("IN2", StringComparison.OrdinalIgnoreCase);
+			if (IsRequired("IN2", options.Version) || startsWithIN2)
 			{
-				return flag2;
+				return startsWithIN2;
 			}
-			bool flag3 = availableData.StartsWith("IN3", StringComparison.OrdinalIgnoreCase);
-			if (IsRequired("IN3", options.Version) || flag3)
+			bool startsWithIN3 = availableData.StartsWith("IN3", StringComparison.OrdinalIgnoreCase);
+			if (IsRequired("IN3", options.Version) || startsWithIN3)
 			{
-				return flag3;
+				return startsWithIN3;
 			}
 			return false;
 		}
