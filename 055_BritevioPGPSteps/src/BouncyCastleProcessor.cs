@@ -21,7 +21,7 @@ namespace Britevio.PGP.Steps
 					asciiArmor, true, false);
 		}
 
-		private static void EncryptStream(Stream dataStream, String p, PgpPublicKey pgpPublicKey, Stream outputStream, Boolean asciiArmor, Boolean withIntegrityPacket, Boolean p_3)
+		private static void EncryptStream(Stream dataStream, String internalFileName, PgpPublicKey pgpPublicKey, Stream outputStream, Boolean asciiArmor, Boolean withIntegrityPacket, Boolean p_3)
 		{
 			CompressionAlgorithmTag compressionAlgorithm = GetCompressionAlgorithm(pgpPublicKey);
 			SymmetricKeyAlgorithmTag encAlgorithm = GetEncAlgorithm(pgpPublicKey);
@@ -65,7 +65,7 @@ namespace Britevio.PGP.Steps
 						po = comData.Open(
 											encryptedOut,
 											PgpLiteralData.Binary,
-											p,
+											internalFileName,
 											DateTime.UtcNow,
 											new byte[BUFFER_SIZE]);
 						CopyStream(dataStream, po);
@@ -75,7 +75,7 @@ namespace Britevio.PGP.Steps
 						po = comData.Open(
 							compressedDataGenerator.Open(encryptedOut),
 							PgpLiteralData.Binary,
-							p,
+							internalFileName,
 							DateTime.UtcNow,
 							new byte[BUFFER_SIZE]);
 						CopyStream(dataStream, po);
@@ -257,8 +257,8 @@ namespace Britevio.PGP.Steps
 			}
 			if (pgpsignatiure != null && publicKeyStream != null)
 			{
-				PgpSignatureList p3 = (PgpSignatureList)pgpsignatiure;
-				if (!signature.Verify(p3[0]))
+				PgpSignatureList signatures = (PgpSignatureList)pgpsignatiure;
+				if (!signature.Verify(signatures[0]))
 				{
 					throw new Exceptions.VerifyStepsException();
 				}
@@ -267,10 +267,10 @@ namespace Britevio.PGP.Steps
 		}
 
 		private static String Decrypt(PgpCompressedData pgpCompressedData,
-																	Boolean isVerify, out Boolean flag,
+																	Boolean isVerify, out Boolean isSigned,
 																	Stream publicKeyStream, Stream outputStream)
 		{
-			flag = false;
+			isSigned = false;
 			PgpObjectFactory pgpFact = new PgpObjectFactory(pgpCompressedData.GetDataStream());
 			Object message = pgpFact.NextPgpObject();
 
@@ -283,7 +283,7 @@ namespace Britevio.PGP.Steps
 
 			if (message is PgpOnePassSignatureList)
 			{
-				flag = true;
+				isSigned = true;
 				if (isVerify)
 				{
 					return Decrypt((PgpOnePassSignatureList)message, pgpFact, publicKeyStream, outputStream);
@@ -297,7 +297,7 @@ namespace Britevio.PGP.Steps
 				throw new Exceptions.StepsException("Incorrect data type " + message.GetType());
 			}
 
-			flag = true;
+			isSigned = true;
 			if (isVerify)
 			{
 				return Decrypt((PgpSignatureList)message, pgpFact, publicKeyStream, outputStream);
@@ -306,9 +306,9 @@ namespace Britevio.PGP.Steps
 			return Decrypt((PgpSignatureList)message, pgpFact, null, outputStream);
 		}
 
-		private static String Decrypt(PgpEncryptedDataList list, Boolean isVerify, out Boolean flag, Stream privateKeyStream, String privateKeyPassword, Stream publicKeyStream, Stream outputStream)
+		private static String Decrypt(PgpEncryptedDataList list, Boolean isVerify, out Boolean isSigned, Stream privateKeyStream, String privateKeyPassword, Stream publicKeyStream, Stream outputStream)
 		{
-			flag = false;
+			isSigned = false;
 
 			PgpSecretKeyRingBundle bundle = GetSecretKeyRingBundle(privateKeyStream);
 			PgpPrivateKey privateKey = null;
@@ -333,11 +333,11 @@ namespace Britevio.PGP.Steps
 			Object message = pgpFact.NextPgpObject();
 			if (message is PgpCompressedData)
 			{
-				fileName = Decrypt((PgpCompressedData)message, isVerify, out flag, publicKeyStream, outputStream);
+				fileName = Decrypt((PgpCompressedData)message, isVerify, out isSigned, publicKeyStream, outputStream);
 			}
 			else if (message is PgpOnePassSignatureList)
 			{
-				flag = true;
+				isSigned = true;
 				if (isVerify)
 				{
 					fileName = Decrypt((PgpOnePassSignatureList)message, pgpFact, publicKeyStream, outputStream);
@@ -406,19 +406,19 @@ namespace Britevio.PGP.Steps
 				{
 					obj = pgpFact.NextPgpObject();
 				}
-				Boolean flag = false;
+				Boolean isSigned = false;
 				if (obj is PgpEncryptedDataList)
 				{
 					PgpEncryptedDataList encryptedDataList = (PgpEncryptedDataList)obj;
 					Boolean isVerify = (publicKeyStream != null);
-					return Decrypt(encryptedDataList, isVerify, out flag, privateKeyStream, privateKeyPassword, publicKeyStream, outputSt);
+					return Decrypt(encryptedDataList, isVerify, out isSigned, privateKeyStream, privateKeyPassword, publicKeyStream, outputSt);
 				}
 
 				if (obj is PgpCompressedData)
 				{
 					PgpCompressedData pgpCompressedData = (PgpCompressedData)obj;
 					Boolean isVerify = (publicKeyStream != null);
-					return Decrypt(pgpCompressedData, isVerify, out flag, publicKeyStream, outputSt);
+					return Decrypt(pgpCompressedData, isVerify, out isSigned, publicKeyStream, outputSt);
 				}
 
 
@@ -629,8 +629,8 @@ namespace Britevio.PGP.Steps
 			{
 				signature.Update((byte)c);
 			}
-			PgpSignatureList p3 = (PgpSignatureList)pgpFactory.NextPgpObject();
-			PgpSignature sig = p3[0];
+			PgpSignatureList signatures = (PgpSignatureList)pgpFactory.NextPgpObject();
+			PgpSignature sig = signatures[0];
 
 			return signature.Verify(sig);
 		}
@@ -638,7 +638,7 @@ namespace Britevio.PGP.Steps
 
 		#region Sign and encrypt
 		internal static void SignAndEncryptStream(Stream inputStream, String internalFileLabel, Stream privateKeyStream,
-			String privateKeyPassword, String s1, Stream[] publicKeyStreams, Stream encryptedStream,
+			String privateKeyPassword, String passPhrase, Stream[] publicKeyStreams, Stream encryptedStream,
 			System.DateTime date, Boolean armorAscii, Boolean withIntegrityCheck,
 			HashAlgorithmTag hashAlgorithm)
 		{
@@ -677,9 +677,9 @@ namespace Britevio.PGP.Steps
 			{
 				encryptedDataGenerator = new PgpEncryptedDataGenerator(encAlgorithm, withIntegrityCheck, new SecureRandom());
 
-				if (s1 != null && !String.Empty.Equals(s1))
+				if (passPhrase != null && !String.Empty.Equals(passPhrase))
 				{
-					encryptedDataGenerator.AddMethod(s1.ToCharArray());
+					encryptedDataGenerator.AddMethod(passPhrase.ToCharArray());
 				}
 
 				foreach (PgpPublicKey pgpKey in pgpKeys)
