@@ -130,10 +130,10 @@ namespace Decisions.FlowSets
                 {
                     // If the flow cannot be loaded, the element still gets a provider holding only
                     // its run flag, as in the rule branch below.
-                    Flow f1 = FlowEngine.GetFlow(element.ComponentRegistrationId);
-                    if (f1 != null && f1.InputData != null)
+                    Flow flow = FlowEngine.GetFlow(element.ComponentRegistrationId);
+                    if (flow != null && flow.InputData != null)
                     {
-                        foreach (var input in f1.InputData)
+                        foreach (var input in flow.InputData)
                         {
                             // Only inputs of native types can be edited as plain values; other
                             // inputs are skipped.
@@ -156,12 +156,12 @@ namespace Decisions.FlowSets
                 {
                     // If the rule cannot be loaded, the element still gets a provider holding only
                     // its run flag.
-                    Rule r1 = RuleEngine.LoadRuleByID(element.ComponentRegistrationId, false, true);
-                    if (r1 != null)
+                    Rule rule = RuleEngine.LoadRuleByID(element.ComponentRegistrationId, false, true);
+                    if (rule != null)
                     {
-                        if (r1.InputData != null)
+                        if (rule.InputData != null)
                         {
-                            foreach (var input in r1.InputData)
+                            foreach (var input in rule.InputData)
                             {
                                 if (!(input.Type is DecisionsNativeType)) continue;
 
