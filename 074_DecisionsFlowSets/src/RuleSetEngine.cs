@@ -412,8 +412,7 @@ namespace Decisions.FlowSets
                 sb.AppendLine(rv.Name);
             }
 
-            string breakTxt = sb.ToString();
-            return breakTxt;
+            return sb.ToString();
         }
 
         /// <summary>
@@ -994,13 +993,13 @@ namespace Decisions.FlowSets
                         if (kf == null || kf.Length == 0) throw new Exception("Could not find custom calculation rule");
                         var er = kf.FirstOrDefault(e => e.BehaviorType == typeof(ComputeScoringFlowBehavior).FullName);
                         if (er == null) throw new Exception("Could not find custom calculation rule");
-                        FlowStateData d2 = new FlowStateData();
-                        d2["AllValues"] = values.ToArray();
-                        d2["AllResults"] = results.ToArray();
+                        FlowStateData scoringFlowInput = new FlowStateData();
+                        scoringFlowInput["AllValues"] = values.ToArray();
+                        scoringFlowInput["AllResults"] = results.ToArray();
                         // The custom scoring flow is the first item in the template folder with
                         // ComputeScoringFlowBehavior. It gets AllValues and AllResults, and only
                         // the first output value of its result is used as the score.
-                        PrimaryFlowTrackingData result = FlowEngine.Start(FlowEngine.GetFlow(er.ComponentRegistrationId), d2, false, SequentialGuid.NewGuid().ToString());
+                        PrimaryFlowTrackingData result = FlowEngine.Start(FlowEngine.GetFlow(er.ComponentRegistrationId), scoringFlowInput, false, SequentialGuid.NewGuid().ToString());
                         FlowExecutionStateInstruction what = result.GetInstructionForCurrentUser();
                         if (what is ExceptionResultInstruction)
                         {
