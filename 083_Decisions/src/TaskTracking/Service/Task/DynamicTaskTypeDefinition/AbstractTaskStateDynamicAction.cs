@@ -554,9 +554,9 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
 
             // This is a bit test: the action shows only when the effective folder permission
             // includes the Admin flag, whatever other flags are set.
-            bool flag = (FolderPermission.Admin == (FolderPermission.Admin & permission));
+            bool isAdmin = (FolderPermission.Admin == (FolderPermission.Admin & permission));
 
-            if (flag)
+            if (isAdmin)
             {
 
                 string[] answer = null;
