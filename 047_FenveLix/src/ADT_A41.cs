@@ -190,48 +190,39 @@ namespace FenveLix
 			// lists only the header-level segments, leaving the patient segments to the group.
 			if (HL7Version.v23 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","PID","PD1","MRG","PV1"};
-				return version_segments;
+                return new string[]{"MSH","EVN","PID","PD1","MRG","PV1"};
 			}
 			else if (HL7Version.v231 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","PID","PD1","MRG","PV1"};
-				return version_segments;
+                return new string[]{"MSH","EVN","PID","PD1","MRG","PV1"};
 			}
 			else if (HL7Version.v24 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN"};
-				return version_segments;
+                return new string[]{"MSH","EVN"};
 			}
 			else if (HL7Version.v25 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT"};
 			}
 			else if (HL7Version.v251 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT"};
 			}
 			else if (HL7Version.v26 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT","UAC"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT","UAC"};
 			}
 			else if (HL7Version.v27 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT","UAC"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT","UAC"};
 			}
 			else if (HL7Version.v28 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT","UAC"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT","UAC"};
 			}
 			else if (HL7Version.v281 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT","UAC"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT","UAC"};
 			}
 			// An unknown version yields an empty array rather than null, so callers can iterate
 			// the result without a check.

@@ -184,48 +184,39 @@ namespace FenveLix
 			// list only EVN, SFT and UAC around MSH.
 			if (HL7Version.v23 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","PID","PD1","MRG","PV1"};
-				return version_segments;
+                return new string[]{"MSH","EVN","PID","PD1","MRG","PV1"};
 			}
 			else if (HL7Version.v231 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","PID","PD1","MRG","PV1"};
-				return version_segments;
+                return new string[]{"MSH","EVN","PID","PD1","MRG","PV1"};
 			}
 			else if (HL7Version.v24 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN"};
-				return version_segments;
+                return new string[]{"MSH","EVN"};
 			}
 			else if (HL7Version.v25 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT"};
 			}
 			else if (HL7Version.v251 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT"};
 			}
 			else if (HL7Version.v26 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT","UAC"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT","UAC"};
 			}
 			else if (HL7Version.v27 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT","UAC"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT","UAC"};
 			}
 			else if (HL7Version.v28 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT","UAC"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT","UAC"};
 			}
 			else if (HL7Version.v281 == version)
 			{
-                var version_segments = new string[]{"MSH","EVN","SFT","UAC"};
-				return version_segments;
+                return new string[]{"MSH","EVN","SFT","UAC"};
 			}
 			// Falls back to an empty array for unlisted versions, never null.
 			return new string[0];

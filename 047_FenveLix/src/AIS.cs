@@ -493,8 +493,7 @@ namespace FenveLix
 			// There are always 13 parts, so the result always has 12 field separators, even when
 			// trailing fields are empty. For example, with only SetIDAIS = "1", the output is
 			// "AIS|1" followed by eleven more '|' characters.
-			string stringData = string.Join(options.FieldSep.ToString(), partsList.ToArray());
-			return stringData;
+			return string.Join(options.FieldSep.ToString(), partsList.ToArray());
 		}
 	}
 }

@@ -419,8 +419,7 @@ namespace FenveLix
 		// positions between separators, and the field order is kept. For example, with only
 		// SetIDCDO set to "1", the result is "CDO|1|||", which is five pieces. This is the same
 		// count that ConsumeTextSegment accepts without error, so the output can be read back in.
-		var result = string.Join(options.FieldSep.ToString(), segmentData.ToArray());
-		return result;
+		return string.Join(options.FieldSep.ToString(), segmentData.ToArray());
 	}
 
 	}

@@ -286,64 +286,55 @@ namespace FenveLix
             {
                 // Only v23 lists its group segments here. v231 and v24 list just MSH and PID, even
                 // though the same groups are read for them.
-                string[] output_23 = new string[] {"MSH", "PID", "PV1", "PV2", "PTH", "NTE", "VAR", "ROL", "PRB", "OBX", "GOL", "ORC", "OBR"};
-                return output_23;
+                return new string[] {"MSH", "PID", "PV1", "PV2", "PTH", "NTE", "VAR", "ROL", "PRB", "OBX", "GOL", "ORC", "OBR"};
             }
             else
             {
                 if ((HL7Version.v231 == version))
                 {
-                    string[] output_231 = new string[] {"MSH", "PID"};
-                    return output_231;
+                    return new string[] {"MSH", "PID"};
                 }
                 else
                 {
                     if ((HL7Version.v24 == version))
                     {
-                        string[] output_24 = new string[] {"MSH", "PID"};
-                        return output_24;
+                        return new string[] {"MSH", "PID"};
                     }
                     else
                     {
                         if ((HL7Version.v25 == version))
                         {
-                            string[] output_25 = new string[] {"MSH", "PID", "SFT"};
-                            return output_25;
+                            return new string[] {"MSH", "PID", "SFT"};
                         }
                         else
                         {
                             if ((HL7Version.v251 == version))
                             {
-                                string[] output_251 = new string[] {"MSH", "PID", "SFT"};
-                                return output_251;
+                                return new string[] {"MSH", "PID", "SFT"};
                             }
                             else
                             {
                                 if ((HL7Version.v26 == version))
                                 {
-                                    string[] output_26 = new string[] {"MSH", "PID", "SFT", "UAC"};
-                                    return output_26;
+                                    return new string[] {"MSH", "PID", "SFT", "UAC"};
                                 }
                                 else
                                 {
                                     if ((HL7Version.v27 == version))
                                     {
-                                        string[] output_27 = new string[] {"MSH", "PID", "SFT", "UAC"};
-                                        return output_27;
+                                        return new string[] {"MSH", "PID", "SFT", "UAC"};
                                     }
                                     else
                                     {
                                         if ((HL7Version.v28 == version))
                                         {
-                                            string[] output_28 = new string[] {"MSH", "PID", "SFT", "UAC"};
-                                            return output_28;
+                                            return new string[] {"MSH", "PID", "SFT", "UAC"};
                                         }
                                         else
                                         {
                                             if ((HL7Version.v281 == version))
                                             {
-                                                string[] output_281 = new string[] {"MSH", "PID", "SFT", "UAC"};
-                                                return output_281;
+                                                return new string[] {"MSH", "PID", "SFT", "UAC"};
                                             }
                                             else
                                             {

@@ -59,8 +59,7 @@ namespace FenveLix
 		/// </summary>
 		public override ValidationIssue[] RunRule(string name, object owningObject, object value)
 		{
-			ValidationIssue[] result = new ValidationIssue[] {};
-			return result;
+			return new ValidationIssue[] {};
 		}
 
 	}

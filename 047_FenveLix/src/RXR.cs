@@ -403,8 +403,7 @@ namespace FenveLix
             // String.Join. Every field is added to the list whether or not it has a value, so the
             // join always places exactly six separators after "RXR". A blank field therefore keeps
             // its position instead of collapsing the ones after it.
-            string result = String.Join(options.FieldSep + "", parts.ToArray());
-            return result;
+            return String.Join(options.FieldSep + "", parts.ToArray());
         }
     }
 }

@@ -82,8 +82,7 @@ namespace WelriFen.DataTypes
             }
             else if (ParserRegistry.ParserFor(type))
             {
-                var ret = ParserRegistry.RunParser(type, segmentData);
-                return ret;
+                return ParserRegistry.RunParser(type, segmentData);
             }
             return segmentData;
         }

@@ -55,8 +55,7 @@ namespace WelriFen.DataTypes
         {
             // Output is always eight digits; a year-only or month-only input comes back with a
             // default month or day filled in.
-            var toReturn = Value?.ToString("yyyyMMdd");
-            return toReturn;
+            return Value?.ToString("yyyyMMdd");
         }
     }
 }

@@ -373,8 +373,7 @@ namespace WelriFen.Parser
                 hl7VersionNumber = tmp[0];
             }
             // Enum.Parse throws for any text that names no HL7Version member.
-            FenveLix.HL7Version version = (FenveLix.HL7Version)Enum.Parse(typeof(FenveLix.HL7Version), hl7VersionNumber);
-            return version;
+            return (FenveLix.HL7Version)Enum.Parse(typeof(FenveLix.HL7Version), hl7VersionNumber);
         }
 
         /// <summary>

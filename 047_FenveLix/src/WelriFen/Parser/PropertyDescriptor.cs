@@ -64,8 +64,7 @@ namespace WelriFen.Parser
                         propertyList.Add(new PropertyDescriptor(tmpMember));
                 }
             }
-            PropertyDescriptor[] descs = propertyList.ToArray();
-            return descs;
+            return propertyList.ToArray();
         }
     }
 }
