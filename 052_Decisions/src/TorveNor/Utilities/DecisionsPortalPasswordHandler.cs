@@ -54,8 +54,7 @@ namespace TorveNor.Utilities
             if (loginAttempt != null)
             {
                 SystemUserContext systemContext = new SystemUserContext();
-                Account account = AccountService.Instance.GetByID(systemContext, userId);
-                return account;
+                return AccountService.Instance.GetByID(systemContext, userId);
             }
             //we failed to login, return null
             return null;
