@@ -12,8 +12,7 @@ public static class SAMLDataCoder
 	public static string Encode(string value)
 	{
 		byte[] bytes = CompressDeflate(value);
-		string dataEncoded = Convert.ToBase64String(bytes);
-		return dataEncoded;
+		return Convert.ToBase64String(bytes);
 	}
 
 	/// <summary>

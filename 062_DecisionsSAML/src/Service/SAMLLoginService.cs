@@ -231,8 +231,7 @@ namespace Decisions.SAML.Service
 
                 // If we made it down here it is either using the right IdP or not configured to use an IdP, either way continue
                 var result = AccountService.Instance.LoginUser(ssoUserContext);
-                string decisionsSessionId = result.SessionValue;
-                return decisionsSessionId;
+                return result.SessionValue;
             }
             catch (Exception ex)
             {

@@ -146,8 +146,7 @@ namespace Decisions.SAML.Service
             if (string.IsNullOrEmpty(requestId))
                 throw new Exception("Received logout response has no required inResponseTo field");
 
-            LogoutRequest logoutRequest = Instance.GetLogoutRequest(requestId);
-            return logoutRequest;
+            return Instance.GetLogoutRequest(requestId);
         }
 
         [SAMLApiCallRestriction]
