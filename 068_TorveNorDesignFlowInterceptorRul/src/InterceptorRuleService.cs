@@ -352,8 +352,7 @@ namespace TorveNor.Design.Flow.InterceptorRules
             }
             // The cast assumes the editor's Provider is a GeneratorBasedContextProvider. Any other
             // provider type throws InvalidCastException here.
-            string designerContextId = ((GeneratorBasedContextProvider)editor.Provider).ContextID;
-            return designerContextId;
+            return ((GeneratorBasedContextProvider)editor.Provider).ContextID;
         }
 
         public void SaveDesignerHeaderContext(AbstractUserContext userContext, string ruleEditSessionId)
