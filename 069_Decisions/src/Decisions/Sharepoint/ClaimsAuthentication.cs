@@ -49,8 +49,7 @@ namespace Decisions.Sharepoint
             if (smSessionCookie == null)
                 return null;
 
-            CookieContainer cookies = AuthenticateToSharePoint(smSessionCookie);
-            return cookies;
+            return AuthenticateToSharePoint(smSessionCookie);
         }
         
         private Cookie GetSMSessionCookie(string username, string password)
@@ -87,8 +86,7 @@ namespace Decisions.Sharepoint
 
             // extract the SMSESSION cookie
             CookieCollection cookies = samlCookieContainer.GetCookies(SAMLsite);
-            Cookie smSessionCookie = cookies["SMSESSION"];
-            return smSessionCookie;
+            return cookies["SMSESSION"];
         }
 
         /// <summary>

@@ -49,8 +49,7 @@ namespace TorveNor.Design.Flow.CoreSteps
             namespaceManager.AddNamespace(ListItemsNamespacePrefix, ListItemsNamespaceURI);
             namespaceManager.AddNamespace(DirectoryNamespacePrefix, DirectoryNamespaceURI);
 
-            XmlNodeList nodes = document.SelectNodes(XPathQuery, namespaceManager);
-            return nodes;
+            return document.SelectNodes(XPathQuery, namespaceManager);
         }
 
         public const string SelectLists = @"//sp:List";
@@ -135,8 +134,7 @@ namespace TorveNor.Design.Flow.CoreSteps
             DateTime nowDateTime = DateTime.Now;
             TimeSpan utcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(nowDateTime);
 
-            string result = DateTimeToConvert.ToString("s") + @"Z" + utcOffset.TotalHours.ToString();
-            return result;
+            return DateTimeToConvert.ToString("s") + @"Z" + utcOffset.TotalHours.ToString();
         }
 
         public static string FetchServerRelativeUrl(Microsoft.SharePoint.Client.ClientContext context,
