@@ -131,8 +131,7 @@ namespace BelraTia.Service
                 Folder folder = FolderService.Instance.GetByID(context, folderId);
                 // The handler settings live as extension data on the folder that owns the number,
                 // not on the number row.
-                TelephonyHandlerData handler = folder.GetExtensionData<TelephonyHandlerData>();
-                return handler;
+                return folder.GetExtensionData<TelephonyHandlerData>();
             }
             else
             {

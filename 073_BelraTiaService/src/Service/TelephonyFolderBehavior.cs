@@ -180,8 +180,7 @@ namespace BelraTia.Service.Service
             // reused instead of creating a second one. Otherwise a new flow is named from the
             // handler name, for example "Sales" gives "Sales IVR Flow".
             var initial = ConfigurationStorageService.Instance.FindConfigurationInFolderByNameAndClassName(UserContextHolder.GetCurrent(),folderId, INITIAL_IVR_FLOW, null, ElementType.Flow);
-            string flowId = initial == null ? CreateIvrFlow(folderId, $"{name} IVR Flow") : initial.ComponentRegistrationId;
-            return flowId;
+            return initial == null ? CreateIvrFlow(folderId, $"{name} IVR Flow") : initial.ComponentRegistrationId;
         }
 
         private string CreateIvrFlow(string parentFolderId, string name)
@@ -240,8 +239,7 @@ namespace BelraTia.Service.Service
             // This follows the same reuse-or-create rule as the IVR flow, so "Sales" gives "Sales
             // SMS Flow" when no initial SMS flow is found in the folder.
             var initial = ConfigurationStorageService.Instance.FindConfigurationInFolderByNameAndClassName(UserContextHolder.GetCurrent(), folderId, INITIAL_SMS_FLOW, null, ElementType.Flow);
-            string flowId = initial == null ? CreateSmsFlow(folderId, $"{name} SMS Flow") : initial.ComponentRegistrationId;
-            return flowId;
+            return initial == null ? CreateSmsFlow(folderId, $"{name} SMS Flow") : initial.ComponentRegistrationId;
         }
 
         private string CreateSmsFlow(string parentFolderId, string name)

@@ -443,8 +443,7 @@ namespace BelraTia.Service.Service
                 String.Format("AvailablePhoneNumbers/{0}/Local?AreaCode={1}", "US", areaCode);
             string value = Request(request, "GET");
 
-            AvailablePhoneNumber[] answer = ParseAvailablePhoneNumbers(value);
-            return answer;
+            return ParseAvailablePhoneNumbers(value);
         }
 
         /// <summary>
@@ -460,8 +459,7 @@ namespace BelraTia.Service.Service
                 String.Format("AvailablePhoneNumbers/{0}/TollFree?Contains={1}", "US", text);
             string value = Request(request, "GET");
 
-            AvailablePhoneNumber[] answer = ParseAvailablePhoneNumbers(value);
-            return answer;
+            return ParseAvailablePhoneNumbers(value);
         }
         
         /// <summary>
@@ -522,8 +520,7 @@ namespace BelraTia.Service.Service
 
                 // The query is run here, inside the try, so any parse error surfaces from this
                 // method.
-                var array = enumerable.ToArray();
-                return array;
+                return enumerable.ToArray();
             }
             catch (Exception)
             {

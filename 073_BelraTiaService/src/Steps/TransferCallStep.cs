@@ -209,8 +209,7 @@ namespace BelraTia.Service.Steps
         {
             string baseUrl = TelephonyService.GetBaseUrl();
             // The flow tracking id is placed into the query string as is, without URL encoding.
-            string outUrl = string.Format("{0}/Telephony/HandleCall.aspx?flowTrackingId={1}", baseUrl, ftid);
-            return outUrl;
+            return string.Format("{0}/Telephony/HandleCall.aspx?flowTrackingId={1}", baseUrl, ftid);
         }
     }
 }

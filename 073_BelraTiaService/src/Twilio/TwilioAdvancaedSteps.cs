@@ -28,8 +28,7 @@ namespace BelraTia.Service.Twilio
         public static CallResource GetCallLogForCall(string CallSID)
         {
             SetupClient();
-            CallResource call = CallResource.Fetch(CallSID);
-            return call;
+            return CallResource.Fetch(CallSID);
         }
 
         /// <summary>
