@@ -104,8 +104,7 @@ namespace Decisions.FlowSets {
         public override bool FlattenRelatedObjects => false;
 
         public override object[] GetObjectsForReport() {
-            object[] results = orm.Fetch(fetchChildren: false, fetchParents: false);
-            return results;
+            return orm.Fetch(fetchChildren: false, fetchParents: false);
         }
 
         /// <summary>
