@@ -903,8 +903,7 @@ namespace Decisions.TaskTracking.Service.Asset
             string loggedInUser = AccountService.Instance.GetCurrentAccountID(userContext); 
 
             ORM<Computer> orm = new ORM<Computer>();
-            Computer[] computers = orm.Fetch(new WhereCondition[] { new FieldWhereCondition("account_id", QueryMatchType.Equals, loggedInUser) }); 
-            return computers; 
+            return orm.Fetch(new WhereCondition[] { new FieldWhereCondition("account_id", QueryMatchType.Equals, loggedInUser) }); 
         }
 
         public AbstractPeripheralItem[] GetMyPeripherals(AbstractUserContext userContext)
@@ -912,8 +911,7 @@ namespace Decisions.TaskTracking.Service.Asset
             string loggedInUser = AccountService.Instance.GetCurrentAccountID(userContext);
 
             ORM<AbstractPeripheralItem> orm = new ORM<AbstractPeripheralItem>();
-            AbstractPeripheralItem[] peripherals = orm.Fetch(new WhereCondition[] { new FieldWhereCondition("account_id", QueryMatchType.Equals, loggedInUser) });
-            return peripherals;
+            return orm.Fetch(new WhereCondition[] { new FieldWhereCondition("account_id", QueryMatchType.Equals, loggedInUser) });
         }
 
         public AbstractOfficeEquipmentItem[] GetMyOfficeEquipment(AbstractUserContext userContext)
@@ -921,8 +919,7 @@ namespace Decisions.TaskTracking.Service.Asset
             string loggedInUser = AccountService.Instance.GetCurrentAccountID(userContext);
 
             ORM<AbstractOfficeEquipmentItem> orm = new ORM<AbstractOfficeEquipmentItem>();
-            AbstractOfficeEquipmentItem[] officeEquipmentItems = orm.Fetch(new WhereCondition[] { new FieldWhereCondition("account_id", QueryMatchType.Equals, loggedInUser) });
-            return officeEquipmentItems; 
+            return orm.Fetch(new WhereCondition[] { new FieldWhereCondition("account_id", QueryMatchType.Equals, loggedInUser) }); 
         }
 
         /// <summary>

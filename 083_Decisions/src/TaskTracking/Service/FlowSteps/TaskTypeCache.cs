@@ -62,8 +62,7 @@ namespace Decisions.TaskTracking.Service.FlowSteps
 			if (!cachedTypes.ContainsKey(taskType)) return null;
 
 			InstalledService service = cachedTypes[taskType];
-			object toReturn = ServicesHolder.GetService(TypeUtilities.FindTypeByFullName(service.ContractName, true));
-			return toReturn;
+			return ServicesHolder.GetService(TypeUtilities.FindTypeByFullName(service.ContractName, true));
 		}
 	}
 }

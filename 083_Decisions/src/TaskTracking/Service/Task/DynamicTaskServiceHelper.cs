@@ -26,8 +26,7 @@ namespace Decisions.TaskTracking.Service.Task
 
         private static ORM<TaskState> GetTaskStateORM()
         {
-            ORM<TaskState> taskStateORM = new ORM<TaskState>();
-            return taskStateORM;
+            return new ORM<TaskState>();
         }
 
         private static TaskTypeData GetTaskTypeData(string TaskTypeID)

@@ -195,8 +195,7 @@ namespace Decisions.TaskTracking.Service.Task
             Folder[] checkAssets = TaskCommonActionService.Instance.GetAccountAssetsNotLinkedToTask(new SystemUserContext(), this.EntityFolderID, this.AccountId);
             if (checkAssets != null && checkAssets.Length > 0)
             {
-                string[] retValue = checkAssets.Select(folder => folder.EntityName).ToArray();
-                return retValue;
+                return checkAssets.Select(folder => folder.EntityName).ToArray();
             }
             return new string[] { };
         }

@@ -282,8 +282,7 @@ public static class TaskHelper<FD, FB>
         if (taskCreatorWrapper.TaskData != null)
             taskNumber= taskCreatorWrapper.TaskData.TaskNumber;
 
-        TaskIdentifer identifier = new TaskIdentifer() { TaskID = taskId, TaskNumber = taskNumber };
-        return identifier;
+        return new TaskIdentifer() { TaskID = taskId, TaskNumber = taskNumber };
     }
 
     public static void SaveFolderWithData(AbstractUserContext context, string folderEntityID, FD data)

@@ -495,8 +495,7 @@ namespace Decisions.TaskTracking.Service.Task.DynamicTaskTypeDefinition
                 if(log.IsDebugEnabled)
                 log.LogDebug(null, "Get task contacts for the taskfolderID {0}", taskFolderId);
             Folder f = FolderService.Instance.GetByID(userContext, taskFolderId);
-            TaskContact[] taskContactsList = f.GetEntitiesOfType<TaskContact>();
-            return taskContactsList;
+            return f.GetEntitiesOfType<TaskContact>();
         }
 
         /// <summary>
