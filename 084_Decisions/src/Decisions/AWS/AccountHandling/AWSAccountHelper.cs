@@ -87,8 +87,7 @@ namespace Decisions.AWS.AccountHandling
                     var keysForUser = GetIAMContactInfoForAccountId(sc, userToLookup.GetAccount().AccountID);
                     if(keysForUser != null)
                     {
-                        var cred = new BasicAWSCredentials(keysForUser.Account, keysForUser.Password);
-                        return cred;
+                        return new BasicAWSCredentials(keysForUser.Account, keysForUser.Password);
                     }
                 }
             }
