@@ -197,8 +197,7 @@ namespace WelriFen.FlowSteps
         {
             // Uses the parser's default options and returns whatever the parser gives, including
             // null.
-            Envelope env = HL7Parser.Parse(rawMessage);
-            return env;
+            return HL7Parser.Parse(rawMessage);
         }
 
 
