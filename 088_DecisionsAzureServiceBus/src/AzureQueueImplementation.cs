@@ -89,8 +89,7 @@ namespace Decisions.AzureServiceBus
             {
                 // Each read contacts the service namespace, so this is a network call every time.
                 var queueManager = NamespaceManager.CreateFromConnectionString(GetConnectionString());
-                long count = queueManager.GetQueue(this.QueueDefinition.QueueName).MessageCount;
-                return count;
+                return queueManager.GetQueue(this.QueueDefinition.QueueName).MessageCount;
             }
         }
 
