@@ -131,8 +131,7 @@ namespace Decisions.DesignerRepository.Client.Service
         {
             // Assumes nodeName is not null.
             var array = nodeName.Split('/');
-            var storageName = array[0];
-            return storageName;
+            return array[0];
         }
 
         /// <summary>
@@ -153,8 +152,7 @@ namespace Decisions.DesignerRepository.Client.Service
             if (!StorageModules.ContainsKey(storageName))
                 return null;
 
-            var module = StorageModules[storageName].FirstOrDefault(m => m.ModuleName == moduleName);
-            return module;
+            return StorageModules[storageName].FirstOrDefault(m => m.ModuleName == moduleName);
         }
 
         public bool IsRepositoryServerAccessible(AppStoreConfiguration storage)

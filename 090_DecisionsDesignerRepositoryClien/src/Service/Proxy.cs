@@ -52,8 +52,7 @@ namespace Decisions.DesignerRepository.Client.Service
                     factory = null;
                 }
             }
-            IDesignerRepositoryService proxy = GetCommunicationFactory().CreateChannel(new EndpointAddress(url));            
-            return proxy;
+            return GetCommunicationFactory().CreateChannel(new EndpointAddress(url));
         }
 
         public static void CloseProxy(IDesignerRepositoryService proxy)
