@@ -99,8 +99,7 @@ namespace Decisions.TestManager.Service
 
         public string[] GetKeyFields()
         {
-            string[] keys = new[] { ORMEntityAttribute.Of(typeof(Folder)).GetKeyName(typeof(Folder)) } ;
-            return keys;
+            return new[] { ORMEntityAttribute.Of(typeof(Folder)).GetKeyName(typeof(Folder)) };
         }
         #endregion
 

@@ -384,8 +384,7 @@ namespace Decisions.TestManager.Service
             // set.
             sqlStmt.Distinct = true;
             ORM<Folder> orm = new ORM<Folder>();
-            Folder[] ret = orm.Fetch(sqlStmt);
-            return ret;
+            return orm.Fetch(sqlStmt);
         }
 
         public TestExecution[] GetTestExecutionsOfSelectedTestSets(AbstractUserContext userContext, string[] testSetIds, string sessionId)
@@ -422,8 +421,7 @@ namespace Decisions.TestManager.Service
             ((AndWhereSet)sqlStmt.WhereConditions).WhereConditions.Add(new FieldWhereCondition(string.Format("{0}.{1}", testExecutionTableName,"archived"), QueryMatchType.Equals, false));
             ((AndWhereSet)sqlStmt.WhereConditions).WhereConditions.Add(new AndWhereSet(fieldInList));
             ORM<TestExecution> orm = new ORM<TestExecution>();
-            TestExecution[] ret = orm.Fetch(sqlStmt);
-            return ret;
+            return orm.Fetch(sqlStmt);
         }
 
         public Folder[] GetParentTestSetsForRerunTestExecutionsInSession(AbstractUserContext userContext, string sessionId)
@@ -457,8 +455,7 @@ namespace Decisions.TestManager.Service
             ((AndWhereSet)sqlStmt.WhereConditions).WhereConditions.Add(new FieldWhereCondition(string.Format("{0}.{1}", testExecutionTableName, "entity_folder_id"), QueryMatchType.Equals, sessionId));
             sqlStmt.Distinct = true;
             ORM<Folder> orm = new ORM<Folder>();
-            Folder[] ret = orm.Fetch(sqlStmt);
-            return ret;
+            return orm.Fetch(sqlStmt);
         }
 
         public TestExecution[] GetTestExecutionsToRerunofSelectedTestSets(AbstractUserContext userContext, string[] testSetIds, string sessionId)
@@ -488,8 +485,7 @@ namespace Decisions.TestManager.Service
             ((AndWhereSet)sqlStmt.WhereConditions).WhereConditions.Add(new FieldWhereCondition(string.Format("{0}.{1}", testExecutionTableName, "entity_folder_id"), QueryMatchType.Equals, sessionId));
             ((AndWhereSet)sqlStmt.WhereConditions).WhereConditions.Add(new AndWhereSet(fieldInList));
             ORM<TestExecution> orm = new ORM<TestExecution>();
-            TestExecution[] ret = orm.Fetch(sqlStmt);
-            return ret;
+            return orm.Fetch(sqlStmt);
         }
         
         public void DeleteTestCaseAndRelatedEntities(AbstractUserContext userContext,string testCaseId)
