@@ -291,70 +291,70 @@ namespace FenveLix
 			internal override bool CanConsume(string availableData, HL7ParserOptions options)
 			{
 				// Matching is by prefix and ignores case, so a line starting "obr" also counts.
-				bool s0 = availableData.StartsWith("OBR", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("OBR", options.Version) || s0)
+				bool startsWithOBR = availableData.StartsWith("OBR", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("OBR", options.Version) || startsWithOBR)
 				{
-					return s0;
+					return startsWithOBR;
 				}
-				bool s1 = availableData.StartsWith("ODS", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("ODS", options.Version) || s1)
+				bool startsWithODS = availableData.StartsWith("ODS", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("ODS", options.Version) || startsWithODS)
 				{
-					return s1;
+					return startsWithODS;
 				}
-				bool s2 = availableData.StartsWith("PR1", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("PR1", options.Version) || s2)
+				bool startsWithPR1 = availableData.StartsWith("PR1", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("PR1", options.Version) || startsWithPR1)
 				{
-					return s2;
+					return startsWithPR1;
 				}
-				bool s3 = availableData.StartsWith("RF1", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("RF1", options.Version) || s3)
+				bool startsWithRF1 = availableData.StartsWith("RF1", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("RF1", options.Version) || startsWithRF1)
 				{
-					return s3;
+					return startsWithRF1;
 				}
-				bool s4 = availableData.StartsWith("AL1", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("AL1", options.Version) || s4)
+				bool startsWithAL1 = availableData.StartsWith("AL1", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("AL1", options.Version) || startsWithAL1)
 				{
-					return s4;
+					return startsWithAL1;
 				}
-				bool s5 = availableData.StartsWith("IAM", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("IAM", options.Version) || s5)
+				bool startsWithIAM = availableData.StartsWith("IAM", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("IAM", options.Version) || startsWithIAM)
 				{
-					return s5;
+					return startsWithIAM;
 				}
-				bool s6 = availableData.StartsWith("ACC", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("ACC", options.Version) || s6)
+				bool startsWithACC = availableData.StartsWith("ACC", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("ACC", options.Version) || startsWithACC)
 				{
-					return s6;
+					return startsWithACC;
 				}
-				bool s7 = availableData.StartsWith("RMI", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("RMI", options.Version) || s7)
+				bool startsWithRMI = availableData.StartsWith("RMI", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("RMI", options.Version) || startsWithRMI)
 				{
-					return s7;
+					return startsWithRMI;
 				}
-				bool s8 = availableData.StartsWith("DB1", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("DB1", options.Version) || s8)
+				bool startsWithDB1 = availableData.StartsWith("DB1", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("DB1", options.Version) || startsWithDB1)
 				{
-					return s8;
+					return startsWithDB1;
 				}
-				bool s9 = availableData.StartsWith("DG1", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("DG1", options.Version) || s9)
+				bool startsWithDG1 = availableData.StartsWith("DG1", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("DG1", options.Version) || startsWithDG1)
 				{
-					return s9;
+					return startsWithDG1;
 				}
-				bool s10 = availableData.StartsWith("DRG", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("DRG", options.Version) || s10)
+				bool startsWithDRG = availableData.StartsWith("DRG", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("DRG", options.Version) || startsWithDRG)
 				{
-					return s10;
+					return startsWithDRG;
 				}
-				bool s11 = availableData.StartsWith("PDA", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("PDA", options.Version) || s11)
+				bool startsWithPDA = availableData.StartsWith("PDA", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("PDA", options.Version) || startsWithPDA)
 				{
-					return s11;
+					return startsWithPDA;
 				}
-				bool s12 = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("OBX", options.Version) || s12)
+				bool startsWithOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("OBX", options.Version) || startsWithOBX)
 				{
-					return s12;
+					return startsWithOBX;
 				}
 				
 				// Reached only when no member is required and none matches the line.

@@ -108,31 +108,31 @@ namespace FenveLix
 			/// </summary>
 			internal override bool CanConsume(string availableData, HL7ParserOptions options)
 			{
-				bool s0 = availableData.StartsWith("ORC", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("ORC", options.Version) || s0)
+				bool startsWithORC = availableData.StartsWith("ORC", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("ORC", options.Version) || startsWithORC)
 				{
-					return s0;
+					return startsWithORC;
 				}
-				CLINICAL_ORDER_TIMING groupThing1 = new CLINICAL_ORDER_TIMING();
-				bool groupThing1Result = groupThing1.CanConsume(availableData, options);
+				CLINICAL_ORDER_TIMING clinicalOrderTiming = new CLINICAL_ORDER_TIMING();
+				bool canConsumeClinicalOrderTiming = clinicalOrderTiming.CanConsume(availableData, options);
 				// Timing is optional in the attributes, so a line that is not a timing line falls
 				// through to the detail check.
-				if (IsRequired("CLINICAL_ORDER_TIMING", options.Version) || groupThing1Result)
+				if (IsRequired("CLINICAL_ORDER_TIMING", options.Version) || canConsumeClinicalOrderTiming)
 				{
-					return groupThing1Result;
+					return canConsumeClinicalOrderTiming;
 				}
-				CLINICAL_ORDER_DETAIL groupThing2 = new CLINICAL_ORDER_DETAIL();
-				bool groupThing2Result = groupThing2.CanConsume(availableData, options);
+				CLINICAL_ORDER_DETAIL clinicalOrderDetail = new CLINICAL_ORDER_DETAIL();
+				bool canConsumeClinicalOrderDetail = clinicalOrderDetail.CanConsume(availableData, options);
 				// Detail is marked required, so when the version map agrees the check stops here
 				// and CTI is reached only if this returns true.
-				if (IsRequired("CLINICAL_ORDER_DETAIL", options.Version) || groupThing2Result)
+				if (IsRequired("CLINICAL_ORDER_DETAIL", options.Version) || canConsumeClinicalOrderDetail)
 				{
-					return groupThing2Result;
+					return canConsumeClinicalOrderDetail;
 				}
-				bool s1 = availableData.StartsWith("CTI", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("CTI", options.Version) || s1)
+				bool startsWithCTI = availableData.StartsWith("CTI", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("CTI", options.Version) || startsWithCTI)
 				{
-					return s1;
+					return startsWithCTI;
 				}
 				
 				return false;

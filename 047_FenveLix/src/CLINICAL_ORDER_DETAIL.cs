@@ -128,30 +128,30 @@ namespace FenveLix
 			/// </summary>
 			internal override bool CanConsume(string availableData, HL7ParserOptions options)
 			{
-				bool s0 = availableData.StartsWith("OBR", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("OBR", options.Version) || s0)
+				bool startsWithOBR = availableData.StartsWith("OBR", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("OBR", options.Version) || startsWithOBR)
 				{
-					return s0;
+					return startsWithOBR;
 				}
-				bool s1 = availableData.StartsWith("RXO", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("RXO", options.Version) || s1)
+				bool startsWithRXO = availableData.StartsWith("RXO", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("RXO", options.Version) || startsWithRXO)
 				{
-					return s1;
+					return startsWithRXO;
 				}
-				bool s2 = availableData.StartsWith("ODS", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("ODS", options.Version) || s2)
+				bool startsWithODS = availableData.StartsWith("ODS", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("ODS", options.Version) || startsWithODS)
 				{
-					return s2;
+					return startsWithODS;
 				}
-				bool s3 = availableData.StartsWith("PR1", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("PR1", options.Version) || s3)
+				bool startsWithPR1 = availableData.StartsWith("PR1", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("PR1", options.Version) || startsWithPR1)
 				{
-					return s3;
+					return startsWithPR1;
 				}
-				bool s4 = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
-				if (IsRequired("OBX", options.Version) || s4)
+				bool startsWithOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
+				if (IsRequired("OBX", options.Version) || startsWithOBX)
 				{
-					return s4;
+					return startsWithOBX;
 				}
 				
 				return false;

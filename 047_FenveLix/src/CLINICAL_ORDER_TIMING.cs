@@ -37,14 +37,14 @@ namespace FenveLix
         {
             // Segment names are matched case-insensitively against the start of the line, so
             // "tq1|..." is accepted as well.
-            bool branch0 = availableData.StartsWith("TQ1", StringComparison.OrdinalIgnoreCase);
+            bool startsWithTQ1 = availableData.StartsWith("TQ1", StringComparison.OrdinalIgnoreCase);
             // If TQ1 is required for this version, the answer rests on TQ1 alone; a leading TQ2 is
             // then refused, since the group cannot start without its required first segment.
-            if (IsRequired("TQ1", options.Version) || branch0)
-                return branch0;
-            bool branch1 = availableData.StartsWith("TQ2", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("TQ2", options.Version) || branch1)
-                return branch1;
+            if (IsRequired("TQ1", options.Version) || startsWithTQ1)
+                return startsWithTQ1;
+            bool startsWithTQ2 = availableData.StartsWith("TQ2", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("TQ2", options.Version) || startsWithTQ2)
+                return startsWithTQ2;
             return false;
         }
 

@@ -64,18 +64,18 @@ namespace FenveLix
         {
             // A required segment that is absent ends the check with false at once; an optional one
             // that is absent falls through to the next candidate.
-            bool branch0 = availableData.StartsWith("NCK", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NCK", options.Version) || branch0)
-                return branch0;
-            bool branch1 = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NTE", options.Version) || branch1)
-                return branch1;
+            bool startsWithNCK = availableData.StartsWith("NCK", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NCK", options.Version) || startsWithNCK)
+                return startsWithNCK;
+            bool startsWithNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NTE", options.Version) || startsWithNTE)
+                return startsWithNTE;
             // A throwaway APP_STATS instance is built only to ask whether it could start on this
             // line; it is not kept.
-            APP_STATS child2 = new APP_STATS();
-            bool branch2 = child2.CanConsume(availableData, options);
-            if (IsRequired("APP_STATS", options.Version) || branch2)
-                return branch2;
+            APP_STATS appStats = new APP_STATS();
+            bool canConsumeAppStats = appStats.CanConsume(availableData, options);
+            if (IsRequired("APP_STATS", options.Version) || canConsumeAppStats)
+                return canConsumeAppStats;
             // Reached only when every member is optional and none matches the line.
             return false;
         }

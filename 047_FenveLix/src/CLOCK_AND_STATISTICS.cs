@@ -52,17 +52,17 @@ namespace FenveLix
         {
             // With all three optional, a line starting with none of the names falls through every
             // check and gives false.
-            bool branch0 = availableData.StartsWith("NCK", StringComparison.OrdinalIgnoreCase);
+            bool startsWithNCK = availableData.StartsWith("NCK", StringComparison.OrdinalIgnoreCase);
             // The same pattern holds for each step: a required but missing segment returns false
             // without looking further.
-            if (IsRequired("NCK", options.Version) || branch0)
-                return branch0;
-            bool branch1 = availableData.StartsWith("NST", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NST", options.Version) || branch1)
-                return branch1;
-            bool branch2 = availableData.StartsWith("NSC", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NSC", options.Version) || branch2)
-                return branch2;
+            if (IsRequired("NCK", options.Version) || startsWithNCK)
+                return startsWithNCK;
+            bool startsWithNST = availableData.StartsWith("NST", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NST", options.Version) || startsWithNST)
+                return startsWithNST;
+            bool startsWithNSC = availableData.StartsWith("NSC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NSC", options.Version) || startsWithNSC)
+                return startsWithNSC;
             return false;
         }
 

@@ -48,20 +48,20 @@ namespace FenveLix
         {
             // Deciding uses the child's own CanConsume, so this group can start on any line one of
             // its children can start on, such as an NCK line through CLOCK.
-            CLOCK child0 = new CLOCK();
-            bool branch0 = child0.CanConsume(availableData, options);
+            CLOCK clock = new CLOCK();
+            bool canConsumeClock = clock.CanConsume(availableData, options);
             // If CLOCK were required and could not start here, the check would stop with false
             // before trying APP_STATS.
-            if (IsRequired("CLOCK", options.Version) || branch0)
-                return branch0;
-            APP_STATS child1 = new APP_STATS();
-            bool branch1 = child1.CanConsume(availableData, options);
-            if (IsRequired("APP_STATS", options.Version) || branch1)
-                return branch1;
-            APP_STATUS child2 = new APP_STATUS();
-            bool branch2 = child2.CanConsume(availableData, options);
-            if (IsRequired("APP_STATUS", options.Version) || branch2)
-                return branch2;
+            if (IsRequired("CLOCK", options.Version) || canConsumeClock)
+                return canConsumeClock;
+            APP_STATS appStats = new APP_STATS();
+            bool canConsumeAppStats = appStats.CanConsume(availableData, options);
+            if (IsRequired("APP_STATS", options.Version) || canConsumeAppStats)
+                return canConsumeAppStats;
+            APP_STATUS appStatus = new APP_STATUS();
+            bool canConsumeAppStatus = appStatus.CanConsume(availableData, options);
+            if (IsRequired("APP_STATUS", options.Version) || canConsumeAppStatus)
+                return canConsumeAppStatus;
             return false;
         }
 

@@ -82,20 +82,20 @@ namespace FenveLix
         {
             // Because no member is required in any listed version, this returns true only when the
             // line starts with one of the four names.
-            bool branch0 = availableData.StartsWith("NCK", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NCK", options.Version) || branch0)
-                return branch0;
+            bool startsWithNCK = availableData.StartsWith("NCK", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NCK", options.Version) || startsWithNCK)
+                return startsWithNCK;
             // NTE is checked before NST and NSC, following the member order, though with every
             // member optional the order does not change the answer.
-            bool branch1 = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NTE", options.Version) || branch1)
-                return branch1;
-            bool branch2 = availableData.StartsWith("NST", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NST", options.Version) || branch2)
-                return branch2;
-            bool branch3 = availableData.StartsWith("NSC", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NSC", options.Version) || branch3)
-                return branch3;
+            bool startsWithNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NTE", options.Version) || startsWithNTE)
+                return startsWithNTE;
+            bool startsWithNST = availableData.StartsWith("NST", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NST", options.Version) || startsWithNST)
+                return startsWithNST;
+            bool startsWithNSC = availableData.StartsWith("NSC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NSC", options.Version) || startsWithNSC)
+                return startsWithNSC;
             return false;
         }
 

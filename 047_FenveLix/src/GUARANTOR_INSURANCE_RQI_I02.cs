@@ -48,13 +48,13 @@ namespace FenveLix
         {
             // Only the first three characters are compared, ignoring case, so a line starting
             // "gt1|" also matches.
-            bool canConsumeSegment = availableData.StartsWith("GT1", System.StringComparison.OrdinalIgnoreCase);
+            bool startsWithGT1 = availableData.StartsWith("GT1", System.StringComparison.OrdinalIgnoreCase);
             // If GT1 is required for this version, or the line is a GT1, the answer depends on GT1
             // alone. Later members are never checked, because a required leading segment must come
             // first.
-            if (IsRequired("GT1", options.Version) || canConsumeSegment)
+            if (IsRequired("GT1", options.Version) || startsWithGT1)
             {
-                return canConsumeSegment;
+                return startsWithGT1;
             }
             else
             {

@@ -43,12 +43,12 @@ namespace FenveLix
 
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            bool canConsumeSegment = availableData.StartsWith("GT1", System.StringComparison.OrdinalIgnoreCase);
+            bool startsWithGT1 = availableData.StartsWith("GT1", System.StringComparison.OrdinalIgnoreCase);
             // When GT1 is required, a non-GT1 line rejects the whole group without looking at
             // INSURANCE. An optional GT1 that matches is accepted right away.
-            if (IsRequired("GT1", options.Version) || canConsumeSegment)
+            if (IsRequired("GT1", options.Version) || startsWithGT1)
             {
-                return canConsumeSegment;
+                return startsWithGT1;
             }
             else
             {

@@ -127,13 +127,13 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            bool canConsume1 = availableData.StartsWith("ORC", StringComparison.OrdinalIgnoreCase);
+            bool startsWithORC = availableData.StartsWith("ORC", StringComparison.OrdinalIgnoreCase);
             // If the part is required, a mismatch returns false rather than moving on, since a
             // group can't begin past a missing required part. An optional part that doesn't match
             // falls through to the next check.
-            if (IsRequired("ORC", options.Version) || canConsume1)
+            if (IsRequired("ORC", options.Version) || startsWithORC)
             {
-                return canConsume1;
+                return startsWithORC;
             }
             // A throwaway instance is made only so the subgroup can run its own start test.
             ENCODING_RGR_RGR ENCODINGgroup = new ENCODING_RGR_RGR();
@@ -142,20 +142,20 @@ namespace FenveLix
             {
                 return canConsumeENCODING;
             }
-            bool canConsume2 = availableData.StartsWith("RXG", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("RXG", options.Version) || canConsume2)
+            bool startsWithRXG = availableData.StartsWith("RXG", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXG", options.Version) || startsWithRXG)
             {
-                return canConsume2;
+                return startsWithRXG;
             }
-            bool canConsume3 = availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("RXR", options.Version) || canConsume3)
+            bool startsWithRXR = availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXR", options.Version) || startsWithRXR)
             {
-                return canConsume3;
+                return startsWithRXR;
             }
-            bool canConsume4 = availableData.StartsWith("RXC", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("RXC", options.Version) || canConsume4)
+            bool startsWithRXC = availableData.StartsWith("RXC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXC", options.Version) || startsWithRXC)
             {
-                return canConsume4;
+                return startsWithRXC;
             }
             // Reached only when every part is optional and none matches.
             return false;

@@ -70,10 +70,10 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            bool canConsume1 = availableData.StartsWith("ORC", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("ORC", options.Version) || canConsume1)
+            bool startsWithORC = availableData.StartsWith("ORC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("ORC", options.Version) || startsWithORC)
             {
-                return canConsume1;
+                return startsWithORC;
             }
             // Each subgroup's start test runs on a fresh instance. Only the CanConsume result is
             // used.

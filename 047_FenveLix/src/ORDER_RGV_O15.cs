@@ -125,10 +125,10 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            bool canConsume1 = availableData.StartsWith("ORC", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("ORC", options.Version) || canConsume1)
+            bool startsWithORC = availableData.StartsWith("ORC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("ORC", options.Version) || startsWithORC)
             {
-                return canConsume1;
+                return startsWithORC;
             }
             ORDER_DETAIL_RGV_O15 ORDER_DETAILgroup = new ORDER_DETAIL_RGV_O15();
             bool canConsumeORDER_DETAIL = ORDER_DETAILgroup.CanConsume(availableData, options);
@@ -156,10 +156,10 @@ namespace FenveLix
             {
                 return canConsumeTIMING;
             }
-            bool canConsume2 = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("PRT", options.Version) || canConsume2)
+            bool startsWithPRT = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PRT", options.Version) || startsWithPRT)
             {
-                return canConsume2;
+                return startsWithPRT;
             }
             // Reached only when every part is optional and none matches.
             return false;

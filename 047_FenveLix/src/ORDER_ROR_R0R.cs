@@ -74,25 +74,25 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            bool canConsume1 = availableData.StartsWith("ORC", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("ORC", options.Version) || canConsume1)
+            bool startsWithORC = availableData.StartsWith("ORC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("ORC", options.Version) || startsWithORC)
             {
-                return canConsume1;
+                return startsWithORC;
             }
-            bool canConsume2 = availableData.StartsWith("RXO", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("RXO", options.Version) || canConsume2)
+            bool startsWithRXO = availableData.StartsWith("RXO", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXO", options.Version) || startsWithRXO)
             {
-                return canConsume2;
+                return startsWithRXO;
             }
-            bool canConsume3 = availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("RXR", options.Version) || canConsume3)
+            bool startsWithRXR = availableData.StartsWith("RXR", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXR", options.Version) || startsWithRXR)
             {
-                return canConsume3;
+                return startsWithRXR;
             }
-            bool canConsume4 = availableData.StartsWith("RXC", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("RXC", options.Version) || canConsume4)
+            bool startsWithRXC = availableData.StartsWith("RXC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RXC", options.Version) || startsWithRXC)
             {
-                return canConsume4;
+                return startsWithRXC;
             }
             // Reached only when every part is optional and none matches.
             return false;

@@ -72,30 +72,30 @@ namespace FenveLix
 			
 			// A throwaway instance is used only to ask the child group whether it can start at
 			// this segment.
-			PATIENT_PRIOR_OMQ_O42 data0 = new PATIENT_PRIOR_OMQ_O42();
-			bool test0 = data0.CanConsume(availableData, options);
-			if ((this.IsRequired("PATIENT_PRIOR", options.Version) || test0))
+			PATIENT_PRIOR_OMQ_O42 patientPrior = new PATIENT_PRIOR_OMQ_O42();
+			bool canConsumePatientPrior = patientPrior.CanConsume(availableData, options);
+			if ((this.IsRequired("PATIENT_PRIOR", options.Version) || canConsumePatientPrior))
 			{ 
-				 return test0;
+				 return canConsumePatientPrior;
 			}
-			PATIENT_VISIT_PRIOR_OMQ_O42 data1 = new PATIENT_VISIT_PRIOR_OMQ_O42();
-			bool test1 = data1.CanConsume(availableData, options);
-			if ((this.IsRequired("PATIENT_VISIT_PRIOR", options.Version) || test1))
+			PATIENT_VISIT_PRIOR_OMQ_O42 patientVisitPrior = new PATIENT_VISIT_PRIOR_OMQ_O42();
+			bool canConsumePatientVisitPrior = patientVisitPrior.CanConsume(availableData, options);
+			if ((this.IsRequired("PATIENT_VISIT_PRIOR", options.Version) || canConsumePatientVisitPrior))
 			{ 
-				 return test1;
+				 return canConsumePatientVisitPrior;
 			}
 			// A plain segment is recognised by its three-letter name at the start of the line,
 			// ignoring case.
-			var test2 = availableData.StartsWith("AL1", StringComparison.OrdinalIgnoreCase);
-			if ((this.IsRequired("AL1", options.Version) || test2))
+			var startsWithAL1 = availableData.StartsWith("AL1", StringComparison.OrdinalIgnoreCase);
+			if ((this.IsRequired("AL1", options.Version) || startsWithAL1))
 			{
-				 return test2;
+				 return startsWithAL1;
 			}
-			ORDER_PRIOR_OMQ_O42 data3 = new ORDER_PRIOR_OMQ_O42();
-			bool test3 = data3.CanConsume(availableData, options);
-			if ((this.IsRequired("ORDER_PRIOR", options.Version) || test3))
+			ORDER_PRIOR_OMQ_O42 orderPrior = new ORDER_PRIOR_OMQ_O42();
+			bool canConsumeOrderPrior = orderPrior.CanConsume(availableData, options);
+			if ((this.IsRequired("ORDER_PRIOR", options.Version) || canConsumeOrderPrior))
 			{ 
-				 return test3;
+				 return canConsumeOrderPrior;
 			}
 			// Reached only when no member is required and none matches the segment.
 			return false;

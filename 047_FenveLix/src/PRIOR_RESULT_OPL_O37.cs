@@ -93,36 +93,36 @@ namespace FenveLix
 		{
 			// NK1 is first and marked required for all listed versions, so in practice a segment
 			// that does not start with NK1 is rejected here.
-			var test0 = availableData.StartsWith("NK1", StringComparison.OrdinalIgnoreCase);
-			if ((this.IsRequired("NK1", options.Version) || test0))
+			var startsWithNK1 = availableData.StartsWith("NK1", StringComparison.OrdinalIgnoreCase);
+			if ((this.IsRequired("NK1", options.Version) || startsWithNK1))
 			{
-				 return test0;
+				 return startsWithNK1;
 			}
 			// A new, empty instance serves only as a probe for whether the child group can begin
 			// at this segment.
-			PATIENT_PRIOR_OPL_O37 data1 = new PATIENT_PRIOR_OPL_O37();
-			bool test1 = data1.CanConsume(availableData, options);
-			if ((this.IsRequired("PATIENT_PRIOR", options.Version) || test1))
+			PATIENT_PRIOR_OPL_O37 patientPrior = new PATIENT_PRIOR_OPL_O37();
+			bool canConsumePatientPrior = patientPrior.CanConsume(availableData, options);
+			if ((this.IsRequired("PATIENT_PRIOR", options.Version) || canConsumePatientPrior))
 			{ 
-				 return test1;
+				 return canConsumePatientPrior;
 			}
-			PATIENT_VISIT_PRIOR_OPL_O37 data2 = new PATIENT_VISIT_PRIOR_OPL_O37();
-			bool test2 = data2.CanConsume(availableData, options);
-			if ((this.IsRequired("PATIENT_VISIT_PRIOR", options.Version) || test2))
+			PATIENT_VISIT_PRIOR_OPL_O37 patientVisitPrior = new PATIENT_VISIT_PRIOR_OPL_O37();
+			bool canConsumePatientVisitPrior = patientVisitPrior.CanConsume(availableData, options);
+			if ((this.IsRequired("PATIENT_VISIT_PRIOR", options.Version) || canConsumePatientVisitPrior))
 			{ 
-				 return test2;
+				 return canConsumePatientVisitPrior;
 			}
 			// Segment names are matched by prefix, ignoring case.
-			var test3 = availableData.StartsWith("AL1", StringComparison.OrdinalIgnoreCase);
-			if ((this.IsRequired("AL1", options.Version) || test3))
+			var startsWithAL1 = availableData.StartsWith("AL1", StringComparison.OrdinalIgnoreCase);
+			if ((this.IsRequired("AL1", options.Version) || startsWithAL1))
 			{
-				 return test3;
+				 return startsWithAL1;
 			}
-			ORDER_PRIOR_OPL_O37 data4 = new ORDER_PRIOR_OPL_O37();
-			bool test4 = data4.CanConsume(availableData, options);
-			if ((this.IsRequired("ORDER_PRIOR", options.Version) || test4))
+			ORDER_PRIOR_OPL_O37 orderPrior = new ORDER_PRIOR_OPL_O37();
+			bool canConsumeOrderPrior = orderPrior.CanConsume(availableData, options);
+			if ((this.IsRequired("ORDER_PRIOR", options.Version) || canConsumeOrderPrior))
 			{ 
-				 return test4;
+				 return canConsumeOrderPrior;
 			}
 			// Reached only when no member is required and none matches the segment.
 			return false;

@@ -88,34 +88,34 @@ namespace FenveLix
 		/// </summary>
 		internal override bool CanConsume(string availableData, HL7ParserOptions options)
 		{
-			var test0 = availableData.StartsWith("PRB", StringComparison.OrdinalIgnoreCase);
-			if ((this.IsRequired("PRB", options.Version) || test0))
+			var startsWithPRB = availableData.StartsWith("PRB", StringComparison.OrdinalIgnoreCase);
+			if ((this.IsRequired("PRB", options.Version) || startsWithPRB))
 			{
-				 return test0;
+				 return startsWithPRB;
 			}
-			var test1 = availableData.StartsWith("VAR", StringComparison.OrdinalIgnoreCase);
-			if ((this.IsRequired("VAR", options.Version) || test1))
+			var startsWithVAR = availableData.StartsWith("VAR", StringComparison.OrdinalIgnoreCase);
+			if ((this.IsRequired("VAR", options.Version) || startsWithVAR))
 			{
-				 return test1;
+				 return startsWithVAR;
 			}
 			// A throwaway instance is used only to ask the child group whether it can start at
 			// this segment.
-			ROLE_PROBLEM_CCI_I22 data2 = new ROLE_PROBLEM_CCI_I22();
-			bool test2 = data2.CanConsume(availableData, options);
-			if ((this.IsRequired("ROLE_PROBLEM", options.Version) || test2))
+			ROLE_PROBLEM_CCI_I22 roleProblem = new ROLE_PROBLEM_CCI_I22();
+			bool canConsumeRoleProblem = roleProblem.CanConsume(availableData, options);
+			if ((this.IsRequired("ROLE_PROBLEM", options.Version) || canConsumeRoleProblem))
 			{ 
-				 return test2;
+				 return canConsumeRoleProblem;
 			}
-			var test3 = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
-			if ((this.IsRequired("OBX", options.Version) || test3))
+			var startsWithOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
+			if ((this.IsRequired("OBX", options.Version) || startsWithOBX))
 			{
-				 return test3;
+				 return startsWithOBX;
 			}
-			PROBLEM_OBSERVATION_CCI_I22 data4 = new PROBLEM_OBSERVATION_CCI_I22();
-			bool test4 = data4.CanConsume(availableData, options);
-			if ((this.IsRequired("PROBLEM_OBSERVATION", options.Version) || test4))
+			PROBLEM_OBSERVATION_CCI_I22 problemObservation = new PROBLEM_OBSERVATION_CCI_I22();
+			bool canConsumeProblemObservation = problemObservation.CanConsume(availableData, options);
+			if ((this.IsRequired("PROBLEM_OBSERVATION", options.Version) || canConsumeProblemObservation))
 			{ 
-				 return test4;
+				 return canConsumeProblemObservation;
 			}
 			// Reached only when no member is required and none matches.
 			return false;

@@ -81,10 +81,10 @@ namespace FenveLix
             // were optional...
 
             // check everything within the group recursively
-            PRODUCT_SERVICE_LINE_INFO_EHC_E10 checkerHL7ParseableEntity0 = new PRODUCT_SERVICE_LINE_INFO_EHC_E10();
+            PRODUCT_SERVICE_LINE_INFO_EHC_E10 productServiceLineInfo = new PRODUCT_SERVICE_LINE_INFO_EHC_E10();
 			// A throwaway instance is used only to ask the subgroup whether it would accept this
 			// segment; it is never kept.
-			bool PRODUCT_SERVICE_LINE_INFOFirstSegmentMatches = checkerHL7ParseableEntity0.CanConsume(availableData, options);
+			bool PRODUCT_SERVICE_LINE_INFOFirstSegmentMatches = productServiceLineInfo.CanConsume(availableData, options);
 			if (IsRequired("PRODUCT_SERVICE_LINE_INFO", options.Version) || PRODUCT_SERVICE_LINE_INFOFirstSegmentMatches)
 			{
 				return PRODUCT_SERVICE_LINE_INFOFirstSegmentMatches;

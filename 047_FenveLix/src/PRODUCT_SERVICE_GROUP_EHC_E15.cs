@@ -78,10 +78,10 @@ namespace FenveLix
             // if the first segment of any of its subgroups was present, but all the segments 
             // were optional...
             // check everything within the group recursively
-            PSL_ITEM_INFO_EHC_E15 checkerHL7ParseableEntity0 = new PSL_ITEM_INFO_EHC_E15();
+            PSL_ITEM_INFO_EHC_E15 pslItemInfo = new PSL_ITEM_INFO_EHC_E15();
 			// A temporary instance asks whether the item group itself would start with this
 			// segment.
-			bool PSL_ITEM_INFOFirstSegmentMatches = checkerHL7ParseableEntity0.CanConsume(availableData, options);
+			bool PSL_ITEM_INFOFirstSegmentMatches = pslItemInfo.CanConsume(availableData, options);
 			// The item groups are required only in some versions, so this check depends on
 			// options.Version.
 			if (IsRequired("PSL_ITEM_INFO", options.Version) || PSL_ITEM_INFOFirstSegmentMatches)

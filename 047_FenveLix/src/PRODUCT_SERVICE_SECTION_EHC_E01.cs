@@ -79,10 +79,10 @@ namespace FenveLix
             // if the first segment of any of its subgroups was present, but all the segments 
             // were optional...
             // check everything within the group recursively
-            PRODUCT_SERVICE_GROUP_EHC_E01 checkerHL7ParseableEntity0 = new PRODUCT_SERVICE_GROUP_EHC_E01();
+            PRODUCT_SERVICE_GROUP_EHC_E01 productServiceGroup = new PRODUCT_SERVICE_GROUP_EHC_E01();
 			// A temporary instance is used just for the lookahead. The recursion goes into its own
 			// CanConsume.
-			bool PRODUCT_SERVICE_GROUPFirstSegmentMatches = checkerHL7ParseableEntity0.CanConsume(availableData, options);
+			bool PRODUCT_SERVICE_GROUPFirstSegmentMatches = productServiceGroup.CanConsume(availableData, options);
 			if (IsRequired("PRODUCT_SERVICE_GROUP", options.Version) || PRODUCT_SERVICE_GROUPFirstSegmentMatches)
 			{
 				return PRODUCT_SERVICE_GROUPFirstSegmentMatches;

@@ -44,15 +44,15 @@ namespace FenveLix
     
             // A throwaway instance is built only to ask whether it can consume this segment.
             PATIENT_RRE_O02 patientHL7ParseableEntity = new PATIENT_RRE_O02();
-            bool canConsumeSegment = patientHL7ParseableEntity.CanConsume(availableData, options);
+            bool canConsumePatient = patientHL7ParseableEntity.CanConsume(availableData, options);
             // If PATIENT is required for this version, its answer is final and ORDER is never
             // checked. If it is optional and does not match, the check moves on to ORDER.
-            if (IsRequired("PATIENT", options.Version) || canConsumeSegment)
-                return canConsumeSegment;
+            if (IsRequired("PATIENT", options.Version) || canConsumePatient)
+                return canConsumePatient;
             ORDER_RRE_O02 orderHL7ParseableEntity = new ORDER_RRE_O02();
-            bool canConsumeSegment2 = orderHL7ParseableEntity.CanConsume(availableData, options);
-            if (IsRequired("ORDER", options.Version) || canConsumeSegment2)
-                return canConsumeSegment2;
+            bool canConsumeOrder = orderHL7ParseableEntity.CanConsume(availableData, options);
+            if (IsRequired("ORDER", options.Version) || canConsumeOrder)
+                return canConsumeOrder;
             
             // Neither part is required and neither matches, so this group cannot start at this
             // segment.

@@ -56,17 +56,17 @@ namespace FenveLix
         {
     
             PATIENT_RRE_O12 patientHL7ParseableEntity = new PATIENT_RRE_O12();
-            bool canConsumeSegment = patientHL7ParseableEntity.CanConsume(availableData, options);
+            bool canConsumePatient = patientHL7ParseableEntity.CanConsume(availableData, options);
             // For a version where PATIENT is required, the result depends on the patient check
             // alone. Otherwise a miss falls through to the ORDER check.
-            if (IsRequired("PATIENT", options.Version) || canConsumeSegment)
-                return canConsumeSegment;
+            if (IsRequired("PATIENT", options.Version) || canConsumePatient)
+                return canConsumePatient;
             ORDER_RRE_O12 orderHL7ParseableEntity = new ORDER_RRE_O12();
-            bool canConsumeSegment2 = orderHL7ParseableEntity.CanConsume(availableData, options);
+            bool canConsumeOrder = orderHL7ParseableEntity.CanConsume(availableData, options);
             // In versions where ORDER is required, a miss here makes the whole group reject the
             // segment.
-            if (IsRequired("ORDER", options.Version) || canConsumeSegment2)
-                return canConsumeSegment2;
+            if (IsRequired("ORDER", options.Version) || canConsumeOrder)
+                return canConsumeOrder;
             
             // Reached only when neither part is required for this version and neither matches.
             return false;

@@ -44,17 +44,17 @@ namespace FenveLix
         {
     
             PATIENT_RRG_O02 patientHL7ParseableEntity = new PATIENT_RRG_O02();
-            bool canConsumeSegment = patientHL7ParseableEntity.CanConsume(availableData, options);
+            bool canConsumePatient = patientHL7ParseableEntity.CanConsume(availableData, options);
             // The patient check decides alone when PATIENT is required. Otherwise only a positive
             // match stops the search here.
-            if (IsRequired("PATIENT", options.Version) || canConsumeSegment)
-                return canConsumeSegment;
+            if (IsRequired("PATIENT", options.Version) || canConsumePatient)
+                return canConsumePatient;
             ORDER_RRG_O02 orderHL7ParseableEntity = new ORDER_RRG_O02();
-            bool canConsumeSegment2 = orderHL7ParseableEntity.CanConsume(availableData, options);
+            bool canConsumeOrder = orderHL7ParseableEntity.CanConsume(availableData, options);
             // ORDER is required in both versions, so this returns the order check's result
             // whenever it is reached.
-            if (IsRequired("ORDER", options.Version) || canConsumeSegment2)
-                return canConsumeSegment2;
+            if (IsRequired("ORDER", options.Version) || canConsumeOrder)
+                return canConsumeOrder;
             
             // Reached only for a version where neither part is required.
             return false;

@@ -55,16 +55,16 @@ namespace FenveLix
         {
     
             PATIENT_RRG_O16 patientHL7ParseableEntity = new PATIENT_RRG_O16();
-            bool canConsumeSegment = patientHL7ParseableEntity.CanConsume(availableData, options);
+            bool canConsumePatient = patientHL7ParseableEntity.CanConsume(availableData, options);
             // When PATIENT is required for this version, the patient check gives the final answer.
-            if (IsRequired("PATIENT", options.Version) || canConsumeSegment)
-                return canConsumeSegment;
+            if (IsRequired("PATIENT", options.Version) || canConsumePatient)
+                return canConsumePatient;
             ORDER_RRG_O16 orderHL7ParseableEntity = new ORDER_RRG_O16();
-            bool canConsumeSegment2 = orderHL7ParseableEntity.CanConsume(availableData, options);
+            bool canConsumeOrder = orderHL7ParseableEntity.CanConsume(availableData, options);
             // For versions with an optional ORDER, a miss falls through and the method returns
             // false.
-            if (IsRequired("ORDER", options.Version) || canConsumeSegment2)
-                return canConsumeSegment2;
+            if (IsRequired("ORDER", options.Version) || canConsumeOrder)
+                return canConsumeOrder;
             
             // Neither part is required and neither matches.
             return false;

@@ -44,17 +44,17 @@ namespace FenveLix
         {
     
             PATIENT_RRO_O02 patientHL7ParseableEntity = new PATIENT_RRO_O02();
-            bool canConsumeSegment = patientHL7ParseableEntity.CanConsume(availableData, options);
+            bool canConsumePatient = patientHL7ParseableEntity.CanConsume(availableData, options);
             // A required PATIENT decides the result by itself. An optional one that does not match
             // lets the check move on to ORDER.
-            if (IsRequired("PATIENT", options.Version) || canConsumeSegment)
-                return canConsumeSegment;
+            if (IsRequired("PATIENT", options.Version) || canConsumePatient)
+                return canConsumePatient;
             ORDER_RRO_O02 orderHL7ParseableEntity = new ORDER_RRO_O02();
-            bool canConsumeSegment2 = orderHL7ParseableEntity.CanConsume(availableData, options);
+            bool canConsumeOrder = orderHL7ParseableEntity.CanConsume(availableData, options);
             // ORDER is required in both versions, so the order check's result is returned whenever
             // this line is reached.
-            if (IsRequired("ORDER", options.Version) || canConsumeSegment2)
-                return canConsumeSegment2;
+            if (IsRequired("ORDER", options.Version) || canConsumeOrder)
+                return canConsumeOrder;
             
             // Reached only for a version where neither part is required.
             return false;

@@ -51,16 +51,16 @@ namespace FenveLix
         {
     
             PATIENT_RSP_K31 patientHL7ParseableEntity = new PATIENT_RSP_K31();
-            bool canConsumeSegment = patientHL7ParseableEntity.CanConsume(availableData, options);
+            bool canConsumePatient = patientHL7ParseableEntity.CanConsume(availableData, options);
             // When PATIENT is required, a miss here rejects the group without checking ORDER.
-            if (IsRequired("PATIENT", options.Version) || canConsumeSegment)
-                return canConsumeSegment;
+            if (IsRequired("PATIENT", options.Version) || canConsumePatient)
+                return canConsumePatient;
             ORDER_RSP_K31 orderHL7ParseableEntity = new ORDER_RSP_K31();
-            bool canConsumeSegment2 = orderHL7ParseableEntity.CanConsume(availableData, options);
+            bool canConsumeOrder = orderHL7ParseableEntity.CanConsume(availableData, options);
             // In v26, v27 and v28, where ORDER is optional, a miss falls through and the method
             // returns false.
-            if (IsRequired("ORDER", options.Version) || canConsumeSegment2)
-                return canConsumeSegment2;
+            if (IsRequired("ORDER", options.Version) || canConsumeOrder)
+                return canConsumeOrder;
             
             // Neither part is required and neither matches.
             return false;

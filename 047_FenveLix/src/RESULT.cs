@@ -178,30 +178,30 @@ namespace FenveLix
                 // accepted and one starting "OBX" is refused at the PID step.
                 return firstSegment;
             }
-            bool firstSegment1 = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("PID", options.Version) || firstSegment1)
+            bool startsWithPID = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PID", options.Version) || startsWithPID)
             {
-                return firstSegment1;
+                return startsWithPID;
             }
-            bool firstSegment2 = availableData.StartsWith("PV1", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("PV1", options.Version) || firstSegment2)
+            bool startsWithPV1 = availableData.StartsWith("PV1", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PV1", options.Version) || startsWithPV1)
             {
-                return firstSegment2;
+                return startsWithPV1;
             }
-            bool firstSegment3 = availableData.StartsWith("TXA", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("TXA", options.Version) || firstSegment3)
+            bool startsWithTXA = availableData.StartsWith("TXA", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("TXA", options.Version) || startsWithTXA)
             {
-                return firstSegment3;
+                return startsWithTXA;
             }
-            bool firstSegment4 = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("OBX", options.Version) || firstSegment4)
+            bool startsWithOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("OBX", options.Version) || startsWithOBX)
             {
-                return firstSegment4;
+                return startsWithOBX;
             }
-            bool firstSegment5 = availableData.StartsWith("DSC", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("DSC", options.Version) || firstSegment5)
+            bool startsWithDSC = availableData.StartsWith("DSC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("DSC", options.Version) || startsWithDSC)
             {
-                return firstSegment5;
+                return startsWithDSC;
             }
             // Only reached when every segment is optional and none matched.
             return false;

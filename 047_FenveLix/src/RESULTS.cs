@@ -70,10 +70,10 @@ namespace FenveLix
             {
                 return firstSegment;
             }
-            bool firstSegment1 = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NTE", options.Version) || firstSegment1)
+            bool startsWithNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NTE", options.Version) || startsWithNTE)
             {
-                return firstSegment1;
+                return startsWithNTE;
             }
             return false;
         }

@@ -86,15 +86,15 @@ namespace FenveLix
             {
                 return firstSegment;
             }
-            bool firstSegment1 = availableData.StartsWith("PRD", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("PRD", options.Version) || firstSegment1)
+            bool startsWithPRD = availableData.StartsWith("PRD", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PRD", options.Version) || startsWithPRD)
             {
-                return firstSegment1;
+                return startsWithPRD;
             }
-            bool firstSegment2 = availableData.StartsWith("VAR", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("VAR", options.Version) || firstSegment2)
+            bool startsWithVAR = availableData.StartsWith("VAR", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("VAR", options.Version) || startsWithVAR)
             {
-                return firstSegment2;
+                return startsWithVAR;
             }
             return false;
         }

@@ -90,15 +90,15 @@ namespace FenveLix
             {
                 return firstSegment;
             }
-            bool firstSegment1 = availableData.StartsWith("RDT", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("RDT", options.Version) || firstSegment1)
+            bool startsWithRDT = availableData.StartsWith("RDT", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("RDT", options.Version) || startsWithRDT)
             {
-                return firstSegment1;
+                return startsWithRDT;
             }
-            bool firstSegment2 = availableData.StartsWith("DSC", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("DSC", options.Version) || firstSegment2)
+            bool startsWithDSC = availableData.StartsWith("DSC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("DSC", options.Version) || startsWithDSC)
             {
-                return firstSegment2;
+                return startsWithDSC;
             }
             return false;
         }

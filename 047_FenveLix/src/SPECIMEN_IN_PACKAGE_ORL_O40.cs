@@ -58,14 +58,14 @@ namespace FenveLix
             {
                 // Only reached when SPM is optional and absent, so the decision passes to a
                 // throwaway container group.
-                SPECIMEN_CONTAINER_IN_PACKAGE_ORL_O40 temp = new SPECIMEN_CONTAINER_IN_PACKAGE_ORL_O40();
-                bool tempCanConsume = temp.CanConsume(availableData, options);
+                SPECIMEN_CONTAINER_IN_PACKAGE_ORL_O40 specimenContainerInPackage = new SPECIMEN_CONTAINER_IN_PACKAGE_ORL_O40();
+                bool canConsumeSpecimenContainerInPackage = specimenContainerInPackage.CanConsume(availableData, options);
                 // Both sides are evaluated because the operator is a plain |. The result is
-                // tempCanConsume either way, so the required flag does not change the outcome
+                // canConsumeSpecimenContainerInPackage either way, so the required flag does not change the outcome
                 // here.
-                if ((this.IsRequired("SPECIMEN_CONTAINER_IN_PACKAGE", options.Version) | tempCanConsume))
+                if ((this.IsRequired("SPECIMEN_CONTAINER_IN_PACKAGE", options.Version) | canConsumeSpecimenContainerInPackage))
                 {
-                    return tempCanConsume;
+                    return canConsumeSpecimenContainerInPackage;
                 }
                 else
                     return false;

@@ -52,12 +52,12 @@ namespace FenveLix
             {
                 // A fresh container group is used only to ask whether the data can begin one. Its
                 // state is discarded.
-                SPECIMEN_CONTAINER_IN_PACKAGE_ORL_O44 temp = new SPECIMEN_CONTAINER_IN_PACKAGE_ORL_O44();
-                bool tempCanConsume = temp.CanConsume(availableData, options);
-                // The result is tempCanConsume whether or not the container is required.
-                if ((this.IsRequired("SPECIMEN_CONTAINER_IN_PACKAGE", options.Version) | tempCanConsume))
+                SPECIMEN_CONTAINER_IN_PACKAGE_ORL_O44 specimenContainerInPackage = new SPECIMEN_CONTAINER_IN_PACKAGE_ORL_O44();
+                bool canConsumeSpecimenContainerInPackage = specimenContainerInPackage.CanConsume(availableData, options);
+                // The result is canConsumeSpecimenContainerInPackage whether or not the container is required.
+                if ((this.IsRequired("SPECIMEN_CONTAINER_IN_PACKAGE", options.Version) | canConsumeSpecimenContainerInPackage))
                 {
-                    return tempCanConsume;
+                    return canConsumeSpecimenContainerInPackage;
                 }
                 else
                     return false;
