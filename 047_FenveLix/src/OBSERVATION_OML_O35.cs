@@ -105,27 +105,27 @@ namespace FenveLix
 		internal override bool CanConsume(string availableData, HL7ParserOptions options)
 		{
 
-			var canConsume1 = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
+			var startsWithOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
 
 			// When OBX is required for this version, a non-OBX line returns false here and TCD or
 			// NTE alone cannot open the group.
-			if (this.IsRequired("OBX", options.Version) || canConsume1)
+			if (this.IsRequired("OBX", options.Version) || startsWithOBX)
 			{
-				return canConsume1;
+				return startsWithOBX;
 			}
 
-			var canConsume2 = availableData.StartsWith("TCD", StringComparison.OrdinalIgnoreCase);
+			var startsWithTCD = availableData.StartsWith("TCD", StringComparison.OrdinalIgnoreCase);
 
-			if (this.IsRequired("TCD", options.Version) || canConsume2)
+			if (this.IsRequired("TCD", options.Version) || startsWithTCD)
 			{
-				return canConsume2;
+				return startsWithTCD;
 			}
 
-			var canConsume3 = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+			var startsWithNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
 
-			if (this.IsRequired("NTE", options.Version) || canConsume3)
+			if (this.IsRequired("NTE", options.Version) || startsWithNTE)
 			{
-				return canConsume3;
+				return startsWithNTE;
 			}
 
 			return false;

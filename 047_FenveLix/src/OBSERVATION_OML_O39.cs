@@ -95,34 +95,34 @@ namespace FenveLix
 		internal override bool CanConsume(string availableData, HL7ParserOptions options)
 		{
 
-			var canConsume1 = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
+			var startsWithOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
 
 			// OBX is required in every version listed, so in practice only an OBX line can open
 			// this group.
-			if (this.IsRequired("OBX", options.Version) || canConsume1)
+			if (this.IsRequired("OBX", options.Version) || startsWithOBX)
 			{
-				return canConsume1;
+				return startsWithOBX;
 			}
 
-			var canConsume2 = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
+			var startsWithPRT = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
 
-			if (this.IsRequired("PRT", options.Version) || canConsume2)
+			if (this.IsRequired("PRT", options.Version) || startsWithPRT)
 			{
-				return canConsume2;
+				return startsWithPRT;
 			}
 
-			var canConsume3 = availableData.StartsWith("TCD", StringComparison.OrdinalIgnoreCase);
+			var startsWithTCD = availableData.StartsWith("TCD", StringComparison.OrdinalIgnoreCase);
 
-			if (this.IsRequired("TCD", options.Version) || canConsume3)
+			if (this.IsRequired("TCD", options.Version) || startsWithTCD)
 			{
-				return canConsume3;
+				return startsWithTCD;
 			}
 
-			var canConsume4 = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+			var startsWithNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
 
-			if (this.IsRequired("NTE", options.Version) || canConsume4)
+			if (this.IsRequired("NTE", options.Version) || startsWithNTE)
 			{
-				return canConsume4;
+				return startsWithNTE;
 			}
 
 			return false;

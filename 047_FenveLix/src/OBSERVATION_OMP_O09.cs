@@ -82,18 +82,18 @@ namespace FenveLix
 		internal override bool CanConsume(string availableData, HL7ParserOptions options)
 		{
 
-			var canConsume1 = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
+			var startsWithOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
 
-			if (this.IsRequired("OBX", options.Version) || canConsume1)
+			if (this.IsRequired("OBX", options.Version) || startsWithOBX)
 			{
-				return canConsume1;
+				return startsWithOBX;
 			}
 
-			var canConsume2 = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+			var startsWithNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
 
-			if (this.IsRequired("NTE", options.Version) || canConsume2)
+			if (this.IsRequired("NTE", options.Version) || startsWithNTE)
 			{
-				return canConsume2;
+				return startsWithNTE;
 			}
 
 			return false;

@@ -73,26 +73,26 @@ namespace FenveLix
 		internal override bool CanConsume(string availableData, HL7ParserOptions options)
 		{
 
-			var canConsume1 = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
+			var startsWithOBX = availableData.StartsWith("OBX", StringComparison.OrdinalIgnoreCase);
 
 			// OBX is required in both versions, so a PRT or NTE line alone never opens this group.
-			if (this.IsRequired("OBX", options.Version) || canConsume1)
+			if (this.IsRequired("OBX", options.Version) || startsWithOBX)
 			{
-				return canConsume1;
+				return startsWithOBX;
 			}
 
-			var canConsume2 = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
+			var startsWithPRT = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
 
-			if (this.IsRequired("PRT", options.Version) || canConsume2)
+			if (this.IsRequired("PRT", options.Version) || startsWithPRT)
 			{
-				return canConsume2;
+				return startsWithPRT;
 			}
 
-			var canConsume3 = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+			var startsWithNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
 
-			if (this.IsRequired("NTE", options.Version) || canConsume3)
+			if (this.IsRequired("NTE", options.Version) || startsWithNTE)
 			{
-				return canConsume3;
+				return startsWithNTE;
 			}
 
 			return false;

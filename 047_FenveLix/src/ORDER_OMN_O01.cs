@@ -53,19 +53,19 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            var isPresent1 = availableData.StartsWith("ORC", System.StringComparison.OrdinalIgnoreCase);
+            var startsWithORC = availableData.StartsWith("ORC", System.StringComparison.OrdinalIgnoreCase);
             // ORC is required in both versions, so in practice this section only starts at an ORC
             // line; the order detail check below is reached only if the map says otherwise.
-            if (this.IsRequired("ORC", options.Version) || isPresent1)
+            if (this.IsRequired("ORC", options.Version) || startsWithORC)
             {
-                 return isPresent1;
+                 return startsWithORC;
             }
 
-            var tmpGroup2 = new ORDER_DETAIL_OMN_O01();
-            var isPresent2 = tmpGroup2.CanConsume(availableData, options);
-            if (this.IsRequired("ORDER_DETAIL", options.Version) || isPresent2)
+            var orderDetail = new ORDER_DETAIL_OMN_O01();
+            var canConsumeOrderDetail = orderDetail.CanConsume(availableData, options);
+            if (this.IsRequired("ORDER_DETAIL", options.Version) || canConsumeOrderDetail)
             {
-                 return isPresent2;
+                 return canConsumeOrderDetail;
             }
             return false;
         }

@@ -138,53 +138,53 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            var isPresent1 = availableData.StartsWith("ORC", System.StringComparison.OrdinalIgnoreCase);
-            if (this.IsRequired("ORC", options.Version) || isPresent1)
+            var startsWithORC = availableData.StartsWith("ORC", System.StringComparison.OrdinalIgnoreCase);
+            if (this.IsRequired("ORC", options.Version) || startsWithORC)
             {
-                 return isPresent1;
+                 return startsWithORC;
             }
-            var isPresent2 = availableData.StartsWith("RQD", System.StringComparison.OrdinalIgnoreCase);
-            if (this.IsRequired("RQD", options.Version) || isPresent2)
+            var startsWithRQD = availableData.StartsWith("RQD", System.StringComparison.OrdinalIgnoreCase);
+            if (this.IsRequired("RQD", options.Version) || startsWithRQD)
             {
-                 return isPresent2;
+                 return startsWithRQD;
             }
-            var isPresent3 = availableData.StartsWith("RQ1", System.StringComparison.OrdinalIgnoreCase);
-            if (this.IsRequired("RQ1", options.Version) || isPresent3)
+            var startsWithRQ1 = availableData.StartsWith("RQ1", System.StringComparison.OrdinalIgnoreCase);
+            if (this.IsRequired("RQ1", options.Version) || startsWithRQ1)
             {
-                 return isPresent3;
+                 return startsWithRQ1;
             }
-            var isPresent4 = availableData.StartsWith("NTE", System.StringComparison.OrdinalIgnoreCase);
-            if (this.IsRequired("NTE", options.Version) || isPresent4)
+            var startsWithNTE = availableData.StartsWith("NTE", System.StringComparison.OrdinalIgnoreCase);
+            if (this.IsRequired("NTE", options.Version) || startsWithNTE)
             {
-                 return isPresent4;
+                 return startsWithNTE;
             }
 
             // Nested groups are asked through a throwaway instance because their start condition
             // depends on their own members, not on a single segment name.
-            var tmpGroup5 = new OBSERVATION_OMN_O07();
-            var isPresent5 = tmpGroup5.CanConsume(availableData, options);
-            if (this.IsRequired("OBSERVATION", options.Version) || isPresent5)
+            var observation = new OBSERVATION_OMN_O07();
+            var canConsumeObservation = observation.CanConsume(availableData, options);
+            if (this.IsRequired("OBSERVATION", options.Version) || canConsumeObservation)
             {
-                 return isPresent5;
+                 return canConsumeObservation;
             }
 
             // TIMING has no v2.4 attribute, so for v2.4 its required flag comes from however the
             // map handles a missing version entry.
-            var tmpGroup6 = new TIMING_OMN_O07();
-            var isPresent6 = tmpGroup6.CanConsume(availableData, options);
-            if (this.IsRequired("TIMING", options.Version) || isPresent6)
+            var timing = new TIMING_OMN_O07();
+            var canConsumeTiming = timing.CanConsume(availableData, options);
+            if (this.IsRequired("TIMING", options.Version) || canConsumeTiming)
             {
-                 return isPresent6;
+                 return canConsumeTiming;
             }
-            var isPresent7 = availableData.StartsWith("BLG", System.StringComparison.OrdinalIgnoreCase);
-            if (this.IsRequired("BLG", options.Version) || isPresent7)
+            var startsWithBLG = availableData.StartsWith("BLG", System.StringComparison.OrdinalIgnoreCase);
+            if (this.IsRequired("BLG", options.Version) || startsWithBLG)
             {
-                 return isPresent7;
+                 return startsWithBLG;
             }
-            var isPresent8 = availableData.StartsWith("PRT", System.StringComparison.OrdinalIgnoreCase);
-            if (this.IsRequired("PRT", options.Version) || isPresent8)
+            var startsWithPRT = availableData.StartsWith("PRT", System.StringComparison.OrdinalIgnoreCase);
+            if (this.IsRequired("PRT", options.Version) || startsWithPRT)
             {
-                 return isPresent8;
+                 return startsWithPRT;
             }
             return false;
         }

@@ -121,16 +121,16 @@ namespace FenveLix
 		/// </summary>
 		internal override bool CanConsume(string availableData, HL7ParserOptions options)
 		{
-			var consume_1 = availableData.StartsWith("AIP", StringComparison.OrdinalIgnoreCase);
-			if (this.IsRequired("AIP", options.Version) || consume_1)
+			var startsWithAIP = availableData.StartsWith("AIP", StringComparison.OrdinalIgnoreCase);
+			if (this.IsRequired("AIP", options.Version) || startsWithAIP)
 			{
-				return consume_1;
+				return startsWithAIP;
 			}
 			
-			var consume_2 = availableData.StartsWith("APR", StringComparison.OrdinalIgnoreCase);
-			if (this.IsRequired("APR", options.Version) || consume_2)
+			var startsWithAPR = availableData.StartsWith("APR", StringComparison.OrdinalIgnoreCase);
+			if (this.IsRequired("APR", options.Version) || startsWithAPR)
 			{
-				return consume_2;
+				return startsWithAPR;
 			}
 
 			// The fresh LOCATION_RESOURCE is only a probe, used to ask whether its own first

@@ -85,27 +85,27 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            var act_1 = availableData.StartsWith("MFE", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("MFE", options.Version) || act_1)
-                return act_1;
+            var startsWithMFE = availableData.StartsWith("MFE", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("MFE", options.Version) || startsWithMFE)
+                return startsWithMFE;
 
-            var act_2 = availableData.StartsWith("LOC", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("LOC", options.Version) || act_2)
-                return act_2;
+            var startsWithLOC = availableData.StartsWith("LOC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("LOC", options.Version) || startsWithLOC)
+                return startsWithLOC;
 
-            var act_3 = availableData.StartsWith("LCH", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("LCH", options.Version) || act_3)
-                return act_3;
+            var startsWithLCH = availableData.StartsWith("LCH", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("LCH", options.Version) || startsWithLCH)
+                return startsWithLCH;
 
-            var act_4 = availableData.StartsWith("LRL", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("LRL", options.Version) || act_4)
-                return act_4;
+            var startsWithLRL = availableData.StartsWith("LRL", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("LRL", options.Version) || startsWithLRL)
+                return startsWithLRL;
 
             // A nested group is asked through a throwaway instance, because its own CanConsume
             // applies the same rule to its first segments.
-            var act_5 = new MF_LOC_DEPT_RSP_Q11().CanConsume(availableData, options);
-            if (IsRequired("MF_LOC_DEPT", options.Version) || act_5)
-                return act_5;
+            var canConsumeMfLocDept = new MF_LOC_DEPT_RSP_Q11().CanConsume(availableData, options);
+            if (IsRequired("MF_LOC_DEPT", options.Version) || canConsumeMfLocDept)
+                return canConsumeMfLocDept;
             
             // Reached only when every member is optional and none matches.
             return false;

@@ -75,22 +75,22 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            var act_1 = availableData.StartsWith("CTD", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("CTD", options.Version) || act_1)
-                return act_1;
+            var startsWithCTD = availableData.StartsWith("CTD", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("CTD", options.Version) || startsWithCTD)
+                return startsWithCTD;
 
-            var act_2 = availableData.StartsWith("OBR", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("OBR", options.Version) || act_2)
-                return act_2;
+            var startsWithOBR = availableData.StartsWith("OBR", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("OBR", options.Version) || startsWithOBR)
+                return startsWithOBR;
 
-            var act_3 = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NTE", options.Version) || act_3)
-                return act_3;
+            var startsWithNTE = availableData.StartsWith("NTE", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NTE", options.Version) || startsWithNTE)
+                return startsWithNTE;
 
             // The nested group evaluates its own required and optional leading segments.
-            var act_4 = new RESPONSE_EHC_E13().CanConsume(availableData, options);
-            if (IsRequired("RESPONSE", options.Version) || act_4)
-                return act_4;
+            var canConsumeResponse = new RESPONSE_EHC_E13().CanConsume(availableData, options);
+            if (IsRequired("RESPONSE", options.Version) || canConsumeResponse)
+                return canConsumeResponse;
             
             return false;
         }

@@ -99,27 +99,27 @@ namespace FenveLix
         /// </summary>
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            var act_1 = availableData.StartsWith("ARQ", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("ARQ", options.Version) || act_1)
-                return act_1;
+            var startsWithARQ = availableData.StartsWith("ARQ", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("ARQ", options.Version) || startsWithARQ)
+                return startsWithARQ;
 
-            var act_2 = availableData.StartsWith("APR", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("APR", options.Version) || act_2)
-                return act_2;
+            var startsWithAPR = availableData.StartsWith("APR", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("APR", options.Version) || startsWithAPR)
+                return startsWithAPR;
 
-            var act_3 = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("PID", options.Version) || act_3)
-                return act_3;
+            var startsWithPID = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PID", options.Version) || startsWithPID)
+                return startsWithPID;
 
             // In v2.3 the required RESOURCES group ends the search here, so GENERAL_RESOURCE is
             // never consulted for that version.
-            var act_4 = new RESOURCES_SQM_S25().CanConsume(availableData, options);
-            if (IsRequired("RESOURCES", options.Version) || act_4)
-                return act_4;
+            var canConsumeResources = new RESOURCES_SQM_S25().CanConsume(availableData, options);
+            if (IsRequired("RESOURCES", options.Version) || canConsumeResources)
+                return canConsumeResources;
 
-            var act_5 = new GENERAL_RESOURCE_SQM_S25().CanConsume(availableData, options);
-            if (IsRequired("GENERAL_RESOURCE", options.Version) || act_5)
-                return act_5;
+            var canConsumeGeneralResource = new GENERAL_RESOURCE_SQM_S25().CanConsume(availableData, options);
+            if (IsRequired("GENERAL_RESOURCE", options.Version) || canConsumeGeneralResource)
+                return canConsumeGeneralResource;
             
             // Reached only when every member is optional and none matches the line.
             return false;

@@ -36,14 +36,14 @@ namespace FenveLix
 
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            var ret0 = availableData.StartsWith("CSS", StringComparison.OrdinalIgnoreCase);
+            var startsWithCSS = availableData.StartsWith("CSS", StringComparison.OrdinalIgnoreCase);
             // A required segment decides the answer by itself, whether or not it matched; an
             // optional one that does not match lets the check fall through to the next member.
-            if (IsRequired("CSS", options.Version) || ret0) return ret0;
-            var x1 = new STUDY_OBSERVATION_CSU_C11();
-            var ret1 = x1.CanConsume(availableData, options);
+            if (IsRequired("CSS", options.Version) || startsWithCSS) return startsWithCSS;
+            var studyObservation = new STUDY_OBSERVATION_CSU_C11();
+            var canConsumeStudyObservation = studyObservation.CanConsume(availableData, options);
             // If no member is required and none matches, the group cannot start here.
-            if (IsRequired("STUDY_OBSERVATION", options.Version) || ret1) return ret1;
+            if (IsRequired("STUDY_OBSERVATION", options.Version) || canConsumeStudyObservation) return canConsumeStudyObservation;
             return false;
         }
 

@@ -34,13 +34,13 @@ namespace FenveLix
 
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            var ret0 = availableData.StartsWith("CSS", StringComparison.OrdinalIgnoreCase);
+            var startsWithCSS = availableData.StartsWith("CSS", StringComparison.OrdinalIgnoreCase);
             // A required member ends the check whether it matched or not; an optional miss falls
             // through to the next member.
-            if (IsRequired("CSS", options.Version) || ret0) return ret0;
-            var x1 = new STUDY_OBSERVATION_CSU_C12();
-            var ret1 = x1.CanConsume(availableData, options);
-            if (IsRequired("STUDY_OBSERVATION", options.Version) || ret1) return ret1;
+            if (IsRequired("CSS", options.Version) || startsWithCSS) return startsWithCSS;
+            var studyObservation = new STUDY_OBSERVATION_CSU_C12();
+            var canConsumeStudyObservation = studyObservation.CanConsume(availableData, options);
+            if (IsRequired("STUDY_OBSERVATION", options.Version) || canConsumeStudyObservation) return canConsumeStudyObservation;
             return false;
         }
 

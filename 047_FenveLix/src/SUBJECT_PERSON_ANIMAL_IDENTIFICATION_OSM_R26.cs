@@ -64,19 +64,19 @@ namespace FenveLix
 
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            var ret0 = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
+            var startsWithPID = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
             // PID is required in all listed versions, so for those versions only a line starting
             // with PID can begin this group.
-            if (IsRequired("PID", options.Version) || ret0) return ret0;
-            var ret1 = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("PRT", options.Version) || ret1) return ret1;
+            if (IsRequired("PID", options.Version) || startsWithPID) return startsWithPID;
+            var startsWithPRT = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PRT", options.Version) || startsWithPRT) return startsWithPRT;
             // A throwaway instance is created only to ask whether the nested group can start at
             // this line.
-            var x2 = new PATIENT_OBSERVATION_OSM_R26();
-            var ret2 = x2.CanConsume(availableData, options);
-            if (IsRequired("PATIENT_OBSERVATION", options.Version) || ret2) return ret2;
-            var ret3 = availableData.StartsWith("NK1", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NK1", options.Version) || ret3) return ret3;
+            var patientObservation = new PATIENT_OBSERVATION_OSM_R26();
+            var canConsumePatientObservation = patientObservation.CanConsume(availableData, options);
+            if (IsRequired("PATIENT_OBSERVATION", options.Version) || canConsumePatientObservation) return canConsumePatientObservation;
+            var startsWithNK1 = availableData.StartsWith("NK1", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NK1", options.Version) || startsWithNK1) return startsWithNK1;
             return false;
         }
 

@@ -70,21 +70,21 @@ namespace FenveLix
 
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            var ret0 = availableData.StartsWith("PV1", StringComparison.OrdinalIgnoreCase);
+            var startsWithPV1 = availableData.StartsWith("PV1", StringComparison.OrdinalIgnoreCase);
             // PV1 is required in all listed versions, so for those versions only a line starting
             // with PV1 can begin this group and later members are never checked.
-            if (IsRequired("PV1", options.Version) || ret0) return ret0;
-            var ret1 = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("PRT", options.Version) || ret1) return ret1;
+            if (IsRequired("PV1", options.Version) || startsWithPV1) return startsWithPV1;
+            var startsWithPRT = availableData.StartsWith("PRT", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PRT", options.Version) || startsWithPRT) return startsWithPRT;
             // A throwaway instance is made only to ask whether the nested group can start at this
             // line.
-            var x2 = new PATIENT_VISIT_OBSERVATION_OSM_R26();
-            var ret2 = x2.CanConsume(availableData, options);
-            if (IsRequired("PATIENT_VISIT_OBSERVATION", options.Version) || ret2) return ret2;
-            var ret3 = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("PID", options.Version) || ret3) return ret3;
-            var ret4 = availableData.StartsWith("NK1", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("NK1", options.Version) || ret4) return ret4;
+            var patientVisitObservation = new PATIENT_VISIT_OBSERVATION_OSM_R26();
+            var canConsumePatientVisitObservation = patientVisitObservation.CanConsume(availableData, options);
+            if (IsRequired("PATIENT_VISIT_OBSERVATION", options.Version) || canConsumePatientVisitObservation) return canConsumePatientVisitObservation;
+            var startsWithPID = availableData.StartsWith("PID", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("PID", options.Version) || startsWithPID) return startsWithPID;
+            var startsWithNK1 = availableData.StartsWith("NK1", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("NK1", options.Version) || startsWithNK1) return startsWithNK1;
             return false;
         }
 

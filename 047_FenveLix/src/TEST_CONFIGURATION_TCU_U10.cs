@@ -52,14 +52,14 @@ namespace FenveLix
 
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            var ret0 = availableData.StartsWith("SPM", StringComparison.OrdinalIgnoreCase);
+            var startsWithSPM = availableData.StartsWith("SPM", StringComparison.OrdinalIgnoreCase);
             // SPM is optional in every listed version, so a non-SPM line falls through to the TCC
             // check.
-            if (IsRequired("SPM", options.Version) || ret0) return ret0;
-            var ret1 = availableData.StartsWith("TCC", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("SPM", options.Version) || startsWithSPM) return startsWithSPM;
+            var startsWithTCC = availableData.StartsWith("TCC", StringComparison.OrdinalIgnoreCase);
             // TCC is required in its listed versions, so for those versions the group starts only
             // on a line beginning with TCC or SPM.
-            if (IsRequired("TCC", options.Version) || ret1) return ret1;
+            if (IsRequired("TCC", options.Version) || startsWithTCC) return startsWithTCC;
             return false;
         }
 

@@ -47,12 +47,12 @@ namespace FenveLix
 
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
         {
-            var ret0 = availableData.StartsWith("TQ1", StringComparison.OrdinalIgnoreCase);
+            var startsWithTQ1 = availableData.StartsWith("TQ1", StringComparison.OrdinalIgnoreCase);
             // TQ1 is required in every listed version, so for those versions the group starts only
             // on a line beginning with TQ1 and the TQ2 check is never reached.
-            if (IsRequired("TQ1", options.Version) || ret0) return ret0;
-            var ret1 = availableData.StartsWith("TQ2", StringComparison.OrdinalIgnoreCase);
-            if (IsRequired("TQ2", options.Version) || ret1) return ret1;
+            if (IsRequired("TQ1", options.Version) || startsWithTQ1) return startsWithTQ1;
+            var startsWithTQ2 = availableData.StartsWith("TQ2", StringComparison.OrdinalIgnoreCase);
+            if (IsRequired("TQ2", options.Version) || startsWithTQ2) return startsWithTQ2;
             return false;
         }
 
