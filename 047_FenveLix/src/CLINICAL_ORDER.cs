@@ -113,16 +113,16 @@ namespace FenveLix
 				{
 					return startsWithORC;
 				}
-				CLINICAL_ORDER_TIMING clinicalOrderTiming = new CLINICAL_ORDER_TIMING();
-				bool canConsumeClinicalOrderTiming = clinicalOrderTiming.CanConsume(availableData, options);
+				CLINICAL_ORDER_TIMING clinicalOrderTimingProbe = new CLINICAL_ORDER_TIMING();
+				bool canConsumeClinicalOrderTiming = clinicalOrderTimingProbe.CanConsume(availableData, options);
 				// Timing is optional in the attributes, so a line that is not a timing line falls
 				// through to the detail check.
 				if (IsRequired("CLINICAL_ORDER_TIMING", options.Version) || canConsumeClinicalOrderTiming)
 				{
 					return canConsumeClinicalOrderTiming;
 				}
-				CLINICAL_ORDER_DETAIL clinicalOrderDetail = new CLINICAL_ORDER_DETAIL();
-				bool canConsumeClinicalOrderDetail = clinicalOrderDetail.CanConsume(availableData, options);
+				CLINICAL_ORDER_DETAIL clinicalOrderDetailProbe = new CLINICAL_ORDER_DETAIL();
+				bool canConsumeClinicalOrderDetail = clinicalOrderDetailProbe.CanConsume(availableData, options);
 				// Detail is marked required, so when the version map agrees the check stops here
 				// and CTI is reached only if this returns true.
 				if (IsRequired("CLINICAL_ORDER_DETAIL", options.Version) || canConsumeClinicalOrderDetail)

@@ -102,8 +102,8 @@ namespace FenveLix
 		        return startsWithTQ1;
 	        }
 	        // A throwaway instance exists only to ask the nested group whether it can start here.
-	        SPECIMEN_CONTAINER specimenContainer = new SPECIMEN_CONTAINER();
-	        bool canConsumeSpecimenContainer = specimenContainer.CanConsume(availableData, options);
+	        SPECIMEN_CONTAINER specimenContainerProbe = new SPECIMEN_CONTAINER();
+	        bool canConsumeSpecimenContainer = specimenContainerProbe.CanConsume(availableData, options);
 	        if (IsRequired("SPECIMEN_CONTAINER", options.Version) || canConsumeSpecimenContainer)
 	        {
 		        return canConsumeSpecimenContainer;

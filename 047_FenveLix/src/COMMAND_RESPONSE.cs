@@ -122,8 +122,8 @@ namespace FenveLix
 		        return startsWithROL;
 	        }
 	        // A temporary nested group is used only for its start test.
-	        SPECIMEN_CONTAINER specimenContainer = new SPECIMEN_CONTAINER();
-	        bool canConsumeSpecimenContainer = specimenContainer.CanConsume(availableData, options);
+	        SPECIMEN_CONTAINER specimenContainerProbe = new SPECIMEN_CONTAINER();
+	        bool canConsumeSpecimenContainer = specimenContainerProbe.CanConsume(availableData, options);
 	        if (IsRequired("SPECIMEN_CONTAINER", options.Version) || canConsumeSpecimenContainer)
 	        {
 		        return canConsumeSpecimenContainer;

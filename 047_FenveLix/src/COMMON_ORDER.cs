@@ -93,20 +93,20 @@ namespace FenveLix
 	        {
 		        return startsWithORC;
 	        }
-	        ORDER order = new ORDER();
-	        bool canConsumeOrder = order.CanConsume(availableData, options);
+	        ORDER orderProbe = new ORDER();
+	        bool canConsumeOrder = orderProbe.CanConsume(availableData, options);
 	        if (IsRequired("ORDER", options.Version) || canConsumeOrder)
 	        {
 		        return canConsumeOrder;
 	        }
-	        OBSERVATION observation = new OBSERVATION();
-	        bool canConsumeObservation = observation.CanConsume(availableData, options);
+	        OBSERVATION observationProbe = new OBSERVATION();
+	        bool canConsumeObservation = observationProbe.CanConsume(availableData, options);
 	        if (IsRequired("OBSERVATION", options.Version) || canConsumeObservation)
 	        {
 		        return canConsumeObservation;
 	        }
-	        TIMING_QUANTITY timingQuantity = new TIMING_QUANTITY();
-	        bool canConsumeTimingQuantity = timingQuantity.CanConsume(availableData, options);
+	        TIMING_QUANTITY timingQuantityProbe = new TIMING_QUANTITY();
+	        bool canConsumeTimingQuantity = timingQuantityProbe.CanConsume(availableData, options);
 	        if (IsRequired("TIMING_QUANTITY", options.Version) || canConsumeTimingQuantity)
 	        {
 		        return canConsumeTimingQuantity;

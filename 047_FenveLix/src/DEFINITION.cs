@@ -88,8 +88,8 @@ namespace FenveLix
 	        {
 		        return startsWithQRF;
 	        }
-	        PATIENT patient = new PATIENT();
-	        bool canConsumePatient = patient.CanConsume(availableData, options);
+	        PATIENT patientProbe = new PATIENT();
+	        bool canConsumePatient = patientProbe.CanConsume(availableData, options);
 	        if (IsRequired("PATIENT", options.Version) || canConsumePatient)
 	        {
 		        return canConsumePatient;

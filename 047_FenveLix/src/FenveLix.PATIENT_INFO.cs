@@ -185,14 +185,14 @@ namespace FenveLix
       }
       // A throwaway instance is used only to ask whether the nested group could begin at this
       // text, and nothing is parsed.
-      INSURANCE insurance = new INSURANCE();
-      bool canConsumeInsurance = insurance.CanConsume(availableData, options);
+      INSURANCE insuranceProbe = new INSURANCE();
+      bool canConsumeInsurance = insuranceProbe.CanConsume(availableData, options);
       if ((IsRequired("INSURANCE", options.Version) || canConsumeInsurance))
       {
         return canConsumeInsurance;
       }
-      DIAGNOSIS diagnosis = new DIAGNOSIS();
-      bool canConsumeDiagnosis = diagnosis.CanConsume(availableData, options);
+      DIAGNOSIS diagnosisProbe = new DIAGNOSIS();
+      bool canConsumeDiagnosis = diagnosisProbe.CanConsume(availableData, options);
       if ((IsRequired("DIAGNOSIS", options.Version) || canConsumeDiagnosis))
       {
         return canConsumeDiagnosis;

@@ -74,14 +74,14 @@ namespace FenveLix
     internal override bool CanConsume(string availableData, HL7ParserOptions options)
     {
       // A temporary instance is used only for its CanConsume test.
-      PATIENT patient = new PATIENT();
-      bool canConsumePatient = patient.CanConsume(availableData, options);
+      PATIENT patientProbe = new PATIENT();
+      bool canConsumePatient = patientProbe.CanConsume(availableData, options);
       if ((IsRequired("PATIENT", options.Version) || canConsumePatient))
       {
         return canConsumePatient;
       }
-      ORDER_OBSERVATION orderObservation = new ORDER_OBSERVATION();
-      bool canConsumeOrderObservation = orderObservation.CanConsume(availableData, options);
+      ORDER_OBSERVATION orderObservationProbe = new ORDER_OBSERVATION();
+      bool canConsumeOrderObservation = orderObservationProbe.CanConsume(availableData, options);
       if ((IsRequired("ORDER_OBSERVATION", options.Version) || canConsumeOrderObservation))
       {
         return canConsumeOrderObservation;
