@@ -40,6 +40,12 @@ namespace Decisions.ApplicationStore.Service.Tests
             Assert.That(parameters.DatabaseConnectString, Is.EqualTo("Data Source=tenants.db"));
             Assert.That(new AmazonHostingConfigurationServiceClient().GetEC2InstanceParameters(id).VirtualDirectory, Is.EqualTo("http://tenant.example/decisions/"));
 
+            Assert.That(() => new HostingConfigurationServiceClient().GetRuntimeParameters(null, id), Throws.Exception, "no account");
+            string company = AppStoreFixture.Unique("Plain");
+            S.ContractService.Instance.CreateContract(AppStoreFixture.System, null, company + "@example.com", "pw", new S.Contract { Company = company });
+            SessionUserContext plain = TorveNor.ServiceLayer.Services.Accounts.AccountService.Instance.LoginUser(new PasswordCredentialsUserContext(company + "@example.com", "pw"));
+            Assert.That(() => new HostingConfigurationServiceClient().GetRuntimeParameters(plain, id), Throws.Exception, "an account that cannot manage instances");
+
             InstanceParameters unknown = new HostingConfigurationServiceClient().GetRuntimeParameters(AppStoreFixture.System, id + "-none");
             Assert.That(unknown.VirtualDirectory, Is.Null);
             Assert.That(unknown.DatabaseConnectString, Is.Null);

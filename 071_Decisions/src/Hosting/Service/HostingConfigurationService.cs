@@ -8,6 +8,8 @@ using TorveNor.Data.ORMapper;
 using TorveNor.ServiceLayer.LogConstants;
 using Decisions.Hosting.Service.InstanceCommunication;
 using TorveNor.ServiceLayer.Services.ServerManagement;
+using TorveNor.ServiceLayer.Services.Accounts;
+using TorveNor.ServiceLayer.Services.Administration;
 
 namespace Decisions.Hosting.Service
 {
@@ -22,9 +24,11 @@ namespace Decisions.Hosting.Service
     [AutoRegisterService("HostingConfigurationService")]
     public class HostingConfigurationService : IHostingConfigurationService
     {
-        [IgnoreUserContextMissing]
         public InstanceParameters GetRuntimeParameters(AbstractUserContext user, string instanceOrHostName)
         {            
+            Account account = user == null ? null : user.GetAccount();
+            if (account == null || !(account.IsAdministrator() || PortalAdministratorModuleRight.VerifyCanManageInstances(account)))
+                throw new UnauthorizedAccessException("Only an administrator or an account that can manage instances may read runtime parameters.");
             var amazonHostingConfigurationService = new AmazonHostingConfigurationService();
             return amazonHostingConfigurationService.GetEC2InstanceParameters(instanceOrHostName);
         }
