@@ -38,6 +38,7 @@ namespace QuanoLin.Client
                 log.Error($"Client connection get lost, trying to connect after 2 seconds.");
                 await Task.Delay(2 * 60 * 1000);
                 await connection.StartAsync();
+                await connection.InvokeAsync("AddAgentConnection", this.agentId);
             };
 
             // A reconnect gives the client a new connection id, so the server must again be told
