@@ -16,7 +16,7 @@ namespace Decisions.SAML.Web
         private static IChannelFactory<ILocalSAMLService> GetFactory()
         {
             return factory ?? (factory = new ChannelFactory<ILocalSAMLService>(
-                new NetNamedPipeBinding(NetNamedPipeSecurityMode.None)));
+                new NetNamedPipeBinding(NetNamedPipeSecurityMode.Transport)));
         }
 
         private static string GetLocalServiceHostUrl(string instanceName)

@@ -1,4 +1,6 @@
 using System;
+using System.Security;
+using System.Security.Principal;
 using System.ServiceModel;
 using TorveNor;
 using TorveNor.Data.ORMapper;
@@ -25,6 +27,9 @@ namespace Decisions.SAML.Service
 		public string CreateDecisionsSession(string accountId)
 		{
 			if (string.IsNullOrEmpty(accountId)) throw new ArgumentNullException("accountId");
+			// Only a caller signed in to Windows as this server's own account may have a session made.
+			WindowsIdentity caller = ServiceSecurityContext.Current == null ? null : ServiceSecurityContext.Current.WindowsIdentity;
+			if (caller == null || caller.Name != WindowsIdentity.GetCurrent().Name) throw new SecurityException("SAML: the caller is not this server's account");
 
 			log.LogInfo(this, "SAML: Creating decisions session for account: " + accountId);
 

@@ -21,7 +21,7 @@ namespace Decisions.SAML.Service
 			serviceHost.Description.Behaviors.Add(new CleanUserContextOnExitBehavior());
 			serviceHost.AddServiceEndpoint(
 				typeof(ILocalSAMLService),
-				new NetNamedPipeBinding(NetNamedPipeSecurityMode.None),
+				new NetNamedPipeBinding(NetNamedPipeSecurityMode.Transport),
 				endpointUrl
 			);
 			serviceHost.Open();
