@@ -1240,7 +1240,8 @@ namespace Decisions.RepositoryClient.Service
 
             string url = settings.GetRemoteServiceUrl();
 
-            _proxy = GetCommunicationFactory().CreateChannel(new EndpointAddress(url));
+            // An https server is reached with transport security, so the credentials go encrypted.
+            _proxy = GetCommunicationFactory(url.StartsWith("https:", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None).CreateChannel(new EndpointAddress(url));
 
             return _proxy;
         }
@@ -1287,13 +1288,15 @@ namespace Decisions.RepositoryClient.Service
         }
 
         private static IChannelFactory<IRepositoryService> factory = null;
+        private static BasicHttpSecurityMode factorySecurityMode;
 
-        private static IChannelFactory<IRepositoryService> GetCommunicationFactory()
+        private static IChannelFactory<IRepositoryService> GetCommunicationFactory(BasicHttpSecurityMode securityMode)
         {
-            if (factory == null)
+            if (factory == null || factorySecurityMode != securityMode)
             {
                 factory = new ChannelFactory<IRepositoryService>(
-                new BasicHttpBinding() { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = { MaxArrayLength = int.MaxValue } });
+                new BasicHttpBinding(securityMode) { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = { MaxArrayLength = int.MaxValue } });
+                factorySecurityMode = securityMode;
             }
 
             return factory;
