@@ -75,6 +75,7 @@ namespace JaltaTec.UnitTests
                 // Email user responds via email asking "Do you want your resume changes to be saved?" with resopose "Approved"
                 // Email Action flow step use HandleResponse method to handle the response.
                 EmailResponseUtility.HandleResponse(GetEmailData(responseAssignmentId));
+                assignment = AssignmentService.Instance.GetByID(currentContext, responseAssignmentId);
 
                 // Assert Flow 
                 FrameworkUnitTestAssertion.Assert(assignment.State == "Completed",
@@ -139,6 +140,7 @@ namespace JaltaTec.UnitTests
                 // Email user responds via email asking "Do you want your resume changes to be saved?" with resopose "Approved"
                 // Email Action flow step use HandleResponse method to handle the response.
                 EmailResponseUtility.HandleResponse(emailData);
+                assignment = AssignmentService.Instance.GetByID(currentContext, responseAssignmentId);
 
                 // Assert Flow 
                 FrameworkUnitTestAssertion.Assert(assignment.State == "Completed",
@@ -191,6 +193,7 @@ namespace JaltaTec.UnitTests
                 // The From address no longer matches the fixed sender that the valid tests use,
                 // and the test expects the reply to be ignored, so the assignment stays 'Current'.
                 EmailResponseUtility.HandleResponse(emailData);
+                assignment = AssignmentService.Instance.GetByID(currentContext, responseAssignmentId);
 
                 // Assert Flow 
                 FrameworkUnitTestAssertion.Assert(assignment.State == "Current",
@@ -240,6 +243,7 @@ namespace JaltaTec.UnitTests
                 // assignment can be matched and the assignment is expected to stay 'Current'.
                 emailData.Text = "[--- Reply\u2006Below\u200AHere --- Approved --- Reply\u2000Above Here --- ]";
                 EmailResponseUtility.HandleResponse(emailData);
+                assignment = AssignmentService.Instance.GetByID(currentContext, responseAssignmentId);
 
                 // Assert Flow 
                 FrameworkUnitTestAssertion.Assert(assignment.State == "Current",
@@ -293,6 +297,7 @@ namespace JaltaTec.UnitTests
                                 "[--- Add Comments Below --- This is comment handling test " +
                                 "--- Add Comments Above ---]";
                 EmailResponseUtility.HandleResponse(emailData);
+                assignment = AssignmentService.Instance.GetByID(currentContext, responseAssignmentId);
 
                 // Assert Flow 
                 FrameworkUnitTestAssertion.Assert(assignment.State == "Completed",
