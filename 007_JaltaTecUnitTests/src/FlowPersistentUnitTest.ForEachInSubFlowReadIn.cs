@@ -17,7 +17,7 @@ namespace JaltaTec.UnitTests
         {
             // Behaviors set up here make the engine emit tokens such as FlowDataRead that the
             // reload checks depend on.
-            UnitTestController.AddBehavior(new UnitTestBehavior[1]);
+            UnitTestController.AddBehavior(UnitTestBehavior.DataWritingNotification, UnitTestBehavior.DataReadingNotification);
             //Just iterates the for loop 
             string flowToRunId = "82688af0-a4ea-11e4-bd05-902b3460db21";
             string flowTrackingId = FlowEngine.Start(FlowEngine.GetFlow(flowToRunId), new FlowStateData());

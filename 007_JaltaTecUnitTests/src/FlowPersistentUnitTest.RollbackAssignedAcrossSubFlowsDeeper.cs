@@ -36,7 +36,7 @@ namespace JaltaTec.UnitTests
             {
                 // Registered before the flow starts so the controller can record the tokens
                 // checked after each reload.
-                UnitTestController.AddBehavior(new UnitTestBehavior[1]);
+                UnitTestController.AddBehavior(UnitTestBehavior.DataWritingNotification, UnitTestBehavior.DataReadingNotification);
                 
                 // The whole test depends on this flow's layout: three current steps at rest, two
                 // child tracking levels, and 18 executed steps after the final form.
