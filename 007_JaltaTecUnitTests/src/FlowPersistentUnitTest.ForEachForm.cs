@@ -33,7 +33,7 @@ namespace JaltaTec.UnitTests
         {
             // ClearLease is added before the flow starts so that the ClearEngine calls and reloads
             // below are not blocked by a lease on the flow.
-            UnitTestController.AddBehavior(new ClearLease());
+            UnitTestController.AddBehavior(new ClearLease(), UnitTestBehavior.DataWritingNotification, UnitTestBehavior.DataReadingNotification);
 
             //setup
             String flowId = "a94e390c-724f-4e19-a29a-31c815a1471c";

@@ -67,7 +67,7 @@ namespace JaltaTec.UnitTests
         /// </summary>
         public void RollbackFlowWithAssignmentsReadIn()
         {
-            UnitTestController.AddBehavior(UnitTestBehavior.ResetSystemBeforeTest, UnitTestBehavior.AutoRollbackTransactions);
+            UnitTestController.AddBehavior(UnitTestBehavior.ResetSystemBeforeTest, UnitTestBehavior.AutoRollbackTransactions, UnitTestBehavior.DataWritingNotification, UnitTestBehavior.DataReadingNotification);
 
             // flow with a single formwrapper step at the start
             string flowId = "edbfb087-148e-4836-8b84-b408442fce5c";
