@@ -19,9 +19,9 @@ namespace JaltaTec.UnitTests
             StringBuilder status = new StringBuilder();
             try
             {
-                // Registers a behavior with the test controller; the reload asserts depend on it
-                // recording the FlowDataRead token when flow data comes from storage.
-                UnitTestController.AddBehavior(default(UnitTestBehavior));
+                // Turns on read and write notifications; the reload asserts depend on them raising
+                // the FlowDataRead token when flow data comes from storage.
+                UnitTestController.AddBehavior(UnitTestBehavior.DataWritingNotification, UnitTestBehavior.DataReadingNotification);
 
 
 
