@@ -19,12 +19,12 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.BatchProcessing
         public void OrderQueueTestEqualQueuedTime()
         {
             var ormQueue = new ORM<QueuedFlow>();
-            // Clears every queued flow so that the lease procedure can only return the two rows
-            // created here.
-            ormQueue.Delete(typeof(QueuedFlow));
             // Runs against the real database, because LeaseQueuedFlows is a stored procedure; it
             // is removed in finally so later tests are not affected.
             UnitTestController.AddCrossThreadBehavior(UnitTestBehavior.NoInMemoryDatabase);
+            // Clears every queued flow so that the lease procedure can only return the two rows
+            // created here.
+            ormQueue.Delete(typeof(QueuedFlow));
             WorkQueue testQueue1 = new WorkQueue()
             {
                 EntityName = "TestQueue1",
@@ -117,8 +117,8 @@ namespace JaltaTec.UnitTests.Tests.Design.Flow.BatchProcessing
         public void OrderQueueTest()
         {
             var ormQueue = new ORM<QueuedFlow>();
-            ormQueue.Delete(typeof(QueuedFlow));
             UnitTestController.AddCrossThreadBehavior(UnitTestBehavior.NoInMemoryDatabase);
+            ormQueue.Delete(typeof(QueuedFlow));
             WorkQueue testQueue1 = new WorkQueue()
             {
                 EntityName = "TestQueue1",
