@@ -1168,15 +1168,14 @@ namespace JaltaTec.UnitTests.Web.Designers.Report
 
                 //delete old 'image_url_inline_field' field
                 WebDriverWait shortWaitableDriver = new WebDriverWait(driver, TimeSpan.FromSeconds(3));
-                // The short wait makes the lookup return quickly when the field is absent. The
-                // hover below still runs when the result is null.
+                // The short wait makes the lookup return quickly when the field is absent.
                 IWebElement imageUrlInlineFiled = WebDriverExtender.GetElementByCssSelector(shortWaitableDriver, ".rd_designer_wrapper .rd_item a:contains(image_url_inline_field)", false);
                 Actions action = new Actions(driver);
-                action.MoveToElement(imageUrlInlineFiled).Build().Perform();
                 // Removes any image_url_inline_field left by an earlier run, so the add below
                 // creates a single fresh field.
                 if (imageUrlInlineFiled != null)
                 {
+                    action.MoveToElement(imageUrlInlineFiled).Build().Perform();
                     IWebElement fieldCloseButton = WebDriverExtender.GetElementByCssSelector(waitableDriver, ".rd_designer_wrapper .rd_item a:contains(image_url_inline_field) i:visible", false);
                     FrameworkUnitTestAssertion.AssertNotNull(fieldCloseButton, "Fail : Close link on 'Image Url Inline Field' does not visible after hovering on the 'image_url_inline_field' field.");
                     action.MoveToElement(fieldCloseButton).Build().Perform();
