@@ -18,6 +18,7 @@ namespace JaltaTec.UnitTests.Web.Form_Controls.DataControls
             WebTestsHelper.CheckIfSelenimumIsConfigured();
         }
 
+        [Test]
         public void testPasswordBox()
         {
             WebTestRunner.LoginUserAndRunTest(delegate(RemoteWebDriver driver)
