@@ -76,7 +76,7 @@ namespace JaltaTec.UnitTests.Web
 
                 //Get newly opened form control on the form handled by drawer.
                 IWebElement frmHandlerElement = wait.UntilWithoutTimeout(s => s.FindElement(By.Id("popOutControl")));
-                FrameworkUnitTestAssertion.AssertNotNull(headerContainerControl, "Unable to find header container on form 2.");
+                FrameworkUnitTestAssertion.AssertNotNull(frmHandlerElement, "Unable to find header container on form 2.");
             };
             WebTestRunner.LoginUserAndRunTest(act);
         }
