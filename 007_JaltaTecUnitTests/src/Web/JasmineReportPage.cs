@@ -121,17 +121,16 @@ namespace JaltaTec.UnitTests.Web
         }
 
         [Test]
-        public FrameworkUnitTestResult[] RunAll()
+        public void RunAll()
         {
-            // Starts empty so the method returns no results if the callback never runs.
-            var results = new JSUnitTestResult[0];
             WebTestRunner.RunTest(remoteDriver =>
             {
                 var report = new JasmineReportPage(remoteDriver);
                 report.WaitForDone();
-                results = report.GetResults();
+                var results = report.GetResults();
+                JSUnitTestResult[] failed = Array.FindAll(results, r => r.Result == TorveNor.Design.Flow.Service.Debugging.TestResult.Fail);
+                FrameworkUnitTestAssertion.Assert(failed.Length == 0, "Some jasmine tests failed: {0}", string.Join(", ", Array.ConvertAll(failed, r => r.ClassName + r.MethodName)));
             }, null, false);
-            return results;
         }
     }
 }
