@@ -455,7 +455,7 @@ namespace JaltaTec.UnitTests.Web
 
             // We then try getting and asserting that chart legend data is avaible if chart is not null
             IWebElement ChartLegendHolder = wait.UntilWithoutTimeout(
-               d=>d.FindElement(By.Id(".chartLegend.chartLegendHolder")));
+               d=>d.FindElement(By.CssSelector(".chartLegend.chartLegendHolder")));
             FrameworkUnitTestAssertion.AssertNotNull(ChartLegendHolder, "Chart Legend Holder not found on 'Groups with Most users' report on System Info Folder");
             FrameworkUnitTestAssertion.Assert(!string.IsNullOrEmpty(ChartLegendHolder.Text), "Chart Legend Data not found on 'Groups with Most users' report on System Info Folder");
 
