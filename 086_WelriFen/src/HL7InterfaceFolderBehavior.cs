@@ -104,7 +104,7 @@ namespace WelriFen
 
             HL7InterfaceData interfaceData = folder.GetExtensionData<HL7InterfaceData>();
 
-            if (((int)FolderPermission.Read & (int)permission) == (int)FolderPermission.Read)
+            if (((int)FolderPermission.Write & (int)permission) == (int)FolderPermission.Write)
             {
                 if (!HL7FlowsHelper.PreProcessingFlowExistsInFolder(folder))
                 {

@@ -3,6 +3,7 @@ using NUnit.Framework;
 using TorveNor.Data.DataTypes;
 using TorveNor.ServiceLayer.Actions;
 using TorveNor.ServiceLayer.Actions.Common;
+using TorveNor.ServiceLayer.Services.Accounts;
 using TorveNor.ServiceLayer.Services.Folder;
 using TorveNor.ServiceLayer.Utilities;
 using WelriFen.DataStorage;
@@ -85,6 +86,22 @@ namespace WelriFen.Tests
             HL7InterfaceData data = Interfaces.Data(Interfaces.Client.GetInterfaceIdByName(Interfaces.Session, name));
             Assert.That(new object[] { data.Version, data.RaiseErrorWhenMessageIsNotPerfect, data.OnlyAllowSpecificMessageTypes }, Is.EqualTo(new object[] { FenveLix.HL7Version.v251, true, true }));
             Assert.That(data.AllowedMessageTypes, Is.EqualTo(new[] { "ADT_A04", "ORU_R01" }));
+        }
+
+        [Test]
+        public void Only_a_user_with_write_permission_on_the_interface_is_offered_to_delete_it()
+        {
+            string id = Interfaces.Create("Rights");
+            Folder folder = FolderService.Instance.GetByID(new SystemUserContext(), id);
+            Account user = AccountService.Instance.AddNewAccount(new SystemUserContext(), new Account { EmailAddress = "reader-" + System.Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com" }, null, "pw");
+            using (UserContextHolder.Register(new PasswordCredentialsUserContext(user.EmailAddress, "pw")))
+            {
+                FolderService.Instance.SetAccountPermission(new SystemUserContext(), id, user.AccountID, FolderPermission.Read);
+                Assert.That(new HL7InterfaceFolderBehavior().GetFolderActions(folder, new BaseActionType[0], new EntityActionType[0]).Select(a => a.Name), Has.No.Member("Delete Interface"));
+
+                FolderService.Instance.SetAccountPermission(new SystemUserContext(), id, user.AccountID, FolderPermission.Read | FolderPermission.Write);
+                Assert.That(new HL7InterfaceFolderBehavior().GetFolderActions(folder, new BaseActionType[0], new EntityActionType[0]).Select(a => a.Name), Has.Member("Delete Interface"));
+            }
         }
     }
 }
