@@ -210,7 +210,13 @@ namespace WelriFen.Receivers
                         ? bytesRead < 1024
                         : state.sb.ToString().EndsWith(EndFrameString);
 
-                    if (!frameComplete)
+                    if (!frameComplete && state.sb.Length > TCPIPSocketListener.MaxMessageLength)
+                    {
+                        HL7Constants.LOG.Error("No end frame within {0} characters from {1}; the connection is dropped and its data discarded.", TCPIPSocketListener.MaxMessageLength, handler.RemoteEndPoint);
+                        state.sb.Clear();
+                        handler.Close();
+                    }
+                    else if (!frameComplete)
                     {
                         // Loop around to retry. 
                         state.stream.BeginRead(state.buffer, 0, 1024,

@@ -14,6 +14,13 @@ namespace WelriFen.Receivers
     public class TCPIPSocketListener
     {
         private static Log LOG = new Log("HL7");
+
+        /// <summary>
+        /// The most characters held for one message while its end frame has not arrived; past it the
+        /// connection is dropped. Far above any message, embedded documents included.
+        /// </summary>
+        public const Int32 MaxMessageLength = 32 * 1024 * 1024;
+
         public string EndFrameString { get; set; }
 
         public Encoding StreamEncoding { get; set; }
@@ -208,6 +215,13 @@ namespace WelriFen.Receivers
                         {
                             handler.Disconnect(true);
                         }
+                    }
+                    else if (content.Length > MaxMessageLength)
+                    {
+                        HL7Constants.LOG.Error("No end frame within {0} characters from {1}; the connection is dropped and its data discarded.", MaxMessageLength, handler.RemoteEndPoint);
+                        state.sb.Clear();
+                        bufferText = null;
+                        handler.Close();
                     }
                     else
                     {

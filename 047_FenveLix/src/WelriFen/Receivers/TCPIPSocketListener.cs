@@ -28,6 +28,10 @@ namespace WelriFen.Receivers
         private Socket listener;
         private static Log LOG = new Log("HL7");
 
+        // The most characters held for one message while its end frame has not arrived; past it the
+        // connection is dropped. Far above any message, embedded documents included.
+        public const int MaxMessageLength = 32 * 1024 * 1024;
+
         private string _endFrameString;
         private string _ipAddress;
         private int _port;
@@ -170,6 +174,12 @@ namespace WelriFen.Receivers
                         {
                             handler.Disconnect(true);
                         }
+                    }
+                    else if (content.Length > MaxMessageLength)
+                    {
+                        LOG.LogError(null, "No end frame within {0} characters from {1}; the connection is dropped and its data discarded.", MaxMessageLength, handler.RemoteEndPoint);
+                        state.sb.Clear();
+                        handler.Close();
                     }
                     else
                     {
