@@ -171,7 +171,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Controls
             var result = WaitableDriver.UntilWithoutTimeout((WaitableDriver) =>
             {
                 var script = WaitableDriver as IJavaScriptExecutor;
-                return script != null ? (bool)script.ExecuteScript($"return Enumerable.from($(\"{ControlLayoutElement}\").find('.checkbox')).all(function(elem){{return $(elem).offset().top==$(\"{ControlLayoutElement}\").find('.checkbox:first').offset().top}})") : false;
+                return script != null ? (bool)script.ExecuteScript($"return Enumerable.from($(arguments[0]).find('.checkbox')).all(function(elem){{return $(elem).offset().top==$(arguments[0]).find('.checkbox:first').offset().top}})", ControlLayoutElement) : false;
             });
             return result;
         }
