@@ -16,7 +16,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Folders
         public CreateNoteDialog(BasePage page, String dialogTitle) : base(page, dialogTitle, ".ui-dialog-content", true, true)
         {
             textarea = DialogBodyElement.FindElementSafe(By.ClassName("tag-note-textarea"));
-            okBtn = ContainerElement.FindElementSafe(By.Id(""));
+            okBtn = ContainerElement.FindElementSafe(By.Id("btnOk"));
             cancelBtn = ContainerElement.FindElementSafe(By.Id("btnCancel"));
         }
 
