@@ -15,6 +15,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Folders
         IWebElement dropdownArrow;
         IWebElement textBox;
         IWebElement tagNote;
+        string tagNoteName;
         IWebElement notePopup;
 
         public CompactTagControl(RemoteWebDriver driver, IWebElement container) : base(driver)
@@ -206,9 +207,10 @@ namespace JaltaTec.UnitTests.Web.PageModels.PageControls.Folders
 
         private IWebElement GetTagNote(string tagName)
         {
-            if(tagNote == null || tagNote.IsStale())
+            if(tagNote == null || tagNote.IsStale() || tagNoteName != tagName)
             {
                 tagNote = GetSelectedTag(tagName).FindElementSafe(By.ClassName("tag-note"));
+                tagNoteName = tagName;
             }
             return tagNote;
         }
