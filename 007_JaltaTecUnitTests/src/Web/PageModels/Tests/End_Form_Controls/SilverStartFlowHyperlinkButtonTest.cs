@@ -61,11 +61,11 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.End_Form_Controls
 				SilverStartFlowHyperlinkButton startflowHyperLinkButtonWidth500 = dialog.GetComponentByID<SilverStartFlowHyperlinkButton>("7695e01e-1032-4173-8537-1ebc1745c15a");
 				SilverStartFlowHyperlinkButton startFlowHyperLinkButtonWidthSize = dialog.GetComponentByID<SilverStartFlowHyperlinkButton>("8ffb61a9-2d2d-4b60-a357-56eda2eadb93");
 				SilverStartFlowHyperlinkButton startFlowHyperLinkButtonWidthSizeHelpMsg = dialog.GetComponentByID<SilverStartFlowHyperlinkButton>("7fe2c059-05c1-4a8f-bac7-6836f2d72177");
-				// Sizes are compared exactly in pixels. This control is configured as 50 high and
-				// 500 wide, and a difference of even 1 px fails.
+				// Sizes are compared exactly in pixels. One control is configured as 50 high, another
+				// as 500 wide, and a difference of even 1 px fails.
 				FrameworkUnitTestAssertion.Assert(startflowHyperLinkButtonHeight50.Size.Height == 50, $"Fail: StartFlowHyperLinkButton control is not loaded in given height. Given height '50', loaded in height '{startflowHyperLinkButtonHeight50.Size.Height}'");
-				FrameworkUnitTestAssertion.Assert(startflowHyperLinkButtonHeight50.Size.Width == 500,$"Fail: StartFlowHyperLinkButton control is not loaded in given width. Given width '500', loaded in width '{startflowHyperLinkButtonHeight50.Size.Width}'");
-				FrameworkUnitTestAssertion.Assert(startflowHyperLinkButtonHeight50.HelpMessage== WebTestConstants.HelpMessage,$"Fail: Expected help message is not displayed on startFlowLinkButton control. Expected '{ WebTestConstants.HelpMessage}' and actual is '{startflowHyperLinkButtonHeight50.HelpMessage}'");
+				FrameworkUnitTestAssertion.Assert(startflowHyperLinkButtonWidth500.Size.Width == 500,$"Fail: StartFlowHyperLinkButton control is not loaded in given width. Given width '500', loaded in width '{startflowHyperLinkButtonWidth500.Size.Width}'");
+				FrameworkUnitTestAssertion.Assert(startFlowHyperLinkButtonWidthSizeHelpMsg.HelpMessage== WebTestConstants.HelpMessage,$"Fail: Expected help message is not displayed on startFlowLinkButton control. Expected '{ WebTestConstants.HelpMessage}' and actual is '{startFlowHyperLinkButtonWidthSizeHelpMsg.HelpMessage}'");
 				
 			 });
 		}
