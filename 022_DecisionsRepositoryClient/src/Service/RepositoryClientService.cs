@@ -1287,16 +1287,14 @@ namespace Decisions.RepositoryClient.Service
 
         }
 
-        private static IChannelFactory<IRepositoryService> factory = null;
-        private static BasicHttpSecurityMode factorySecurityMode;
+        private static ChannelFactory<IRepositoryService> factory = null;
 
         private static IChannelFactory<IRepositoryService> GetCommunicationFactory(BasicHttpSecurityMode securityMode)
         {
-            if (factory == null || factorySecurityMode != securityMode)
+            if (factory == null || ((BasicHttpBinding)factory.Endpoint.Binding).Security.Mode != securityMode)
             {
                 factory = new ChannelFactory<IRepositoryService>(
                 new BasicHttpBinding(securityMode) { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = { MaxArrayLength = int.MaxValue } });
-                factorySecurityMode = securityMode;
             }
 
             return factory;
