@@ -595,6 +595,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Portal
             // this value.
             string descriptionStringWithEmptyLine = "<p>Assignment</p>\n\n<p>Flow</p>\n\n<p>UsingMobileForm</p>\n";
             catalogItem.EntityDescription = descriptionStringWithEmptyLine;
+            ServiceCatalogService.Instance.Save(this.adminUserContext, catalogItem);
 
             WebTestRunner.RunTest((driver) =>
             {
@@ -631,6 +632,7 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Portal
                 {
                     // Puts back the description read before the test changed it.
                     catalogItem.EntityDescription = originalValue;
+                    ServiceCatalogService.Instance.Save(this.adminUserContext, catalogItem);
                 }
             }, closeBrowser: false);// Close process is not required before moving to any page so keeping it false.
         }
