@@ -574,29 +574,29 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
         {
             WebTestRunner.RunTest(delegate (RemoteWebDriver driver)
             {
-                // Making data source inside report invalid.
-                FlowEngine.Start("e437dfbd-4f0b-11e9-9c74-902b34b3f4ae", null);
-
-                // Defining tpage and reportViewerParts.
-                HomePage homePage = new HomePage(driver, FOLDERID, "RichTextViewWithInvalidData");
-                //Waiting for the Page to load.                    
-                homePage.WaitForPortalSpinner(TimeSpan.FromSeconds(5));
-                ReportViewerPart bikeReportWithInvalidData = homePage.GetComponentByID<ReportViewerPart>("b10e6a51-cc48-44eb-bc1f-00c96a2ee76a");
-
-                // Changing view mode to Rich Text View
-                bikeReportWithInvalidData.ReportViewer.ReportViewMode = ReportViewMode.Blurb;
-                bikeReportWithInvalidData.ReportViewer.WaitUntilSpinnerGone();
-
-                // Verifying that the Report Viewer Loaded and Rich Text view has been loaded
-                FrameworkUnitTestAssertion.Assert(bikeReportWithInvalidData.ReportViewer.IsReportViewerPartLoaded(), "Report viewer with invalid data on the report not loaded");
-                FrameworkUnitTestAssertion.Assert(bikeReportWithInvalidData.ReportViewer.BlurbView.IsViewLoaded(), "Report Viewer not loaded with Rich Text View");
-
-                // Verifying invalid data validations on loading report setting
-                FrameworkUnitTestAssertion.Assert(bikeReportWithInvalidData.ReportViewer.IsDataLoaded(5), "Fail: Report data is not loaded when it has invalid data");
-
-                BlurbView reportWithBlurbView = bikeReportWithInvalidData.ReportViewer.BlurbView;
                 try
                 {
+                    // Making data source inside report invalid.
+                    FlowEngine.Start("e437dfbd-4f0b-11e9-9c74-902b34b3f4ae", null);
+
+                    // Defining tpage and reportViewerParts.
+                    HomePage homePage = new HomePage(driver, FOLDERID, "RichTextViewWithInvalidData");
+                    //Waiting for the Page to load.                    
+                    homePage.WaitForPortalSpinner(TimeSpan.FromSeconds(5));
+                    ReportViewerPart bikeReportWithInvalidData = homePage.GetComponentByID<ReportViewerPart>("b10e6a51-cc48-44eb-bc1f-00c96a2ee76a");
+
+                    // Changing view mode to Rich Text View
+                    bikeReportWithInvalidData.ReportViewer.ReportViewMode = ReportViewMode.Blurb;
+                    bikeReportWithInvalidData.ReportViewer.WaitUntilSpinnerGone();
+
+                    // Verifying that the Report Viewer Loaded and Rich Text view has been loaded
+                    FrameworkUnitTestAssertion.Assert(bikeReportWithInvalidData.ReportViewer.IsReportViewerPartLoaded(), "Report viewer with invalid data on the report not loaded");
+                    FrameworkUnitTestAssertion.Assert(bikeReportWithInvalidData.ReportViewer.BlurbView.IsViewLoaded(), "Report Viewer not loaded with Rich Text View");
+
+                    // Verifying invalid data validations on loading report setting
+                    FrameworkUnitTestAssertion.Assert(bikeReportWithInvalidData.ReportViewer.IsDataLoaded(5), "Fail: Report data is not loaded when it has invalid data");
+
+                    BlurbView reportWithBlurbView = bikeReportWithInvalidData.ReportViewer.BlurbView;
                     CommonReportViewTest.BasicTestWithInvalidData(reportWithBlurbView, ReportViewMode.Blurb, bikeReportWithInvalidData, driver);
                 }
                 finally
