@@ -39,13 +39,13 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
                 var homePage = new HomePage(driver, GRID_VIEW_FOLDER_ID, "GridViewWithInvalidData");
                 homePage.WaitForPortalSpinner(TimeSpan.FromSeconds(5));
                 var reportViewerPart = homePage.GetComponentByID<ReportViewerPart>("912e0137-3d59-48b4-8deb-002b8681405d");
-                reportViewerPart.ReportViewer.ReportViewMode = ReportViewMode.Grid;
-                reportViewerPart.ReportViewer.WaitUntilSpinnerGone();
-                FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.IsReportViewerPartLoaded(), "Report viewer with invalid data on the report not loaded");
-                FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.IsDataLoaded(5), "Fail: Report data is not loaded when it has invalid data");
-                FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.GridView.IsViewLoaded(), "Report Viewer not loaded with Grid View");
                 try
                 {
+                    reportViewerPart.ReportViewer.ReportViewMode = ReportViewMode.Grid;
+                    reportViewerPart.ReportViewer.WaitUntilSpinnerGone();
+                    FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.IsReportViewerPartLoaded(), "Report viewer with invalid data on the report not loaded");
+                    FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.IsDataLoaded(5), "Fail: Report data is not loaded when it has invalid data");
+                    FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.GridView.IsViewLoaded(), "Report Viewer not loaded with Grid View");
                     FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.GridView.MatchDataRowsCountWithWait(3, TimeSpan.FromSeconds(5)), "Fail: Row data count count does not match when report has invalid data");
                     reportViewerPart.ReportViewer.GridView.SelectRowById("1");
                     FrameworkUnitTestAssertion.Assert(reportViewerPart.ReportViewer.GridView.HasRowSelectedWithWait("1", TimeSpan.FromSeconds(5)), "Fail: Second row is not getting selected after clicking on it");

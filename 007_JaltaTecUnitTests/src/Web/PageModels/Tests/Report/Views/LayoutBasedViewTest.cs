@@ -661,23 +661,23 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
             WebTestRunner.RunTest(driver =>
             {
                 //Arrange
-                FlowEngine.Start("e437dfbd-4f0b-11e9-9c74-902b34b3f4ae");
-
-                HomePage homePage = new HomePage(driver, FOLDERID, "CellViewWithInvalidData");
-                homePage.WaitForPortalSpinner(TimeSpan.FromSeconds(5));
-                ReportViewerPart report = homePage.GetComponentByID<ReportViewerPart>("8ddbe2d4-c669-419f-b069-bb4052945d4e");
-
-                //Act
-                report.ReportViewer.ReportViewMode = ReportViewMode.Cells;
-                report.ReportViewer.WaitUntilSpinnerGone();
-
-                FrameworkUnitTestAssertion.Assert(report.ReportViewer.IsReportViewerPartLoaded(), "Report viewer with invalid data on the report not loaded");
-                FrameworkUnitTestAssertion.Assert(report.ReportViewer.CellView.IsViewLoaded(), "Report Viewer not loaded with Layout Based View");
-                FrameworkUnitTestAssertion.Assert(report.ReportViewer.IsDataLoaded(5), "Fail: Report data is not loaded when it has invalid data");
-
-                CellsView cellsView = report.ReportViewer.CellView;
                 try
                 {
+                    FlowEngine.Start("e437dfbd-4f0b-11e9-9c74-902b34b3f4ae");
+
+                    HomePage homePage = new HomePage(driver, FOLDERID, "CellViewWithInvalidData");
+                    homePage.WaitForPortalSpinner(TimeSpan.FromSeconds(5));
+                    ReportViewerPart report = homePage.GetComponentByID<ReportViewerPart>("8ddbe2d4-c669-419f-b069-bb4052945d4e");
+
+                    //Act
+                    report.ReportViewer.ReportViewMode = ReportViewMode.Cells;
+                    report.ReportViewer.WaitUntilSpinnerGone();
+
+                    FrameworkUnitTestAssertion.Assert(report.ReportViewer.IsReportViewerPartLoaded(), "Report viewer with invalid data on the report not loaded");
+                    FrameworkUnitTestAssertion.Assert(report.ReportViewer.CellView.IsViewLoaded(), "Report Viewer not loaded with Layout Based View");
+                    FrameworkUnitTestAssertion.Assert(report.ReportViewer.IsDataLoaded(5), "Fail: Report data is not loaded when it has invalid data");
+
+                    CellsView cellsView = report.ReportViewer.CellView;
                     // The shared invalid-data checks are given the cells view and the driver.
                     CommonReportViewTest.BasicTestWithInvalidData(cellsView, ReportViewMode.Cells, report, driver);
                 }

@@ -885,37 +885,37 @@ namespace JaltaTec.UnitTests.Web.PageModels.Tests.Report.Views
             WebTestRunner.RunTest((driver) =>
             {
 
-                // Running this flow is a precondition: the invalid-data report has to be in place
-                // before the page is opened. The finally block runs a second flow even if the
-                // checks fail.
-                FlowEngine.Start("e437dfbd-4f0b-11e9-9c74-902b34b3f4ae");
-
-
-                var page = new HomePage(driver, FOLDERID, "TextListViewWithInvalidData");
-                page.WaitForPortalSpinner(TimeSpan.FromSeconds(5));
-                //Getting reportViewer component on the page
-                var reportViewer = page.GetComponentByID<ReportViewerPart>("9f5d8c3b-ce28-440b-bf72-290d947105c3");
-
-                //Change the report view to TextListView/TextView
-                reportViewer.ReportViewer.ReportViewMode = ReportViewMode.Text;
-
-                // The invalid-data checks start only after the mode change has finished loading.
-                reportViewer.ReportViewer.WaitUntilSpinnerGone();
-                /*************** Assertion ***************/
-
-                //Checking is reportViewer loaded on the page
-                FrameworkUnitTestAssertion.Assert(reportViewer.ReportViewer.IsReportViewerPartLoaded(), "Report viewer with invalid data on the report not loaded");
-
-                //Checking textView (TextlistView) report is loaded on the page
-                FrameworkUnitTestAssertion.Assert(reportViewer.ReportViewer.TextView.IsViewLoaded(), "Report Viewer not loaded with Text List View");
-
-                //Checking report data is loaded or not (SearchResultForAddressWrongResults)
-                FrameworkUnitTestAssertion.Assert(reportViewer.ReportViewer.IsDataLoaded(5), "Fail: Report data is not loaded when it has invalid data");
-                //Checking report data
-                var viewer = reportViewer.ReportViewer.TextView;
-
                 try
                 {
+                    // Running this flow is a precondition: the invalid-data report has to be in place
+                    // before the page is opened. The finally block runs a second flow even if the
+                    // checks fail.
+                    FlowEngine.Start("e437dfbd-4f0b-11e9-9c74-902b34b3f4ae");
+
+
+                    var page = new HomePage(driver, FOLDERID, "TextListViewWithInvalidData");
+                    page.WaitForPortalSpinner(TimeSpan.FromSeconds(5));
+                    //Getting reportViewer component on the page
+                    var reportViewer = page.GetComponentByID<ReportViewerPart>("9f5d8c3b-ce28-440b-bf72-290d947105c3");
+
+                    //Change the report view to TextListView/TextView
+                    reportViewer.ReportViewer.ReportViewMode = ReportViewMode.Text;
+
+                    // The invalid-data checks start only after the mode change has finished loading.
+                    reportViewer.ReportViewer.WaitUntilSpinnerGone();
+                    /*************** Assertion ***************/
+
+                    //Checking is reportViewer loaded on the page
+                    FrameworkUnitTestAssertion.Assert(reportViewer.ReportViewer.IsReportViewerPartLoaded(), "Report viewer with invalid data on the report not loaded");
+
+                    //Checking textView (TextlistView) report is loaded on the page
+                    FrameworkUnitTestAssertion.Assert(reportViewer.ReportViewer.TextView.IsViewLoaded(), "Report Viewer not loaded with Text List View");
+
+                    //Checking report data is loaded or not (SearchResultForAddressWrongResults)
+                    FrameworkUnitTestAssertion.Assert(reportViewer.ReportViewer.IsDataLoaded(5), "Fail: Report data is not loaded when it has invalid data");
+                    //Checking report data
+                    var viewer = reportViewer.ReportViewer.TextView;
+
                     // The common invalid-data checks are shared with the other view tests and
                     // receive the text view and the Text mode here.
                     CommonReportViewTest.BasicTestWithInvalidData(viewer, ReportViewMode.Text, reportViewer, driver);
