@@ -133,7 +133,7 @@ namespace JaltaTec.UnitTests.Web.Page_Controls
         /// Hover on the rich text box of small size and check 'Show Addtional ToolBar' button must appear, click on this button and it should show rest of the tool bars.
         /// </summary>
         [Test]
-        private void CheckEditorToolBarBehaviourOfAddDocumentTest()
+        public void CheckEditorToolBarBehaviourOfAddDocumentTest()
         {
             // Two Add Document parts are located by their component ids: the first has a large
             // editor and the second a small one.
