@@ -49,6 +49,14 @@ namespace Decisions.WebPages.Tests
             Assert.That(inserted.Text, Does.Contain("editor.PasteHTML('<a href=\"../Tom&#39;s%20News/default.html\">Tom&#39;s News</a>')"));
         }
 
+        [Test]
+        public void The_picker_asked_without_insertlink_shows_the_insert_button()
+        {
+            WebFixture.Response page = WebFixture.Request(WebFixture.Url("cms-web") + "/SiteTreeDynamic.aspx?CurrentSiteId=" + about, null, new CookieContainer());
+            Assert.That(page.Status, Is.EqualTo(HttpStatusCode.OK), page.Text);
+            Assert.That(page.Text, Does.Contain("id=\"btnInsert\""));
+        }
+
         /// <summary>The texts of the tree's nodes, in order.</summary>
         private static List<string> Nodes(string page)
         {

@@ -33,8 +33,8 @@ namespace WebApplication1
             {
 
                 // The insert button is hidden only when insertlink is "false" in any letter case.
-                // Any other value shows it.
-                if (Request.QueryString["insertlink"].Equals("false", StringComparison.CurrentCultureIgnoreCase))
+                // Any other value, or none, shows it.
+                if (string.Equals(Request.QueryString["insertlink"], "false", StringComparison.CurrentCultureIgnoreCase))
                     btnInsert.Visible = false;
                 else
                     btnInsert.Visible = true;
