@@ -131,14 +131,14 @@ namespace FenveLix
             }
 
             if (HL7Version.v28 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v281 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
@@ -227,18 +227,18 @@ namespace FenveLix
             if (this.MSH != null) {
                 entityList.Add(this.MSH.GetER7(options));
             }
-            if ((this.PATIENT != null) &&
-                (this.PATIENT.Length > 0)) {
-                  for (int a = 0; a < this.PATIENT.Length; a++)
-                  {
-                      entityList.Add(this.PATIENT[a].GetER7(options));
-                  }
-            }
             if ((this.SFT != null) &&
                 (this.SFT.Length > 0)) {
                   for (int a = 0; a < this.SFT.Length; a++)
                   {
                       entityList.Add(this.SFT[a].GetER7(options));
+                  }
+            }
+            if ((this.PATIENT != null) &&
+                (this.PATIENT.Length > 0)) {
+                  for (int a = 0; a < this.PATIENT.Length; a++)
+                  {
+                      entityList.Add(this.PATIENT[a].GetER7(options));
                   }
             }
             if (this.UAC != null) {
@@ -353,14 +353,14 @@ namespace FenveLix
             }
 
             if (HL7Version.v28 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v281 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
@@ -436,18 +436,18 @@ namespace FenveLix
             if (this.MSH != null) {
                 entityList.Add(this.MSH.GetER7(options));
             }
-            if ((this.PATIENT != null) &&
-                (this.PATIENT.Length > 0)) {
-                  for (int a = 0; a < this.PATIENT.Length; a++)
-                  {
-                      entityList.Add(this.PATIENT[a].GetER7(options));
-                  }
-            }
             if ((this.SFT != null) &&
                 (this.SFT.Length > 0)) {
                   for (int a = 0; a < this.SFT.Length; a++)
                   {
                       entityList.Add(this.SFT[a].GetER7(options));
+                  }
+            }
+            if ((this.PATIENT != null) &&
+                (this.PATIENT.Length > 0)) {
+                  for (int a = 0; a < this.PATIENT.Length; a++)
+                  {
+                      entityList.Add(this.PATIENT[a].GetER7(options));
                   }
             }
             if (this.UAC != null) {
@@ -559,14 +559,14 @@ namespace FenveLix
             }
 
             if (HL7Version.v28 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v281 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
@@ -642,18 +642,18 @@ namespace FenveLix
             if (this.MSH != null) {
                 entityList.Add(this.MSH.GetER7(options));
             }
-            if ((this.PATIENT != null) &&
-                (this.PATIENT.Length > 0)) {
-                  for (int a = 0; a < this.PATIENT.Length; a++)
-                  {
-                      entityList.Add(this.PATIENT[a].GetER7(options));
-                  }
-            }
             if ((this.SFT != null) &&
                 (this.SFT.Length > 0)) {
                   for (int a = 0; a < this.SFT.Length; a++)
                   {
                       entityList.Add(this.SFT[a].GetER7(options));
+                  }
+            }
+            if ((this.PATIENT != null) &&
+                (this.PATIENT.Length > 0)) {
+                  for (int a = 0; a < this.PATIENT.Length; a++)
+                  {
+                      entityList.Add(this.PATIENT[a].GetER7(options));
                   }
             }
             if (this.UAC != null) {

@@ -88,43 +88,43 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT >( availableData, options, "SFT");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA >( availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR >( availableData, options, "ERR");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT >( availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT >( availableData, options, "SFT");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA >( availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR >( availableData, options, "ERR");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT >( availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<MSA >( availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR >( availableData, options, "ERR");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT >( availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC >( availableData, options, "UAC");
+                this.MSA = this.PopSegmentParseAndCheckRequired<MSA >( availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR >( availableData, options, "ERR");
             }
             if (HL7Version.v27 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<MSA >( availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR >( availableData, options, "ERR");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT >( availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC >( availableData, options, "UAC");
+                this.MSA = this.PopSegmentParseAndCheckRequired<MSA >( availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR >( availableData, options, "ERR");
             }
             if (HL7Version.v28 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<MSA >( availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR >( availableData, options, "ERR");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT >( availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC >( availableData, options, "UAC");
+                this.MSA = this.PopSegmentParseAndCheckRequired<MSA >( availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR >( availableData, options, "ERR");
             }
             if (HL7Version.v281 == options.Version)
             {
-                this.MSA = this.PopSegmentParseAndCheckRequired<MSA >( availableData, options, "MSA");
-                this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR >( availableData, options, "ERR");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT >( availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC >( availableData, options, "UAC");
+                this.MSA = this.PopSegmentParseAndCheckRequired<MSA >( availableData, options, "MSA");
+                this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR >( availableData, options, "ERR");
             }
 
             // Whatever is left after the defined segments is treated as custom Z segments. The
@@ -211,17 +211,6 @@ namespace FenveLix
             {
                 stringsToReturn.Add(this.MSH.GetER7(options));
             }
-            if ( MSA != null )
-            {
-                stringsToReturn.Add(MSA.GetER7(options));
-            }
-            if ( ERR != null )
-            {
-                foreach ( ERR err in ERR )
-                {
-                    stringsToReturn.Add(err.GetER7(options));
-                }
-            }
             if ( SFT != null )
             {
                 foreach ( SFT sft in SFT )
@@ -232,6 +221,17 @@ namespace FenveLix
             if ( UAC != null )
             {
                 stringsToReturn.Add(UAC.GetER7(options));
+            }
+            if ( MSA != null )
+            {
+                stringsToReturn.Add(MSA.GetER7(options));
+            }
+            if ( ERR != null )
+            {
+                foreach ( ERR err in ERR )
+                {
+                    stringsToReturn.Add(err.GetER7(options));
+                }
             }
             
             // ADDING Z SEGMENTS AT EOF AS WE CANT PREDICT LOCATION

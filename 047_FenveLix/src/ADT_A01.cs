@@ -457,6 +457,7 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
             // HL7Field position is 2.
             if (HL7Version.v25 == options.Version)
             {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -484,12 +485,12 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				
             }
 
             if (HL7Version.v251 == options.Version)
             {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -517,7 +518,6 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				
             }
 
@@ -525,6 +525,8 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
             // taken before Z-segment handling.
             if (HL7Version.v26 == options.Version)
             {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -552,14 +554,14 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				
             }
 
             if (HL7Version.v27 == options.Version)
             {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -587,14 +589,14 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				
             }
 
             if (HL7Version.v28 == options.Version)
             {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -622,14 +624,14 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				
             }
 
             if (HL7Version.v281 == options.Version)
             {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -657,8 +659,6 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				
             }
@@ -773,6 +773,17 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
 			{
 				result.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i9 = 0; i9 < this.SFT.Length; i9++)
+				{
+					result.Add(this.SFT[i9].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				result.Add(this.UAC.GetER7(options));
+			}
 			if (this.EVN != null)
 			{
 				result.Add(this.EVN.GetER7(options));
@@ -881,17 +892,6 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
 			if (this.PDA != null)
 			{
 				result.Add(this.PDA.GetER7(options));
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i9 = 0; i9 < this.SFT.Length; i9++)
-				{
-					result.Add(this.SFT[i9].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				result.Add(this.UAC.GetER7(options));
 			}
 			if (this.ARV != null && this.ARV.Length > 0)
 			{

@@ -470,6 +470,8 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                // SFT is read only from v25 on. The versions before it carry no SFT attribute.
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -489,11 +491,10 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                // SFT is read only from v25 on. The versions before it carry no SFT attribute.
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -513,37 +514,38 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-                NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-                PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-                DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-                AL1 = PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
-                DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-                DRG = PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
-                PROCEDURE = ProcessGroupArray<PROCEDURE_ADT_A04>(availableData, options, "PROCEDURE");
-                GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-                INSURANCE = ProcessGroupArray<INSURANCE_ADT_A04>(availableData, options, "INSURANCE");
-                ACC = PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-                UB1 = PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
-                UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
-                ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC and ARV are read only for v26 and later, matching the versions that carry
                 // their attributes.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+                NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+                PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+                PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+                DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+                OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+                AL1 = PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
+                DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
+                DRG = PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
+                PROCEDURE = ProcessGroupArray<PROCEDURE_ADT_A04>(availableData, options, "PROCEDURE");
+                GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
+                INSURANCE = ProcessGroupArray<INSURANCE_ADT_A04>(availableData, options, "INSURANCE");
+                ACC = PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
+                UB1 = PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
+                UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
+                ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
+                PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
             }
             if (HL7Version.v27 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -563,12 +565,12 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
             }
             if (HL7Version.v28 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -588,12 +590,12 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
             }
             if (HL7Version.v281 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -613,8 +615,6 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
             }
             // A null or empty stack skips the Z-segment pass, and the same reference is returned
@@ -724,6 +724,17 @@ namespace FenveLix
                 // MSH goes first because it is the message header. When MSH is null the output
                 // starts at the next segment that is present.
                 results.Add(MSH.GetER7(options));
+            }
+            if (SFT != null && SFT.Length > 0)
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    results.Add(SFT[i].GetER7(options));
+                }
+            }
+            if (UAC != null)
+            {
+                results.Add(UAC.GetER7(options));
             }
             if (EVN != null)
             {
@@ -838,17 +849,6 @@ namespace FenveLix
             if (PDA != null)
             {
                 results.Add(PDA.GetER7(options));
-            }
-            if (SFT != null && SFT.Length > 0)
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    results.Add(SFT[i].GetER7(options));
-                }
-            }
-            if (UAC != null)
-            {
-                results.Add(UAC.GetER7(options));
             }
             if (ARV != null && ARV.Length > 0)
             {

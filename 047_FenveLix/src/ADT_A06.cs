@@ -565,6 +565,9 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
+				// SFT is read at the end of the sequence here, after ROL, although its field
+				// position puts it near the front of the message.
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN" );
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID" );
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1" );
@@ -584,13 +587,11 @@ namespace FenveLix
 				this.UB1 = PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1" );
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2" );
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL" );
-				// SFT is read at the end of the sequence here, after ROL, although its field
-				// position puts it near the front of the message.
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
 
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN" );
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID" );
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1" );
@@ -610,11 +611,13 @@ namespace FenveLix
 				this.UB1 = PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1" );
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2" );
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL" );
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
 
 			}
 			if (HL7Version.v26 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
+				// From 2.6 on, UAC and ARV are read after SFT, again at the end of the sequence.
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC" );
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN" );
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID" );
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1" );
@@ -634,14 +637,13 @@ namespace FenveLix
 				this.UB1 = PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1" );
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2" );
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL" );
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
-				// From 2.6 on, UAC and ARV are read after SFT, again at the end of the sequence.
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC" );
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV" );
 
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC" );
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN" );
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID" );
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1" );
@@ -661,13 +663,13 @@ namespace FenveLix
 				this.UB1 = PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1" );
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2" );
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL" );
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC" );
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV" );
 
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC" );
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN" );
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID" );
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1" );
@@ -687,13 +689,13 @@ namespace FenveLix
 				this.UB1 = PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1" );
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2" );
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL" );
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC" );
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV" );
 
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC" );
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN" );
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID" );
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1" );
@@ -713,8 +715,6 @@ namespace FenveLix
 				this.UB1 = PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1" );
 				this.UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2" );
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL" );
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC" );
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV" );
 
 			}
@@ -837,6 +837,17 @@ namespace FenveLix
 			{
 				segments.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i = 0; i < this.SFT.Length; i++)
+				{
+					segments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				segments.Add(this.UAC.GetER7(options));
+			}
 			if (this.EVN != null)
 			{
 				segments.Add(this.EVN.GetER7(options));
@@ -943,17 +954,6 @@ namespace FenveLix
 				{
 					segments.Add(this.ROL[i].GetER7(options));
 				}
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i = 0; i < this.SFT.Length; i++)
-				{
-					segments.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				segments.Add(this.UAC.GetER7(options));
 			}
 			if (this.ARV != null && this.ARV.Length > 0)
 			{

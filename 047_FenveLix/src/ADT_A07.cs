@@ -494,30 +494,9 @@ public class ADT_A07: AbstractMessage
 			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");	
         }
         if(HL7Version.v25 == options.Version){
-			this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-			this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-			this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-			this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-			this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-			this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-			this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-			this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-			this.DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
-			this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-			this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
-			this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-			PROCEDURE = this.ProcessGroupArray<PROCEDURE_ADT_A07>(availableData, options, "PROCEDURE");
-			this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-			INSURANCE = this.ProcessGroupArray<INSURANCE_ADT_A07>(availableData, options, "INSURANCE");
-			this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-			this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
-			this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
-			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 			// SFT is popped last for v25 and v251, after all clinical segments, so its position in
 			// the parse order differs from its field position of 2 in the attributes.
 			this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");	
-        }
-        if(HL7Version.v251 == options.Version){
 			this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -537,37 +516,36 @@ public class ADT_A07: AbstractMessage
 			this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 			this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
+        }
+        if(HL7Version.v251 == options.Version){
 			this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");	
+			this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+			this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+			this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
+			this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+			this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+			this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+			this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+			this.DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
+			this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+			this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
+			this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
+			PROCEDURE = this.ProcessGroupArray<PROCEDURE_ADT_A07>(availableData, options, "PROCEDURE");
+			this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
+			INSURANCE = this.ProcessGroupArray<INSURANCE_ADT_A07>(availableData, options, "INSURANCE");
+			this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
+			this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
+			this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
+			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
         }
         // The v26, v27, v28 and v281 branches parse the same segments in the same order; a change
         // to one of them most likely needs the same change in the others.
         if(HL7Version.v26 == options.Version){
-			this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-			this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-			this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-			this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-			this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-			this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-			this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-			this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-			this.DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
-			this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-			this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
-			this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-			PROCEDURE = this.ProcessGroupArray<PROCEDURE_ADT_A07>(availableData, options, "PROCEDURE");
-			this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-			INSURANCE = this.ProcessGroupArray<INSURANCE_ADT_A07>(availableData, options, "INSURANCE");
-			this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-			this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
-			this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
-			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 			this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			// UAC and ARV are parsed only for v26 and later, matching the versions that carry
 			// attributes for them.
 			this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");	
-        }
-        if(HL7Version.v27 == options.Version){
 			this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -587,12 +565,36 @@ public class ADT_A07: AbstractMessage
 			this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 			this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
+			this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");	
+        }
+        if(HL7Version.v27 == options.Version){
 			this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+			this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+			this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
+			this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+			this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+			this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+			this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+			this.DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
+			this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+			this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
+			this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
+			PROCEDURE = this.ProcessGroupArray<PROCEDURE_ADT_A07>(availableData, options, "PROCEDURE");
+			this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
+			INSURANCE = this.ProcessGroupArray<INSURANCE_ADT_A07>(availableData, options, "INSURANCE");
+			this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
+			this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
+			this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
+			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 			this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");	
         }
         // The v28 branch repeats the v26 and v27 lists exactly, including UAC and ARV at the end.
         if(HL7Version.v28 == options.Version){
+			this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -612,13 +614,13 @@ public class ADT_A07: AbstractMessage
 			this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 			this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-			this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");	
         }
         // The v281 branch is the last version handled; any newer version value parses no named
         // segments here.
         if(HL7Version.v281 == options.Version){
+			this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -638,8 +640,6 @@ public class ADT_A07: AbstractMessage
 			this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 			this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-			this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");	
         }
         
@@ -746,6 +746,17 @@ public class ADT_A07: AbstractMessage
         if(this.MSH != null)
         {
             segments.Add(this.MSH.GetER7(options));
+        }
+        if(this.SFT != null && this.SFT.Length > 0)
+        {
+         	for(int i = 0; i < this.SFT.Length; i++)
+         	{
+             	segments.Add(this.SFT[i].GetER7(options));
+         	}
+        }
+        if(this.UAC != null)
+        {
+            segments.Add(this.UAC.GetER7(options));
         }
         if(this.EVN != null)
         {
@@ -856,17 +867,6 @@ public class ADT_A07: AbstractMessage
          	{
              	segments.Add(this.ROL[i].GetER7(options));
          	}
-        }
-        if(this.SFT != null && this.SFT.Length > 0)
-        {
-         	for(int i = 0; i < this.SFT.Length; i++)
-         	{
-             	segments.Add(this.SFT[i].GetER7(options));
-         	}
-        }
-        if(this.UAC != null)
-        {
-            segments.Add(this.UAC.GetER7(options));
         }
         if(this.ARV != null && this.ARV.Length > 0)
         {

@@ -383,31 +383,32 @@ PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
-DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
-PROCEDURE = ProcessGroupArray<PROCEDURE_ADT_A08>(availableData, options, "PROCEDURE");
-GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-INSURANCE = ProcessGroupArray<INSURANCE_ADT_A08>(availableData, options, "INSURANCE");
-ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
-UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
-ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 // SFT is parsed from v25 onward. It is popped last here, after PDA, so an SFT placed earlier in
 // the text is not matched by this call.
 SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
+DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
+DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
+PROCEDURE = ProcessGroupArray<PROCEDURE_ADT_A08>(availableData, options, "PROCEDURE");
+GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
+INSURANCE = ProcessGroupArray<INSURANCE_ADT_A08>(availableData, options, "INSURANCE");
+ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
+UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
+UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
+ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
+PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -427,10 +428,12 @@ UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
+SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+// UAC and ARV exist only from v26 onward, and each is popped after SFT.
+UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -450,13 +453,12 @@ UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-// UAC and ARV exist only from v26 onward, and each is popped after SFT.
-UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -476,12 +478,12 @@ UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -501,12 +503,12 @@ UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -526,8 +528,6 @@ UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			// Only segments left after all standard segments have been consumed are handed to the
@@ -823,6 +823,19 @@ return new String[] {
 			{
 				ret.Add(MSH.GetER7(options));
 			}
+			// SFT is written near the end, after PDA, which is the order of the statements here.
+			// It is not placed next to MSH.
+			if (this.SFT != null)
+			{
+				for (int repeating_SFT = 0; repeating_SFT < this.SFT.Length; repeating_SFT++)
+				{
+					ret.Add(this.SFT[repeating_SFT].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				ret.Add(UAC.GetER7(options));
+			}
 			if (this.EVN != null)
 			{
 				ret.Add(EVN.GetER7(options));
@@ -927,19 +940,6 @@ return new String[] {
 			if (this.PDA != null)
 			{
 				ret.Add(PDA.GetER7(options));
-			}
-			// SFT is written near the end, after PDA, which is the order of the statements here.
-			// It is not placed next to MSH.
-			if (this.SFT != null)
-			{
-				for (int repeating_SFT = 0; repeating_SFT < this.SFT.Length; repeating_SFT++)
-				{
-					ret.Add(this.SFT[repeating_SFT].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				ret.Add(UAC.GetER7(options));
 			}
 			if (this.ARV != null)
 			{

@@ -197,19 +197,20 @@ namespace FenveLix
 				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			}
             if (HL7Version.v25 == options.Version) {
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 				// SFT is read only from v25 on, which matches its HL7Field attributes; in v23 to
 				// v24 SFT stays null.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+				this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			}
             if (HL7Version.v251 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -218,24 +219,13 @@ namespace FenveLix
 				this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
             if (HL7Version.v26 == options.Version) {
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// UAC is read only for v26 and later, which matches the versions carrying a UAC
 				// HL7Field attribute and the lists in GetSegmentListForVersion. Earlier versions
 				// leave UAC null.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			}
-            if (HL7Version.v27 == options.Version) {
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -243,13 +233,25 @@ namespace FenveLix
 				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
 				this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
+			}
+            if (HL7Version.v27 == options.Version) {
 				// From v27 on there is no DG1 read here, no DG1 attribute and no DG1 in the
 				// segment list. Those three places have to be changed together if DG1 support
 				// changes.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+				this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 			}
             if (HL7Version.v28 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -257,10 +259,10 @@ namespace FenveLix
 				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
 				this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
             if (HL7Version.v281 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -268,8 +270,6 @@ namespace FenveLix
 				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
 				this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
             
 			
@@ -341,6 +341,14 @@ namespace FenveLix
 		public override string GetER7(HL7ParserOptions options) {
 			System.Collections.Generic.List<string> segs = new System.Collections.Generic.List<string>();
 			if (MSH != null) segs.Add(MSH.GetER7(options));
+			// SFT is written after DG1, matching the order in which it is parsed, not its position
+			// number in the HL7Field attributes.
+			if (SFT != null && SFT.Length > 0) {
+				for(int i = 0; i < SFT.Length; i++) {
+				segs.Add((SFT[i]).GetER7(options));
+				}
+			}
+			if (UAC != null) segs.Add(UAC.GetER7(options));
 			if (EVN != null) segs.Add(EVN.GetER7(options));
 			if (PID != null) segs.Add(PID.GetER7(options));
 			if (PD1 != null) segs.Add(PD1.GetER7(options));
@@ -363,14 +371,6 @@ namespace FenveLix
 				segs.Add((DG1[i]).GetER7(options));
 				}
 			}
-			// SFT is written after DG1, matching the order in which it is parsed, not its position
-			// number in the HL7Field attributes.
-			if (SFT != null && SFT.Length > 0) {
-				for(int i = 0; i < SFT.Length; i++) {
-				segs.Add((SFT[i]).GetER7(options));
-				}
-			}
-			if (UAC != null) segs.Add(UAC.GetER7(options));
 			// Z segments always come last, after every standard segment, mirroring the parse where
 			// they are taken only from what is left over.
 			segs.AddRange(GetZSegmentsER7(options));

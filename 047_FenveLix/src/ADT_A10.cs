@@ -222,22 +222,23 @@ namespace FenveLix
 				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			 }
 			if(HL7Version.v25 == options.Version)
-			{			//first we go through the required segments
-				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				 //then make sure we parse any repeating sections
-				DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-				OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-				// From v2.5 on, SFT is read after DG1 here, although GetSegmentListForVersion and
+			{				// From v2.5 on, SFT is read after DG1 here, although GetSegmentListForVersion and
 				// the attribute positions place SFT right after MSH.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			//first we go through the required segments
+				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+				 //then make sure we parse any repeating sections
+				DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+				OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			 }
 			if(HL7Version.v251 == options.Version)
-			{			//first we go through the required segments
+			{				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			//first we go through the required segments
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -247,26 +248,13 @@ namespace FenveLix
 				DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
 				OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			 }
 			if(HL7Version.v26 == options.Version)
-			{			//first we go through the required segments
-				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				 //then make sure we parse any repeating sections
-				DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-				OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			{				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// UAC is only read for v2.6 and later, matching the versions that carry an
 				// HL7Field attribute for it.
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			 }
-			if(HL7Version.v27 == options.Version)
-			{			//first we go through the required segments
+			//first we go through the required segments
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -275,14 +263,28 @@ namespace FenveLix
 				 //then make sure we parse any repeating sections
 				DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
 				OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				// DG1 is not read for v2.7 and later, and DG1 has no HL7Field attribute for those
+				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
+			 }
+			if(HL7Version.v27 == options.Version)
+			{				// DG1 is not read for v2.7 and later, and DG1 has no HL7Field attribute for those
 				// versions, so a DG1 segment in such a message is left on the stack for the
 				// custom-segment pass.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			//first we go through the required segments
+				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+				 //then make sure we parse any repeating sections
+				DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+				OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 			 }
 			if(HL7Version.v28 == options.Version)
-			{			//first we go through the required segments
+			{				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			//first we go through the required segments
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -291,11 +293,11 @@ namespace FenveLix
 				 //then make sure we parse any repeating sections
 				DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
 				OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			 }
 			if(HL7Version.v281 == options.Version)
-			{			//first we go through the required segments
+			{				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			//first we go through the required segments
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -304,8 +306,6 @@ namespace FenveLix
 				 //then make sure we parse any repeating sections
 				DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
 				OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			 }
 			// Whatever remains after the named segments is handed to the custom-segment reader so
 			// extra segments are kept rather than dropped; a null or empty stack skips that pass.
@@ -384,6 +384,14 @@ namespace FenveLix
 			List<string> ret = new List<string>();
 
 			if(MSH != null) { ret.Add(MSH.GetER7(options)); }
+			// Output order is the property order here, not the version order from
+			// GetSegmentListForVersion, so SFT and UAC are written after the clinical segments for
+			// every version, and DG1 is written whenever set, even for v2.7 and later.
+			if(SFT != null && SFT.Length > 0){
+				for(int j = 0; j < SFT.Length; j++)
+					ret.Add(SFT[j].GetER7(options));
+			}
+			if(UAC != null) { ret.Add(UAC.GetER7(options)); }
 			if(EVN != null) { ret.Add(EVN.GetER7(options)); }
 			if(PID != null) { ret.Add(PID.GetER7(options)); }
 			if(PD1 != null) { ret.Add(PD1.GetER7(options)); }
@@ -403,14 +411,6 @@ namespace FenveLix
 				for(int j = 0; j < DG1.Length; j++)
 					ret.Add(DG1[j].GetER7(options));
 			}
-			// Output order is the property order here, not the version order from
-			// GetSegmentListForVersion, so SFT and UAC are written after the clinical segments for
-			// every version, and DG1 is written whenever set, even for v2.7 and later.
-			if(SFT != null && SFT.Length > 0){
-				for(int j = 0; j < SFT.Length; j++)
-					ret.Add(SFT[j].GetER7(options));
-			}
-			if(UAC != null) { ret.Add(UAC.GetER7(options)); }
             // Custom segments go last, after all named segments.
             ret.AddRange(GetZSegmentsER7(options));
             // Segments are joined with a carriage return, the HL7 segment terminator; no

@@ -225,6 +225,7 @@ public class ADT_A12 : AbstractMessage
         // and 2.4 also read.
         if (HL7Version.v25 == options.Version)
         {
+            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -233,10 +234,10 @@ public class ADT_A12 : AbstractMessage
             DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
             OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
             DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
         }
         if (HL7Version.v251 == options.Version)
         {
+            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -245,11 +246,12 @@ public class ADT_A12 : AbstractMessage
             DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
             OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
             DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
         }
         // Version 2.6 is the only one here that reads both DG1 and UAC.
         if (HL7Version.v26 == options.Version)
         {
+            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -258,13 +260,13 @@ public class ADT_A12 : AbstractMessage
             DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
             OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
             DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         }
         // In 2.7, 2.8 and 2.8.1, no DG1 is read, so a DG1 line in the input stays on the stack for
         // the Z-segment step or the caller.
         if (HL7Version.v27 == options.Version)
         {
+            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -272,11 +274,11 @@ public class ADT_A12 : AbstractMessage
             PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
             DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
             OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         }
         if (HL7Version.v28 == options.Version)
         {
+            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -284,11 +286,11 @@ public class ADT_A12 : AbstractMessage
             PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
             DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
             OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         }
         if (HL7Version.v281 == options.Version)
         {
+            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -296,8 +298,6 @@ public class ADT_A12 : AbstractMessage
             PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
             DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
             OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-            SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         }
         if (HL7Version.v24 == options.Version)
         {
@@ -413,6 +413,17 @@ public class ADT_A12 : AbstractMessage
         {
             segments.Add(MSH.GetER7(options));
         }
+        if (SFT != null && SFT.Length > 0)
+        {
+            for (int i = 0; i < SFT.Length; i++)
+            {
+                segments.Add(SFT[i].GetER7(options));
+            }
+        }
+        if (UAC != null)
+        {
+            segments.Add(UAC.GetER7(options));
+        }
         if (EVN != null)
         {
             segments.Add(EVN.GetER7(options));
@@ -457,17 +468,6 @@ public class ADT_A12 : AbstractMessage
             {
                 segments.Add(DG1[i].GetER7(options));
             }
-        }
-        if (SFT != null && SFT.Length > 0)
-        {
-            for (int i = 0; i < SFT.Length; i++)
-            {
-                segments.Add(SFT[i].GetER7(options));
-            }
-        }
-        if (UAC != null)
-        {
-            segments.Add(UAC.GetER7(options));
         }
         // Z segments always go after every standard segment, whatever order they were read in.
         segments.AddRange(GetZSegmentsER7(options));

@@ -520,6 +520,8 @@ namespace FenveLix
             // v25 adds SFT, read after PDA.
             if (HL7Version.v25 == options.Version)
             {
+                // SFT is read last here, although its attribute number is 2.
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -544,13 +546,12 @@ namespace FenveLix
 
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                // SFT is read last here, although its attribute number is 2.
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
             }
             // The v251 read order is identical to v25.
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -575,12 +576,13 @@ namespace FenveLix
 
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
             }
             // v26 adds UAC and ARV on top of the v25 set.
             if (HL7Version.v26 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -605,8 +607,6 @@ namespace FenveLix
 
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
                 // ARV is read once, at the end, although the attributes list two numbers for it.
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
@@ -615,6 +615,8 @@ namespace FenveLix
             // The v27 read order is identical to v26.
             if (HL7Version.v27 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -639,8 +641,6 @@ namespace FenveLix
 
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 
@@ -648,6 +648,8 @@ namespace FenveLix
             // The v28 read order is identical to v26.
             if (HL7Version.v28 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -672,8 +674,6 @@ namespace FenveLix
 
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 
@@ -681,6 +681,8 @@ namespace FenveLix
             // The v281 read order is identical to v26.
             if (HL7Version.v281 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -705,8 +707,6 @@ namespace FenveLix
 
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 
@@ -1003,6 +1003,16 @@ namespace FenveLix
             if (this.MSH != null)
                 textMessage.Add(this.MSH.GetER7(options));
 
+            // SFT is written after ROL and PDA here, even though its attribute number is 2.
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int i = 0; i < this.SFT.Length; i++)
+                    textMessage.Add(this.SFT[i].GetER7(options));
+            }
+
+            if (this.UAC != null)
+                textMessage.Add(this.UAC.GetER7(options));
+
             if (this.EVN != null)
                 textMessage.Add(this.EVN.GetER7(options));
 
@@ -1090,16 +1100,6 @@ namespace FenveLix
 
             if (this.PDA != null)
                 textMessage.Add(this.PDA.GetER7(options));
-
-            // SFT is written after ROL and PDA here, even though its attribute number is 2.
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int i = 0; i < this.SFT.Length; i++)
-                    textMessage.Add(this.SFT[i].GetER7(options));
-            }
-
-            if (this.UAC != null)
-                textMessage.Add(this.UAC.GetER7(options));
 
             if (this.ARV != null && this.ARV.Length > 0)
             {

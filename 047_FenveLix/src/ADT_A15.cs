@@ -252,6 +252,7 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version) 
 			{
+				SFT	 = PopSegmentParseAndCheckRequiredArray<SFT	>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -261,10 +262,10 @@ namespace FenveLix
 				OBX	 = PopSegmentParseAndCheckRequiredArray<OBX	>(availableData, options, "OBX");
 				DG1	 = PopSegmentParseAndCheckRequiredArray<DG1	>(availableData, options, "DG1");
 				ROL	 = PopSegmentParseAndCheckRequiredArray<ROL	>(availableData, options, "ROL");
-				SFT	 = PopSegmentParseAndCheckRequiredArray<SFT	>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version) 
 			{
+				SFT	 = PopSegmentParseAndCheckRequiredArray<SFT	>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -274,27 +275,28 @@ namespace FenveLix
 				OBX	 = PopSegmentParseAndCheckRequiredArray<OBX	>(availableData, options, "OBX");
 				DG1	 = PopSegmentParseAndCheckRequiredArray<DG1	>(availableData, options, "DG1");
 				ROL	 = PopSegmentParseAndCheckRequiredArray<ROL	>(availableData, options, "ROL");
-				SFT	 = PopSegmentParseAndCheckRequiredArray<SFT	>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version) 
 			{
-				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				DB1	 = PopSegmentParseAndCheckRequiredArray<DB1	>(availableData, options, "DB1");
-				OBX	 = PopSegmentParseAndCheckRequiredArray<OBX	>(availableData, options, "OBX");
-				DG1	 = PopSegmentParseAndCheckRequiredArray<DG1	>(availableData, options, "DG1");
-				ROL	 = PopSegmentParseAndCheckRequiredArray<ROL	>(availableData, options, "ROL");
 				SFT	 = PopSegmentParseAndCheckRequiredArray<SFT	>(availableData, options, "SFT");
 				// UAC and ARV exist only from 2.6 onward. UAC is a single segment, while ARV
 				// repeats.
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+				DB1	 = PopSegmentParseAndCheckRequiredArray<DB1	>(availableData, options, "DB1");
+				OBX	 = PopSegmentParseAndCheckRequiredArray<OBX	>(availableData, options, "OBX");
+				DG1	 = PopSegmentParseAndCheckRequiredArray<DG1	>(availableData, options, "DG1");
+				ROL	 = PopSegmentParseAndCheckRequiredArray<ROL	>(availableData, options, "ROL");
 				ARV	 = PopSegmentParseAndCheckRequiredArray<ARV	>(availableData, options, "ARV");
 			}
 			if (HL7Version.v27 == options.Version) 
 			{
+				SFT	 = PopSegmentParseAndCheckRequiredArray<SFT	>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				// From 2.7 on, DG1 is neither read nor listed, matching the DG1 attributes, which
 				// stop at 2.6.
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
@@ -305,12 +307,12 @@ namespace FenveLix
 				DB1	 = PopSegmentParseAndCheckRequiredArray<DB1	>(availableData, options, "DB1");
 				OBX	 = PopSegmentParseAndCheckRequiredArray<OBX	>(availableData, options, "OBX");
 				ROL	 = PopSegmentParseAndCheckRequiredArray<ROL	>(availableData, options, "ROL");
-				SFT	 = PopSegmentParseAndCheckRequiredArray<SFT	>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				ARV	 = PopSegmentParseAndCheckRequiredArray<ARV	>(availableData, options, "ARV");
 			}
 			if (HL7Version.v28 == options.Version) 
 			{
+				SFT	 = PopSegmentParseAndCheckRequiredArray<SFT	>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -319,12 +321,12 @@ namespace FenveLix
 				DB1	 = PopSegmentParseAndCheckRequiredArray<DB1	>(availableData, options, "DB1");
 				OBX	 = PopSegmentParseAndCheckRequiredArray<OBX	>(availableData, options, "OBX");
 				ROL	 = PopSegmentParseAndCheckRequiredArray<ROL	>(availableData, options, "ROL");
-				SFT	 = PopSegmentParseAndCheckRequiredArray<SFT	>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				ARV	 = PopSegmentParseAndCheckRequiredArray<ARV	>(availableData, options, "ARV");
 			}
 			if (HL7Version.v281 == options.Version) 
 			{
+				SFT	 = PopSegmentParseAndCheckRequiredArray<SFT	>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -333,8 +335,6 @@ namespace FenveLix
 				DB1	 = PopSegmentParseAndCheckRequiredArray<DB1	>(availableData, options, "DB1");
 				OBX	 = PopSegmentParseAndCheckRequiredArray<OBX	>(availableData, options, "OBX");
 				ROL	 = PopSegmentParseAndCheckRequiredArray<ROL	>(availableData, options, "ROL");
-				SFT	 = PopSegmentParseAndCheckRequiredArray<SFT	>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				ARV	 = PopSegmentParseAndCheckRequiredArray<ARV	>(availableData, options, "ARV");
 			}
 			// Anything still on the stack after the standard segments is handed to the
@@ -436,6 +436,17 @@ namespace FenveLix
 			{
 				segmentList.Add(MSH.GetER7(options));
 			}
+			if (SFT != null && SFT.Length > 0)
+			{
+				for (int i = 0; i < SFT.Length; i++)
+				{
+					segmentList.Add(SFT[i].GetER7(options));
+				}
+			}
+			if (UAC != null)
+			{
+				segmentList.Add(UAC.GetER7(options));
+			}
 			if (EVN != null)
 			{
 				segmentList.Add(EVN.GetER7(options));
@@ -485,17 +496,6 @@ namespace FenveLix
 				{
 					segmentList.Add(ROL[i].GetER7(options));
 				}
-			}
-			if (SFT != null && SFT.Length > 0)
-			{
-				for (int i = 0; i < SFT.Length; i++)
-				{
-					segmentList.Add(SFT[i].GetER7(options));
-				}
-			}
-			if (UAC != null)
-			{
-				segmentList.Add(UAC.GetER7(options));
 			}
 			if (ARV != null && ARV.Length > 0)
 			{

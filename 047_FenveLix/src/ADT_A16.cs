@@ -364,6 +364,7 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -374,7 +375,6 @@ namespace FenveLix
                 DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
                 DRG = PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 AL1 = PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
                 // PROCEDURE and INSURANCE are groups made of several sections, not single ones, so
@@ -392,6 +392,7 @@ namespace FenveLix
 
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -402,7 +403,6 @@ namespace FenveLix
                 DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
                 DRG = PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 AL1 = PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
                 PROCEDURE = ProcessGroupArray<PROCEDURE_ADT_A16>(availableData, options, "PROCEDURE");
@@ -414,6 +414,10 @@ namespace FenveLix
 
             if (HL7Version.v26 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                // UAC and ARV are read only for v26 and later, in line with their HL7Field
+                // attributes, which start at v26.
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -424,22 +428,20 @@ namespace FenveLix
                 DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
                 DRG = PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 AL1 = PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
                 PROCEDURE = ProcessGroupArray<PROCEDURE_ADT_A16>(availableData, options, "PROCEDURE");
                 GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 INSURANCE = ProcessGroupArray<INSURANCE_ADT_A16>(availableData, options, "INSURANCE");
                 ACC = PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-                // UAC and ARV are read only for v26 and later, in line with their HL7Field
-                // attributes, which start at v26.
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 
             }
 
             if (HL7Version.v27 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -450,20 +452,20 @@ namespace FenveLix
                 DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
                 DRG = PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 AL1 = PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
                 PROCEDURE = ProcessGroupArray<PROCEDURE_ADT_A16>(availableData, options, "PROCEDURE");
                 GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 INSURANCE = ProcessGroupArray<INSURANCE_ADT_A16>(availableData, options, "INSURANCE");
                 ACC = PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 
             }
 
             if (HL7Version.v28 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -474,20 +476,20 @@ namespace FenveLix
                 DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
                 DRG = PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 AL1 = PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
                 PROCEDURE = ProcessGroupArray<PROCEDURE_ADT_A16>(availableData, options, "PROCEDURE");
                 GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 INSURANCE = ProcessGroupArray<INSURANCE_ADT_A16>(availableData, options, "INSURANCE");
                 ACC = PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 
             }
 
             if (HL7Version.v281 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -498,14 +500,12 @@ namespace FenveLix
                 DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
                 DRG = PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 AL1 = PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
                 PROCEDURE = ProcessGroupArray<PROCEDURE_ADT_A16>(availableData, options, "PROCEDURE");
                 GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 INSURANCE = ProcessGroupArray<INSURANCE_ADT_A16>(availableData, options, "INSURANCE");
                 ACC = PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 
             }
@@ -633,6 +633,18 @@ namespace FenveLix
             {
                 parts.Add(MSH.GetER7(options));
             }
+            if (SFT != null && SFT.Length > 0)
+            {
+                for (int x = 0; x < SFT.Length; x += 1)
+                {
+                    parts.Add(SFT[x].GetER7(options));
+                }
+
+            }
+            if (UAC != null)
+            {
+                parts.Add(UAC.GetER7(options));
+            }
             if (EVN != null)
             {
                 parts.Add(EVN.GetER7(options));
@@ -693,14 +705,6 @@ namespace FenveLix
                 }
 
             }
-            if (SFT != null && SFT.Length > 0)
-            {
-                for (int x = 0; x < SFT.Length; x += 1)
-                {
-                    parts.Add(SFT[x].GetER7(options));
-                }
-
-            }
             if (NK1 != null && NK1.Length > 0)
             {
                 for (int x = 0; x < NK1.Length; x += 1)
@@ -746,10 +750,6 @@ namespace FenveLix
             if (ACC != null)
             {
                 parts.Add(ACC.GetER7(options));
-            }
-            if (UAC != null)
-            {
-                parts.Add(UAC.GetER7(options));
             }
             if (ARV != null && ARV.Length > 0)
             {

@@ -287,19 +287,9 @@ namespace FenveLix {
             // From v2.5 the sequence gains SFT, read after OBX.
             if(HL7Version.v25 == options.Version)
             {
-                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options,"EVN");
-                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
-                this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options,"PD1");
-                this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options,"PV1");
-                this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options,"PV2");
-                this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData,options,"DB1");
-                this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData,options,"OBX");
                 // SFT is read last in this sequence, so it is only picked up once DB1 and OBX have
                 // been taken.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-            }
-            if(HL7Version.v251 == options.Version)
-            {
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options,"EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options,"PD1");
@@ -307,24 +297,36 @@ namespace FenveLix {
                 this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options,"PV2");
                 this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData,options,"DB1");
                 this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData,options,"OBX");
+            }
+            if(HL7Version.v251 == options.Version)
+            {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options,"EVN");
+                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
+                this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options,"PD1");
+                this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options,"PV1");
+                this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options,"PV2");
+                this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData,options,"DB1");
+                this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData,options,"OBX");
             }
             // From v2.6 UAC follows SFT as the final standard segment.
             if(HL7Version.v26 == options.Version)
             {
-                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options,"EVN");
-                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
-                this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options,"PD1");
-                this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options,"PV1");
-                this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options,"PV2");
-                this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData,options,"DB1");
-                this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData,options,"OBX");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
                 // UAC is single, not repeating, so it uses the non-array helper.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
+                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options,"EVN");
+                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
+                this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options,"PD1");
+                this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options,"PV1");
+                this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options,"PV2");
+                this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData,options,"DB1");
+                this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData,options,"OBX");
             }
             if(HL7Version.v27 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options,"EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options,"PD1");
@@ -332,11 +334,11 @@ namespace FenveLix {
                 this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options,"PV2");
                 this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData,options,"DB1");
                 this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData,options,"OBX");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
             }
             if(HL7Version.v28 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options,"EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options,"PD1");
@@ -344,11 +346,11 @@ namespace FenveLix {
                 this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options,"PV2");
                 this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData,options,"DB1");
                 this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData,options,"OBX");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
             }
             if(HL7Version.v281 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options,"EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options,"PD1");
@@ -356,8 +358,6 @@ namespace FenveLix {
                 this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options,"PV2");
                 this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData,options,"DB1");
                 this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData,options,"OBX");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
             }
              // Whatever remains after the standard segments is treated as custom Z segments. The
              // null and empty check skips that step when nothing is left.
@@ -572,6 +572,16 @@ namespace FenveLix {
             if ( this.MSH != null ) {
                 ms.Add( this.MSH.GetER7( options ) ); 
             }
+            // SFT is written after OBX, the same place where the v2.5+ parse sequence reads it, so
+            // text written here reads back in the same order.
+            if ( this.SFT != null && this.SFT.Length > 0 ) {
+                for ( int i = 0; i < this.SFT.Length; i++ ) {
+                    ms.Add( this.SFT[i].GetER7( options )  );
+                }
+            }
+            if ( this.UAC != null ) {
+                ms.Add( this.UAC.GetER7( options ) ); 
+            }
             if ( this.EVN != null ) {
                 ms.Add( this.EVN.GetER7( options ) ); 
             }
@@ -597,16 +607,6 @@ namespace FenveLix {
                 for ( int i = 0; i < this.OBX.Length; i++ ) {
                     ms.Add( this.OBX[i].GetER7( options )  );
                 }
-            }
-            // SFT is written after OBX, the same place where the v2.5+ parse sequence reads it, so
-            // text written here reads back in the same order.
-            if ( this.SFT != null && this.SFT.Length > 0 ) {
-                for ( int i = 0; i < this.SFT.Length; i++ ) {
-                    ms.Add( this.SFT[i].GetER7( options )  );
-                }
-            }
-            if ( this.UAC != null ) {
-                ms.Add( this.UAC.GetER7( options ) ); 
             }
             // Custom Z segments kept during parsing are appended after all standard segments, so
             // they round-trip at the end of the message.

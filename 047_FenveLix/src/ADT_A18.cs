@@ -117,32 +117,32 @@ namespace FenveLix
 			}
 			if ((HL7Version.v25.Equals(options.Version)))
 			{
-				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-				MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				// SFT is popped last here although its attribute position (2) comes before EVN, so
 				// a software segment placed right after MSH is not reached by this order.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+				MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
+				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 			}
 			if ((HL7Version.v251.Equals(options.Version)))
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if ((HL7Version.v26.Equals(options.Version)))
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			// Whatever remains after the known segments is treated as custom Z segments; a null or
 			// empty stack skips that pass.
@@ -263,6 +263,14 @@ namespace FenveLix
 			{
 				segments.Add(this.MSH.GetER7(options));
 			}
+			if(null != this.SFT)
+			{
+				// Each SFT entry is assumed non-null; a null element in the array throws here.
+				for(int i=0; i<this.SFT.Length; i++)
+				{
+					segments.Add(this.SFT[i].GetER7(options));
+				}
+			}
 			if(null != this.EVN)
 			{
 				segments.Add(this.EVN.GetER7(options));
@@ -282,14 +290,6 @@ namespace FenveLix
 			if(null != this.PV1)
 			{
 				segments.Add(this.PV1.GetER7(options));
-			}
-			if(null != this.SFT)
-			{
-				// Each SFT entry is assumed non-null; a null element in the array throws here.
-				for(int i=0; i<this.SFT.Length; i++)
-				{
-					segments.Add(this.SFT[i].GetER7(options));
-				}
 			}
 			segments.AddRange(GetZSegmentsER7(options));
 			// Segments are joined with a carriage return, the ER7 segment terminator, and no

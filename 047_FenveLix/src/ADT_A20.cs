@@ -93,47 +93,47 @@ namespace FenveLix
 			}
 			if ((HL7Version.v25.Equals(options.Version)))
 			{
-				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
 				// SFT is popped after NPU even though its attribute position (2) is before EVN, so
 				// a software segment placed directly after MSH is not matched here.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
 			}
 			if ((HL7Version.v251.Equals(options.Version)))
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if ((HL7Version.v26.Equals(options.Version)))
 			{
-				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// UAC exists only from 2.6 on and is optional, so its absence is not reported as
 				// missing.
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
 			}
 			if ((HL7Version.v27.Equals(options.Version)))
 			{
-				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
 			}
 			if ((HL7Version.v28.Equals(options.Version)))
 			{
-				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
 			}
 			if ((HL7Version.v281.Equals(options.Version)))
 			{
-				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
 			}
 			// Leftover segments become custom Z segments; nothing is done when the stack is null
 			// or already empty.
@@ -267,14 +267,6 @@ namespace FenveLix
 			{
 				segments.Add(this.MSH.GetER7(options));
 			}
-			if(null != this.EVN)
-			{
-				segments.Add(this.EVN.GetER7(options));
-			}
-			if(null != this.NPU)
-			{
-				segments.Add(this.NPU.GetER7(options));
-			}
 			if(null != this.SFT)
 			{
 				// Every SFT element is dereferenced; a null entry in the array throws.
@@ -286,6 +278,14 @@ namespace FenveLix
 			if(null != this.UAC)
 			{
 				segments.Add(this.UAC.GetER7(options));
+			}
+			if(null != this.EVN)
+			{
+				segments.Add(this.EVN.GetER7(options));
+			}
+			if(null != this.NPU)
+			{
+				segments.Add(this.NPU.GetER7(options));
 			}
 			segments.AddRange(GetZSegmentsER7(options));
 			// Carriage return separates ER7 segments; no terminator is appended after the final

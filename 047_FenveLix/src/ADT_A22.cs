@@ -288,22 +288,23 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 				// SFT is read last in this branch, after PDA, even though its attribute position
 				// for this version is 2. A message whose SFT lines come right after MSH is read in
 				// the order these calls run, not the attribute order.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+				this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
+				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -313,27 +314,28 @@ namespace FenveLix
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
-				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// UAC and ARV exist only from version 2.6 on. These last four branches are
 				// identical, so a change to one usually belongs in all four.
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+				this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
+				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -343,12 +345,12 @@ namespace FenveLix
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -358,12 +360,12 @@ namespace FenveLix
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -373,8 +375,6 @@ namespace FenveLix
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
             // Custom segments are only looked for when lines are still left after the standard
@@ -445,6 +445,18 @@ namespace FenveLix
                 segments.Add(this.MSH.GetER7(options));
             }
 
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for(int i =0; i < this.SFT.Length; i++)
+                {
+					segments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+            if (this.UAC != null)
+            {
+                segments.Add(this.UAC.GetER7(options));
+            }
+
             if (this.EVN != null)
             {
                 segments.Add(this.EVN.GetER7(options));
@@ -496,18 +508,6 @@ namespace FenveLix
             if (this.PDA != null)
             {
                 segments.Add(this.PDA.GetER7(options));
-            }
-
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for(int i =0; i < this.SFT.Length; i++)
-                {
-					segments.Add(this.SFT[i].GetER7(options));
-				}
-			}
-            if (this.UAC != null)
-            {
-                segments.Add(this.UAC.GetER7(options));
             }
 
             if (this.ARV != null && this.ARV.Length > 0)

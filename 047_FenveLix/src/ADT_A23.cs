@@ -377,6 +377,8 @@ namespace FenveLix
             if (HL7Version.v25 == options.Version)
             {
                 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -394,8 +396,6 @@ namespace FenveLix
                 this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 
                 this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 
             }
             
@@ -403,6 +403,8 @@ namespace FenveLix
             if (HL7Version.v251 == options.Version)
             {
                 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -420,8 +422,6 @@ namespace FenveLix
                 this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 
                 this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 
             }
             
@@ -430,6 +430,10 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
                 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -447,10 +451,6 @@ namespace FenveLix
                 this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 
                 this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 
                 this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
                 
@@ -460,6 +460,10 @@ namespace FenveLix
             if (HL7Version.v27 == options.Version)
             {
                 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -477,10 +481,6 @@ namespace FenveLix
                 this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 
                 this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 
                 this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
                 
@@ -490,6 +490,10 @@ namespace FenveLix
             if (HL7Version.v28 == options.Version)
             {
                 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -507,10 +511,6 @@ namespace FenveLix
                 this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 
                 this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 
                 this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
                 
@@ -520,6 +520,10 @@ namespace FenveLix
             if (HL7Version.v281 == options.Version)
             {
                 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -537,10 +541,6 @@ namespace FenveLix
                 this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 
                 this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 
                 this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
                 
@@ -682,6 +682,21 @@ namespace FenveLix
             }
             
 
+            if(this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int x68 = 0; x68 < this.SFT.Length; x68++)
+                {
+                    segments.Add(this.SFT[x68].GetER7(options));
+                }
+            }
+            
+
+            if(this.UAC != null)
+            {
+                segments.Add(this.UAC.GetER7(options));
+            }
+            
+
             if(this.EVN != null)
             {
                 segments.Add(this.EVN.GetER7(options));
@@ -747,21 +762,6 @@ namespace FenveLix
             if(this.PDA != null)
             {
                 segments.Add(this.PDA.GetER7(options));
-            }
-            
-
-            if(this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int x68 = 0; x68 < this.SFT.Length; x68++)
-                {
-                    segments.Add(this.SFT[x68].GetER7(options));
-                }
-            }
-            
-
-            if(this.UAC != null)
-            {
-                segments.Add(this.UAC.GetER7(options));
             }
             
 

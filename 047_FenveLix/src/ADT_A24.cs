@@ -277,6 +277,9 @@ namespace FenveLix {
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
             }
 			if((FenveLix.HL7Version.v25 == options.Version)) {
+                
+                // "non-required" instance variable <SFT> of type <SFT>
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -291,11 +294,11 @@ namespace FenveLix {
                 
                 // "non-required" instance variable <DB1> of type <DB1>
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                
-                // "non-required" instance variable <SFT> of type <SFT>
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 			if((FenveLix.HL7Version.v251 == options.Version)) {
+                
+                // "non-required" instance variable <SFT> of type <SFT>
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -310,11 +313,14 @@ namespace FenveLix {
                 
                 // "non-required" instance variable <DB1> of type <DB1>
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                
-                // "non-required" instance variable <SFT> of type <SFT>
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 			if((FenveLix.HL7Version.v26 == options.Version)) {
+                
+                // "non-required" instance variable <SFT> of type <SFT>
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                
+                // "non-required" instance variable <UAC> of type <UAC>
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -329,14 +335,14 @@ namespace FenveLix {
                 
                 // "non-required" instance variable <DB1> of type <DB1>
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                
-                // "non-required" instance variable <SFT> of type <SFT>
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                
-                // "non-required" instance variable <UAC> of type <UAC>
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 			if((FenveLix.HL7Version.v27 == options.Version)) {
+                
+                // "non-required" instance variable <SFT> of type <SFT>
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                
+                // "non-required" instance variable <UAC> of type <UAC>
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -351,14 +357,14 @@ namespace FenveLix {
                 
                 // "non-required" instance variable <DB1> of type <DB1>
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                
-                // "non-required" instance variable <SFT> of type <SFT>
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                
-                // "non-required" instance variable <UAC> of type <UAC>
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 			if((FenveLix.HL7Version.v28 == options.Version)) {
+                
+                // "non-required" instance variable <SFT> of type <SFT>
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                
+                // "non-required" instance variable <UAC> of type <UAC>
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -373,14 +379,14 @@ namespace FenveLix {
                 
                 // "non-required" instance variable <DB1> of type <DB1>
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                
-                // "non-required" instance variable <SFT> of type <SFT>
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                
-                // "non-required" instance variable <UAC> of type <UAC>
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 			if((FenveLix.HL7Version.v281 == options.Version)) {
+                
+                // "non-required" instance variable <SFT> of type <SFT>
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                
+                // "non-required" instance variable <UAC> of type <UAC>
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 // required instance variable <EVN> of type <EVN>
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 
@@ -395,12 +401,6 @@ namespace FenveLix {
                 
                 // "non-required" instance variable <DB1> of type <DB1>
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                
-                // "non-required" instance variable <SFT> of type <SFT>
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                
-                // "non-required" instance variable <UAC> of type <UAC>
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 			// The null check comes before Count. A null stack skips the Z-segment step and is
 			// returned as null, and an empty stack is returned unchanged.
@@ -600,6 +600,21 @@ namespace FenveLix {
 				segments.Add(this.MSH.GetER7(options));
 			}
 
+			// SFT is written after DB1 and before UAC. This matches the order in which
+			// ConsumeTextSegments pops them, so a parsed message writes back in the same sequence.
+			if(((this.SFT != null) 
+						&& (0 < this.SFT.Length))) {
+				for (int x = 0; (x < this.SFT.Length); x = (x + 1)) {
+					segments.Add(this.SFT[x].GetER7(options));
+				}
+			}
+
+			// UAC is a single segment. At most one line is written here, even though the field
+			// count in its attribute is 3.
+			if((this.UAC != null)) {
+				segments.Add(this.UAC.GetER7(options));
+			}
+
 			if((this.EVN != null)) {
 				segments.Add(this.EVN.GetER7(options));
 			}
@@ -624,21 +639,6 @@ namespace FenveLix {
 				for (int x = 0; (x < this.DB1.Length); x = (x + 1)) {
 					segments.Add(this.DB1[x].GetER7(options));
 				}
-			}
-
-			// SFT is written after DB1 and before UAC. This matches the order in which
-			// ConsumeTextSegments pops them, so a parsed message writes back in the same sequence.
-			if(((this.SFT != null) 
-						&& (0 < this.SFT.Length))) {
-				for (int x = 0; (x < this.SFT.Length); x = (x + 1)) {
-					segments.Add(this.SFT[x].GetER7(options));
-				}
-			}
-
-			// UAC is a single segment. At most one line is written here, even though the field
-			// count in its attribute is 3.
-			if((this.UAC != null)) {
-				segments.Add(this.UAC.GetER7(options));
 			}
 
 			// Custom Z segments always come last, after every standard segment. This mirrors

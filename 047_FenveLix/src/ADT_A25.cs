@@ -262,6 +262,11 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
+				    // In these blocks SFT is read after PDA, after all the other segments. Its
+				    // attributes, however, place it at position 2, and GetSegmentListForVersion
+				    // lists it last. Any change to where SFT is read should be checked against all
+				    // three.
+				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				    this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				    this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -271,17 +276,13 @@ namespace FenveLix
 				    this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				    this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				    this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				    // In these blocks SFT is read after PDA, after all the other segments. Its
-				    // attributes, however, place it at position 2, and GetSegmentListForVersion
-				    // lists it last. Any change to where SFT is read should be checked against all
-				    // three.
-				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				    
 				  
         
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				    this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				    this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -291,13 +292,16 @@ namespace FenveLix
 				    this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				    this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				    this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				    
 				  
         
 			}
 			if (HL7Version.v26 == options.Version)
 			{
+				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				    // UAC and ARV appear only in the 2.6 and later blocks, which matches their
+				    // attributes starting at version 2.6.
+				    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				    this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				    this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -307,10 +311,6 @@ namespace FenveLix
 				    this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				    this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				    this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				    // UAC and ARV appear only in the 2.6 and later blocks, which matches their
-				    // attributes starting at version 2.6.
-				    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				    this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				    
 				  
@@ -318,6 +318,8 @@ namespace FenveLix
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				    this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				    this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -327,8 +329,6 @@ namespace FenveLix
 				    this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				    this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				    this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				    this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				    
 				  
@@ -336,6 +336,8 @@ namespace FenveLix
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				    this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				    this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -345,8 +347,6 @@ namespace FenveLix
 				    this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				    this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				    this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				    this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				    
 				  
@@ -354,6 +354,8 @@ namespace FenveLix
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				    this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				    this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -363,8 +365,6 @@ namespace FenveLix
 				    this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				    this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				    this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				    this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				    
 				  
@@ -495,6 +495,17 @@ namespace FenveLix
 			{
 				strings.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length>0)
+			{
+				for (int i = 0; i < this.SFT.Length; i++)
+				{
+					strings.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				strings.Add(this.UAC.GetER7(options));
+			}
 			
 			if (this.EVN != null)
 			{
@@ -542,17 +553,6 @@ namespace FenveLix
 			if (this.PDA != null)
 			{
 				strings.Add(this.PDA.GetER7(options));
-			}
-			if (this.SFT != null && this.SFT.Length>0)
-			{
-				for (int i = 0; i < this.SFT.Length; i++)
-				{
-					strings.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				strings.Add(this.UAC.GetER7(options));
 			}
 			if (this.ARV != null && this.ARV.Length>0)
 			{

@@ -291,21 +291,22 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{ 
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 				// SFT is read last here, after PDA, even though its declared position is 2.
 				// Parsing follows this call order, not the attribute positions.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+				this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
+				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
 			if (HL7Version.v251 == options.Version)
 			{ 
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -315,10 +316,12 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{ 
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				// UAC and ARV are added from v26 on, after SFT.
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -328,13 +331,12 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// UAC and ARV are added from v26 on, after SFT.
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v27 == options.Version)
 			{ 
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -344,12 +346,12 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v28 == options.Version)
 			{ 
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -359,12 +361,12 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v281 == options.Version)
 			{ 
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -374,8 +376,6 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			
@@ -482,6 +482,17 @@ namespace FenveLix
 			if (this.MSH != null)
 				segmentsOut.Add(this.MSH.GetER7(options));
 
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int _SFTIndex = 0; _SFTIndex < this.SFT.Length; _SFTIndex++)
+                {
+                    segmentsOut.Add(this.SFT[_SFTIndex].GetER7(options));
+                }
+            }
+
+			if (this.UAC != null)
+				segmentsOut.Add(this.UAC.GetER7(options));
+
 			if (this.EVN != null)
 				segmentsOut.Add(this.EVN.GetER7(options));
 
@@ -524,17 +535,6 @@ namespace FenveLix
 
 			if (this.PDA != null)
 				segmentsOut.Add(this.PDA.GetER7(options));
-
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int _SFTIndex = 0; _SFTIndex < this.SFT.Length; _SFTIndex++)
-                {
-                    segmentsOut.Add(this.SFT[_SFTIndex].GetER7(options));
-                }
-            }
-
-			if (this.UAC != null)
-				segmentsOut.Add(this.UAC.GetER7(options));
 
             if (this.ARV != null && this.ARV.Length > 0)
             {

@@ -341,6 +341,9 @@ namespace FenveLix {
             // (2) is lower than EVN's (3) for these versions.
             if (HL7Version.v25 == options.Version)
             {
+
+            
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
             
@@ -366,15 +369,15 @@ namespace FenveLix {
 
             
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-
-            
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
             
             }
             
             if (HL7Version.v251 == options.Version)
             {
+
+            
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
             
@@ -400,9 +403,6 @@ namespace FenveLix {
 
             
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-
-            
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
             
             }
@@ -411,6 +411,12 @@ namespace FenveLix {
             // SFT, with UAC single and ARV repeating.
             if (HL7Version.v26 == options.Version)
             {
+
+            
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+
+            
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
             
@@ -436,12 +442,6 @@ namespace FenveLix {
 
             
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-
-            
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-
-            
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
             
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
@@ -451,6 +451,12 @@ namespace FenveLix {
             
             if (HL7Version.v27 == options.Version)
             {
+
+            
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+
+            
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
             
@@ -476,12 +482,6 @@ namespace FenveLix {
 
             
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-
-            
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-
-            
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
             
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
@@ -491,6 +491,12 @@ namespace FenveLix {
             
             if (HL7Version.v28 == options.Version)
             {
+
+            
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+
+            
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
             
@@ -516,12 +522,6 @@ namespace FenveLix {
 
             
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-
-            
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-
-            
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
             
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
@@ -531,6 +531,12 @@ namespace FenveLix {
             
             if (HL7Version.v281 == options.Version)
             {
+
+            
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+
+            
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
             
@@ -556,12 +562,6 @@ namespace FenveLix {
 
             
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-
-            
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-
-            
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
             
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
@@ -788,6 +788,21 @@ namespace FenveLix {
             }
             
             
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for(int i = 0; i < this.SFT.Length; i++)
+                {
+                    segments.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            
+            
+            if (this.UAC != null)
+            {
+                segments.Add(this.UAC.GetER7(options));
+            }
+            
+            
             if (this.EVN != null)
             {
                 segments.Add(this.EVN.GetER7(options));
@@ -850,21 +865,6 @@ namespace FenveLix {
             if (this.PDA != null)
             {
                 segments.Add(this.PDA.GetER7(options));
-            }
-            
-            
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for(int i = 0; i < this.SFT.Length; i++)
-                {
-                    segments.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            
-            
-            if (this.UAC != null)
-            {
-                segments.Add(this.UAC.GetER7(options));
             }
             
             

@@ -463,6 +463,7 @@ namespace FenveLix
 
             if( HL7Version.v25 == options.Version )
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
                 EVN = PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
@@ -482,7 +483,6 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>( availableData, options, "UB2" );
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData, options, "ROL" );
                 PDA = PopSegmentParseAndCheckRequired<PDA>( availableData, options, "PDA" );
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
             }
 
             #endregion
@@ -491,6 +491,7 @@ namespace FenveLix
 
             if( HL7Version.v251 == options.Version )
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
                 EVN = PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
@@ -510,7 +511,6 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>( availableData, options, "UB2" );
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData, options, "ROL" );
                 PDA = PopSegmentParseAndCheckRequired<PDA>( availableData, options, "PDA" );
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
             }
 
             #endregion
@@ -519,6 +519,8 @@ namespace FenveLix
 
             if( HL7Version.v26 == options.Version )
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 EVN = PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
@@ -538,8 +540,6 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>( availableData, options, "UB2" );
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData, options, "ROL" );
                 PDA = PopSegmentParseAndCheckRequired<PDA>( availableData, options, "PDA" );
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>( availableData, options, "ARV" );
             }
 
@@ -549,6 +549,8 @@ namespace FenveLix
 
             if( HL7Version.v27 == options.Version )
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 EVN = PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
@@ -568,8 +570,6 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>( availableData, options, "UB2" );
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData, options, "ROL" );
                 PDA = PopSegmentParseAndCheckRequired<PDA>( availableData, options, "PDA" );
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>( availableData, options, "ARV" );
             }
 
@@ -579,6 +579,8 @@ namespace FenveLix
 
             if( HL7Version.v28 == options.Version )
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 EVN = PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
@@ -598,8 +600,6 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>( availableData, options, "UB2" );
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData, options, "ROL" );
                 PDA = PopSegmentParseAndCheckRequired<PDA>( availableData, options, "PDA" );
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>( availableData, options, "ARV" );
             }
 
@@ -609,6 +609,8 @@ namespace FenveLix
 
             if( HL7Version.v281 == options.Version )
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 EVN = PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 PD1 = PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
@@ -628,8 +630,6 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>( availableData, options, "UB2" );
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>( availableData, options, "ROL" );
                 PDA = PopSegmentParseAndCheckRequired<PDA>( availableData, options, "PDA" );
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>( availableData, options, "ARV" );
             }
 
@@ -729,6 +729,17 @@ namespace FenveLix
             if( MSH != null )
             {
                 messageData.Add( MSH.GetER7( options ) );
+            }
+            if( SFT != null && SFT.Length != 0 )
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    messageData.Add( SFT[i].GetER7( options ) );
+                }
+            }
+            if( UAC != null )
+            {
+                messageData.Add( UAC.GetER7( options ) );
             }
             if( EVN != null )
             {
@@ -832,17 +843,6 @@ namespace FenveLix
             if( PDA != null )
             {
                 messageData.Add( PDA.GetER7( options ) );
-            }
-            if( SFT != null && SFT.Length != 0 )
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    messageData.Add( SFT[i].GetER7( options ) );
-                }
-            }
-            if( UAC != null )
-            {
-                messageData.Add( UAC.GetER7( options ) );
             }
             if( ARV != null && ARV.Length != 0 )
             {

@@ -241,6 +241,8 @@ namespace FenveLix {
 			}
 			if (HL7Version.v25 == options.Version)
 			{
+				// SFT is read only from v25 onward.
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -250,11 +252,10 @@ namespace FenveLix {
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				// SFT is read only from v25 onward.
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -264,27 +265,28 @@ namespace FenveLix {
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
-				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// UAC and ARV are read only from v26 onward. The v26 through v281 blocks are
 				// identical.
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				this.PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
+				this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
+				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
+				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -294,12 +296,12 @@ namespace FenveLix {
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -309,12 +311,12 @@ namespace FenveLix {
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -324,8 +326,6 @@ namespace FenveLix {
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			// Anything left after the known segments is handed over as custom Z segments. A null
@@ -422,6 +422,17 @@ namespace FenveLix {
 			{
 				segments.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i = 0; i < this.SFT.Length; i++)
+				{
+					segments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				segments.Add(this.UAC.GetER7(options));
+			}
 			if (this.EVN != null)
 			{
 				segments.Add(this.EVN.GetER7(options));
@@ -468,17 +479,6 @@ namespace FenveLix {
 			if (this.PDA != null)
 			{
 				segments.Add(this.PDA.GetER7(options));
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i = 0; i < this.SFT.Length; i++)
-				{
-					segments.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				segments.Add(this.UAC.GetER7(options));
 			}
 			if (this.ARV != null && this.ARV.Length > 0)
 			{

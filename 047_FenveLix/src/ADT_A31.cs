@@ -488,6 +488,7 @@ namespace FenveLix
             // v25 adds SFT, read last, after PDA.
             if (HL7Version.v25.Equals(options.Version))
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -507,12 +508,12 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 
             }
             // v251 reads exactly the same list as v25.
             if (HL7Version.v251.Equals(options.Version))
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -532,13 +533,14 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 
             }
             // v26 adds UAC and ARV after SFT. The v27, v28 and v281 branches read exactly this
             // list.
             if (HL7Version.v26.Equals(options.Version))
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -558,13 +560,13 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
                 
             }
             if (HL7Version.v27.Equals(options.Version))
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -584,13 +586,13 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
                 
             }
             if (HL7Version.v28.Equals(options.Version))
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -610,13 +612,13 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
                 
             }
             if (HL7Version.v281.Equals(options.Version))
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -636,8 +638,6 @@ namespace FenveLix
                 UB2 = PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
                 
             }
@@ -758,6 +758,17 @@ namespace FenveLix
             {
                 segmentList.Add(MSH.GetER7(options));
             }
+            if (SFT != null && SFT.Length > 0)
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    segmentList.Add(SFT[i].GetER7(options));
+                }
+            }
+            if (UAC != null)
+            {
+                segmentList.Add(UAC.GetER7(options));
+            }
             if (EVN != null)
             {
                 segmentList.Add(EVN.GetER7(options));
@@ -867,17 +878,6 @@ namespace FenveLix
             if (PDA != null)
             {
                 segmentList.Add(PDA.GetER7(options));
-            }
-            if (SFT != null && SFT.Length > 0)
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    segmentList.Add(SFT[i].GetER7(options));
-                }
-            }
-            if (UAC != null)
-            {
-                segmentList.Add(UAC.GetER7(options));
             }
             if (ARV != null && ARV.Length > 0)
             {

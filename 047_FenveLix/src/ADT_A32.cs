@@ -250,6 +250,7 @@ namespace FenveLix
 			// after MSH. An SFT line that sits earlier in the text is not picked up by this call.
 			if (options.Version == HL7Version.v25)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -259,10 +260,10 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (options.Version == HL7Version.v251)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -272,12 +273,13 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			// From v2.6 on, UAC and ARV are added at the end of the read order, while their
 			// attributes place them at positions 3 and 7/11.
 			if (options.Version == HL7Version.v26)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -287,12 +289,12 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (options.Version == HL7Version.v27)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -302,12 +304,12 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (options.Version == HL7Version.v28)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -317,12 +319,12 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (options.Version == HL7Version.v281)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -332,8 +334,6 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			// Whatever is left after the standard segments, such as custom Z segments, is kept so
@@ -432,6 +432,17 @@ namespace FenveLix
 			{
 				m.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i = 0; i < this.SFT.Length; i++)
+				{
+					m.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				m.Add(this.UAC.GetER7(options));
+			}
 			if (this.EVN != null)
 			{
 				m.Add(this.EVN.GetER7(options));
@@ -477,17 +488,6 @@ namespace FenveLix
 			if (this.PDA != null)
 			{
 				m.Add(this.PDA.GetER7(options));
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i = 0; i < this.SFT.Length; i++)
-				{
-					m.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				m.Add(this.UAC.GetER7(options));
 			}
 			if (this.ARV != null && this.ARV.Length > 0)
 			{

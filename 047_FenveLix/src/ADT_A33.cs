@@ -293,6 +293,7 @@ namespace FenveLix
             // is only taken here if it still sits on top of the stack at this point.
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -302,10 +303,10 @@ namespace FenveLix
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -315,12 +316,13 @@ namespace FenveLix
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             // From this version on, UAC and ARV are read after SFT. ARV, like ROL, is gathered
             // into a single array.
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -330,12 +332,12 @@ namespace FenveLix
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
             }
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -345,12 +347,12 @@ namespace FenveLix
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
             }
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -360,12 +362,12 @@ namespace FenveLix
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
             }
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -375,8 +377,6 @@ namespace FenveLix
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
             }
             // Anything still on the stack after the version block is handed to the Z-segment
@@ -488,7 +488,11 @@ namespace FenveLix
             // left out. So a message parsed with only EVN and PID writes MSH, EVN and PID.
             List<String> segments = new List<String>();
             if (this.MSH != null) { segments.Add(this.MSH.GetER7(options)); };
-            if (this.EVN != null) { segments.Add(this.EVN.GetER7(options)); };
+            if(this.SFT != null && this.SFT.Length > 0){
+                for(int x =0; x < this.SFT.Length; x++){
+                    segments.Add(this.SFT[x].GetER7(options));
+                }
+            }            if (this.UAC != null) { segments.Add(this.UAC.GetER7(options)); }            if (this.EVN != null) { segments.Add(this.EVN.GetER7(options)); };
             if (this.PID != null) { segments.Add(this.PID.GetER7(options)); };
             if (this.PD1 != null) { segments.Add(this.PD1.GetER7(options)); };
             if (this.PV1 != null) { segments.Add(this.PV1.GetER7(options)); };
@@ -513,12 +517,8 @@ namespace FenveLix
             // PDA is written after ROL and before SFT, so SFT comes out near the end and not right
             // after MSH.
             if (this.PDA != null) { segments.Add(this.PDA.GetER7(options)); };
-            if(this.SFT != null && this.SFT.Length > 0){
-                for(int x =0; x < this.SFT.Length; x++){
-                    segments.Add(this.SFT[x].GetER7(options));
-                }
-            };
-            if (this.UAC != null) { segments.Add(this.UAC.GetER7(options)); };
+;
+;
             if(this.ARV != null && this.ARV.Length > 0){
                 for(int x =0; x < this.ARV.Length; x++){
                     segments.Add(this.ARV[x].GetER7(options));

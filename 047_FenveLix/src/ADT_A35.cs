@@ -190,6 +190,11 @@ namespace FenveLix
             
             if (HL7Version.v25 == options.Version)
             {
+            
+            
+                        // The array helper is used here because SFT may occur several times in a
+                        // row.
+                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                         this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             
             
@@ -200,11 +205,6 @@ namespace FenveLix
             
             
                         this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-            
-            
-                        // The array helper is used here because SFT may occur several times in a
-                        // row.
-                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             
             
             }
@@ -212,6 +212,9 @@ namespace FenveLix
             
             if (HL7Version.v251 == options.Version)
             {
+            
+            
+                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                         this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             
             
@@ -222,9 +225,6 @@ namespace FenveLix
             
             
                         this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-            
-            
-                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             
             
             }
@@ -232,16 +232,6 @@ namespace FenveLix
             
             if (HL7Version.v26 == options.Version)
             {
-                        this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-            
-            
-                        this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-            
-            
-                        this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-            
-            
-                        this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
             
             
                         this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -250,6 +240,16 @@ namespace FenveLix
                         // The last two reads happen only for v26, in the same order the output
                         // writes them.
                         this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                        this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+            
+            
+                        this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+            
+            
+                        this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+            
+            
+                        this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
             
             
                         this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
@@ -353,6 +353,22 @@ namespace FenveLix
             }
             
             
+            // Each ARV or SFT entry produces one line, in array order.
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int i = 0; i < this.SFT.Length; i++)
+                {
+                    segs.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            
+            
+            if (this.UAC != null)
+            {
+               segs.Add(this.UAC.GetER7(options));
+            }
+            
+            
             if (this.EVN != null)
             {
                segs.Add(this.EVN.GetER7(options));
@@ -374,22 +390,6 @@ namespace FenveLix
             if (this.MRG != null)
             {
                segs.Add(this.MRG.GetER7(options));
-            }
-            
-            
-            // Each ARV or SFT entry produces one line, in array order.
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int i = 0; i < this.SFT.Length; i++)
-                {
-                    segs.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            
-            
-            if (this.UAC != null)
-            {
-               segs.Add(this.UAC.GetER7(options));
             }
             
             

@@ -211,62 +211,62 @@ namespace FenveLix
             // Versions 2.5 and 2.5.1 also read the repeating SFT segment, after DB1.
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             // Versions 2.6 to 2.8.1 also read a single optional UAC after SFT.
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Anything still on the stack after the named segments is offered as custom Z
             // segments. The null check keeps a null stack from reaching that call. The remainder
@@ -442,6 +442,17 @@ namespace FenveLix
             {
                 allsegments.Add(this.MSH.GetER7(options));
             }
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int i3 = 0; i3 < this.SFT.Length; i3++)
+                {
+                    allsegments.Add(this.SFT[i3].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+            {
+                allsegments.Add(this.UAC.GetER7(options));
+            }
             if (this.EVN != null)
             {
                 allsegments.Add(this.EVN.GetER7(options));
@@ -466,17 +477,6 @@ namespace FenveLix
                 {
                     allsegments.Add(this.DB1[i2].GetER7(options));
                 }
-            }
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int i3 = 0; i3 < this.SFT.Length; i3++)
-                {
-                    allsegments.Add(this.SFT[i3].GetER7(options));
-                }
-            }
-            if (this.UAC != null)
-            {
-                allsegments.Add(this.UAC.GetER7(options));
             }
             // Custom Z segments always come last, after every standard segment.
             allsegments.AddRange(GetZSegmentsER7(options));

@@ -246,6 +246,7 @@ namespace FenveLix
 			// v2.5 and v2.5.1 add SFT, which is popped after DRG in this sequence.
 			if( HL7Version.v25 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -255,10 +256,10 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 				this.DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if( HL7Version.v251 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -268,11 +269,12 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 				this.DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			// v2.6 and later add UAC after SFT.
 			if( HL7Version.v26 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -282,11 +284,11 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 				this.DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if( HL7Version.v27 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -296,11 +298,11 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 				this.DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if( HL7Version.v28 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -310,11 +312,11 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 				this.DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if( HL7Version.v281 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -324,8 +326,6 @@ namespace FenveLix
 				this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 				this.DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Any segments not claimed above are handed to custom Z-segment handling. The null
 			// check lets a null stack pass through and be returned unchanged.
@@ -414,6 +414,19 @@ namespace FenveLix
 			{
 				segments.Add(this.MSH.GetER7(options));
 			}
+			// SFT and UAC are written whenever set, whatever the version in options. Leaving them
+			// null keeps them out of output for versions that lack them.
+			if(this.SFT != null && this.SFT.Length>0)
+			{
+				for(int i = 0; i < this.SFT.Length; i++)
+				{
+					segments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if(this.UAC != null)
+			{
+				segments.Add(this.UAC.GetER7(options));
+			}
 			if(this.EVN != null)
 			{
 				segments.Add(this.EVN.GetER7(options));
@@ -459,19 +472,6 @@ namespace FenveLix
 			if(this.DRG != null)
 			{
 				segments.Add(this.DRG.GetER7(options));
-			}
-			// SFT and UAC are written whenever set, whatever the version in options. Leaving them
-			// null keeps them out of output for versions that lack them.
-			if(this.SFT != null && this.SFT.Length>0)
-			{
-				for(int i = 0; i < this.SFT.Length; i++)
-				{
-					segments.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if(this.UAC != null)
-			{
-				segments.Add(this.UAC.GetER7(options));
 			}
 			// Custom Z segments always come after all standard segments.
 			segments.AddRange(GetZSegmentsER7(options));

@@ -114,46 +114,46 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
-				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
 				// SFT is read after PATIENT here, even though its attribute position is lower than
 				// PATIENT's.
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
             }
             if (HL7Version.v251 == options.Version)
             {
+				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
 				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
-				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
-				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				// UAC is read last, after SFT.
 				UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
             }
             if (HL7Version.v27 == options.Version)
             {
-				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
-				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
             }
             if (HL7Version.v28 == options.Version)
             {
-				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
-				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
             }
             if (HL7Version.v281 == options.Version)
             {
-				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
-				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
             }
             // Whatever is left after the known segments is handed to the Z segment reader. A null
             // or empty stack skips that step.
@@ -230,15 +230,6 @@ namespace FenveLix
             List<string> returnVal = new List<string>();
             if(MSH != null)
                 returnVal.Add(MSH.GetER7(options));
-            if (EVN != null)
-                returnVal.Add(EVN.GetER7(options));
-            if (PATIENT != null && PATIENT.Length > 0)
-            {
-                for (int x = 0; x < PATIENT.Length; x++)
-                {
-                    returnVal.Add(PATIENT[x].GetER7(options));
-                }
-            }
             // SFT is written after PATIENT, mirroring the parse order, so a parsed message
             // round-trips in the same sequence.
             if (SFT != null && SFT.Length > 0)
@@ -250,6 +241,15 @@ namespace FenveLix
             }
             if (UAC != null)
                 returnVal.Add(UAC.GetER7(options));
+            if (EVN != null)
+                returnVal.Add(EVN.GetER7(options));
+            if (PATIENT != null && PATIENT.Length > 0)
+            {
+                for (int x = 0; x < PATIENT.Length; x++)
+                {
+                    returnVal.Add(PATIENT[x].GetER7(options));
+                }
+            }
             // Z segments always go last, after every standard segment.
             returnVal.AddRange(GetZSegmentsER7(options));
             return string.Join("\r", returnVal.ToArray());

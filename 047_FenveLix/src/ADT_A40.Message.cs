@@ -112,45 +112,45 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
-				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
 				// SFT is consumed after the PATIENT group.
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
             }
             if (HL7Version.v251 == options.Version)
             {
+				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
 				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
-				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
-				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				// UAC is consumed last among the standard segments.
 				UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
             }
             if (HL7Version.v27 == options.Version)
             {
-				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
-				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
             }
             if (HL7Version.v28 == options.Version)
             {
-				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
-				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
             }
             if (HL7Version.v281 == options.Version)
             {
-				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
-				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
+				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
             }
             // Leftover segments are treated as Z segments. Nothing is done when the stack is null
             // or empty.
@@ -225,15 +225,6 @@ namespace FenveLix
             List<string> returnVal = new List<string>();
             if(MSH != null)
                 returnVal.Add(MSH.GetER7(options));
-            if (EVN != null)
-                returnVal.Add(EVN.GetER7(options));
-            if (PATIENT != null && PATIENT.Length > 0)
-            {
-                for (int x = 0; x < PATIENT.Length; x++)
-                {
-                    returnVal.Add(PATIENT[x].GetER7(options));
-                }
-            }
             if (SFT != null && SFT.Length > 0)
             {
                 for (int x = 0; x < SFT.Length; x++)
@@ -243,6 +234,15 @@ namespace FenveLix
             }
             if (UAC != null)
                 returnVal.Add(UAC.GetER7(options));
+            if (EVN != null)
+                returnVal.Add(EVN.GetER7(options));
+            if (PATIENT != null && PATIENT.Length > 0)
+            {
+                for (int x = 0; x < PATIENT.Length; x++)
+                {
+                    returnVal.Add(PATIENT[x].GetER7(options));
+                }
+            }
             // Z segments are appended after all standard segments.
             returnVal.AddRange(GetZSegmentsER7(options));
             return string.Join("\r", returnVal.ToArray());

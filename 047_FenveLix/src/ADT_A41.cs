@@ -120,48 +120,48 @@ namespace FenveLix
                 			}
 			if (HL7Version.v25 == options.Version)
 			{
-                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
                             // SFT is popped after the PATIENT group here, while the attribute
                             // positions put SFT at 2, ahead of EVN. The order of these calls
                             // decides which text each parser sees.
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
                 			}
 			if (HL7Version.v251 == options.Version)
 			{
+                            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                             PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
-                            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 			}
 			if (HL7Version.v26 == options.Version)
 			{
-                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             // UAC is read as a single optional segment. Its attribute marks it
                             // non-repeating and not required.
                             this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
                 			}
 			if (HL7Version.v27 == options.Version)
 			{
-                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
                 			}
 			if (HL7Version.v28 == options.Version)
 			{
-                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
                 			}
 			if (HL7Version.v281 == options.Version)
 			{
-                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
                 			}
 			// The null check lets a caller pass a null stack without failing. Whatever is left
 			// after the known segments is handed to the Z-segment reader.
@@ -261,6 +261,18 @@ namespace FenveLix
             {
                 segments.Add(this.MSH.GetER7(options));
             }
+
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+               for (var i=0; i<this.SFT.Length; i++) {
+               	segments.Add(this.SFT[i].GetER7(options));
+               }
+            }
+			
+            if (this.UAC != null)
+            {
+            	segments.Add(this.UAC.GetER7(options));
+            }
 			
             if (this.EVN != null)
             {
@@ -274,18 +286,6 @@ namespace FenveLix
                	// joined by that group's writer.
                	segments.Add(PATIENT[i].GetER7(options));
                }
-            }
-
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-               for (var i=0; i<this.SFT.Length; i++) {
-               	segments.Add(this.SFT[i].GetER7(options));
-               }
-            }
-			
-            if (this.UAC != null)
-            {
-            	segments.Add(this.UAC.GetER7(options));
             }
 			
             // From abstract message

@@ -116,46 +116,46 @@ namespace FenveLix
                 			}
 			if (HL7Version.v25 == options.Version)
 			{
-                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
                             // SFT is taken after the PATIENT group, so moving this call changes
                             // which popped text each parser receives.
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
                 			}
 			if (HL7Version.v251 == options.Version)
 			{
+                            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                             PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
-                            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 			}
 			if (HL7Version.v26 == options.Version)
 			{
-                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             // UAC is a single optional segment in 2.6 and later.
                             this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
                 			}
 			if (HL7Version.v27 == options.Version)
 			{
-                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
                 			}
 			if (HL7Version.v28 == options.Version)
 			{
-                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
                 			}
 			if (HL7Version.v281 == options.Version)
 			{
-                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                            PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
                 			}
 			// Skips the Z-segment pass when the stack is null or fully consumed. Otherwise every
 			// leftover segment goes to the Z-segment reader.
@@ -253,6 +253,18 @@ namespace FenveLix
             {
                 segments.Add(this.MSH.GetER7(options));
             }
+
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+               for (var i=0; i<this.SFT.Length; i++) {
+               	segments.Add(this.SFT[i].GetER7(options));
+               }
+            }
+			
+            if (this.UAC != null)
+            {
+            	segments.Add(this.UAC.GetER7(options));
+            }
 			
             if (this.EVN != null)
             {
@@ -265,18 +277,6 @@ namespace FenveLix
                	// One entry per PATIENT group, each produced by that group's own writer.
                	segments.Add(PATIENT[i].GetER7(options));
                }
-            }
-
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-               for (var i=0; i<this.SFT.Length; i++) {
-               	segments.Add(this.SFT[i].GetER7(options));
-               }
-            }
-			
-            if (this.UAC != null)
-            {
-            	segments.Add(this.UAC.GetER7(options));
             }
 			
             // From abstract message

@@ -330,53 +330,53 @@ namespace FenveLix
 			// call.
 			if (HL7Version.v25 == options.Version)
 			{
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
-				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
 				// This uses the array form because SFT may repeat. It is an optional field for
 				// these versions, so no SFT in the input may leave this empty.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
+				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
 			}
 
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
 				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			}
 
 			// From 2.6 on, a single optional UAC is read last, after SFT. The later branches
 			// repeat these four steps unchanged.
 			if (HL7Version.v26 == options.Version)
 			{
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
-				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				// UAC does not repeat, so only one segment is popped even if several follow.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
+				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
 			}
 
 			if (HL7Version.v27 == options.Version)
 			{
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
-				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
+				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
 			}
 
 			if (HL7Version.v28 == options.Version)
 			{
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
-				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
+				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
 			}
 
 			if (HL7Version.v281 == options.Version)
 			{
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
-				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
+				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
 			}
 
 			// This is reached by every version. Anything still on the stack after the standard
@@ -475,20 +475,6 @@ namespace FenveLix
 			{
 				message.Add( this.MSH.GetER7(options) );
 			}
-			if (this.EVN != null)
-			{
-				message.Add( this.EVN.GetER7(options) );
-			}
-
-			// A null or empty PATIENT array writes nothing. Each group's output may itself span
-			// several segment lines.
-			if (this.PATIENT != null && this.PATIENT.Length > 0)
-			{
-				for (int i_PATIENT = 0; i_PATIENT < this.PATIENT.Length; i_PATIENT++)
-				{
-					message.Add( this.PATIENT[i_PATIENT].GetER7(options) );
-				}
-			}
 
 			if (this.SFT != null && this.SFT.Length > 0)
 			{
@@ -502,6 +488,20 @@ namespace FenveLix
 			if (this.UAC != null)
 			{
 				message.Add( this.UAC.GetER7(options) );
+			}
+			if (this.EVN != null)
+			{
+				message.Add( this.EVN.GetER7(options) );
+			}
+
+			// A null or empty PATIENT array writes nothing. Each group's output may itself span
+			// several segment lines.
+			if (this.PATIENT != null && this.PATIENT.Length > 0)
+			{
+				for (int i_PATIENT = 0; i_PATIENT < this.PATIENT.Length; i_PATIENT++)
+				{
+					message.Add( this.PATIENT[i_PATIENT].GetER7(options) );
+				}
 			}
 
 			// Custom Z segments always come last, after all standard segments.

@@ -322,29 +322,29 @@ namespace FenveLix
 			// The 2.8 and 2.8.1 branches repeat the same four steps.
 			if (HL7Version.v27 == options.Version)
 			{
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
-				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>( availableData, options, "PATIENT" );
 				// SFT repeats, so the array form collects every consecutive SFT. It is optional
 				// here, so none may be present.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				// Only one UAC is popped, because it does not repeat.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
+				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>( availableData, options, "PATIENT" );
 			}
 
 			if (HL7Version.v28 == options.Version)
 			{
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
-				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>( availableData, options, "PATIENT" );
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
+				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>( availableData, options, "PATIENT" );
 			}
 
 			if (HL7Version.v281 == options.Version)
 			{
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
-				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>( availableData, options, "PATIENT" );
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
+				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>( availableData, options, "PATIENT" );
 			}
 
 			// Version 2.4 reads just EVN and the PATIENT groups, like 2.3 and 2.3.1.
@@ -357,25 +357,25 @@ namespace FenveLix
 			// Versions 2.5 and 2.5.1 add SFT but no UAC. UAC begins at 2.6.
 			if (HL7Version.v25 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
 				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>( availableData, options, "PATIENT" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			}
 
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
 				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>( availableData, options, "PATIENT" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			}
 
 			// Version 2.6 reads the same four steps as 2.7 and later.
 			if (HL7Version.v26 == options.Version)
 			{
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
-				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>( availableData, options, "PATIENT" );
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
+				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>( availableData, options, "PATIENT" );
 			}
 
 			// Whatever no branch consumed is treated as custom Z segments. A null or empty stack
@@ -469,20 +469,6 @@ namespace FenveLix
 			{
 				message.Add( this.MSH.GetER7(options) );
 			}
-			if (this.EVN != null)
-			{
-				message.Add( this.EVN.GetER7(options) );
-			}
-
-			// Null or empty PATIENT writes nothing. One group can produce several segment lines in
-			// its own output.
-			if (this.PATIENT != null && this.PATIENT.Length > 0)
-			{
-				for (int i_PATIENT = 0; i_PATIENT < this.PATIENT.Length; i_PATIENT++)
-				{
-					message.Add( this.PATIENT[i_PATIENT].GetER7(options) );
-				}
-			}
 
 			// Each SFT is written in array order. Null or empty writes none.
 			if (this.SFT != null && this.SFT.Length > 0)
@@ -497,6 +483,20 @@ namespace FenveLix
 			if (this.UAC != null)
 			{
 				message.Add( this.UAC.GetER7(options) );
+			}
+			if (this.EVN != null)
+			{
+				message.Add( this.EVN.GetER7(options) );
+			}
+
+			// Null or empty PATIENT writes nothing. One group can produce several segment lines in
+			// its own output.
+			if (this.PATIENT != null && this.PATIENT.Length > 0)
+			{
+				for (int i_PATIENT = 0; i_PATIENT < this.PATIENT.Length; i_PATIENT++)
+				{
+					message.Add( this.PATIENT[i_PATIENT].GetER7(options) );
+				}
 			}
 
 			// Z segments kept from parsing or added later always follow the standard ones.

@@ -149,58 +149,58 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 // The merge group is read before SFT here, although SFT's HL7Field position (2) is
                 // lower; reordering these calls changes which segments are matched in the text.
                 MERGE_INFO = ProcessGroupArray<MERGE_INFO_ADT_A45>(availableData, options, "MERGE_INFO");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 MERGE_INFO = ProcessGroupArray<MERGE_INFO_ADT_A45>(availableData, options, "MERGE_INFO");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-                MERGE_INFO = ProcessGroupArray<MERGE_INFO_ADT_A45>(availableData, options, "MERGE_INFO");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC is read only for v26 and later, matching its HL7Field attributes.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+                MERGE_INFO = ProcessGroupArray<MERGE_INFO_ADT_A45>(availableData, options, "MERGE_INFO");
             }
             if (HL7Version.v27 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 MERGE_INFO = ProcessGroupArray<MERGE_INFO_ADT_A45>(availableData, options, "MERGE_INFO");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 MERGE_INFO = ProcessGroupArray<MERGE_INFO_ADT_A45>(availableData, options, "MERGE_INFO");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 MERGE_INFO = ProcessGroupArray<MERGE_INFO_ADT_A45>(availableData, options, "MERGE_INFO");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Leftover segments are handed to the Z-segment reader; the null check covers a stack
             // the helpers may leave null.
@@ -302,6 +302,17 @@ namespace FenveLix
             {
                 list.Add(MSH.GetER7(options));
             }
+            if (SFT != null && SFT.Length > 0)
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    list.Add(SFT[i].GetER7(options));
+                }
+            }
+            if (UAC != null)
+            {
+                list.Add(UAC.GetER7(options));
+            }
             if (EVN != null)
             {
                 list.Add(EVN.GetER7(options));
@@ -322,17 +333,6 @@ namespace FenveLix
                 {
                     list.Add(MERGE_INFO[i].GetER7(options));
                 }
-            }
-            if (SFT != null && SFT.Length > 0)
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    list.Add(SFT[i].GetER7(options));
-                }
-            }
-            if (UAC != null)
-            {
-                list.Add(UAC.GetER7(options));
             }
             // Z segments always come last, after every standard segment.
             list.AddRange(GetZSegmentsER7(options));

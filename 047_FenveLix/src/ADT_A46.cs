@@ -122,30 +122,30 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 // MRG is read before SFT, so the text must present them in that order for both to
                 // be matched.
                 MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 // ARV is read last and only for v26, after UAC.
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
             }
@@ -225,6 +225,17 @@ namespace FenveLix
             {
                 list.Add(MSH.GetER7(options));
             }
+            if (SFT != null && SFT.Length > 0)
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    list.Add(SFT[i].GetER7(options));
+                }
+            }
+            if (UAC != null)
+            {
+                list.Add(UAC.GetER7(options));
+            }
             if (EVN != null)
             {
                 list.Add(EVN.GetER7(options));
@@ -240,17 +251,6 @@ namespace FenveLix
             if (MRG != null)
             {
                 list.Add(MRG.GetER7(options));
-            }
-            if (SFT != null && SFT.Length > 0)
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    list.Add(SFT[i].GetER7(options));
-                }
-            }
-            if (UAC != null)
-            {
-                list.Add(UAC.GetER7(options));
             }
             // A null entry in ARV would throw when written.
             if (ARV != null && ARV.Length > 0)

@@ -149,48 +149,48 @@ namespace FenveLix {
             this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
           }
           if (HL7Version.v25 == options.Version) {
-            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-            this.PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>(availableData, options, "PATIENT");
-            this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-            this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
             // From v25 on SFT is read last here, after MRG, while GetSegmentListForVersion puts
             // SFT right after MRG as well, so the two stay in step.
             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+            this.PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>(availableData, options, "PATIENT");
+            this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+            this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
           }
           if (HL7Version.v251 == options.Version) {
+            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             this.PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>(availableData, options, "PATIENT");
             this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
             this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
           }
           if (HL7Version.v26 == options.Version) {
+            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             this.PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>(availableData, options, "PATIENT");
             this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
             this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
           }
           if (HL7Version.v27 == options.Version) {
-            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             // The PATIENT group is read after SFT and UAC in these versions, matching the position
             // 5 in its HL7Field attributes for v27 to v281.
             this.PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>(availableData, options, "PATIENT");
           }
           if (HL7Version.v28 == options.Version) {
-            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             this.PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>(availableData, options, "PATIENT");
           }
           if (HL7Version.v281 == options.Version) {
-            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             this.PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>(availableData, options, "PATIENT");
           }
           
@@ -267,6 +267,14 @@ namespace FenveLix {
 			if (this.MSH!=null){
                 message.Add(this.MSH.GetER7(options));
             }
+            if(this.SFT!=null && this.SFT.Length>0){
+                for(int i=0;i<this.SFT.Length;i++){
+                    message.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if (this.UAC!=null){
+                message.Add(this.UAC.GetER7(options));
+            }
             if (this.EVN!=null){
                 message.Add(this.EVN.GetER7(options));
             }
@@ -278,14 +286,6 @@ namespace FenveLix {
             }
             if (this.MRG!=null){
                 message.Add(this.MRG.GetER7(options));
-            }
-            if(this.SFT!=null && this.SFT.Length>0){
-                for(int i=0;i<this.SFT.Length;i++){
-                    message.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            if (this.UAC!=null){
-                message.Add(this.UAC.GetER7(options));
             }
             if(this.ARV!=null && this.ARV.Length>0){
                 for(int i=0;i<this.ARV.Length;i++){

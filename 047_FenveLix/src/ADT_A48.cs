@@ -121,28 +121,28 @@ namespace FenveLix {
             this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
           }
           if (HL7Version.v25 == options.Version) {
-            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-            this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-            this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-            this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
             // For v25 and later SFT is read after MRG, in the same place it has in
             // GetSegmentListForVersion.
             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+            this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+            this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+            this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
           }
           if (HL7Version.v251 == options.Version) {
+            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
             this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
           }
           if (HL7Version.v26 == options.Version) {
+            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
             this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-            this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
           }
           
@@ -208,6 +208,14 @@ namespace FenveLix {
 			if (this.MSH!=null){
                 message.Add(this.MSH.GetER7(options));
             }
+            if(this.SFT!=null && this.SFT.Length>0){
+                for(int i=0;i<this.SFT.Length;i++){
+                    message.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if (this.UAC!=null){
+                message.Add(this.UAC.GetER7(options));
+            }
             if (this.EVN!=null){
                 message.Add(this.EVN.GetER7(options));
             }
@@ -219,14 +227,6 @@ namespace FenveLix {
             }
             if (this.MRG!=null){
                 message.Add(this.MRG.GetER7(options));
-            }
-            if(this.SFT!=null && this.SFT.Length>0){
-                for(int i=0;i<this.SFT.Length;i++){
-                    message.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            if (this.UAC!=null){
-                message.Add(this.UAC.GetER7(options));
             }
             if(this.ARV!=null && this.ARV.Length>0){
                 for(int i=0;i<this.ARV.Length;i++){

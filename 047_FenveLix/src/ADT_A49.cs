@@ -145,49 +145,49 @@ namespace FenveLix {
                 MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
             }
             if (HL7Version.v25 == options.Version) {
-                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                PATIENT = ProcessGroupArray<PATIENT_ADT_A43>(availableData, options, "PATIENT");
-                PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-                MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
                 // In 2.5 and 2.5.1 SFT is read last, after MRG, although its field position is 2;
                 // moving this call ahead of EVN would make it look at a different stack entry.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                PATIENT = ProcessGroupArray<PATIENT_ADT_A43>(availableData, options, "PATIENT");
+                PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+                MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
             }
             if (HL7Version.v251 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PATIENT = ProcessGroupArray<PATIENT_ADT_A43>(availableData, options, "PATIENT");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PATIENT = ProcessGroupArray<PATIENT_ADT_A43>(availableData, options, "PATIENT");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
             }
             // From 2.7 on, SFT and UAC come right after EVN and the PATIENT group is read last;
             // PD1, MRG and ARV are not read for these versions, so those properties are not set by
             // this method.
             if (HL7Version.v27 == options.Version) {
-                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PATIENT = ProcessGroupArray<PATIENT_ADT_A43>(availableData, options, "PATIENT");
             }
             if (HL7Version.v28 == options.Version) {
-                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PATIENT = ProcessGroupArray<PATIENT_ADT_A43>(availableData, options, "PATIENT");
             }
             if (HL7Version.v281 == options.Version) {
-                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PATIENT = ProcessGroupArray<PATIENT_ADT_A43>(availableData, options, "PATIENT");
             }
 
@@ -261,18 +261,6 @@ namespace FenveLix {
             if (MSH != null) {
                 segmentsInMessageOrder.Add(MSH.GetER7(options));
             }
-            if (EVN != null) {
-                segmentsInMessageOrder.Add(EVN.GetER7(options));
-            }
-            if (PID != null) {
-                segmentsInMessageOrder.Add(PID.GetER7(options));
-            }
-            if (PD1 != null) {
-                segmentsInMessageOrder.Add(PD1.GetER7(options));
-            }
-            if (MRG != null) {
-                segmentsInMessageOrder.Add(MRG.GetER7(options));
-            }
             
             // An empty array writes nothing, the same as null. A null element inside the array is
             // not skipped and would throw.
@@ -284,6 +272,18 @@ namespace FenveLix {
             
             if (UAC != null) {
                 segmentsInMessageOrder.Add(UAC.GetER7(options));
+            }
+            if (EVN != null) {
+                segmentsInMessageOrder.Add(EVN.GetER7(options));
+            }
+            if (PID != null) {
+                segmentsInMessageOrder.Add(PID.GetER7(options));
+            }
+            if (PD1 != null) {
+                segmentsInMessageOrder.Add(PD1.GetER7(options));
+            }
+            if (MRG != null) {
+                segmentsInMessageOrder.Add(MRG.GetER7(options));
             }
             
             if (ARV != null && ARV.Length > 0) {

@@ -183,64 +183,64 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-                this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-                this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 // SFT can repeat, so the array form collects every consecutive SFT segment at this
                 // point in the stack.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+                this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
+                this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-                this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-                this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC is read last, after SFT. This applies only to versions 2.6 through 2.8.1.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+                this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
+                this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
             }
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             // The null check keeps a missing stack from reaching the Z-segment reader. Any
@@ -348,6 +348,19 @@ namespace FenveLix
             {
                 segmentsToJoin.Add(this.MSH.GetER7(options));
             }
+            // A null or empty SFT array adds nothing. Otherwise each element is written as its own
+            // segment, in array order.
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int i=0; i < this.SFT.Length; i++)
+                {
+                    segmentsToJoin.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+            {
+                segmentsToJoin.Add(this.UAC.GetER7(options));
+            }
             if (this.EVN != null)
             {
                 segmentsToJoin.Add(this.EVN.GetER7(options));
@@ -367,19 +380,6 @@ namespace FenveLix
             if (this.PV1 != null)
             {
                 segmentsToJoin.Add(this.PV1.GetER7(options));
-            }
-            // A null or empty SFT array adds nothing. Otherwise each element is written as its own
-            // segment, in array order.
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int i=0; i < this.SFT.Length; i++)
-                {
-                    segmentsToJoin.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            if (this.UAC != null)
-            {
-                segmentsToJoin.Add(this.UAC.GetER7(options));
             }
             // Z segments are always appended after all standard segments, whatever their position
             // in the parsed input.

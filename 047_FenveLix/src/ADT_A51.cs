@@ -164,65 +164,65 @@ namespace FenveLix
 				
 			}
 			if ( HL7Version.v25 == options.Version ) {
-			 	this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
-				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
-				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>( availableData, options, "MRG" );
-				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>( availableData, options, "PV1" );
 				// SFT is read after PV1 here even though its classification position is 2. GetER7
 				// writes it in the same place, so the two stay consistent with each other.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+			 	this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
+				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
+				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>( availableData, options, "MRG" );
+				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>( availableData, options, "PV1" );
 				
 			}
 			if ( HL7Version.v251 == options.Version ) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			 	this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
 				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>( availableData, options, "MRG" );
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>( availableData, options, "PV1" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				
 			}
 			if ( HL7Version.v26 == options.Version ) {
-			 	this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
-				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
-				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>( availableData, options, "MRG" );
-				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>( availableData, options, "PV1" );
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				// UAC exists only from v26 onward, so older versions leave this property at
 				// whatever it held before parsing.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
+			 	this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
+				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
+				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>( availableData, options, "MRG" );
+				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>( availableData, options, "PV1" );
 				
 			}
 			if ( HL7Version.v27 == options.Version ) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			 	this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
 				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>( availableData, options, "MRG" );
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>( availableData, options, "PV1" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				
 			}
 			if ( HL7Version.v28 == options.Version ) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			 	this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
 				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>( availableData, options, "MRG" );
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>( availableData, options, "PV1" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				
 			}
 			if ( HL7Version.v281 == options.Version ) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			 	this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>( availableData, options, "PD1" );
 				this.MRG = this.PopSegmentParseAndCheckRequired<MRG>( availableData, options, "MRG" );
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>( availableData, options, "PV1" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				
 			}
             // Whatever is left after the known segments is handed to Z-segment parsing. A null or
@@ -310,6 +310,16 @@ namespace FenveLix
             if (this.MSH != null) {
                 segments.Add( this.MSH.GetER7( options ) );
             }
+			// Each SFT element is written in array order. Any element of a non-empty array must be
+			// non-null, or the call on it throws.
+			if (this.SFT != null && this.SFT.Length > 0){
+				for (var i = 0; i < this.SFT.Length; i++){
+					segments.Add( this.SFT[i].GetER7( options ) );
+				}
+			}
+			if (this.UAC != null) {
+                segments.Add( this.UAC.GetER7( options ) );
+			}
 			if (this.EVN != null) {
                 segments.Add( this.EVN.GetER7( options ) );
 			}
@@ -324,16 +334,6 @@ namespace FenveLix
 			}
 			if (this.PV1 != null) {
                 segments.Add( this.PV1.GetER7( options ) );
-			}
-			// Each SFT element is written in array order. Any element of a non-empty array must be
-			// non-null, or the call on it throws.
-			if (this.SFT != null && this.SFT.Length > 0){
-				for (var i = 0; i < this.SFT.Length; i++){
-					segments.Add( this.SFT[i].GetER7( options ) );
-				}
-			}
-			if (this.UAC != null) {
-                segments.Add( this.UAC.GetER7( options ) );
 			}
             // Z segments are always appended last, after every standard segment.
             segments.AddRange( GetZSegmentsER7( options ) );

@@ -140,63 +140,63 @@ namespace FenveLix
 			}
 			if ( HL7Version.v25 == options.Version )
 			{
-				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
-				PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
-				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options, "PD1");
-				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options, "PV1");
-				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options, "PV2");
 				// SFT is read as an array and popped after PV2, even though its attribute
 				// positions place it before EVN.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
+				PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
+				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options, "PD1");
+				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options, "PV1");
+				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options, "PV2");
 			}
 			if ( HL7Version.v251 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options, "PD1");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options, "PV1");
 				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options, "PV2");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
 			}
 			if ( HL7Version.v26 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options, "PD1");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options, "PV1");
 				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options, "PV2");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
 			}
 			if ( HL7Version.v27 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options, "PD1");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options, "PV1");
 				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options, "PV2");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
 			}
 			if ( HL7Version.v28 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options, "PD1");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options, "PV1");
 				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options, "PV2");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
 			}
 			if ( HL7Version.v281 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData,options, "PD1");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options, "PV1");
 				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData,options, "PV2");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
 			}
 			
 			// Whatever the version blocks did not consume is handed to the Z-segment reader, so
@@ -359,6 +359,21 @@ namespace FenveLix
 				outputSegment.Add( MSH.GetER7( options ) );
 			}
 			
+			// A null or empty SFT array writes nothing. Otherwise each entry becomes its own
+			// segment line, in array order.
+			if ( null != SFT && SFT.Length > 0 )
+			{
+				for ( int i = 0; i < SFT.Length; i++ )
+				{
+					outputSegment.Add( SFT[i].GetER7( options ) );
+				}
+			}
+			
+			if ( null != this.UAC )
+			{
+				outputSegment.Add( UAC.GetER7( options ) );
+			}
+			
 			if ( null != this.EVN )
 			{
 				outputSegment.Add( EVN.GetER7( options ) );
@@ -382,21 +397,6 @@ namespace FenveLix
 			if ( null != this.PV2 )
 			{
 				outputSegment.Add( PV2.GetER7( options ) );
-			}
-			
-			// A null or empty SFT array writes nothing. Otherwise each entry becomes its own
-			// segment line, in array order.
-			if ( null != SFT && SFT.Length > 0 )
-			{
-				for ( int i = 0; i < SFT.Length; i++ )
-				{
-					outputSegment.Add( SFT[i].GetER7( options ) );
-				}
-			}
-			
-			if ( null != this.UAC )
-			{
-				outputSegment.Add( UAC.GetER7( options ) );
 			}
 			
 			// Z segments always go last, after every standard segment.

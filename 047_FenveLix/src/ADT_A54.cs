@@ -170,71 +170,71 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-                ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
                 // From v25 on, SFT is read after PV2 in this sequence. GetER7 writes it in the
                 // same place, so text produced here parses back the same way.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+                ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
+                PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+                PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-                ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC is read only for v26 and later, the last standard segment before any Z
                 // segments.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
+                ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
+                PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+                PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
             }
             if (HL7Version.v27 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             // The null-conditional makes a null stack compare as false, so a null stack skips
@@ -337,6 +337,19 @@ namespace FenveLix
             {
                 allSegments.Add(MSH.GetER7(options));
             }
+            // A null or empty SFT array writes nothing. Each element becomes its own segment line.
+            if (SFT != null && SFT.Length > 0)
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    allSegments.Add(SFT[i].GetER7(options));
+                }
+            }
+            // UAC is written whenever it is set, whatever the version in options.
+            if (UAC != null)
+            {
+                allSegments.Add(UAC.GetER7(options));
+            }
             if (EVN != null)
             {
                 allSegments.Add(EVN.GetER7(options));
@@ -364,19 +377,6 @@ namespace FenveLix
             if (PV2 != null)
             {
                 allSegments.Add(PV2.GetER7(options));
-            }
-            // A null or empty SFT array writes nothing. Each element becomes its own segment line.
-            if (SFT != null && SFT.Length > 0)
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    allSegments.Add(SFT[i].GetER7(options));
-                }
-            }
-            // UAC is written whenever it is set, whatever the version in options.
-            if (UAC != null)
-            {
-                allSegments.Add(UAC.GetER7(options));
             }
             // Z segments always come last, after every standard segment.
             allSegments.AddRange(GetZSegmentsER7(options));

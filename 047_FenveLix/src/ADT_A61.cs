@@ -156,67 +156,67 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			// Whatever is left after the version's known segments is treated as custom Z segments.
@@ -310,6 +310,17 @@ namespace FenveLix
 			{
 				parts.Add(MSH.GetER7(options));
 			}
+			if (SFT != null && SFT.Length > 0)
+			{
+				for (int i = 0; i < SFT.Length; i++)
+				{
+					parts.Add(SFT[i].GetER7(options));
+				}
+			}
+			if (UAC != null)
+			{
+				parts.Add(UAC.GetER7(options));
+			}
 			if (EVN != null)
 			{
 				parts.Add(EVN.GetER7(options));
@@ -338,17 +349,6 @@ namespace FenveLix
 			if (PV2 != null)
 			{
 				parts.Add(PV2.GetER7(options));
-			}
-			if (SFT != null && SFT.Length > 0)
-			{
-				for (int i = 0; i < SFT.Length; i++)
-				{
-					parts.Add(SFT[i].GetER7(options));
-				}
-			}
-			if (UAC != null)
-			{
-				parts.Add(UAC.GetER7(options));
 			}
 			// Custom Z segments always come after the standard ones, matching where parsing picked
 			// them up.

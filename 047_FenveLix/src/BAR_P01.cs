@@ -252,67 +252,67 @@ namespace FenveLix {
 
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 VISIT = this.ProcessGroupArray<VISIT_BAR_P01>(availableData, options, "VISIT");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 VISIT = this.ProcessGroupArray<VISIT_BAR_P01>(availableData, options, "VISIT");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 VISIT = this.ProcessGroupArray<VISIT_BAR_P01>(availableData, options, "VISIT");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 VISIT = this.ProcessGroupArray<VISIT_BAR_P01>(availableData, options, "VISIT");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 VISIT = this.ProcessGroupArray<VISIT_BAR_P01>(availableData, options, "VISIT");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
             }
 
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 VISIT = this.ProcessGroupArray<VISIT_BAR_P01>(availableData, options, "VISIT");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
             }
 
@@ -602,6 +602,16 @@ namespace FenveLix {
             List<string> segments = new List<string>();
             if ( this.MSH != null) { segments.Add(this.MSH.GetER7(options)); }
             
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int i = 0; i < this.SFT.Length; i++)
+                {
+                    segments.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            
+            if ( this.UAC != null) { segments.Add(this.UAC.GetER7(options)); }
+            
             if ( this.EVN != null) { segments.Add(this.EVN.GetER7(options)); }
             if ( this.PID != null) { segments.Add(this.PID.GetER7(options)); }
             if ( this.PD1 != null) { segments.Add(this.PD1.GetER7(options)); }
@@ -651,16 +661,6 @@ namespace FenveLix {
                     segments.Add(this.ROL[i].GetER7(options));
                 }
             }
-            
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int i = 0; i < this.SFT.Length; i++)
-                {
-                    segments.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            
-            if ( this.UAC != null) { segments.Add(this.UAC.GetER7(options)); }
             
             if (this.PRT != null && this.PRT.Length > 0)
             {

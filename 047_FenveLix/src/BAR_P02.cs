@@ -122,47 +122,47 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                    PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
                     // SFT is read after the PATIENT group here. Moving this line changes which
                     // stacked segments the group takes.
                     this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                    PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                    this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                     PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
-                    this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                    PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
                     this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                     // UAC is read last among the named segments, so anything after it is left for
                     // the custom-segment step.
                     this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                    PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
             }
             if (HL7Version.v27 == options.Version)
             {
-                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                    PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
                     this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                     this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                    PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
             }
             if (HL7Version.v28 == options.Version)
             {
-                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                    PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
                     this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                     this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                    PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
             }
             if (HL7Version.v281 == options.Version)
             {
-                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                    PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
                     this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                     this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                    PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
             }
             // Whatever the version branch leaves on the stack goes to the custom Z-segment step,
             // so extra segments are kept rather than dropped. The null check matters because the
@@ -321,6 +321,17 @@ namespace FenveLix
             {
                 msgPieces.Add(this.MSH.GetER7(options));
             }
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for(int i = 0; i < this.SFT.Length; i++)
+                {
+                    msgPieces.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+            {
+                msgPieces.Add(this.UAC.GetER7(options));
+            }
             if (this.EVN != null)
             {
                 msgPieces.Add(this.EVN.GetER7(options));
@@ -333,17 +344,6 @@ namespace FenveLix
                 {
                     msgPieces.Add(this.PATIENT[i].GetER7(options));
                 }
-            }
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for(int i = 0; i < this.SFT.Length; i++)
-                {
-                    msgPieces.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            if (this.UAC != null)
-            {
-                msgPieces.Add(this.UAC.GetER7(options));
             }
             // Custom Z-segments always come last, after every named segment.
             msgPieces.AddRange(GetZSegmentsER7(options));

@@ -120,45 +120,45 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");
 			    // SFT is read after the PATIENT groups here even though its position number is
 			    // lower, so this call order, not the attribute position, decides parsing.
 			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");
             }
             if (HL7Version.v251 == options.Version)
             {
+			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");
-			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");
 			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");
             }
             if (HL7Version.v27 == options.Version)
             {
-			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");
 			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");
             }
             if (HL7Version.v28 == options.Version)
             {
-			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");
 			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");
             }
             if (HL7Version.v281 == options.Version)
             {
-			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");
 			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");
             }
             // Guards against a null or already drained stack so trailing custom segments are only
             // read when lines remain.
@@ -234,16 +234,6 @@ namespace FenveLix
             if (MSH != null) {
                 segmentsToOutput.Add(MSH.GetER7(options));
             }
-            if (EVN != null) {
-                segmentsToOutput.Add(EVN.GetER7(options));
-            }
-            if ((PATIENT != null) && (PATIENT.Length>0))
-            {
-                for (int i = 0; i < PATIENT.Length; i++)
-                {
-                    segmentsToOutput.Add(PATIENT[i].GetER7(options));
-                }
-            }
             if ((SFT != null) && (SFT.Length>0))
             {
                 for (int i = 0; i < SFT.Length; i++)
@@ -253,6 +243,16 @@ namespace FenveLix
             }
             if (UAC != null) {
                 segmentsToOutput.Add(UAC.GetER7(options));
+            }
+            if (EVN != null) {
+                segmentsToOutput.Add(EVN.GetER7(options));
+            }
+            if ((PATIENT != null) && (PATIENT.Length>0))
+            {
+                for (int i = 0; i < PATIENT.Length; i++)
+                {
+                    segmentsToOutput.Add(PATIENT[i].GetER7(options));
+                }
             }
             segmentsToOutput.AddRange(GetZSegmentsER7(options));
 

@@ -162,67 +162,67 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 			    DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			    GP1 = PopSegmentParseAndCheckRequired<GP1>(availableData, options, "GP1");
 			    PROCEDURE = ProcessGroupArray<PROCEDURE_BAR_P10>(availableData, options, "PROCEDURE");
-			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 			    DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			    GP1 = PopSegmentParseAndCheckRequired<GP1>(availableData, options, "GP1");
 			    PROCEDURE = ProcessGroupArray<PROCEDURE_BAR_P10>(availableData, options, "PROCEDURE");
-			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
+			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 			    DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			    GP1 = PopSegmentParseAndCheckRequired<GP1>(availableData, options, "GP1");
 			    PROCEDURE = ProcessGroupArray<PROCEDURE_BAR_P10>(availableData, options, "PROCEDURE");
-			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
+			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 			    DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			    GP1 = PopSegmentParseAndCheckRequired<GP1>(availableData, options, "GP1");
 			    PROCEDURE = ProcessGroupArray<PROCEDURE_BAR_P10>(availableData, options, "PROCEDURE");
-			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
+			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 			    DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			    GP1 = PopSegmentParseAndCheckRequired<GP1>(availableData, options, "GP1");
 			    PROCEDURE = ProcessGroupArray<PROCEDURE_BAR_P10>(availableData, options, "PROCEDURE");
-			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
+			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 			    DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			    GP1 = PopSegmentParseAndCheckRequired<GP1>(availableData, options, "GP1");
 			    PROCEDURE = ProcessGroupArray<PROCEDURE_BAR_P10>(availableData, options, "PROCEDURE");
-			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Skipped when the stack is null or empty, so messages with no trailing lines leave
             // the Z-segment list untouched.
@@ -290,6 +290,16 @@ namespace FenveLix
             if (MSH != null) {
                 segmentsToOutput.Add(MSH.GetER7(options));
             }
+            if ((SFT != null) && (SFT.Length>0))
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    segmentsToOutput.Add(SFT[i].GetER7(options));
+                }
+            }
+            if (UAC != null) {
+                segmentsToOutput.Add(UAC.GetER7(options));
+            }
             if (EVN != null) {
                 segmentsToOutput.Add(EVN.GetER7(options));
             }
@@ -317,16 +327,6 @@ namespace FenveLix
                     // lines, as one entry in the joined output.
                     segmentsToOutput.Add(PROCEDURE[i].GetER7(options));
                 }
-            }
-            if ((SFT != null) && (SFT.Length>0))
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    segmentsToOutput.Add(SFT[i].GetER7(options));
-                }
-            }
-            if (UAC != null) {
-                segmentsToOutput.Add(UAC.GetER7(options));
             }
             segmentsToOutput.AddRange(GetZSegmentsER7(options));
 

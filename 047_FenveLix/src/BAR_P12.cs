@@ -167,51 +167,51 @@ namespace FenveLix
             if(HL7Version.v26 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                // UAC is read last in 2.6, after PROCEDURE, even though it is listed at position
+                // 3.
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
                 PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options, "PV1");
                 DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData,options, "DG1");
                 DRG = PopSegmentParseAndCheckRequired<DRG>(availableData,options, "DRG");
                 this.PROCEDURE = ProcessGroupArray<PROCEDURE_BAR_P12>(availableData,options, "PROCEDURE");
-                // UAC is read last in 2.6, after PROCEDURE, even though it is listed at position
-                // 3.
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
             }
             if(HL7Version.v27 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
                 PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options, "PV1");
                 DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData,options, "DG1");
                 DRG = PopSegmentParseAndCheckRequired<DRG>(availableData,options, "DRG");
                 this.PROCEDURE = ProcessGroupArray<PROCEDURE_BAR_P12>(availableData,options, "PROCEDURE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 // OBX follows UAC in 2.7 and later.
                 OBX = PopSegmentParseAndCheckRequired<OBX>(availableData,options, "OBX");
             }
             if(HL7Version.v28 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
                 PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options, "PV1");
                 DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData,options, "DG1");
                 DRG = PopSegmentParseAndCheckRequired<DRG>(availableData,options, "DRG");
                 this.PROCEDURE = ProcessGroupArray<PROCEDURE_BAR_P12>(availableData,options, "PROCEDURE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 OBX = PopSegmentParseAndCheckRequired<OBX>(availableData,options, "OBX");
             }
             if(HL7Version.v281 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
                 PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData,options, "PV1");
                 DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData,options, "DG1");
                 DRG = PopSegmentParseAndCheckRequired<DRG>(availableData,options, "DRG");
                 this.PROCEDURE = ProcessGroupArray<PROCEDURE_BAR_P12>(availableData,options, "PROCEDURE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 OBX = PopSegmentParseAndCheckRequired<OBX>(availableData,options, "OBX");
             }
             
@@ -273,6 +273,8 @@ namespace FenveLix
             // Each element of a repeating segment becomes its own line. A null element inside the
             // array would throw here.
             if (this.SFT != null && this.SFT.Length > 0) { for (int i=0; i < this.SFT.Length; i++) { segments.Add(this.SFT[i].GetER7(options)); } }
+            if (this.UAC != null)
+                segments.Add(this.UAC.GetER7(options));
             if (this.EVN != null)
                 segments.Add(this.EVN.GetER7(options));
             if (this.PID != null)
@@ -283,8 +285,6 @@ namespace FenveLix
             if (this.DRG != null)
                 segments.Add(this.DRG.GetER7(options));
             if (this.PROCEDURE != null && this.PROCEDURE.Length > 0) { for (int i=0; i < this.PROCEDURE.Length; i++) { segments.Add(this.PROCEDURE[i].GetER7(options)); } }
-            if (this.UAC != null)
-                segments.Add(this.UAC.GetER7(options));
             if (this.OBX != null)
                 segments.Add(this.OBX.GetER7(options));
 

@@ -118,34 +118,34 @@ namespace FenveLix
             if(HL7Version.v26 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
                 this.PATIENT = ProcessGroupArray<PATIENT_BPS_O29>(availableData,options, "PATIENT");
                 this.ORDER = ProcessGroupArray<ORDER_BPS_O29>(availableData,options, "ORDER");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
             }
             if(HL7Version.v27 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
                 this.PATIENT = ProcessGroupArray<PATIENT_BPS_O29>(availableData,options, "PATIENT");
                 this.ORDER = ProcessGroupArray<ORDER_BPS_O29>(availableData,options, "ORDER");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
             }
             if(HL7Version.v28 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
                 this.PATIENT = ProcessGroupArray<PATIENT_BPS_O29>(availableData,options, "PATIENT");
                 this.ORDER = ProcessGroupArray<ORDER_BPS_O29>(availableData,options, "ORDER");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
             }
             if(HL7Version.v281 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
                 this.PATIENT = ProcessGroupArray<PATIENT_BPS_O29>(availableData,options, "PATIENT");
                 this.ORDER = ProcessGroupArray<ORDER_BPS_O29>(availableData,options, "ORDER");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
             }
             
             // Leftover segments are handed to the Z-segment parser. A null or empty stack skips
@@ -202,11 +202,11 @@ namespace FenveLix
             if (this.MSH != null)
                 segments.Add(this.MSH.GetER7(options));
             if (this.SFT != null && this.SFT.Length > 0) { for (int i=0; i < this.SFT.Length; i++) { segments.Add(this.SFT[i].GetER7(options)); } }
+            if (this.UAC != null)
+                segments.Add(this.UAC.GetER7(options));
             if (this.NTE != null && this.NTE.Length > 0) { for (int i=0; i < this.NTE.Length; i++) { segments.Add(this.NTE[i].GetER7(options)); } }
             if (this.PATIENT != null && this.PATIENT.Length > 0) { for (int i=0; i < this.PATIENT.Length; i++) { segments.Add(this.PATIENT[i].GetER7(options)); } }
             if (this.ORDER != null && this.ORDER.Length > 0) { for (int i=0; i < this.ORDER.Length; i++) { segments.Add(this.ORDER[i].GetER7(options)); } }
-            if (this.UAC != null)
-                segments.Add(this.UAC.GetER7(options));
 
             segments.AddRange(this.GetZSegmentsER7(options));
 

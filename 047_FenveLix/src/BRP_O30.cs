@@ -145,36 +145,36 @@ namespace FenveLix
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, @"MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, @"ERR");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_BRP_O30>(availableData, options, @"RESPONSE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, @"MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, @"ERR");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_BRP_O30>(availableData, options, @"RESPONSE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, @"MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, @"ERR");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_BRP_O30>(availableData, options, @"RESPONSE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, @"MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, @"ERR");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_BRP_O30>(availableData, options, @"RESPONSE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
             }
 
             // Anything still on the stack after the standard segments is handed to the Z-segment
@@ -368,6 +368,13 @@ namespace FenveLix
                 }
             }
 
+            // UAC is written whenever it is set, whatever the options' version. A UAC assigned on
+            // a v25 message is still written, even though parsing never fills it for that version.
+            if (UAC != null)
+            {
+                lines.Add(UAC.GetER7(options));
+            }
+
             if (NTE != null && NTE.Length > 0)
             {
                 for (int i = 0; i < NTE.Length; i++)
@@ -385,13 +392,6 @@ namespace FenveLix
                     // outer join keeps one segment per line.
                     lines.Add(RESPONSE[i].GetER7(options));
                 }
-            }
-
-            // UAC is written whenever it is set, whatever the options' version. A UAC assigned on
-            // a v25 message is still written, even though parsing never fills it for that version.
-            if (UAC != null)
-            {
-                lines.Add(UAC.GetER7(options));
             }
 
             // Z segments always come last, which mirrors parsing, where they are read only after

@@ -141,39 +141,39 @@ namespace FenveLix
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, @"MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, @"ERR");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_BRT_O32>(availableData, options, @"RESPONSE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, @"MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, @"ERR");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_BRT_O32>(availableData, options, @"RESPONSE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, @"MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, @"ERR");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE");
-                RESPONSE = ProcessGroupArray<RESPONSE_BRT_O32>(availableData, options, @"RESPONSE");
                 // ARV is in this version's segment list, but nothing reads it at the message
                 // level. Any ARV line is consumed by the group parser if it claims it, or else
                 // left for the Z-segment pass.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE");
+                RESPONSE = ProcessGroupArray<RESPONSE_BRT_O32>(availableData, options, @"RESPONSE");
             }
             if (HL7Version.v281 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, @"MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, @"ERR");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_BRT_O32>(availableData, options, @"RESPONSE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
             }
 
             // Leftover segments, most likely custom Z segments, are read only when the stack is
@@ -370,6 +370,13 @@ namespace FenveLix
                 }
             }
 
+            // UAC is written whenever it is non-null, whatever the version in the options. Parsing
+            // fills it only for v26 and later.
+            if (UAC != null)
+            {
+                lines.Add(UAC.GetER7(options));
+            }
+
             if (NTE != null && NTE.Length > 0)
             {
                 for (int i = 0; i < NTE.Length; i++)
@@ -387,13 +394,6 @@ namespace FenveLix
                     // join keeps one segment per line.
                     lines.Add(RESPONSE[i].GetER7(options));
                 }
-            }
-
-            // UAC is written whenever it is non-null, whatever the version in the options. Parsing
-            // fills it only for v26 and later.
-            if (UAC != null)
-            {
-                lines.Add(UAC.GetER7(options));
             }
 
             // Z segments are always appended last, which matches parsing, where they are consumed

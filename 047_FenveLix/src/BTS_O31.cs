@@ -130,40 +130,40 @@ namespace FenveLix
         	if (HL7Version.v26 == options.Version )
             {
         		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-        		NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-        		PATIENT = ProcessGroupArray<PATIENT_BTS_O31>(availableData, options, "PATIENT");
-        		ORDER = ProcessGroupArray<ORDER_BTS_O31>(availableData, options, "ORDER");
 				// UAC is popped after the ORDER groups when parsing, but GetSegmentListForVersion
 				// lists it after BTX. The two orders have to be kept in step by hand if either one
 				// changes.
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+        		NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+        		PATIENT = ProcessGroupArray<PATIENT_BTS_O31>(availableData, options, "PATIENT");
+        		ORDER = ProcessGroupArray<ORDER_BTS_O31>(availableData, options, "ORDER");
             }   
         	        	        	
         	if (HL7Version.v27 == options.Version )
             {
         		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         		NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         		PATIENT = ProcessGroupArray<PATIENT_BTS_O31>(availableData, options, "PATIENT");
         		ORDER = ProcessGroupArray<ORDER_BTS_O31>(availableData, options, "ORDER");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }   
         	        	        	
         	if (HL7Version.v28 == options.Version )
             {
         		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         		NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         		PATIENT = ProcessGroupArray<PATIENT_BTS_O31>(availableData, options, "PATIENT");
         		ORDER = ProcessGroupArray<ORDER_BTS_O31>(availableData, options, "ORDER");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }   
         	        	        	
         	if (HL7Version.v281 == options.Version )
             {
         		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         		NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         		PATIENT = ProcessGroupArray<PATIENT_BTS_O31>(availableData, options, "PATIENT");
         		ORDER = ProcessGroupArray<ORDER_BTS_O31>(availableData, options, "ORDER");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }   
         	
         	// dont forget the Z segments
@@ -323,6 +323,7 @@ namespace FenveLix
 		             ret.Add(this.SFT[i1].GetER7(options));
                 }
             }
+            if (UAC != null ) ret.Add(UAC.GetER7(options));
             if (this.NTE != null && this.NTE.Length> 0)
             {
 				for(int i1= 0; i1< this.NTE.Length; i1++)
@@ -350,7 +351,6 @@ namespace FenveLix
                     ret.Add(ORDER[x].GetER7(options));
                 }
             }
-            if (UAC != null ) ret.Add(UAC.GetER7(options));
                         
             ret.AddRange(GetZSegmentsER7(options));
 

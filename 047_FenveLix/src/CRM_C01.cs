@@ -90,39 +90,39 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
                 // SFT is read after PATIENT here, although its HL7Field position of 2 comes before
                 // PATIENT's 4 for the same versions.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
             }
             if (HL7Version.v251 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
             }
             if (HL7Version.v27 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
             }
             if (HL7Version.v28 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
             }
             if (HL7Version.v281 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
             }
             // A null or empty stack skips the Z-segment step, and the same reference goes back to
             // the caller with whatever was left unread.
@@ -224,15 +224,6 @@ namespace FenveLix
             {
                 l_strUpField.Add(this.MSH.GetER7(options));
             }
-            // A null or empty array writes nothing, so an empty required group gives no error
-            // here.
-            if (this.PATIENT != null && this.PATIENT.Length > 0)
-            {
-                for (var i_var_PATIENT = 0; i_var_PATIENT < this.PATIENT.Length; i_var_PATIENT++)
-                {
-                    l_strUpField.Add(this.PATIENT[i_var_PATIENT].GetER7(options));
-                }
-            }
             if (this.SFT != null && this.SFT.Length > 0)
             {
                 for (var i_var_SFT = 0; i_var_SFT < this.SFT.Length; i_var_SFT++)
@@ -243,6 +234,15 @@ namespace FenveLix
             if (this.UAC != null)
             {
                 l_strUpField.Add(this.UAC.GetER7(options));
+            }
+            // A null or empty array writes nothing, so an empty required group gives no error
+            // here.
+            if (this.PATIENT != null && this.PATIENT.Length > 0)
+            {
+                for (var i_var_PATIENT = 0; i_var_PATIENT < this.PATIENT.Length; i_var_PATIENT++)
+                {
+                    l_strUpField.Add(this.PATIENT[i_var_PATIENT].GetER7(options));
+                }
             }
             l_strUpField.AddRange(GetZSegmentsER7(options));
             // Segments are joined by a single carriage return with no trailing one; for example,

@@ -88,37 +88,37 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
             }
             if (HL7Version.v251 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
             }
             if (HL7Version.v27 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
             }
             if (HL7Version.v28 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
             }
             if (HL7Version.v281 == options.Version)
             {
-                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.PATIENT = ProcessGroupArray<PATIENT_CRM_C02>(availableData, options, "PATIENT");
             }
             // Z segments are read only while text is left on a non-null stack.
             if (availableData != null && availableData.Count > 0)
@@ -206,13 +206,6 @@ namespace FenveLix
             {
                 l_strUpField.Add(this.MSH.GetER7(options));
             }
-            if (this.PATIENT != null && this.PATIENT.Length > 0)
-            {
-                for (var i_var_PATIENT = 0; i_var_PATIENT < this.PATIENT.Length; i_var_PATIENT++)
-                {
-                    l_strUpField.Add(this.PATIENT[i_var_PATIENT].GetER7(options));
-                }
-            }
             if (this.SFT != null && this.SFT.Length > 0)
             {
                 for (var i_var_SFT = 0; i_var_SFT < this.SFT.Length; i_var_SFT++)
@@ -223,6 +216,13 @@ namespace FenveLix
             if (this.UAC != null)
             {
                 l_strUpField.Add(this.UAC.GetER7(options));
+            }
+            if (this.PATIENT != null && this.PATIENT.Length > 0)
+            {
+                for (var i_var_PATIENT = 0; i_var_PATIENT < this.PATIENT.Length; i_var_PATIENT++)
+                {
+                    l_strUpField.Add(this.PATIENT[i_var_PATIENT].GetER7(options));
+                }
             }
             l_strUpField.AddRange(GetZSegmentsER7(options));
             // A carriage return goes only between segments, never after the last.

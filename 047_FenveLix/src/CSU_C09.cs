@@ -85,37 +85,37 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
             }
             if (HL7Version.v251 == options.Version)
             {
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
             }
             if (HL7Version.v27 == options.Version)
             {
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
             }
             if (HL7Version.v28 == options.Version)
             {
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
             }
             if (HL7Version.v281 == options.Version)
             {
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C09>(availableData, options, "PATIENT");
             }
 
             // Only what the version readers left over is offered as custom Z segments. The null
@@ -206,13 +206,6 @@ namespace FenveLix
             var segments = new List<string>();
             if (MSH != null)
                 segments.Add(MSH.GetER7(options));
-            if ((PATIENT != null) && (PATIENT.Length > 0))
-            {
-                for (int i = 0; i < PATIENT.Length; i++)
-                {
-                    segments.Add(PATIENT[i].GetER7(options));
-                }
-            }
 
             if ((this.SFT != null) && (this.SFT.Length > 0))
             {
@@ -224,6 +217,13 @@ namespace FenveLix
 
             if (this.UAC != null)
                 segments.Add(this.UAC.GetER7(options));
+            if ((PATIENT != null) && (PATIENT.Length > 0))
+            {
+                for (int i = 0; i < PATIENT.Length; i++)
+                {
+                    segments.Add(PATIENT[i].GetER7(options));
+                }
+            }
             segments.AddRange(GetZSegmentsER7(options));
             return string.Join("\r", segments.ToArray());
         }

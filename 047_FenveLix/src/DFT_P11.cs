@@ -355,43 +355,10 @@ namespace FenveLix
             // unless the matching attribute positions are changed as well.
             if (HL7Version.v25 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
-
-                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
-
-                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>( availableData, options, "PD1" );
-
-                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
-
-                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>( availableData, options, "PV1" );
-
-                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>( availableData, options, "PV2" );
-
-                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
-
-
-                COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_DFT_P11>(availableData, options, "COMMON_ORDER");
-
-                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
-
-                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>( availableData, options, "DRG" );
-
-                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
-
-
-                INSURANCE = this.ProcessGroupArray<INSURANCE_DFT_P11>(availableData, options, "INSURANCE");
-
-                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
-
-                FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
 
 
                 // SFT is the last segment read for v25 and v251. UAC starts at v26 and PRT at v28.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-            }
-        
-            if (HL7Version.v251 == options.Version)
-            {
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
@@ -421,14 +388,52 @@ namespace FenveLix
                 this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
+            }
+        
+            if (HL7Version.v251 == options.Version)
+            {
 
 
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
+
+                this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
+
+                this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>( availableData, options, "PD1" );
+
+                this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
+
+                this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>( availableData, options, "PV1" );
+
+                this.PV2 = this.PopSegmentParseAndCheckRequired<FenveLix.PV2>( availableData, options, "PV2" );
+
+                this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
+
+
+                COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_DFT_P11>(availableData, options, "COMMON_ORDER");
+
+                this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+
+                this.DRG = this.PopSegmentParseAndCheckRequired<FenveLix.DRG>( availableData, options, "DRG" );
+
+                this.GT1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.GT1>(availableData, options, "GT1");
+
+
+                INSURANCE = this.ProcessGroupArray<INSURANCE_DFT_P11>(availableData, options, "INSURANCE");
+
+                this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
+
+                FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
             }
         
             // This is the same sequence as v25 and v251, with UAC read after SFT.
             if (HL7Version.v26 == options.Version)
             {
+
+
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
@@ -458,15 +463,15 @@ namespace FenveLix
                 this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
-
-
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
             }
         
             if (HL7Version.v27 == options.Version)
             {
+
+
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
@@ -496,17 +501,17 @@ namespace FenveLix
                 this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
-
-
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
             }
         
             // This is the same sequence as v26 and v27, with PRT read after UAC. Both ROL and PRT
             // have two positions in the v28 attributes, but only one array is read for each.
             if (HL7Version.v28 == options.Version)
             {
+
+
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
@@ -536,17 +541,17 @@ namespace FenveLix
                 this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
-
-
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
 
                 this.PRT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.PRT>(availableData, options, "PRT");
             }
         
             if (HL7Version.v281 == options.Version)
             {
+
+
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>( availableData, options, "PID" );
@@ -576,11 +581,6 @@ namespace FenveLix
                 this.ACC = this.PopSegmentParseAndCheckRequired<FenveLix.ACC>( availableData, options, "ACC" );
 
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
-
-
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>( availableData, options, "UAC" );
 
                 this.PRT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.PRT>(availableData, options, "PRT");
             }
@@ -850,6 +850,22 @@ namespace FenveLix
                 list.Add( this.MSH.GetER7( options ) );
             }
             
+            // SFT, UAC and PRT are written last, in the order the parse reads them. If they are
+            // moved here, the parse order must move with them, or the text will not read back the
+            // same.
+            if ( this.SFT != null && this.SFT.Length > 0)
+            {
+                for(int idx = 0; idx < this.SFT.Length; idx++ )
+                {
+                    list.Add( this.SFT[idx].GetER7( options ) );
+                }
+            }
+            
+            if ( this.UAC != null )
+            {
+                list.Add( this.UAC.GetER7( options ) );
+            }
+            
             if ( this.EVN != null )
             {
                 list.Add( this.EVN.GetER7( options ) );
@@ -956,22 +972,6 @@ namespace FenveLix
             if ( FINANCIAL_INSURANCE != null )
             {
                 list.Add( FINANCIAL_INSURANCE.GetER7( options ) );
-            }
-            
-            // SFT, UAC and PRT are written last, in the order the parse reads them. If they are
-            // moved here, the parse order must move with them, or the text will not read back the
-            // same.
-            if ( this.SFT != null && this.SFT.Length > 0)
-            {
-                for(int idx = 0; idx < this.SFT.Length; idx++ )
-                {
-                    list.Add( this.SFT[idx].GetER7( options ) );
-                }
-            }
-            
-            if ( this.UAC != null )
-            {
-                list.Add( this.UAC.GetER7( options ) );
             }
             
             if ( this.PRT != null && this.PRT.Length > 0)

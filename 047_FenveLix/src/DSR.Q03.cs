@@ -199,19 +199,20 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-                ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-                QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-                DSP = PopSegmentParseAndCheckRequiredArray<DSP>(availableData, options, "DSP");
-                DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 // SFT is read after DSC here although the attributes place it at position 2;
                 // moving this line changes which text segments it can match.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+                ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+                QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
+                DSP = PopSegmentParseAndCheckRequiredArray<DSP>(availableData, options, "DSP");
+                DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -219,10 +220,12 @@ namespace FenveLix
                 QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 DSP = PopSegmentParseAndCheckRequiredArray<DSP>(availableData, options, "DSP");
                 DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                // UAC is popped last in 2.6 even though its position attribute is 3.
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -230,9 +233,6 @@ namespace FenveLix
                 QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 DSP = PopSegmentParseAndCheckRequiredArray<DSP>(availableData, options, "DSP");
                 DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC is popped last in 2.6 even though its position attribute is 3.
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Whatever remains after the known segments, including unrecognised segments, is read
             // as custom segments so it survives a round trip. A null or empty stack skips this
@@ -301,6 +301,18 @@ namespace FenveLix
             {
                 segments.Add(MSH.GetER7(options));
             }
+            if ((SFT != null)
+                && (SFT.Length > 0))
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    segments.Add(SFT[i].GetER7(options));
+                }
+            }
+            if (UAC != null)
+            {
+                segments.Add(UAC.GetER7(options));
+            }
             if (MSA != null)
             {
                 segments.Add(MSA.GetER7(options));
@@ -333,18 +345,6 @@ namespace FenveLix
             if (DSC != null)
             {
                 segments.Add(DSC.GetER7(options));
-            }
-            if ((SFT != null)
-                && (SFT.Length > 0))
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    segments.Add(SFT[i].GetER7(options));
-                }
-            }
-            if (UAC != null)
-            {
-                segments.Add(UAC.GetER7(options));
             }
             // Custom segments always go last, after every standard segment.
             segments.AddRange(GetZSegmentsER7(options));

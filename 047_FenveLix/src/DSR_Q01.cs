@@ -200,6 +200,7 @@ namespace FenveLix {
 		        // not follow the attribute positions (SFT at 2, ahead of MSA); reordering these
 		        // calls changes what parses.
 		        if (HL7Version.v25 == options.Version) {
+                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 
                     this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                     this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
@@ -208,9 +209,9 @@ namespace FenveLix {
                     this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
                     this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
                     this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 }
 		        if (HL7Version.v251 == options.Version) {
+                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 
                     this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                     this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
@@ -219,10 +220,11 @@ namespace FenveLix {
                     this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
                     this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
                     this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 }
 		        // Only 2.6 adds UAC, read last after SFT.
 		        if (HL7Version.v26 == options.Version) {
+                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                    this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 
                     this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                     this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
@@ -231,8 +233,6 @@ namespace FenveLix {
                     this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
                     this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
                     this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-                    this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                    this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 }
 						// Anything left after the standard segments is treated as site-defined Z
 						// segments; a null or empty stack skips this.
@@ -360,6 +360,16 @@ namespace FenveLix {
 		        if (this.MSH != null) {
 					segments.Add(this.MSH.GetER7(options));
 				}
+				// SFT is written after DSC here, the same order it is read in, so text this class
+				// writes can be parsed back in order.
+				if (this.SFT != null && this.SFT.Length > 0) {
+					for (int i=0; i < this.SFT.Length; i++) {
+						segments.Add(this.SFT[i].GetER7(options));
+					}
+				}
+            if (this.UAC != null) {
+					segments.Add(this.UAC.GetER7(options));
+				}
 		        if (this.MSA != null) {
 					segments.Add(this.MSA.GetER7(options));
 				}
@@ -384,16 +394,6 @@ namespace FenveLix {
 				}
 		        if (this.DSC != null) {
 					segments.Add(this.DSC.GetER7(options));
-				}
-				// SFT is written after DSC here, the same order it is read in, so text this class
-				// writes can be parsed back in order.
-				if (this.SFT != null && this.SFT.Length > 0) {
-					for (int i=0; i < this.SFT.Length; i++) {
-						segments.Add(this.SFT[i].GetER7(options));
-					}
-				}
-            if (this.UAC != null) {
-					segments.Add(this.UAC.GetER7(options));
 				}
             // Z segments always go last, after all standard segments.
             segments.AddRange(this.GetZSegmentsER7(options));

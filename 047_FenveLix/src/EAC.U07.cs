@@ -142,48 +142,48 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMAND = ProcessGroupArray<COMMAND_EAC_U07>(availableData, options, "COMMAND");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMAND = ProcessGroupArray<COMMAND_EAC_U07>(availableData, options, "COMMAND");
             }
             if (HL7Version.v26 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMAND = ProcessGroupArray<COMMAND_EAC_U07>(availableData, options, "COMMAND");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMAND = ProcessGroupArray<COMMAND_EAC_U07>(availableData, options, "COMMAND");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // 2.8 and 2.8.1 skip ROL, matching their attribute list.
             if (HL7Version.v28 == options.Version)
             {
-                EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                COMMAND = ProcessGroupArray<COMMAND_EAC_U07>(availableData, options, "COMMAND");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                COMMAND = ProcessGroupArray<COMMAND_EAC_U07>(availableData, options, "COMMAND");
             }
             if (HL7Version.v281 == options.Version)
             {
-                EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                COMMAND = ProcessGroupArray<COMMAND_EAC_U07>(availableData, options, "COMMAND");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                COMMAND = ProcessGroupArray<COMMAND_EAC_U07>(availableData, options, "COMMAND");
             }
             // Remaining segments are kept as custom segments; a null or empty stack skips this.
             if ((availableData != null) && (availableData.Count > 0))
@@ -250,6 +250,18 @@ namespace FenveLix
             {
                 segments.Add(MSH.GetER7(options));
             }
+            if ((SFT != null)
+                && (SFT.Length > 0))
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    segments.Add(SFT[i].GetER7(options));
+                }
+            }
+            if (UAC != null)
+            {
+                segments.Add(UAC.GetER7(options));
+            }
             if (EQU != null)
             {
                 segments.Add(EQU.GetER7(options));
@@ -274,14 +286,6 @@ namespace FenveLix
             {
                 segments.Add(ROL.GetER7(options));
             }
-            if ((SFT != null)
-                && (SFT.Length > 0))
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    segments.Add(SFT[i].GetER7(options));
-                }
-            }
             if ((COMMAND != null)
                 && (COMMAND.Length > 0))
             {
@@ -290,10 +294,6 @@ namespace FenveLix
                     // Each group's own ER7 may span several segments and is added as one entry.
                     segments.Add(COMMAND[i].GetER7(options));
                 }
-            }
-            if (UAC != null)
-            {
-                segments.Add(UAC.GetER7(options));
             }
             segments.AddRange(GetZSegmentsER7(options));
             return string.Join("\r", segments.ToArray());

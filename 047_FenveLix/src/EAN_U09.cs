@@ -120,49 +120,49 @@ namespace FenveLix
             }
             if (options.Version == HL7Version.v25)
             {
+                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 NOTIFICATION = this.ProcessGroupArray<NOTIFICATION_EAN_U09>(availableData, options, "NOTIFICATION");
                 ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (options.Version == HL7Version.v251)
             {
+                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 NOTIFICATION = this.ProcessGroupArray<NOTIFICATION_EAN_U09>(availableData, options, "NOTIFICATION");
                 ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (options.Version == HL7Version.v26)
             {
+                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 NOTIFICATION = this.ProcessGroupArray<NOTIFICATION_EAN_U09>(availableData, options, "NOTIFICATION");
                 ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (options.Version == HL7Version.v27)
             {
+                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 NOTIFICATION = this.ProcessGroupArray<NOTIFICATION_EAN_U09>(availableData, options, "NOTIFICATION");
                 ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (options.Version == HL7Version.v28)
             {
-                EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                NOTIFICATION = this.ProcessGroupArray<NOTIFICATION_EAN_U09>(availableData, options, "NOTIFICATION");
                 // The 2.8 and 2.8.1 blocks do not read ROL, so a ROL segment in such a message
                 // stays on the stack and reaches the custom-segment step below.
                 SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                NOTIFICATION = this.ProcessGroupArray<NOTIFICATION_EAN_U09>(availableData, options, "NOTIFICATION");
             }
             if (options.Version == HL7Version.v281)
             {
-                EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                NOTIFICATION = this.ProcessGroupArray<NOTIFICATION_EAN_U09>(availableData, options, "NOTIFICATION");
                 SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                NOTIFICATION = this.ProcessGroupArray<NOTIFICATION_EAN_U09>(availableData, options, "NOTIFICATION");
             }
 
             // Whatever the version blocks did not pop is handed to the custom-segment reader. An
@@ -316,6 +316,13 @@ namespace FenveLix
 			List<string> retVal = new List<string>();
 			if (this.MSH != null)
 				retVal.Add(MSH.GetER7(options));
+			// Output order is MSH, EQU, groups, ROL, SFT, UAC. ROL is written whenever it is set,
+			// even for versions whose attributes leave it out.
+			if (this.SFT != null && this.SFT.Length > 0)
+				for (int i__ = 0; i__ < this.SFT.Length; i__++)
+					retVal.Add(this.SFT[i__].GetER7(options));
+			if (this.UAC != null)
+				retVal.Add(UAC.GetER7(options));
 			if (this.EQU != null)
 				retVal.Add(EQU.GetER7(options));
 			// Each group writes its own segments as a single string. Joining them with the rest
@@ -325,13 +332,6 @@ namespace FenveLix
 					retVal.Add(NOTIFICATION[i__].GetER7(options));
 			if (this.ROL != null)
 				retVal.Add(ROL.GetER7(options));
-			// Output order is MSH, EQU, groups, ROL, SFT, UAC. ROL is written whenever it is set,
-			// even for versions whose attributes leave it out.
-			if (this.SFT != null && this.SFT.Length > 0)
-				for (int i__ = 0; i__ < this.SFT.Length; i__++)
-					retVal.Add(this.SFT[i__].GetER7(options));
-			if (this.UAC != null)
-				retVal.Add(UAC.GetER7(options));
 
 
 // Custom segments always come after the standard ones, matching how they are read from the end of

@@ -119,49 +119,49 @@ namespace FenveLix
             }
             if (options.Version == HL7Version.v25)
             {
+                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 COMMAND_RESPONSE = this.ProcessGroupArray<COMMAND_RESPONSE_EAR_U08>(availableData, options, "COMMAND_RESPONSE");
                 ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (options.Version == HL7Version.v251)
             {
+                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 COMMAND_RESPONSE = this.ProcessGroupArray<COMMAND_RESPONSE_EAR_U08>(availableData, options, "COMMAND_RESPONSE");
                 ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (options.Version == HL7Version.v26)
             {
+                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 COMMAND_RESPONSE = this.ProcessGroupArray<COMMAND_RESPONSE_EAR_U08>(availableData, options, "COMMAND_RESPONSE");
                 ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (options.Version == HL7Version.v27)
             {
+                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 COMMAND_RESPONSE = this.ProcessGroupArray<COMMAND_RESPONSE_EAR_U08>(availableData, options, "COMMAND_RESPONSE");
                 ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (options.Version == HL7Version.v28)
             {
+                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 // The 2.8 and 2.8.1 blocks skip ROL, so any ROL segment in such a message is left
                 // for the custom-segment step.
                 COMMAND_RESPONSE = this.ProcessGroupArray<COMMAND_RESPONSE_EAR_U08>(availableData, options, "COMMAND_RESPONSE");
-                SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (options.Version == HL7Version.v281)
             {
-                EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                COMMAND_RESPONSE = this.ProcessGroupArray<COMMAND_RESPONSE_EAR_U08>(availableData, options, "COMMAND_RESPONSE");
                 SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                COMMAND_RESPONSE = this.ProcessGroupArray<COMMAND_RESPONSE_EAR_U08>(availableData, options, "COMMAND_RESPONSE");
             }
 
             // Anything the version blocks did not pop is passed to the custom-segment reader. With
@@ -325,6 +325,11 @@ namespace FenveLix
 			List<string> retVal = new List<string>();
 			if (this.MSH != null)
 				retVal.Add(MSH.GetER7(options));
+			if (this.SFT != null && this.SFT.Length > 0)
+				for (int i__ = 0; i__ < this.SFT.Length; i__++)
+					retVal.Add(this.SFT[i__].GetER7(options));
+			if (this.UAC != null)
+				retVal.Add(UAC.GetER7(options));
 			if (this.EQU != null)
 				retVal.Add(EQU.GetER7(options));
 			// Every response group is written as one string of its own segments, placed between
@@ -334,11 +339,6 @@ namespace FenveLix
 					retVal.Add(COMMAND_RESPONSE[i__].GetER7(options));
 			if (this.ROL != null)
 				retVal.Add(ROL.GetER7(options));
-			if (this.SFT != null && this.SFT.Length > 0)
-				for (int i__ = 0; i__ < this.SFT.Length; i__++)
-					retVal.Add(this.SFT[i__].GetER7(options));
-			if (this.UAC != null)
-				retVal.Add(UAC.GetER7(options));
 
 
 // Custom segments always go last, after UAC.

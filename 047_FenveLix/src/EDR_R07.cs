@@ -87,23 +87,23 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				this.DSP = this.PopSegmentParseAndCheckRequiredArray<DSP>(availableData, options, "DSP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				// SFT is popped last here even though its declared position is 2, so in 2.5 and
 				// 2.5.1 it is only picked up when it appears after DSC in the text.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			}
-			if (HL7Version.v251 == options.Version)
-			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.DSP = this.PopSegmentParseAndCheckRequiredArray<DSP>(availableData, options, "DSP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
+			}
+			if (HL7Version.v251 == options.Version)
+			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+				this.DSP = this.PopSegmentParseAndCheckRequiredArray<DSP>(availableData, options, "DSP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
 			// Anything still on the stack after the known segments is treated as Z segments; a
 			// null or empty stack skips this step.
@@ -167,6 +167,13 @@ namespace FenveLix
 			{
 				result.Add(this.MSH.GetER7(options));
 			}
+			if ((this.SFT != null) && (this.SFT.Length > 0))
+			{
+				for (int i = 0; (i < this.SFT.Length); i++)
+				{
+					result.Add(this.SFT[i].GetER7(options));
+				}
+			}
 			if (this.MSA != null)
 			{
 				result.Add(this.MSA.GetER7(options));
@@ -189,13 +196,6 @@ namespace FenveLix
 			if (this.DSC != null)
 			{
 				result.Add(this.DSC.GetER7(options));
-			}
-			if ((this.SFT != null) && (this.SFT.Length > 0))
-			{
-				for (int i = 0; (i < this.SFT.Length); i++)
-				{
-					result.Add(this.SFT[i].GetER7(options));
-				}
 			}
 			result.AddRange(this.GetZSegmentsER7(options));
 			// Segments are joined with a bare carriage return and no trailing separator; for

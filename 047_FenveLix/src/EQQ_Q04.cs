@@ -63,15 +63,15 @@ namespace FenveLix
 			// below. Only these two versions read SFT.
 			if (HL7Version.v25 == options.Version)
             {
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EQL = PopSegmentParseAndCheckRequired<EQL>(availableData, options, "EQL");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
             {
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EQL = PopSegmentParseAndCheckRequired<EQL>(availableData, options, "EQL");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			// Leftover segments, including any SFT in versions that do not parse it, go to the
 			// Z-segment reader.
@@ -132,14 +132,6 @@ namespace FenveLix
             {
                 message.Add(MSH.GetER7(options));
             }
-            if (EQL != null)
-            {
-                message.Add(EQL.GetER7(options));
-            }
-            if (DSC != null)
-            {
-                message.Add(DSC.GetER7(options));
-            }
             // SFT is written after DSC, whatever position its attribute records.
             if (SFT != null && SFT.Length > 0)
             {
@@ -147,6 +139,14 @@ namespace FenveLix
                 {
                     message.Add(SFT[i].GetER7(options));
                 }
+            }
+            if (EQL != null)
+            {
+                message.Add(EQL.GetER7(options));
+            }
+            if (DSC != null)
+            {
+                message.Add(DSC.GetER7(options));
             }
 			message.AddRange(GetZSegmentsER7(options));
 

@@ -103,23 +103,23 @@ namespace FenveLix
 
 			}
 			if (HL7Version.v25 == options.Version) {
-				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				this.ERQ = this.PopSegmentParseAndCheckRequired<ERQ>(availableData, options, "ERQ");
-				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				// In v25 and v251, SFT is popped last, after DSC, even though its field position
 				// (2) is lower; the order follows these calls and not the attribute positions.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-
-			}
-			if (HL7Version.v251 == options.Version) {
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.ERQ = this.PopSegmentParseAndCheckRequired<ERQ>(availableData, options, "ERQ");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
+
+			}
+			if (HL7Version.v251 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+				this.ERQ = this.PopSegmentParseAndCheckRequired<ERQ>(availableData, options, "ERQ");
+				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 
 			}
 			// Whatever is left after the known segments is treated as custom trailing segments. A
@@ -203,6 +203,12 @@ namespace FenveLix
 			if (this.MSH != null) {
       			result.Add(this.MSH.GetER7(options));
 			}
+			// Each repetition becomes its own line, written in array order.
+			if (this.SFT != null && this.SFT.Length > 0) {
+				for (int i = 0; i < this.SFT.Length; i++) {
+        				result.Add(this.SFT[i].GetER7(options));
+				}
+			}
 			if (this.MSA != null) {
       			result.Add(this.MSA.GetER7(options));
 			}
@@ -217,12 +223,6 @@ namespace FenveLix
 			}
 			if (this.DSC != null) {
       			result.Add(this.DSC.GetER7(options));
-			}
-			// Each repetition becomes its own line, written in array order.
-			if (this.SFT != null && this.SFT.Length > 0) {
-				for (int i = 0; i < this.SFT.Length; i++) {
-        				result.Add(this.SFT[i].GetER7(options));
-				}
 			}
 			// Custom segments always come after all standard segments.
 			result.AddRange(this.GetZSegmentsER7(options));

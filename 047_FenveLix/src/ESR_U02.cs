@@ -81,43 +81,43 @@ namespace FenveLix
 
 			}
 			if (HL7Version.v25 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 				this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
 			}
 			if (HL7Version.v251 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 				this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
 			}
 			if (HL7Version.v26 == options.Version) {
-				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-				this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+				this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
 
 			}
 			if (HL7Version.v27 == options.Version) {
-				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-				this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+				this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
 
 			}
 			// In v28 and v281 ROL is skipped, so a ROL line in the input stays on the stack and is
 			// handled as a custom segment.
 			if (HL7Version.v28 == options.Version) {
-				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 
 			}
 			if (HL7Version.v281 == options.Version) {
-				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 
 			}
 			// Remaining lines, including unknown versions' segments, are consumed as custom
@@ -211,12 +211,6 @@ namespace FenveLix
 			if (this.MSH != null) {
       			result.Add(this.MSH.GetER7(options));
 			}
-			if (this.EQU != null) {
-      			result.Add(this.EQU.GetER7(options));
-			}
-			if (this.ROL != null) {
-      			result.Add(this.ROL.GetER7(options));
-			}
 			// Each SFT entry is written as a separate line in array order.
 			if (this.SFT != null && this.SFT.Length > 0) {
 				for (int i = 0; i < this.SFT.Length; i++) {
@@ -225,6 +219,12 @@ namespace FenveLix
 			}
 			if (this.UAC != null) {
       			result.Add(this.UAC.GetER7(options));
+			}
+			if (this.EQU != null) {
+      			result.Add(this.EQU.GetER7(options));
+			}
+			if (this.ROL != null) {
+      			result.Add(this.ROL.GetER7(options));
 			}
 			result.AddRange(this.GetZSegmentsER7(options));
 

@@ -96,49 +96,49 @@ namespace FenveLix
 
 			}
 			if (HL7Version.v25 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 				this.ISD = this.PopSegmentParseAndCheckRequiredArray<ISD>(availableData, options, "ISD");
 				this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
 			}
 			if (HL7Version.v251 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 				this.ISD = this.PopSegmentParseAndCheckRequiredArray<ISD>(availableData, options, "ISD");
 				this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
 			}
 			if (HL7Version.v26 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 				this.ISD = this.PopSegmentParseAndCheckRequiredArray<ISD>(availableData, options, "ISD");
 				this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
 			}
 			if (HL7Version.v27 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 				this.ISD = this.PopSegmentParseAndCheckRequiredArray<ISD>(availableData, options, "ISD");
 				this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
 			}
 			// ROL is not read in v28 or v281, so a ROL line in the input falls through to
 			// custom-segment handling.
 			if (HL7Version.v28 == options.Version) {
-				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-				this.ISD = this.PopSegmentParseAndCheckRequiredArray<ISD>(availableData, options, "ISD");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+				this.ISD = this.PopSegmentParseAndCheckRequiredArray<ISD>(availableData, options, "ISD");
 
 			}
 			if (HL7Version.v281 == options.Version) {
-				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-				this.ISD = this.PopSegmentParseAndCheckRequiredArray<ISD>(availableData, options, "ISD");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+				this.ISD = this.PopSegmentParseAndCheckRequiredArray<ISD>(availableData, options, "ISD");
 
 			}
 			// Leftover lines are treated as custom trailing segments; a null or empty stack is
@@ -240,6 +240,14 @@ namespace FenveLix
 			if (this.MSH != null) {
       			result.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0) {
+				for (int i = 0; i < this.SFT.Length; i++) {
+        				result.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null) {
+      			result.Add(this.UAC.GetER7(options));
+			}
 			if (this.EQU != null) {
       			result.Add(this.EQU.GetER7(options));
 			}
@@ -251,14 +259,6 @@ namespace FenveLix
 			}
 			if (this.ROL != null) {
       			result.Add(this.ROL.GetER7(options));
-			}
-			if (this.SFT != null && this.SFT.Length > 0) {
-				for (int i = 0; i < this.SFT.Length; i++) {
-        				result.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC != null) {
-      			result.Add(this.UAC.GetER7(options));
 			}
 			result.AddRange(this.GetZSegmentsER7(options));
 

@@ -144,43 +144,43 @@ namespace FenveLix
 			if(HL7Version.v26 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				this.PATIENT = this.ProcessGroupArray<PATIENT_OUL_R24>(availableData, options, "PATIENT");
 				// From v26 onward UAC and NK1 are read after DSC. This matches the order GetER7
 				// writes them in.
 				this.ORDER = this.ProcessGroupArray<ORDER_OUL_R24>(availableData, options, "ORDER");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 			}
 			if(HL7Version.v27 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				this.PATIENT = this.ProcessGroupArray<PATIENT_OUL_R24>(availableData, options, "PATIENT");
 				this.ORDER = this.ProcessGroupArray<ORDER_OUL_R24>(availableData, options, "ORDER");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 			}
 			if(HL7Version.v28 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				this.PATIENT = this.ProcessGroupArray<PATIENT_OUL_R24>(availableData, options, "PATIENT");
 				this.ORDER = this.ProcessGroupArray<ORDER_OUL_R24>(availableData, options, "ORDER");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 			}
 			if(HL7Version.v281 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				this.PATIENT = this.ProcessGroupArray<PATIENT_OUL_R24>(availableData, options, "PATIENT");
 				this.ORDER = this.ProcessGroupArray<ORDER_OUL_R24>(availableData, options, "ORDER");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 			}
 			// Z segments are only looked for once every standard segment for the version has been
@@ -277,6 +277,10 @@ namespace FenveLix
 					allSegmentsToPrint.Add(this.SFT[i].GetER7(options));
 				}
 			}
+			if(UAC != null)
+			{
+				allSegmentsToPrint.Add(this.UAC.GetER7(options));
+			}
 			if(NTE != null && 0 != this.NTE.Length)
 			{
 				for(int i = 0; i < this.NTE.Length; i++)
@@ -310,10 +314,6 @@ namespace FenveLix
 			if(DSC != null)
 			{
 				allSegmentsToPrint.Add(this.DSC.GetER7(options));
-			}
-			if(UAC != null)
-			{
-				allSegmentsToPrint.Add(this.UAC.GetER7(options));
 			}
 			if(NK1 != null && 0 != this.NK1.Length)
 			{

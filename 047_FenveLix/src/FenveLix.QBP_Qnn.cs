@@ -159,30 +159,30 @@ namespace FenveLix
 			}
 			if(HL7Version.v25 == options.Version)
 			{
-				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-				this.RDF = PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
-				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
-				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				// From version 2.5 on, SFT is read after DSC, although its declared position of 2
 				// comes before QPD.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+				this.RDF = PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
+				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
+				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
 			if(HL7Version.v251 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RDF = PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if(HL7Version.v26 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RDF = PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -192,30 +192,30 @@ namespace FenveLix
 			}
 			if(HL7Version.v27 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RDF = PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v28 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RDF = PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v281 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RDF = PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Segments left over after the named ones are treated as custom segments. A null or
 			// empty stack skips this step.
@@ -296,6 +296,18 @@ namespace FenveLix
 			{
 				m.Add(this.MSH.GetER7(options));
 			}
+			// Each SFT repeat becomes its own line, in array order. An empty array adds nothing.
+			if(this.SFT != null && this.SFT.Length > 0)
+			{
+				for(int i = 0; i < this.SFT.Length; ++i)
+				{
+					m.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if(this.UAC != null)
+			{
+				m.Add(this.UAC.GetER7(options));
+			}
 			if(this.QPD != null)
 			{
 				m.Add(this.QPD.GetER7(options));
@@ -311,18 +323,6 @@ namespace FenveLix
 			if(this.DSC != null)
 			{
 				m.Add(this.DSC.GetER7(options));
-			}
-			// Each SFT repeat becomes its own line, in array order. An empty array adds nothing.
-			if(this.SFT != null && this.SFT.Length > 0)
-			{
-				for(int i = 0; i < this.SFT.Length; ++i)
-				{
-					m.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if(this.UAC != null)
-			{
-				m.Add(this.UAC.GetER7(options));
 			}
 			if(this.MSA != null)
 			{

@@ -97,43 +97,43 @@ namespace FenveLix
 			}
 			if(HL7Version.v25 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if(HL7Version.v251 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if(HL7Version.v26 == options.Version)
 			{
-				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 			}
 			if(HL7Version.v27 == options.Version)
 			{
-				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 			}
 			if(HL7Version.v28 == options.Version)
 			{
-				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 			}
 			if(HL7Version.v281 == options.Version)
 			{
-				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 			}
 			// Anything left after the named segments is taken as custom segments. A null or empty
 			// stack skips this step.
@@ -209,14 +209,6 @@ namespace FenveLix
 			{
 				m.Add(this.MSH.GetER7(options));
 			}
-			if(this.QPD != null)
-			{
-				m.Add(this.QPD.GetER7(options));
-			}
-			if(this.RCP != null)
-			{
-				m.Add(this.RCP.GetER7(options));
-			}
 			if(this.SFT != null && this.SFT.Length > 0)
 			{
 				for(int i = 0; i < this.SFT.Length; ++i)
@@ -227,6 +219,14 @@ namespace FenveLix
 			if(this.UAC != null)
 			{
 				m.Add(this.UAC.GetER7(options));
+			}
+			if(this.QPD != null)
+			{
+				m.Add(this.QPD.GetER7(options));
+			}
+			if(this.RCP != null)
+			{
+				m.Add(this.RCP.GetER7(options));
 			}
 			// Custom segments always go at the end.
 			m.AddRange(GetZSegmentsER7(options));

@@ -110,50 +110,50 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             // v2.6 and v2.7 add UAC as the final named segment.
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // ROL is not read for v2.8 and v2.8.1, so a ROL line there is left for the Z-segment
             // step.
             if (HL7Version.v28 == options.Version)
             {
-                this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
             }
             if (HL7Version.v281 == options.Version)
             {
-                this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
             }
             // Leftover segments, if any, are read as custom Z segments; an empty or null stack
             // skips this.
@@ -232,6 +232,19 @@ namespace FenveLix
             {
                 ErrorString.Add(this.MSH.GetER7(options));
             }
+
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int m = 0; m < this.SFT.Length; m++)
+                {
+                    ErrorString.Add(this.SFT[m].GetER7(options));
+                }
+            }
+
+            if (this.UAC != null)
+            {
+                ErrorString.Add(this.UAC.GetER7(options));
+            }
             if (this.EQU != null)
             {
                 ErrorString.Add(this.EQU.GetER7(options));
@@ -250,19 +263,6 @@ namespace FenveLix
             if (this.ROL != null)
             {
                 ErrorString.Add(this.ROL.GetER7(options));
-            }
-
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int m = 0; m < this.SFT.Length; m++)
-                {
-                    ErrorString.Add(this.SFT[m].GetER7(options));
-                }
-            }
-
-            if (this.UAC != null)
-            {
-                ErrorString.Add(this.UAC.GetER7(options));
             }
 
 

@@ -103,71 +103,71 @@ namespace FenveLix {
 		ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
 		}
 		if (HL7Version.v25 == options.Version) {
-				
-		EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-
-		EQP = PopSegmentParseAndCheckRequiredArray<EQP>(availableData, options, "EQP");
-
-		ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
 
 		// SFT is read after ROL here, so an SFT line placed before EQU would not be picked up at
 		// this step.
 		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				
+		EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+
+		EQP = PopSegmentParseAndCheckRequiredArray<EQP>(availableData, options, "EQP");
+
+		ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
 		}
 		if (HL7Version.v251 == options.Version) {
+
+		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				
 		EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 
 		EQP = PopSegmentParseAndCheckRequiredArray<EQP>(availableData, options, "EQP");
 
 		ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-
-		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		}
 		if (HL7Version.v26 == options.Version) {
+
+		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+
+		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				
 		EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 
 		EQP = PopSegmentParseAndCheckRequiredArray<EQP>(availableData, options, "EQP");
 
 		ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-
-		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-
-		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 		}
 		if (HL7Version.v27 == options.Version) {
+
+		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+
+		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				
 		EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 
 		EQP = PopSegmentParseAndCheckRequiredArray<EQP>(availableData, options, "EQP");
 
 		ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
+		}
+		if (HL7Version.v28 == options.Version) {
 
 		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
 		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-		}
-		if (HL7Version.v28 == options.Version) {
 				
 		// There is no ROL read in this block, which matches the v28 segment list that has no ROL.
 		EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 
 		EQP = PopSegmentParseAndCheckRequiredArray<EQP>(availableData, options, "EQP");
+		}
+		if (HL7Version.v281 == options.Version) {
 
 		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
 		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-		}
-		if (HL7Version.v281 == options.Version) {
 				
 		EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
 
 		EQP = PopSegmentParseAndCheckRequiredArray<EQP>(availableData, options, "EQP");
-
-		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-
-		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 		}
 
 			// If we have unparsed strings after all that remain, consume all the z segments and see what we can see.
@@ -231,6 +231,19 @@ namespace FenveLix {
 					m.Add(MSH.GetER7(options));
 				}
 
+				if (SFT!=null && SFT.Length > 0)
+				{
+					for(int i=0;i<SFT.Length;i++)
+					{
+						m.Add(SFT[i].GetER7(options));
+					}
+				}
+
+				if (UAC!=null)
+				{
+					m.Add(UAC.GetER7(options));
+				}
+
 				if (EQU!=null)
 				{
 					m.Add(EQU.GetER7(options));
@@ -247,19 +260,6 @@ namespace FenveLix {
 				if (ROL!=null)
 				{
 					m.Add(ROL.GetER7(options));
-				}
-
-				if (SFT!=null && SFT.Length > 0)
-				{
-					for(int i=0;i<SFT.Length;i++)
-					{
-						m.Add(SFT[i].GetER7(options));
-					}
-				}
-
-				if (UAC!=null)
-				{
-					m.Add(UAC.GetER7(options));
 				}
 
 			// Add all unparsed strings that we know about

@@ -181,22 +181,24 @@ namespace FenveLix {
 		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 		}
 		if (HL7Version.v25 == options.Version) {
-				
-		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-
-		PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-
-		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-
-		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 
 		// Optional repeating segments come after the required ones. The array reader takes as many
 		// consecutive SFT lines as are on top.
 		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				
+		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+
+		PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+
+		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+
+		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 
 		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 		}
 		if (HL7Version.v251 == options.Version) {
+
+		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				
 		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
@@ -205,30 +207,16 @@ namespace FenveLix {
 		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 
 		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-
-		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
 		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 		}
 		if (HL7Version.v26 == options.Version) {
-				
-		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-
-		PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-
-		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-
-		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 
 		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-
-		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 
 		// UAC is read after COMMON_ORDER, although its attribute position (3) is lower. The read
 		// order here, not the attribute number, decides which line is consumed next.
 		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-		}
-		if (HL7Version.v27 == options.Version) {
 				
 		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
@@ -238,15 +226,31 @@ namespace FenveLix {
 
 		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 
+		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+		}
+		if (HL7Version.v27 == options.Version) {
+
 		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
-		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-
 		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				
+		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+
+		PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+
+		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+
+		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
+
+		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 
 		CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 		}
 		if (HL7Version.v28 == options.Version) {
+
+		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+
+		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				
 		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
@@ -256,15 +260,15 @@ namespace FenveLix {
 
 		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 
-		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-
 		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-
-		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
 		CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 		}
 		if (HL7Version.v281 == options.Version) {
+
+		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+
+		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				
 		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
@@ -274,11 +278,7 @@ namespace FenveLix {
 
 		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 
-		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-
 		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-
-		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
 		CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 		}
@@ -350,6 +350,21 @@ namespace FenveLix {
 					m.Add(MSH.GetER7(options));
 				}
 
+				// Arrays write one line per element in stored order. A null array and an empty
+				// array both produce nothing.
+				if (SFT!=null && SFT.Length > 0)
+				{
+					for(int i=0;i<SFT.Length;i++)
+					{
+						m.Add(SFT[i].GetER7(options));
+					}
+				}
+
+				if (UAC!=null)
+				{
+					m.Add(UAC.GetER7(options));
+				}
+
 				if (EVN!=null)
 				{
 					m.Add(EVN.GetER7(options));
@@ -370,27 +385,12 @@ namespace FenveLix {
 					m.Add(TXA.GetER7(options));
 				}
 
-				// Arrays write one line per element in stored order. A null array and an empty
-				// array both produce nothing.
-				if (SFT!=null && SFT.Length > 0)
-				{
-					for(int i=0;i<SFT.Length;i++)
-					{
-						m.Add(SFT[i].GetER7(options));
-					}
-				}
-
 				if (COMMON_ORDER!=null && COMMON_ORDER.Length > 0)
 				{
 					for(int i=0;i<COMMON_ORDER.Length;i++)
 					{
 						m.Add(COMMON_ORDER[i].GetER7(options));
 					}
-				}
-
-				if (UAC!=null)
-				{
-					m.Add(UAC.GetER7(options));
 				}
 
 				if (CON!=null && CON.Length > 0)

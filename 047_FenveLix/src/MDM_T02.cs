@@ -210,53 +210,55 @@ namespace FenveLix
 				}
 				if (HL7Version.v25 == options.Version)
 				{
+					// SFT is read after TXA here even though its field position (2) puts it before
+					// EVN; the pop order, not the attribute position, decides what is parsed.
+					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-					// SFT is read after TXA here even though its field position (2) puts it before
-					// EVN; the pop order, not the attribute position, decides what is parsed.
-					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 					OBSERVATION = this.ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 				}
 				if (HL7Version.v251 == options.Version)
 				{
+					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 					OBSERVATION = this.ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 				}
 				if (HL7Version.v26 == options.Version)
 				{
-					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-					OBSERVATION = this.ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 					// UAC is read last for 2.6 and after the groups, so a UAC placed earlier in
 					// the input is not matched at this step.
 					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-				}
-				if (HL7Version.v27 == options.Version)
-				{
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 					OBSERVATION = this.ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
+				}
+				if (HL7Version.v27 == options.Version)
+				{
+					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
+					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+					OBSERVATION = this.ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 					CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 				}
 				if (HL7Version.v28 == options.Version)
 				{
+					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
@@ -265,22 +267,20 @@ namespace FenveLix
 					// while 2.5 to 2.7 read observations only through the OBSERVATION group and
 					// leave OBX unset.
 					this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 					CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				}
 				if (HL7Version.v281 == options.Version)
 				{
+					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 					CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				}
@@ -378,6 +378,17 @@ namespace FenveLix
 			{
 				msgSegments.Add(this.MSH.GetER7(options));
 				}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i = 0; i < this.SFT.Length; i ++)
+				{
+				msgSegments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				msgSegments.Add(this.UAC.GetER7(options));
+				}
 			if (this.EVN != null)
 			{
 				msgSegments.Add(this.EVN.GetER7(options));
@@ -403,13 +414,6 @@ namespace FenveLix
 				msgSegments.Add(this.OBX[i].GetER7(options));
 				}
 			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i = 0; i < this.SFT.Length; i ++)
-				{
-				msgSegments.Add(this.SFT[i].GetER7(options));
-				}
-			}
 			if (COMMON_ORDER != null && COMMON_ORDER.Length > 0)
 			{
 				for (int i = 0; i < COMMON_ORDER.Length; i ++)
@@ -424,10 +428,6 @@ namespace FenveLix
 				msgSegments.Add(OBSERVATION[i].GetER7(options));
 				}
 			}
-			if (this.UAC != null)
-			{
-				msgSegments.Add(this.UAC.GetER7(options));
-				}
 			if (CON != null && CON.Length > 0)
 			{
 				for (int i = 0; i < CON.Length; i ++)

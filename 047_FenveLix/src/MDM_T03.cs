@@ -163,70 +163,70 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
+				// SFT is popped after TXA here, so the parse order differs from the attribute
+				// positions. Its position is 2 in the attributes, but it is read fifth.
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				// SFT is popped after TXA here, so the parse order differs from the attribute
-				// positions. Its position is 2 in the attributes, but it is read fifth.
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// The COMMON_ORDER group repeats and is optional, so an absent group yields no
 				// entries rather than a missing-segment error.
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
-				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 				// UAC is only read from v26 onward. Earlier versions leave it unset even if the
 				// text carries one.
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			}
-			if (HL7Version.v27 == options.Version)
-			{
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+			}
+			if (HL7Version.v27 == options.Version)
+			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
+				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 				// CON exists only from v27, and CON segments are read after UAC.
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			// Anything still on the stack is treated as a custom segment. A null or empty stack
@@ -319,6 +319,17 @@ namespace FenveLix
 			{
 				m.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int XForIndex1 = 0; XForIndex1 < SFT.Length; XForIndex1++)
+				{
+					m.Add(SFT[XForIndex1].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				m.Add(UAC.GetER7(options));
+			}
 			if (this.EVN != null)
 			{
 				m.Add(EVN.GetER7(options));
@@ -335,23 +346,12 @@ namespace FenveLix
 			{
 				m.Add(TXA.GetER7(options));
 			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int XForIndex1 = 0; XForIndex1 < SFT.Length; XForIndex1++)
-				{
-					m.Add(SFT[XForIndex1].GetER7(options));
-				}
-			}
 			if (this.COMMON_ORDER != null && this.COMMON_ORDER.Length > 0)
 			{
 				for (int XForIndex2 = 0; XForIndex2 < COMMON_ORDER.Length; XForIndex2++)
 				{
 					m.Add(COMMON_ORDER[XForIndex2].GetER7(options));
 				}
-			}
-			if (this.UAC != null)
-			{
-				m.Add(UAC.GetER7(options));
 			}
 			if (this.CON != null && this.CON.Length > 0)
 			{

@@ -181,53 +181,55 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                // SFT sits between TXA and the order groups only from 2.5 on. Earlier versions
+                // never read it, so it stays null for them.
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                // SFT sits between TXA and the order groups only from 2.5 on. Earlier versions
-                // never read it, so it stays null for them.
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
             if (HL7Version.v26 == options.Version)
             {
-                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-                this.OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
                 // UAC exists only from 2.6 on, which is why it is read after OBSERVATION here and
                 // absent from the 2.5 and 2.5.1 branches.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-            }
-            if (HL7Version.v27 == options.Version)
-            {
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
+            }
+            if (HL7Version.v27 == options.Version)
+            {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+                this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
+                this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
                 this.CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
@@ -236,22 +238,20 @@ namespace FenveLix
                 // while 2.5 through 2.7 read OBSERVATION groups and leave OBX unset. Which of the
                 // two properties is filled depends entirely on options.Version.
                 this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
@@ -396,6 +396,22 @@ namespace FenveLix
             {
                 items.Add(this.MSH.GetER7(options));
             }
+                        // SFT is written after every OBX here, so for 2.5 through 2.7 the output
+                        // order (TXA, OBX, SFT) differs from the parse order (TXA, SFT, groups).
+                        // Text that is read in and written back out may therefore come out in a
+                        // different segment order from the input.
+                        if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for(int i = 0; i < this.SFT.Length; i++)
+                {
+                    items.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            
+            if (this.UAC != null)
+            {
+                items.Add(this.UAC.GetER7(options));
+            }
             
             if (this.EVN != null)
             {
@@ -423,17 +439,6 @@ namespace FenveLix
                     items.Add(this.OBX[i].GetER7(options));
                 }
             }
-                        // SFT is written after every OBX here, so for 2.5 through 2.7 the output
-                        // order (TXA, OBX, SFT) differs from the parse order (TXA, SFT, groups).
-                        // Text that is read in and written back out may therefore come out in a
-                        // different segment order from the input.
-                        if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for(int i = 0; i < this.SFT.Length; i++)
-                {
-                    items.Add(this.SFT[i].GetER7(options));
-                }
-            }
             if (this.COMMON_ORDER != null && this.COMMON_ORDER.Length > 0)
             {
                 for(int i = 0; i < this.COMMON_ORDER.Length; i++)
@@ -449,11 +454,6 @@ namespace FenveLix
                 {
                     items.Add(this.OBSERVATION[i].GetER7(options));
                 }
-            }
-            
-            if (this.UAC != null)
-            {
-                items.Add(this.UAC.GetER7(options));
             }
                         if (this.CON != null && this.CON.Length > 0)
             {

@@ -168,66 +168,66 @@ namespace FenveLix {
                 this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
             }
             if (HL7Version.v25 == options.Version) {
-                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 // SFT, COMMON_ORDER, UAC and CON are read only from 2.5 onward, matching the
                 // versions listed in their HL7Field attributes. They are read after TXA, so
                 // reordering these calls changes which stack entry each parser sees.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 // Orders are read as a repeating group rather than a single segment, because one
                 // group can span several lines (the ORC, TQ1, TQ2, OBR and NTE entries in the
                 // segment list).
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
             }
             if (HL7Version.v251 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
             }
             if (HL7Version.v26 == options.Version) {
-                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
                 // UAC is read as a single segment, matching HL7Repeat.False on its attribute,
                 // while SFT and CON use the array form for their repeating attributes.
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-            }
-            if (HL7Version.v27 == options.Version) {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+            }
+            if (HL7Version.v27 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
+                COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
             if (HL7Version.v28 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
             if (HL7Version.v281 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
 
@@ -320,6 +320,16 @@ namespace FenveLix {
             if (this.MSH != null) {
                 segments.Add(this.MSH.GetER7(options));
             }
+            // Array elements are written without a null check, so every element of a non-empty
+            // SFT, COMMON_ORDER or CON array must be non-null.
+            if (this.SFT != null && this.SFT.Length > 0) {
+                for (int i = 0; i < this.SFT.Length; i++) {
+                    segments.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if (this.UAC != null) {
+                segments.Add(this.UAC.GetER7(options));
+            }
             if (this.EVN != null) {
                 segments.Add(this.EVN.GetER7(options));
             }
@@ -332,22 +342,12 @@ namespace FenveLix {
             if (this.TXA != null) {
                 segments.Add(this.TXA.GetER7(options));
             }
-            // Array elements are written without a null check, so every element of a non-empty
-            // SFT, COMMON_ORDER or CON array must be non-null.
-            if (this.SFT != null && this.SFT.Length > 0) {
-                for (int i = 0; i < this.SFT.Length; i++) {
-                    segments.Add(this.SFT[i].GetER7(options));
-                }
-            }
             if (this.COMMON_ORDER != null && this.COMMON_ORDER.Length > 0) {
                 for (int i = 0; i < this.COMMON_ORDER.Length; i++) {
                     // Each order group writes its own segments, so a single entry here can
                     // contribute more than one line to the output.
                     segments.Add(this.COMMON_ORDER[i].GetER7(options));
                 }
-            }
-            if (this.UAC != null) {
-                segments.Add(this.UAC.GetER7(options));
             }
             if (this.CON != null && this.CON.Length > 0) {
                 for (int i = 0; i < this.CON.Length; i++) {

@@ -224,11 +224,11 @@ namespace FenveLix
             // groups, each of which consumes its own member segments.
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 // The group name passed here is the short name, while the HL7Field attributes use
                 // the MDM_T02 group type name. Both are passed through as they stand.
                 this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
@@ -236,11 +236,11 @@ namespace FenveLix
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
@@ -248,25 +248,25 @@ namespace FenveLix
             // CON after that.
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<FenveLix.CONTYPE>(availableData, options, "CON");
             }
             // For 2.8 and later, OBX is read directly after TXA and before SFT, and no OBSERVATION
@@ -274,27 +274,27 @@ namespace FenveLix
             // right after TXA.
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<FenveLix.CONTYPE>(availableData, options, "CON");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
             }
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<FenveLix.CONTYPE>(availableData, options, "CON");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
             }
@@ -408,6 +408,17 @@ namespace FenveLix
             {
                 messagePieces.Add(this.MSH.GetER7(options));
             }
+            if ((this.SFT != null) && (this.SFT.Length > 0))
+            {
+                for (int j = 0; (j < this.SFT.Length); j++)
+                {
+                    messagePieces.Add(this.SFT[j].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+            {
+                messagePieces.Add(this.UAC.GetER7(options));
+            }
             if (this.EVN != null)
             {
                 messagePieces.Add(this.EVN.GetER7(options));
@@ -433,13 +444,6 @@ namespace FenveLix
                     messagePieces.Add(this.OBX[j].GetER7(options));
                 }
             }
-            if ((this.SFT != null) && (this.SFT.Length > 0))
-            {
-                for (int j = 0; (j < this.SFT.Length); j++)
-                {
-                    messagePieces.Add(this.SFT[j].GetER7(options));
-                }
-            }
             if ((this.COMMON_ORDER != null) && (this.COMMON_ORDER.Length > 0))
             {
                 for (int j = 0; (j < this.COMMON_ORDER.Length); j++)
@@ -453,10 +457,6 @@ namespace FenveLix
                 {
                     messagePieces.Add(this.OBSERVATION[j].GetER7(options));
                 }
-            }
-            if (this.UAC != null)
-            {
-                messagePieces.Add(this.UAC.GetER7(options));
             }
             if ((this.CON != null) && (this.CON.Length > 0))
             {

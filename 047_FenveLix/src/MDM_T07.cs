@@ -176,66 +176,66 @@ namespace FenveLix
 			// attribute positions place SFT before EVN and the group before TXA; the parse order
 			// below is what decides where they are read from.
 			if (HL7Version.v25 == options.Version) {
+				// SFT repeats and is not required, so an absent SFT yields whatever the array
+				// helper returns for no match rather than a failure.
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				// SFT repeats and is not required, so an absent SFT yields whatever the array
-				// helper returns for no match rather than a failure.
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// The group name "COMMON_ORDER" differs from the group type name
 				// COMMON_ORDER_MDM_T01 used in the attributes; ProcessGroupArray receives the
 				// short name.
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 			}
 			if (HL7Version.v251 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 			}
 			// 2.6 adds the optional single UAC segment after the order group.
 			if (HL7Version.v26 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// 2.7, 2.8 and 2.8.1 add the repeating optional CON segment as the last standard
 			// segment.
 			if (HL7Version.v27 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			if (HL7Version.v28 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			if (HL7Version.v281 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			// Whatever the standard segments left unconsumed is treated as custom Z segments;

@@ -199,14 +199,14 @@ namespace FenveLix
 			}
 
 			if (HL7Version.v25 == options.Version) {
-			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    // From v25 on, SFT is read after TXA here, while its HL7Field position of 2 puts
 			    // it before EVN. The order of these calls, not the attribute position, decides
 			    // what is consumed.
 			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    // Groups are read through ProcessGroupArray rather than a single pop, because one
 			    // group covers several segment types (ORC, TQ1, TQ2, OBR, NTE, OBX in the segment
 			    // list).
@@ -215,42 +215,44 @@ namespace FenveLix
 			}
 
 			if (HL7Version.v251 == options.Version) {
+			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 			    OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			}
 
 			if (HL7Version.v26 == options.Version) {
-			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-			    OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			    // v26 adds one optional UAC after the observation groups. It is read as a single
 			    // segment, not an array.
 			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			}
-
-			if (HL7Version.v27 == options.Version) {
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 			    OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
+			}
+
+			if (HL7Version.v27 == options.Version) {
+			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
+			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+			    OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			    // v27 adds repeating CON after UAC.
 			    CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 
 			if (HL7Version.v28 == options.Version) {
+			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
@@ -259,9 +261,7 @@ namespace FenveLix
 			    // order returned by GetSegmentListForVersion for these versions. The OBSERVATION
 			    // group is not read in these branches.
 			    OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			    CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			    // v28 and v281 end with repeating NTE. Any NTE segments still on the stack at this
 			    // point are taken here.
@@ -269,14 +269,14 @@ namespace FenveLix
 			}
 
 			if (HL7Version.v281 == options.Version) {
+			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			    CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			    NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
@@ -376,6 +376,14 @@ namespace FenveLix
             if (MSH != null) {
 			    parts.Add(MSH.GetER7(options));
             }
+            if (SFT != null && SFT.Length > 0) {
+                for (var i = 0; i < SFT.Length; i++) {
+			        parts.Add(SFT[i].GetER7(options));
+                }
+            }
+            if (UAC != null) {
+			    parts.Add(UAC.GetER7(options));
+            }
             if (EVN != null) {
 			    parts.Add(EVN.GetER7(options));
             }
@@ -395,11 +403,6 @@ namespace FenveLix
 			        parts.Add(OBX[i].GetER7(options));
                 }
             }
-            if (SFT != null && SFT.Length > 0) {
-                for (var i = 0; i < SFT.Length; i++) {
-			        parts.Add(SFT[i].GetER7(options));
-                }
-            }
             if (COMMON_ORDER != null && COMMON_ORDER.Length > 0) {
                 for (var i = 0; i < COMMON_ORDER.Length; i++) {
 			        parts.Add(COMMON_ORDER[i].GetER7(options));
@@ -411,9 +414,6 @@ namespace FenveLix
                 for (var i = 0; i < OBSERVATION.Length; i++) {
 			        parts.Add(OBSERVATION[i].GetER7(options));
                 }
-            }
-            if (UAC != null) {
-			    parts.Add(UAC.GetER7(options));
             }
             if (CON != null && CON.Length > 0) {
                 for (var i = 0; i < CON.Length; i++) {

@@ -163,74 +163,74 @@ namespace FenveLix
 
 			if (HL7Version.v25 == options.Version)
             {
-                EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				// SFT and CON can repeat, so they use the array form and may return several
 				// segments. COMMON_ORDER is a group and is read through the group reader, not as a
 				// single segment.
 				SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
             }
 
 			if (HL7Version.v251 == options.Version)
             {
+				SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
             }
 
 			if (HL7Version.v26 == options.Version)
             {
-                EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 				// UAC is read only from v2.6 on and CON only from v2.7 on. This matches the
 				// versions listed in their HL7Field attributes, so the two places must be changed
 				// together.
 				UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-            }
-
-			if (HL7Version.v27 == options.Version)
-            {
                 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+            }
+
+			if (HL7Version.v27 == options.Version)
+            {
+				SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
+				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
 
 			if (HL7Version.v28 == options.Version)
             {
+				SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-				UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
 
 			if (HL7Version.v281 == options.Version)
             {
+				SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-				UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
 
@@ -332,6 +332,22 @@ namespace FenveLix
 				segments.Add(MSH.GetER7(options));
 			}
 
+
+			// Each array element is written as it stands, and an element that is null is not
+			// skipped here.
+			if (SFT != null && SFT.Length > 0)
+			{
+				for (int x = 0; x < SFT.Length; x++)
+				{
+					segments.Add(SFT[x].GetER7(options));
+				}
+			}
+
+			if (UAC != null)
+			{
+				segments.Add(UAC.GetER7(options));
+			}
+
 			if (EVN != null)
 			{
 				segments.Add(EVN.GetER7(options));
@@ -355,28 +371,12 @@ namespace FenveLix
 				segments.Add(TXA.GetER7(options));
 			}
 
-
-			// Each array element is written as it stands, and an element that is null is not
-			// skipped here.
-			if (SFT != null && SFT.Length > 0)
-			{
-				for (int x = 0; x < SFT.Length; x++)
-				{
-					segments.Add(SFT[x].GetER7(options));
-				}
-			}
-
 			if (COMMON_ORDER != null && COMMON_ORDER.Length > 0)
 			{
 				for (int x = 0; x < COMMON_ORDER.Length; x++)
 				{
 					segments.Add(COMMON_ORDER[x].GetER7(options));
 				}
-			}
-
-			if (UAC != null)
-			{
-				segments.Add(UAC.GetER7(options));
 			}
 
 

@@ -200,53 +200,55 @@ namespace FenveLix
 
 			if (HL7Version.v25 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			}
 
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			}
 
 			if (HL7Version.v26 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
@@ -255,23 +257,21 @@ namespace FenveLix
 				// OBSERVATION group is read. The HL7Field positions agree: OBX is at 19, after TXA
 				// at 16.
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
 
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
@@ -380,6 +380,15 @@ namespace FenveLix
             List<string> retVal = new List<string>();
             if (this.MSH != null)
             	retVal.Add(this.MSH.GetER7(options));
+
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i = 0; i < this.SFT.Length; i++)
+					retVal.Add(this.SFT[i].GetER7(options));
+			}
+
+			if (this.UAC != null)
+				retVal.Add(this.UAC.GetER7(options));
 			if (this.EVN != null)
 				retVal.Add(this.EVN.GetER7(options));
 			if (this.PID != null)
@@ -394,12 +403,6 @@ namespace FenveLix
 					retVal.Add(this.OBX[i].GetER7(options));
 			}
 
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i = 0; i < this.SFT.Length; i++)
-					retVal.Add(this.SFT[i].GetER7(options));
-			}
-
 			if (COMMON_ORDER != null && COMMON_ORDER.Length > 0)
 			{
 				for (int i = 0; i < COMMON_ORDER.Length; i++)
@@ -411,9 +414,6 @@ namespace FenveLix
 				for (int i = 0; i < OBSERVATION.Length; i++)
 					retVal.Add(OBSERVATION[i].GetER7(options));
 			}
-
-			if (this.UAC != null)
-				retVal.Add(this.UAC.GetER7(options));
 			if (CON != null && CON.Length > 0)
 			{
 				for (int i = 0; i < CON.Length; i++)

@@ -170,69 +170,69 @@ namespace FenveLix
                 
             }
             if (HL7Version.v25 == options.Version) {
+                // In reading, SFT is taken after TXA, so any SFT segments are looked for only once
+                // the four required segments have been consumed.
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                // In reading, SFT is taken after TXA, so any SFT segments are looked for only once
-                // the four required segments have been consumed.
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // Order groups repeat, and each group consumes its own ORC/TQ1/TQ2/OBR/NTE run
                 // from the stack until the next segment no longer fits the group.
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
                 
             }
             if (HL7Version.v251 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
                 
             }
             if (HL7Version.v26 == options.Version) {
-                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
                 // UAC is single, so at most one is consumed here. Any second UAC is left on the
                 // stack for the Z-segment pass or for the caller.
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-                
-            }
-            if (HL7Version.v27 == options.Version) {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                
+            }
+            if (HL7Version.v27 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
+                COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
                 CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
                 
             }
             if (HL7Version.v28 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
                 
             }
             if (HL7Version.v281 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
                 
             }
@@ -318,7 +318,14 @@ namespace FenveLix
             if ( this.MSH != null) {
                 segments.Add(this.MSH.GetER7(options));
             };
-            if ( this.EVN != null) {
+            if (this.SFT != null && this.SFT.Length > 0) {
+                for (int i_SFT = 0; i_SFT < this.SFT.Length; i_SFT++)
+                {
+                    segments.Add(this.SFT[i_SFT].GetER7(options));
+                }
+            }            if ( this.UAC != null) {
+                segments.Add(this.UAC.GetER7(options));
+            }            if ( this.EVN != null) {
                 segments.Add(this.EVN.GetER7(options));
             };
             if ( this.PID != null) {
@@ -330,21 +337,14 @@ namespace FenveLix
             if ( this.TXA != null) {
                 segments.Add(this.TXA.GetER7(options));
             };
-            if (this.SFT != null && this.SFT.Length > 0) {
-                for (int i_SFT = 0; i_SFT < this.SFT.Length; i_SFT++)
-                {
-                    segments.Add(this.SFT[i_SFT].GetER7(options));
-                }
-            };
+;
             if (COMMON_ORDER != null && COMMON_ORDER.Length > 0) {
                 for (int i_COMMON_ORDER = 0; i_COMMON_ORDER < COMMON_ORDER.Length; i_COMMON_ORDER++)
                 {
                     segments.Add(COMMON_ORDER[i_COMMON_ORDER].GetER7(options));
                 }
             };
-            if ( this.UAC != null) {
-                segments.Add(this.UAC.GetER7(options));
-            };
+;
             if (CON != null && CON.Length > 0) {
                 for (int i_CON = 0; i_CON < CON.Length; i_CON++)
                 {

@@ -188,64 +188,64 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
+                // SFT is popped after MFA here, even though its declared position is 2. The stack
+                // order must match this call order, not the position numbers.
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 MFA = PopSegmentParseAndCheckRequiredArray<MFA>(availableData, options, "MFA");
-                // SFT is popped after MFA here, even though its declared position is 2. The stack
-                // order must match this call order, not the position numbers.
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 MFA = PopSegmentParseAndCheckRequiredArray<MFA>(availableData, options, "MFA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
-                MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-                ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                MFA = PopSegmentParseAndCheckRequiredArray<MFA>(availableData, options, "MFA");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC is read last, after SFT, and as a single segment. A second UAC would fall
                 // through to the trailing Z-segment handling.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+                ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MFA = PopSegmentParseAndCheckRequiredArray<MFA>(availableData, options, "MFA");
             }
 
             if (HL7Version.v27 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 MFA = PopSegmentParseAndCheckRequiredArray<MFA>(availableData, options, "MFA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 MFA = PopSegmentParseAndCheckRequiredArray<MFA>(availableData, options, "MFA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v281 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 MFA = PopSegmentParseAndCheckRequiredArray<MFA>(availableData, options, "MFA");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             // Null and empty stacks are both skipped. Z-segments are read only after all standard
@@ -400,6 +400,17 @@ namespace FenveLix
                 segmentsList.Add(MSH.GetER7(options));
             }
 
+            if (SFT != null && SFT.Length > 0)
+
+            {
+                for (int i = 0; i < SFT.Length; i++) { segmentsList.Add(SFT[i].GetER7(options)); }
+            }
+
+            if (UAC != null)
+            {
+                segmentsList.Add(UAC.GetER7(options));
+            }
+
             if (MSA != null)
             {
                 segmentsList.Add(MSA.GetER7(options));
@@ -426,17 +437,6 @@ namespace FenveLix
 
             {
                 for (int i = 0; i < MFA.Length; i++) { segmentsList.Add(MFA[i].GetER7(options)); }
-            }
-
-            if (SFT != null && SFT.Length > 0)
-
-            {
-                for (int i = 0; i < SFT.Length; i++) { segmentsList.Add(SFT[i].GetER7(options)); }
-            }
-
-            if (UAC != null)
-            {
-                segmentsList.Add(UAC.GetER7(options));
             }
 
             segmentsList.AddRange(this.GetZSegmentsER7(options));

@@ -76,21 +76,21 @@ if (HL7Version.v24 == options.Version)
 // here, so it picks up only SFT text that follows the group.
 if (HL7Version.v25 == options.Version)
 {
+		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 		MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 }
 if (HL7Version.v251 == options.Version)
 {
+		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 		MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 }
 if (HL7Version.v26 == options.Version)
 {
+		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 		MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
-		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 }if (availableData != null && availableData.Count > 0) 
 		{ 
 		ConsumeZSegmentsFromText(availableData, options); 
@@ -148,7 +148,15 @@ if (HL7Version.v26 == version) {
 		if (this.MSH != null)
 {
 			segments.Add(this.MSH.GetER7(options));
-		}	if (this.MFI != null)
+		}	if (this.SFT != null)
+{
+		if(this.SFT.Length == 0){}
+		else {
+			for(int i = 0; i<this.SFT.Length; i++) {
+							segments.Add(this.SFT[i].GetER7(options));
+		}
+		}
+	}	if (this.MFI != null)
 {
 			segments.Add(this.MFI.GetER7(options));
 		}	if (this.MF != null)
@@ -157,14 +165,6 @@ if (HL7Version.v26 == version) {
 		else {
 			for(int i = 0; i<this.MF.Length; i++) {
 							segments.Add(this.MF[i].GetER7(options));
-		}
-		}
-	}	if (this.SFT != null)
-{
-		if(this.SFT.Length == 0){}
-		else {
-			for(int i = 0; i<this.SFT.Length; i++) {
-							segments.Add(this.SFT[i].GetER7(options));
 		}
 		}
 	} segments.AddRange(GetZSegmentsER7(options));

@@ -88,45 +88,45 @@ if (HL7Version.v24 == options.Version)
 }
 if (HL7Version.v25 == options.Version)
 {
+		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 		MF_STAFF = ProcessGroupArray<MF_STAFF_MFN_M02>(availableData, options, "MF_STAFF");
-		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 }
 if (HL7Version.v251 == options.Version)
 {
+		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 		MF_STAFF = ProcessGroupArray<MF_STAFF_MFN_M02>(availableData, options, "MF_STAFF");
-		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 }
 // In v26 and later, UAC is popped after the staff groups and SFT, so it is matched only if it
 // follows them in the text.
 if (HL7Version.v26 == options.Version)
 {
-		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-		MF_STAFF = ProcessGroupArray<MF_STAFF_MFN_M02>(availableData, options, "MF_STAFF");
 		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+		MF_STAFF = ProcessGroupArray<MF_STAFF_MFN_M02>(availableData, options, "MF_STAFF");
 }
 if (HL7Version.v27 == options.Version)
 {
-		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-		MF_STAFF = ProcessGroupArray<MF_STAFF_MFN_M02>(availableData, options, "MF_STAFF");
 		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+		MF_STAFF = ProcessGroupArray<MF_STAFF_MFN_M02>(availableData, options, "MF_STAFF");
 }
 if (HL7Version.v28 == options.Version)
 {
-		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-		MF_STAFF = ProcessGroupArray<MF_STAFF_MFN_M02>(availableData, options, "MF_STAFF");
 		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+		MF_STAFF = ProcessGroupArray<MF_STAFF_MFN_M02>(availableData, options, "MF_STAFF");
 }
 if (HL7Version.v281 == options.Version)
 {
-		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-		MF_STAFF = ProcessGroupArray<MF_STAFF_MFN_M02>(availableData, options, "MF_STAFF");
 		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+		MF_STAFF = ProcessGroupArray<MF_STAFF_MFN_M02>(availableData, options, "MF_STAFF");
 }if (availableData != null && availableData.Count > 0) 
 		{ 
 		ConsumeZSegmentsFromText(availableData, options); 
@@ -194,6 +194,17 @@ if (HL7Version.v281 == version) {
 		if (this.MSH != null)
 {
 			segments.Add(this.MSH.GetER7(options));
+		}	if (this.SFT != null)
+{
+		if(this.SFT.Length == 0){}
+		else {
+			for(int i = 0; i<this.SFT.Length; i++) {
+							segments.Add(this.SFT[i].GetER7(options));
+		}
+		}
+	}	if (this.UAC != null)
+{
+			segments.Add(this.UAC.GetER7(options));
 		}	if (this.MFI != null)
 {
 			segments.Add(this.MFI.GetER7(options));
@@ -205,18 +216,7 @@ if (HL7Version.v281 == version) {
 							segments.Add(this.MF_STAFF[i].GetER7(options));
 		}
 		}
-	}	if (this.SFT != null)
-{
-		if(this.SFT.Length == 0){}
-		else {
-			for(int i = 0; i<this.SFT.Length; i++) {
-							segments.Add(this.SFT[i].GetER7(options));
-		}
-		}
-	}	if (this.UAC != null)
-{
-			segments.Add(this.UAC.GetER7(options));
-		} segments.AddRange(GetZSegmentsER7(options));
+	} segments.AddRange(GetZSegmentsER7(options));
 		// Segments are joined with a carriage return; the staff groups, SFT and UAC are written
 		// after the groups, following the parse order.
 		return string.Join("\r", segments.ToArray());

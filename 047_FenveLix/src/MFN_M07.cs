@@ -110,48 +110,48 @@ public class MFN_M07 : AbstractMessage
         }
         if (HL7Version.v25 == options.Version)
         {
-            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-            MF_CLIN_STUDY_SCHED = ProcessGroupArray<MF_CLIN_STUDY_SCHED_MFN_M07>(availableData, options, "MF_CLIN_STUDY_SCHED");
             // Here SFT is read after the study schedule groups, although the field attributes give
             // SFT a lower position (2) than the groups (4). The parse order, not the attribute
             // order, decides what this code consumes.
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+            MF_CLIN_STUDY_SCHED = ProcessGroupArray<MF_CLIN_STUDY_SCHED_MFN_M07>(availableData, options, "MF_CLIN_STUDY_SCHED");
         }
         if (HL7Version.v251 == options.Version)
         {
+            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
             MF_CLIN_STUDY_SCHED = ProcessGroupArray<MF_CLIN_STUDY_SCHED_MFN_M07>(availableData, options, "MF_CLIN_STUDY_SCHED");
-            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
         }
         if (HL7Version.v26 == options.Version)
         {
-            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-            MF_CLIN_STUDY_SCHED = ProcessGroupArray<MF_CLIN_STUDY_SCHED_MFN_M07>(availableData, options, "MF_CLIN_STUDY_SCHED");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             // UAC is only read from version 2.6 onward, matching the versions that carry the UAC
             // attribute.
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+            MF_CLIN_STUDY_SCHED = ProcessGroupArray<MF_CLIN_STUDY_SCHED_MFN_M07>(availableData, options, "MF_CLIN_STUDY_SCHED");
         }
         if (HL7Version.v27 == options.Version)
         {
-            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-            MF_CLIN_STUDY_SCHED = ProcessGroupArray<MF_CLIN_STUDY_SCHED_MFN_M07>(availableData, options, "MF_CLIN_STUDY_SCHED");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+            MF_CLIN_STUDY_SCHED = ProcessGroupArray<MF_CLIN_STUDY_SCHED_MFN_M07>(availableData, options, "MF_CLIN_STUDY_SCHED");
         }
         if (HL7Version.v28 == options.Version)
         {
-            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-            MF_CLIN_STUDY_SCHED = ProcessGroupArray<MF_CLIN_STUDY_SCHED_MFN_M07>(availableData, options, "MF_CLIN_STUDY_SCHED");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+            MF_CLIN_STUDY_SCHED = ProcessGroupArray<MF_CLIN_STUDY_SCHED_MFN_M07>(availableData, options, "MF_CLIN_STUDY_SCHED");
         }
         if (HL7Version.v281 == options.Version)
         {
-            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-            MF_CLIN_STUDY_SCHED = ProcessGroupArray<MF_CLIN_STUDY_SCHED_MFN_M07>(availableData, options, "MF_CLIN_STUDY_SCHED");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+            MF_CLIN_STUDY_SCHED = ProcessGroupArray<MF_CLIN_STUDY_SCHED_MFN_M07>(availableData, options, "MF_CLIN_STUDY_SCHED");
         }
         // Anything left on the stack after the known segments is treated as Z segments. A null or
         // empty stack skips this step and is returned as it came in.
@@ -236,6 +236,19 @@ public class MFN_M07 : AbstractMessage
         {
             sect.Add(this.MSH.GetER7(options));
         }
+        // On output SFT comes after the groups. This follows the parse order above, not the
+        // position numbers in the attributes.
+        if (this.SFT != null && this.SFT.Length > 0)
+        {
+            for (int s = 0; s < this.SFT.Length; s++)
+            {
+                sect.Add(this.SFT[s].GetER7(options));
+            }
+        }
+        if (this.UAC != null)
+        {
+            sect.Add(this.UAC.GetER7(options));
+        }
         if (this.MFI != null)
         {
             sect.Add(this.MFI.GetER7(options));
@@ -255,19 +268,6 @@ public class MFN_M07 : AbstractMessage
             {
                 sect.Add(MF_CLIN_STUDY_SCHED[s].GetER7(options));
             }
-        }
-        // On output SFT comes after the groups. This follows the parse order above, not the
-        // position numbers in the attributes.
-        if (this.SFT != null && this.SFT.Length > 0)
-        {
-            for (int s = 0; s < this.SFT.Length; s++)
-            {
-                sect.Add(this.SFT[s].GetER7(options));
-            }
-        }
-        if (this.UAC != null)
-        {
-            sect.Add(this.UAC.GetER7(options));
         }
         // Add any extraneous Z segments as they were found in the message
         //  (Z segments should always be at the ends of their respective segment groups)

@@ -105,46 +105,46 @@ public class MFN_M08 : AbstractMessage
         }
         if (HL7Version.v25 == options.Version)
         {
-            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-            MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
             // SFT is read after the test groups, although its attribute position (2) is lower than
             // the groups' (4). Reordering these calls changes which segment each reader receives.
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+            MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
         }
         if (HL7Version.v251 == options.Version)
         {
+            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
             MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
-            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
         }
         if (HL7Version.v26 == options.Version)
         {
-            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-            MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             // UAC appears only from version 2.6 onward, matching its attributes.
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+            MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
         }
         if (HL7Version.v27 == options.Version)
         {
-            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-            MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+            MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
         }
         if (HL7Version.v28 == options.Version)
         {
-            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-            MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+            MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
         }
         if (HL7Version.v281 == options.Version)
         {
-            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-            MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+            MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
         }
         // Whatever the version-specific reads leave behind is consumed as Z segments. A null or
         // empty stack skips this step.
@@ -234,17 +234,6 @@ public class MFN_M08 : AbstractMessage
         {
             sect.Add(this.MSH.GetER7(options));
         }
-        if (this.MFI != null)
-        {
-            sect.Add(this.MFI.GetER7(options));
-        }
-        if (MF_TEST_NUMERIC != null && MF_TEST_NUMERIC.Length > 0)
-        {
-            for (int s = 0; s < MF_TEST_NUMERIC.Length; s++)
-            {
-                sect.Add(MF_TEST_NUMERIC[s].GetER7(options));
-            }
-        }
         // SFT follows the test groups on output, mirroring ConsumeTextSegments, so a round trip
         // keeps the same order.
         if (this.SFT != null && this.SFT.Length > 0)
@@ -257,6 +246,17 @@ public class MFN_M08 : AbstractMessage
         if (this.UAC != null)
         {
             sect.Add(this.UAC.GetER7(options));
+        }
+        if (this.MFI != null)
+        {
+            sect.Add(this.MFI.GetER7(options));
+        }
+        if (MF_TEST_NUMERIC != null && MF_TEST_NUMERIC.Length > 0)
+        {
+            for (int s = 0; s < MF_TEST_NUMERIC.Length; s++)
+            {
+                sect.Add(MF_TEST_NUMERIC[s].GetER7(options));
+            }
         }
         // Add any extraneous Z segments as they were found in the message
         //  (Z segments should always be at the ends of their respective segment groups)

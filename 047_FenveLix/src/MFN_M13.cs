@@ -92,32 +92,32 @@ namespace FenveLix
 			
 			if( HL7Version.v26 == options.Version ){
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-				this.MFE = this.PopSegmentParseAndCheckRequiredArray<MFE>(availableData, options, "MFE");
 				// From v26 on, UAC is read after MFE. That matches the write order in GetER7, so
 				// text written here parses back the same way.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+				this.MFE = this.PopSegmentParseAndCheckRequiredArray<MFE>(availableData, options, "MFE");
 			}
 			
 			if( HL7Version.v27 == options.Version ){
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				this.MFE = this.PopSegmentParseAndCheckRequiredArray<MFE>(availableData, options, "MFE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			
 			if( HL7Version.v28 == options.Version ){
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				this.MFE = this.PopSegmentParseAndCheckRequiredArray<MFE>(availableData, options, "MFE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			
 			if( HL7Version.v281 == options.Version ){
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				this.MFE = this.PopSegmentParseAndCheckRequiredArray<MFE>(availableData, options, "MFE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			// Leftover segments are kept as site-specific extras rather than dropped. The null
@@ -202,6 +202,10 @@ namespace FenveLix
 				}
 			}
 			
+			if (this.UAC != null) {
+				toJoin.Add( this.UAC.GetER7(options) );
+			}
+			
 			if (this.MFI != null) {
 				toJoin.Add( this.MFI.GetER7(options) );
 			}
@@ -210,10 +214,6 @@ namespace FenveLix
 				for (int i = 0; i < this.MFE.Length; i++) {
 					toJoin.Add( this.MFE[i].GetER7(options) );
 				}
-			}
-			
-			if (this.UAC != null) {
-				toJoin.Add( this.UAC.GetER7(options) );
 			}
 			
 				

@@ -95,32 +95,32 @@ namespace FenveLix
 			
 			if( HL7Version.v26 == options.Version ){
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-				MF_INV_ITEM = this.ProcessGroupArray<MF_INV_ITEM_MFN_M15>(availableData, options, "MF_INV_ITEM");
 				// In v26 and later, UAC follows the item groups, the same position GetER7 writes
 				// it in.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+				MF_INV_ITEM = this.ProcessGroupArray<MF_INV_ITEM_MFN_M15>(availableData, options, "MF_INV_ITEM");
 			}
 			
 			if( HL7Version.v27 == options.Version ){
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				MF_INV_ITEM = this.ProcessGroupArray<MF_INV_ITEM_MFN_M15>(availableData, options, "MF_INV_ITEM");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			
 			if( HL7Version.v28 == options.Version ){
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				MF_INV_ITEM = this.ProcessGroupArray<MF_INV_ITEM_MFN_M15>(availableData, options, "MF_INV_ITEM");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			
 			if( HL7Version.v281 == options.Version ){
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				MF_INV_ITEM = this.ProcessGroupArray<MF_INV_ITEM_MFN_M15>(availableData, options, "MF_INV_ITEM");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			// Anything not claimed above is stored as extra segments so it survives a round trip.
@@ -198,6 +198,10 @@ namespace FenveLix
 				}
 			}
 			
+			if (this.UAC != null) {
+				toJoin.Add( this.UAC.GetER7(options) );
+			}
+			
 			if (this.MFI != null) {
 				toJoin.Add( this.MFI.GetER7(options) );
 			}
@@ -207,10 +211,6 @@ namespace FenveLix
 					// One item group may add several segment lines to the joined text.
 					toJoin.Add( this.MF_INV_ITEM[i].GetER7(options) );
 				}
-			}
-			
-			if (this.UAC != null) {
-				toJoin.Add( this.UAC.GetER7(options) );
 			}
 			
 				

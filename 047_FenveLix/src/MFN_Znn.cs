@@ -114,48 +114,48 @@ namespace FenveLix
 			{
 				// SFT: 0..* → Array
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				// UAC: 0..1 → Scalar
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				// MFI: 1..1 → Scalar
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				// MF_SITE_DEFINED: 0..* → Array
 				MF_SITE_DEFINED = this.ProcessGroupArray<MF_SITE_DEFINED_MFN_Znn>(availableData, options, "MF_SITE_DEFINED");
-				// UAC: 0..1 → Scalar
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v27 == options.Version)
 			{
 				// SFT: 0..* → Array
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				// UAC: 0..1 → Scalar
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				// MFI: 1..1 → Scalar
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				// MF_SITE_DEFINED: 0..* → Array
 				MF_SITE_DEFINED = this.ProcessGroupArray<MF_SITE_DEFINED_MFN_Znn>(availableData, options, "MF_SITE_DEFINED");
-				// UAC: 0..1 → Scalar
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v28 == options.Version)
 			{
 				// SFT: 0..* → Array
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				// UAC: 0..1 → Scalar
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				// MFI: 1..1 → Scalar
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				// MF_SITE_DEFINED: 0..* → Array
 				MF_SITE_DEFINED = this.ProcessGroupArray<MF_SITE_DEFINED_MFN_Znn>(availableData, options, "MF_SITE_DEFINED");
-				// UAC: 0..1 → Scalar
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v281 == options.Version)
 			{
 				// SFT: 0..* → Array
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				// UAC: 0..1 → Scalar
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				// MFI: 1..1 → Scalar
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				// MF_SITE_DEFINED: 0..* → Array
 				MF_SITE_DEFINED = this.ProcessGroupArray<MF_SITE_DEFINED_MFN_Znn>(availableData, options, "MF_SITE_DEFINED");
-				// UAC: 0..1 → Scalar
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			// Leftover segments, if any remain, are treated as Z segments. A null stack is
@@ -272,6 +272,8 @@ namespace FenveLix
 					lines.Add(SFT[i].GetER7(options));
 				}
 			}
+			// UAC: 0..1 → Scalar
+			if (this.UAC != null) lines.Add(UAC.GetER7(options));
 			// MFI: 1..1 → Scalar
 			if (this.MFI != null) lines.Add(MFI.GetER7(options));
 			// MF_SITE_DEFINED: 0..* → Array
@@ -282,8 +284,6 @@ namespace FenveLix
 					lines.Add(MF_SITE_DEFINED[i].GetER7(options));
 				}
 			}
-			// UAC: 0..1 → Scalar
-			if (this.UAC != null) lines.Add(UAC.GetER7(options));
 			lines.AddRange(GetZSegmentsER7(options));
 			// Segments are joined with a lone carriage return and have no trailing separator.
 			return string.Join("\r", lines.ToArray());

@@ -106,40 +106,40 @@ namespace FenveLix
 
 			if (HL7Version.v25 == options.Version)
 			{
+				// SFT: 0..* → Array
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// QRD: 1..1 → Scalar
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				// QRF: 0..1 → Scalar
 				this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				// DSC: 0..1 → Scalar
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				// SFT: 0..* → Array
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 
 			if (HL7Version.v251 == options.Version)
 			{
+				// SFT: 0..* → Array
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// QRD: 1..1 → Scalar
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				// QRF: 0..1 → Scalar
 				this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				// DSC: 0..1 → Scalar
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				// SFT: 0..* → Array
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 
 			if (HL7Version.v26 == options.Version)
 			{
+				// SFT: 0..* → Array
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				// UAC: 0..1 → Scalar
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				// QRD: 1..1 → Scalar
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				// QRF: 0..1 → Scalar
 				this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				// DSC: 0..1 → Scalar
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				// SFT: 0..* → Array
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// UAC: 0..1 → Scalar
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			// Anything still on the stack after the standard segments goes to Z-segment handling.
@@ -234,12 +234,6 @@ namespace FenveLix
 			var lines = new List<string>();
 			// Write MSH, no problem with recursion since overriden
 			if (MSH != null) lines.Add(MSH.GetER7(options));
-			// QRD: 1..1 → Scalar
-			if (this.QRD != null) lines.Add(QRD.GetER7(options));
-			// QRF: 0..1 → Scalar
-			if (this.QRF != null) lines.Add(QRF.GetER7(options));
-			// DSC: 0..1 → Scalar
-			if (this.DSC != null) lines.Add(DSC.GetER7(options));
 			// SFT: 0..* → Array
 			if (this.SFT != null && this.SFT.Length > 0)
 			{
@@ -250,6 +244,12 @@ namespace FenveLix
 			}
 			// UAC: 0..1 → Scalar
 			if (this.UAC != null) lines.Add(UAC.GetER7(options));
+			// QRD: 1..1 → Scalar
+			if (this.QRD != null) lines.Add(QRD.GetER7(options));
+			// QRF: 0..1 → Scalar
+			if (this.QRF != null) lines.Add(QRF.GetER7(options));
+			// DSC: 0..1 → Scalar
+			if (this.DSC != null) lines.Add(DSC.GetER7(options));
 			lines.AddRange(GetZSegmentsER7(options));
 			// Segments are joined by a lone carriage return with no trailing separator. Z segments
 			// end the message.

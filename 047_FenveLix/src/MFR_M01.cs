@@ -195,20 +195,21 @@ namespace FenveLix
     		}
     		if (HL7Version.v25 == options.Version)
             {
-    			MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-    			ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-    			QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-    			QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-    			QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-    			MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-    			MF_QUERY = ProcessGroupArray<MF_QUERY_MFR_M01>(availableData, options, "MF_QUERY");
-    			DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
     			// SFT is read after DSC here, which is the order GetER7 writes it, so a message
     			// this class writes reads back into the same properties.
     			SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+    			MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+    			ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+    			QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+    			QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+    			QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
+    			MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+    			MF_QUERY = ProcessGroupArray<MF_QUERY_MFR_M01>(availableData, options, "MF_QUERY");
+    			DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
     		}
     		if (HL7Version.v251 == options.Version)
             {
+    			SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
     			MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
     			ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
     			QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -217,10 +218,12 @@ namespace FenveLix
     			MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
     			MF_QUERY = ProcessGroupArray<MF_QUERY_MFR_M01>(availableData, options, "MF_QUERY");
     			DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-    			SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
     		}
     		if (HL7Version.v26 == options.Version)
             {
+    			SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+    			// UAC is read only for 2.6, after SFT, which again matches the write order.
+    			UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
     			MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
     			ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
     			QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -229,9 +232,6 @@ namespace FenveLix
     			MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
     			MF_QUERY = ProcessGroupArray<MF_QUERY_MFR_M01>(availableData, options, "MF_QUERY");
     			DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-    			SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-    			// UAC is read only for 2.6, after SFT, which again matches the write order.
-    			UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
     		}
            
             // Whatever is left after the standard segments is treated as custom trailing segments;
@@ -312,6 +312,14 @@ namespace FenveLix
 		{
 			List<string> lines = new List<string>();
 			if(MSH != null){ lines.Add(MSH.GetER7(options)); }
+			if(SFT != null && SFT.Length > 0)
+			{
+				for(int i = 0; i < SFT.Length; i++)
+				{
+    				lines.Add(SFT[i].GetER7(options));
+				}
+			}
+			if(UAC != null){ lines.Add(UAC.GetER7(options)); }
 			if(MSA != null){ lines.Add(MSA.GetER7(options)); }
 			if(ERR != null && ERR.Length > 0)
 			{
@@ -334,14 +342,6 @@ namespace FenveLix
 				}
 			}
 			if(DSC != null){ lines.Add(DSC.GetER7(options)); }
-			if(SFT != null && SFT.Length > 0)
-			{
-				for(int i = 0; i < SFT.Length; i++)
-				{
-    				lines.Add(SFT[i].GetER7(options));
-				}
-			}
-			if(UAC != null){ lines.Add(UAC.GetER7(options)); }
 			
 			// Custom segments always come last, after UAC, matching how the parser collects them
 			// from what is left over.

@@ -174,6 +174,8 @@ namespace FenveLix
     		if (HL7Version.v26 == options.Version)
             {
     			SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+    			// UAC is read only for 2.6, after DSC, and GetER7 writes it in that same place.
+    			UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
     			MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
     			ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
     			QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -182,8 +184,6 @@ namespace FenveLix
     			MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
     			MF_QUERY = ProcessGroupArray<MF_QUERY_MFR_M04>(availableData, options, "MF_QUERY");
     			DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-    			// UAC is read only for 2.6, after DSC, and GetER7 writes it in that same place.
-    			UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
     		}
            
             // Leftover segments are parsed as custom trailing segments; a null or empty stack
@@ -256,6 +256,7 @@ namespace FenveLix
     				lines.Add(SFT[i].GetER7(options));
 				}
 			}
+			if(UAC != null){ lines.Add(UAC.GetER7(options)); }
 			if(MSA != null){ lines.Add(MSA.GetER7(options)); }
 			if(ERR != null && ERR.Length > 0)
 			{
@@ -276,7 +277,6 @@ namespace FenveLix
 				}
 			}
 			if(DSC != null){ lines.Add(DSC.GetER7(options)); }
-			if(UAC != null){ lines.Add(UAC.GetER7(options)); }
 			
 			// Custom segments always come after every standard segment.
 			lines.AddRange(GetZSegmentsER7(options));

@@ -138,6 +138,7 @@ namespace FenveLix
           // caller.
           if (HL7Version.v26 == options.Version) {
               this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
+              this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC");
               this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA");
               this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>( availableData, options, "ERR");
               this.QAK = PopSegmentParseAndCheckRequired<QAK>( availableData, options, "QAK");
@@ -146,7 +147,6 @@ namespace FenveLix
               this.MFI = PopSegmentParseAndCheckRequired<MFI>( availableData, options, "MFI");
               MF_QUERY = this.ProcessGroupArray<MF_QUERY_MFR_M05>( availableData, options, "MF_QUERY");
               this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC");
-              this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC");
           }
           // Whatever remains after the standard segments is offered to the Z-segment reader; a
           // null or empty stack skips that pass.
@@ -207,6 +207,10 @@ namespace FenveLix
               message.Add(SFT[SFTIndex].GetER7(options));
             }
           }
+          // UAC is written after DSC whenever it is set, regardless of the version in options.
+          if( UAC != null ) {
+            message.Add(UAC.GetER7(options));
+          }
           if( MSA != null ) {
             message.Add(MSA.GetER7(options));
           }
@@ -234,10 +238,6 @@ namespace FenveLix
           }
           if( DSC != null ) {
             message.Add(DSC.GetER7(options));
-          }
-          // UAC is written after DSC whenever it is set, regardless of the version in options.
-          if( UAC != null ) {
-            message.Add(UAC.GetER7(options));
           }
           message.AddRange(GetZSegmentsER7(options));
           return string.Join("\r", message.ToArray());

@@ -415,6 +415,7 @@ namespace FenveLix
             // 2.5 adds SFT as the last segment read, after PDA.
             if( HL7Version.v25 == options.Version ) 
             { 
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
@@ -434,10 +435,10 @@ namespace FenveLix
                 this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }  
             if( HL7Version.v251 == options.Version ) 
             { 
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
@@ -457,12 +458,13 @@ namespace FenveLix
                 this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }  
             // 2.6 and later add UAC and ARV after SFT. The 2.6, 2.7, 2.8 and 2.8.1 branches are
             // identical.
             if( HL7Version.v26 == options.Version ) 
             { 
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
@@ -482,12 +484,12 @@ namespace FenveLix
                 this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ARV>(availableData, options, "ARV");
             }  
             if( HL7Version.v27 == options.Version ) 
             { 
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
@@ -507,12 +509,12 @@ namespace FenveLix
                 this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ARV>(availableData, options, "ARV");
             }  
             if( HL7Version.v28 == options.Version ) 
             { 
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
@@ -532,12 +534,12 @@ namespace FenveLix
                 this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ARV>(availableData, options, "ARV");
             }  
             if( HL7Version.v281 == options.Version ) 
             { 
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<FenveLix.PD1>(availableData, options, "PD1");
@@ -557,8 +559,6 @@ namespace FenveLix
                 this.UB2 = this.PopSegmentParseAndCheckRequired<FenveLix.UB2>(availableData, options, "UB2");
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ARV>(availableData, options, "ARV");
             }  
      
@@ -659,6 +659,17 @@ namespace FenveLix
             var segs = new List<string>();
             if ( this.MSH != null ) 
                 segs.Add( this.MSH.GetER7( options ) ); 
+    
+            if ( this.SFT != null && this.SFT.Length > 0 ) 
+            {	
+                for ( int i = 0; i < this.SFT.Length; i++ ) 
+                { 
+                    segs.Add( this.SFT[i].GetER7( options ) );
+                }
+            }
+
+            if ( this.UAC != null ) 
+                segs.Add( this.UAC.GetER7( options ) );
              
             if ( this.EVN != null ) 
                 segs.Add( this.EVN.GetER7( options ) );
@@ -763,17 +774,6 @@ namespace FenveLix
 
             if ( this.PDA != null ) 
                 segs.Add( this.PDA.GetER7( options ) );
-    
-            if ( this.SFT != null && this.SFT.Length > 0 ) 
-            {	
-                for ( int i = 0; i < this.SFT.Length; i++ ) 
-                { 
-                    segs.Add( this.SFT[i].GetER7( options ) );
-                }
-            }
-
-            if ( this.UAC != null ) 
-                segs.Add( this.UAC.GetER7( options ) );
     
             if ( this.ARV != null && this.ARV.Length > 0 ) 
             {	

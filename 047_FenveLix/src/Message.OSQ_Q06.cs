@@ -105,23 +105,23 @@ namespace FenveLix
 			// v25 and v251 add SFT after DSC, and v26 also adds UAC last. Earlier versions never
 			// fill these properties.
 			if ( HL7Version.v25 == options.Version ) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if ( HL7Version.v251 == options.Version ) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if ( HL7Version.v26 == options.Version ) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Whatever was not consumed, including SFT or UAC sent under a version that does not
 			// read them, is stored as Z segments.
@@ -182,6 +182,16 @@ namespace FenveLix
 				lines.Add(this.MSH.GetER7(options));
 			}
 
+			if ( this.SFT != null && this.SFT.Length > 0 ) {
+				for (int i = 0; i < this.SFT.Length; i++) {
+					lines.Add(this.SFT[i].GetER7(options));
+				}
+			}
+
+			if ( this.UAC != null ) {
+				lines.Add(this.UAC.GetER7(options));
+			}
+
 			if ( this.QRD != null ) {
 				lines.Add(this.QRD.GetER7(options));
 			}
@@ -192,16 +202,6 @@ namespace FenveLix
 
 			if ( this.DSC != null ) {
 				lines.Add(this.DSC.GetER7(options));
-			}
-
-			if ( this.SFT != null && this.SFT.Length > 0 ) {
-				for (int i = 0; i < this.SFT.Length; i++) {
-					lines.Add(this.SFT[i].GetER7(options));
-				}
-			}
-
-			if ( this.UAC != null ) {
-				lines.Add(this.UAC.GetER7(options));
 			}
 
 

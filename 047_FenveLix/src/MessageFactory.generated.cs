@@ -196,20 +196,21 @@ namespace FenveLix {
                   
                 }
                 if (HL7Version.v25 == options.Version) {
-                                    this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-                      this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-                      PROVIDER = ProcessGroupArray<PROVIDER_RQC_I06>(availableData, options, "PROVIDER");
-                      this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                      this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-                      this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-                      this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                       // SFT is read here, after NTE, while its HL7Field position is 2, ahead of
                       // QRD. So the parse order in this block does not follow the attribute
                       // positions.
                       this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                                    this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+                      this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
+                      PROVIDER = ProcessGroupArray<PROVIDER_RQC_I06>(availableData, options, "PROVIDER");
+                      this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                      this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+                      this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
+                      this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                   
                 }
                 if (HL7Version.v251 == options.Version) {
+                      this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                                     this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                       this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                       PROVIDER = ProcessGroupArray<PROVIDER_RQC_I06>(availableData, options, "PROVIDER");
@@ -217,24 +218,13 @@ namespace FenveLix {
                       this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                       this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                       this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                      this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                   
                 }
                 if (HL7Version.v26 == options.Version) {
-                                    this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-                      this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-                      PROVIDER = ProcessGroupArray<PROVIDER_RQC_I06>(availableData, options, "PROVIDER");
-                      this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                      this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-                      this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-                      this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                       this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                       // UAC exists only for v26 and v27. It is read last, after SFT, although its
                       // attribute position is 3.
                       this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-                  
-                }
-                if (HL7Version.v27 == options.Version) {
                                     this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                       this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                       PROVIDER = ProcessGroupArray<PROVIDER_RQC_I06>(availableData, options, "PROVIDER");
@@ -242,8 +232,18 @@ namespace FenveLix {
                       this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                       this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                       this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                  
+                }
+                if (HL7Version.v27 == options.Version) {
                       this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                       this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                                    this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+                      this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
+                      PROVIDER = ProcessGroupArray<PROVIDER_RQC_I06>(availableData, options, "PROVIDER");
+                      this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                      this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+                      this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
+                      this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                   
                 }
                 
@@ -326,6 +326,15 @@ namespace FenveLix {
             {
                 m.Add(this.MSH.GetER7(options));
             }
+            if (null != this.SFT && this.SFT.Length > 0) {
+                for (int i = 0 ; i < this.SFT.Length ; i++) {
+                    m.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if (null != this.UAC)
+            {
+                m.Add(this.UAC.GetER7(options));
+            }
             if (null != this.QRD)
             {
                 m.Add(this.QRD.GetER7(options));
@@ -359,15 +368,6 @@ namespace FenveLix {
                 for (int i = 0 ; i < this.NTE.Length ; i++) {
                     m.Add(this.NTE[i].GetER7(options));
                 }
-            }
-            if (null != this.SFT && this.SFT.Length > 0) {
-                for (int i = 0 ; i < this.SFT.Length ; i++) {
-                    m.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            if (null != this.UAC)
-            {
-                m.Add(this.UAC.GetER7(options));
             }
 
             // Custom Z segments always come after the standard ones, matching where parsing

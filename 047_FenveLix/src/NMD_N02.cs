@@ -53,38 +53,38 @@ CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N0
 			}
             if (HL7Version.v25 == options.Version)
 			{
-CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 			}
             if (HL7Version.v251 == options.Version)
 			{
-CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 			}
             if (HL7Version.v26 == options.Version)
 			{
-// From 2.6 on, UAC is popped after SFT, and 2.6, 2.7, 2.8 and 2.8.1 share identical steps.
-CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+// From 2.6 on, UAC is popped after SFT, and 2.6, 2.7, 2.8 and 2.8.1 share identical steps.
+CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 			}
             if (HL7Version.v27 == options.Version)
 			{
-CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 			}
             if (HL7Version.v28 == options.Version)
 			{
-CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 			}
             if (HL7Version.v281 == options.Version)
 			{
-CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N02>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES");
 			}
 
 
@@ -171,13 +171,6 @@ CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N0
 			List<string> segments = new List<string>();
 			if( this.MSH != null )
 				segments.Add(this.MSH.GetER7(options));
-			if( this.CLOCK_AND_STATS_WITH_NOTES != null && this.CLOCK_AND_STATS_WITH_NOTES.Length > 0 )
-			{
-				for(int x_i = 0; x_i < CLOCK_AND_STATS_WITH_NOTES.Length; x_i++)
-				{
-					segments.Add(this.CLOCK_AND_STATS_WITH_NOTES[x_i].GetER7(options));
-				}
-			}
 			if( this.SFT != null && this.SFT.Length > 0 )
 			{
 				for(int x_i = 0; x_i < SFT.Length; x_i++)
@@ -187,6 +180,13 @@ CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N0
 			}
 			if( this.UAC != null )
 				segments.Add(this.UAC.GetER7(options));
+			if( this.CLOCK_AND_STATS_WITH_NOTES != null && this.CLOCK_AND_STATS_WITH_NOTES.Length > 0 )
+			{
+				for(int x_i = 0; x_i < CLOCK_AND_STATS_WITH_NOTES.Length; x_i++)
+				{
+					segments.Add(this.CLOCK_AND_STATS_WITH_NOTES[x_i].GetER7(options));
+				}
+			}
 
 			segments.AddRange(GetZSegmentsER7(options));
 			return String.Join("\r", segments.ToArray());

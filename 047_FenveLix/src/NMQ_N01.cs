@@ -56,22 +56,22 @@ CLOCK_AND_STATISTICS = ProcessGroupArray<CLOCK_AND_STATISTICS_NMQ_N01>(available
 			}
             if (HL7Version.v25 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 QRY_WITH_DETAIL = ProcessGroupArray<QRY_WITH_DETAIL_NMQ_N01>(availableData, options, "QRY_WITH_DETAIL");
 CLOCK_AND_STATISTICS = ProcessGroupArray<CLOCK_AND_STATISTICS_NMQ_N01>(availableData, options, "CLOCK_AND_STATISTICS");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
             if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 QRY_WITH_DETAIL = ProcessGroupArray<QRY_WITH_DETAIL_NMQ_N01>(availableData, options, "QRY_WITH_DETAIL");
 CLOCK_AND_STATISTICS = ProcessGroupArray<CLOCK_AND_STATISTICS_NMQ_N01>(availableData, options, "CLOCK_AND_STATISTICS");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
             if (HL7Version.v26 == options.Version)
 			{
-QRY_WITH_DETAIL = ProcessGroupArray<QRY_WITH_DETAIL_NMQ_N01>(availableData, options, "QRY_WITH_DETAIL");
-CLOCK_AND_STATISTICS = ProcessGroupArray<CLOCK_AND_STATISTICS_NMQ_N01>(availableData, options, "CLOCK_AND_STATISTICS");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+QRY_WITH_DETAIL = ProcessGroupArray<QRY_WITH_DETAIL_NMQ_N01>(availableData, options, "QRY_WITH_DETAIL");
+CLOCK_AND_STATISTICS = ProcessGroupArray<CLOCK_AND_STATISTICS_NMQ_N01>(availableData, options, "CLOCK_AND_STATISTICS");
 			}
 
 
@@ -140,6 +140,15 @@ CLOCK_AND_STATISTICS = ProcessGroupArray<CLOCK_AND_STATISTICS_NMQ_N01>(available
 			List<string> segments = new List<string>();
 			if( this.MSH != null )
 				segments.Add(this.MSH.GetER7(options));
+			if( this.SFT != null && this.SFT.Length > 0 )
+			{
+				for(int x_i = 0; x_i < SFT.Length; x_i++)
+				{
+					segments.Add(this.SFT[x_i].GetER7(options));
+				}
+			}
+			if( this.UAC != null )
+				segments.Add(this.UAC.GetER7(options));
 			if( this.QRY_WITH_DETAIL != null && this.QRY_WITH_DETAIL.Length > 0 )
 			{
 				for(int x_i = 0; x_i < QRY_WITH_DETAIL.Length; x_i++)
@@ -154,15 +163,6 @@ CLOCK_AND_STATISTICS = ProcessGroupArray<CLOCK_AND_STATISTICS_NMQ_N01>(available
 					segments.Add(this.CLOCK_AND_STATISTICS[x_i].GetER7(options));
 				}
 			}
-			if( this.SFT != null && this.SFT.Length > 0 )
-			{
-				for(int x_i = 0; x_i < SFT.Length; x_i++)
-				{
-					segments.Add(this.SFT[x_i].GetER7(options));
-				}
-			}
-			if( this.UAC != null )
-				segments.Add(this.UAC.GetER7(options));
 
 			segments.AddRange(GetZSegmentsER7(options));
 			return String.Join("\r", segments.ToArray());

@@ -132,29 +132,29 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
 				this.MSA = PopSegmentParseAndCheckRequired<SegmentMSAs.MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<SegmentERRs.ERR>(availableData, options, "ERR");
 				this.QRD = PopSegmentParseAndCheckRequired<SegmentQRDs.QRD>(availableData, options, "QRD");
                 this.CLOCK_AND_STATS_WITH_NOTES_ALT = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_ALT_NMR_N01>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES_ALT");					
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
 				this.MSA = PopSegmentParseAndCheckRequired<SegmentMSAs.MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<SegmentERRs.ERR>(availableData, options, "ERR");
 				this.QRD = PopSegmentParseAndCheckRequired<SegmentQRDs.QRD>(availableData, options, "QRD");
                 this.CLOCK_AND_STATS_WITH_NOTES_ALT = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_ALT_NMR_N01>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES_ALT");					
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
+				// Only the v26 branch reads UAC.
+				this.UAC = PopSegmentParseAndCheckRequired<SegmentUACs.UAC>(availableData, options, "UAC");
 				this.MSA = PopSegmentParseAndCheckRequired<SegmentMSAs.MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<SegmentERRs.ERR>(availableData, options, "ERR");
 				this.QRD = PopSegmentParseAndCheckRequired<SegmentQRDs.QRD>(availableData, options, "QRD");
                 this.CLOCK_AND_STATS_WITH_NOTES_ALT = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_ALT_NMR_N01>(availableData, options, "CLOCK_AND_STATS_WITH_NOTES_ALT");					
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
-				// Only the v26 branch reads UAC.
-				this.UAC = PopSegmentParseAndCheckRequired<SegmentUACs.UAC>(availableData, options, "UAC");
 			}
 			
 			// anything still available that has another header is treated as a z segment.
@@ -215,6 +215,19 @@ namespace FenveLix
 				result.Add(this.MSH.GetER7(options));
 			}
 
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+				for (int i = 0; i < this.SFT.Length; i++)
+				{
+					result.Add(this.SFT[i].GetER7(options));
+				}
+            }
+
+            if (this.UAC != null)
+            {
+				result.Add(this.UAC.GetER7(options));
+            }
+
             if (this.MSA != null)
             {
 				result.Add(this.MSA.GetER7(options));
@@ -240,19 +253,6 @@ namespace FenveLix
 				{
 					result.Add(CLOCK_AND_STATS_WITH_NOTES_ALT[i].GetER7(options));
 				}
-            }
-
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-				for (int i = 0; i < this.SFT.Length; i++)
-				{
-					result.Add(this.SFT[i].GetER7(options));
-				}
-            }
-
-            if (this.UAC != null)
-            {
-				result.Add(this.UAC.GetER7(options));
             }
 
 			// Z segments always come last, after every known segment.

@@ -132,36 +132,36 @@ namespace FenveLix
 			if (HL7Version.v26 == options.Version)
 			{
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
-				this.NTE = PopSegmentParseAndCheckRequiredArray<SegmentNTEs.NTE>(availableData, options, "NTE");
-				this.PATIENT = ProcessGroupArray<PATIENT_OMB_O27>(availableData, options, "PATIENT");
-				this.ORDER = ProcessGroupArray<ORDER_OMB_O27>(availableData, options, "ORDER");					
 				// UAC is read after ORDER, so it is taken only if it appears where the order
 				// groups end.
 				this.UAC = PopSegmentParseAndCheckRequired<SegmentUACs.UAC>(availableData, options, "UAC");
+				this.NTE = PopSegmentParseAndCheckRequiredArray<SegmentNTEs.NTE>(availableData, options, "NTE");
+				this.PATIENT = ProcessGroupArray<PATIENT_OMB_O27>(availableData, options, "PATIENT");
+				this.ORDER = ProcessGroupArray<ORDER_OMB_O27>(availableData, options, "ORDER");					
 			}
 			if (HL7Version.v27 == options.Version)
 			{
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<SegmentUACs.UAC>(availableData, options, "UAC");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<SegmentNTEs.NTE>(availableData, options, "NTE");
 				this.PATIENT = ProcessGroupArray<PATIENT_OMB_O27>(availableData, options, "PATIENT");
 				this.ORDER = ProcessGroupArray<ORDER_OMB_O27>(availableData, options, "ORDER");					
-				this.UAC = PopSegmentParseAndCheckRequired<SegmentUACs.UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<SegmentUACs.UAC>(availableData, options, "UAC");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<SegmentNTEs.NTE>(availableData, options, "NTE");
 				this.PATIENT = ProcessGroupArray<PATIENT_OMB_O27>(availableData, options, "PATIENT");
 				this.ORDER = ProcessGroupArray<ORDER_OMB_O27>(availableData, options, "ORDER");					
-				this.UAC = PopSegmentParseAndCheckRequired<SegmentUACs.UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<SegmentUACs.UAC>(availableData, options, "UAC");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<SegmentNTEs.NTE>(availableData, options, "NTE");
 				this.PATIENT = ProcessGroupArray<PATIENT_OMB_O27>(availableData, options, "PATIENT");
 				this.ORDER = ProcessGroupArray<ORDER_OMB_O27>(availableData, options, "ORDER");					
-				this.UAC = PopSegmentParseAndCheckRequired<SegmentUACs.UAC>(availableData, options, "UAC");
 			}
 			
 			// anything still available that has another header is treated as a z segment.
@@ -232,6 +232,11 @@ namespace FenveLix
 				}
             }
 
+            if (this.UAC != null)
+            {
+				result.Add(this.UAC.GetER7(options));
+            }
+
             if (this.NTE != null && this.NTE.Length > 0)
             {
 				for (int i = 0; i < this.NTE.Length; i++)
@@ -256,11 +261,6 @@ namespace FenveLix
 				{
 					result.Add(this.ORDER[i].GetER7(options));
 				}
-            }
-
-            if (this.UAC != null)
-            {
-				result.Add(this.UAC.GetER7(options));
             }
 
 			// Z segments are always appended after every known segment.

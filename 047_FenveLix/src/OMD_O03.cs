@@ -154,62 +154,62 @@ namespace FenveLix
 			// then software segments.
 			if ( HL7Version.v25 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OMD_O03>(availableData, options, "PATIENT");
 				ORDER_DIET = this.ProcessGroupArray<ORDER_DIET_OMD_O03>(availableData, options, "ORDER_DIET");
 				ORDER_TRAY = this.ProcessGroupArray<ORDER_TRAY_OMD_O03>(availableData, options, "ORDER_TRAY");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
 			}
 			if ( HL7Version.v251 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OMD_O03>(availableData, options, "PATIENT");
 				ORDER_DIET = this.ProcessGroupArray<ORDER_DIET_OMD_O03>(availableData, options, "ORDER_DIET");
 				ORDER_TRAY = this.ProcessGroupArray<ORDER_TRAY_OMD_O03>(availableData, options, "ORDER_TRAY");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
 			}
 			// Versions 2.6 through 2.8.1 add the single UAC segment after the software segments.
 			// The remaining order is the same as in 2.5.
 			if ( HL7Version.v26 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OMD_O03>(availableData, options, "PATIENT");
 				ORDER_DIET = this.ProcessGroupArray<ORDER_DIET_OMD_O03>(availableData, options, "ORDER_DIET");
 				ORDER_TRAY = this.ProcessGroupArray<ORDER_TRAY_OMD_O03>(availableData, options, "ORDER_TRAY");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
 			}
 			if ( HL7Version.v27 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OMD_O03>(availableData, options, "PATIENT");
 				ORDER_DIET = this.ProcessGroupArray<ORDER_DIET_OMD_O03>(availableData, options, "ORDER_DIET");
 				ORDER_TRAY = this.ProcessGroupArray<ORDER_TRAY_OMD_O03>(availableData, options, "ORDER_TRAY");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
 			}
 			if ( HL7Version.v28 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OMD_O03>(availableData, options, "PATIENT");
 				ORDER_DIET = this.ProcessGroupArray<ORDER_DIET_OMD_O03>(availableData, options, "ORDER_DIET");
 				ORDER_TRAY = this.ProcessGroupArray<ORDER_TRAY_OMD_O03>(availableData, options, "ORDER_TRAY");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
 			}
 			if ( HL7Version.v281 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OMD_O03>(availableData, options, "PATIENT");
 				ORDER_DIET = this.ProcessGroupArray<ORDER_DIET_OMD_O03>(availableData, options, "ORDER_DIET");
 				ORDER_TRAY = this.ProcessGroupArray<ORDER_TRAY_OMD_O03>(availableData, options, "ORDER_TRAY");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
 			}
 
@@ -419,6 +419,17 @@ namespace FenveLix
 			{
 				segments.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i = 0; i < this.SFT.Length; i++)
+				{
+					segments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				segments.Add(this.UAC.GetER7(options));
+			}
 			if (this.NTE!= null && this.NTE.Length > 0)
 			{
 				for (int i = 0; i < this.NTE.Length; i++)
@@ -459,17 +470,6 @@ namespace FenveLix
 				{
 					segments.Add(this.ORDER_TRAY[i].GetER7(options));
 				}
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i = 0; i < this.SFT.Length; i++)
-				{
-					segments.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				segments.Add(this.UAC.GetER7(options));
 			}
 
 			// Z segments always go last, after all standard segments.

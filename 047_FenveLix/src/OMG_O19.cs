@@ -150,56 +150,56 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (3,*) 
-                PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (4,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (21,*)
+ // (21,*)
                 // SFT is read last here even though its position is 2. Its order in the text is
                 // therefore not the order in which it is written back by GetER7.
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*) 
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (3,*) 
+                PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (4,*)
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (2,*) 
             }
 
             if (HL7Version.v251 == options.Version)
             {
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (3,*) 
+ // (21,1)
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (3,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (4,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (21,1)
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*) 
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (2,*) 
             }
 
             if (HL7Version.v26 == options.Version)
             {
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
-                PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (22,1)
+ // (22,1)
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
+                PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (3,0)
             }
 
             if (HL7Version.v27 == options.Version)
             {
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
-                PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (24,*)
+ // (24,*)
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
+                PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (3,0)
             }
 
             if (HL7Version.v28 == options.Version)
             {
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
-                PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (25,1)
+ // (25,1)
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
+                PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (3,0)
             }
 
             if (HL7Version.v281 == options.Version)
             {
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
-                PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (25,*)
+ // (25,*)
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
+                PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (3,0)
             }
 
             // Whatever the version block left on the stack is handed to the Z-segment handler, so
@@ -256,6 +256,8 @@ namespace FenveLix
         {
             var segments = new List<string>();
             if (MSH != null) segments.Add(MSH.GetER7(options));
+            if (SFT != null && SFT.Length > 0) for (var i = 0; i < SFT.Length; i++) segments.Add(SFT[i].GetER7(options));
+            if (UAC != null) segments.Add(UAC.GetER7(options));
             // Null and empty arrays add nothing, so an absent group leaves no blank line.
             if (NTE != null && NTE.Length > 0) for (var i = 0; i < NTE.Length; i++) segments.Add(NTE[i].GetER7(options));
             if (PATIENT != null && PATIENT.Length > 0) for (var i = 0; i < PATIENT.Length; i++) segments.Add(PATIENT[i].GetER7(options));
@@ -266,8 +268,6 @@ namespace FenveLix
             if (FT1 != null && FT1.Length > 0) for (var i = 0; i < FT1.Length; i++) segments.Add(FT1[i].GetER7(options));
             if (CTI != null && CTI.Length > 0) for (var i = 0; i < CTI.Length; i++) segments.Add(CTI[i].GetER7(options));
             if (BLG != null) segments.Add(BLG.GetER7(options));
-            if (SFT != null && SFT.Length > 0) for (var i = 0; i < SFT.Length; i++) segments.Add(SFT[i].GetER7(options));
-            if (UAC != null) segments.Add(UAC.GetER7(options));
             segments.AddRange(GetZSegmentsER7(options));
             return string.Join("\r", segments.ToArray());
         }

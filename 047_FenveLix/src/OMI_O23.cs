@@ -107,40 +107,40 @@ namespace FenveLix
 
             if (HL7Version.v26 == options.Version)
             {
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*) 
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
-                PATIENT = ProcessGroupArray<PATIENT_OMI_O23>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (21,1)
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (21,1)
                 // UAC is read after the ORDER group even though its position is 3. It is only
                 // picked up if it appears at that point in the text.
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (2,*) 
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
+                PATIENT = ProcessGroupArray<PATIENT_OMI_O23>(availableData, options, "PATIENT"); // (5,*)
+                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (3,0)
             }
 
             if (HL7Version.v27 == options.Version)
             {
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*) 
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (23,1)
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (2,*) 
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMI_O23>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (23,1)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (3,0)
             }
 
             if (HL7Version.v28 == options.Version)
             {
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*) 
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (24,1)
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (2,*) 
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMI_O23>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (24,1)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (3,0)
             }
 
             if (HL7Version.v281 == options.Version)
             {
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*) 
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (24,1)
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (2,*) 
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMI_O23>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (24,1)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (3,0)
             }
 
             // Segments left over are passed to the Z-segment handler, so unknown custom segments
@@ -194,10 +194,10 @@ namespace FenveLix
             var segments = new List<string>();
             if (MSH != null) segments.Add(MSH.GetER7(options));
             if (SFT != null && SFT.Length > 0) for (var i = 0; i < SFT.Length; i++) segments.Add(SFT[i].GetER7(options));
+            if (UAC != null) segments.Add(UAC.GetER7(options));
             if (NTE != null && NTE.Length > 0) for (var i = 0; i < NTE.Length; i++) segments.Add(NTE[i].GetER7(options));
             if (PATIENT != null && PATIENT.Length > 0) for (var i = 0; i < PATIENT.Length; i++) segments.Add(PATIENT[i].GetER7(options));
             if (ORDER != null && ORDER.Length > 0) for (var i = 0; i < ORDER.Length; i++) segments.Add(ORDER[i].GetER7(options));
-            if (UAC != null) segments.Add(UAC.GetER7(options));
             segments.AddRange(GetZSegmentsER7(options));
             return string.Join("\r", segments.ToArray());
         }

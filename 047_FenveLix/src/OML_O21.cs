@@ -134,51 +134,51 @@ namespace FenveLix{
 			}
 			if (HL7Version.v25 == options.Version) 
 			{
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
-				PATIENT = this.ProcessGroupArray<PATIENT_OML_O21>(availableData,options,"PATIENT");
 				// SFT is read after the PATIENT group, so SFT segments that come right after MSH
 				// are not taken here when NTE or PATIENT segments come first.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
+				PATIENT = this.ProcessGroupArray<PATIENT_OML_O21>(availableData,options,"PATIENT");
 				ORDER = this.ProcessGroupArray<ORDER_OML_O21>(availableData,options,"ORDER");
 			}
 			if (HL7Version.v251 == options.Version) 
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OML_O21>(availableData,options,"PATIENT");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				ORDER = this.ProcessGroupArray<ORDER_OML_O21>(availableData,options,"ORDER");
 			}
 			if (HL7Version.v26 == options.Version) 
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OML_O21>(availableData,options,"PATIENT");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				ORDER = this.ProcessGroupArray<ORDER_OML_O21>(availableData,options,"ORDER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 			}
 			if (HL7Version.v27 == options.Version) 
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OML_O21>(availableData,options,"PATIENT");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				ORDER = this.ProcessGroupArray<ORDER_OML_O21>(availableData,options,"ORDER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 			}
 			if (HL7Version.v28 == options.Version) 
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OML_O21>(availableData,options,"PATIENT");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				ORDER = this.ProcessGroupArray<ORDER_OML_O21>(availableData,options,"ORDER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 			}
 			if (HL7Version.v281 == options.Version) 
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OML_O21>(availableData,options,"PATIENT");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				ORDER = this.ProcessGroupArray<ORDER_OML_O21>(availableData,options,"ORDER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 			}
 			// Whatever is left after the standard segments, including unrecognized ones, is handed
 			// to the Z-segment reader. The remaining stack is returned so the caller can tell
@@ -222,6 +222,8 @@ namespace FenveLix{
 			
 			List<string> segList = new List<string>();
 			if (this.MSH != null) {segList.Add(this.MSH.GetER7(options));}
+			if (this.SFT != null && this.SFT.Length > 0) {for (int i = 0; i < this.SFT.Length; i++) {segList.Add(this.SFT[i].GetER7(options));}}
+			if (this.UAC != null) {segList.Add(this.UAC.GetER7(options));}
 			if (this.NTE != null && this.NTE.Length > 0) {for (int i = 0; i < this.NTE.Length; i++) {segList.Add(this.NTE[i].GetER7(options));}}
 			if (PATIENT != null && PATIENT.Length > 0) {for (int i = 0; i < PATIENT.Length; i++) {segList.Add(PATIENT[i].GetER7(options));}}
 			if (this.GT1 != null) {segList.Add(this.GT1.GetER7(options));}
@@ -230,9 +232,7 @@ namespace FenveLix{
 			if (this.FT1 != null && this.FT1.Length > 0) {for (int i = 0; i < this.FT1.Length; i++) {segList.Add(this.FT1[i].GetER7(options));}}
 			if (this.CTI != null && this.CTI.Length > 0) {for (int i = 0; i < this.CTI.Length; i++) {segList.Add(this.CTI[i].GetER7(options));}}
 			if (this.BLG != null) {segList.Add(this.BLG.GetER7(options));}
-			if (this.SFT != null && this.SFT.Length > 0) {for (int i = 0; i < this.SFT.Length; i++) {segList.Add(this.SFT[i].GetER7(options));}}
 			if (ORDER != null && ORDER.Length > 0) {for (int i = 0; i < ORDER.Length; i++) {segList.Add(ORDER[i].GetER7(options));}}
-			if (this.UAC != null) {segList.Add(this.UAC.GetER7(options));}
 
 			segList.AddRange(GetZSegmentsER7(options));
 			

@@ -101,36 +101,36 @@ namespace FenveLix{
 			if (HL7Version.v26 == options.Version) 
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
-				PATIENT = this.ProcessGroupArray<PATIENT_OML_O33>(availableData,options,"PATIENT");
-				SPECIMEN = this.ProcessGroupArray<SPECIMEN_OML_O33>(availableData,options,"SPECIMEN");
 				// Consumed last, so a UAC that appears before the groups in the text is left on
 				// the stack for them, or for the Z-segment step, to handle.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
+				PATIENT = this.ProcessGroupArray<PATIENT_OML_O33>(availableData,options,"PATIENT");
+				SPECIMEN = this.ProcessGroupArray<SPECIMEN_OML_O33>(availableData,options,"SPECIMEN");
 			}
 			if (HL7Version.v27 == options.Version) 
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OML_O33>(availableData,options,"PATIENT");
 				SPECIMEN = this.ProcessGroupArray<SPECIMEN_OML_O33>(availableData,options,"SPECIMEN");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 			}
 			if (HL7Version.v28 == options.Version) 
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OML_O33>(availableData,options,"PATIENT");
 				SPECIMEN = this.ProcessGroupArray<SPECIMEN_OML_O33>(availableData,options,"SPECIMEN");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 			}
 			if (HL7Version.v281 == options.Version) 
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OML_O33>(availableData,options,"PATIENT");
 				SPECIMEN = this.ProcessGroupArray<SPECIMEN_OML_O33>(availableData,options,"SPECIMEN");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 			}
 			// Leftover segments are taken as custom Z segments. The stack that remains is returned
 			// to the caller.
@@ -171,10 +171,10 @@ namespace FenveLix{
 			List<string> segList = new List<string>();
 			if (this.MSH != null) {segList.Add(this.MSH.GetER7(options));}
 			if (this.SFT != null && this.SFT.Length > 0) {for (int i = 0; i < this.SFT.Length; i++) {segList.Add(this.SFT[i].GetER7(options));}}
+			if (this.UAC != null) {segList.Add(this.UAC.GetER7(options));}
 			if (this.NTE != null && this.NTE.Length > 0) {for (int i = 0; i < this.NTE.Length; i++) {segList.Add(this.NTE[i].GetER7(options));}}
 			if (PATIENT != null && PATIENT.Length > 0) {for (int i = 0; i < PATIENT.Length; i++) {segList.Add(PATIENT[i].GetER7(options));}}
 			if (SPECIMEN != null && SPECIMEN.Length > 0) {for (int i = 0; i < SPECIMEN.Length; i++) {segList.Add(SPECIMEN[i].GetER7(options));}}
-			if (this.UAC != null) {segList.Add(this.UAC.GetER7(options));}
 
 			segList.AddRange(GetZSegmentsER7(options));
 			

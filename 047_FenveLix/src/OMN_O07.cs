@@ -143,49 +143,49 @@ namespace FenveLix
 			// also read UAC last.
 			if( HL7Version.v25 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMN_O07>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMN_O07>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			}
 			if( HL7Version.v251 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMN_O07>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMN_O07>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			}
 			if( HL7Version.v26 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMN_O07>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMN_O07>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			if( HL7Version.v27 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMN_O07>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMN_O07>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			if( HL7Version.v28 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMN_O07>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMN_O07>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			if( HL7Version.v281 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMN_O07>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMN_O07>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			// Whatever the version blocks did not consume is offered as custom Z segments; the
 			// stack, possibly still non-empty, is returned for the caller to handle.
@@ -270,6 +270,19 @@ namespace FenveLix
                 m.Add(MSH.GetER7(options));
             }
 
+            if (SFT != null && SFT.Length != 0)
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    m.Add(SFT[i].GetER7(options));
+                }
+            }
+
+            if (UAC != null)
+            {
+                m.Add(UAC.GetER7(options));
+            }
+
             // A null entry inside a non-empty array would throw here, because elements are not
             // checked individually.
             if (NTE != null && NTE.Length != 0)
@@ -312,19 +325,6 @@ namespace FenveLix
             if (BLG != null)
             {
                 m.Add(BLG.GetER7(options));
-            }
-
-            if (SFT != null && SFT.Length != 0)
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    m.Add(SFT[i].GetER7(options));
-                }
-            }
-
-            if (UAC != null)
-            {
-                m.Add(UAC.GetER7(options));
             }
 
             // Z segments always come last, after every standard segment.

@@ -141,49 +141,49 @@ namespace FenveLix
 			// added from v2.6.
 			if( HL7Version.v25 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMP_O09>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMP_O09>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			}
 			if( HL7Version.v251 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMP_O09>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMP_O09>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			}
 			if( HL7Version.v26 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMP_O09>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMP_O09>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			if( HL7Version.v27 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMP_O09>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMP_O09>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			if( HL7Version.v28 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMP_O09>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMP_O09>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			if( HL7Version.v281 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = ProcessGroupArray<PATIENT_OMP_O09>( availableData, options, "PATIENT" );
 				ORDER = ProcessGroupArray<ORDER_OMP_O09>( availableData, options, "ORDER" );
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			// Leftover segments are tried as Z segments; whatever is still on the stack goes back
 			// to the caller.
@@ -266,6 +266,19 @@ namespace FenveLix
                 m.Add(MSH.GetER7(options));
             }
 
+            if (SFT != null && SFT.Length != 0)
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    m.Add(SFT[i].GetER7(options));
+                }
+            }
+
+            if (UAC != null)
+            {
+                m.Add(UAC.GetER7(options));
+            }
+
             if (NTE != null && NTE.Length != 0)
             {
                 for (int i = 0; i < NTE.Length; i++)
@@ -315,19 +328,6 @@ namespace FenveLix
             if (BLG != null)
             {
                 m.Add(BLG.GetER7(options));
-            }
-
-            if (SFT != null && SFT.Length != 0)
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    m.Add(SFT[i].GetER7(options));
-                }
-            }
-
-            if (UAC != null)
-            {
-                m.Add(UAC.GetER7(options));
             }
 
             // Custom Z segments are always appended after all standard segments.

@@ -123,45 +123,45 @@ namespace FenveLix {
                 this.BLG = PopSegmentParseAndCheckRequired<FenveLix.BLG>(availableData, options, "BLG");
             }
             if (HL7Version.v25 == options.Version) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 this.PATIENT = ProcessGroupArray<FenveLix.PATIENT_OMS_O05>(availableData, options, "PATIENT");
                 this.ORDER = ProcessGroupArray<FenveLix.ORDER_OMS_O05>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 this.PATIENT = ProcessGroupArray<FenveLix.PATIENT_OMS_O05>(availableData, options, "PATIENT");
                 this.ORDER = ProcessGroupArray<FenveLix.ORDER_OMS_O05>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             // v26 through v281 share one sequence. It is v25's sequence plus UAC at the end.
             if (HL7Version.v26 == options.Version) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 this.PATIENT = ProcessGroupArray<FenveLix.PATIENT_OMS_O05>(availableData, options, "PATIENT");
                 this.ORDER = ProcessGroupArray<FenveLix.ORDER_OMS_O05>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 this.PATIENT = ProcessGroupArray<FenveLix.PATIENT_OMS_O05>(availableData, options, "PATIENT");
                 this.ORDER = ProcessGroupArray<FenveLix.ORDER_OMS_O05>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 this.PATIENT = ProcessGroupArray<FenveLix.PATIENT_OMS_O05>(availableData, options, "PATIENT");
                 this.ORDER = ProcessGroupArray<FenveLix.ORDER_OMS_O05>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 this.PATIENT = ProcessGroupArray<FenveLix.PATIENT_OMS_O05>(availableData, options, "PATIENT");
                 this.ORDER = ProcessGroupArray<FenveLix.ORDER_OMS_O05>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             // Leftover segments go to the Z-segment reader. A null or empty stack skips it.
             if (availableData != null && availableData.Count > 0) {
@@ -235,6 +235,13 @@ namespace FenveLix {
         public override string GetER7(HL7ParserOptions options) {
             List<string> m = new List<string>();
             if (this.MSH != null) { m.Add(this.MSH.GetER7(options)); }
+            if (this.SFT != null && this.SFT.Length > 0) {
+                foreach (SFT item in this.SFT) {
+                    m.Add(item.GetER7(options));
+                }
+            }
+            // UAC is written whenever it is set, whatever the version.
+            if (this.UAC != null) { m.Add(this.UAC.GetER7(options)); }
             if (this.NTE != null && this.NTE.Length > 0) {
                 foreach (NTE item in this.NTE) {
                     m.Add(item.GetER7(options));
@@ -257,13 +264,6 @@ namespace FenveLix {
                 }
             }
             if (this.BLG != null) { m.Add(this.BLG.GetER7(options)); }
-            if (this.SFT != null && this.SFT.Length > 0) {
-                foreach (SFT item in this.SFT) {
-                    m.Add(item.GetER7(options));
-                }
-            }
-            // UAC is written whenever it is set, whatever the version.
-            if (this.UAC != null) { m.Add(this.UAC.GetER7(options)); }
             m.AddRange(this.GetZSegmentsER7(options));
             return string.Join("\r", m.ToArray());
         }

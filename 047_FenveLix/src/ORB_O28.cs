@@ -109,11 +109,11 @@ namespace FenveLix
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
-				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
 				// UAC is read after the RESPONSE group here, although its field position is 5, so
 				// text order and declared position differ for this segment.
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
 
 			}
 			if (HL7Version.v27 == options.Version)
@@ -121,9 +121,9 @@ namespace FenveLix
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 
 			}
 			if (HL7Version.v28 == options.Version)
@@ -131,9 +131,9 @@ namespace FenveLix
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 
 			}
 			if (HL7Version.v281 == options.Version)
@@ -141,9 +141,9 @@ namespace FenveLix
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 
 			}
 			// Whatever lines are left after the known segments are kept as custom segments, so
@@ -294,6 +294,13 @@ namespace FenveLix
 				}
 			}
 
+			// UAC is written after RESPONSE, matching the parse order rather than its field
+			// position.
+			if (this.UAC != null)
+			{
+				messageSegments.Add(this.UAC.GetER7(options));
+			}
+
 			if (this.NTE != null && this.NTE.Length != 0)
 			{
 				for (int i = 0; i < this.NTE.Length; i++)
@@ -308,13 +315,6 @@ namespace FenveLix
 				{
 					messageSegments.Add(RESPONSE[i].GetER7(options));
 				}
-			}
-
-			// UAC is written after RESPONSE, matching the parse order rather than its field
-			// position.
-			if (this.UAC != null)
-			{
-				messageSegments.Add(this.UAC.GetER7(options));
 			}
 
 

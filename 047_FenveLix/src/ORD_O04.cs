@@ -103,57 +103,57 @@ namespace FenveLix
             { 
                 this.MSA  =  PopSegmentParseAndCheckRequired < MSA > ( availableData, options, "MSA" ) ;
                 this.ERR  =  PopSegmentParseAndCheckRequiredArray < ERR > ( availableData, options, "ERR" ) ;
-                this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
-                RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
                 // From v25 onward SFT is read here, after the RESPONSE group. Its attribute
                 // position is 4, but the parse order is set by these calls, not by that number.
                 this.SFT  =  PopSegmentParseAndCheckRequiredArray < SFT > ( availableData, options, "SFT" ) ;
+                this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
+                RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
             }
             if ( HL7Version.v251 == options.Version ) 
             { 
                 this.MSA  =  PopSegmentParseAndCheckRequired < MSA > ( availableData, options, "MSA" ) ;
                 this.ERR  =  PopSegmentParseAndCheckRequiredArray < ERR > ( availableData, options, "ERR" ) ;
+                this.SFT  =  PopSegmentParseAndCheckRequiredArray < SFT > ( availableData, options, "SFT" ) ;
                 this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
                 RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
-                this.SFT  =  PopSegmentParseAndCheckRequiredArray < SFT > ( availableData, options, "SFT" ) ;
             }
             if ( HL7Version.v26 == options.Version ) 
             { 
                 this.MSA  =  PopSegmentParseAndCheckRequired < MSA > ( availableData, options, "MSA" ) ;
                 this.ERR  =  PopSegmentParseAndCheckRequiredArray < ERR > ( availableData, options, "ERR" ) ;
-                this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
-                RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
                 this.SFT  =  PopSegmentParseAndCheckRequiredArray < SFT > ( availableData, options, "SFT" ) ;
                 // UAC exists only from v26 onward, matching its attributes and the v26+ segment
                 // lists below. It is a single optional segment, not an array.
                 this.UAC  =  PopSegmentParseAndCheckRequired < UAC > ( availableData, options, "UAC" ) ;
+                this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
+                RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
             }
             if ( HL7Version.v27 == options.Version ) 
             { 
                 this.MSA  =  PopSegmentParseAndCheckRequired < MSA > ( availableData, options, "MSA" ) ;
                 this.ERR  =  PopSegmentParseAndCheckRequiredArray < ERR > ( availableData, options, "ERR" ) ;
-                this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
-                RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
                 this.SFT  =  PopSegmentParseAndCheckRequiredArray < SFT > ( availableData, options, "SFT" ) ;
                 this.UAC  =  PopSegmentParseAndCheckRequired < UAC > ( availableData, options, "UAC" ) ;
+                this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
+                RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
             }
             if ( HL7Version.v28 == options.Version ) 
             { 
                 this.MSA  =  PopSegmentParseAndCheckRequired < MSA > ( availableData, options, "MSA" ) ;
                 this.ERR  =  PopSegmentParseAndCheckRequiredArray < ERR > ( availableData, options, "ERR" ) ;
-                this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
-                RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
                 this.SFT  =  PopSegmentParseAndCheckRequiredArray < SFT > ( availableData, options, "SFT" ) ;
                 this.UAC  =  PopSegmentParseAndCheckRequired < UAC > ( availableData, options, "UAC" ) ;
+                this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
+                RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
             }
             if ( HL7Version.v281 == options.Version ) 
             { 
                 this.MSA  =  PopSegmentParseAndCheckRequired < MSA > ( availableData, options, "MSA" ) ;
                 this.ERR  =  PopSegmentParseAndCheckRequiredArray < ERR > ( availableData, options, "ERR" ) ;
-                this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
-                RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
                 this.SFT  =  PopSegmentParseAndCheckRequiredArray < SFT > ( availableData, options, "SFT" ) ;
                 this.UAC  =  PopSegmentParseAndCheckRequired < UAC > ( availableData, options, "UAC" ) ;
+                this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
+                RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
             }
 
             // Whatever the named-segment calls left on the stack is treated as custom segments.
@@ -267,6 +267,21 @@ namespace FenveLix
                   }
             } 
               
+            if ( this.SFT !=null && this.SFT.Length !=0 ) 
+            { 
+                 for ( int i =0;i < this.SFT.Length; i++ ) 
+                 { 
+                    segs.Add ( this.SFT[i] .GetER7 ( options ) );
+     
+                  }
+            } 
+              
+            if ( this.UAC !=null ) 
+            { 
+                 segs.Add ( this.UAC.GetER7 ( options ) );
+         
+            } 
+              
             if ( this.NTE !=null && this.NTE.Length !=0 ) 
             { 
                  for ( int i =0;i < this.NTE.Length; i++ ) 
@@ -285,21 +300,6 @@ namespace FenveLix
                     segs.Add ( RESPONSE[i] .GetER7 ( options ) );
      
                   }
-            } 
-              
-            if ( this.SFT !=null && this.SFT.Length !=0 ) 
-            { 
-                 for ( int i =0;i < this.SFT.Length; i++ ) 
-                 { 
-                    segs.Add ( this.SFT[i] .GetER7 ( options ) );
-     
-                  }
-            } 
-              
-            if ( this.UAC !=null ) 
-            { 
-                 segs.Add ( this.UAC.GetER7 ( options ) );
-         
             } 
               
 

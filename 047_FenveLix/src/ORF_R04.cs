@@ -131,18 +131,19 @@ namespace FenveLix
 				RESPONSE=this.ProcessGroupArray<RESPONSE_ORF_R04>(availableData,options,"RESPONSE");
 			}
 			if(HL7Version.v25==options.Version){
-				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
-				this.QRD=this.PopSegmentParseAndCheckRequired<QRD>(availableData,options,"QRD");
-				this.QRF=this.PopSegmentParseAndCheckRequired<QRF>(availableData,options,"QRF");
-				QUERY_RESPONSE=this.ProcessGroupArray<QUERY_RESPONSE_ORF_R04>(availableData,options,"QUERY_RESPONSE");
-				this.DSC=this.PopSegmentParseAndCheckRequired<DSC>(availableData,options,"DSC");
-				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
-				this.QAK=this.PopSegmentParseAndCheckRequired<QAK>(availableData,options,"QAK");
 				// SFT is read after QAK even though its field position is 2. A sender that puts
 				// SFT right after MSH will have it left over for the custom-segment step.
 				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
+				this.QRD=this.PopSegmentParseAndCheckRequired<QRD>(availableData,options,"QRD");
+				this.QRF=this.PopSegmentParseAndCheckRequired<QRF>(availableData,options,"QRF");
+				QUERY_RESPONSE=this.ProcessGroupArray<QUERY_RESPONSE_ORF_R04>(availableData,options,"QUERY_RESPONSE");
+				this.DSC=this.PopSegmentParseAndCheckRequired<DSC>(availableData,options,"DSC");
+				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
+				this.QAK=this.PopSegmentParseAndCheckRequired<QAK>(availableData,options,"QAK");
 			}
 			if(HL7Version.v251==options.Version){
+				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
 				this.QRD=this.PopSegmentParseAndCheckRequired<QRD>(availableData,options,"QRD");
 				this.QRF=this.PopSegmentParseAndCheckRequired<QRF>(availableData,options,"QRF");
@@ -150,9 +151,10 @@ namespace FenveLix
 				this.DSC=this.PopSegmentParseAndCheckRequired<DSC>(availableData,options,"DSC");
 				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
 				this.QAK=this.PopSegmentParseAndCheckRequired<QAK>(availableData,options,"QAK");
-				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 			}
 			if(HL7Version.v26==options.Version){
+				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.UAC=this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
 				this.QRD=this.PopSegmentParseAndCheckRequired<QRD>(availableData,options,"QRD");
 				this.QRF=this.PopSegmentParseAndCheckRequired<QRF>(availableData,options,"QRF");
@@ -160,8 +162,6 @@ namespace FenveLix
 				this.DSC=this.PopSegmentParseAndCheckRequired<DSC>(availableData,options,"DSC");
 				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
 				this.QAK=this.PopSegmentParseAndCheckRequired<QAK>(availableData,options,"QAK");
-				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-				this.UAC=this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 			}
 			// Whatever the versioned reads left behind is handed to the custom-segment step, so
 			// that lines are kept rather than dropped. An empty or null stack skips that step.
@@ -246,6 +246,17 @@ namespace FenveLix
 			{
 				allSegments.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i = 0; i < this.SFT.Length; i++)
+				{
+					allSegments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC!= null)
+			{
+				allSegments.Add(this.UAC.GetER7(options));
+			}
 			if (this.MSA!= null)
 			{
 				allSegments.Add(this.MSA.GetER7(options));
@@ -288,17 +299,6 @@ namespace FenveLix
 				{
 					allSegments.Add(RESPONSE[i].GetER7(options));
 				}
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i = 0; i < this.SFT.Length; i++)
-				{
-					allSegments.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC!= null)
-			{
-				allSegments.Add(this.UAC.GetER7(options));
 			}
 
 			allSegments.AddRange(GetZSegmentsER7(options));

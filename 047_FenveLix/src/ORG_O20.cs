@@ -94,51 +94,51 @@ namespace FenveLix
 			if(HL7Version.v25==options.Version){
 				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
 				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
-				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
-				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
 				// SFT is read after the RESPONSE group, although its field position of 4 places it
 				// before NTE. An SFT sent ahead of the group is not picked up at this point.
 				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
+				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
 			}
 			if(HL7Version.v251==options.Version){
 				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
 				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
+				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
-				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 			}
 			if(HL7Version.v26==options.Version){
 				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
 				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
-				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
-				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
 				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				// UAC is read only from v26 on, and last.
 				this.UAC=this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
+				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
+				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
 			}
 			if(HL7Version.v27==options.Version){
 				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
 				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
-				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
-				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
 				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				this.UAC=this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
+				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
+				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
 			}
 			if(HL7Version.v28==options.Version){
 				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
 				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
-				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
-				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
 				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				this.UAC=this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
+				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
+				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
 			}
 			if(HL7Version.v281==options.Version){
 				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
 				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
-				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
-				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
 				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				this.UAC=this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
+				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
+				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
 			}
 			// Leftover lines go to the custom-segment step. If nothing remains, that step is
 			// skipped.
@@ -235,6 +235,17 @@ namespace FenveLix
 					allSegments.Add(this.ERR[i].GetER7(options));
 				}
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i = 0; i < this.SFT.Length; i++)
+				{
+					allSegments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC!= null)
+			{
+				allSegments.Add(this.UAC.GetER7(options));
+			}
 			if (this.NTE != null && this.NTE.Length > 0)
 			{
 				for (int i = 0; i < this.NTE.Length; i++)
@@ -248,17 +259,6 @@ namespace FenveLix
 				{
 					allSegments.Add(RESPONSE[i].GetER7(options));
 				}
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i = 0; i < this.SFT.Length; i++)
-				{
-					allSegments.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC!= null)
-			{
-				allSegments.Add(this.UAC.GetER7(options));
 			}
 
 			allSegments.AddRange(GetZSegmentsER7(options));

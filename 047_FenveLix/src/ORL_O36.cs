@@ -121,38 +121,38 @@ internal override Stack<string> ConsumeTextSegments(Stack<string> availableData,
         this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
         this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
         this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-        this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-        RESPONSE = ProcessGroupArray<RESPONSE_ORL_O36>(availableData, options, "RESPONSE");
         // UAC exists only from 2.6 on, so it is read here and not in the 2.5 and 2.5.1 branches.
         // It is read after the RESPONSE groups.
         this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+        this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+        RESPONSE = ProcessGroupArray<RESPONSE_ORL_O36>(availableData, options, "RESPONSE");
     }
     // process segment list for version 27
     if (HL7Version.v27 == options.Version) {
         this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
         this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
         this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         RESPONSE = ProcessGroupArray<RESPONSE_ORL_O36>(availableData, options, "RESPONSE");
-        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
     }
     // process segment list for version 28
     if (HL7Version.v28 == options.Version) {
         this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
         this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
         this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         RESPONSE = ProcessGroupArray<RESPONSE_ORL_O36>(availableData, options, "RESPONSE");
-        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
     }
     // process segment list for version 281
     if (HL7Version.v281 == options.Version) {
         this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
         this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
         this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         RESPONSE = ProcessGroupArray<RESPONSE_ORL_O36>(availableData, options, "RESPONSE");
-        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
     }
     // check for z segments
     if(availableData != null && availableData.Count > 0) {
@@ -246,6 +246,9 @@ public override string GetER7(HL7ParserOptions options) {
         for (int i = 0; i < this.SFT.Length; i++)
             lines.Add(this.SFT[i].GetER7(options));
     }
+    // v26 ER7 assembly
+    if (this.UAC != null)
+        lines.Add(this.UAC.GetER7(options));
     if (this.NTE != null && this.NTE.Length > 0) {
         for (int i = 0; i < this.NTE.Length; i++)
             lines.Add(this.NTE[i].GetER7(options));
@@ -255,9 +258,6 @@ public override string GetER7(HL7ParserOptions options) {
         for (int i = 0; i < RESPONSE.Length; i++)
             lines.Add(RESPONSE[i].GetER7(options));
     }
-    // v26 ER7 assembly
-    if (this.UAC != null)
-        lines.Add(this.UAC.GetER7(options));
     // Custom segments always go last, which keeps them after every standard segment on output.
     lines.AddRange(GetZSegmentsER7(options));
     // Segments are separated by a carriage return with no trailing one. For example, MSH and MSA

@@ -135,17 +135,17 @@ public class ORN_O08 : AbstractMessage
         if (HL7Version.v25 == options.Version) {
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORN_O08>(availableData, options, "RESPONSE");
-            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
         }
 
         if (HL7Version.v251 == options.Version) {
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORN_O08>(availableData, options, "RESPONSE");
-            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
         }
 
         // From version 2.6 onward a single optional UAC segment follows SFT, and the four later
@@ -153,37 +153,37 @@ public class ORN_O08 : AbstractMessage
         if (HL7Version.v26 == options.Version) {
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-            this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-            this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORN_O08>(availableData, options, "RESPONSE");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+            this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORN_O08>(availableData, options, "RESPONSE");
         }
 
         if (HL7Version.v27 == options.Version) {
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-            this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-            this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORN_O08>(availableData, options, "RESPONSE");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+            this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORN_O08>(availableData, options, "RESPONSE");
         }
 
         if (HL7Version.v28 == options.Version) {
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-            this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-            this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORN_O08>(availableData, options, "RESPONSE");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+            this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORN_O08>(availableData, options, "RESPONSE");
         }
 
         if (HL7Version.v281 == options.Version) {
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-            this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-            this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORN_O08>(availableData, options, "RESPONSE");
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+            this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORN_O08>(availableData, options, "RESPONSE");
         }
         // Whatever is left after the standard segments is treated as custom Z segments; an empty
         // or null stack skips this step, and the stack is returned so the caller can see anything
@@ -261,6 +261,18 @@ public class ORN_O08 : AbstractMessage
             }
         }
 
+        if (SFT != null) {
+            if (SFT.Length > 0) {
+                for (int i = 0; i < SFT.Length; i++) {
+                    result.Add(SFT[i].GetER7(options));
+                }
+            }
+        }
+
+        if (UAC != null) {
+            result.Add(UAC.GetER7(options));
+        }
+
         if (NTE != null) {
             if (NTE.Length > 0) {
                 for (int i = 0; i < NTE.Length; i++) {
@@ -275,18 +287,6 @@ public class ORN_O08 : AbstractMessage
                     result.Add(RESPONSE[i].GetER7(options));
                 }
             }
-        }
-
-        if (SFT != null) {
-            if (SFT.Length > 0) {
-                for (int i = 0; i < SFT.Length; i++) {
-                    result.Add(SFT[i].GetER7(options));
-                }
-            }
-        }
-
-        if (UAC != null) {
-            result.Add(UAC.GetER7(options));
         }
             // Custom Z segments always go last, after UAC, which is where the parser expects them.
             result.AddRange(GetZSegmentsER7(options));

@@ -109,52 +109,52 @@ namespace FenveLix {
             if (HL7Version.v25 == options.Version) {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 // SFT is read after NTE here, so a message whose SFT segments come before ERR or
                 // NTE will not have them matched at this step.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
             }
             if (HL7Version.v251 == options.Version) {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
             }
             if (HL7Version.v26 == options.Version) {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
                 // UAC is read last, after the RESPONSE groups, so it must follow them in the text
                 // to be recognised.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
             }
             if (HL7Version.v27 == options.Version) {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
             }
             if (HL7Version.v28 == options.Version) {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
             }
             if (HL7Version.v281 == options.Version) {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
             }
             // Unclaimed text is kept as custom trailing segments; a null or empty stack skips this
             // step.
@@ -312,6 +312,18 @@ namespace FenveLix {
                     segmentStrings.Add(ERR[i].GetER7(options));
                 }
             }
+            // SFT is written after ERR and NTE, matching the order ConsumeTextSegments reads it
+            // in.
+            if (SFT != null && SFT.Length > 0) {
+                for (int i = 0; i < SFT.Length; i++) {
+                    segmentStrings.Add(SFT[i].GetER7(options));
+                }
+            }
+            // UAC follows the RESPONSE groups, as it does when read, and comes before the custom
+            // segments.
+            if (UAC != null) {
+                segmentStrings.Add(UAC.GetER7(options));
+            }
             if (NTE != null && NTE.Length > 0) {
                 for (int i = 0; i < NTE.Length; i++) {
                     segmentStrings.Add(NTE[i].GetER7(options));
@@ -322,22 +334,10 @@ namespace FenveLix {
             if (RSPONSE != null) {
                 segmentStrings.Add(RSPONSE.GetER7(options));
             }
-            // SFT is written after ERR and NTE, matching the order ConsumeTextSegments reads it
-            // in.
-            if (SFT != null && SFT.Length > 0) {
-                for (int i = 0; i < SFT.Length; i++) {
-                    segmentStrings.Add(SFT[i].GetER7(options));
-                }
-            }
             if (RESPONSE != null && RESPONSE.Length > 0) {
                 for (int i = 0; i < RESPONSE.Length; i++) {
                     segmentStrings.Add(RESPONSE[i].GetER7(options));
                 }
-            }
-            // UAC follows the RESPONSE groups, as it does when read, and comes before the custom
-            // segments.
-            if (UAC != null) {
-                segmentStrings.Add(UAC.GetER7(options));
             }
             segmentStrings.AddRange(GetZSegmentsER7(options));
             // Segments are joined by a carriage return with no trailing separator.

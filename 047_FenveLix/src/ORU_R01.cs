@@ -125,40 +125,40 @@ namespace FenveLix {
         PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
       }
       if (HL7Version.v25 == options.Version) {
-        this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, @"DSC");
-        PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
         // SFT may repeat, so the array form is used; UAC below does not repeat and uses the single
         // form.
         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, @"SFT");
+        this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, @"DSC");
+        PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
       }
       if (HL7Version.v251 == options.Version) {
+        this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, @"SFT");
         this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, @"DSC");
         PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
-        this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, @"SFT");
       }
       if (HL7Version.v26 == options.Version) {
-        this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, @"DSC");
-        PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, @"SFT");
         this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, @"UAC");
+        this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, @"DSC");
+        PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
       }
       if (HL7Version.v27 == options.Version) {
-        this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, @"DSC");
-        PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, @"SFT");
         this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, @"UAC");
+        this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, @"DSC");
+        PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
       }
       if (HL7Version.v28 == options.Version) {
-        this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, @"DSC");
-        PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, @"SFT");
         this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, @"UAC");
+        this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, @"DSC");
+        PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
       }
       if (HL7Version.v281 == options.Version) {
-        this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, @"DSC");
-        PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, @"SFT");
         this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, @"UAC");
+        this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, @"DSC");
+        PATIENT_RESULT = this.ProcessGroupArray<PATIENT_RESULT_ORU_R01>(availableData, options, @"PATIENT_RESULT");
       }
       // Anything left after the standard segments is handed on as Z segments; a null or empty
       // stack skips this step.
@@ -355,13 +355,6 @@ namespace FenveLix {
           ret.Add(RESPONSE[(int)(i_RESPONSE)].GetER7(options));
         }
       }
-      if (this.DSC != null) ret.Add(this.DSC.GetER7(options));
-      if ((PATIENT_RESULT != null) 
-                && (PATIENT_RESULT.Length > 0)) {
-        for (int i_PATIENT_RESULT = 0; (i_PATIENT_RESULT < PATIENT_RESULT.Length); i_PATIENT_RESULT = (i_PATIENT_RESULT + 1)) {
-          ret.Add(PATIENT_RESULT[(int)(i_PATIENT_RESULT)].GetER7(options));
-        }
-      }
       if ((this.SFT != null) 
                 && (this.SFT.Length > 0)) {
         for (int i_SFT = 0; (i_SFT < this.SFT.Length); i_SFT = (i_SFT + 1)) {
@@ -369,6 +362,13 @@ namespace FenveLix {
         }
       }
       if (this.UAC != null) ret.Add(this.UAC.GetER7(options));
+      if (this.DSC != null) ret.Add(this.DSC.GetER7(options));
+      if ((PATIENT_RESULT != null) 
+                && (PATIENT_RESULT.Length > 0)) {
+        for (int i_PATIENT_RESULT = 0; (i_PATIENT_RESULT < PATIENT_RESULT.Length); i_PATIENT_RESULT = (i_PATIENT_RESULT + 1)) {
+          ret.Add(PATIENT_RESULT[(int)(i_PATIENT_RESULT)].GetER7(options));
+        }
+      }
       ret.AddRange(this.GetZSegmentsER7(options));
       // A carriage return is the ER7 segment separator; no trailing separator is added after the
       // last segment.

@@ -239,6 +239,7 @@ namespace FenveLix
 			if (HL7Version.v26 == options.Version)
 			{
 				this.SFT = ((SFT[])PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"));
+				this.UAC = ((UAC)PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"));
 				this.PID = ((PID)PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID"));
 				this.PD1 = ((PD1)PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1"));
 				VISIT = ((VISIT_ORU_R30[])ProcessGroupArray<VISIT_ORU_R30>(availableData, options, "VISIT"));
@@ -247,7 +248,6 @@ namespace FenveLix
 				this.NTE = ((NTE[])PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"));
 				TIMING_QTY = ((TIMING_QTY_ORU_R30[])ProcessGroupArray<TIMING_QTY_ORU_R30>(availableData, options, "TIMING_QTY"));
 				OBSERVATION = ((OBSERVATION_ORU_R30[])ProcessGroupArray<OBSERVATION_ORU_R30>(availableData, options, "OBSERVATION"));
-				this.UAC = ((UAC)PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"));
 				this.OBX = ((OBX)PopSegmentParseAndCheckRequired<OBX>(availableData, options, "OBX"));
 				this.ROL = ((ROL[])PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL"));
 			}
@@ -255,6 +255,7 @@ namespace FenveLix
 			if (HL7Version.v27 == options.Version)
 			{
 				this.SFT = ((SFT[])PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"));
+				this.UAC = ((UAC)PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"));
 				this.PID = ((PID)PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID"));
 				this.PD1 = ((PD1)PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1"));
 				VISIT = ((VISIT_ORU_R30[])ProcessGroupArray<VISIT_ORU_R30>(availableData, options, "VISIT"));
@@ -263,7 +264,6 @@ namespace FenveLix
 				this.NTE = ((NTE[])PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"));
 				TIMING_QTY = ((TIMING_QTY_ORU_R30[])ProcessGroupArray<TIMING_QTY_ORU_R30>(availableData, options, "TIMING_QTY"));
 				OBSERVATION = ((OBSERVATION_ORU_R30[])ProcessGroupArray<OBSERVATION_ORU_R30>(availableData, options, "OBSERVATION"));
-				this.UAC = ((UAC)PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"));
 				this.PRT = ((PRT[])PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT"));
 				PATIENT_OBSERVATION = ((PATIENT_OBSERVATION_ORU_R30[])ProcessGroupArray<PATIENT_OBSERVATION_ORU_R30>(availableData, options, "PATIENT_OBSERVATION"));
 			}
@@ -271,6 +271,7 @@ namespace FenveLix
 			if (HL7Version.v28 == options.Version)
 			{
 				this.SFT = ((SFT[])PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"));
+				this.UAC = ((UAC)PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"));
 				this.PID = ((PID)PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID"));
 				this.PD1 = ((PD1)PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1"));
 				VISIT = ((VISIT_ORU_R30[])ProcessGroupArray<VISIT_ORU_R30>(availableData, options, "VISIT"));
@@ -279,7 +280,6 @@ namespace FenveLix
 				this.NTE = ((NTE[])PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"));
 				TIMING_QTY = ((TIMING_QTY_ORU_R30[])ProcessGroupArray<TIMING_QTY_ORU_R30>(availableData, options, "TIMING_QTY"));
 				OBSERVATION = ((OBSERVATION_ORU_R30[])ProcessGroupArray<OBSERVATION_ORU_R30>(availableData, options, "OBSERVATION"));
-				this.UAC = ((UAC)PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"));
 				this.PRT = ((PRT[])PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT"));
 				PATIENT_OBSERVATION = ((PATIENT_OBSERVATION_ORU_R30[])ProcessGroupArray<PATIENT_OBSERVATION_ORU_R30>(availableData, options, "PATIENT_OBSERVATION"));
 				this.ARV = ((ARV[])PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV"));
@@ -288,6 +288,7 @@ namespace FenveLix
 			if (HL7Version.v281 == options.Version)
 			{
 				this.SFT = ((SFT[])PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"));
+				this.UAC = ((UAC)PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"));
 				this.PID = ((PID)PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID"));
 				this.PD1 = ((PD1)PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1"));
 				VISIT = ((VISIT_ORU_R30[])ProcessGroupArray<VISIT_ORU_R30>(availableData, options, "VISIT"));
@@ -296,7 +297,6 @@ namespace FenveLix
 				this.NTE = ((NTE[])PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"));
 				TIMING_QTY = ((TIMING_QTY_ORU_R30[])ProcessGroupArray<TIMING_QTY_ORU_R30>(availableData, options, "TIMING_QTY"));
 				OBSERVATION = ((OBSERVATION_ORU_R30[])ProcessGroupArray<OBSERVATION_ORU_R30>(availableData, options, "OBSERVATION"));
-				this.UAC = ((UAC)PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"));
 				this.PRT = ((PRT[])PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT"));
 				PATIENT_OBSERVATION = ((PATIENT_OBSERVATION_ORU_R30[])ProcessGroupArray<PATIENT_OBSERVATION_ORU_R30>(availableData, options, "PATIENT_OBSERVATION"));
 				this.ARV = ((ARV[])PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV"));
@@ -405,6 +405,11 @@ namespace FenveLix
 				}
 			}
 
+			if (UAC != null)
+			{
+				segmentList.Add(UAC.GetER7(options));
+			}
+
 			if (PID != null)
 			{
 				segmentList.Add(PID.GetER7(options));
@@ -457,11 +462,6 @@ namespace FenveLix
 				{
 					segmentList.Add(OBSERVATION[i].GetER7(options));
 				}
-			}
-
-			if (UAC != null)
-			{
-				segmentList.Add(UAC.GetER7(options));
 			}
 
 			if (OBX != null)

@@ -174,23 +174,23 @@ namespace FenveLix
       {
          this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
          this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
          this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
          this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
          this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
          RESPONSE = this.ProcessGroupArray<FenveLix.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
          this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
       }
       if ( HL7Version.v251 == options.Version)
       {
          this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
          this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
          this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
          this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
          this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
          RESPONSE = this.ProcessGroupArray<FenveLix.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
          this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
       }
       // v26 is the only version that also reads UAC, matching the attributes, where UAC is
       // declared for v26 alone.
@@ -198,13 +198,13 @@ namespace FenveLix
       {
          this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
          this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+         this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
          this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
          this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
          this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
          RESPONSE = this.ProcessGroupArray<FenveLix.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
          this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-         this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-         this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
       }
       // Whatever is left after the known segments is handed to the Z-segment reader; a null or
       // empty stack skips it.
@@ -398,6 +398,17 @@ namespace FenveLix
            returnValue.Add(this.ERR[counter].GetER7( options ) ); 
           }
         }
+
+        // Segments for versions 25+
+
+        if ( this.SFT != null && this.SFT.Length > 0) 
+        {
+          for (int counter = 0; counter < this.SFT.Length; counter++)
+          {
+           returnValue.Add(this.SFT[counter].GetER7( options ) ); 
+          }
+        }
+        if ( this.UAC != null) {  returnValue.Add(this.UAC.GetER7( options ) ); }
         if ( this.NTE != null && this.NTE.Length > 0) 
         {
           for (int counter = 0; counter < this.NTE.Length; counter++)
@@ -417,17 +428,6 @@ namespace FenveLix
           }
         }
         if ( this.DSC != null) {  returnValue.Add(this.DSC.GetER7( options ) ); }
-
-        // Segments for versions 25+
-
-        if ( this.SFT != null && this.SFT.Length > 0) 
-        {
-          for (int counter = 0; counter < this.SFT.Length; counter++)
-          {
-           returnValue.Add(this.SFT[counter].GetER7( options ) ); 
-          }
-        }
-        if ( this.UAC != null) {  returnValue.Add(this.UAC.GetER7( options ) ); }
 
         // Z segments always go last, after every standard segment.
         returnValue.AddRange(GetZSegmentsER7(options));

@@ -120,33 +120,33 @@ namespace FenveLix
             }
             if(HL7Version.v25 == options.Version)
             {
-                this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R21>(availableData, options, "PATIENT");
-                VISIT = ProcessGroup<FenveLix.VISIT_OUL_R21>(availableData, options, "VISIT");
-                ORDER_OBSERVATION = ProcessGroupArray<FenveLix.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
-                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 // SFT is read only after DSC here. A software segment placed before the notes is
                 // not picked up by this step.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            }
-            if(HL7Version.v251 == options.Version)
-            {
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R21>(availableData, options, "PATIENT");
                 VISIT = ProcessGroup<FenveLix.VISIT_OUL_R21>(availableData, options, "VISIT");
                 ORDER_OBSERVATION = ProcessGroupArray<FenveLix.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
+            }
+            if(HL7Version.v251 == options.Version)
+            {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R21>(availableData, options, "PATIENT");
+                VISIT = ProcessGroup<FenveLix.VISIT_OUL_R21>(availableData, options, "VISIT");
+                ORDER_OBSERVATION = ProcessGroupArray<FenveLix.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
+                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             if(HL7Version.v26 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R21>(availableData, options, "PATIENT");
                 // v26 has no VISIT call. The VISIT property carries no v26 attribute, so VISIT
                 // stays null for this version.
                 ORDER_OBSERVATION = ProcessGroupArray<FenveLix.ORDER_OBSERVATION_OUL_R21>(availableData, options, "ORDER_OBSERVATION");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             // Whatever the standard sections did not take is handed to the custom (Z) segment
             // reader. It is skipped when the stack is null or already empty.
@@ -202,6 +202,9 @@ namespace FenveLix
             List<string> er7Segments = new List<string>();
             if(this.MSH != null)
                 er7Segments.Add(this.MSH.GetER7(options));
+            if((this.SFT != null) && (this.SFT.Length != 0))
+                for(int i = 0; i < this.SFT.Length; i++)
+                    er7Segments.Add(this.SFT[i].GetER7(options));
             if((this.NTE != null) && (this.NTE.Length != 0))
                 for(int i = 0; i < this.NTE.Length; i++)
                     er7Segments.Add(this.NTE[i].GetER7(options));
@@ -216,9 +219,6 @@ namespace FenveLix
                     er7Segments.Add(ORDER_OBSERVATION[i].GetER7(options));
             if(this.DSC != null)
                 er7Segments.Add(this.DSC.GetER7(options));
-            if((this.SFT != null) && (this.SFT.Length != 0))
-                for(int i = 0; i < this.SFT.Length; i++)
-                    er7Segments.Add(this.SFT[i].GetER7(options));
             // Custom segments always come last, after all standard sections.
             er7Segments.AddRange(GetZSegmentsER7(options));
             // Segments are separated by a carriage return with none after the last. Example: MSH,

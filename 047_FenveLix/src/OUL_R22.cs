@@ -161,44 +161,44 @@ namespace FenveLix
             if(HL7Version.v26 == options.Version)
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                // UAC and NK1 are read after DSC. Segments of these types that appear earlier in
+                // the text are not matched at this point.
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R22>(availableData, options, "PATIENT");
                 // From v26 on there is no VISIT step. SPECIMEN follows PATIENT directly.
                 SPECIMEN = ProcessGroupArray<FenveLix.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                // UAC and NK1 are read after DSC. Segments of these types that appear earlier in
-                // the text are not matched at this point.
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
             }
             if(HL7Version.v27 == options.Version)
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R22>(availableData, options, "PATIENT");
                 SPECIMEN = ProcessGroupArray<FenveLix.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
             }
             if(HL7Version.v28 == options.Version)
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R22>(availableData, options, "PATIENT");
                 SPECIMEN = ProcessGroupArray<FenveLix.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
             }
             if(HL7Version.v281 == options.Version)
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R22>(availableData, options, "PATIENT");
                 SPECIMEN = ProcessGroupArray<FenveLix.SPECIMEN_OUL_R22>(availableData, options, "SPECIMEN");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
             }
             // Leftover segments are offered to the custom (Z) segment reader. This is skipped for
@@ -259,6 +259,10 @@ namespace FenveLix
             if((this.SFT != null) && (this.SFT.Length != 0))
                 for(int i = 0; i < this.SFT.Length; i++)
                     er7Segments.Add(this.SFT[i].GetER7(options));
+            // UAC and NK1 are written after DSC to mirror the parse order, so text read back in
+            // parses into the same properties.
+            if(this.UAC != null)
+                er7Segments.Add(this.UAC.GetER7(options));
             if((this.NTE != null) && (this.NTE.Length != 0))
                 for(int i = 0; i < this.NTE.Length; i++)
                     er7Segments.Add(this.NTE[i].GetER7(options));
@@ -273,10 +277,6 @@ namespace FenveLix
                     er7Segments.Add(SPECIMEN[i].GetER7(options));
             if(this.DSC != null)
                 er7Segments.Add(this.DSC.GetER7(options));
-            // UAC and NK1 are written after DSC to mirror the parse order, so text read back in
-            // parses into the same properties.
-            if(this.UAC != null)
-                er7Segments.Add(this.UAC.GetER7(options));
             if((this.NK1 != null) && (this.NK1.Length != 0))
                 for(int i = 0; i < this.NK1.Length; i++)
                     er7Segments.Add(this.NK1[i].GetER7(options));

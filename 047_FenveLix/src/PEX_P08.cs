@@ -220,76 +220,76 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, @"EVN"); 
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID"); 
-				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, @"PD1"); 
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE"); 
-				VISIT = this.ProcessGroupArray<VISIT_PEX_P08>(availableData, options, "VISIT"); 
-				EXPERIENCE = this.ProcessGroupArray<EXPERIENCE_PEX_P08>(availableData, options, "EXPERIENCE"); 
 				// From v25 on, SFT is read after the groups, following the order of the calls in
 				// this branch.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT"); 
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, @"EVN"); 
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID"); 
+				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, @"PD1"); 
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE"); 
+				VISIT = this.ProcessGroupArray<VISIT_PEX_P08>(availableData, options, "VISIT"); 
+				EXPERIENCE = this.ProcessGroupArray<EXPERIENCE_PEX_P08>(availableData, options, "EXPERIENCE"); 
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT"); 
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, @"EVN"); 
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID"); 
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, @"PD1"); 
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE"); 
 				VISIT = this.ProcessGroupArray<VISIT_PEX_P08>(availableData, options, "VISIT"); 
 				EXPERIENCE = this.ProcessGroupArray<EXPERIENCE_PEX_P08>(availableData, options, "EXPERIENCE"); 
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT"); 
 			}
 			if (HL7Version.v26 == options.Version)
 			{
-				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, @"EVN"); 
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID"); 
-				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, @"PD1"); 
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE"); 
-				VISIT = this.ProcessGroupArray<VISIT_PEX_P08>(availableData, options, "VISIT"); 
-				EXPERIENCE = this.ProcessGroupArray<EXPERIENCE_PEX_P08>(availableData, options, "EXPERIENCE"); 
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT"); 
 				// UAC appears only in the v26 branch and later ones; earlier versions leave it
 				// unset.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC"); 
-			}
-			if (HL7Version.v27 == options.Version)
-			{
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, @"EVN"); 
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID"); 
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, @"PD1"); 
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE"); 
 				VISIT = this.ProcessGroupArray<VISIT_PEX_P08>(availableData, options, "VISIT"); 
 				EXPERIENCE = this.ProcessGroupArray<EXPERIENCE_PEX_P08>(availableData, options, "EXPERIENCE"); 
+			}
+			if (HL7Version.v27 == options.Version)
+			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT"); 
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC"); 
+				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, @"EVN"); 
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID"); 
+				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, @"PD1"); 
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE"); 
+				VISIT = this.ProcessGroupArray<VISIT_PEX_P08>(availableData, options, "VISIT"); 
+				EXPERIENCE = this.ProcessGroupArray<EXPERIENCE_PEX_P08>(availableData, options, "EXPERIENCE"); 
 				// PRT is read only for v27 and later.
 				this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, @"PRT"); 
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT"); 
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC"); 
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, @"EVN"); 
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID"); 
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, @"PD1"); 
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE"); 
 				VISIT = this.ProcessGroupArray<VISIT_PEX_P08>(availableData, options, "VISIT"); 
 				EXPERIENCE = this.ProcessGroupArray<EXPERIENCE_PEX_P08>(availableData, options, "EXPERIENCE"); 
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT"); 
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC"); 
 				this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, @"PRT"); 
 				// ARV is read only for v28 and v281.
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, @"ARV"); 
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT"); 
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC"); 
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, @"EVN"); 
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID"); 
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, @"PD1"); 
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, @"NTE"); 
 				VISIT = this.ProcessGroupArray<VISIT_PEX_P08>(availableData, options, "VISIT"); 
 				EXPERIENCE = this.ProcessGroupArray<EXPERIENCE_PEX_P08>(availableData, options, "EXPERIENCE"); 
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT"); 
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC"); 
 				this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, @"PRT"); 
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, @"ARV"); 
 			}
@@ -385,6 +385,18 @@ namespace FenveLix
 			{
 				segmentERList.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length>0)
+			{
+				for (int i=0; i<this.SFT.Length; i++)
+				{
+					segmentERList.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			// UAC is a single segment, not an array, so at most one is written.
+			if (this.UAC != null)
+			{
+				segmentERList.Add(this.UAC.GetER7(options));
+			}
 			if (this.EVN != null)
 			{
 				segmentERList.Add(this.EVN.GetER7(options));
@@ -421,18 +433,6 @@ namespace FenveLix
 				{
 					segmentERList.Add(EXPERIENCE[i].GetER7(options));
 				}
-			}
-			if (this.SFT != null && this.SFT.Length>0)
-			{
-				for (int i=0; i<this.SFT.Length; i++)
-				{
-					segmentERList.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			// UAC is a single segment, not an array, so at most one is written.
-			if (this.UAC != null)
-			{
-				segmentERList.Add(this.UAC.GetER7(options));
 			}
 			if (this.PRT != null && this.PRT.Length>0)
 			{

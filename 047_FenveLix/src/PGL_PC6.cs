@@ -212,54 +212,54 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PGL_PC6>(availableData, options, "PATIENT_VISIT");
                 GOAL = this.ProcessGroupArray<GOAL_PGL_PC6>(availableData, options, "GOAL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PGL_PC6>(availableData, options, "PATIENT_VISIT");
                 GOAL = this.ProcessGroupArray<GOAL_PGL_PC6>(availableData, options, "GOAL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PGL_PC6>(availableData, options, "PATIENT_VISIT");
                 GOAL = this.ProcessGroupArray<GOAL_PGL_PC6>(availableData, options, "GOAL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PGL_PC6>(availableData, options, "PATIENT_VISIT");
                 GOAL = this.ProcessGroupArray<GOAL_PGL_PC6>(availableData, options, "GOAL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PGL_PC6>(availableData, options, "PATIENT_VISIT");
                 GOAL = this.ProcessGroupArray<GOAL_PGL_PC6>(availableData, options, "GOAL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PGL_PC6>(availableData, options, "PATIENT_VISIT");
                 GOAL = this.ProcessGroupArray<GOAL_PGL_PC6>(availableData, options, "GOAL");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
 
@@ -492,6 +492,19 @@ namespace FenveLix
                 m.Add(this.MSH.GetER7(options));
             }
 
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int I = 0; I < this.SFT.Length; I++)
+                {
+                    m.Add(this.SFT[I].GetER7(options));
+                }
+            }
+
+            if (this.UAC != null)
+            {
+                m.Add(this.UAC.GetER7(options));
+            }
+
             if (this.PID != null)
             {
                 m.Add(this.PID.GetER7(options));
@@ -551,19 +564,6 @@ namespace FenveLix
                 {
                     m.Add(ORDER[I].GetER7(options));
                 }
-            }
-
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int I = 0; I < this.SFT.Length; I++)
-                {
-                    m.Add(this.SFT[I].GetER7(options));
-                }
-            }
-
-            if (this.UAC != null)
-            {
-                m.Add(this.UAC.GetER7(options));
             }
 
 

@@ -188,54 +188,54 @@ namespace FenveLix
 			// here.
 			if(HL7Version.v25 == options.Version)
 			{
-				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PGL_PC7>(availableData, options, "PATIENT_VISIT");
-				GOAL = ProcessGroupArray<GOAL_PGL_PC7>(availableData, options, "GOAL");
 				// SFT is read only after PID and the visit and goal groups, although the segment
 				// list for this version puts SFT right after MSH; moving this call changes which
 				// segments it can take off the stack.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			}
-			if(HL7Version.v251 == options.Version)
-			{
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PGL_PC7>(availableData, options, "PATIENT_VISIT");
 				GOAL = ProcessGroupArray<GOAL_PGL_PC7>(availableData, options, "GOAL");
+			}
+			if(HL7Version.v251 == options.Version)
+			{
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PGL_PC7>(availableData, options, "PATIENT_VISIT");
+				GOAL = ProcessGroupArray<GOAL_PGL_PC7>(availableData, options, "GOAL");
 			}
 			// UAC is read only for v2.6 and later, matching the versions that declare it on the
 			// property.
 			if(HL7Version.v26 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PGL_PC7>(availableData, options, "PATIENT_VISIT");
 				GOAL = ProcessGroupArray<GOAL_PGL_PC7>(availableData, options, "GOAL");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v27 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PGL_PC7>(availableData, options, "PATIENT_VISIT");
 				GOAL = ProcessGroupArray<GOAL_PGL_PC7>(availableData, options, "GOAL");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v28 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PGL_PC7>(availableData, options, "PATIENT_VISIT");
 				GOAL = ProcessGroupArray<GOAL_PGL_PC7>(availableData, options, "GOAL");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v281 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PGL_PC7>(availableData, options, "PATIENT_VISIT");
 				GOAL = ProcessGroupArray<GOAL_PGL_PC7>(availableData, options, "GOAL");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Whatever the version branch did not consume is handed to the Z-segment reader, so a
 			// stack left non-empty by an unknown version or by extra segments still gets drained
@@ -330,6 +330,19 @@ namespace FenveLix
 			{
 				segments.Add(this.MSH.GetER7(options));
 			}
+			// SFT and UAC are written after every group, the same order in which they are read,
+			// rather than the order given by the version's segment list.
+			if(this.SFT != null && this.SFT.Length > 0)
+			{
+				for(int i=0; i < this.SFT.Length; i++)
+				{
+					segments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if(this.UAC != null)
+			{
+				segments.Add(this.UAC.GetER7(options));
+			}
 			if(this.PID != null)
 			{
 				segments.Add(this.PID.GetER7(options));
@@ -384,19 +397,6 @@ namespace FenveLix
 				{
 					segments.Add(ORDER[i].GetER7(options));
 				}
-			}
-			// SFT and UAC are written after every group, the same order in which they are read,
-			// rather than the order given by the version's segment list.
-			if(this.SFT != null && this.SFT.Length > 0)
-			{
-				for(int i=0; i < this.SFT.Length; i++)
-				{
-					segments.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if(this.UAC != null)
-			{
-				segments.Add(this.UAC.GetER7(options));
 			}
 			segments.AddRange(GetZSegmentsER7(options));
 			// Segments are joined with a bare carriage return and no trailing one, so the output

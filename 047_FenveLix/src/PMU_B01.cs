@@ -280,6 +280,8 @@ namespace FenveLix
             // GetSegmentListForVersion for this version.
             if (HL7Version.v25.Equals(options.Version))
             {
+                // SFT is popped here, after EDU, even though its field position in 2.5 is 2.
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
                 this.PRA = PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
@@ -287,13 +289,12 @@ namespace FenveLix
                 this.AFF = PopSegmentParseAndCheckRequiredArray<AFF>(availableData, options, "AFF");
                 this.LAN = PopSegmentParseAndCheckRequiredArray<LAN>(availableData, options, "LAN");
                 this.EDU = PopSegmentParseAndCheckRequiredArray<EDU>(availableData, options, "EDU");
-                // SFT is popped here, after EDU, even though its field position in 2.5 is 2.
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.CER = PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
             }
 
             if (HL7Version.v251.Equals(options.Version))
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
                 this.PRA = PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
@@ -301,13 +302,16 @@ namespace FenveLix
                 this.AFF = PopSegmentParseAndCheckRequiredArray<AFF>(availableData, options, "AFF");
                 this.LAN = PopSegmentParseAndCheckRequiredArray<LAN>(availableData, options, "LAN");
                 this.EDU = PopSegmentParseAndCheckRequiredArray<EDU>(availableData, options, "EDU");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.CER = PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
             }
 
             // From 2.6 the optional single UAC segment follows CER.
             if (HL7Version.v26.Equals(options.Version))
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                // UAC is not repeating, so it uses the single-segment call rather than the array
+                // one.
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
                 this.PRA = PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
@@ -315,16 +319,14 @@ namespace FenveLix
                 this.AFF = PopSegmentParseAndCheckRequiredArray<AFF>(availableData, options, "AFF");
                 this.LAN = PopSegmentParseAndCheckRequiredArray<LAN>(availableData, options, "LAN");
                 this.EDU = PopSegmentParseAndCheckRequiredArray<EDU>(availableData, options, "EDU");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.CER = PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
-                // UAC is not repeating, so it uses the single-segment call rather than the array
-                // one.
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             // 2.7 adds the repeating NK1 and ROL segments after UAC.
             if (HL7Version.v27.Equals(options.Version))
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
                 this.PRA = PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
@@ -332,9 +334,7 @@ namespace FenveLix
                 this.AFF = PopSegmentParseAndCheckRequiredArray<AFF>(availableData, options, "AFF");
                 this.LAN = PopSegmentParseAndCheckRequiredArray<LAN>(availableData, options, "LAN");
                 this.EDU = PopSegmentParseAndCheckRequiredArray<EDU>(availableData, options, "EDU");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.CER = PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
             }
@@ -342,6 +342,8 @@ namespace FenveLix
             // 2.8 and 2.8.1 add PRT, which is popped last, after ROL.
             if (HL7Version.v28.Equals(options.Version))
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
                 this.PRA = PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
@@ -349,9 +351,7 @@ namespace FenveLix
                 this.AFF = PopSegmentParseAndCheckRequiredArray<AFF>(availableData, options, "AFF");
                 this.LAN = PopSegmentParseAndCheckRequiredArray<LAN>(availableData, options, "LAN");
                 this.EDU = PopSegmentParseAndCheckRequiredArray<EDU>(availableData, options, "EDU");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.CER = PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 this.PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
@@ -361,6 +361,8 @@ namespace FenveLix
             // segment list.
             if (HL7Version.v281.Equals(options.Version))
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
                 this.PRA = PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
@@ -368,9 +370,7 @@ namespace FenveLix
                 this.AFF = PopSegmentParseAndCheckRequiredArray<AFF>(availableData, options, "AFF");
                 this.LAN = PopSegmentParseAndCheckRequiredArray<LAN>(availableData, options, "LAN");
                 this.EDU = PopSegmentParseAndCheckRequiredArray<EDU>(availableData, options, "EDU");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.CER = PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 this.PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
@@ -563,6 +563,18 @@ namespace FenveLix
 			{
 				parts.Add(this.MSH.GetER7(options));
 			}
+			if(this.SFT != null && this.SFT.Length > 0)
+			{
+				for(int i = 0; i < this.SFT.Length; i++)
+				{
+					parts.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			// UAC is single, so it gets at most one line.
+			if(this.UAC != null)
+			{
+				parts.Add(this.UAC.GetER7(options));
+			}
 			if(this.EVN != null)
 			{
 				parts.Add(this.EVN.GetER7(options));
@@ -608,24 +620,12 @@ namespace FenveLix
 					parts.Add(this.EDU[i].GetER7(options));
 				}
 			}
-			if(this.SFT != null && this.SFT.Length > 0)
-			{
-				for(int i = 0; i < this.SFT.Length; i++)
-				{
-					parts.Add(this.SFT[i].GetER7(options));
-				}
-			}
 			if(this.CER != null && this.CER.Length > 0)
 			{
 				for(int i = 0; i < this.CER.Length; i++)
 				{
 					parts.Add(this.CER[i].GetER7(options));
 				}
-			}
-			// UAC is single, so it gets at most one line.
-			if(this.UAC != null)
-			{
-				parts.Add(this.UAC.GetER7(options));
 			}
 			if(this.NK1 != null && this.NK1.Length > 0)
 			{

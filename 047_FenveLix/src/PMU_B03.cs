@@ -101,43 +101,43 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
             }
             if (HL7Version.v27 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
             }
             if (HL7Version.v28 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
             }
             if (HL7Version.v281 == options.Version)
             {
-                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
-                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+                this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
             }
             // Whatever is still on the stack after the known segments is treated as Z segments.
             // The stack is returned so the caller can see what is left.
@@ -220,14 +220,6 @@ namespace FenveLix
             {
                 retList.Add(this.MSH.GetER7(options));
             }
-            if (this.EVN != null)
-            {
-                retList.Add(this.EVN.GetER7(options));
-            }
-            if (this.STF != null)
-            {
-                retList.Add(this.STF.GetER7(options));
-            }
             if (this.SFT != null && this.SFT.Length > 0)
             {
                 for (int repeats = 0; repeats < this.SFT.Length; repeats++)
@@ -238,6 +230,14 @@ namespace FenveLix
             if (this.UAC != null)
             {
                 retList.Add(this.UAC.GetER7(options));
+            }
+            if (this.EVN != null)
+            {
+                retList.Add(this.EVN.GetER7(options));
+            }
+            if (this.STF != null)
+            {
+                retList.Add(this.STF.GetER7(options));
             }
             retList.AddRange(GetZSegmentsER7(options));
             // Each segment goes on its own line, separated by a carriage return as ER7 requires.

@@ -135,55 +135,55 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = this.PopSegmentParseAndCheckRequired<FenveLix.STF>(availableData, options, "STF");
                 this.PRA = this.PopSegmentParseAndCheckRequiredArray<PRA>(availableData, options, "PRA");
                 this.ORG = this.PopSegmentParseAndCheckRequiredArray<ORG>(availableData, options, "ORG");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Whatever is still on the stack after the known segments is treated as Z segments.
             // The stack is returned so the caller can see what is left.
@@ -266,6 +266,17 @@ namespace FenveLix
             {
                 retList.Add(this.MSH.GetER7(options));
             }
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int repeats = 0; repeats < this.SFT.Length; repeats++)
+                {
+                    retList.Add(this.SFT[repeats].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+            {
+                retList.Add(this.UAC.GetER7(options));
+            }
             if (this.EVN != null)
             {
                 retList.Add(this.EVN.GetER7(options));
@@ -289,17 +300,6 @@ namespace FenveLix
                 {
                     retList.Add(this.ORG[repeats].GetER7(options));
                 }
-            }
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int repeats = 0; repeats < this.SFT.Length; repeats++)
-                {
-                    retList.Add(this.SFT[repeats].GetER7(options));
-                }
-            }
-            if (this.UAC != null)
-            {
-                retList.Add(this.UAC.GetER7(options));
             }
             retList.AddRange(GetZSegmentsER7(options));
             // Each segment goes on its own line, separated by a carriage return as ER7 requires.

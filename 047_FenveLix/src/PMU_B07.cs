@@ -130,35 +130,35 @@ namespace FenveLix {
 			}
 			if(HL7Version.v26 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.STF = this.PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
 				this.PRA = this.PopSegmentParseAndCheckRequired<PRA>(availableData, options, "PRA");
 				CERTIFICATE = this.ProcessGroupArray<CERTIFICATE_PMU_B07>(availableData, options, "CERTIFICATE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v27 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.STF = this.PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
 				this.PRA = this.PopSegmentParseAndCheckRequired<PRA>(availableData, options, "PRA");
 				CERTIFICATE = this.ProcessGroupArray<CERTIFICATE_PMU_B07>(availableData, options, "CERTIFICATE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v28 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.STF = this.PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
 				this.PRA = this.PopSegmentParseAndCheckRequired<PRA>(availableData, options, "PRA");
 				CERTIFICATE = this.ProcessGroupArray<CERTIFICATE_PMU_B07>(availableData, options, "CERTIFICATE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v281 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.STF = this.PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
 				this.PRA = this.PopSegmentParseAndCheckRequired<PRA>(availableData, options, "PRA");
 				CERTIFICATE = this.ProcessGroupArray<CERTIFICATE_PMU_B07>(availableData, options, "CERTIFICATE");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// If there's any data remaining, peel off zsegments from the bottom.
 			if(availableData != null && availableData.Count > 0) {
@@ -255,6 +255,11 @@ namespace FenveLix {
                 }
             }
 
+            if (this.UAC != null)
+            {
+            	m.Add(this.UAC.GetER7(options));
+            }
+
             if (this.EVN != null)
             {
                 m.Add(this.EVN.GetER7(options));
@@ -279,11 +284,6 @@ namespace FenveLix {
                 {
                     m.Add(this.CERTIFICATE[i].GetER7(options));
                 }
-            }
-
-            if (this.UAC != null)
-            {
-            	m.Add(this.UAC.GetER7(options));
             }
 
             m.AddRange(this.GetZSegmentsER7(options));

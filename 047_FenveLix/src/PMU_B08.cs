@@ -127,35 +127,35 @@ namespace FenveLix {
 			}
 			if(HL7Version.v26 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.STF = this.PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
 				this.PRA = this.PopSegmentParseAndCheckRequired<PRA>(availableData, options, "PRA");
 				this.CER = this.PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v27 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.STF = this.PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
 				this.PRA = this.PopSegmentParseAndCheckRequired<PRA>(availableData, options, "PRA");
 				this.CER = this.PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v28 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.STF = this.PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
 				this.PRA = this.PopSegmentParseAndCheckRequired<PRA>(availableData, options, "PRA");
 				this.CER = this.PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v281 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.STF = this.PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
 				this.PRA = this.PopSegmentParseAndCheckRequired<PRA>(availableData, options, "PRA");
 				this.CER = this.PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// If there's any data remaining, peel off zsegments from the bottom.
 			if(availableData != null && availableData.Count > 0) {
@@ -248,6 +248,11 @@ namespace FenveLix {
                 }
             }
 
+            if (this.UAC != null)
+            {
+            	m.Add(this.UAC.GetER7(options));
+            }
+
             if (this.EVN != null)
             {
                 m.Add(this.EVN.GetER7(options));
@@ -271,11 +276,6 @@ namespace FenveLix {
                 {
                     m.Add(this.CER[i].GetER7(options));
                 }
-            }
-
-            if (this.UAC != null)
-            {
-            	m.Add(this.UAC.GetER7(options));
             }
 
             m.AddRange(this.GetZSegmentsER7(options));

@@ -208,48 +208,48 @@ namespace FenveLix
             // read. GOAL, PROBLEM, their observations and ORDER are never read under these
             // versions and keep whatever value they had.
             if(HL7Version.v25 == options.Version) {
-                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCG>(availableData, options, "PATIENT_VISIT");
-                PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCG>(availableData, options, "PATHWAY");
                 // Under v25 and later, SFT is read after PATHWAY here, although its field position
                 // is 2 and PATHWAY's is 8.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCG>(availableData, options, "PATIENT_VISIT");
+                PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCG>(availableData, options, "PATHWAY");
             }
             if(HL7Version.v251 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCG>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCG>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if(HL7Version.v26 == options.Version) {
-                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCG>(availableData, options, "PATIENT_VISIT");
-                PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCG>(availableData, options, "PATHWAY");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC is read only under v26 and later, which matches the versions that declare it
                 // on the property.
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCG>(availableData, options, "PATIENT_VISIT");
+                PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCG>(availableData, options, "PATHWAY");
             }
             if(HL7Version.v27 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCG>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCG>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if(HL7Version.v28 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCG>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCG>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if(HL7Version.v281 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCG>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCG>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             // Whatever the branches above did not consume is passed to Z-segment parsing. The null
@@ -326,6 +326,13 @@ namespace FenveLix
             // empty line to the output.
             if (this.MSH != null)
                 segments.Add(this.MSH.GetER7(options)); 
+            if (this.SFT != null && this.SFT.Length > 0) {
+                for (int i = 0; i < this.SFT.Length; i++) {
+                    segments.Add(SFT[i].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+                segments.Add(this.UAC.GetER7(options)); 
             if (this.PID != null)
                 segments.Add(this.PID.GetER7(options)); 
             if (this.PATIENT_VISIT != null && this.PATIENT_VISIT.Length > 0) {
@@ -360,13 +367,6 @@ namespace FenveLix
             }
             if (this.ORDER != null)
                 segments.Add(this.ORDER.GetER7(options)); 
-            if (this.SFT != null && this.SFT.Length > 0) {
-                for (int i = 0; i < this.SFT.Length; i++) {
-                    segments.Add(SFT[i].GetER7(options));
-                }
-            }
-            if (this.UAC != null)
-                segments.Add(this.UAC.GetER7(options)); 
             // Z segments always come after every standard segment.
             segments.AddRange(GetZSegmentsER7(options));
             // Segments are separated by a carriage return, with no trailing separator. For three

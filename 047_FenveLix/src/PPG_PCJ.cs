@@ -186,54 +186,54 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
-				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCJ>(availableData,options,"PATIENT_VISIT");
-				PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCJ>(availableData,options,"PATHWAY");
 				// For 2.5 and later, SFT is popped only after PATHWAY, although its attribute
 				// position is 2, which is lower than PID's 3. This call order, not the attribute
 				// numbers, is what decides which segments SFT receives.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
+				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCJ>(availableData,options,"PATIENT_VISIT");
+				PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCJ>(availableData,options,"PATHWAY");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCJ>(availableData,options,"PATIENT_VISIT");
 				PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCJ>(availableData,options,"PATHWAY");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
-				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCJ>(availableData,options,"PATIENT_VISIT");
-				PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCJ>(availableData,options,"PATHWAY");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				// UAC is read last and only for 2.6 and later, matching the versions that carry
 				// its HL7Field attributes.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
+				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCJ>(availableData,options,"PATIENT_VISIT");
+				PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCJ>(availableData,options,"PATHWAY");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCJ>(availableData,options,"PATIENT_VISIT");
 				PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCJ>(availableData,options,"PATHWAY");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCJ>(availableData,options,"PATIENT_VISIT");
 				PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCJ>(availableData,options,"PATHWAY");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCJ>(availableData,options,"PATIENT_VISIT");
 				PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCJ>(availableData,options,"PATHWAY");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 			}
 			// Whatever is left after the known sections is handed to the Z-segment reader. This is
 			// skipped when the stack is null or empty, so a fully consumed message adds no
@@ -330,6 +330,19 @@ namespace FenveLix
                 messageParts.Add(this.MSH.GetER7(options));
             } 
 
+            // SFT is written after ORDER and PID, while in 2.5 and later parsing it is read after
+            // PATHWAY. A message that is parsed and then written again may list its segments in a
+            // different order than it arrived.
+            if ( this.SFT != null && this.SFT.Length != 0 )
+            {
+                for (int i = 0; i < this.SFT.Length; i++) {
+                    messageParts.Add( this.SFT[i].GetER7( options ) );
+                }
+            }
+            if (this.UAC != null) {
+                messageParts.Add(this.UAC.GetER7(options));
+            } 
+
             // A missing PID is skipped here even though every version marks it required, so the
             // output can omit it without any error.
             if (this.PID != null) {
@@ -374,19 +387,6 @@ namespace FenveLix
             }
             if (this.ORDER != null) {
                 messageParts.Add(this.ORDER.GetER7(options));
-            } 
-
-            // SFT is written after ORDER and PID, while in 2.5 and later parsing it is read after
-            // PATHWAY. A message that is parsed and then written again may list its segments in a
-            // different order than it arrived.
-            if ( this.SFT != null && this.SFT.Length != 0 )
-            {
-                for (int i = 0; i < this.SFT.Length; i++) {
-                    messageParts.Add( this.SFT[i].GetER7( options ) );
-                }
-            }
-            if (this.UAC != null) {
-                messageParts.Add(this.UAC.GetER7(options));
             } 
 
             // Z-segments always come last, after every known section.

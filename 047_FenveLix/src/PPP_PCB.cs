@@ -173,51 +173,51 @@ namespace FenveLix
             // null.
             if (HL7Version.v25.Equals(options.Version))
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCB>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCB>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251.Equals(options.Version))
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCB>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCB>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             // These versions add a single optional UAC after SFT, matching the UAC field
             // attributes.
             if (HL7Version.v26.Equals(options.Version))
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCB>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCB>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27.Equals(options.Version))
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCB>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCB>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28.Equals(options.Version))
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCB>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCB>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281.Equals(options.Version))
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCB>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCB>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Anything still on the stack after the version-specific groups are read is handed to
             // the Z-segment reader, so segments not consumed above end up there rather than being
@@ -311,6 +311,17 @@ namespace FenveLix
             {
                 segments.Add(this.MSH.GetER7(options));
             }
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (var i = 0; i < this.SFT.Length; i++)
+                {
+                    segments.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+            {
+                segments.Add(this.UAC.GetER7(options));
+            }
             if (this.PID != null)
             {
                 segments.Add(this.PID.GetER7(options));
@@ -360,17 +371,6 @@ namespace FenveLix
             if (ORDER != null)
             {
                 segments.Add(ORDER.GetER7(options));
-            }
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (var i = 0; i < this.SFT.Length; i++)
-                {
-                    segments.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            if (this.UAC != null)
-            {
-                segments.Add(this.UAC.GetER7(options));
             }
             segments.AddRange(this.GetZSegmentsER7(options));
             // A carriage return separates segments; for example MSH, PID and one visit give

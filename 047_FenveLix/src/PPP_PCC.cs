@@ -209,50 +209,50 @@ namespace FenveLix
             // PROBLEM, GOAL and ORDER are never filled for these versions.
             if ((HL7Version.v25 == options.Version))
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCC>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCC>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if ((HL7Version.v251 == options.Version))
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCC>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCC>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if ((HL7Version.v26 == options.Version))
             {
-                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCC>(availableData, options, "PATIENT_VISIT");
-                PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCC>(availableData, options, "PATHWAY");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC is read only for v26 and later, after SFT.
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCC>(availableData, options, "PATIENT_VISIT");
+                PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCC>(availableData, options, "PATHWAY");
             }
             if ((HL7Version.v27 == options.Version))
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCC>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCC>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if ((HL7Version.v28 == options.Version))
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCC>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCC>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if ((HL7Version.v281 == options.Version))
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCC>(availableData, options, "PATIENT_VISIT");
                 PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCC>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Z segments are consumed only when something remains. A null or empty stack skips
             // that step and is returned unchanged.
@@ -385,6 +385,18 @@ namespace FenveLix
             {
                 encoded_items.Add(this.MSH.GetER7(options));
             }
+            if (((this.SFT != null) 
+                            && (this.SFT.Length != 0)))
+            {
+                for (int iSFT = 0; (iSFT < this.SFT.Length); iSFT = (iSFT + 1))
+                {
+                    encoded_items.Add(this.SFT[iSFT].GetER7(options));
+                }
+            }
+            if ((this.UAC != null))
+            {
+                encoded_items.Add(this.UAC.GetER7(options));
+            }
             if ((this.PID != null))
             {
                 encoded_items.Add(this.PID.GetER7(options));
@@ -443,18 +455,6 @@ namespace FenveLix
             if ((this.ORDER != null))
             {
                 encoded_items.Add(this.ORDER.GetER7(options));
-            }
-            if (((this.SFT != null) 
-                            && (this.SFT.Length != 0)))
-            {
-                for (int iSFT = 0; (iSFT < this.SFT.Length); iSFT = (iSFT + 1))
-                {
-                    encoded_items.Add(this.SFT[iSFT].GetER7(options));
-                }
-            }
-            if ((this.UAC != null))
-            {
-                encoded_items.Add(this.UAC.GetER7(options));
             }
             // Z segments always come last, after every typed segment.
             encoded_items.AddRange(this.GetZSegmentsER7(options));

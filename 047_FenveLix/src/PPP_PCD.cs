@@ -227,86 +227,86 @@ namespace FenveLix
 				}
 		    if (HL7Version.v25 == options.Version) 
 			{
-			
-			    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				
-			    this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCD>(availableData, options, "PATIENT_VISIT");
-				
-			    this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCD>(availableData, options, "PATHWAY");
 				
 			    // From v25 on, SFT is read after the PATIENT_VISIT and PATHWAY groups. Moving this
 			    // call changes which segments each reader meets first.
 			    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			
+			    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				
+			    this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCD>(availableData, options, "PATIENT_VISIT");
+				
+			    this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCD>(availableData, options, "PATHWAY");
 				
 				}
 		    if (HL7Version.v251 == options.Version) 
 			{
+				
+			    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			
 			    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				
 			    this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCD>(availableData, options, "PATIENT_VISIT");
 				
 			    this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCD>(availableData, options, "PATHWAY");
-				
-			    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				
 				}
 		    if (HL7Version.v26 == options.Version) 
 			{
-			
-			    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				
-			    this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCD>(availableData, options, "PATIENT_VISIT");
-				
-			    this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCD>(availableData, options, "PATHWAY");
 				
 			    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				
 			    // UAC is read only for v26 and later, which matches the HL7Field attributes on the
 			    // UAC property.
 			    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			
+			    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				
+			    this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCD>(availableData, options, "PATIENT_VISIT");
+				
+			    this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCD>(availableData, options, "PATHWAY");
 				
 				}
 		    if (HL7Version.v27 == options.Version) 
 			{
+				
+			    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				
+			    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			
 			    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				
 			    this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCD>(availableData, options, "PATIENT_VISIT");
 				
 			    this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCD>(availableData, options, "PATHWAY");
-				
-			    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				
-			    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				
 				}
 		    if (HL7Version.v28 == options.Version) 
 			{
+				
+			    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				
+			    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			
 			    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				
 			    this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCD>(availableData, options, "PATIENT_VISIT");
 				
 			    this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCD>(availableData, options, "PATHWAY");
-				
-			    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				
-			    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				
 				}
 		    if (HL7Version.v281 == options.Version) 
 			{
+				
+			    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				
+			    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			
 			    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				
 			    this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPP_PCD>(availableData, options, "PATIENT_VISIT");
 				
 			    this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPP_PCD>(availableData, options, "PATHWAY");
-				
-			    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				
-			    this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				
 				}
 	
@@ -428,6 +428,23 @@ namespace FenveLix
                 lines.Add(text);
             }
 			
+			if(this.SFT != null &&  this.SFT.Length > 0)
+			{
+				for(int index = 0; index < this.SFT.Length; index++)
+				{
+				    string text = this.SFT[index].GetER7(options);
+				    lines.Add(text);
+				
+				}
+			}
+			
+			// UAC is a single segment and gives at most one line.
+			if(this.UAC != null )	
+			{
+				string text = UAC.GetER7(options);
+				lines.Add(text);
+			}
+			
 			if(PID != null )	
 			{
 				string text = PID.GetER7(options);
@@ -498,23 +515,6 @@ namespace FenveLix
 			if(ORDER != null )	
 			{
 				string text = ORDER.GetER7(options);
-				lines.Add(text);
-			}
-			
-			if(this.SFT != null &&  this.SFT.Length > 0)
-			{
-				for(int index = 0; index < this.SFT.Length; index++)
-				{
-				    string text = this.SFT[index].GetER7(options);
-				    lines.Add(text);
-				
-				}
-			}
-			
-			// UAC is a single segment and gives at most one line.
-			if(this.UAC != null )	
-			{
-				string text = UAC.GetER7(options);
 				lines.Add(text);
 			}
 			

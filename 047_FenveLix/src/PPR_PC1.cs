@@ -173,45 +173,45 @@ namespace FenveLix
             // From v25 onward, only PID, PATIENT_VISIT and PROBLEM are read as named parts, and
             // then the SFT segments. PATHWAY, GOAL and ORDER are not read for these versions.
             if (HL7Version.v25 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC1>(availableData, options, "PATIENT_VISIT");
                 PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC1>(availableData, options, "PROBLEM");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC1>(availableData, options, "PATIENT_VISIT");
                 PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC1>(availableData, options, "PROBLEM");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             // v26 and later read the same parts as v25 and then one more UAC segment.
             if (HL7Version.v26 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC1>(availableData, options, "PATIENT_VISIT");
                 PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC1>(availableData, options, "PROBLEM");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC1>(availableData, options, "PATIENT_VISIT");
                 PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC1>(availableData, options, "PROBLEM");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC1>(availableData, options, "PATIENT_VISIT");
                 PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC1>(availableData, options, "PROBLEM");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC1>(availableData, options, "PATIENT_VISIT");
                 PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC1>(availableData, options, "PROBLEM");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Z segments are only looked for when data remains, which also keeps a null stack away
             // from ConsumeZSegmentsFromText.
@@ -337,6 +337,16 @@ namespace FenveLix
             if (MSH != null) {
                 sb.Add(MSH.GetER7(options));
             }
+            if (SFT != null && SFT.Length > 0){
+                for (int i = 0; i < SFT.Length; i++) {
+                    sb.Add(SFT[i].GetER7(options));
+                }
+            }
+            // UAC is written after the SFT segments even though SFT and UAC are read in that same
+            // order. It comes ahead of Z segments.
+            if (UAC != null) {
+                sb.Add(UAC.GetER7(options));
+            }
             if (PID != null) {
                 sb.Add(PID.GetER7(options));
             }
@@ -381,16 +391,6 @@ namespace FenveLix
                 for (int i = 0; i < PATHWAY_OBSERVATION.Length; i++) {
                     sb.Add(PATHWAY_OBSERVATION[i].GetER7(options));
                 }
-            }
-            if (SFT != null && SFT.Length > 0){
-                for (int i = 0; i < SFT.Length; i++) {
-                    sb.Add(SFT[i].GetER7(options));
-                }
-            }
-            // UAC is written after the SFT segments even though SFT and UAC are read in that same
-            // order. It comes ahead of Z segments.
-            if (UAC != null) {
-                sb.Add(UAC.GetER7(options));
             }
 
             // Z segments always come after every standard segment, which matches the order in

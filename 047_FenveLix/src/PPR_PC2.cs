@@ -227,53 +227,53 @@ namespace FenveLix {
             };
 
             if (HL7Version.v25 == options.Version) {
-                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC2>(availableData, options, "PATIENT_VISIT");
-                this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC2>(availableData, options, "PROBLEM");
                 // From v25 on, SFT is read after PROBLEM, so a SFT segment only lands in this
                 // property if it is still on the stack at that point. PATHWAY, GOAL and ORDER
                 // groups are not read for these versions.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC2>(availableData, options, "PATIENT_VISIT");
+                this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC2>(availableData, options, "PROBLEM");
             };
 
             if (HL7Version.v251 == options.Version) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC2>(availableData, options, "PATIENT_VISIT");
                 this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC2>(availableData, options, "PROBLEM");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             };
 
             if (HL7Version.v26 == options.Version) {
-                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC2>(availableData, options, "PATIENT_VISIT");
-                this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC2>(availableData, options, "PROBLEM");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC is read only for v26 and later, always as the last standard segment.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC2>(availableData, options, "PATIENT_VISIT");
+                this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC2>(availableData, options, "PROBLEM");
             };
 
             if (HL7Version.v27 == options.Version) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC2>(availableData, options, "PATIENT_VISIT");
                 this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC2>(availableData, options, "PROBLEM");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             };
 
             if (HL7Version.v28 == options.Version) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC2>(availableData, options, "PATIENT_VISIT");
                 this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC2>(availableData, options, "PROBLEM");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             };
 
             if (HL7Version.v281 == options.Version) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC2>(availableData, options, "PATIENT_VISIT");
                 this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC2>(availableData, options, "PROBLEM");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             };
 
             // Whatever remains after the standard reads goes to the Z-segment handler. A null or
@@ -359,6 +359,17 @@ namespace FenveLix {
                 segmentOut.Add(this.MSH.GetER7(options));
             };
 
+            // SFT is written after all groups, even though the v25 and later versions expect it
+            // beside the header in the segment list.
+            if (this.SFT !=null && this.SFT.Length > 0) {
+                for (int xx = 0; xx < this.SFT.Length; xx++) {
+                    segmentOut.Add(this.SFT[xx].GetER7(options));
+                }
+            }
+
+            if (this.UAC != null) {
+                segmentOut.Add(this.UAC.GetER7(options));
+            }
             if (this.PID != null) {
                 segmentOut.Add(this.PID.GetER7(options));
             };
@@ -414,18 +425,7 @@ namespace FenveLix {
                     segmentOut.Add(this.PATHWAY_OBSERVATION[xx].GetER7(options));
                 }
             }
-
-            // SFT is written after all groups, even though the v25 and later versions expect it
-            // beside the header in the segment list.
-            if (this.SFT !=null && this.SFT.Length > 0) {
-                for (int xx = 0; xx < this.SFT.Length; xx++) {
-                    segmentOut.Add(this.SFT[xx].GetER7(options));
-                }
-            }
-
-            if (this.UAC != null) {
-                segmentOut.Add(this.UAC.GetER7(options));
-            };
+;
 
             // Z segments always come last, after UAC.
             segmentOut.AddRange(GetZSegmentsER7(options));

@@ -170,6 +170,7 @@ namespace FenveLix
             }
             if(HL7Version.v25 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
                 this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
@@ -180,36 +181,35 @@ namespace FenveLix
                 // From this version on, QAK and SFT are read after PATIENT. Their attribute
                 // positions are 5 and 2, so the reading order does not follow those positions.
                 this.QAK = PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             if(HL7Version.v251 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
                 this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
                 this.QAK = PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             if(HL7Version.v26 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
                 this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
                 this.QAK = PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             if(HL7Version.v27 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
                 this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
                 this.QAK = PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             // Any segments still on the stack after the version's known segments are handed to the
             // Z-segment reader. A null or empty stack skips that step and is returned as it is.
@@ -284,6 +284,16 @@ namespace FenveLix
             // Null members and empty arrays are skipped, so a message with only MSH set gives one
             // segment.
             if(this.MSH != null) { segments.Add(this.MSH.GetER7(options));}
+            // SFT is written after QAK here, even though its attribute position of 2 puts it near
+            // the head of the message.
+            if(this.SFT != null && this.SFT.Length > 0)
+            {
+                for(int arrayIndex_SFT = 0; arrayIndex_SFT < this.SFT.Length; arrayIndex_SFT++)
+                {
+                    segments.Add(this.SFT[arrayIndex_SFT].GetER7(options));
+                }
+            }
+            if(this.UAC != null) { segments.Add(this.UAC.GetER7(options));}
             if(this.MSA != null) { segments.Add(this.MSA.GetER7(options));}
             if(this.ERR != null && this.ERR.Length > 0)
             {
@@ -322,16 +332,6 @@ namespace FenveLix
                 }
             }
             if(this.QAK != null) { segments.Add(this.QAK.GetER7(options));}
-            // SFT is written after QAK here, even though its attribute position of 2 puts it near
-            // the head of the message.
-            if(this.SFT != null && this.SFT.Length > 0)
-            {
-                for(int arrayIndex_SFT = 0; arrayIndex_SFT < this.SFT.Length; arrayIndex_SFT++)
-                {
-                    segments.Add(this.SFT[arrayIndex_SFT].GetER7(options));
-                }
-            }
-            if(this.UAC != null) { segments.Add(this.UAC.GetER7(options));}
             // Z-segments always go last, after every standard segment.
             segments.AddRange(GetZSegmentsER7(options));
             // Segments are joined with a carriage return and nothing follows the last one, so the

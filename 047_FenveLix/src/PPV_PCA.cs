@@ -208,6 +208,7 @@ namespace FenveLix
 				}
 			if (HL7Version.v25 == options.Version)
 			{ 
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
 				QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
@@ -215,36 +216,35 @@ namespace FenveLix
 					// groups are left unset for these versions.
 					PATIENT = ProcessGroupArray<PATIENT_PPV_PCA>(availableData, options, "PATIENT");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{ 
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
 				QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 					PATIENT = ProcessGroupArray<PATIENT_PPV_PCA>(availableData, options, "PATIENT");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{ 
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
 				QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 					PATIENT = ProcessGroupArray<PATIENT_PPV_PCA>(availableData, options, "PATIENT");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				}
 			if (HL7Version.v27 == options.Version)
 			{ 
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
 				QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 					PATIENT = ProcessGroupArray<PATIENT_PPV_PCA>(availableData, options, "PATIENT");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				}
         // Whatever no segment or group call consumed is offered to the custom-segment reader. The
         // stack is returned so the caller can see what remains, and it is returned unchanged when
@@ -303,6 +303,14 @@ namespace FenveLix
       {
         message.Add(MSH.GetER7(options));
       }
+      if (SFT != null && SFT.Length > 0)
+      {
+        for (int i = 0; i < SFT.Length; i++)
+        {
+          message.Add(SFT[i].GetER7(options));
+        }
+      }
+      if (UAC != null) { message.Add(UAC.GetER7(options)); }
       // MSA is written only when it is present. A message without it produces no MSA line,
       // whatever the version requires.
       if (MSA != null) { message.Add(MSA.GetER7(options)); }
@@ -340,14 +348,6 @@ namespace FenveLix
       if (PROBLEM_OBSERVATION != null) { message.Add(PROBLEM_OBSERVATION.GetER7(options)); }
       if (ORDER != null) { message.Add(ORDER.GetER7(options)); }
       if (QAK != null) { message.Add(QAK.GetER7(options)); }
-      if (SFT != null && SFT.Length > 0)
-      {
-        for (int i = 0; i < SFT.Length; i++)
-        {
-          message.Add(SFT[i].GetER7(options));
-        }
-      }
-      if (UAC != null) { message.Add(UAC.GetER7(options)); }
       // Custom segments always come last, after every standard segment.
       message.AddRange(GetZSegmentsER7(options));
       // Segments are joined with a carriage return, the ER7 segment separator, and no separator

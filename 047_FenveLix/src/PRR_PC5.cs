@@ -224,6 +224,9 @@ namespace FenveLix
             }
             if (HL7Version.v25.Equals(options.Version))
             {
+                // SFT is read after QAK here. Software segments must come after the patient groups
+                // and QAK to be matched by this call.
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // From 2.5 on, only MSA, ERR, QRD, PATIENT, QAK and SFT are read, with UAC added
                 // in 2.6 and 2.7. The PROBLEM_OBSERVATION, GOAL, GOAL_OBSERVATION and ORDER
                 // properties are not filled for these versions.
@@ -232,38 +235,35 @@ namespace FenveLix
                 QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 PATIENT = ProcessGroupArray<PATIENT_PRR_PC5>(availableData, options, "PATIENT");
                 QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                // SFT is read after QAK here. Software segments must come after the patient groups
-                // and QAK to be matched by this call.
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251.Equals(options.Version))
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 PATIENT = ProcessGroupArray<PATIENT_PRR_PC5>(availableData, options, "PATIENT");
                 QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26.Equals(options.Version))
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 PATIENT = ProcessGroupArray<PATIENT_PRR_PC5>(availableData, options, "PATIENT");
                 QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27.Equals(options.Version))
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 PATIENT = ProcessGroupArray<PATIENT_PRR_PC5>(availableData, options, "PATIENT");
                 QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Segments left over once the standard ones are read are handed to the custom-segment
             // reader. GetER7 writes them back out after every standard segment. The null and count
@@ -371,6 +371,20 @@ namespace FenveLix
             {
                 messages.Add(this.MSH.GetER7(options));
             }
+            if (this.SFT != null)
+            {
+                if (this.SFT.Length > 0)
+                {
+                    for (int i = 0; i < this.SFT.Length; i++)
+                    {
+                        messages.Add(this.SFT[i].GetER7(options));
+                    }
+                }
+            }
+            if (this.UAC != null)
+            {
+                messages.Add(this.UAC.GetER7(options));
+            }
             if (this.MSA != null)
             {
                 messages.Add(this.MSA.GetER7(options));
@@ -435,20 +449,6 @@ namespace FenveLix
             if (this.QAK != null)
             {
                 messages.Add(this.QAK.GetER7(options));
-            }
-            if (this.SFT != null)
-            {
-                if (this.SFT.Length > 0)
-                {
-                    for (int i = 0; i < this.SFT.Length; i++)
-                    {
-                        messages.Add(this.SFT[i].GetER7(options));
-                    }
-                }
-            }
-            if (this.UAC != null)
-            {
-                messages.Add(this.UAC.GetER7(options));
             }
             // Custom segments always come last, after UAC.
             messages.AddRange(GetZSegmentsER7(options));

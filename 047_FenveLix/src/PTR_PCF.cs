@@ -195,45 +195,45 @@ namespace FenveLix {
             // SFT follow PATIENT.
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 			PATIENT = this.ProcessGroupArray<PATIENT_PTR_PCF>(availableData, options, "PATIENT");
                 this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
     }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 			PATIENT = this.ProcessGroupArray<PATIENT_PTR_PCF>(availableData, options, "PATIENT");
                 this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
     }
             // 2.6 and 2.7 add a single UAC read after SFT.
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 			PATIENT = this.ProcessGroupArray<PATIENT_PTR_PCF>(availableData, options, "PATIENT");
                 this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
     }
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 			PATIENT = this.ProcessGroupArray<PATIENT_PTR_PCF>(availableData, options, "PATIENT");
                 this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
     }
             // Segments left over after every known part has been read are kept as custom Z
@@ -320,6 +320,8 @@ namespace FenveLix {
         {
             List<string> SegmentValues = new List<string>();
             if (this.MSH != null) { SegmentValues.Add(this.MSH.GetER7(options)); }
+            if (this.SFT != null && this.SFT.Length > 0) { for (int ix = 0; ix < this.SFT.Length; ix++) { SegmentValues.Add(this.SFT[ix].GetER7(options)); }}
+            if (this.UAC != null) { SegmentValues.Add(this.UAC.GetER7(options)); }
             if (this.MSA != null) { SegmentValues.Add(this.MSA.GetER7(options)); }
             // Empty or null arrays produce nothing. Every entry is written in order, and a null
             // entry inside the array would throw here.
@@ -331,8 +333,6 @@ namespace FenveLix {
             if (GOAL_OBSERVATION != null) { SegmentValues.Add(GOAL_OBSERVATION.GetER7(options)); }
             if (ORDER != null) { SegmentValues.Add(ORDER.GetER7(options)); }
             if (this.QAK != null) { SegmentValues.Add(this.QAK.GetER7(options)); }
-            if (this.SFT != null && this.SFT.Length > 0) { for (int ix = 0; ix < this.SFT.Length; ix++) { SegmentValues.Add(this.SFT[ix].GetER7(options)); }}
-            if (this.UAC != null) { SegmentValues.Add(this.UAC.GetER7(options)); }
             // Custom Z segments are always written last, after every standard segment.
             SegmentValues.AddRange(GetZSegmentsER7(options));
             return string.Join("\r", SegmentValues.ToArray());

@@ -103,55 +103,55 @@ namespace FenveLix
 			// any SFT lines ahead of QPD stay unread by this method.
 			if (HL7Version.v25 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
-				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// UAC is read only from v2.6 onward, matching the versions that carry a UAC
 				// attribute.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			}
-			if (HL7Version.v27 == options.Version)
-			{
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
+			}
+			if (HL7Version.v27 == options.Version)
+			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				// The QBP group is read only for v2.7 and later, after UAC, and is the last typed
 				// read before custom segments.
 				this.QBP = this.ProcessGroupArray<QBP_QBP_Q11>(availableData, options, "QBP");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QBP = this.ProcessGroupArray<QBP_QBP_Q11>(availableData, options, "QBP");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QBP = this.ProcessGroupArray<QBP_QBP_Q11>(availableData, options, "QBP");
 			}
 			// Whatever is still on the stack after the typed segments is handed to the Z-segment
@@ -228,11 +228,11 @@ namespace FenveLix
 		{
 			List<string> segments = new List<string>();
 			if (this.MSH != null) segments.Add(this.MSH.GetER7(options));
+			if (this.SFT != null && this.SFT.Length > 0) for (int i = 0; i < this.SFT.Length; i++) segments.Add(this.SFT[i].GetER7(options));
+			if (this.UAC != null) segments.Add(this.UAC.GetER7(options));
 			if (this.QPD != null) segments.Add(this.QPD.GetER7(options));
 			if (this.RCP != null) segments.Add(this.RCP.GetER7(options));
 			if (this.DSC != null) segments.Add(this.DSC.GetER7(options));
-			if (this.SFT != null && this.SFT.Length > 0) for (int i = 0; i < this.SFT.Length; i++) segments.Add(this.SFT[i].GetER7(options));
-			if (this.UAC != null) segments.Add(this.UAC.GetER7(options));
 			if (this.QBP != null && this.QBP.Length > 0) for (int i = 0; i < this.QBP.Length; i++) segments.Add(this.QBP[i].GetER7(options));
 			// Kept custom segments come last, after every typed segment, so a parse followed by a
 			// write puts them at the end.

@@ -130,60 +130,60 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
-				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
-				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				// SFT is read after DSC here too, so SFT lines placed just after MSH are not
 				// picked up by this step.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
+				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
+				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.QBP = this.ProcessGroupArray<QBP_QBP_Q13>(availableData, options, "QBP");
 				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				// PID is optional, and from v2.8 on it is taken only after UAC.
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			}
 			// Lines not consumed above, including any placed out of the expected order, end up in
@@ -254,13 +254,13 @@ namespace FenveLix
 		{
 			List<string> segments = new List<string>();
 			if (this.MSH != null) segments.Add(this.MSH.GetER7(options));
+			if (this.SFT != null && this.SFT.Length > 0) for (int i = 0; i < this.SFT.Length; i++) segments.Add(this.SFT[i].GetER7(options));
+			if (this.UAC != null) segments.Add(this.UAC.GetER7(options));
 			if (this.QPD != null) segments.Add(this.QPD.GetER7(options));
 			if (this.QBP != null && this.QBP.Length > 0) for (int i = 0; i < this.QBP.Length; i++) segments.Add(this.QBP[i].GetER7(options));
 			if (this.RDF != null) segments.Add(this.RDF.GetER7(options));
 			if (this.RCP != null) segments.Add(this.RCP.GetER7(options));
 			if (this.DSC != null) segments.Add(this.DSC.GetER7(options));
-			if (this.SFT != null && this.SFT.Length > 0) for (int i = 0; i < this.SFT.Length; i++) segments.Add(this.SFT[i].GetER7(options));
-			if (this.UAC != null) segments.Add(this.UAC.GetER7(options));
 			// PID is written after UAC, matching the read order used for v2.8.
 			if (this.PID != null) segments.Add(this.PID.GetER7(options));
 			segments.AddRange(GetZSegmentsER7(options));

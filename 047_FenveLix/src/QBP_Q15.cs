@@ -127,55 +127,55 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-                this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-                this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
-                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 // For repeating segments, the array form of the call is used so that several SFT
                 // lines can land in one property.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+                this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
+                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				Hxx = PopSegmentParseAndCheckRequired<Hxx>(availableData, options, "Hxx");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				Hxx = PopSegmentParseAndCheckRequired<Hxx>(availableData, options, "Hxx");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				Hxx = PopSegmentParseAndCheckRequired<Hxx>(availableData, options, "Hxx");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				Hxx = PopSegmentParseAndCheckRequired<Hxx>(availableData, options, "Hxx");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
             // Whatever is still on the stack after the known segments is kept as custom Z
@@ -253,6 +253,19 @@ namespace FenveLix
 			{
 				rtn.Add(this.MSH.GetER7(options));
 			}
+			// A null or empty SFT array writes nothing. Otherwise each entry is written on its own
+			// line, in array order.
+			if (this.SFT != null && this.SFT.Length != 0)
+			{
+				for (int i = 0; i < this.SFT.Length; i++)
+				{
+					rtn.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				rtn.Add(this.UAC.GetER7(options));
+			}
 			if (this.QPD != null)
 			{
 				rtn.Add(this.QPD.GetER7(options));
@@ -269,22 +282,9 @@ namespace FenveLix
 			{
 				rtn.Add(this.DSC.GetER7(options));
 			}
-			// A null or empty SFT array writes nothing. Otherwise each entry is written on its own
-			// line, in array order.
-			if (this.SFT != null && this.SFT.Length != 0)
-			{
-				for (int i = 0; i < this.SFT.Length; i++)
-				{
-					rtn.Add(this.SFT[i].GetER7(options));
-				}
-			}
 			if (this.Hxx != null)
 			{
 				rtn.Add(this.Hxx.GetER7(options));
-			}
-			if (this.UAC != null)
-			{
-				rtn.Add(this.UAC.GetER7(options));
 			}
 			// Custom Z segments always come after every standard segment.
 			rtn.AddRange(GetZSegmentsER7(options));

@@ -108,49 +108,49 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
             // Leftover lines are stored as custom Z segments so that they are written back out
@@ -223,18 +223,6 @@ namespace FenveLix
 			{
 				rtn.Add(this.MSH.GetER7(options));
 			}
-			if (this.QPD != null)
-			{
-				rtn.Add(this.QPD.GetER7(options));
-			}
-			if (this.RCP != null)
-			{
-				rtn.Add(this.RCP.GetER7(options));
-			}
-			if (this.DSC != null)
-			{
-				rtn.Add(this.DSC.GetER7(options));
-			}
 			// A null or empty SFT array adds nothing. Otherwise each entry is added on its own
 			// line, in array order.
 			if (this.SFT != null && this.SFT.Length != 0)
@@ -247,6 +235,18 @@ namespace FenveLix
 			if (this.UAC != null)
 			{
 				rtn.Add(this.UAC.GetER7(options));
+			}
+			if (this.QPD != null)
+			{
+				rtn.Add(this.QPD.GetER7(options));
+			}
+			if (this.RCP != null)
+			{
+				rtn.Add(this.RCP.GetER7(options));
+			}
+			if (this.DSC != null)
+			{
+				rtn.Add(this.DSC.GetER7(options));
 			}
 			// Custom Z segments are always appended after the standard segments.
 			rtn.AddRange(GetZSegmentsER7(options));

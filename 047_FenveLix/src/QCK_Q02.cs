@@ -113,30 +113,30 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 // In v25 and later, SFT is popped after QAK even though its declared position
                 // comes earlier. Reordering these calls changes which text is matched to which
                 // segment.
                 this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
                 this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
                 this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
                 this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
 			// Anything still on the stack after the known segments is treated as custom trailing
@@ -253,6 +253,16 @@ namespace FenveLix
 				lines.Add(this.MSH.GetER7(options));
             }
 
+            // Each SFT repeat becomes its own line. A null element in the array would fail here.
+            if (this.SFT != null && this.SFT.Length > 0) {
+                for (var i = 0; i < this.SFT.Length; i++)
+					lines.Add(this.SFT[i].GetER7(options));
+            }
+
+            if (this.UAC != null) {
+				lines.Add(this.UAC.GetER7(options));
+            }
+
             if (this.MSA != null) {
 				lines.Add(this.MSA.GetER7(options));
             }
@@ -263,16 +273,6 @@ namespace FenveLix
 
             if (this.QAK != null) {
 				lines.Add(this.QAK.GetER7(options));
-            }
-
-            // Each SFT repeat becomes its own line. A null element in the array would fail here.
-            if (this.SFT != null && this.SFT.Length > 0) {
-                for (var i = 0; i < this.SFT.Length; i++)
-					lines.Add(this.SFT[i].GetER7(options));
-            }
-
-            if (this.UAC != null) {
-				lines.Add(this.UAC.GetER7(options));
             }
 
 			lines.AddRange(GetZSegmentsER7(options));

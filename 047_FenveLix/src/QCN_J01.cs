@@ -82,44 +82,44 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
             }
 
             if (HL7Version.v251 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
             }
 
             if (HL7Version.v26 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 // UAC is read only in v26 and later. In earlier versions the property stays as it
                 // was.
                 this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
             }
 
             if (HL7Version.v27 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
             }
 
             if (HL7Version.v28 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
             }
 
             if (HL7Version.v281 == options.Version)
             {
-                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.QID = this.PopSegmentParseAndCheckRequired<FenveLix.QID>(availableData, options, "QID");
             }
 
 			// Whatever the known segments did not take is kept as custom trailing segments. A null
@@ -234,10 +234,6 @@ namespace FenveLix
 				lines.Add(this.MSH.GetER7(options));
             }
 
-            if (this.QID != null) {
-				lines.Add(this.QID.GetER7(options));
-            }
-
             // Each SFT repeat is written as a separate segment line.
             if (this.SFT != null && this.SFT.Length > 0) {
                 for (var i = 0; i < this.SFT.Length; i++)
@@ -246,6 +242,10 @@ namespace FenveLix
 
             if (this.UAC != null) {
 				lines.Add(this.UAC.GetER7(options));
+            }
+
+            if (this.QID != null) {
+				lines.Add(this.QID.GetER7(options));
             }
 
 			lines.AddRange(GetZSegmentsER7(options));

@@ -95,26 +95,26 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
-                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
-                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
                 // SFT is read after QRF even though its declared position is 2. Moving this call
                 // changes which lines it consumes.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
             }
 
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
                 this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
-                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
-                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+                this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+                this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
             }
 
 			// Segments left after the known ones are kept as custom trailing segments. A null or
@@ -222,14 +222,6 @@ namespace FenveLix
 				lines.Add(this.MSH.GetER7(options));
             }
 
-            if (this.QRD != null) {
-				lines.Add(this.QRD.GetER7(options));
-            }
-
-            if (this.QRF != null) {
-				lines.Add(this.QRF.GetER7(options));
-            }
-
             if (this.SFT != null && this.SFT.Length > 0) {
                 for (var i = 0; i < this.SFT.Length; i++)
 					lines.Add(this.SFT[i].GetER7(options));
@@ -237,6 +229,14 @@ namespace FenveLix
 
             if (this.UAC != null) {
 				lines.Add(this.UAC.GetER7(options));
+            }
+
+            if (this.QRD != null) {
+				lines.Add(this.QRD.GetER7(options));
+            }
+
+            if (this.QRF != null) {
+				lines.Add(this.QRF.GetER7(options));
             }
 
 			lines.AddRange(GetZSegmentsER7(options));

@@ -112,29 +112,29 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-                this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+                this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
             }
             if (HL7Version.v27 == options.Version)
             {
-                this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-                this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+                this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
             }
             // Whatever the standard segments did not claim is handed to custom segment parsing.
             // This is skipped when the stack is null or already empty.
@@ -208,14 +208,6 @@ namespace FenveLix
             {
                 m.Add(MSH.GetER7(options));
             }
-            if (QRD != null)
-            {
-                m.Add(QRD.GetER7(options));
-            }
-            if (QRF != null)
-            {
-                m.Add(QRF.GetER7(options));
-            }
             // Each SFT repetition becomes its own line, in array order.
             if (SFT != null && SFT.Length > 0)
             {
@@ -226,6 +218,14 @@ namespace FenveLix
             if (UAC != null)
             {
                 m.Add(UAC.GetER7(options));
+            }
+            if (QRD != null)
+            {
+                m.Add(QRD.GetER7(options));
+            }
+            if (QRF != null)
+            {
+                m.Add(QRF.GetER7(options));
             }
             m.AddRange(GetZSegmentsER7(options));
             return string.Join("\r", m.ToArray());

@@ -99,29 +99,29 @@ namespace FenveLix
 			}
 			if( HL7Version.v25 == options.Version )
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT> (availableData, options, "SFT");
 				this.QRD = PopSegmentParseAndCheckRequired<QRD> (availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<QRF> (availableData, options, "QRF");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT> (availableData, options, "SFT");
 			}
 			if( HL7Version.v251 == options.Version )
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT> (availableData, options, "SFT");
 				this.QRD = PopSegmentParseAndCheckRequired<QRD> (availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<QRF> (availableData, options, "QRF");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT> (availableData, options, "SFT");
 			}
 			if( HL7Version.v26 == options.Version )
 			{
-				this.QRD = PopSegmentParseAndCheckRequired<QRD> (availableData, options, "QRD");
-				this.QRF = PopSegmentParseAndCheckRequired<QRF> (availableData, options, "QRF");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT> (availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC> (availableData, options, "UAC");
+				this.QRD = PopSegmentParseAndCheckRequired<QRD> (availableData, options, "QRD");
+				this.QRF = PopSegmentParseAndCheckRequired<QRF> (availableData, options, "QRF");
 			}
 			if( HL7Version.v27 == options.Version )
 			{
-				this.QRD = PopSegmentParseAndCheckRequired<QRD> (availableData, options, "QRD");
-				this.QRF = PopSegmentParseAndCheckRequired<QRF> (availableData, options, "QRF");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT> (availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC> (availableData, options, "UAC");
+				this.QRD = PopSegmentParseAndCheckRequired<QRD> (availableData, options, "QRD");
+				this.QRF = PopSegmentParseAndCheckRequired<QRF> (availableData, options, "QRF");
 			}
 			// Any lines still on the stack are parsed as custom segments. This is skipped when the
 			// stack is null or empty.
@@ -196,14 +196,6 @@ namespace FenveLix
 			{
 			   m.Add(MSH.GetER7(options));
 			}			
-			if (QRD != null)
-			{
-			   m.Add(QRD.GetER7(options));
-			}			
-			if (QRF != null)
-			{
-			   m.Add(QRF.GetER7(options));
-			}			
 			if (SFT != null && SFT.Length > 0)
 			{
 			   for(var i = 0; i < SFT.Length; i++)
@@ -214,6 +206,14 @@ namespace FenveLix
 			if (UAC != null)
 			{
 			   m.Add(UAC.GetER7(options));
+			}			
+			if (QRD != null)
+			{
+			   m.Add(QRD.GetER7(options));
+			}			
+			if (QRF != null)
+			{
+			   m.Add(QRF.GetER7(options));
 			}			
 			m.AddRange(GetZSegmentsER7(options));			
 			return string.Join("\r", m.ToArray());

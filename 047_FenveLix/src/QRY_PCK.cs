@@ -81,31 +81,31 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 // SFT is read after QRD and QRF, following the order of the segment list below,
                 // even though its field position is lower.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
             }
             if (HL7Version.v27 == options.Version)
             {
-                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
             }
 
             // Anything still on the stack after the named segments is handed to the Z-segment
@@ -219,14 +219,6 @@ namespace FenveLix
             {
                 M.Add(MSH.GetER7(options));
             }
-            if (QRD != null)
-            {
-                M.Add(QRD.GetER7(options));
-            }
-            if (QRF != null)
-            {
-                M.Add(QRF.GetER7(options));
-            }
             if (SFT != null && SFT.Length > 0)
             {
                 for (int INDEX = 0;INDEX < SFT.Length;INDEX++)
@@ -237,6 +229,14 @@ namespace FenveLix
             if (UAC != null)
             {
                 M.Add(UAC.GetER7(options));
+            }
+            if (QRD != null)
+            {
+                M.Add(QRD.GetER7(options));
+            }
+            if (QRF != null)
+            {
+                M.Add(QRF.GetER7(options));
             }
 
             // Z segments always come last, after the standard segments.

@@ -112,28 +112,28 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-                DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 // SFT is popped after DSC. Segments are taken in sequence, so moving this call
                 // would hand a DSC line to the SFT parser or the other way round.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
+                DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-                DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC exists only in the v2.6 branch of this class.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+                QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
+                DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
 
             // Leftover segments are treated as Z segments. A null or empty stack skips that call.
@@ -237,6 +237,17 @@ namespace FenveLix
             {
                 M.Add(MSH.GetER7(options));
             }
+            if (SFT != null && SFT.Length > 0)
+            {
+                for (int INDEX = 0;INDEX < SFT.Length;INDEX++)
+                {
+                    M.Add(SFT[INDEX].GetER7(options));
+                }
+            }
+            if (UAC != null)
+            {
+                M.Add(UAC.GetER7(options));
+            }
             if (QRD != null)
             {
                 M.Add(QRD.GetER7(options));
@@ -248,17 +259,6 @@ namespace FenveLix
             if (DSC != null)
             {
                 M.Add(DSC.GetER7(options));
-            }
-            if (SFT != null && SFT.Length > 0)
-            {
-                for (int INDEX = 0;INDEX < SFT.Length;INDEX++)
-                {
-                    M.Add(SFT[INDEX].GetER7(options));
-                }
-            }
-            if (UAC != null)
-            {
-                M.Add(UAC.GetER7(options));
             }
 
             // Z segments are appended after all standard segments and joined with "\r".

@@ -86,25 +86,25 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             // Remaining lines are handed to the Z-segment reader only if some are left.
@@ -206,6 +206,17 @@ namespace FenveLix
             {
                 M.Add(MSH.GetER7(options));
             }
+            if (SFT != null && SFT.Length > 0)
+            {
+                for (int INDEX = 0;INDEX < SFT.Length;INDEX++)
+                {
+                    M.Add(SFT[INDEX].GetER7(options));
+                }
+            }
+            if (UAC != null)
+            {
+                M.Add(UAC.GetER7(options));
+            }
             if (QRD != null)
             {
                 M.Add(QRD.GetER7(options));
@@ -217,17 +228,6 @@ namespace FenveLix
             if (DSC != null)
             {
                 M.Add(DSC.GetER7(options));
-            }
-            if (SFT != null && SFT.Length > 0)
-            {
-                for (int INDEX = 0;INDEX < SFT.Length;INDEX++)
-                {
-                    M.Add(SFT[INDEX].GetER7(options));
-                }
-            }
-            if (UAC != null)
-            {
-                M.Add(UAC.GetER7(options));
             }
 
             M.AddRange(GetZSegmentsER7(options));

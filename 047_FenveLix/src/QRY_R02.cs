@@ -90,26 +90,26 @@ namespace FenveLix
             } 
 
             if (HL7Version.v25 == options.Version) {
+				// SFT uses the array variant because the segment may repeat.
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 //auto-generated entity consumption
 				this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-				// SFT uses the array variant because the segment may repeat.
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             } 
 
             if (HL7Version.v251 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 //auto-generated entity consumption
 				this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             } 
 
             if (HL7Version.v26 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 //auto-generated entity consumption
 				this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             } 
 
             // Leftover segments are treated as custom Z segments only when some remain. A null or
@@ -188,14 +188,6 @@ namespace FenveLix
 	{
 		sb.Add(this.MSH.GetER7(options));
 	}				
-	if (this.QRD!= null)
-	{
-		sb.Add(this.QRD.GetER7(options));
-	}				
-	if (this.QRF!= null)
-	{
-		sb.Add(this.QRF.GetER7(options));
-	}				
 	// Each repeated SFT is written as its own segment line, in array order.
 	if (this.SFT!= null && this.SFT.Length >0)
 	{
@@ -207,6 +199,14 @@ namespace FenveLix
 	if (this.UAC!= null)
 	{
 		sb.Add(this.UAC.GetER7(options));
+	}				
+	if (this.QRD!= null)
+	{
+		sb.Add(this.QRD.GetER7(options));
+	}				
+	if (this.QRF!= null)
+	{
+		sb.Add(this.QRF.GetER7(options));
 	}				
 	sb.AddRange(GetZSegmentsER7(options));
 	return string.Join("\r" ,sb.ToArray());

@@ -98,56 +98,56 @@ namespace FenveLix
             } 
 
             if (HL7Version.v25 == options.Version) {
+				// The array variant collects every SFT segment present.
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 //auto-generated entity consumption
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				// The array variant collects every SFT segment present.
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             } 
 
             if (HL7Version.v251 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 //auto-generated entity consumption
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             } 
 
             if (HL7Version.v26 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 //auto-generated entity consumption
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             } 
 
             if (HL7Version.v27 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 //auto-generated entity consumption
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             } 
 
             if (HL7Version.v28 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 //auto-generated entity consumption
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             } 
 
             if (HL7Version.v281 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 //auto-generated entity consumption
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             } 
 
             // Any segments left after the standard ones are handed to the Z-segment reader, but
@@ -227,18 +227,6 @@ namespace FenveLix
 	{
 		sb.Add(this.MSH.GetER7(options));
 	}				
-	if (this.QPD!= null)
-	{
-		sb.Add(this.QPD.GetER7(options));
-	}				
-	if (this.RCP!= null)
-	{
-		sb.Add(this.RCP.GetER7(options));
-	}				
-	if (this.DSC!= null)
-	{
-		sb.Add(this.DSC.GetER7(options));
-	}				
 	// One line is written per SFT entry, keeping the array order.
 	if (this.SFT!= null && this.SFT.Length >0)
 	{
@@ -250,6 +238,18 @@ namespace FenveLix
 	if (this.UAC!= null)
 	{
 		sb.Add(this.UAC.GetER7(options));
+	}				
+	if (this.QPD!= null)
+	{
+		sb.Add(this.QPD.GetER7(options));
+	}				
+	if (this.RCP!= null)
+	{
+		sb.Add(this.RCP.GetER7(options));
+	}				
+	if (this.DSC!= null)
+	{
+		sb.Add(this.DSC.GetER7(options));
 	}				
 	sb.AddRange(GetZSegmentsER7(options));
 	return string.Join("\r" ,sb.ToArray());

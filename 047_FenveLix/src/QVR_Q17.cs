@@ -148,64 +148,64 @@ namespace FenveLix
 
 			if ( options.Version == HL7Version.v25 )
 			{
-				this.QPD = PopSegmentParseAndCheckRequired<QPD>( availableData, options, "QPD" );
-				this.RCP = PopSegmentParseAndCheckRequired<RCP>( availableData, options, "RCP" );
-				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
 				// In v25 and later, SFT and QBP are read after DSC. GetER7 writes them after DSC
 				// as well, so a parse followed by a write keeps this order.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.QPD = PopSegmentParseAndCheckRequired<QPD>( availableData, options, "QPD" );
+				this.RCP = PopSegmentParseAndCheckRequired<RCP>( availableData, options, "RCP" );
+				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
 				this.QBP = ProcessGroupArray<QBP_QVR_Q17>( availableData, options, "QBP" );
 			}
 
 			if ( options.Version == HL7Version.v251 )
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>( availableData, options, "QPD" );
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>( availableData, options, "RCP" );
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.QBP = ProcessGroupArray<QBP_QVR_Q17>( availableData, options, "QBP" );
 			}
 
 			if ( options.Version == HL7Version.v26 )
 			{
-				this.QPD = PopSegmentParseAndCheckRequired<QPD>( availableData, options, "QPD" );
-				this.RCP = PopSegmentParseAndCheckRequired<RCP>( availableData, options, "RCP" );
-				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				this.QBP = ProcessGroupArray<QBP_QVR_Q17>( availableData, options, "QBP" );
 				// From v26 on, UAC is the last named segment popped before Z segments. GetER7
 				// likewise writes it just before the Z segments.
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
+				this.QPD = PopSegmentParseAndCheckRequired<QPD>( availableData, options, "QPD" );
+				this.RCP = PopSegmentParseAndCheckRequired<RCP>( availableData, options, "RCP" );
+				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
+				this.QBP = ProcessGroupArray<QBP_QVR_Q17>( availableData, options, "QBP" );
 			}
 
 			if ( options.Version == HL7Version.v27 )
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>( availableData, options, "QPD" );
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>( availableData, options, "RCP" );
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.QBP = ProcessGroupArray<QBP_QVR_Q17>( availableData, options, "QBP" );
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 
 			if ( options.Version == HL7Version.v28 )
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>( availableData, options, "QPD" );
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>( availableData, options, "RCP" );
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.QBP = ProcessGroupArray<QBP_QVR_Q17>( availableData, options, "QBP" );
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 
 			if ( options.Version == HL7Version.v281 )
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>( availableData, options, "QPD" );
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>( availableData, options, "RCP" );
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.QBP = ProcessGroupArray<QBP_QVR_Q17>( availableData, options, "QBP" );
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 
 
@@ -364,6 +364,22 @@ namespace FenveLix
 					parsedSegments.Add( this.MSH.GetER7( options ) );
 				}
 			
+			// Repeating segments write one line per element, in array order. A null array and an
+			// empty array both write nothing.
+			if ( this.SFT != null ) 
+			{
+				if ( this.SFT.Length > 0 )
+				{
+					for ( int i = 0; i < this.SFT.Length; i++ )
+					parsedSegments.Add( this.SFT[i].GetER7( options ) );
+				}
+			}
+			
+			if ( this.UAC != null ) 
+			{
+				parsedSegments.Add( this.UAC.GetER7( options ) );
+			}	
+			
 			if ( this.QPD != null ) 
 			{
 				parsedSegments.Add( this.QPD.GetER7( options ) );
@@ -386,17 +402,6 @@ namespace FenveLix
 				parsedSegments.Add( this.DSC.GetER7( options ) );
 			}	
 			
-			// Repeating segments write one line per element, in array order. A null array and an
-			// empty array both write nothing.
-			if ( this.SFT != null ) 
-			{
-				if ( this.SFT.Length > 0 )
-				{
-					for ( int i = 0; i < this.SFT.Length; i++ )
-					parsedSegments.Add( this.SFT[i].GetER7( options ) );
-				}
-			}
-			
 			if ( this.QBP != null ) 
 			{
 				if ( this.QBP.Length > 0 )
@@ -405,11 +410,6 @@ namespace FenveLix
 					parsedSegments.Add( this.QBP[j].GetER7( options ) );
 				}
 			}
-			
-			if ( this.UAC != null ) 
-			{
-				parsedSegments.Add( this.UAC.GetER7( options ) );
-			}	
 			
 			// Z segments collected while parsing are always written last, after every named
 			// segment.

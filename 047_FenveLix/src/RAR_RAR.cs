@@ -146,31 +146,31 @@ namespace FenveLix
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>( availableData, options, "ERR" );
-				this.DEFINITION = ProcessGroupArray<DEFINITION_RAR_RAR>( availableData, options, "DEFINITION" );
-				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
 				// From v25, SFT is popped after DSC, and GetER7 writes it after DSC too, so the
 				// order survives a round trip.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.DEFINITION = ProcessGroupArray<DEFINITION_RAR_RAR>( availableData, options, "DEFINITION" );
+				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
 			}
 
 			if ( options.Version == HL7Version.v251 )
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>( availableData, options, "ERR" );
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.DEFINITION = ProcessGroupArray<DEFINITION_RAR_RAR>( availableData, options, "DEFINITION" );
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			}
 
 			if ( options.Version == HL7Version.v26 )
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>( availableData, options, "ERR" );
-				this.DEFINITION = ProcessGroupArray<DEFINITION_RAR_RAR>( availableData, options, "DEFINITION" );
-				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				// UAC is read only for v26 and is the last named segment before Z segments.
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
+				this.DEFINITION = ProcessGroupArray<DEFINITION_RAR_RAR>( availableData, options, "DEFINITION" );
+				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
 			}
 
 
@@ -367,6 +367,20 @@ namespace FenveLix
 				}
 			}
 			
+			if ( this.SFT != null ) 
+			{
+				if ( this.SFT.Length > 0 )
+				{
+					for ( int k = 0; k < this.SFT.Length; k++ )
+					parsedSegments.Add( this.SFT[k].GetER7( options ) );
+				}
+			}
+			
+			if ( this.UAC != null ) 
+			{
+				parsedSegments.Add( this.UAC.GetER7( options ) );
+			}	
+			
 			// Each DEFINITION element writes its own text as a single entry, which is then joined
 			// with the others by carriage returns.
 			if ( this.DEFINITION != null ) 
@@ -381,20 +395,6 @@ namespace FenveLix
 			if ( this.DSC != null ) 
 			{
 				parsedSegments.Add( this.DSC.GetER7( options ) );
-			}	
-			
-			if ( this.SFT != null ) 
-			{
-				if ( this.SFT.Length > 0 )
-				{
-					for ( int k = 0; k < this.SFT.Length; k++ )
-					parsedSegments.Add( this.SFT[k].GetER7( options ) );
-				}
-			}
-			
-			if ( this.UAC != null ) 
-			{
-				parsedSegments.Add( this.UAC.GetER7( options ) );
 			}	
 			
 			// Z segments are always appended after all named segments.

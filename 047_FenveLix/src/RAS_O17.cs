@@ -163,52 +163,52 @@ namespace FenveLix
             // though its position number is lower.
             if (HL7Version.v25 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RAS_O17>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RAS_O17>(availableData, options, "ORDER");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RAS_O17>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RAS_O17>(availableData, options, "ORDER");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             // From 2.6 on, UAC is added as a single optional segment rather than an array.
             if (HL7Version.v26 == options.Version)
             {
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                PATIENT = ProcessGroupArray<PATIENT_RAS_O17>(availableData, options, "PATIENT");
-                ORDER = ProcessGroupArray<ORDER_RAS_O17>(availableData, options, "ORDER");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC holds one segment, so this uses the single-segment reader. A missing UAC
                 // leaves the property as that reader returns it.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                PATIENT = ProcessGroupArray<PATIENT_RAS_O17>(availableData, options, "PATIENT");
+                ORDER = ProcessGroupArray<ORDER_RAS_O17>(availableData, options, "ORDER");
             }
             if (HL7Version.v27 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RAS_O17>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RAS_O17>(availableData, options, "ORDER");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RAS_O17>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RAS_O17>(availableData, options, "ORDER");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RAS_O17>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RAS_O17>(availableData, options, "ORDER");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Anything left after the defined segments is handed to the custom-segment reader so
             // it is kept for output. A null or empty stack skips this step.
@@ -439,6 +439,18 @@ namespace FenveLix
             {
                 segments.Add(MSH.GetER7(options));
             }
+            if (SFT != null && SFT.Length > 0)
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    segments.Add(SFT[i].GetER7(options));
+                }
+            }
+            // UAC is a single segment, so it needs only a null check.
+            if (UAC != null)
+            {
+                segments.Add(UAC.GetER7(options));
+            }
             if (NTE != null && NTE.Length > 0)
             {
                 for (int i = 0; i < NTE.Length; i++)
@@ -467,18 +479,6 @@ namespace FenveLix
                 {
                     segments.Add(CTI[i].GetER7(options));
                 }
-            }
-            if (SFT != null && SFT.Length > 0)
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    segments.Add(SFT[i].GetER7(options));
-                }
-            }
-            // UAC is a single segment, so it needs only a null check.
-            if (UAC != null)
-            {
-                segments.Add(UAC.GetER7(options));
             }
             // Custom segments always come last, after every defined segment.
             segments.AddRange(GetZSegmentsER7(options));

@@ -160,6 +160,9 @@ namespace FenveLix
 
 			if (HL7Version.v25 == options.Version)
 			{
+				// SFT and UAC are read only for the versions whose segment lists include them: SFT
+				// from 2.5 on, and UAC from 2.6 on.
+				this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
 
 				this.MSA = PopSegmentParseAndCheckRequired<Segment.MSA>(availableData, options, "MSA");
 				this.QRD = PopSegmentParseAndCheckRequired<Segment.QRD>(availableData, options, "QRD");
@@ -171,14 +174,12 @@ namespace FenveLix
 				this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
 				OBSERVATION = ProcessGroupArray<FenveLix.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
-				// SFT and UAC are read only for the versions whose segment lists include them: SFT
-				// from 2.5 on, and UAC from 2.6 on.
-				this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
 
 			}
 
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
 
 				this.MSA = PopSegmentParseAndCheckRequired<Segment.MSA>(availableData, options, "MSA");
 				this.QRD = PopSegmentParseAndCheckRequired<Segment.QRD>(availableData, options, "QRD");
@@ -190,12 +191,13 @@ namespace FenveLix
 				this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
 				OBSERVATION = ProcessGroupArray<FenveLix.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
 
 			}
 
 			if (HL7Version.v26 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<Segment.UAC>(availableData, options, "UAC");
 
 				this.MSA = PopSegmentParseAndCheckRequired<Segment.MSA>(availableData, options, "MSA");
 				this.QRD = PopSegmentParseAndCheckRequired<Segment.QRD>(availableData, options, "QRD");
@@ -207,13 +209,13 @@ namespace FenveLix
 				this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
 				OBSERVATION = ProcessGroupArray<FenveLix.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<Segment.UAC>(availableData, options, "UAC");
 
 			}
 
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<Segment.UAC>(availableData, options, "UAC");
 
 				this.MSA = PopSegmentParseAndCheckRequired<Segment.MSA>(availableData, options, "MSA");
 				this.QRD = PopSegmentParseAndCheckRequired<Segment.QRD>(availableData, options, "QRD");
@@ -225,8 +227,6 @@ namespace FenveLix
 				this.AL1 = PopSegmentParseAndCheckRequiredArray<Segment.AL1>(availableData, options, "AL1");
 				OBSERVATION = ProcessGroupArray<FenveLix.OBSERVATION_RCI_I05>(availableData, options, "OBSERVATION");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<Segment.NTE>(availableData, options, "NTE");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<Segment.SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<Segment.UAC>(availableData, options, "UAC");
 
 			}
 
@@ -432,6 +432,22 @@ namespace FenveLix
 			}
 
 
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i = 0; i < this.SFT.Length; i++)
+				{
+					m.Add(this.SFT[i].GetER7(options));
+				}
+			}
+
+
+
+			if (this.UAC != null)
+			{
+				m.Add(this.UAC.GetER7(options));
+			}
+
+
 			if (this.MSA != null)
 			{
 				m.Add(this.MSA.GetER7(options));
@@ -513,22 +529,6 @@ namespace FenveLix
 				{
 					m.Add(this.NTE[i].GetER7(options));
 				}
-			}
-
-
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i = 0; i < this.SFT.Length; i++)
-				{
-					m.Add(this.SFT[i].GetER7(options));
-				}
-			}
-
-
-
-			if (this.UAC != null)
-			{
-				m.Add(this.UAC.GetER7(options));
 			}
 
 

@@ -242,23 +242,24 @@ if(HL7Version.v24 == options.Version) {
 			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 }
 if(HL7Version.v25 == options.Version) {
-			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
-			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
-			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
-			PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
-			this.PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
-			this.DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
-			this.DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
-			this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
-			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
-			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
-			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 			// From v25 on, SFT is read last, after DSC, even though the attributes give it
 			// position 2. Text that places SFT right after MSH would reach this call only after
 			// the earlier segment reads have been tried on it.
 			this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+			PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
+			this.PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			this.DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+			this.DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
+			this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 }
 if(HL7Version.v251 == options.Version) {
+			this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
 			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
@@ -270,26 +271,12 @@ if(HL7Version.v251 == options.Version) {
 			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
 			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-			this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 }
 if(HL7Version.v26 == options.Version) {
-			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
-			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
-			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
-			PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
-			this.PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
-			this.DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
-			this.DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
-			this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
-			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
-			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
-			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 			this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 			// UAC exists only for v26 and v27, which matches the attributes on the property. Older
 			// versions never set it here.
 			this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
-}
-if(HL7Version.v27 == options.Version) {
 			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
 			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
@@ -301,8 +288,21 @@ if(HL7Version.v27 == options.Version) {
 			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
 			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
+}
+if(HL7Version.v27 == options.Version) {
 			this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 			this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
+			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
+			this.QRF = PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");
+			PROVIDER = ProcessGroupArray<FenveLix.PROVIDER_RCL_I06>(availableData, options, "PROVIDER");
+			this.PID = PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
+			this.DG1 = PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
+			this.DRG = PopSegmentParseAndCheckRequiredArray<FenveLix.DRG>(availableData, options, "DRG");
+			this.AL1 = PopSegmentParseAndCheckRequiredArray<FenveLix.AL1>(availableData, options, "AL1");
+			this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+			this.DSP = PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
+			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 }
 			// Whatever is still on the stack after the known segments have been taken is handed to
 			// the custom segment reader, so unknown trailing segments are kept. A null or empty
@@ -395,6 +395,16 @@ if(HL7Version.v27 == version) {
 			if (this.MSH != null){
 				 messageStrings.Add(this.MSH.GetER7(options));
 			}
+// SFT and UAC are written after DSC, mirroring the order in which they are read, so the output
+// parses back to the same properties.
+if (this.SFT != null && this.SFT.Any()){
+				for(int i = 0; i < this.SFT.Length; i++) {
+					messageStrings.Add(this.SFT[i].GetER7(options));
+				}
+			}
+if (this.UAC != null){
+				 messageStrings.Add(this.UAC.GetER7(options));
+			}
 if (this.MSA != null){
 				 messageStrings.Add(this.MSA.GetER7(options));
 			}
@@ -441,16 +451,6 @@ if (this.DSP != null && this.DSP.Any()){
 			}
 if (this.DSC != null){
 				 messageStrings.Add(this.DSC.GetER7(options));
-			}
-// SFT and UAC are written after DSC, mirroring the order in which they are read, so the output
-// parses back to the same properties.
-if (this.SFT != null && this.SFT.Any()){
-				for(int i = 0; i < this.SFT.Length; i++) {
-					messageStrings.Add(this.SFT[i].GetER7(options));
-				}
-			}
-if (this.UAC != null){
-				 messageStrings.Add(this.UAC.GetER7(options));
 			}
             // Custom segments come after every known segment, which matches the parse step that
             // takes them from whatever is left over.

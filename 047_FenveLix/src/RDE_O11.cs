@@ -119,56 +119,56 @@ namespace FenveLix
             // position 2. Moving this call changes which segments end up in SFT.
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             // From 2.6 onward a single UAC follows SFT. UAC is non-repeating, so it is read with
             // the single-segment pop.
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<PATIENT_RDE_O11>(availableData, options, "PATIENT");
                 ORDER = ProcessGroupArray<ORDER_RDE_O11>(availableData, options, "ORDER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
 
@@ -259,6 +259,19 @@ namespace FenveLix
                 msgSegments.Add(this.MSH.GetER7(options));
             }
 
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int SFTCount = 0; SFTCount < this.SFT.Length; SFTCount++)
+                {
+                    msgSegments.Add(this.SFT[SFTCount].GetER7(options));
+                }
+            }
+
+            if (this.UAC != null)
+            {
+                msgSegments.Add(this.UAC.GetER7(options));
+            }
+
             if (this.NTE != null && this.NTE.Length > 0)
             {
                 for (int NTECount = 0; NTECount < this.NTE.Length; NTECount++)
@@ -302,19 +315,6 @@ namespace FenveLix
                 {
                     msgSegments.Add(this.CTI[CTICount].GetER7(options));
                 }
-            }
-
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int SFTCount = 0; SFTCount < this.SFT.Length; SFTCount++)
-                {
-                    msgSegments.Add(this.SFT[SFTCount].GetER7(options));
-                }
-            }
-
-            if (this.UAC != null)
-            {
-                msgSegments.Add(this.UAC.GetER7(options));
             }
 
             msgSegments.AddRange(GetZSegmentsER7(options));

@@ -217,17 +217,17 @@ namespace FenveLix
             {
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 DEFINITION = ProcessGroupArray<DEFINITION_RDR_RDR>(availableData, options, "DEFINITION");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 DEFINITION = ProcessGroupArray<DEFINITION_RDR_RDR>(availableData, options, "DEFINITION");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             // Only v2.6 reads the flat QRD through RXD segments directly on this message as well
             // as through the DEFINITION group; the other versions rely on the group alone for
@@ -236,13 +236,13 @@ namespace FenveLix
             {
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 // For v2.6 the group is consumed before the flat QRD, PID, ORC and RX segments
                 // below, so any of those segments that the group claims are no longer available to
                 // the later calls.
                 DEFINITION = ProcessGroupArray<DEFINITION_RDR_RDR>(availableData, options, "DEFINITION");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -264,28 +264,28 @@ namespace FenveLix
             {
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                DEFINITION = ProcessGroupArray<DEFINITION_RDR_RDR>(availableData, options, "DEFINITION");
-                this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                DEFINITION = ProcessGroupArray<DEFINITION_RDR_RDR>(availableData, options, "DEFINITION");
+                this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             if (HL7Version.v28 == options.Version)
             {
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                DEFINITION = ProcessGroupArray<DEFINITION_RDR_RDR>(availableData, options, "DEFINITION");
-                this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                DEFINITION = ProcessGroupArray<DEFINITION_RDR_RDR>(availableData, options, "DEFINITION");
+                this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             if (HL7Version.v281 == options.Version)
             {
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                DEFINITION = ProcessGroupArray<DEFINITION_RDR_RDR>(availableData, options, "DEFINITION");
-                this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                DEFINITION = ProcessGroupArray<DEFINITION_RDR_RDR>(availableData, options, "DEFINITION");
+                this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             // Any segments still left after the version-specific reads are handed to the Z-segment
             // reader, so unexpected or custom segments are kept rather than dropped; a null or
@@ -392,6 +392,17 @@ namespace FenveLix
                     messages.Add(this.ERR[i].GetER7(options));
                 }
             }
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int i = 0; i < this.SFT.Length; i++)
+                {
+                    messages.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+            {
+                messages.Add(this.UAC.GetER7(options));
+            }
             if (DEFINITION != null && DEFINITION.Length > 0)
             {
                 for (int i = 0; i < DEFINITION.Length; i++)
@@ -404,17 +415,6 @@ namespace FenveLix
             if (this.DSC != null)
             {
                 messages.Add(this.DSC.GetER7(options));
-            }
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int i = 0; i < this.SFT.Length; i++)
-                {
-                    messages.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            if (this.UAC != null)
-            {
-                messages.Add(this.UAC.GetER7(options));
             }
             if (this.QRD != null)
             {

@@ -132,54 +132,54 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
             // Anything still left after the version blocks is handed to the Z-segment reader. What
@@ -259,6 +259,13 @@ namespace FenveLix
             if (this.MSH != null)
                 messageSegmentsAsER7.Add(this.MSH.GetER7(options));
 
+            if (this.SFT != null && this.SFT.Length > 0)
+                for (int i = 0; i < this.SFT.Length; i++)
+                    messageSegmentsAsER7.Add(this.SFT[i].GetER7(options));
+
+            if (this.UAC != null)
+                messageSegmentsAsER7.Add(this.UAC.GetER7(options));
+
             if (this.NTE != null && this.NTE.Length > 0)
                 for (int i = 0; i < this.NTE.Length; i++)
                     messageSegmentsAsER7.Add(this.NTE[i].GetER7(options));
@@ -274,13 +281,6 @@ namespace FenveLix
             if (this.FT1 != null && this.FT1.Length > 0)
                 for (int i = 0; i < this.FT1.Length; i++)
                     messageSegmentsAsER7.Add(this.FT1[i].GetER7(options));
-
-            if (this.SFT != null && this.SFT.Length > 0)
-                for (int i = 0; i < this.SFT.Length; i++)
-                    messageSegmentsAsER7.Add(this.SFT[i].GetER7(options));
-
-            if (this.UAC != null)
-                messageSegmentsAsER7.Add(this.UAC.GetER7(options));
 
             messageSegmentsAsER7.AddRange(this.GetZSegmentsER7(options));
 

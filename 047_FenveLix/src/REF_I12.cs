@@ -387,28 +387,29 @@ namespace FenveLix
 			}
 			if(HL7Version.v25 == options.Version)
 			{
-				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1");
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID");
-				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1");
-				this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>( availableData, options, "GT1");
-				this.INSURANCE = this.ProcessGroupArray<INSURANCE_REF_I12>(availableData, options, "INSURANCE");
-				this.ACC = this.PopSegmentParseAndCheckRequired<ACC>( availableData, options, "ACC");
-				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>( availableData, options, "DG1");
-				this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>( availableData, options, "DRG");
-				this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>( availableData, options, "AL1");
-				this.PROCEDURE = this.ProcessGroupArray<PROCEDURE_REF_I12>(availableData, options, "PROCEDURE");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE");
-				this.AUTHORIZATION_CONTACT = this.ProcessGroupArray<AUTHORIZATION_CONTACT_REF_I12>(availableData, options, "AUTHORIZATION_CONTACT");
-				this.OBSERVATION = this.ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, "OBSERVATION");
-				this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, "PATIENT_VISIT");
-				this.PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, "PROVIDER_CONTACT");
 				// SFT is read after the group sections even though its attribute position is 2,
 				// directly after the header. In 2.5 through 2.8.1, text that has SFT near the top
 				// is therefore handled according to where this order reaches it.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
+				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1");
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID");
+				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1");
+				this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>( availableData, options, "GT1");
+				this.INSURANCE = this.ProcessGroupArray<INSURANCE_REF_I12>(availableData, options, "INSURANCE");
+				this.ACC = this.PopSegmentParseAndCheckRequired<ACC>( availableData, options, "ACC");
+				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>( availableData, options, "DG1");
+				this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>( availableData, options, "DRG");
+				this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>( availableData, options, "AL1");
+				this.PROCEDURE = this.ProcessGroupArray<PROCEDURE_REF_I12>(availableData, options, "PROCEDURE");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE");
+				this.AUTHORIZATION_CONTACT = this.ProcessGroupArray<AUTHORIZATION_CONTACT_REF_I12>(availableData, options, "AUTHORIZATION_CONTACT");
+				this.OBSERVATION = this.ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, "OBSERVATION");
+				this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, "PATIENT_VISIT");
+				this.PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, "PROVIDER_CONTACT");
 			}
 			if(HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1");
@@ -424,32 +425,13 @@ namespace FenveLix
 				this.OBSERVATION = this.ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, "OBSERVATION");
 				this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, "PATIENT_VISIT");
 				this.PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, "PROVIDER_CONTACT");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
 			}
 			if(HL7Version.v26 == options.Version)
 			{
-				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1");
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID");
-				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1");
-				this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>( availableData, options, "GT1");
-				this.INSURANCE = this.ProcessGroupArray<INSURANCE_REF_I12>(availableData, options, "INSURANCE");
-				this.ACC = this.PopSegmentParseAndCheckRequired<ACC>( availableData, options, "ACC");
-				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>( availableData, options, "DG1");
-				this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>( availableData, options, "DRG");
-				this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>( availableData, options, "AL1");
-				this.PROCEDURE = this.ProcessGroupArray<PROCEDURE_REF_I12>(availableData, options, "PROCEDURE");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE");
-				this.AUTHORIZATION_CONTACT = this.ProcessGroupArray<AUTHORIZATION_CONTACT_REF_I12>(availableData, options, "AUTHORIZATION_CONTACT");
-				this.OBSERVATION = this.ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, "OBSERVATION");
-				this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, "PATIENT_VISIT");
-				this.PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, "PROVIDER_CONTACT");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
 				// UAC exists only from 2.6 on, matching its attributes, and it is taken as a
 				// single segment, not an array.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC");
-			}
-			if(HL7Version.v27 == options.Version)
-			{
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1");
@@ -465,11 +447,31 @@ namespace FenveLix
 				this.OBSERVATION = this.ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, "OBSERVATION");
 				this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, "PATIENT_VISIT");
 				this.PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, "PROVIDER_CONTACT");
+			}
+			if(HL7Version.v27 == options.Version)
+			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC");
+				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1");
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID");
+				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1");
+				this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>( availableData, options, "GT1");
+				this.INSURANCE = this.ProcessGroupArray<INSURANCE_REF_I12>(availableData, options, "INSURANCE");
+				this.ACC = this.PopSegmentParseAndCheckRequired<ACC>( availableData, options, "ACC");
+				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>( availableData, options, "DG1");
+				this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>( availableData, options, "DRG");
+				this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>( availableData, options, "AL1");
+				this.PROCEDURE = this.ProcessGroupArray<PROCEDURE_REF_I12>(availableData, options, "PROCEDURE");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE");
+				this.AUTHORIZATION_CONTACT = this.ProcessGroupArray<AUTHORIZATION_CONTACT_REF_I12>(availableData, options, "AUTHORIZATION_CONTACT");
+				this.OBSERVATION = this.ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, "OBSERVATION");
+				this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, "PATIENT_VISIT");
+				this.PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, "PROVIDER_CONTACT");
 			}
 			if(HL7Version.v28 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1");
@@ -487,12 +489,12 @@ namespace FenveLix
 				this.OBSERVATION = this.ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, "OBSERVATION");
 				this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, "PATIENT_VISIT");
 				this.PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, "PROVIDER_CONTACT");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC");
 				this.AUTHORIZATION_CONTACT1 = this.ProcessGroupArray<AUTHORIZATION_CONTACT1_REF_I12>(availableData, options, "AUTHORIZATION_CONTACT1");
 			}
 			if(HL7Version.v281 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1");
@@ -507,8 +509,6 @@ namespace FenveLix
 				this.OBSERVATION = this.ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, "OBSERVATION");
 				this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, "PATIENT_VISIT");
 				this.PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, "PROVIDER_CONTACT");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC");
 				this.AUTHORIZATION_CONTACT2 = this.ProcessGroupArray<AUTHORIZATION_CONTACT2_REF_I12>(availableData, options, "AUTHORIZATION_CONTACT2");
 			}
 			// Anything still on the stack after the version block, or everything when the version
@@ -605,6 +605,19 @@ namespace FenveLix
 			if (MSH != null)
 			{
 				parts.Add(MSH.GetER7(options));
+			}
+			// SFT and UAC are written near the end, after the group sections. This follows the
+			// consumption order used when reading, not their attribute position of 2 and 3.
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i15 = 0; i15 < this.SFT.Length; i15++)
+				{
+					parts.Add(this.SFT[i15].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				parts.Add(this.UAC.GetER7(options));
 			}
 			if (this.RF1 != null)
 			{
@@ -731,19 +744,6 @@ namespace FenveLix
 				{
 					parts.Add(PROVIDER_CONTACT[i14].GetER7(options));
 				}
-			}
-			// SFT and UAC are written near the end, after the group sections. This follows the
-			// consumption order used when reading, not their attribute position of 2 and 3.
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i15 = 0; i15 < this.SFT.Length; i15++)
-				{
-					parts.Add(this.SFT[i15].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				parts.Add(this.UAC.GetER7(options));
 			}
 			if (AUTHORIZATION_CONTACT1 != null && AUTHORIZATION_CONTACT1.Length > 0)
 			{

@@ -417,6 +417,8 @@ namespace FenveLix
             // other groups, following the order the code uses.
             if( HL7Version.v25 == options.Version)
             {
+                
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options,"RF1");
                 
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options,"PID");
@@ -446,12 +448,12 @@ namespace FenveLix
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options,"PATIENT_VISIT");
                 
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options,"PROVIDER_CONTACT");
-                
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
                 
             }
             if( HL7Version.v251 == options.Version)
             {
+                
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options,"RF1");
                 
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options,"PID");
@@ -481,12 +483,14 @@ namespace FenveLix
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options,"PATIENT_VISIT");
                 
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options,"PROVIDER_CONTACT");
-                
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
                 
             }
             if( HL7Version.v26 == options.Version)
             {
+                
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
+                
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options,"RF1");
                 
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options,"PID");
@@ -516,15 +520,15 @@ namespace FenveLix
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options,"PATIENT_VISIT");
                 
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options,"PROVIDER_CONTACT");
-                
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
-                
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
                 
             }
             // v27 matches v251 with UAC appended after SFT.
             if( HL7Version.v27 == options.Version)
             {
+                
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
+                
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options,"RF1");
                 
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options,"PID");
@@ -554,16 +558,16 @@ namespace FenveLix
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options,"PATIENT_VISIT");
                 
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options,"PROVIDER_CONTACT");
-                
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
-                
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
                 
             }
             // v28 does not read AUTHORIZATION_CONTACT. It reads AUTHORIZATION_CONTACT1 last, after
             // UAC.
             if( HL7Version.v28 == options.Version)
             {
+                
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
+                
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options,"RF1");
                 
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options,"PID");
@@ -591,10 +595,6 @@ namespace FenveLix
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options,"PATIENT_VISIT");
                 
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options,"PROVIDER_CONTACT");
-                
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
-                
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
                 
                 AUTHORIZATION_CONTACT1 = ProcessGroupArray<AUTHORIZATION_CONTACT1_REF_I12>(availableData, options,"AUTHORIZATION_CONTACT1");
                 
@@ -603,6 +603,10 @@ namespace FenveLix
             // AUTHORIZATION_CONTACT2.
             if( HL7Version.v281 == options.Version)
             {
+                
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
+                
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options,"RF1");
                 
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options,"PID");
@@ -630,10 +634,6 @@ namespace FenveLix
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options,"PATIENT_VISIT");
                 
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options,"PROVIDER_CONTACT");
-                
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
-                
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
                 
                 AUTHORIZATION_CONTACT2 = ProcessGroupArray<AUTHORIZATION_CONTACT2_REF_I12>(availableData, options,"AUTHORIZATION_CONTACT2");
                 
@@ -739,6 +739,15 @@ namespace FenveLix
             {
                 m.Add(MSH.GetER7(options));
             }
+            if( SFT != null && SFT.Length != 0)
+            {
+                for(int lcv = 0;lcv<SFT.Length;lcv++)
+                    m.Add(SFT[lcv].GetER7(options));
+            }
+            if( UAC != null)
+            {
+                m.Add(UAC.GetER7(options));
+            }
             if( RF1 != null)
             {
                 m.Add(RF1.GetER7(options));
@@ -832,15 +841,6 @@ namespace FenveLix
             {
                 for(int lcv = 0;lcv<PROVIDER_CONTACT.Length;lcv++)
                     m.Add(PROVIDER_CONTACT[lcv].GetER7(options));
-            }
-            if( SFT != null && SFT.Length != 0)
-            {
-                for(int lcv = 0;lcv<SFT.Length;lcv++)
-                    m.Add(SFT[lcv].GetER7(options));
-            }
-            if( UAC != null)
-            {
-                m.Add(UAC.GetER7(options));
             }
             if( AUTHORIZATION_CONTACT1 != null && AUTHORIZATION_CONTACT1.Length != 0)
             {

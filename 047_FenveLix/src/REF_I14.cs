@@ -394,6 +394,8 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                // SFT is read last in these branches, even though its declared position is 2.
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
                 RF1 = PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1" );
@@ -409,11 +411,10 @@ namespace FenveLix
                 OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>( availableData, options, "OBSERVATION" );
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>( availableData, options, "PATIENT_VISIT" );
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>( availableData, options, "PROVIDER_CONTACT" );
-                // SFT is read last in these branches, even though its declared position is 2.
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
                 RF1 = PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1" );
@@ -429,10 +430,11 @@ namespace FenveLix
                 OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>( availableData, options, "OBSERVATION" );
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>( availableData, options, "PATIENT_VISIT" );
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>( availableData, options, "PROVIDER_CONTACT" );
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
             }
             if (HL7Version.v26 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 RF1 = PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1" );
@@ -448,11 +450,12 @@ namespace FenveLix
                 OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>( availableData, options, "OBSERVATION" );
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>( availableData, options, "PATIENT_VISIT" );
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>( availableData, options, "PROVIDER_CONTACT" );
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
             }
             if (HL7Version.v27 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+                // UAC is read after SFT.
+                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 RF1 = PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1" );
@@ -468,12 +471,11 @@ namespace FenveLix
                 OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>( availableData, options, "OBSERVATION" );
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>( availableData, options, "PATIENT_VISIT" );
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>( availableData, options, "PROVIDER_CONTACT" );
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-                // UAC is read after SFT.
-                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
             }
             if (HL7Version.v28 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 RF1 = PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1" );
@@ -490,12 +492,12 @@ namespace FenveLix
                 OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>( availableData, options, "OBSERVATION" );
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>( availableData, options, "PATIENT_VISIT" );
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>( availableData, options, "PROVIDER_CONTACT" );
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 AUTHORIZATION_CONTACT1 = ProcessGroupArray<AUTHORIZATION_CONTACT1_REF_I12>( availableData, options, "AUTHORIZATION_CONTACT1" );
             }
             if (HL7Version.v281 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 RF1 = PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1" );
@@ -510,8 +512,6 @@ namespace FenveLix
                 OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>( availableData, options, "OBSERVATION" );
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>( availableData, options, "PATIENT_VISIT" );
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>( availableData, options, "PROVIDER_CONTACT" );
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-                UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
                 // The 2.8.1 layout reads AUTHORIZATION_CONTACT2 in the same final slot.
                 AUTHORIZATION_CONTACT2 = ProcessGroupArray<AUTHORIZATION_CONTACT2_REF_I12>( availableData, options, "AUTHORIZATION_CONTACT2" );
             }
@@ -806,6 +806,19 @@ namespace FenveLix
 			{
 				theSegments.Add( this.MSH.GetER7(options) );
 			}
+			// SFT is written near the end, matching where the parser reads it, not its declared
+			// position 2.
+			if ( this.SFT != null && this.SFT.Length > 0) 
+			{
+				for ( int i18 = 0; i18 < this.SFT.Length; i18++ ) 
+				{
+					theSegments.Add( this.SFT[i18].GetER7(options) );
+				}
+			}
+            if ( this.UAC != null) 
+            {
+                theSegments.Add( this.UAC.GetER7(options) );
+            }
             if ( this.RF1 != null) 
             {
                 theSegments.Add( this.RF1.GetER7(options) );
@@ -929,19 +942,6 @@ namespace FenveLix
 					theSegments.Add( this.PROVIDER_CONTACT[i17].GetER7(options) );
 				}
 			}
-			// SFT is written near the end, matching where the parser reads it, not its declared
-			// position 2.
-			if ( this.SFT != null && this.SFT.Length > 0) 
-			{
-				for ( int i18 = 0; i18 < this.SFT.Length; i18++ ) 
-				{
-					theSegments.Add( this.SFT[i18].GetER7(options) );
-				}
-			}
-            if ( this.UAC != null) 
-            {
-                theSegments.Add( this.UAC.GetER7(options) );
-            }
 			if ( this.AUTHORIZATION_CONTACT1 != null && this.AUTHORIZATION_CONTACT1.Length > 0) 
 			{
 				for ( int i19 = 0; i19 < this.AUTHORIZATION_CONTACT1.Length; i19++ ) 

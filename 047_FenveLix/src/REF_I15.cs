@@ -377,6 +377,7 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 			// SFT is read last here, although its declared position of 2 would put it before RF1.
 			if (HL7Version.v25 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, @"RF1");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID");
 				NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, @"NK1");
@@ -392,10 +393,10 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, @"OBSERVATION");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, @"PATIENT_VISIT");
 				PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, @"PROVIDER_CONTACT");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, @"RF1");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID");
 				NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, @"NK1");
@@ -411,11 +412,12 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, @"OBSERVATION");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, @"PATIENT_VISIT");
 				PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, @"PROVIDER_CONTACT");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
 			}
 			// UAC is read after SFT.
 			if (HL7Version.v26 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, @"RF1");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID");
 				NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, @"NK1");
@@ -431,11 +433,11 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, @"OBSERVATION");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, @"PATIENT_VISIT");
 				PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, @"PROVIDER_CONTACT");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, @"RF1");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID");
 				NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, @"NK1");
@@ -451,13 +453,13 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, @"OBSERVATION");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, @"PATIENT_VISIT");
 				PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, @"PROVIDER_CONTACT");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
 			}
 			// AUTHORIZATION_CONTACT is not read in this block. AUTHORIZATION_CONTACT1 takes its
 			// place as the last section read.
 			if (HL7Version.v28 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, @"RF1");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID");
 				NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, @"NK1");
@@ -472,14 +474,14 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, @"OBSERVATION");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, @"PATIENT_VISIT");
 				PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, @"PROVIDER_CONTACT");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
 				AUTHORIZATION_CONTACT1 = ProcessGroupArray<AUTHORIZATION_CONTACT1_REF_I12>(availableData, options, @"AUTHORIZATION_CONTACT1");
 			}
 			// Same as the block above, except that AUTHORIZATION_CONTACT2 replaces
 			// AUTHORIZATION_CONTACT1.
 			if (HL7Version.v281 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, @"RF1");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID");
 				NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, @"NK1");
@@ -494,8 +496,6 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, @"OBSERVATION");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, @"PATIENT_VISIT");
 				PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, @"PROVIDER_CONTACT");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, @"UAC");
 				AUTHORIZATION_CONTACT2 = ProcessGroupArray<AUTHORIZATION_CONTACT2_REF_I12>(availableData, options, @"AUTHORIZATION_CONTACT2");
 			}
 			
@@ -611,6 +611,16 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 {
 				m.Add(MSH.GetER7(options));
 }
+			if (SFT != null && SFT.Length > 0)
+			{
+				for (int i = 0; i < SFT.Length; i++) {
+					m.Add(SFT[i].GetER7(options));
+				}
+			}
+			if (UAC != null)
+			{
+				m.Add(UAC.GetER7(options));
+			}
 			if (RF1 != null)
 			{
 				m.Add(RF1.GetER7(options));
@@ -718,16 +728,6 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 				for (int i = 0; i < PROVIDER_CONTACT.Length; i++) {
 					m.Add(PROVIDER_CONTACT[i].GetER7(options));
 				}
-			}
-			if (SFT != null && SFT.Length > 0)
-			{
-				for (int i = 0; i < SFT.Length; i++) {
-					m.Add(SFT[i].GetER7(options));
-				}
-			}
-			if (UAC != null)
-			{
-				m.Add(UAC.GetER7(options));
 			}
 			if (AUTHORIZATION_CONTACT1 != null && AUTHORIZATION_CONTACT1.Length > 0)
 			{

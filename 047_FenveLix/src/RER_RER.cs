@@ -133,28 +133,28 @@ namespace FenveLix
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-				DEFINITION = ProcessGroupArray<DEFINITION_RER_RER>(availableData, options, "DEFINITION");
-				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				// SFT is popped after DSC here, even though its attribute position (4) is lower.
 				// Serialization uses the same order, so a round trip keeps the layout.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				DEFINITION = ProcessGroupArray<DEFINITION_RER_RER>(availableData, options, "DEFINITION");
+				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				DEFINITION = ProcessGroupArray<DEFINITION_RER_RER>(availableData, options, "DEFINITION");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-				DEFINITION = ProcessGroupArray<DEFINITION_RER_RER>(availableData, options, "DEFINITION");
-				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				DEFINITION = ProcessGroupArray<DEFINITION_RER_RER>(availableData, options, "DEFINITION");
+				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
             // Anything left after the known segments is treated as custom trailing segments. A
             // null or empty stack skips this step, and the stack is returned as is.
@@ -328,16 +328,6 @@ namespace FenveLix
 					er7.Add(this.ERR[f].GetER7(options));
 				}
 			}
-			if (this.DEFINITION != null && this.DEFINITION.Length > 0) 
-			{
-			    for (int k = 0; k < this.DEFINITION.Length; k++){
-				
-					er7.Add(this.DEFINITION[k].GetER7(options));
-				}
-			}
-			if (this.DSC != null) {
-				 er7.Add(this.DSC.GetER7(options));
-			}
 			if (this.SFT != null && this.SFT.Length > 0) 
 			{
 			    for (int q = 0; q < this.SFT.Length; q++){
@@ -347,6 +337,16 @@ namespace FenveLix
 			}
 			if (this.UAC != null) {
 				 er7.Add(this.UAC.GetER7(options));
+			}
+			if (this.DEFINITION != null && this.DEFINITION.Length > 0) 
+			{
+			    for (int k = 0; k < this.DEFINITION.Length; k++){
+				
+					er7.Add(this.DEFINITION[k].GetER7(options));
+				}
+			}
+			if (this.DSC != null) {
+				 er7.Add(this.DSC.GetER7(options));
 			}
 			// Custom segments always come last, after UAC.
 			er7.AddRange(this.GetZSegmentsER7(options));

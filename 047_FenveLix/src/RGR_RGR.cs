@@ -131,26 +131,26 @@ namespace FenveLix
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				DEFINITION = ProcessGroupArray<DEFINITION_RGR_RGR>(availableData, options, "DEFINITION");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				DEFINITION = ProcessGroupArray<DEFINITION_RGR_RGR>(availableData, options, "DEFINITION");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-				DEFINITION = ProcessGroupArray<DEFINITION_RGR_RGR>(availableData, options, "DEFINITION");
-				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				DEFINITION = ProcessGroupArray<DEFINITION_RGR_RGR>(availableData, options, "DEFINITION");
+				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
             // Segments still on the stack are taken as custom trailing segments. A null or empty
             // stack skips this step.
@@ -326,6 +326,16 @@ namespace FenveLix
 					er7.Add(this.ERR[f].GetER7(options));
 				}
 			}
+			if (this.SFT != null && this.SFT.Length > 0) 
+			{
+			    for (int y = 0; y < this.SFT.Length; y++){
+				
+					er7.Add(this.SFT[y].GetER7(options));
+				}
+			}
+			if (this.UAC != null) {
+				 er7.Add(this.UAC.GetER7(options));
+			}
 			if (this.DEFINITION != null && this.DEFINITION.Length > 0) 
 			{
 			    for (int k = 0; k < this.DEFINITION.Length; k++){
@@ -342,16 +352,6 @@ namespace FenveLix
 				
 					er7.Add(this.DEFINTION[r].GetER7(options));
 				}
-			}
-			if (this.SFT != null && this.SFT.Length > 0) 
-			{
-			    for (int y = 0; y < this.SFT.Length; y++){
-				
-					er7.Add(this.SFT[y].GetER7(options));
-				}
-			}
-			if (this.UAC != null) {
-				 er7.Add(this.UAC.GetER7(options));
 			}
 			// Custom segments are appended after all standard segments.
 			er7.AddRange(this.GetZSegmentsER7(options));

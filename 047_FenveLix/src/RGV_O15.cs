@@ -106,51 +106,51 @@ namespace FenveLix
 			// and GetER7 both keep the same position, so reading and writing agree.
 			if (HL7Version.v25 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				this.PATIENT = this.ProcessGroupArray<PATIENT_RGV_O15>( availableData, options, "PATIENT" );
 				this.ORDER = this.ProcessGroupArray<ORDER_RGV_O15>( availableData, options, "ORDER" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				this.PATIENT = this.ProcessGroupArray<PATIENT_RGV_O15>( availableData, options, "PATIENT" );
 				this.ORDER = this.ProcessGroupArray<ORDER_RGV_O15>( availableData, options, "ORDER" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			}
 			// UAC is read only for 2.6 and later, matching the versions its HL7Field attributes
 			// list; for earlier versions the property stays null.
 			if (HL7Version.v26 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				this.PATIENT = this.ProcessGroupArray<PATIENT_RGV_O15>( availableData, options, "PATIENT" );
 				this.ORDER = this.ProcessGroupArray<ORDER_RGV_O15>( availableData, options, "ORDER" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				this.PATIENT = this.ProcessGroupArray<PATIENT_RGV_O15>( availableData, options, "PATIENT" );
 				this.ORDER = this.ProcessGroupArray<ORDER_RGV_O15>( availableData, options, "ORDER" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				this.PATIENT = this.ProcessGroupArray<PATIENT_RGV_O15>( availableData, options, "PATIENT" );
 				this.ORDER = this.ProcessGroupArray<ORDER_RGV_O15>( availableData, options, "ORDER" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				this.PATIENT = this.ProcessGroupArray<PATIENT_RGV_O15>( availableData, options, "PATIENT" );
 				this.ORDER = this.ProcessGroupArray<ORDER_RGV_O15>( availableData, options, "ORDER" );
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 			// Whatever the version blocks left on the stack is offered to the Z-segment reader; an
 			// unmatched version leaves the whole stack for it.
@@ -227,6 +227,15 @@ namespace FenveLix
 			List<string> fieldsEr7 = new List<string>();
 			if (this.MSH != null)
 				fieldsEr7.Add(this.MSH.GetER7(options));
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int index = 0; index < this.SFT.Length; index++)
+				{
+					fieldsEr7.Add(this.SFT[index].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+				fieldsEr7.Add(this.UAC.GetER7(options));
 			// Null and empty arrays are skipped alike, so an empty repeat writes nothing instead
 			// of a blank segment.
 			if (this.NTE != null && this.NTE.Length > 0)
@@ -250,15 +259,6 @@ namespace FenveLix
 					fieldsEr7.Add( this.ORDER[ index ].GetER7( options ) );
 				}
 			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int index = 0; index < this.SFT.Length; index++)
-				{
-					fieldsEr7.Add(this.SFT[index].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-				fieldsEr7.Add(this.UAC.GetER7(options));
 			// Z segments are always appended last, after every standard segment.
 			fieldsEr7.AddRange(this.GetZSegmentsER7(options));
 			return string.Join("\r",fieldsEr7.ToArray());

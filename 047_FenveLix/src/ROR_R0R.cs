@@ -186,6 +186,15 @@ namespace FenveLix
 					fieldsEr7.Add(this.ERR[index].GetER7(options));
 				}
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int index = 0; index < this.SFT.Length; index++)
+				{
+					fieldsEr7.Add(this.SFT[index].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+				fieldsEr7.Add(this.UAC.GetER7(options));
 			if ( this.DEFINITION != null && this.DEFINITION.Length > 0 )
 			{
 				for ( int index = 0; index < this.DEFINITION.Length; index++ )
@@ -196,15 +205,6 @@ namespace FenveLix
 			// DSC is a single segment, so it is written once when present and skipped when null.
 			if (this.DSC != null)
 				fieldsEr7.Add(this.DSC.GetER7(options));
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int index = 0; index < this.SFT.Length; index++)
-				{
-					fieldsEr7.Add(this.SFT[index].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-				fieldsEr7.Add(this.UAC.GetER7(options));
 			fieldsEr7.AddRange(this.GetZSegmentsER7(options));
 			return string.Join("\r",fieldsEr7.ToArray());
 		}

@@ -108,9 +108,9 @@ namespace FenveLix
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options,"MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options,"ERR");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
 				DEFINITION = ProcessGroupArray<DEFINITION_ROR_ROR>(availableData,options,"DEFINITION");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options,"DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
 				
 				
 			}
@@ -118,9 +118,9 @@ namespace FenveLix
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options,"MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options,"ERR");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
 				DEFINITION = ProcessGroupArray<DEFINITION_ROR_ROR>(availableData,options,"DEFINITION");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options,"DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
 				
 				
 			}
@@ -129,10 +129,10 @@ namespace FenveLix
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options,"MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options,"ERR");
-				DEFINITION = ProcessGroupArray<DEFINITION_ROR_ROR>(availableData,options,"DEFINITION");
-				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options,"DSC");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
+				DEFINITION = ProcessGroupArray<DEFINITION_ROR_ROR>(availableData,options,"DEFINITION");
+				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options,"DSC");
 				
 				
 			}
@@ -215,6 +215,19 @@ namespace FenveLix
 				}
 				
 			}
+			if(this.SFT != null)
+			{
+				if (this.SFT.Length != 0) {
+					for (int i = 0; i < this.SFT.Length; i++) {
+						segments.Add(this.SFT[i].GetER7(options));
+					}
+				}
+				
+			}
+			if(this.UAC != null)
+			{
+				segments.Add(this.UAC.GetER7(options));
+			}
 			if (DEFINITION != null)
 			{
 				if (DEFINITION.Length != 0)
@@ -229,19 +242,6 @@ namespace FenveLix
 			if(this.DSC != null)
 			{
 				segments.Add(this.DSC.GetER7(options));
-			}
-			if(this.SFT != null)
-			{
-				if (this.SFT.Length != 0) {
-					for (int i = 0; i < this.SFT.Length; i++) {
-						segments.Add(this.SFT[i].GetER7(options));
-					}
-				}
-				
-			}
-			if(this.UAC != null)
-			{
-				segments.Add(this.UAC.GetER7(options));
 			}
 			
 			segments.AddRange(GetZSegmentsER7(options));

@@ -335,6 +335,7 @@ namespace FenveLix{
 			}
 			if (HL7Version.v25.Equals(options.Version))
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				PROVIDER = ProcessGroupArray<PROVIDER_RPA_I08>(availableData, options, "PROVIDER");
@@ -350,11 +351,11 @@ namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RPA_I08>(availableData, options, "OBSERVATION");
 				VISIT = ProcessGroupArray<VISIT_RPA_I08>(availableData, options, "VISIT");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				AUTHORIZATION_1 = ProcessGroupArray<AUTHORIZATION_1_RPA_I08>(availableData, options, "AUTHORIZATION_1");
 			}
 			if (HL7Version.v251.Equals(options.Version))
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RPA_I08>(availableData, options, "AUTHORIZATION");
@@ -371,10 +372,11 @@ namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RPA_I08>(availableData, options, "OBSERVATION");
 				VISIT = ProcessGroupArray<VISIT_RPA_I08>(availableData, options, "VISIT");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26.Equals(options.Version))
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RPA_I08>(availableData, options, "AUTHORIZATION");
@@ -391,11 +393,11 @@ namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RPA_I08>(availableData, options, "OBSERVATION");
 				VISIT = ProcessGroupArray<VISIT_RPA_I08>(availableData, options, "VISIT");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v27.Equals(options.Version))
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RPA_I08>(availableData, options, "AUTHORIZATION");
@@ -412,11 +414,11 @@ namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RPA_I08>(availableData, options, "OBSERVATION");
 				VISIT = ProcessGroupArray<VISIT_RPA_I08>(availableData, options, "VISIT");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v28.Equals(options.Version))
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RPA_I08>(availableData, options, "AUTHORIZATION");
@@ -433,11 +435,11 @@ namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RPA_I08>(availableData, options, "OBSERVATION");
 				VISIT = ProcessGroupArray<VISIT_RPA_I08>(availableData, options, "VISIT");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v281.Equals(options.Version))
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RPA_I08>(availableData, options, "AUTHORIZATION");
@@ -454,8 +456,6 @@ namespace FenveLix{
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RPA_I08>(availableData, options, "OBSERVATION");
 				VISIT = ProcessGroupArray<VISIT_RPA_I08>(availableData, options, "VISIT");
 				NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			// Whatever the version block did not consume goes to Z-segment handling. A null or
@@ -551,6 +551,17 @@ namespace FenveLix{
 			if (this.MSH != null) 
 			{ 
 				segments.Add(this.MSH.GetER7(options)); 
+			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (var i = 0; i < this.SFT.Length; i++)
+				{
+					segments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null) 
+			{ 
+				segments.Add(this.UAC.GetER7(options)); 
 			}
 			if (this.MSA != null) 
 			{ 
@@ -654,23 +665,12 @@ namespace FenveLix{
 					segments.Add(this.NTE[i].GetER7(options));
 				}
 			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (var i = 0; i < this.SFT.Length; i++)
-				{
-					segments.Add(this.SFT[i].GetER7(options));
-				}
-			}
 			if (AUTHORIZATION_1 != null && AUTHORIZATION_1.Length > 0)
 			{
 				for (var i = 0; i < AUTHORIZATION_1.Length; i++)
 				{
 					segments.Add(AUTHORIZATION_1[i].GetER7(options));
 				}
-			}
-			if (this.UAC != null) 
-			{ 
-				segments.Add(this.UAC.GetER7(options)); 
 			}
 			segments.AddRange(GetZSegmentsER7(options));
 			// Segments are joined with a single carriage return and no trailing one. For example,

@@ -181,64 +181,64 @@ namespace FenveLix
 			// position 2, before MSA. The read order and the attribute positions therefore differ
 			// for this segment.
 			if(HL7Version.v25 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.PROVIDER = ProcessGroupArray<PROVIDER_RPI_I01>(availableData, options, "PROVIDER");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 				this.GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I01>(availableData, options, "GUARANTOR_INSURANCE");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if(HL7Version.v251 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.PROVIDER = ProcessGroupArray<PROVIDER_RPI_I01>(availableData, options, "PROVIDER");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 				this.GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I01>(availableData, options, "GUARANTOR_INSURANCE");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			// From v2.6 on, UAC is read last, after SFT, even though its attributes give it
 			// position 3.
 			if(HL7Version.v26 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.PROVIDER = ProcessGroupArray<PROVIDER_RPI_I01>(availableData, options, "PROVIDER");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 				this.GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I01>(availableData, options, "GUARANTOR_INSURANCE");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v27 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.PROVIDER = ProcessGroupArray<PROVIDER_RPI_I01>(availableData, options, "PROVIDER");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 				this.GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I01>(availableData, options, "GUARANTOR_INSURANCE");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v28 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.PROVIDER = ProcessGroupArray<PROVIDER_RPI_I01>(availableData, options, "PROVIDER");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 				this.GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I01>(availableData, options, "GUARANTOR_INSURANCE");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v281 == options.Version) {
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.PROVIDER = ProcessGroupArray<PROVIDER_RPI_I01>(availableData, options, "PROVIDER");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 				this.GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I01>(availableData, options, "GUARANTOR_INSURANCE");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Leftover text after the standard segments is treated as Z segments; a null or empty
 			// stack skips this, and the stack is returned so a caller can see what was not
@@ -302,6 +302,16 @@ namespace FenveLix
 			if(this.MSH != null)
 			{
 				 segmentList.Add(this.MSH.GetER7(options)); } 
+			if(this.SFT != null && this.SFT.Length > 0)
+			{
+				for(int i = 0; i < this.SFT.Length; i++)
+				{
+					 segmentList.Add(this.SFT[i].GetER7(options)); 
+				}
+			}
+			if(this.UAC != null)
+			{
+				 segmentList.Add(this.UAC.GetER7(options)); } 
 			if(this.MSA != null)
 			{
 				 segmentList.Add(this.MSA.GetER7(options)); } 
@@ -338,16 +348,6 @@ namespace FenveLix
 					 segmentList.Add(this.NTE[i].GetER7(options)); 
 				}
 			}
-			if(this.SFT != null && this.SFT.Length > 0)
-			{
-				for(int i = 0; i < this.SFT.Length; i++)
-				{
-					 segmentList.Add(this.SFT[i].GetER7(options)); 
-				}
-			}
-			if(this.UAC != null)
-			{
-				 segmentList.Add(this.UAC.GetER7(options)); } 
 			
 			// Z segments are always written last, after every standard segment, matching where
 			// ConsumeTextSegments reads them: only from whatever remains once the version-specific

@@ -188,64 +188,64 @@ this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options
 			// From 2.5 on, SFT is also read. It is popped after NTE, so its segments are only
 			// found once everything before it has been taken.
 			if (HL7Version.v25 == options.Version) {
+this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 PROVIDER = this.ProcessGroupArray<PROVIDER_RPI_I04>(availableData, options, "PROVIDER");
 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I04>(availableData, options, "GUARANTOR_INSURANCE");
 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version) {
+this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 PROVIDER = this.ProcessGroupArray<PROVIDER_RPI_I04>(availableData, options, "PROVIDER");
 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I04>(availableData, options, "GUARANTOR_INSURANCE");
 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			// From 2.6 on, UAC is read as a single segment after SFT. The branches for 2.6 through
 			// 2.8.1 are identical.
 			if (HL7Version.v26 == options.Version) {
+this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 PROVIDER = this.ProcessGroupArray<PROVIDER_RPI_I04>(availableData, options, "PROVIDER");
 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I04>(availableData, options, "GUARANTOR_INSURANCE");
 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v27 == options.Version) {
+this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 PROVIDER = this.ProcessGroupArray<PROVIDER_RPI_I04>(availableData, options, "PROVIDER");
 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I04>(availableData, options, "GUARANTOR_INSURANCE");
 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v28 == options.Version) {
+this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 PROVIDER = this.ProcessGroupArray<PROVIDER_RPI_I04>(availableData, options, "PROVIDER");
 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I04>(availableData, options, "GUARANTOR_INSURANCE");
 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v281 == options.Version) {
+this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 PROVIDER = this.ProcessGroupArray<PROVIDER_RPI_I04>(availableData, options, "PROVIDER");
 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I04>(availableData, options, "GUARANTOR_INSURANCE");
 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Anything still on the stack was not claimed by a known member and is kept as Z
 			// segments. The null check means a null stack passes straight through.
@@ -458,6 +458,14 @@ this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UA
 			if (this.MSH != null) {
 				l.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length != 0) {
+				for(int i = 0; i < this.SFT.Length; i++) {
+					l.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null) {
+				l.Add(this.UAC.GetER7(options));
+			}
 			if (this.MSA != null) {
 				l.Add(this.MSA.GetER7(options));
 			}
@@ -485,14 +493,6 @@ this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UA
 				for(int i = 0; i < this.NTE.Length; i++) {
 					l.Add(this.NTE[i].GetER7(options));
 				}
-			}
-			if (this.SFT != null && this.SFT.Length != 0) {
-				for(int i = 0; i < this.SFT.Length; i++) {
-					l.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC != null) {
-				l.Add(this.UAC.GetER7(options));
 			}
 
 			// Z segments always come last, after every standard segment, whatever their position

@@ -169,68 +169,68 @@ namespace FenveLix
 
 			if( HL7Version.v25 == options.Version )
 			{
+				// In this file, SFT and UAC are read after DSC, although their field positions
+				// come right after MSH.
+				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
 				MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				PROVIDER = ProcessGroupArray<PROVIDER_RPL_I02>( availableData, options, "PROVIDER" );
 				NTE = PopSegmentParseAndCheckRequiredArray< NTE>( availableData, options, "NTE" );
 				DSP = PopSegmentParseAndCheckRequiredArray< DSP>( availableData, options, "DSP" );
 				DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				// In this file, SFT and UAC are read after DSC, although their field positions
-				// come right after MSH.
-				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
 			}
 
 			if( HL7Version.v251 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
 				MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				PROVIDER = ProcessGroupArray<PROVIDER_RPL_I02>( availableData, options, "PROVIDER" );
 				NTE = PopSegmentParseAndCheckRequiredArray< NTE>( availableData, options, "NTE" );
 				DSP = PopSegmentParseAndCheckRequiredArray< DSP>( availableData, options, "DSP" );
 				DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
 			}
 
 			if( HL7Version.v26 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				PROVIDER = ProcessGroupArray<PROVIDER_RPL_I02>( availableData, options, "PROVIDER" );
 				NTE = PopSegmentParseAndCheckRequiredArray< NTE>( availableData, options, "NTE" );
 				DSP = PopSegmentParseAndCheckRequiredArray< DSP>( availableData, options, "DSP" );
 				DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 
 			if( HL7Version.v27 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				PROVIDER = ProcessGroupArray<PROVIDER_RPL_I02>( availableData, options, "PROVIDER" );
 				NTE = PopSegmentParseAndCheckRequiredArray< NTE>( availableData, options, "NTE" );
 				DSP = PopSegmentParseAndCheckRequiredArray< DSP>( availableData, options, "DSP" );
 				DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 
 			if( HL7Version.v28 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				PROVIDER = ProcessGroupArray<PROVIDER_RPL_I02>( availableData, options, "PROVIDER" );
 				NTE = PopSegmentParseAndCheckRequiredArray< NTE>( availableData, options, "NTE" );
 				DSP = PopSegmentParseAndCheckRequiredArray< DSP>( availableData, options, "DSP" );
 				DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 
 			if( HL7Version.v281 == options.Version )
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
+				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				PROVIDER = ProcessGroupArray<PROVIDER_RPL_I02>( availableData, options, "PROVIDER" );
 				NTE = PopSegmentParseAndCheckRequiredArray< NTE>( availableData, options, "NTE" );
 				DSP = PopSegmentParseAndCheckRequiredArray< DSP>( availableData, options, "DSP" );
 				DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
-				UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 			}
 
 			// Data left on the stack is handed to the Z-segment pass. A null or empty stack skips
@@ -422,6 +422,14 @@ namespace FenveLix
 		{
 			List<string> segments = new List<string>();
 			if( MSH != null ) { segments.Add( MSH.GetER7(options) ); }
+			if(( SFT != null ) && (SFT.Length > 0 ))
+			{
+				for( int i = 0; i < SFT.Length; i++ )
+				{
+					segments.Add( SFT[i].GetER7( options ) );
+				}
+			}
+			if( UAC != null ) { segments.Add( UAC.GetER7(options) ); }
 			if( MSA != null ) { segments.Add( MSA.GetER7(options) ); }
 			if(( PROVIDER != null ) && (PROVIDER.Length > 0 ))
 			{
@@ -447,14 +455,6 @@ namespace FenveLix
 				}
 			}
 			if( DSC != null ) { segments.Add( DSC.GetER7(options) ); }
-			if(( SFT != null ) && (SFT.Length > 0 ))
-			{
-				for( int i = 0; i < SFT.Length; i++ )
-				{
-					segments.Add( SFT[i].GetER7( options ) );
-				}
-			}
-			if( UAC != null ) { segments.Add( UAC.GetER7(options) ); }
 			// Z segments always go last, after all the standard segments.
 			segments.AddRange( GetZSegmentsER7( options ) );
 			// Segments are joined with a carriage return (U+000D), the ER7 segment separator, with

@@ -156,67 +156,67 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData,  options, "MSA");
-                PROVIDER = this.ProcessGroupArray<PROVIDER_RPR_I03>( availableData,   options, "PROVIDER");
-                this.PID = PopSegmentParseAndCheckRequiredArray<PID>(availableData, options, "PID");
-                this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 						                        // From v2.5 on, SFT is read after NTE in this
 						                        // sequence, even though its HL7Field position (2)
 						                        // comes before MSA's. Moving this call changes which
 						                        // text segments it can consume.
 						                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,
                                                 options, "SFT");
+                this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData,  options, "MSA");
+                PROVIDER = this.ProcessGroupArray<PROVIDER_RPR_I03>( availableData,   options, "PROVIDER");
+                this.PID = PopSegmentParseAndCheckRequiredArray<PID>(availableData, options, "PID");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
             if (HL7Version.v251 == options.Version)
             {
+						                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,
+                                                options, "SFT");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData,  options, "MSA");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RPR_I03>( availableData,   options, "PROVIDER");
                 this.PID = PopSegmentParseAndCheckRequiredArray<PID>(availableData, options, "PID");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-						                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,
-                                                options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData,  options, "MSA");
-                PROVIDER = this.ProcessGroupArray<PROVIDER_RPR_I03>( availableData,   options, "PROVIDER");
-                this.PID = PopSegmentParseAndCheckRequiredArray<PID>(availableData, options, "PID");
-                this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 						                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,
                                                 options, "SFT");
                         // UAC is read only for v2.6 and later, the same versions whose UAC
                         // attributes are declared. It is a single segment, not an array.
                         this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData,  options, "MSA");
+                PROVIDER = this.ProcessGroupArray<PROVIDER_RPR_I03>( availableData,   options, "PROVIDER");
+                this.PID = PopSegmentParseAndCheckRequiredArray<PID>(availableData, options, "PID");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
             if (HL7Version.v27 == options.Version)
             {
+						                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,
+                                                options, "SFT");
+                        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData,  options, "MSA");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RPR_I03>( availableData,   options, "PROVIDER");
                 this.PID = PopSegmentParseAndCheckRequiredArray<PID>(availableData, options, "PID");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-						                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,
-                                                options, "SFT");
-                        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
+						                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,
+                                                options, "SFT");
+                        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData,  options, "MSA");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RPR_I03>( availableData,   options, "PROVIDER");
                 this.PID = PopSegmentParseAndCheckRequiredArray<PID>(availableData, options, "PID");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-						                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,
-                                                options, "SFT");
-                        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
+						                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,
+                                                options, "SFT");
+                        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData,  options, "MSA");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RPR_I03>( availableData,   options, "PROVIDER");
                 this.PID = PopSegmentParseAndCheckRequiredArray<PID>(availableData, options, "PID");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-						                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,
-                                                options, "SFT");
-                        this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Anything still on the stack after the standard segments is treated as Z segments. A
             // null or empty stack skips this step.
@@ -316,6 +316,17 @@ namespace FenveLix
             {
                 segments.Add(this.MSH.GetER7(options));
             }
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for(int i = 0; i < this.SFT.Length; i++)
+                {
+                    segments.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+            {
+                segments.Add(this.UAC.GetER7( options));
+            }
             if (this.MSA != null)
             {
                 segments.Add(this.MSA.GetER7( options));
@@ -342,17 +353,6 @@ namespace FenveLix
                 {
                     segments.Add(this.NTE[i].GetER7(options));
                 }
-            }
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for(int i = 0; i < this.SFT.Length; i++)
-                {
-                    segments.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            if (this.UAC != null)
-            {
-                segments.Add(this.UAC.GetER7( options));
             }
             segments.AddRange(GetZSegmentsER7(options));
             // Segments are joined by a carriage return with no trailing separator. For example,

@@ -426,26 +426,9 @@ namespace FenveLix
 			// SFT consumed here.
 			if(HL7Version.v25 == options.Version)
 			{
-					this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
-					AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I08>(availableData, options, "AUTHORIZATION");
-					PROVIDER = ProcessGroupArray<PROVIDER_RQA_I08>(availableData, options, "PROVIDER");
-					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-					this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-					GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQA_I08>(availableData, options, "GUARANTOR_INSURANCE");
-					this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-					this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-					this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options, "DRG");
-					this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
-					PROCEDURE = ProcessGroupArray<PROCEDURE_RQA_I08>(availableData, options, "PROCEDURE");
-					OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-					VISIT = ProcessGroupArray<VISIT_RQA_I08>(availableData, options, "VISIT");
-					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 					// SFT may repeat, so the array read collects every consecutive SFT at this
 					// point. If none is present, the property is left as the read returns it.
 					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			}
-			if(HL7Version.v251 == options.Version)
-			{
 					this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 					AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I08>(availableData, options, "AUTHORIZATION");
 					PROVIDER = ProcessGroupArray<PROVIDER_RQA_I08>(availableData, options, "PROVIDER");
@@ -460,33 +443,33 @@ namespace FenveLix
 					OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
 					VISIT = ProcessGroupArray<VISIT_RQA_I08>(availableData, options, "VISIT");
 					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+			}
+			if(HL7Version.v251 == options.Version)
+			{
 					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+					this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
+					AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I08>(availableData, options, "AUTHORIZATION");
+					PROVIDER = ProcessGroupArray<PROVIDER_RQA_I08>(availableData, options, "PROVIDER");
+					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+					this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+					GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQA_I08>(availableData, options, "GUARANTOR_INSURANCE");
+					this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
+					this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
+					this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options, "DRG");
+					this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
+					PROCEDURE = ProcessGroupArray<PROCEDURE_RQA_I08>(availableData, options, "PROCEDURE");
+					OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
+					VISIT = ProcessGroupArray<VISIT_RQA_I08>(availableData, options, "VISIT");
+					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
 			// From 2.6 on, UAC is read as a single segment after SFT. This is the last standard
 			// segment read for these versions.
 			if(HL7Version.v26 == options.Version)
 			{
-					this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
-					AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I08>(availableData, options, "AUTHORIZATION");
-					PROVIDER = ProcessGroupArray<PROVIDER_RQA_I08>(availableData, options, "PROVIDER");
-					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-					this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-					GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQA_I08>(availableData, options, "GUARANTOR_INSURANCE");
-					this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-					this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-					this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options, "DRG");
-					this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
-					PROCEDURE = ProcessGroupArray<PROCEDURE_RQA_I08>(availableData, options, "PROCEDURE");
-					OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-					VISIT = ProcessGroupArray<VISIT_RQA_I08>(availableData, options, "VISIT");
-					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 					// UAC does not repeat, so at most one is taken. A second UAC would be left on
 					// the stack for the Z-segment step.
 					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			}
-			if(HL7Version.v27 == options.Version)
-			{
 					this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 					AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I08>(availableData, options, "AUTHORIZATION");
 					PROVIDER = ProcessGroupArray<PROVIDER_RQA_I08>(availableData, options, "PROVIDER");
@@ -501,13 +484,32 @@ namespace FenveLix
 					OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
 					VISIT = ProcessGroupArray<VISIT_RQA_I08>(availableData, options, "VISIT");
 					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+			}
+			if(HL7Version.v27 == options.Version)
+			{
 					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+					this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
+					AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I08>(availableData, options, "AUTHORIZATION");
+					PROVIDER = ProcessGroupArray<PROVIDER_RQA_I08>(availableData, options, "PROVIDER");
+					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+					this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+					GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQA_I08>(availableData, options, "GUARANTOR_INSURANCE");
+					this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
+					this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
+					this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options, "DRG");
+					this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
+					PROCEDURE = ProcessGroupArray<PROCEDURE_RQA_I08>(availableData, options, "PROCEDURE");
+					OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
+					VISIT = ProcessGroupArray<VISIT_RQA_I08>(availableData, options, "VISIT");
+					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
 			// The 2.8 and 2.8.1 branches are identical to 2.6 and 2.7. Changing the read order in
 			// one branch without the others makes the versions parse the same text differently.
 			if(HL7Version.v28 == options.Version)
 			{
+					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 					this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 					AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I08>(availableData, options, "AUTHORIZATION");
 					PROVIDER = ProcessGroupArray<PROVIDER_RQA_I08>(availableData, options, "PROVIDER");
@@ -522,11 +524,11 @@ namespace FenveLix
 					OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
 					VISIT = ProcessGroupArray<VISIT_RQA_I08>(availableData, options, "VISIT");
 					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if(HL7Version.v281 == options.Version)
 			{
+					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 					this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 					AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I08>(availableData, options, "AUTHORIZATION");
 					PROVIDER = ProcessGroupArray<PROVIDER_RQA_I08>(availableData, options, "PROVIDER");
@@ -541,8 +543,6 @@ namespace FenveLix
 					OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
 					VISIT = ProcessGroupArray<VISIT_RQA_I08>(availableData, options, "VISIT");
 					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			
 			// If there's any Z segments, consume them.
@@ -670,6 +670,17 @@ namespace FenveLix
             {
                 segments.Add(this.MSH.GetER7(options));
             }
+			if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for(int s = 0; s < this.SFT.Length; s++)
+	            {
+                    segments.Add(this.SFT[s].GetER7(options));
+	            }
+            }
+			if (this.UAC != null)
+	        {
+                segments.Add(this.UAC.GetER7(options));
+	        }
 
 			// A null single segment is simply left out. Nothing here enforces required segments
 			// such as PID; a message without PID is written without it.
@@ -769,17 +780,6 @@ namespace FenveLix
                     segments.Add(this.NTE[s].GetER7(options));
 	            }
             }
-			if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for(int s = 0; s < this.SFT.Length; s++)
-	            {
-                    segments.Add(this.SFT[s].GetER7(options));
-	            }
-            }
-			if (this.UAC != null)
-	        {
-                segments.Add(this.UAC.GetER7(options));
-	        }
 
             // Z segments always come last, after UAC, whatever order they had in the parsed text
             // relative to the standard ones.

@@ -371,6 +371,7 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I09>(availableData, options, "AUTHORIZATION");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQA_I09>(availableData, options, "PROVIDER");
@@ -385,11 +386,11 @@ namespace FenveLix
                 VISIT = ProcessGroupArray<VISIT_RQA_I09>(availableData, options, "VISIT");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I09>(availableData, options, "AUTHORIZATION");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQA_I09>(availableData, options, "PROVIDER");
@@ -404,11 +405,12 @@ namespace FenveLix
                 VISIT = ProcessGroupArray<VISIT_RQA_I09>(availableData, options, "VISIT");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v26 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I09>(availableData, options, "AUTHORIZATION");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQA_I09>(availableData, options, "PROVIDER");
@@ -423,12 +425,12 @@ namespace FenveLix
                 VISIT = ProcessGroupArray<VISIT_RQA_I09>(availableData, options, "VISIT");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v27 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I09>(availableData, options, "AUTHORIZATION");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQA_I09>(availableData, options, "PROVIDER");
@@ -443,12 +445,12 @@ namespace FenveLix
                 VISIT = ProcessGroupArray<VISIT_RQA_I09>(availableData, options, "VISIT");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I09>(availableData, options, "AUTHORIZATION");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQA_I09>(availableData, options, "PROVIDER");
@@ -463,12 +465,12 @@ namespace FenveLix
                 VISIT = ProcessGroupArray<VISIT_RQA_I09>(availableData, options, "VISIT");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v281 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 RF1 = PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I09>(availableData, options, "AUTHORIZATION");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQA_I09>(availableData, options, "PROVIDER");
@@ -483,8 +485,6 @@ namespace FenveLix
                 VISIT = ProcessGroupArray<VISIT_RQA_I09>(availableData, options, "VISIT");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (availableData != null && availableData.Count > 0) {
@@ -566,6 +566,17 @@ namespace FenveLix
             if (MSH != null)
             {
                 mySegments.Add(MSH.GetER7(options));
+            }
+            if (SFT != null && SFT.Length > 0)
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    mySegments.Add(SFT[i].GetER7(options));
+                }
+            }
+            if (UAC != null)
+            {
+                mySegments.Add(UAC.GetER7(options));
             }
             if (RF1 != null)
             {
@@ -662,17 +673,6 @@ namespace FenveLix
                 {
                     mySegments.Add(OBSERVATION[i].GetER7(options));
                 }
-            }
-            if (SFT != null && SFT.Length > 0)
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    mySegments.Add(SFT[i].GetER7(options));
-                }
-            }
-            if (UAC != null)
-            {
-                mySegments.Add(UAC.GetER7(options));
             }
             mySegments.AddRange(GetZSegmentsER7(options));
             return String.Join("\r", mySegments.ToArray());

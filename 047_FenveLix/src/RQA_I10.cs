@@ -467,6 +467,7 @@ namespace FenveLix
             // From 2.5 on, SFT is read at the end of the block, after the groups that are shared
             // with earlier versions.
             if ( HL7Version.v25 == options.Version ) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
                 this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = this.ProcessGroupArray<AUTHORIZATION_RQA_I10>(availableData, options, "AUTHORIZATION");
@@ -482,10 +483,10 @@ namespace FenveLix
                 VISIT = this.ProcessGroupArray<VISIT_RQA_I10>(availableData, options, "VISIT");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = this.ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if ( HL7Version.v251 == options.Version ) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
                 this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = this.ProcessGroupArray<AUTHORIZATION_RQA_I10>(availableData, options, "AUTHORIZATION");
@@ -501,11 +502,12 @@ namespace FenveLix
                 VISIT = this.ProcessGroupArray<VISIT_RQA_I10>(availableData, options, "VISIT");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = this.ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             // From 2.6 on, UAC is read as a single optional segment, right after SFT.
             if ( HL7Version.v26 == options.Version ) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
                 this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = this.ProcessGroupArray<AUTHORIZATION_RQA_I10>(availableData, options, "AUTHORIZATION");
@@ -521,11 +523,11 @@ namespace FenveLix
                 VISIT = this.ProcessGroupArray<VISIT_RQA_I10>(availableData, options, "VISIT");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = this.ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if ( HL7Version.v27 == options.Version ) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
                 this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = this.ProcessGroupArray<AUTHORIZATION_RQA_I10>(availableData, options, "AUTHORIZATION");
@@ -541,11 +543,11 @@ namespace FenveLix
                 VISIT = this.ProcessGroupArray<VISIT_RQA_I10>(availableData, options, "VISIT");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = this.ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if ( HL7Version.v28 == options.Version ) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
                 this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = this.ProcessGroupArray<AUTHORIZATION_RQA_I10>(availableData, options, "AUTHORIZATION");
@@ -561,11 +563,11 @@ namespace FenveLix
                 VISIT = this.ProcessGroupArray<VISIT_RQA_I10>(availableData, options, "VISIT");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = this.ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if ( HL7Version.v281 == options.Version ) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
                 this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
                 AUTHORIZATION = this.ProcessGroupArray<AUTHORIZATION_RQA_I10>(availableData, options, "AUTHORIZATION");
@@ -581,8 +583,6 @@ namespace FenveLix
                 VISIT = this.ProcessGroupArray<VISIT_RQA_I10>(availableData, options, "VISIT");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 OBSERVATION = this.ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             // Any lines still on the stack after the version-specific segments have been read are
@@ -693,6 +693,18 @@ namespace FenveLix
                 segments.Add(this.MSH.GetER7(options));
             }
 
+            // SFT and UAC are written after the body segments, which mirrors where the parser
+            // reads them.
+            if ( this.SFT != null && this.SFT.Length > 0 ) {
+                for (var i = 0; i < this.SFT.Length; i++) {
+                    segments.Add(this.SFT[i].GetER7(options));
+                }
+            }
+
+            if ( this.UAC != null ) {
+                segments.Add(this.UAC.GetER7(options));
+            }
+
             if ( this.RF1 != null ) {
                 segments.Add(this.RF1.GetER7(options));
             }
@@ -778,18 +790,6 @@ namespace FenveLix
                 for (var i = 0; i < OBSERVATION.Length; i++) {
                     segments.Add(OBSERVATION[i].GetER7(options));
                 }
-            }
-
-            // SFT and UAC are written after the body segments, which mirrors where the parser
-            // reads them.
-            if ( this.SFT != null && this.SFT.Length > 0 ) {
-                for (var i = 0; i < this.SFT.Length; i++) {
-                    segments.Add(this.SFT[i].GetER7(options));
-                }
-            }
-
-            if ( this.UAC != null ) {
-                segments.Add(this.UAC.GetER7(options));
             }
 
             // Custom trailing segments always come after every standard segment.

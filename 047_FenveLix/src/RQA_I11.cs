@@ -363,26 +363,9 @@ namespace FenveLix
 			// v25 and v251 add SFT as the last read.
 			if (HL7Version.v25 == options.Version)
 			{
-				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
-				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I11>(availableData, options, "AUTHORIZATION");
-				PROVIDER = ProcessGroupArray<PROVIDER_RQA_I11>(availableData, options, "PROVIDER");
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-				GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQA_I11>(availableData, options, "GUARANTOR_INSURANCE");
-				this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-				this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options, "DRG");
-				this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
-				PROCEDURE = ProcessGroupArray<PROCEDURE_RQA_I11>(availableData, options, "PROCEDURE");
-				VISIT = ProcessGroupArray<VISIT_RQA_I11>(availableData, options, "VISIT");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
 				// SFT is read after the body groups, and its declared slot (2) does not affect
 				// this order. Changing the call order changes which segments it can pick up.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			}
-			if (HL7Version.v251 == options.Version)
-			{
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I11>(availableData, options, "AUTHORIZATION");
 				PROVIDER = ProcessGroupArray<PROVIDER_RQA_I11>(availableData, options, "PROVIDER");
@@ -397,31 +380,50 @@ namespace FenveLix
 				VISIT = ProcessGroupArray<VISIT_RQA_I11>(availableData, options, "VISIT");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
+			}
+			if (HL7Version.v251 == options.Version)
+			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
+				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I11>(availableData, options, "AUTHORIZATION");
+				PROVIDER = ProcessGroupArray<PROVIDER_RQA_I11>(availableData, options, "PROVIDER");
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+				GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQA_I11>(availableData, options, "GUARANTOR_INSURANCE");
+				this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
+				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
+				this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options, "DRG");
+				this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
+				PROCEDURE = ProcessGroupArray<PROCEDURE_RQA_I11>(availableData, options, "PROCEDURE");
+				VISIT = ProcessGroupArray<VISIT_RQA_I11>(availableData, options, "VISIT");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+				OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
 			}
 			// v26 through v281 read the same sequence as v25 and also end with UAC.
 			if (HL7Version.v26 == options.Version)
 			{
-				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
-				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I11>(availableData, options, "AUTHORIZATION");
-				PROVIDER = ProcessGroupArray<PROVIDER_RQA_I11>(availableData, options, "PROVIDER");
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-				GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQA_I11>(availableData, options, "GUARANTOR_INSURANCE");
-				this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-				this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options, "DRG");
-				this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
-				PROCEDURE = ProcessGroupArray<PROCEDURE_RQA_I11>(availableData, options, "PROCEDURE");
-				VISIT = ProcessGroupArray<VISIT_RQA_I11>(availableData, options, "VISIT");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// UAC is a single optional segment, read once after SFT.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
+				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I11>(availableData, options, "AUTHORIZATION");
+				PROVIDER = ProcessGroupArray<PROVIDER_RQA_I11>(availableData, options, "PROVIDER");
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+				GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQA_I11>(availableData, options, "GUARANTOR_INSURANCE");
+				this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
+				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
+				this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options, "DRG");
+				this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
+				PROCEDURE = ProcessGroupArray<PROCEDURE_RQA_I11>(availableData, options, "PROCEDURE");
+				VISIT = ProcessGroupArray<VISIT_RQA_I11>(availableData, options, "VISIT");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+				OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I11>(availableData, options, "AUTHORIZATION");
 				PROVIDER = ProcessGroupArray<PROVIDER_RQA_I11>(availableData, options, "PROVIDER");
@@ -436,11 +438,11 @@ namespace FenveLix
 				VISIT = ProcessGroupArray<VISIT_RQA_I11>(availableData, options, "VISIT");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I11>(availableData, options, "AUTHORIZATION");
 				PROVIDER = ProcessGroupArray<PROVIDER_RQA_I11>(availableData, options, "PROVIDER");
@@ -455,11 +457,11 @@ namespace FenveLix
 				VISIT = ProcessGroupArray<VISIT_RQA_I11>(availableData, options, "VISIT");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I11>(availableData, options, "AUTHORIZATION");
 				PROVIDER = ProcessGroupArray<PROVIDER_RQA_I11>(availableData, options, "PROVIDER");
@@ -474,8 +476,6 @@ namespace FenveLix
 				VISIT = ProcessGroupArray<VISIT_RQA_I11>(availableData, options, "VISIT");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Z segments are taken only when something is left. This guards both a null stack and
 			// a stack that the version block has already emptied.

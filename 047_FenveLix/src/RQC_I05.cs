@@ -295,6 +295,7 @@ namespace FenveLix {
             // From v25 onward SFT is also read. Here it comes after NTE, the same place GetER7
             // writes it, so reading and writing stay symmetric.
             if ((HL7Version.v25 == options.Version)) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RQC_I05>(availableData, options, "PROVIDER");
@@ -302,9 +303,9 @@ namespace FenveLix {
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if ((HL7Version.v251 == options.Version)) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RQC_I05>(availableData, options, "PROVIDER");
@@ -312,11 +313,12 @@ namespace FenveLix {
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             // From v26 onward UAC is read after SFT. For earlier versions UAC is never assigned by
             // this method and stays at whatever it held before.
             if ((HL7Version.v26 == options.Version)) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RQC_I05>(availableData, options, "PROVIDER");
@@ -324,10 +326,10 @@ namespace FenveLix {
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if ((HL7Version.v27 == options.Version)) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RQC_I05>(availableData, options, "PROVIDER");
@@ -335,8 +337,6 @@ namespace FenveLix {
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Segments left after all named ones are treated as Z segments. A null or empty stack
             // skips this step, so a message that used up all its input needs no extra handling.
@@ -494,6 +494,18 @@ namespace FenveLix {
             if ((this.MSH != null)) {
                 m.Add(this.MSH.GetER7(options));
             }
+            // SFT is written after NTE. For v23 to v24 it is not declared by the HL7Field
+            // attributes and is not read, so it is normally null there and nothing is written.
+            if (((this.SFT != null) 
+                        && (this.SFT.Length > 0))) {
+                for (int I = 0; (I < this.SFT.Length); I = (I + 1)) {
+                    m.Add(this.SFT[I].GetER7(options));
+                }
+            }
+            // UAC is a single segment, not an array, so only a null check is needed.
+            if ((this.UAC != null)) {
+                m.Add(this.UAC.GetER7(options));
+            }
             if ((this.QRD != null)) {
                 m.Add(this.QRD.GetER7(options));
             }
@@ -530,18 +542,6 @@ namespace FenveLix {
                 for (int I = 0; (I < this.NTE.Length); I = (I + 1)) {
                     m.Add(this.NTE[I].GetER7(options));
                 }
-            }
-            // SFT is written after NTE. For v23 to v24 it is not declared by the HL7Field
-            // attributes and is not read, so it is normally null there and nothing is written.
-            if (((this.SFT != null) 
-                        && (this.SFT.Length > 0))) {
-                for (int I = 0; (I < this.SFT.Length); I = (I + 1)) {
-                    m.Add(this.SFT[I].GetER7(options));
-                }
-            }
-            // UAC is a single segment, not an array, so only a null check is needed.
-            if ((this.UAC != null)) {
-                m.Add(this.UAC.GetER7(options));
             }
             // Z segments are always written last, after every named segment, matching where they
             // are taken in ConsumeTextSegments.

@@ -176,68 +176,68 @@ namespace FenveLix
             // written here reads back the same way.
             if (HL7Version.v25 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I01>(availableData, options, "PROVIDER");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I01>(availableData, options, "GUARANTOR_INSURANCE");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I01>(availableData, options, "PROVIDER");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I01>(availableData, options, "GUARANTOR_INSURANCE");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             // From 2.6 on UAC is read as a single segment after SFT, so at most one UAC is taken
             // per message.
             if (HL7Version.v26 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I01>(availableData, options, "PROVIDER");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I01>(availableData, options, "GUARANTOR_INSURANCE");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v27 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I01>(availableData, options, "PROVIDER");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I01>(availableData, options, "GUARANTOR_INSURANCE");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I01>(availableData, options, "PROVIDER");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I01>(availableData, options, "GUARANTOR_INSURANCE");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v281 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I01>(availableData, options, "PROVIDER");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I01>(availableData, options, "GUARANTOR_INSURANCE");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             // Z segments are only looked for when something is left over, so an exhausted or null
@@ -337,6 +337,21 @@ namespace FenveLix
                 segmentList.Add(MSH.GetER7(options));
             }
 
+            if (SFT != null && SFT.Length > 0)
+            {
+                for (int x = 0; x < SFT.Length; x++)
+                {
+                    segmentList.Add(SFT[x].GetER7(options));
+                }
+            }
+
+            // UAC is written only when it is set. It is only read for 2.6 and later, so for
+            // earlier versions it stays null unless assigned directly.
+            if (UAC != null)
+            {
+                segmentList.Add(UAC.GetER7(options));
+            }
+
             // A null or empty array adds nothing, so optional repeating groups simply drop out of
             // the output.
             if (PROVIDER != null && PROVIDER.Length > 0)
@@ -374,21 +389,6 @@ namespace FenveLix
                 {
                     segmentList.Add(NTE[x].GetER7(options));
                 }
-            }
-
-            if (SFT != null && SFT.Length > 0)
-            {
-                for (int x = 0; x < SFT.Length; x++)
-                {
-                    segmentList.Add(SFT[x].GetER7(options));
-                }
-            }
-
-            // UAC is written only when it is set. It is only read for 2.6 and later, so for
-            // earlier versions it stays null unless assigned directly.
-            if (UAC != null)
-            {
-                segmentList.Add(UAC.GetER7(options));
             }
 
             segmentList.AddRange(GetZSegmentsER7(options));

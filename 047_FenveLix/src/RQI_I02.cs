@@ -157,59 +157,59 @@ namespace FenveLix {
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
             if (HL7Version.v25 == options.Version) {
-                PROVIDER = this.ProcessGroupArray<PROVIDER_RQI_I02>(availableData, options, "PROVIDER");
-                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-                GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I02>(availableData, options, "GUARANTOR_INSURANCE");
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 // From v2.5, SFT is read after NTE, matching where GetER7 writes it.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PROVIDER = this.ProcessGroupArray<PROVIDER_RQI_I02>(availableData, options, "PROVIDER");
+                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+                GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I02>(availableData, options, "GUARANTOR_INSURANCE");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
             if (HL7Version.v251 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RQI_I02>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I02>(availableData, options, "GUARANTOR_INSURANCE");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version) {
-                PROVIDER = this.ProcessGroupArray<PROVIDER_RQI_I02>(availableData, options, "PROVIDER");
-                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-                GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I02>(availableData, options, "GUARANTOR_INSURANCE");
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC is read last among the standard segments from v2.6 on, before any custom
                 // trailing segments.
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PROVIDER = this.ProcessGroupArray<PROVIDER_RQI_I02>(availableData, options, "PROVIDER");
+                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+                GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I02>(availableData, options, "GUARANTOR_INSURANCE");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
             if (HL7Version.v27 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RQI_I02>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I02>(availableData, options, "GUARANTOR_INSURANCE");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RQI_I02>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I02>(availableData, options, "GUARANTOR_INSURANCE");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RQI_I02>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I02>(availableData, options, "GUARANTOR_INSURANCE");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Leftover segments are treated as custom Z segments, but only when the stack is
             // non-null and non-empty. Whatever stays on the stack is returned to the caller.
@@ -362,6 +362,17 @@ namespace FenveLix {
             {
                 segments.Add(this.MSH.GetER7(options));
             }
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int SFTKey = 0; SFTKey < this.SFT.Length; SFTKey++) {
+                    segments.Add(this.SFT[SFTKey].GetER7(options));
+                }
+            }
+            // UAC is written whenever it is set, even if options name a version before v2.6.
+            if (this.UAC != null)
+            {
+                segments.Add(this.UAC.GetER7(options));
+            }
             // Each group element's GetER7 may span several segments. It is added as one entry and
             // joined with the rest.
             if (PROVIDER!=null && PROVIDER.Length > 0)
@@ -391,17 +402,6 @@ namespace FenveLix {
                 for (int NTEKey = 0; NTEKey < this.NTE.Length; NTEKey++) {
                     segments.Add(this.NTE[NTEKey].GetER7(options));
                 }
-            }
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int SFTKey = 0; SFTKey < this.SFT.Length; SFTKey++) {
-                    segments.Add(this.SFT[SFTKey].GetER7(options));
-                }
-            }
-            // UAC is written whenever it is set, even if options name a version before v2.6.
-            if (this.UAC != null)
-            {
-                segments.Add(this.UAC.GetER7(options));
             }
 
             // Custom Z segments always come after all standard segments.

@@ -164,63 +164,63 @@ namespace FenveLix
 
             // From 2.5 on, SFT is read after NTE, the same order GetER7 uses to write it.
             if(HL7Version.v25==options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I03>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData,options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I03>(availableData, options, "GUARANTOR_INSURANCE");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
             }
 
             if(HL7Version.v251==options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I03>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData,options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I03>(availableData, options, "GUARANTOR_INSURANCE");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
             }
 
             // From 2.6 on, a single UAC is read last in the block. PopSegmentParseAndCheckRequired
             // is the single-segment form, unlike the array form used for NK1, NTE and SFT.
             if(HL7Version.v26==options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I03>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData,options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I03>(availableData, options, "GUARANTOR_INSURANCE");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
             }
 
             if(HL7Version.v27==options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I03>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData,options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I03>(availableData, options, "GUARANTOR_INSURANCE");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
             }
 
             if(HL7Version.v28==options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I03>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData,options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I03>(availableData, options, "GUARANTOR_INSURANCE");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
             }
 
             if(HL7Version.v281==options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I03>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
                 this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData,options, "NK1");
                 GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_RQI_I03>(availableData, options, "GUARANTOR_INSURANCE");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
             }
 
             // Anything left on the stack after the version's known segments have been taken is
@@ -384,6 +384,16 @@ namespace FenveLix
                 lines.Add(this.MSH.GetER7(options));
             }
 
+            if(this.SFT!=null && this.SFT.Length>0) {
+                for(int i = 0; i < SFT.Length; i++) {
+                    lines.Add(SFT[i].GetER7(options));
+                }
+            }
+
+            if(this.UAC!=null) {
+                lines.Add(this.UAC.GetER7(options));
+            }
+
             if(this.PROVIDER!=null && this.PROVIDER.Length>0) {
                 for(int i = 0; i < PROVIDER.Length; i++) {
                     lines.Add(PROVIDER[i].GetER7(options));
@@ -410,16 +420,6 @@ namespace FenveLix
                 for(int i = 0; i < NTE.Length; i++) {
                     lines.Add(NTE[i].GetER7(options));
                 }
-            }
-
-            if(this.SFT!=null && this.SFT.Length>0) {
-                for(int i = 0; i < SFT.Length; i++) {
-                    lines.Add(SFT[i].GetER7(options));
-                }
-            }
-
-            if(this.UAC!=null) {
-                lines.Add(this.UAC.GetER7(options));
             }
             lines.AddRange(this.GetZSegmentsER7(options));
             // The separator is a bare carriage return, not "\r\n". A message with only MSH set

@@ -178,70 +178,70 @@ namespace FenveLix
 
             if(HL7Version.v25.Equals(options.Version))
             {
+                // SFT is read last here, after NTE, even though its position number (2) is lower
+                // than PROVIDER's.
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQP_I04>(availableData, options, "PROVIDER");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                // SFT is read last here, after NTE, even though its position number (2) is lower
-                // than PROVIDER's.
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if(HL7Version.v251.Equals(options.Version))
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQP_I04>(availableData, options, "PROVIDER");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if(HL7Version.v26.Equals(options.Version))
             {
-                PROVIDER = ProcessGroupArray<PROVIDER_RQP_I04>(availableData, options, "PROVIDER");
-                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-                this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-                this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC comes after SFT in v26 and later. Both are optional, so their absence should
                 // not stop the message from parsing.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PROVIDER = ProcessGroupArray<PROVIDER_RQP_I04>(availableData, options, "PROVIDER");
+                this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+                this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
+                this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
 
             if(HL7Version.v27.Equals(options.Version))
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQP_I04>(availableData, options, "PROVIDER");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if(HL7Version.v28.Equals(options.Version))
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQP_I04>(availableData, options, "PROVIDER");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if(HL7Version.v281.Equals(options.Version))
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQP_I04>(availableData, options, "PROVIDER");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             // Anything still on the stack after the known segments is handed to the Z-segment
@@ -309,6 +309,17 @@ namespace FenveLix
 			{
 				segments.Add(MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (var p = 0; p < this.SFT.Length; p++)
+				{
+					segments.Add(this.SFT[p].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				segments.Add(this.UAC.GetER7(options));
+			}
 			if (this.PROVIDER != null && this.PROVIDER.Length > 0)
 			{
 				for (var d = 0; d < this.PROVIDER.Length; d++)
@@ -340,17 +351,6 @@ namespace FenveLix
 				{
 					segments.Add(this.NTE[m].GetER7(options));
 				}
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (var p = 0; p < this.SFT.Length; p++)
-				{
-					segments.Add(this.SFT[p].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				segments.Add(this.UAC.GetER7(options));
 			}
 			segments.AddRange(this.GetZSegmentsER7(options));
 

@@ -77,18 +77,18 @@ namespace FenveLix
 
             if(HL7Version.v25.Equals(options.Version))
             {
-                this.ERQ = PopSegmentParseAndCheckRequired<ERQ>(availableData, options, "ERQ");
-                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 // SFT is read after DSC even though its position number (2) is lower than ERQ's
                 // (3); reordering these pops changes what each call receives.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.ERQ = PopSegmentParseAndCheckRequired<ERQ>(availableData, options, "ERQ");
+                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
 
             if(HL7Version.v251.Equals(options.Version))
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.ERQ = PopSegmentParseAndCheckRequired<ERQ>(availableData, options, "ERQ");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if(availableData != null && availableData.Count > 0)
@@ -141,6 +141,13 @@ namespace FenveLix
 			{
 				segments.Add(MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (var m = 0; m < this.SFT.Length; m++)
+				{
+					segments.Add(this.SFT[m].GetER7(options));
+				}
+			}
 			if (this.ERQ != null)
 			{
 				segments.Add(this.ERQ.GetER7(options));
@@ -148,13 +155,6 @@ namespace FenveLix
 			if (this.DSC != null)
 			{
 				segments.Add(this.DSC.GetER7(options));
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (var m = 0; m < this.SFT.Length; m++)
-				{
-					segments.Add(this.SFT[m].GetER7(options));
-				}
 			}
 			segments.AddRange(this.GetZSegmentsER7(options));
 

@@ -109,48 +109,48 @@ namespace FenveLix
 			if(HL7Version.v25==options.Version){
 				MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+	            SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 	            NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 	            RESPONSE = this.ProcessGroup<RESPONSE_RRA_O18>(availableData, options, "RESPONSE");
-	            SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 	        }
 			if(HL7Version.v251==options.Version){
 				MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+	            SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 	            NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 	            RESPONSE = this.ProcessGroup<RESPONSE_RRA_O18>(availableData, options, "RESPONSE");
-	            SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 	        }
 			if(HL7Version.v26==options.Version){
 				MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-	            NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-	            RESPONSE = this.ProcessGroup<RESPONSE_RRA_O18>(availableData, options, "RESPONSE");
 	            SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 	            UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+	            NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+	            RESPONSE = this.ProcessGroup<RESPONSE_RRA_O18>(availableData, options, "RESPONSE");
 	        }
 			if(HL7Version.v27==options.Version){
 				MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-	            NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-	            RESPONSE = this.ProcessGroup<RESPONSE_RRA_O18>(availableData, options, "RESPONSE");
 	            SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 	            UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+	            NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+	            RESPONSE = this.ProcessGroup<RESPONSE_RRA_O18>(availableData, options, "RESPONSE");
 	        }
 			if(HL7Version.v28==options.Version){
 				MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-	            NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-	            RESPONSE = this.ProcessGroup<RESPONSE_RRA_O18>(availableData, options, "RESPONSE");
 	            SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 	            UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+	            NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+	            RESPONSE = this.ProcessGroup<RESPONSE_RRA_O18>(availableData, options, "RESPONSE");
 	        }
 			if(HL7Version.v281==options.Version){
 				MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-	            NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-	            RESPONSE = this.ProcessGroup<RESPONSE_RRA_O18>(availableData, options, "RESPONSE");
 	            SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 	            UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+	            NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+	            RESPONSE = this.ProcessGroup<RESPONSE_RRA_O18>(availableData, options, "RESPONSE");
 	        }
 
 			// Leftover segments after the version's known ones are taken as custom segments.
@@ -224,18 +224,18 @@ namespace FenveLix
 					messageSegments.Add(ERR[j].GetER7(options));
 				}
 			}
-			if(NTE!=null && NTE.Length>0){
-				for(int j=0;j<NTE.Length;++j){
-					messageSegments.Add(NTE[j].GetER7(options));
-				}
-			}
-			if(RESPONSE!=null){messageSegments.Add(this.RESPONSE.GetER7(options));}
 			if(SFT!=null && SFT.Length>0){
 				for(int j=0;j<SFT.Length;++j){
 					messageSegments.Add(SFT[j].GetER7(options));
 				}
 			}
 			if(UAC!=null){messageSegments.Add(this.UAC.GetER7(options));}
+			if(NTE!=null && NTE.Length>0){
+				for(int j=0;j<NTE.Length;++j){
+					messageSegments.Add(NTE[j].GetER7(options));
+				}
+			}
+			if(RESPONSE!=null){messageSegments.Add(this.RESPONSE.GetER7(options));}
 			messageSegments.AddRange(GetZSegmentsER7(options));             
             return String.Join("\r",messageSegments.ToArray());
         }

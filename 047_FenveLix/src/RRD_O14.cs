@@ -134,11 +134,11 @@ namespace FenveLix
             
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
             
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             
                 RESPONSE = ProcessGroup<RESPONSE_RRD_O14>(availableData, options, "RESPONSE");
-            
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 			if (HL7Version.v251 == options.Version)
             {
@@ -146,11 +146,11 @@ namespace FenveLix
             
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
             
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             
                 RESPONSE = ProcessGroup<RESPONSE_RRD_O14>(availableData, options, "RESPONSE");
-            
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 			// From 2.6 on, UAC is read last, after SFT. Only one UAC is taken.
 			if (HL7Version.v26 == options.Version)
@@ -159,12 +159,12 @@ namespace FenveLix
             
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
             
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             
                 RESPONSE = ProcessGroup<RESPONSE_RRD_O14>(availableData, options, "RESPONSE");
-            
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 			if (HL7Version.v27 == options.Version)
             {
@@ -172,12 +172,12 @@ namespace FenveLix
             
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
             
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             
                 RESPONSE = ProcessGroup<RESPONSE_RRD_O14>(availableData, options, "RESPONSE");
-            
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 			// The 2.8 and 2.8.1 branches are identical to 2.6 and 2.7. A new version needs its own
 			// branch both here and in GetSegmentListForVersion.
@@ -187,12 +187,12 @@ namespace FenveLix
             
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
             
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+            
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             
                 RESPONSE = ProcessGroup<RESPONSE_RRD_O14>(availableData, options, "RESPONSE");
-            
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
@@ -200,12 +200,12 @@ namespace FenveLix
 
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
 
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 
                 RESPONSE = ProcessGroup<RESPONSE_RRD_O14>(availableData, options, "RESPONSE");
-
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             // consume Z segments at end of mesasge, in case the Z segments are not part of any groups specified above.
@@ -310,17 +310,6 @@ namespace FenveLix
 					stringBuilder.Add(this.ERR[i].GetER7(options));
 				}
 			}
-			if(this.NTE != null && this.NTE.Length != 0)
-			{
-				for(int i = 0; i < this.NTE.Length; i++)
-				{
-					stringBuilder.Add(this.NTE[i].GetER7(options));
-				}
-			}
-			if(this.RESPONSE != null)
-			{
-				stringBuilder.Add(this.RESPONSE.GetER7(options));
-			}
 			if(this.SFT != null && this.SFT.Length != 0)
 			{
 				for(int i = 0; i < this.SFT.Length; i++)
@@ -331,6 +320,17 @@ namespace FenveLix
 			if(this.UAC != null)
 			{
 				stringBuilder.Add(this.UAC.GetER7(options));
+			}
+			if(this.NTE != null && this.NTE.Length != 0)
+			{
+				for(int i = 0; i < this.NTE.Length; i++)
+				{
+					stringBuilder.Add(this.NTE[i].GetER7(options));
+				}
+			}
+			if(this.RESPONSE != null)
+			{
+				stringBuilder.Add(this.RESPONSE.GetER7(options));
 			}
 
             // Z segments always come last, whatever their position in the text that was parsed.

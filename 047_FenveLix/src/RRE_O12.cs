@@ -137,61 +137,61 @@ namespace FenveLix
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
                 // SFT is read after RESPONSE here even though its declared position is 4, so an
                 // SFT placed before the response groups in the text is not picked up at this step.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
             }
             
             if (HL7Version.v251 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             
             if (HL7Version.v26 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC is read last, after SFT, for v2.6 and later.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
             }
             
             if (HL7Version.v27 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
             }
             
             if (HL7Version.v28 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
             }
             
             if (HL7Version.v281 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-                RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+                RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
             }
             
             // Any segments still on the stack after the known ones are handed to the Z-segment
@@ -314,6 +314,21 @@ namespace FenveLix
                 }
             }
 
+            // SFT is written after RESPONSE, matching the order in which it is parsed rather than
+            // its declared position.
+            if (SFT != null && SFT.Length != 0)
+            {
+                for (int i = 0; i < SFT.Length; i++)
+                {
+                    segments.Add(SFT[i].GetER7(options));
+                }
+            }
+
+            if (UAC != null)
+            {
+                segments.Add(UAC.GetER7(options));
+            }
+
             if (NTE != null && NTE.Length != 0)
             {
                 for (int i = 0; i < NTE.Length; i++)
@@ -330,21 +345,6 @@ namespace FenveLix
                     // own.
                     segments.Add(RESPONSE[i].GetER7(options));
                 }
-            }
-
-            // SFT is written after RESPONSE, matching the order in which it is parsed rather than
-            // its declared position.
-            if (SFT != null && SFT.Length != 0)
-            {
-                for (int i = 0; i < SFT.Length; i++)
-                {
-                    segments.Add(SFT[i].GetER7(options));
-                }
-            }
-
-            if (UAC != null)
-            {
-                segments.Add(UAC.GetER7(options));
             }
         
             // Z segments collected during parsing are appended last, after all standard segments.

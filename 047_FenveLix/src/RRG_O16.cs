@@ -130,55 +130,55 @@ namespace FenveLix
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
 				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
+				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
 				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
 				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
-				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
 			}
 			if( HL7Version.v251  ==  options.Version )
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
 				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
+				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
 				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
 				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
-				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
 			}
 			if( HL7Version.v26  ==  options.Version )
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
 				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
-				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
-				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
 				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
 				// UAC is read only for v26 and later, which matches the version attributes on the
 				// UAC property.
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC" );
+				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
+				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
 			}
 			if( HL7Version.v27  ==  options.Version )
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
 				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
-				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
-				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
 				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC" );
+				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
+				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
 			}
 			if( HL7Version.v28  ==  options.Version )
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
 				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
-				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
-				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
 				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC" );
+				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
+				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
 			}
 			if( HL7Version.v281  ==  options.Version )
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA" );
 				this.ERR = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR" );
-				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
-				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
 				this.SFT = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT" );
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC" );
+				this.NTE = 	this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE" );
+				RESPONSE = this.ProcessGroupArray<RESPONSE_RRG_O16>(availableData, options, "RESPONSE" );
 			}
 			// Any segments still on the stack after the version block, such as Z segments, are
 			// kept as custom segments so they are not lost and can be written back out by GetER7.
@@ -281,6 +281,17 @@ namespace FenveLix
 					segmentsEr7.Add(ERR[k].GetER7(options));
 				}
 			}
+			if(this.SFT != null && this.SFT.Length > 0)
+			{
+				for(int k=0; k < SFT.Length; k++)
+				{
+					segmentsEr7.Add(SFT[k].GetER7(options));
+				}
+			}
+			if(this.UAC != null)
+			{
+				segmentsEr7.Add(this.UAC.GetER7(options));
+			}
 			if(this.NTE != null && this.NTE.Length > 0)
 			{
 				for(int k=0; k < NTE.Length; k++)
@@ -296,17 +307,6 @@ namespace FenveLix
 					// a single entry, in the same order as the array.
 					segmentsEr7.Add(RESPONSE[k].GetER7(options));
 				}
-			}
-			if(this.SFT != null && this.SFT.Length > 0)
-			{
-				for(int k=0; k < SFT.Length; k++)
-				{
-					segmentsEr7.Add(SFT[k].GetER7(options));
-				}
-			}
-			if(this.UAC != null)
-			{
-				segmentsEr7.Add(this.UAC.GetER7(options));
 			}
 			// Custom segments always come after all known segments, whatever their position in the
 			// text that was read.

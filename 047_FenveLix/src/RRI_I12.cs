@@ -646,6 +646,8 @@ namespace FenveLix
 			// appear here, not the PropertyClassification numbers.
 			if (HL7Version.v25 == options.Version)
 			{
+				// SFT is a repeating segment, so the array form of the pop is used here.
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -659,11 +661,10 @@ namespace FenveLix
 				PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_RRI_I12>(availableData, options, "PROVIDER_CONTACT");
 				OBSERVATION = this.ProcessGroupArray<OBSERVATION_RRI_I12>(availableData, options, "OBSERVATION");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_RRI_I12>(availableData, options, "PATIENT_VISIT");
-				// SFT is a repeating segment, so the array form of the pop is used here.
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -677,30 +678,13 @@ namespace FenveLix
 				PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_RRI_I12>(availableData, options, "PROVIDER_CONTACT");
 				OBSERVATION = this.ProcessGroupArray<OBSERVATION_RRI_I12>(availableData, options, "OBSERVATION");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_RRI_I12>(availableData, options, "PATIENT_VISIT");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			// v26 and v27 add UAC after SFT. Otherwise they match the v25 sequence.
 			if (HL7Version.v26 == options.Version)
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
-				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-				this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
-				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
-				this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options, "DRG");
-				this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
-				PROCEDURE = this.ProcessGroupArray<PROCEDURE_RRI_I12>(availableData, options, "PROCEDURE");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-				AUTHORIZATION_CONTACT = this.ProcessGroupArray<AUTHORIZATION_CONTACT_RRI_I12>(availableData, options, "AUTHORIZATION_CONTACT");
-				PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_RRI_I12>(availableData, options, "PROVIDER_CONTACT");
-				OBSERVATION = this.ProcessGroupArray<OBSERVATION_RRI_I12>(availableData, options, "OBSERVATION");
-				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_RRI_I12>(availableData, options, "PATIENT_VISIT");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// UAC is single, so the non-array pop is used.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			}
-			if (HL7Version.v27 == options.Version)
-			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -714,13 +698,31 @@ namespace FenveLix
 				PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_RRI_I12>(availableData, options, "PROVIDER_CONTACT");
 				OBSERVATION = this.ProcessGroupArray<OBSERVATION_RRI_I12>(availableData, options, "OBSERVATION");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_RRI_I12>(availableData, options, "PATIENT_VISIT");
+			}
+			if (HL7Version.v27 == options.Version)
+			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
+				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+				this.ACC = this.PopSegmentParseAndCheckRequired<ACC>(availableData, options, "ACC");
+				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
+				this.DRG = this.PopSegmentParseAndCheckRequiredArray<DRG>(availableData, options, "DRG");
+				this.AL1 = this.PopSegmentParseAndCheckRequiredArray<AL1>(availableData, options, "AL1");
+				PROCEDURE = this.ProcessGroupArray<PROCEDURE_RRI_I12>(availableData, options, "PROCEDURE");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+				AUTHORIZATION_CONTACT = this.ProcessGroupArray<AUTHORIZATION_CONTACT_RRI_I12>(availableData, options, "AUTHORIZATION_CONTACT");
+				PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_RRI_I12>(availableData, options, "PROVIDER_CONTACT");
+				OBSERVATION = this.ProcessGroupArray<OBSERVATION_RRI_I12>(availableData, options, "OBSERVATION");
+				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_RRI_I12>(availableData, options, "PATIENT_VISIT");
 			}
 			// v28 and v281 do not read AUTHORIZATION_CONTACT. They read AUTHORIZATION_CONTACT2
 			// last, after UAC.
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -733,14 +735,14 @@ namespace FenveLix
 				PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_RRI_I12>(availableData, options, "PROVIDER_CONTACT");
 				OBSERVATION = this.ProcessGroupArray<OBSERVATION_RRI_I12>(availableData, options, "OBSERVATION");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_RRI_I12>(availableData, options, "PATIENT_VISIT");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				// This is the only place AUTHORIZATION_CONTACT2 is filled. Its attributes exist
 				// only for v28 and v281.
 				AUTHORIZATION_CONTACT2 = this.ProcessGroupArray<AUTHORIZATION_CONTACT2_RRI_I12>(availableData, options, "AUTHORIZATION_CONTACT2");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -753,8 +755,6 @@ namespace FenveLix
 				PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_RRI_I12>(availableData, options, "PROVIDER_CONTACT");
 				OBSERVATION = this.ProcessGroupArray<OBSERVATION_RRI_I12>(availableData, options, "OBSERVATION");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_RRI_I12>(availableData, options, "PATIENT_VISIT");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				AUTHORIZATION_CONTACT2 = this.ProcessGroupArray<AUTHORIZATION_CONTACT2_RRI_I12>(availableData, options, "AUTHORIZATION_CONTACT2");
 			}
 			// Leftover segments are handed on only when the stack is non-null and non-empty.
@@ -803,6 +803,17 @@ namespace FenveLix
 			if (this.MSH != null)
 			{
 				m.Add(this.MSH.GetER7(options));
+			}
+			if (this.SFT != null && this.SFT.Length != 0)
+			{
+				for (int i=0; i<this.SFT.Length;i++)
+				{
+					m.Add(this.SFT[i].GetER7(options));
+				}			
+			}
+			if (this.UAC != null)
+			{
+				m.Add(this.UAC.GetER7(options));
 			}
 			// Optional single segments are written only when set. A null here drops the segment
 			// silently instead of writing an empty one.
@@ -914,17 +925,6 @@ namespace FenveLix
 				{
 					m.Add(PATIENT_VISIT[i].GetER7(options));
 				}			
-			}
-			if (this.SFT != null && this.SFT.Length != 0)
-			{
-				for (int i=0; i<this.SFT.Length;i++)
-				{
-					m.Add(this.SFT[i].GetER7(options));
-				}			
-			}
-			if (this.UAC != null)
-			{
-				m.Add(this.UAC.GetER7(options));
 			}
 			if (AUTHORIZATION_CONTACT2 != null && AUTHORIZATION_CONTACT2.Length != 0)
 			{

@@ -153,68 +153,68 @@ namespace FenveLix
 			// GetSegmentListForVersion rather than the attribute positions.
 			if (HL7Version.v25 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RSP_K11>(availableData, options, "ROW_DEFINITION");
 			}
 			if (HL7Version.v251 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RSP_K11>(availableData, options, "ROW_DEFINITION");
 			}
 			if (HL7Version.v26 == options.Version )
 			{
-				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RSP_K11>(availableData, options, "ROW_DEFINITION");
 				// In 2.6, UAC is read after the ROW_DEFINITION group, while 2.7 and later read it
 				// before SEGMENT_PATTERN.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			}
-			if (HL7Version.v27 == options.Version )
-			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
+				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RSP_K11>(availableData, options, "ROW_DEFINITION");
+			}
+			if (HL7Version.v27 == options.Version )
+			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				SEGMENT_PATTERN = ProcessGroup<SEGMENT_PATTERN_RSP_K11>(availableData, options, "SEGMENT_PATTERN");
 			}
 			if (HL7Version.v28 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				SEGMENT_PATTERN = ProcessGroup<SEGMENT_PATTERN_RSP_K11>(availableData, options, "SEGMENT_PATTERN");
 			}
 			if (HL7Version.v281 == options.Version )
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				SEGMENT_PATTERN = ProcessGroup<SEGMENT_PATTERN_RSP_K11>(availableData, options, "SEGMENT_PATTERN");
 			}
 			// Whatever the version-specific reads leave unconsumed is handed to the Z-segment
@@ -287,6 +287,19 @@ namespace FenveLix
 			{
 				pieces.Add( this.MSH.GetER7( options ) );
 			}
+			// Each array element becomes its own segment line. A null element inside the array
+			// would throw here.
+			if( null != this.SFT )
+			{
+				for (int i = 0; i < this.SFT.Length; i++) 
+				{
+					pieces.Add( this.SFT[i].GetER7( options ) );
+				}
+			}
+			if( null != this.UAC )
+			{
+				pieces.Add( this.UAC.GetER7( options ) );
+			}
 			if( null != this.MSA )
 			{
 				pieces.Add( this.MSA.GetER7( options ) );
@@ -311,25 +324,12 @@ namespace FenveLix
 			{
 				pieces.Add( this.DSC.GetER7( options ) );
 			}
-			// Each array element becomes its own segment line. A null element inside the array
-			// would throw here.
-			if( null != this.SFT )
-			{
-				for (int i = 0; i < this.SFT.Length; i++) 
-				{
-					pieces.Add( this.SFT[i].GetER7( options ) );
-				}
-			}
 			if( null != ROW_DEFINITION )
 			{
 				for (int i = 0; i < ROW_DEFINITION.Length; i++) 
 				{
 					pieces.Add( ROW_DEFINITION[i].GetER7( options ) );
 				}
-			}
-			if( null != this.UAC )
-			{
-				pieces.Add( this.UAC.GetER7( options ) );
 			}
 			if( null != SEGMENT_PATTERN )
 			{

@@ -170,19 +170,20 @@ namespace FenveLix
                 }
                 if (HL7Version.v25 == options.Version) 
                 {
-
-                    MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-                    ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-                    QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                    QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-                    QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K21>(availableData, options, "QUERY_RESPONSE");
-                    DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                     // Starting with 2.5 there is also an SFT step, which parses a repeating
                     // segment into an array.
                     SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+
+                    MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+                    ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+                    QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+                    QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+                    QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K21>(availableData, options, "QUERY_RESPONSE");
+                    DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 }
                 if (HL7Version.v251 == options.Version) 
                 {
+                    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
                     MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                     ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -190,23 +191,24 @@ namespace FenveLix
                     QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                     QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K21>(availableData, options, "QUERY_RESPONSE");
                     DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 }
                 if (HL7Version.v26 == options.Version) 
                 {
-
-                    MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-                    ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-                    QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                    QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-                    QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K21>(availableData, options, "QUERY_RESPONSE");
-                    DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                     SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                     // Starting with 2.6 there is also a UAC step.
                     UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+
+                    MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+                    ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+                    QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+                    QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+                    QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K21>(availableData, options, "QUERY_RESPONSE");
+                    DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 }
                 if (HL7Version.v27 == options.Version) 
                 {
+                    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
                     MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                     ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -214,11 +216,11 @@ namespace FenveLix
                     QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                     QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K21>(availableData, options, "QUERY_RESPONSE");
                     DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 }
                 if (HL7Version.v28 == options.Version) 
                 {
+                    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
                     MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                     ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -226,11 +228,11 @@ namespace FenveLix
                     QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                     QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K21>(availableData, options, "QUERY_RESPONSE");
                     DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 }
                 if (HL7Version.v281 == options.Version) 
                 {
+                    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
                     MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                     ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -238,8 +240,6 @@ namespace FenveLix
                     QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                     QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K21>(availableData, options, "QUERY_RESPONSE");
                     DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 }
 
             // Whatever the version branch did not pop is treated as custom Z segments. A null or
@@ -334,6 +334,17 @@ namespace FenveLix
             {
                 segmentStrings.Add(this.MSH.GetER7(options));
             }
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int i = 0; i < this.SFT.Length; i++)
+                {
+                    segmentStrings.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+            {
+                segmentStrings.Add(this.UAC.GetER7(options));
+            }
             if (this.MSA != null)
             {
                 segmentStrings.Add(this.MSA.GetER7(options));
@@ -361,17 +372,6 @@ namespace FenveLix
             if (this.DSC != null)
             {
                 segmentStrings.Add(this.DSC.GetER7(options));
-            }
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int i = 0; i < this.SFT.Length; i++)
-                {
-                    segmentStrings.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            if (this.UAC != null)
-            {
-                segmentStrings.Add(this.UAC.GetER7(options));
             }
             segmentStrings.AddRange(this.GetZSegmentsER7(options));
             // Segments are joined with a single carriage return and no trailing separator. If

@@ -71,76 +71,76 @@ namespace FenveLix
             }
             if (HL7Version.v27 == options.Version)
             {
-                this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA"); 
-                this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-                this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD"); 
-                QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K22>(availableData, options, "QUERY_RESPONSE");
-                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 // SFT and UAC are read after DSC here, although their attributes give them
                 // positions 2 and 3, ahead of MSA.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA"); 
+                this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+                this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+                this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD"); 
+                QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K22>(availableData, options, "QUERY_RESPONSE");
+                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             
             }
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA"); 
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD"); 
                 QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K22>(availableData, options, "QUERY_RESPONSE");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             
             }
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA"); 
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD"); 
                 QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K22>(availableData, options, "QUERY_RESPONSE");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             
             }
             // The 2.5 and 2.5.1 branches never read UAC, which matches UAC carrying no attribute
             // for those versions.
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA"); 
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD"); 
                 QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K22>(availableData, options, "QUERY_RESPONSE");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA"); 
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD"); 
                 QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K22>(availableData, options, "QUERY_RESPONSE");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             
             }
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA"); 
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD"); 
                 QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_K22>(availableData, options, "QUERY_RESPONSE");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             
             }
             // Z segments are taken only once the standard segments have been consumed and
@@ -227,6 +227,21 @@ namespace FenveLix
                 m.Add(this.MSH.GetER7(options));
             }
             
+            // SFT is written after DSC, mirroring the read order in ConsumeTextSegments rather
+            // than its attribute position.
+            if (this.SFT != null && 0 != this.SFT.Length)
+            {
+                for (int r = 0; r < this.SFT.Length; r++)
+                {
+                    m.Add(this.SFT[r].GetER7(options));
+                }
+            }
+            
+            if (this.UAC != null)
+            {
+                m.Add(this.UAC.GetER7(options));
+            }
+            
             // A null segment is left out entirely. No empty line is written in its place, so
             // optional segments simply disappear from the text.
             if (this.MSA != null)
@@ -262,21 +277,6 @@ namespace FenveLix
             if (this.DSC != null)
             {
                 m.Add(this.DSC.GetER7(options));
-            }
-            
-            // SFT is written after DSC, mirroring the read order in ConsumeTextSegments rather
-            // than its attribute position.
-            if (this.SFT != null && 0 != this.SFT.Length)
-            {
-                for (int r = 0; r < this.SFT.Length; r++)
-                {
-                    m.Add(this.SFT[r].GetER7(options));
-                }
-            }
-            
-            if (this.UAC != null)
-            {
-                m.Add(this.UAC.GetER7(options));
             }
             
             // Z segments always come last, after every standard segment, whatever order they

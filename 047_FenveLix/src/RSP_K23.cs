@@ -142,73 +142,73 @@ namespace FenveLix {
 
             }
             if (HL7Version.v25 == options.Version) {
+                // SFT repeats, so it uses the array variant. An absent SFT leaves whatever that
+                // helper returns for no match.
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                // SFT repeats, so it uses the array variant. An absent SFT leaves whatever that
-                // helper returns for no match.
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// QUERY_RESPONSE is a group, not a single segment. It goes through the base group
 				// parser, which can consume several segments per element.
 				QUERY_RESPONSE = base.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
 
             }
             if (HL7Version.v251 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				QUERY_RESPONSE = base.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
 
             }
             if (HL7Version.v26 == options.Version) {
-                MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-                ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-                QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-                DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				QUERY_RESPONSE = base.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
                 // UAC is parsed only from v26 onward, matching the versions that carry its
                 // HL7Field attribute.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+                ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+                QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+                QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+                DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
+				QUERY_RESPONSE = base.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
 
             }
             if (HL7Version.v27 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				QUERY_RESPONSE = base.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
             }
             if (HL7Version.v28 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				QUERY_RESPONSE = base.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
             }
             if (HL7Version.v281 == options.Version) {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				QUERY_RESPONSE = base.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
             }
 
@@ -279,6 +279,16 @@ namespace FenveLix {
             if (MSH != null) {
                 l.Add(MSH.GetER7(options));
             }
+            // A null or empty SFT array writes nothing. Elements are written in array order.
+            if (SFT != null  && SFT.Length > 0) {
+                for(int i = 0; i < SFT.Length; i++) {
+                    // A null element inside a non-empty array is not guarded here.
+                    l.Add(SFT[i].GetER7(options));
+                }
+            }
+            if (UAC != null ) {
+                l.Add(UAC.GetER7(options));
+            }
             if (MSA != null) {
                 l.Add(MSA.GetER7(options));
             }
@@ -297,21 +307,11 @@ namespace FenveLix {
             if (DSC != null ) {
                 l.Add(DSC.GetER7(options));
             }
-            // A null or empty SFT array writes nothing. Elements are written in array order.
-            if (SFT != null  && SFT.Length > 0) {
-                for(int i = 0; i < SFT.Length; i++) {
-                    // A null element inside a non-empty array is not guarded here.
-                    l.Add(SFT[i].GetER7(options));
-                }
-            }
             // Each group element writes its own text, which may span several segments.
             if (QUERY_RESPONSE != null  && QUERY_RESPONSE.Length > 0) {
                 for(int i = 0; i < QUERY_RESPONSE.Length; i++) {
                     l.Add(QUERY_RESPONSE[i].GetER7(options));
                 }
-            }
-            if (UAC != null ) {
-                l.Add(UAC.GetER7(options));
             }
             // Custom Z segments always come last, after all standard segments.
             l.AddRange(GetZSegmentsER7(options));

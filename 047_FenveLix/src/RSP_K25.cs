@@ -147,18 +147,19 @@ namespace FenveLix {
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             if ((HL7Version.v25 == options.Version)) {
-                this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-                this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-                this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
-                STAFF = ProcessGroupArray<STAFF_RSP_K25>(availableData, options, "STAFF");
-                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 // From v2.5 onward SFT is read after DSC in this sequence. Its field position of 2
                 // does not decide the reading order.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+                this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+                this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+                this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+                this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
+                STAFF = ProcessGroupArray<STAFF_RSP_K25>(availableData, options, "STAFF");
+                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             if ((HL7Version.v251 == options.Version)) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -166,22 +167,23 @@ namespace FenveLix {
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 STAFF = ProcessGroupArray<STAFF_RSP_K25>(availableData, options, "STAFF");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if ((HL7Version.v26 == options.Version)) {
-                this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-                this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-                this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-                this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
-                STAFF = ProcessGroupArray<STAFF_RSP_K25>(availableData, options, "STAFF");
-                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC is read only from v2.6 onward, matching the versions that carry a UAC
                 // attribute.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+                this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+                this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+                this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+                this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
+                STAFF = ProcessGroupArray<STAFF_RSP_K25>(availableData, options, "STAFF");
+                this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             if ((HL7Version.v27 == options.Version)) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -189,10 +191,10 @@ namespace FenveLix {
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 STAFF = ProcessGroupArray<STAFF_RSP_K25>(availableData, options, "STAFF");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if ((HL7Version.v28 == options.Version)) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -200,10 +202,10 @@ namespace FenveLix {
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 STAFF = ProcessGroupArray<STAFF_RSP_K25>(availableData, options, "STAFF");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if ((HL7Version.v281 == options.Version)) {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -211,8 +213,6 @@ namespace FenveLix {
                 this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
                 STAFF = ProcessGroupArray<STAFF_RSP_K25>(availableData, options, "STAFF");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Only what the version branch left on the stack is treated as Z segments. A null or
             // empty stack skips this step, and the same stack, possibly null, is returned to the
@@ -409,6 +409,17 @@ namespace FenveLix {
             if ((this.MSH != null)) {
                 result.Add(this.MSH.GetER7(options));
             }
+            // SFT is written after DSC, mirroring the reading order above, so text written here
+            // parses back in the same sequence.
+            if (((this.SFT != null) 
+                        && (this.SFT.Length > 0))) {
+                for (int i = 0; (i < this.SFT.Length); i = (i + 1)) {
+                    result.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if ((this.UAC != null)) {
+                result.Add(this.UAC.GetER7(options));
+            }
             if ((this.MSA != null)) {
                 result.Add(this.MSA.GetER7(options));
             }
@@ -439,17 +450,6 @@ namespace FenveLix {
             }
             if ((this.DSC != null)) {
                 result.Add(this.DSC.GetER7(options));
-            }
-            // SFT is written after DSC, mirroring the reading order above, so text written here
-            // parses back in the same sequence.
-            if (((this.SFT != null) 
-                        && (this.SFT.Length > 0))) {
-                for (int i = 0; (i < this.SFT.Length); i = (i + 1)) {
-                    result.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            if ((this.UAC != null)) {
-                result.Add(this.UAC.GetER7(options));
             }
             result.AddRange(GetZSegmentsER7(options));
             // Segments are separated by a single carriage return with none after the last one. For

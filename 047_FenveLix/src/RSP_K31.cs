@@ -161,14 +161,14 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				// UAC exists only from v2.6 on, so it is popped after DSC here; v2.5 and v2.5.1
+				// never read it and it stays null for those versions.
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				RESPONSE = ProcessGroupArray<RESPONSE_RSP_K31>(availableData, options, "RESPONSE");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				// UAC exists only from v2.6 on, so it is popped after DSC here; v2.5 and v2.5.1
-				// never read it and it stays null for those versions.
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v27 == options.Version)
@@ -176,12 +176,12 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				RESPONSE = ProcessGroupArray<RESPONSE_RSP_K31>(availableData, options, "RESPONSE");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v28 == options.Version)
@@ -189,12 +189,12 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				RESPONSE = ProcessGroupArray<RESPONSE_RSP_K31>(availableData, options, "RESPONSE");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v281 == options.Version)
@@ -202,12 +202,12 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				RESPONSE = ProcessGroupArray<RESPONSE_RSP_K31>(availableData, options, "RESPONSE");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			
 
@@ -296,6 +296,8 @@ namespace FenveLix
 					ret.Add(this.SFT[counter].GetER7(options));
 				}
 			}
+			// UAC is written after DSC whenever it is set, whatever the version.
+			if (this.UAC != null) ret.Add(UAC.GetER7(options));
 			if (this.QAK != null) ret.Add(QAK.GetER7(options));
 			if (this.QPD != null) ret.Add(QPD.GetER7(options));
 			if (this.RCP != null) ret.Add(RCP.GetER7(options));
@@ -307,8 +309,6 @@ namespace FenveLix
 				}
 			}
 			if (this.DSC != null) ret.Add(DSC.GetER7(options));
-			// UAC is written after DSC whenever it is set, whatever the version.
-			if (this.UAC != null) ret.Add(UAC.GetER7(options));
 		
 			// Custom Z segments always go last, after all standard segments.
 			ret.AddRange(GetZSegmentsER7(options));

@@ -170,13 +170,13 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.QUERY_RESULT_CLUSTER = this.ProcessGroupArray<QUERY_RESULT_CLUSTER_RSP_Q11>(availableData, options, "QUERY_RESULT_CLUSTER");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
 
@@ -268,6 +268,11 @@ namespace FenveLix
                 }
             }
 
+            if(this.UAC != null)
+            {
+                lines.Add(this.UAC.GetER7(options));
+            }
+
             if(this.MSA != null)
             {
                 lines.Add(this.MSA.GetER7(options));
@@ -304,11 +309,6 @@ namespace FenveLix
             if(this.DSC != null)
             {
                 lines.Add(this.DSC.GetER7(options));
-            }
-
-            if(this.UAC != null)
-            {
-                lines.Add(this.UAC.GetER7(options));
             }
 
             lines.AddRange(GetZSegmentsER7(options));

@@ -186,6 +186,7 @@ namespace FenveLix
 			}
 			if(options.Version == HL7Version.v25)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options,"MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options,"ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options,"QAK");
@@ -193,10 +194,10 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options,"RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z88>(availableData, options, "QUERY_RESPONSE");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options,"DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
 			}
 			if(options.Version == HL7Version.v251)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options,"MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options,"ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options,"QAK");
@@ -204,10 +205,11 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options,"RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z88>(availableData, options, "QUERY_RESPONSE");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options,"DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
 			}
 			if(options.Version == HL7Version.v26)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options,"MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options,"ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options,"QAK");
@@ -215,11 +217,11 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options,"RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z88>(availableData, options, "QUERY_RESPONSE");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options,"DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
 			}
 			if(options.Version == HL7Version.v27)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options,"MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options,"ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options,"QAK");
@@ -227,11 +229,11 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options,"RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z88>(availableData, options, "QUERY_RESPONSE");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options,"DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
 			}
 			if(options.Version == HL7Version.v28)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options,"MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options,"ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options,"QAK");
@@ -239,11 +241,11 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options,"RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z88>(availableData, options, "QUERY_RESPONSE");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options,"DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
 			}
 			if(options.Version == HL7Version.v281)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options,"MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options,"ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options,"QAK");
@@ -251,8 +253,6 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options,"RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z88>(availableData, options, "QUERY_RESPONSE");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options,"DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options,"SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options,"UAC");
 			}
 			
             if (availableData != null && availableData.Count > 0)
@@ -337,6 +337,20 @@ namespace FenveLix
 			{
 				output.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null )
+			{
+				if(this.SFT.Length > 0)
+				{
+					for (int h = 0; h < this.SFT.Length; h++)
+					{
+						output.Add(this.SFT[h].GetER7(options));
+					}
+				}
+			}
+			if (this.UAC != null)
+			{
+				output.Add(this.UAC.GetER7(options));
+			}
 			if (this.MSA != null)
 			{
 				output.Add(this.MSA.GetER7(options));
@@ -370,20 +384,6 @@ namespace FenveLix
 			if (this.DSC != null)
 			{
 				output.Add(this.DSC.GetER7(options));
-			}
-			if (this.SFT != null )
-			{
-				if(this.SFT.Length > 0)
-				{
-					for (int h = 0; h < this.SFT.Length; h++)
-					{
-						output.Add(this.SFT[h].GetER7(options));
-					}
-				}
-			}
-			if (this.UAC != null)
-			{
-				output.Add(this.UAC.GetER7(options));
 			}
 			
 			output.AddRange(GetZSegmentsER7(options));

@@ -150,19 +150,20 @@ public class RSP_Z90 : AbstractMessage
         }
         if (HL7Version.v25 == options.Version)
         {
-            this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-            this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-            this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-            this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-            this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
-            QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z90>(availableData, options, "QUERY_RESPONSE");
-            this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             // SFT and later UAC are read after DSC for v25 onward, matching the position numbers
             // declared above rather than their PropertyClassification order.
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+            this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+            this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+            this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+            this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
+            QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z90>(availableData, options, "QUERY_RESPONSE");
+            this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
         }
         if (HL7Version.v251 == options.Version)
         {
+            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
             this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -170,10 +171,11 @@ public class RSP_Z90 : AbstractMessage
             this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
             QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z90>(availableData, options, "QUERY_RESPONSE");
             this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
         }
         if (HL7Version.v26 == options.Version)
         {
+            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
             this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -181,11 +183,11 @@ public class RSP_Z90 : AbstractMessage
             this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
             QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z90>(availableData, options, "QUERY_RESPONSE");
             this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         }
         if (HL7Version.v27 == options.Version)
         {
+            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
             this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -193,11 +195,11 @@ public class RSP_Z90 : AbstractMessage
             this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
             QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z90>(availableData, options, "QUERY_RESPONSE");
             this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         }
         if (HL7Version.v28 == options.Version)
         {
+            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
             this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -205,11 +207,11 @@ public class RSP_Z90 : AbstractMessage
             this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
             QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z90>(availableData, options, "QUERY_RESPONSE");
             this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         }
         if (HL7Version.v281 == options.Version)
         {
+            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
             this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -217,8 +219,6 @@ public class RSP_Z90 : AbstractMessage
             this.RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
             QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z90>(availableData, options, "QUERY_RESPONSE");
             this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-            this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         }
         // Anything left after the version-specific segments is treated as custom trailing
         // segments; a null or empty stack skips that pass and is returned as is.
@@ -289,6 +289,10 @@ public class RSP_Z90 : AbstractMessage
     {
         List<string> segments = new List<string>();
         if (this.MSH != null) { segments.Add(this.MSH.GetER7(options)); }
+        // SFT and UAC follow DSC here, mirroring the parse order so output read back parses in the
+        // same way.
+        if (this.SFT != null && this.SFT.Length > 0) { for (int i = 0; i < this.SFT.Length; i++) { segments.Add(this.SFT[i].GetER7(options)); } }
+        if (this.UAC != null) { segments.Add(this.UAC.GetER7(options)); }
         if (this.MSA != null) { segments.Add(this.MSA.GetER7(options)); }
         if (this.ERR != null) { segments.Add(this.ERR.GetER7(options)); }
         if (this.QAK != null) { segments.Add(this.QAK.GetER7(options)); }
@@ -296,10 +300,6 @@ public class RSP_Z90 : AbstractMessage
         if (this.RCP != null) { segments.Add(this.RCP.GetER7(options)); }
         if (this.QUERY_RESPONSE != null && this.QUERY_RESPONSE.Length > 0) { for (int i = 0; i < this.QUERY_RESPONSE.Length; i++) { segments.Add(this.QUERY_RESPONSE[i].GetER7(options)); } }
         if (this.DSC != null) { segments.Add(this.DSC.GetER7(options)); }
-        // SFT and UAC follow DSC here, mirroring the parse order so output read back parses in the
-        // same way.
-        if (this.SFT != null && this.SFT.Length > 0) { for (int i = 0; i < this.SFT.Length; i++) { segments.Add(this.SFT[i].GetER7(options)); } }
-        if (this.UAC != null) { segments.Add(this.UAC.GetER7(options)); }
         segments.AddRange(GetZSegmentsER7(options));
         return String.Join("\r", segments.ToArray());
     }

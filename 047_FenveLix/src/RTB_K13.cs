@@ -140,69 +140,69 @@ namespace FenveLix
 			}
 
 			if (HL7Version.v25 == options.Version) {
-				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-				this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_K13>(availableData, options, "ROW_DEFINITION");
-				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				// SFT is read only from v2.5 on, and UAC only from v2.6 on. A v2.4 message leaves
 				// both null.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+				this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_K13>(availableData, options, "ROW_DEFINITION");
+				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
 
 			if (HL7Version.v251 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_K13>(availableData, options, "ROW_DEFINITION");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 
 			if (HL7Version.v26 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_K13>(availableData, options, "ROW_DEFINITION");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v27 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_K13>(availableData, options, "ROW_DEFINITION");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v28 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_K13>(availableData, options, "ROW_DEFINITION");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v281 == options.Version) {
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_K13>(availableData, options, "ROW_DEFINITION");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			
@@ -273,6 +273,14 @@ namespace FenveLix
 			if (this.MSH != null) {
 				m.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length != 0){
+				for (var i = 0; i < this.SFT.Length; i++){
+					m.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null) {
+				m.Add(this.UAC.GetER7(options));
+			}
 			if (this.MSA != null) {
 				m.Add(this.MSA.GetER7(options));
 			}
@@ -294,14 +302,6 @@ namespace FenveLix
 			}
 			if (this.DSC != null) {
 				m.Add(this.DSC.GetER7(options));
-			}
-			if (this.SFT != null && this.SFT.Length != 0){
-				for (var i = 0; i < this.SFT.Length; i++){
-					m.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC != null) {
-				m.Add(this.UAC.GetER7(options));
 			}
 			// Z segments always come last, after every standard segment.
 			m.AddRange(GetZSegmentsER7(options));

@@ -160,66 +160,66 @@ namespace FenveLix
 			{
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+				// In this block SFT is popped after DSC, although its HL7Field position is 4.
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_Z74>(availableData, options, "ROW_DEFINITION") ;
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				// In this block SFT is popped after DSC, although its HL7Field position is 4.
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_Z74>(availableData, options, "ROW_DEFINITION") ;
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_Z74>(availableData, options, "ROW_DEFINITION") ;
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_Z74>(availableData, options, "ROW_DEFINITION") ;
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_Z74>(availableData, options, "ROW_DEFINITION") ;
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				ROW_DEFINITION = ProcessGroupArray<ROW_DEFINITION_RTB_Z74>(availableData, options, "ROW_DEFINITION") ;
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Whatever the named segments did not take is handed to Z-segment parsing. The null
 			// check protects against a stack the caller did not supply.
@@ -381,6 +381,17 @@ namespace FenveLix
 					segmentList.Add(ERR[i].GetER7(options));
 				}
 			}
+			if (SFT != null && SFT.Length > 0)
+			{
+				for (int i = 0 ; i < SFT.Length; i++)
+				{
+					segmentList.Add(SFT[i].GetER7(options));
+				}
+			}
+			if (UAC != null)
+			{
+				segmentList.Add(UAC.GetER7(options));
+			}
 			if (QAK != null)
 			{
 				segmentList.Add(QAK.GetER7(options));
@@ -399,17 +410,6 @@ namespace FenveLix
 			if (DSC != null)
 			{
 				segmentList.Add(DSC.GetER7(options));
-			}
-			if (SFT != null && SFT.Length > 0)
-			{
-				for (int i = 0 ; i < SFT.Length; i++)
-				{
-					segmentList.Add(SFT[i].GetER7(options));
-				}
-			}
-			if (UAC != null)
-			{
-				segmentList.Add(UAC.GetER7(options));
 			}
 			// Z segments always go after every named segment.
 			segmentList.AddRange(GetZSegmentsER7(options));

@@ -86,19 +86,19 @@ namespace FenveLix
 			}
 			if(HL7Version.v25 == options.Version)
 			{
-				this.SPR = this.PopSegmentParseAndCheckRequired<SPR>(availableData, options, "SPR");
-				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
-				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				// SFT is read after DSC here even though its attribute position (2) comes before
 				// SPR; moving this call changes which text segments it can match.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			}
-			if(HL7Version.v251 == options.Version)
-			{
 				this.SPR = this.PopSegmentParseAndCheckRequired<SPR>(availableData, options, "SPR");
 				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
+			}
+			if(HL7Version.v251 == options.Version)
+			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.SPR = this.PopSegmentParseAndCheckRequired<SPR>(availableData, options, "SPR");
+				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
+				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
 
 			// Custom trailing segments are read only when data remains; a null or empty stack
@@ -158,6 +158,13 @@ namespace FenveLix
 			{
 				lines.Add(this.MSH.GetER7(options));
 			}
+			if(this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i0 = 0; i0 < this.SFT.Length; i0++)
+				{
+					lines.Add(this.SFT[i0].GetER7(options));
+				}
+			}
 			
 			if(this.SPR != null)
 			{
@@ -170,13 +177,6 @@ namespace FenveLix
 			if(this.DSC != null)
 			{
 				lines.Add(this.DSC.GetER7(options));
-			}
-			if(this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i0 = 0; i0 < this.SFT.Length; i0++)
-				{
-					lines.Add(this.SFT[i0].GetER7(options));
-				}
 			}
 			 
 			lines.AddRange(this.GetZSegmentsER7(options)); 

@@ -126,53 +126,53 @@ namespace FenveLix
             }
             else if (HL7Version.v25 == options.Version) 
             { 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 // From v2.5 onward ROL is read directly after EQU, before SFT and the container
                 // group. This order must follow the text order, because each call pops from the
                 // front.
                 this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSR_U04>(availableData, options, "SPECIMEN_CONTAINER");
             }
             else if (HL7Version.v251 == options.Version) 
             { 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSR_U04>(availableData, options, "SPECIMEN_CONTAINER");
             }
             else if (HL7Version.v26 == options.Version) 
             { 
-                this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSR_U04>(availableData, options, "SPECIMEN_CONTAINER");
                 // UAC exists only from v2.6; it is read last, after the container group.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
+                SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSR_U04>(availableData, options, "SPECIMEN_CONTAINER");
             }
             else if (HL7Version.v27 == options.Version) 
             { 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSR_U04>(availableData, options, "SPECIMEN_CONTAINER");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             else if (HL7Version.v28 == options.Version) 
             { 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 // v2.8 and v2.8.1 have no ROL step, so a ROL line in such text is not bound to the
                 // ROL property and stays for the Z-segment reader.
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSR_U04>(availableData, options, "SPECIMEN_CONTAINER");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             else if (HL7Version.v281 == options.Version) 
             { 
-                this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSR_U04>(availableData, options, "SPECIMEN_CONTAINER");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSR_U04>(availableData, options, "SPECIMEN_CONTAINER");
             }
             // Parse Z-segments if any remain in the data
             if (availableData != null && availableData.Count > 0)
@@ -341,6 +341,23 @@ namespace FenveLix
                 // MSH leads the output whenever it is set.
                 segments.Add(this.MSH.GetER7(options));
             }
+			
+
+	        if (this.SFT != null && this.SFT.Length > 0) 
+	        {
+		        for (int i = 0; i < this.SFT.Length; i++) 
+		        {
+			        // Every SFT entry must be non-null, for the same reason.
+			        segments.Add(this.SFT[i].GetER7(options));
+		        }
+	        }
+			
+			if (this.UAC != null) 
+			{
+
+				// UAC is written only when set, which parsing does only for v2.6 and later.
+				segments.Add(this.UAC.GetER7(options));
+            }
             // Add segment properties
 			
 			if (this.EQU != null) 
@@ -367,16 +384,6 @@ namespace FenveLix
 
 				segments.Add(this.ROL.GetER7(options));
             }
-			
-
-	        if (this.SFT != null && this.SFT.Length > 0) 
-	        {
-		        for (int i = 0; i < this.SFT.Length; i++) 
-		        {
-			        // Every SFT entry must be non-null, for the same reason.
-			        segments.Add(this.SFT[i].GetER7(options));
-		        }
-	        }
 
             // Add group properties
 	        if (SPECIMEN_CONTAINER != null && SPECIMEN_CONTAINER.Length > 0) 
@@ -388,13 +395,6 @@ namespace FenveLix
 			        segments.Add(SPECIMEN_CONTAINER[i].GetER7(options));
 		        }
 	        }
-			
-			if (this.UAC != null) 
-			{
-
-				// UAC is written only when set, which parsing does only for v2.6 and later.
-				segments.Add(this.UAC.GetER7(options));
-            }
             // Add Z-segments (unknown custom segments)
             segments.AddRange(GetZSegmentsER7(options));
 

@@ -118,51 +118,51 @@ namespace FenveLix
             }
             else if (HL7Version.v25 == options.Version) 
             { 
-                this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
-                this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
                 // SFT is read after ROL in v2.5 through v2.7, which is later than its
                 // PropertyClassification position of 2 would suggest.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
+                this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
             }
             else if (HL7Version.v251 == options.Version) 
             { 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
                 this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             else if (HL7Version.v26 == options.Version) 
             { 
-                this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
-                this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // UAC is present from v2.6 and is always the final pop in these branches.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-            }
-            else if (HL7Version.v27 == options.Version) 
-            { 
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
                 this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
+            }
+            else if (HL7Version.v27 == options.Version) 
+            { 
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
+                this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
             }
             else if (HL7Version.v28 == options.Version) 
             { 
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 // v2.8 and v2.8.1 skip ROL, so SFT follows the container group directly.
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             else if (HL7Version.v281 == options.Version) 
             { 
-                this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
+                SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
             }
             // Parse Z-segments if any remain in the data
             if (availableData != null && availableData.Count > 0)
@@ -340,6 +340,22 @@ namespace FenveLix
                 // MSH is written first whenever present.
                 segments.Add(this.MSH.GetER7(options));
             }
+			
+
+	        if (this.SFT != null && this.SFT.Length > 0) 
+	        {
+		        for (int i = 0; i < this.SFT.Length; i++) 
+		        {
+			        // Every SFT entry must be non-null, because GetER7 is called on it unchecked.
+			        segments.Add(this.SFT[i].GetER7(options));
+		        }
+	        }
+			
+			if (this.UAC != null) 
+			{
+
+				segments.Add(this.UAC.GetER7(options));
+            }
             // Add segment properties
 			
 			if (this.EQU != null) 
@@ -365,22 +381,6 @@ namespace FenveLix
 			{
 
 				segments.Add(this.ROL.GetER7(options));
-            }
-			
-
-	        if (this.SFT != null && this.SFT.Length > 0) 
-	        {
-		        for (int i = 0; i < this.SFT.Length; i++) 
-		        {
-			        // Every SFT entry must be non-null, because GetER7 is called on it unchecked.
-			        segments.Add(this.SFT[i].GetER7(options));
-		        }
-	        }
-			
-			if (this.UAC != null) 
-			{
-
-				segments.Add(this.UAC.GetER7(options));
             }
             // Add Z-segments (unknown custom segments)
             segments.AddRange(GetZSegmentsER7(options));

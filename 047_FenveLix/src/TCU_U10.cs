@@ -124,9 +124,9 @@ namespace FenveLix
 
 			if (HL7Version.v25 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
 				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				// From v2.5 on, the test configuration group is read after SFT. It consumes
 				// whatever segments the group type claims.
 				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
@@ -134,47 +134,47 @@ namespace FenveLix
 
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
 				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
 			}
 
 			if (HL7Version.v26 == options.Version)
 			{
-				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
-				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
 				// UAC first appears in v2.6 and is read last among the body segments.
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
+				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
+				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
 			}
 
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
 				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v28 == options.Version)
 			{
-				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
 				// Versions v2.8 and v2.8.1 have no ROL step, so their sequence goes straight from
 				// EQU to SFT.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
+				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
 			}
 
 			if (HL7Version.v281 == options.Version)
 			{
-				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
+				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
 			}
 
 			// Anything still on the stack after the standard segments is handed to the custom
@@ -267,6 +267,17 @@ namespace FenveLix
 			{
 				segmentBuilder.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for(int i = 0; i < this.SFT.Length; i++)
+				{
+					segmentBuilder.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				segmentBuilder.Add(this.UAC.GetER7(options));
+			}
 			if (this.EQU != null)
 			{
 				segmentBuilder.Add(this.EQU.GetER7(options));
@@ -283,23 +294,12 @@ namespace FenveLix
 			{
 				segmentBuilder.Add(this.ROL.GetER7(options));
 			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for(int i = 0; i < this.SFT.Length; i++)
-				{
-					segmentBuilder.Add(this.SFT[i].GetER7(options));
-				}
-			}
 			if (TEST_CONFIGURATION != null && TEST_CONFIGURATION.Length > 0)
 			{
 				for (int i = 0; i < TEST_CONFIGURATION.Length; i++)
 				{
 					segmentBuilder.Add(TEST_CONFIGURATION[i].GetER7(options));
 				}
-			}
-			if (this.UAC != null)
-			{
-				segmentBuilder.Add(this.UAC.GetER7(options));
 			}
 			// Append any Z segments last. 
 			segmentBuilder.AddRange(this.GetZSegmentsER7(options));

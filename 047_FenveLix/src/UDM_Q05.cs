@@ -155,63 +155,63 @@ namespace FenveLix
 
 			if (HL7Version.v25 == options.Version)
 			{
+				// From v2.5 on, SFT is read after the trailer segment DSC, following the order
+				// given by GetSegmentListForVersion.
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
 				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
 				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-				// From v2.5 on, SFT is read after the trailer segment DSC, following the order
-				// given by GetSegmentListForVersion.
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 			}
 
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
 				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
 				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 			}
 
 			if (HL7Version.v26 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				// UAC is added from v2.6 on and is read last.
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
 				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
 				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				// UAC is added from v2.6 on and is read last.
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
 				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
 				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
 				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
 				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
 				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
 				this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 			}
 
 			// Leftover segments go to the Z-segment reader. A null or empty stack skips it.
@@ -311,6 +311,17 @@ namespace FenveLix
 			{
 				segmentBuilder.Add(this.MSH.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for(int i = 0; i < this.SFT.Length; i++)
+				{
+					segmentBuilder.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				segmentBuilder.Add(this.UAC.GetER7(options));
+			}
 			if (this.URD != null)
 			{
 				segmentBuilder.Add(this.URD.GetER7(options));
@@ -330,17 +341,6 @@ namespace FenveLix
 			if (this.DSC != null)
 			{
 				segmentBuilder.Add(this.DSC.GetER7(options));
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for(int i = 0; i < this.SFT.Length; i++)
-				{
-					segmentBuilder.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				segmentBuilder.Add(this.UAC.GetER7(options));
 			}
 			// Append any Z segments last. 
 			segmentBuilder.AddRange(this.GetZSegmentsER7(options));

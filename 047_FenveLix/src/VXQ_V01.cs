@@ -108,23 +108,23 @@ namespace FenveLix {
 
             // In 2.5 and 2.5.1, the repeating SFT segment is read after QRF.
             if (HL7Version.v25 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             if (HL7Version.v251 == options.Version) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
 
             // Only 2.6 adds UAC. It is read last, after the SFT array.
             if (HL7Version.v26 == options.Version) {
-                this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
-                this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
+                this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
             }
             
 
@@ -207,14 +207,6 @@ namespace FenveLix {
                 msgSegments.Add(this.MSH.GetER7(options));
             }
 
-            if (this.QRD != null) {
-                msgSegments.Add(this.QRD.GetER7(options)); 
-            }
-
-            if (this.QRF != null) {
-                msgSegments.Add(this.QRF.GetER7(options)); 
-            }
-
             // A null or empty SFT array writes nothing. Otherwise each element becomes a separate
             // segment line.
             if (this.SFT != null && this.SFT.Length > 0) {
@@ -226,6 +218,14 @@ namespace FenveLix {
             // UAC is written whenever it is set, even though only 2.6 parsing fills it.
             if (this.UAC != null) {
                 msgSegments.Add(this.UAC.GetER7(options)); 
+            }
+
+            if (this.QRD != null) {
+                msgSegments.Add(this.QRD.GetER7(options)); 
+            }
+
+            if (this.QRF != null) {
+                msgSegments.Add(this.QRF.GetER7(options)); 
             }
 
             // Z segments come last, matching the order in which they are consumed during parsing.

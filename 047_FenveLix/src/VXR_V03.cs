@@ -215,6 +215,7 @@ namespace FenveLix
 			if (HL7Version.v25 == options.Version)
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -224,11 +225,11 @@ namespace FenveLix
 				INSURANCE = ProcessGroupArray<INSURANCE_VXR_V03>(availableData, options, "INSURANCE");
 				ORDER = ProcessGroupArray<ORDER_VXR_V03>(availableData, options, "ORDER");
 				this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -238,11 +239,12 @@ namespace FenveLix
 				INSURANCE = ProcessGroupArray<INSURANCE_VXR_V03>(availableData, options, "INSURANCE");
 				ORDER = ProcessGroupArray<ORDER_VXR_V03>(availableData, options, "ORDER");
 				this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -252,8 +254,6 @@ namespace FenveLix
 				INSURANCE = ProcessGroupArray<INSURANCE_VXR_V03>(availableData, options, "INSURANCE");
 				ORDER = ProcessGroupArray<ORDER_VXR_V03>(availableData, options, "ORDER");
 				this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Whatever is left after the version-specific pass is offered to the Z-segment reader.
 			// The remaining stack is returned so the caller can see any segments this message did
@@ -319,6 +319,17 @@ namespace FenveLix
 			{
 				messageSegments.Add(this.MSA.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int jj = 0; jj < this.SFT.Length; jj++)
+				{
+					messageSegments.Add(this.SFT[jj].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				messageSegments.Add(this.UAC.GetER7(options));
+			}
 			if (this.QRD != null)
 			{
 				messageSegments.Add(this.QRD.GetER7(options));
@@ -371,17 +382,6 @@ namespace FenveLix
 				{
 					messageSegments.Add(this.GT1[jj].GetER7(options));
 				}
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int jj = 0; jj < this.SFT.Length; jj++)
-				{
-					messageSegments.Add(this.SFT[jj].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				messageSegments.Add(this.UAC.GetER7(options));
 			}
 			// Z segments always go last, after every standard segment.
 			messageSegments.AddRange(GetZSegmentsER7(options));
