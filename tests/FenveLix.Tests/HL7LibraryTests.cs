@@ -297,6 +297,41 @@ namespace FenveLix.Tests
         }
 
         [Test]
+        public void A_v26_ADT_A17_and_BRP_O30_read_SFT_and_UAC_where_they_stand_and_write_them_back_there()
+        {
+            string swap =
+                "MSH|^~\\&|ADM|NORTH|EHR|NORTH|20240306090000||ADT^A17|ADM0051|P|2.6\r" +
+                "SFT|North Systems|4.1|NorthADT|B41\r" +
+                "UAC|KERB^Kerberos|ticket\r" +
+                "EVN|A17|20240306090000\r" + Pid + "\r" +
+                "PV1|1|I|W2^12^1";
+
+            ADT_A17 message = (ADT_A17)Parse(swap).HL7Message;
+
+            Assert.That(message.SFT.Select(s => s.SoftwareProductName), Is.EqualTo(new[] { "NorthADT" }));
+            Assert.That(message.UAC.UserAuthenticationCredentialTypeCode.Identifier, Is.EqualTo("KERB"));
+            Assert.That(message.EVN.EventTypeCode, Is.EqualTo("A17"));
+            Assert.That(message.ExtraSegments, Is.Empty);
+            string written = message.GetER7(new HL7ParserOptions(message));
+            Assert.That(written.Split('\r').Select(s => s.Substring(0, 3)), Is.EqualTo(new[] { "MSH", "SFT", "UAC", "EVN", "PID", "PV1" }));
+
+            string response =
+                "MSH|^~\\&|PHA|NORTH|EHR|NORTH|20240306090000||BRP^O30|PHA0007|P|2.6\r" +
+                "MSA|AA|PHA0006\r" +
+                "SFT|North Software|1.0|PharmLink|42\r" +
+                "UAC|KERB^Kerberos|ticket\r" +
+                "NTE|1||booked";
+
+            BRP_O30 booking = (BRP_O30)Parse(response).HL7Message;
+
+            Assert.That(booking.UAC, Is.Not.Null);
+            Assert.That(booking.NTE.Select(n => n.Comment[0]), Is.EqualTo(new[] { "booked" }));
+            Assert.That(booking.ExtraSegments, Is.Empty);
+            written = booking.GetER7(new HL7ParserOptions(booking));
+            Assert.That(written.Split('\r').Select(s => s.Substring(0, 3)), Is.EqualTo(new[] { "MSH", "MSA", "SFT", "UAC", "NTE" }));
+        }
+
+        [Test]
         public void A_v26_REF_I13_fills_its_referral_and_patient_segments()
         {
             string referral =
