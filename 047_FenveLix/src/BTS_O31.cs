@@ -130,9 +130,8 @@ namespace FenveLix
         	if (HL7Version.v26 == options.Version )
             {
         		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// UAC is popped after the ORDER groups when parsing, but GetSegmentListForVersion
-				// lists it after BTX. The two orders have to be kept in step by hand if either one
-				// changes.
+				// UAC is popped right after SFT when parsing, but GetSegmentListForVersion lists it
+				// after BTX; the parser uses that list only as a set of names.
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         		NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         		PATIENT = ProcessGroupArray<PATIENT_BTS_O31>(availableData, options, "PATIENT");
@@ -181,8 +180,8 @@ namespace FenveLix
         }
         
         /// <summary>
-        /// Lists the segment names in document order for each version. An unknown version gets an
-        /// empty array rather than null.
+        /// Lists the segment names each version allows. An unknown version gets an empty array
+        /// rather than null.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {

@@ -90,7 +90,7 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                // SFT is read after PATIENT here, although its HL7Field position of 2 comes before
+                // SFT is read before PATIENT here, as its HL7Field position of 2 comes before
                 // PATIENT's 4 for the same versions.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PATIENT = ProcessGroupArray<PATIENT_CRM_C01>(availableData, options, "PATIENT");
@@ -213,9 +213,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Output order is MSH, PATIENT groups, SFT, UAC, then Z segments. This is the reverse of
-        /// the SFT-before-PATIENT positions in the attributes, so text read and written back may
-        /// not keep its segment order.
+        /// Output order is MSH, SFT, UAC, PATIENT groups, then Z segments.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

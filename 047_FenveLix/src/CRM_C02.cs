@@ -69,8 +69,8 @@ namespace FenveLix
         
 
         /// <summary>
-        /// Each version reads PATIENT and then, where the version has them, SFT and UAC, in that
-        /// order; a version not listed reads nothing before the Z-segment step.
+        /// Each version reads SFT and UAC where the version has them, then PATIENT, in that order;
+        /// a version not listed reads nothing before the Z-segment step.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
         {
@@ -197,7 +197,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes MSH, then PATIENT, SFT and UAC, then Z segments, skipping anything null or empty.
+        /// Writes MSH, then SFT, UAC and PATIENT, then Z segments, skipping anything null or empty.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

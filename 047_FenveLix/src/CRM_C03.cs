@@ -195,7 +195,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes MSH, then PATIENT, SFT and UAC, then Z segments, skipping anything null or empty.
+        /// Writes MSH, then SFT, UAC and PATIENT, then Z segments, skipping anything null or empty.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

@@ -66,7 +66,7 @@ namespace FenveLix
         public UAC UAC { get; set; }
 
         /// <summary>
-        /// Segments are taken from the stack in the order PATIENT, then SFT, then UAC. Changing
+        /// Segments are taken from the stack in the order SFT, then UAC, then PATIENT. Changing
         /// that order changes which segment each reader sees first. An unknown version reads
         /// nothing and goes straight to the Z-segment step.
         /// </summary>
@@ -189,7 +189,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Segments are written as MSH, PATIENT groups, SFT, UAC, then Z segments, joined with a
+        /// Segments are written as MSH, SFT, UAC, PATIENT groups, then Z segments, joined with a
         /// carriage return and no trailing separator. A message with MSH and one patient gives
         /// "MSH…\rPATIENT…". Null or empty parts are skipped.
         /// </summary>

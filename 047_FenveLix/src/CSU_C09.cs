@@ -65,7 +65,7 @@ namespace FenveLix
         public UAC UAC { get; set; }
 
         /// <summary>
-        /// Segments are taken from the stack in the order PATIENT, then SFT, then UAC. Changing
+        /// Segments are taken from the stack in the order SFT, then UAC, then PATIENT. Changing
         /// that order changes which segment each reader sees first. An unknown version reads
         /// nothing and goes straight to the Z-segment step.
         /// </summary>
@@ -197,7 +197,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Segments are written as MSH, PATIENT groups, SFT, UAC, then Z segments, joined with a
+        /// Segments are written as MSH, SFT, UAC, PATIENT groups, then Z segments, joined with a
         /// carriage return. Each PATIENT entry adds its whole group text as one item, so two
         /// patients give "MSH…\rP1…\rP2…". Null or empty parts are skipped.
         /// </summary>

@@ -351,13 +351,13 @@ namespace FenveLix
                 FINANCIAL_INSURANCE = this.ProcessGroup<FINANCIAL_INSURANCE_DFT_P11>(availableData, options, "FINANCIAL_INSURANCE");
             }
         
-            // From v25 on, SFT is read after FINANCIAL rather than after MSH. Keep this position
-            // unless the matching attribute positions are changed as well.
+            // From v25 on, SFT is read right after MSH, before EVN. Keep this position unless the
+            // matching attribute positions are changed as well.
             if (HL7Version.v25 == options.Version)
             {
 
 
-                // SFT is the last segment read for v25 and v251. UAC starts at v26 and PRT at v28.
+                // SFT is the first segment read for v25 and v251. UAC starts at v26 and PRT at v28.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>( availableData, options, "EVN" );
 
@@ -503,8 +503,8 @@ namespace FenveLix
                 FINANCIAL = this.ProcessGroupArray<FINANCIAL_DFT_P11>(availableData, options, "FINANCIAL");
             }
         
-            // This is the same sequence as v26 and v27, with PRT read after UAC. Both ROL and PRT
-            // have two positions in the v28 attributes, but only one array is read for each.
+            // This is the same sequence as v26 and v27, with PRT read after FINANCIAL. Both ROL and
+            // PRT have two positions in the v28 attributes, but only one array is read for each.
             if (HL7Version.v28 == options.Version)
             {
 
@@ -604,8 +604,8 @@ namespace FenveLix
         protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED { get { return SEGMENT_VERSION_REQUIRED_MAP; } }
 
         /// <summary>
-        /// Returns the segment names allowed for the version, in message order, with group members
-        /// flattened in. For example, ORC, OBR, NTE and OBX stand in for the order group.
+        /// Returns the segment names allowed for the version, with group members flattened in. For
+        /// example, ORC, OBR, NTE and OBX stand in for the order group.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {
@@ -850,9 +850,9 @@ namespace FenveLix
                 list.Add( this.MSH.GetER7( options ) );
             }
             
-            // SFT, UAC and PRT are written last, in the order the parse reads them. If they are
-            // moved here, the parse order must move with them, or the text will not read back the
-            // same.
+            // SFT and UAC are written first and PRT last, in the order the parse reads them. If
+            // they are moved here, the parse order must move with them, or the text will not read
+            // back the same.
             if ( this.SFT != null && this.SFT.Length > 0)
             {
                 for(int idx = 0; idx < this.SFT.Length; idx++ )

@@ -199,7 +199,7 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                // SFT is read after DSC here although the attributes place it at position 2;
+                // SFT is read right after MSH here, as the attributes place it at position 2;
                 // moving this line changes which text segments it can match.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
@@ -224,7 +224,7 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC is popped last in 2.6 even though its position attribute is 3.
+                // UAC is popped after SFT in 2.6, as its position attribute is 3.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");

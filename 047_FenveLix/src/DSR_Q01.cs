@@ -196,9 +196,9 @@ namespace FenveLix {
                     this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
                     this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
                 }
-		        // Version 2.5 and later add repeating SFT. Here it is read after DSC, which does
-		        // not follow the attribute positions (SFT at 2, ahead of MSA); reordering these
-		        // calls changes what parses.
+		        // Version 2.5 and later add repeating SFT. Here it is read right after MSH, which
+		        // follows the attribute positions (SFT at 2, ahead of MSA); reordering these calls
+		        // changes what parses.
 		        if (HL7Version.v25 == options.Version) {
                     this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 
@@ -221,7 +221,7 @@ namespace FenveLix {
                     this.DSP = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DSP>(availableData, options, "DSP");
                     this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
                 }
-		        // Only 2.6 adds UAC, read last after SFT.
+		        // Only 2.6 adds UAC, read right after SFT.
 		        if (HL7Version.v26 == options.Version) {
                     this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                     this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
@@ -254,9 +254,8 @@ namespace FenveLix {
 
 		/// <inheritdoc/>
 		public override string[] GetSegmentListForVersion(HL7Version version) {
-			// Lists segment names in the order this class parses and writes them, MSH first. The
-			// lists for each version must stay in step with ConsumeTextSegments and the HL7Field
-			// attributes.
+			// Lists the segment names each version allows, MSH first. The lists for each version
+			// must stay in step with ConsumeTextSegments and the HL7Field attributes.
 			if (HL7Version.v23 == version) {
 				return new string[]{
 					"MSH",
@@ -360,8 +359,8 @@ namespace FenveLix {
 		        if (this.MSH != null) {
 					segments.Add(this.MSH.GetER7(options));
 				}
-				// SFT is written after DSC here, the same order it is read in, so text this class
-				// writes can be parsed back in order.
+				// SFT is written right after MSH here, the same order it is read in, so text this
+				// class writes can be parsed back in order.
 				if (this.SFT != null && this.SFT.Length > 0) {
 					for (int i=0; i < this.SFT.Length; i++) {
 						segments.Add(this.SFT[i].GetER7(options));

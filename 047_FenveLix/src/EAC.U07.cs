@@ -131,7 +131,7 @@ namespace FenveLix
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
         {
             // In 2.4 the command segments are read flat; from 2.5 they are read as COMMAND groups
-            // after ROL and SFT.
+            // after SFT and ROL.
             if (HL7Version.v24 == options.Version)
             {
                 EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");

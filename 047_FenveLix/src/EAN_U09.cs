@@ -110,8 +110,8 @@ namespace FenveLix
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
         {
             // The stack is consumed top down, so each pop must run in wire order. Moving one call
-            // ahead of another means its segment is looked for in the wrong place. The
-            // ROL-then-SFT order here is the one that parsing depends on.
+            // ahead of another means its segment is looked for in the wrong place. The SFT-first
+            // order here is the one that parsing depends on.
             if (options.Version == HL7Version.v24)
             {
                 EQU = this.PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
@@ -316,7 +316,7 @@ namespace FenveLix
 			List<string> retVal = new List<string>();
 			if (this.MSH != null)
 				retVal.Add(MSH.GetER7(options));
-			// Output order is MSH, EQU, groups, ROL, SFT, UAC. ROL is written whenever it is set,
+			// Output order is MSH, SFT, UAC, EQU, groups, ROL. ROL is written whenever it is set,
 			// even for versions whose attributes leave it out.
 			if (this.SFT != null && this.SFT.Length > 0)
 				for (int i__ = 0; i__ < this.SFT.Length; i__++)

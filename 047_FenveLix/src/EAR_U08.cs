@@ -108,8 +108,8 @@ namespace FenveLix
         /// <param name="availableData">A list of lines of ER7</param>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
         {
-            // Each pop reads from the top of the stack, so these calls must follow wire order. ROL
-            // is read before SFT here, and reordering them changes which segment each call picks
+            // Each pop reads from the top of the stack, so these calls must follow wire order. SFT
+            // is read before ROL here, and reordering them changes which segment each call picks
             // up.
             if (options.Version == HL7Version.v24)
             {
@@ -190,7 +190,7 @@ namespace FenveLix
         public override string[] GetSegmentListForVersion(HL7Version version)
         {
             // The lists include the segments inside the COMMAND_RESPONSE group (ECD, SAC, ECR and,
-            // from 2.5, SPM). Keep them in step with the attributes and the parse order.
+            // from 2.5, SPM). Keep them in step with the attributes and the parse blocks.
             if (version == HL7Version.v24)
             {
                 return new string[]
@@ -341,7 +341,7 @@ namespace FenveLix
 				retVal.Add(ROL.GetER7(options));
 
 
-// Custom segments always go last, after UAC.
+// Custom segments always go last, after ROL.
 retVal.AddRange(GetZSegmentsER7(options));
 
             // Joined with a bare carriage return and no trailing terminator.

@@ -87,8 +87,8 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				// SFT is popped last here even though its declared position is 2, so in 2.5 and
-				// 2.5.1 it is only picked up when it appears after DSC in the text.
+				// SFT is popped first here, as its declared position is 2, so in 2.5 and 2.5.1 it
+				// is picked up right after MSH in the text.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");

@@ -37,8 +37,8 @@ namespace FenveLix
         public DSC DSC { get; set; }
 
         /// <summary>
-        /// The attributes place SFT at position 2, ahead of EQL, yet parsing and ER7 output handle
-        /// it after DSC. Changing either side alters which text is accepted and what is written.
+        /// The attributes place SFT at position 2, ahead of EQL, and parsing and ER7 output handle
+        /// it there. Changing either side alters which text is accepted and what is written.
         /// </summary>
         [DataMember]
         [PropertyClassification(nameof(SFT), 2)]
@@ -59,8 +59,8 @@ namespace FenveLix
                 EQL = PopSegmentParseAndCheckRequired<EQL>(availableData, options, "EQL");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
-			// In v2.5 and v2.5.1 the SFT array is popped after DSC, which matches the segment list
-			// below. Only these two versions read SFT.
+			// In v2.5 and v2.5.1 the SFT array is popped first, before EQL. Only these two versions
+			// read SFT.
 			if (HL7Version.v25 == options.Version)
             {
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -101,7 +101,7 @@ namespace FenveLix
             }
             else if (HL7Version.v25 == version)
             {
-                // SFT is listed last for v2.5 and v2.5.1, matching the parse order.
+                // SFT is listed last for v2.5 and v2.5.1.
                 return new string[] { "MSH", "EQL", "DSC", "SFT" };
             }
             else if (HL7Version.v251 == version)
@@ -132,7 +132,7 @@ namespace FenveLix
             {
                 message.Add(MSH.GetER7(options));
             }
-            // SFT is written after DSC, whatever position its attribute records.
+            // SFT is written right after MSH, at the position its attribute records.
             if (SFT != null && SFT.Length > 0)
             {
                 for (int i = 0; i < SFT.Length; i++)

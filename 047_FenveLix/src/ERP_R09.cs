@@ -103,8 +103,8 @@ namespace FenveLix
 
 			}
 			if (HL7Version.v25 == options.Version) {
-				// In v25 and v251, SFT is popped last, after DSC, even though its field position
-				// (2) is lower; the order follows these calls and not the attribute positions.
+				// In v25 and v251, SFT is popped first, before MSA, as its field position (2) is
+				// lowest; the order follows these calls and not the attribute positions.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");

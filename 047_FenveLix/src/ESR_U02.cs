@@ -72,7 +72,7 @@ namespace FenveLix
 
 		/// <summary>
 		/// The order of the pop calls decides which text line each property gets. In these branches
-		/// SFT and UAC are popped after EQU and ROL, even though their field positions are lower.
+		/// SFT and UAC are popped before EQU and ROL, as their field positions are lower.
 		/// </summary>
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options) {
 			if (HL7Version.v24 == options.Version) {
@@ -202,7 +202,7 @@ namespace FenveLix
 
 
 		/// <summary>
-		/// The write order is MSH, EQU, ROL, SFT, UAC, then custom segments, joined by a carriage
+		/// The write order is MSH, SFT, UAC, EQU, ROL, then custom segments, joined by a carriage
 		/// return. Any null segment is omitted, whatever the version.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options) {

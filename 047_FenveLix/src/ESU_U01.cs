@@ -83,8 +83,8 @@ namespace FenveLix
 		public UAC UAC { get; set; }
 
 		/// <summary>
-		/// The call order fixes which lines are consumed: EQU, every ISD, then ROL, SFT and UAC as
-		/// the version allows. Reordering these calls changes how the input is split.
+		/// The call order fixes which lines are consumed: SFT and UAC as the version allows, then
+		/// EQU, every ISD, then ROL. Reordering these calls changes how the input is split.
 		/// </summary>
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options) {
 			if (HL7Version.v24 == options.Version) {
@@ -230,7 +230,7 @@ namespace FenveLix
 
 
 		/// <summary>
-		/// The write order is MSH, EQU, each ISD, ROL, each SFT, UAC, then custom segments, joined
+		/// The write order is MSH, each SFT, UAC, EQU, each ISD, ROL, then custom segments, joined
 		/// by a carriage return. For example, EQU with two ISD entries gives
 		/// "MSH...\rEQU...\rISD...\rISD...". Null segments are skipped.
 		/// </summary>

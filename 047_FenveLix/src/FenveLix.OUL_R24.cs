@@ -147,8 +147,7 @@ namespace FenveLix
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				this.PATIENT = this.ProcessGroupArray<PATIENT_OUL_R24>(availableData, options, "PATIENT");
-				// From v26 onward UAC and NK1 are read after DSC. This matches the order GetER7
-				// writes them in.
+				// From v26 onward NK1 is read after DSC, matching the order GetER7 writes it in.
 				this.ORDER = this.ProcessGroupArray<ORDER_OUL_R24>(availableData, options, "ORDER");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");

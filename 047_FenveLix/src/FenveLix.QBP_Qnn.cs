@@ -159,8 +159,8 @@ namespace FenveLix
 			}
 			if(HL7Version.v25 == options.Version)
 			{
-				// From version 2.5 on, SFT is read after DSC, although its declared position of 2
-				// comes before QPD.
+				// From version 2.5 on, SFT is read before QPD, as its declared position of 2 comes
+				// before QPD.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RDF = PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
@@ -240,8 +240,7 @@ namespace FenveLix
 			get { return SEGMENT_VERSION_REQUIRED_MAP; }
 		}
 		/// <summary>
-		/// Gives the segment names in order for a version. Any version not listed returns an empty
-		/// array.
+		/// Gives the segment names for a version. Any version not listed returns an empty array.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{

@@ -59,8 +59,8 @@ namespace FenveLix
 
 		public RCP RCP { get; set; }
 		/// <summary>
-		/// SFT can repeat and is optional, and there is none in version 2.4. It is read after RCP
-		/// even though its declared position is 2.
+		/// SFT can repeat and is optional, and there is none in version 2.4. It is read before QPD
+		/// as its declared position is 2.
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("SFT", 2)]
@@ -84,7 +84,7 @@ namespace FenveLix
 
 		public UAC UAC { get; set; }
 		/// <summary>
-		/// Reads QPD, RCP, then SFT and UAC where the version has them, each checked against its
+		/// Reads SFT and UAC where the version has them, then QPD and RCP, each checked against its
 		/// required flag. The leftover segments are passed on as custom segments, and the stack is
 		/// returned.
 		/// </summary>
@@ -199,7 +199,7 @@ namespace FenveLix
 			}
 		}
 		/// <summary>
-		/// Writes segments in a fixed order, MSH, QPD, RCP, each SFT, UAC, skipping any that are
+		/// Writes segments in a fixed order, MSH, each SFT, UAC, QPD, RCP, skipping any that are
 		/// null. Custom segments follow, all joined by "\r".
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

@@ -122,7 +122,7 @@ namespace FenveLix
                 this.INV = this.PopSegmentParseAndCheckRequiredArray<INV>(availableData, options, "INV");
                 this.ROL = this.PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
             }
-            // v2.6 and v2.7 add UAC as the final named segment.
+            // v2.6 and v2.7 add UAC right after SFT.
             if (HL7Version.v26 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -170,8 +170,7 @@ namespace FenveLix
         protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED { get { return SEGMENT_VERSION_REQUIRED_MAP; } }
 
         /// <summary>
-        /// Segment names per version in the same order as parsing. An unrecognised version returns
-        /// an empty array.
+        /// Segment names per version. An unrecognised version returns an empty array.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {
@@ -221,7 +220,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Produces ER7 text in the order MSH, EQU, INV..., ROL, SFT..., UAC, then Z segments. Null
+        /// Produces ER7 text in the order MSH, SFT..., UAC, EQU, INV..., ROL, then Z segments. Null
         /// or empty parts are left out rather than written as blank lines.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)

@@ -104,8 +104,7 @@ namespace FenveLix {
 		}
 		if (HL7Version.v25 == options.Version) {
 
-		// SFT is read after ROL here, so an SFT line placed before EQU would not be picked up at
-		// this step.
+		// SFT is read right after MSH here, before EQU.
 		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				
 		EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
@@ -219,7 +218,7 @@ namespace FenveLix {
 			SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(LSU_U12));
 		}
 		/// <summary>
-		/// Output order is MSH, EQU, EQP, ROL, SFT, UAC, then custom segments. Null segments are
+		/// Output order is MSH, SFT, UAC, EQU, EQP, ROL, then custom segments. Null segments are
 		/// skipped, and a set ROL is written even under v28.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

@@ -150,8 +150,8 @@ namespace FenveLix {
 		{
 				if (HL7Version.v23 == options.Version) {
 				
-		// The four required segments are read first in every version. Their order here must match
-		// the order in GetER7, or a round trip would reorder the segments.
+		// The four required segments are read first in every version, apart from SFT and UAC. Their
+		// order here must match the order in GetER7, or a round trip would reorder the segments.
 		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
 		PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -182,8 +182,8 @@ namespace FenveLix {
 		}
 		if (HL7Version.v25 == options.Version) {
 
-		// Optional repeating segments come after the required ones. The array reader takes as many
-		// consecutive SFT lines as are on top.
+		// SFT comes before the required ones. The array reader takes as many consecutive SFT lines
+		// as are on top.
 		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				
 		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
@@ -214,8 +214,8 @@ namespace FenveLix {
 
 		SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
-		// UAC is read after COMMON_ORDER, although its attribute position (3) is lower. The read
-		// order here, not the attribute number, decides which line is consumed next.
+		// UAC is read right after SFT, as its attribute position (3) says. The read order here, not
+		// the attribute number, decides which line is consumed next.
 		UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				
 		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");

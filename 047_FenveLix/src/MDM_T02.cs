@@ -210,8 +210,8 @@ namespace FenveLix
 				}
 				if (HL7Version.v25 == options.Version)
 				{
-					// SFT is read after TXA here even though its field position (2) puts it before
-					// EVN; the pop order, not the attribute position, decides what is parsed.
+					// SFT is read before EVN here, as its field position (2) puts it before EVN;
+					// the pop order, not the attribute position, decides what is parsed.
 					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -233,8 +233,7 @@ namespace FenveLix
 				if (HL7Version.v26 == options.Version)
 				{
 					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-					// UAC is read last for 2.6 and after the groups, so a UAC placed earlier in
-					// the input is not matched at this step.
+					// UAC is read right after SFT for 2.6.
 					this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -302,9 +301,9 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// These lists name the segments each version may contain in order, including the segments
-		/// inside the groups (ORC, TQ1, TQ2, OBR, NTE, OBX). For 2.8 and 2.8.1, OBX comes directly
-		/// after TXA, which matches the read order in ConsumeTextSegments.
+		/// These lists name the segments each version may contain, including the segments inside
+		/// the groups (ORC, TQ1, TQ2, OBR, NTE, OBX). For 2.8 and 2.8.1, OBX comes directly after
+		/// TXA, which matches the read order in ConsumeTextSegments.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{
@@ -366,10 +365,9 @@ namespace FenveLix
 
 		}
 		/// <summary>
-		/// Segments are written in one fixed order for every version: MSH, EVN, PID, PV1, TXA, OBX,
-		/// SFT, the groups, UAC, CON, NTE, then Z segments. This matches the 2.8 and 2.8.1 read
-		/// order but not 2.5 to 2.7, where SFT and the groups come after TXA, so a message that
-		/// round-trips must populate only the members its version reads.
+		/// Segments are written in one fixed order for every version: MSH, SFT, UAC, EVN, PID, PV1,
+		/// TXA, OBX, the groups, CON, NTE, then Z segments. This matches each version's read order,
+		/// but a message that round-trips must populate only the members its version reads.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{

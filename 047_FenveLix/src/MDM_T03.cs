@@ -163,8 +163,7 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				// SFT is popped after TXA here, so the parse order differs from the attribute
-				// positions. Its position is 2 in the attributes, but it is read fifth.
+				// SFT is popped first here, as its position is 2 in the attributes.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -204,7 +203,7 @@ namespace FenveLix
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-				// CON exists only from v27, and CON segments are read after UAC.
+				// CON exists only from v27, and CON segments are read after COMMON_ORDER.
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			if (HL7Version.v28 == options.Version)
@@ -306,7 +305,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Output order is MSH, EVN, PID, PV1, TXA, the SFTs, the order groups, UAC, the CONs, then
+		/// Output order is MSH, the SFTs, UAC, EVN, PID, PV1, TXA, the order groups, the CONs, then
 		/// the custom segments. Null properties and empty arrays are skipped rather than written as
 		/// blank lines.
 		/// </summary>

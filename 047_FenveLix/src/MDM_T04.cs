@@ -181,8 +181,8 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                // SFT sits between TXA and the order groups only from 2.5 on. Earlier versions
-                // never read it, so it stays null for them.
+                // SFT sits right after MSH only from 2.5 on. Earlier versions never read it, so it
+                // stays null for them.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -204,8 +204,8 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC exists only from 2.6 on, which is why it is read after OBSERVATION here and
-                // absent from the 2.5 and 2.5.1 branches.
+                // UAC exists only from 2.6 on, which is why it is read after SFT here and absent
+                // from the 2.5 and 2.5.1 branches.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -396,10 +396,7 @@ namespace FenveLix
             {
                 items.Add(this.MSH.GetER7(options));
             }
-                        // SFT is written after every OBX here, so for 2.5 through 2.7 the output
-                        // order (TXA, OBX, SFT) differs from the parse order (TXA, SFT, groups).
-                        // Text that is read in and written back out may therefore come out in a
-                        // different segment order from the input.
+                        // SFT is written right after MSH here, where it is parsed.
                         if (this.SFT != null && this.SFT.Length > 0)
             {
                 for(int i = 0; i < this.SFT.Length; i++)

@@ -169,8 +169,9 @@ namespace FenveLix {
             }
             if (HL7Version.v25 == options.Version) {
                 // SFT, COMMON_ORDER, UAC and CON are read only from 2.5 onward, matching the
-                // versions listed in their HL7Field attributes. They are read after TXA, so
-                // reordering these calls changes which stack entry each parser sees.
+                // versions listed in their HL7Field attributes. SFT and UAC are read before EVN,
+                // the others after TXA, so reordering these calls changes which stack entry each
+                // parser sees.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -250,10 +251,9 @@ namespace FenveLix {
 
 		/// <summary>
 		/// Lists the segment names this message may carry for each version, with MSH first. The
-		/// order follows the parse order in ConsumeTextSegments, except that the group's member
-		/// segments are listed in place of COMMON_ORDER. The lists for 2.3 to 2.4, for 2.5 and
-		/// 2.5.1, and for 2.7 to 2.8.1 are identical. The 2.6 list adds UAC, and 2.7 and later add
-		/// CON.
+		/// group's member segments are listed in place of COMMON_ORDER. The lists for 2.3 to 2.4,
+		/// for 2.5 and 2.5.1, and for 2.7 to 2.8.1 are identical. The 2.6 list adds UAC, and 2.7
+		/// and later add CON.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version) {
             if (HL7Version.v23 == version) {
@@ -311,8 +311,8 @@ namespace FenveLix {
         }
 
         /// <summary>
-        /// Writes segments in this order: MSH, EVN, PID, PV1, TXA, then each SFT, each order group,
-        /// UAC, each CON, and finally any Z segments. Null members and null or empty arrays are
+        /// Writes segments in this order: MSH, each SFT, UAC, EVN, PID, PV1, TXA, then each order
+        /// group, each CON, and finally any Z segments. Null members and null or empty arrays are
         /// skipped entirely, so a message with only MSH and PID set yields two segments.
         /// </summary>
         public override string GetER7(HL7ParserOptions options) {

@@ -194,8 +194,9 @@ namespace FenveLix
         {
             if (HL7Version.v23 == options.Version)
             {
-                // EVN, PID, PV1 and TXA come first in every supported version. The Required helper
-                // uses this type's required map to decide whether an absent segment is an error.
+                // EVN, PID, PV1 and TXA come first in every supported version, apart from SFT and
+                // UAC. The Required helper uses this type's required map to decide whether an
+                // absent segment is an error.
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
@@ -220,7 +221,7 @@ namespace FenveLix
                 this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
             }
-            // From 2.5 on, SFT follows TXA. It is followed by the COMMON_ORDER and OBSERVATION
+            // From 2.5 on, SFT comes first. TXA is followed by the COMMON_ORDER and OBSERVATION
             // groups, each of which consumes its own member segments.
             if (HL7Version.v25 == options.Version)
             {
@@ -244,8 +245,8 @@ namespace FenveLix
                 this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
-            // 2.6 adds a single optional UAC after the observation groups, and 2.7 adds repeating
-            // CON after that.
+            // 2.6 adds a single optional UAC after SFT, and 2.7 adds repeating CON after the
+            // observation groups.
             if (HL7Version.v26 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
@@ -269,9 +270,9 @@ namespace FenveLix
                 this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<FenveLix.CONTYPE>(availableData, options, "CON");
             }
-            // For 2.8 and later, OBX is read directly after TXA and before SFT, and no OBSERVATION
-            // group is read. This matches the segment list for these versions, where OBX comes
-            // right after TXA.
+            // For 2.8 and later, OBX is read directly after TXA and before COMMON_ORDER, and no
+            // OBSERVATION group is read. This matches the segment list for these versions, where
+            // OBX comes right after TXA.
             if (HL7Version.v28 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
@@ -323,8 +324,8 @@ namespace FenveLix
         }
         
         /// <summary>
-        /// Gives the expected segment names, in order, for a version. Names inside groups (ORC,
-        /// TQ1, TQ2, OBR, NTE, OBX) appear flattened in place.
+        /// Gives the expected segment names for a version. Names inside groups (ORC, TQ1, TQ2, OBR,
+        /// NTE, OBX) appear flattened in place.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {
@@ -360,7 +361,7 @@ namespace FenveLix
             {
                 // In 2.8 and 2.8.1, OBX sits right after TXA. In 2.5 through 2.7 it comes after
                 // NTE, as part of the order and observation groups. Keep this list in step with
-                // the parse order in ConsumeTextSegments.
+                // ConsumeTextSegments.
                 return new string[] {"MSH", "EVN", "PID", "PV1", "TXA", "OBX", "SFT", "ORC", "TQ1", "TQ2", "OBR", "NTE", "UAC", "CON"};
             }
             if (HL7Version.v281 == version)
@@ -395,9 +396,9 @@ namespace FenveLix
         }
     
         /// <summary>
-        /// Segments are written in one fixed order for every version: the standalone OBX array
-        /// comes before SFT, the groups, UAC, CON and NTE. That order follows the property layout,
-        /// not the per-version list from GetSegmentListForVersion. Null properties and empty arrays
+        /// Segments are written in one fixed order for every version: SFT and UAC right after MSH,
+        /// then the standalone OBX array before the groups, CON and NTE. That order does not follow
+        /// the per-version list from GetSegmentListForVersion. Null properties and empty arrays
         /// write nothing, so a message parsed under a given version emits only the segments that
         /// version filled in.
         /// </summary>

@@ -172,8 +172,8 @@ namespace FenveLix
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			}
-			// From 2.5 on, SFT and the repeating COMMON_ORDER group follow TXA here, although the
-			// attribute positions place SFT before EVN and the group before TXA; the parse order
+			// From 2.5 on, SFT comes before EVN and the repeating COMMON_ORDER group follows TXA
+			// here, although the attribute positions place the group before TXA; the parse order
 			// below is what decides where they are read from.
 			if (HL7Version.v25 == options.Version) {
 				// SFT repeats and is not required, so an absent SFT yields whatever the array
@@ -196,7 +196,7 @@ namespace FenveLix
 				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
 			}
-			// 2.6 adds the optional single UAC segment after the order group.
+			// 2.6 adds the optional single UAC segment after SFT.
 			if (HL7Version.v26 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");

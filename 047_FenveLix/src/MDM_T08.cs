@@ -199,9 +199,9 @@ namespace FenveLix
 			}
 
 			if (HL7Version.v25 == options.Version) {
-			    // From v25 on, SFT is read after TXA here, while its HL7Field position of 2 puts
-			    // it before EVN. The order of these calls, not the attribute position, decides
-			    // what is consumed.
+			    // From v25 on, SFT is read before EVN here, where its HL7Field position of 2 puts
+			    // it. The order of these calls, not the attribute position, decides what is
+			    // consumed.
 			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -226,8 +226,8 @@ namespace FenveLix
 
 			if (HL7Version.v26 == options.Version) {
 			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			    // v26 adds one optional UAC after the observation groups. It is read as a single
-			    // segment, not an array.
+			    // v26 adds one optional UAC after SFT. It is read as a single segment, not an
+			    // array.
 			    UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -246,7 +246,7 @@ namespace FenveLix
 			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 			    OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
-			    // v27 adds repeating CON after UAC.
+			    // v27 adds repeating CON after the observation groups.
 			    CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 
@@ -257,9 +257,9 @@ namespace FenveLix
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-			    // In v28 and v281 OBX comes straight after TXA, ahead of SFT. This matches the
-			    // order returned by GetSegmentListForVersion for these versions. The OBSERVATION
-			    // group is not read in these branches.
+			    // In v28 and v281 OBX comes straight after TXA, ahead of COMMON_ORDER. This matches
+			    // the order returned by GetSegmentListForVersion for these versions. The
+			    // OBSERVATION group is not read in these branches.
 			    OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 			    CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
@@ -299,8 +299,8 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Segment names in message order for each version, starting with MSH. Group members such
-        /// as ORC and OBR appear flat here. An unsupported version gets an empty array, not null.
+        /// Segment names for each version, starting with MSH. Group members such as ORC and OBR
+        /// appear flat here. An unsupported version gets an empty array, not null.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {
@@ -365,8 +365,8 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Writes segments in one fixed order for every version: MSH, EVN, PID, PV1, TXA, OBX, SFT,
-		/// groups, UAC, CON, NTE, then custom segments. Null fields and empty arrays add nothing,
+		/// Writes segments in one fixed order for every version: MSH, SFT, UAC, EVN, PID, PV1, TXA,
+		/// OBX, groups, CON, NTE, then custom segments. Null fields and empty arrays add nothing,
 		/// so only populated data appears. Elements inside a non-empty array are written without a
 		/// null check.
 		/// </summary>

@@ -319,8 +319,8 @@ namespace FenveLix
             get { return "MDM_T09"; }
         }			
 		/// <summary>
-		/// Segments are written in property order: MSH, EVN, PID, PV1, TXA, then the repeating SFT,
-		/// COMMON_ORDER, UAC and CON, with Z segments always last. Null single segments and null or
+		/// Segments are written in this order: MSH, the repeating SFT, UAC, EVN, PID, PV1, TXA,
+		/// then COMMON_ORDER and CON, with Z segments always last. Null single segments and null or
 		/// empty arrays are skipped, so the output contains only what is set.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

@@ -253,7 +253,7 @@ namespace FenveLix
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				// In 2.8 and 2.8.1, OBX is read directly after TXA and before SFT, and no
+				// In 2.8 and 2.8.1, OBX is read directly after TXA and before COMMON_ORDER, and no
 				// OBSERVATION group is read. The HL7Field positions agree: OBX is at 19, after TXA
 				// at 16.
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
@@ -292,9 +292,9 @@ namespace FenveLix
         protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => SEGMENT_VERSION_REQUIRED_MAP;
 
         /// <summary>
-        /// Lists the segment names expected for a version, in the order they are read. Group
-        /// contents such as ORC, TQ1, TQ2, OBR and NTE are spelled out inline. An unknown version
-        /// gets an empty array rather than null.
+        /// Lists the segment names expected for a version. Group contents such as ORC, TQ1, TQ2,
+        /// OBR and NTE are spelled out inline. An unknown version gets an empty array rather than
+        /// null.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {
@@ -335,7 +335,7 @@ namespace FenveLix
 
 			if (HL7Version.v28 == version)
 			{
-				// For 2.8 and later, OBX moves ahead of SFT to match the reading order used for
+				// For 2.8 and later, OBX moves up to follow TXA, as in the reading order used for
 				// those versions.
 				return new string[] { "MSH", "EVN", "PID", "PV1", "TXA", "OBX", "SFT", "ORC", "TQ1", "TQ2", "OBR", "NTE", "UAC", "CON" };
 			}
@@ -369,11 +369,10 @@ namespace FenveLix
         public override string HL7ENTITY_TYPE_NAME => "MDM_T10";
 
         /// <summary>
-        /// The order of writing is fixed and does not depend on the version. MSH, EVN, PID, PV1 and
-        /// TXA come first, then OBX, SFT, the groups, UAC, CON and NTE. This matches the 2.8
-        /// reading order. For 2.5 through 2.7, OBX and OBSERVATION are written after TXA and before
-        /// SFT, which differs from the order they are read in. Null or empty members are left out,
-        /// not written as blank segments.
+        /// The order of writing is fixed and does not depend on the version. MSH, SFT, UAC, EVN,
+        /// PID, PV1 and TXA come first, then OBX, the groups, CON and NTE. This matches the reading
+        /// order of every version. Null or empty members are left out, not written as blank
+        /// segments.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

@@ -170,8 +170,8 @@ namespace FenveLix
                 
             }
             if (HL7Version.v25 == options.Version) {
-                // In reading, SFT is taken after TXA, so any SFT segments are looked for only once
-                // the four required segments have been consumed.
+                // In reading, SFT is taken first, so any SFT segments are looked for before the
+                // four required segments are consumed.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -308,9 +308,9 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes the message as ER7 text in a fixed order: MSH, EVN, PID, PV1, TXA, then SFT,
-        /// order groups, UAC and CON, then custom Z segments. Null members and null or empty arrays
-        /// are skipped, so a message with only MSH set yields just the MSH line.
+        /// Writes the message as ER7 text in a fixed order: MSH, SFT, UAC, EVN, PID, PV1, TXA, then
+        /// order groups and CON, then custom Z segments. Null members and null or empty arrays are
+        /// skipped, so a message with only MSH set yields just the MSH line.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

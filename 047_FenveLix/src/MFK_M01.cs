@@ -188,8 +188,8 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
-                // SFT is popped after MFA here, even though its declared position is 2. The stack
-                // order must match this call order, not the position numbers.
+                // SFT is popped before MSA here, as its declared position is 2. The stack order
+                // must match this call order, not the position numbers.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
@@ -209,7 +209,7 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC is read last, after SFT, and as a single segment. A second UAC would fall
+                // UAC is read right after SFT, and as a single segment. A second UAC would fall
                 // through to the trailing Z-segment handling.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
@@ -386,8 +386,8 @@ namespace FenveLix
         }
         
         /// <summary>
-        /// Writes segments in a fixed order: MSH, MSA, ERR, MFI, MF, MFA, SFT, UAC, then
-        /// Z-segments. The order does not depend on the version, so SFT and UAC come out after MFA
+        /// Writes segments in a fixed order: MSH, SFT, UAC, MSA, ERR, MFI, MF, MFA, then
+        /// Z-segments. The order does not depend on the version, so SFT and UAC come out after MSH
         /// here. Null or empty members are left out, and the lines are joined with a carriage
         /// return.
         /// </summary>

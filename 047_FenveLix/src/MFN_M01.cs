@@ -55,8 +55,8 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 [HL7Field(HL7Version.v26, 2, HL7Repeat.True, HL7Required.False, "SFT")]public SFT[] SFT {get; set; }
 internal override System.Collections.Generic.Stack<string> ConsumeTextSegments(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options) 
 	{ 
-		// In every version MFI is popped before the MF group, and from v25 on SFT is popped after
-		// that group.
+		// In every version MFI is popped before the MF group, and from v25 on SFT is popped before
+		// MFI.
 		if (HL7Version.v23 == options.Version)
 	{
 		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
@@ -72,8 +72,7 @@ if (HL7Version.v24 == options.Version)
 		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 		MF = ProcessGroupArray<MF_MFN_M01>(availableData, options, "MF");
 }
-// Although SFT has a lower field order than MFI in its attributes, it is popped after the MF group
-// here, so it picks up only SFT text that follows the group.
+// SFT has a lower field order than MFI in its attributes, so it is popped before MFI here.
 if (HL7Version.v25 == options.Version)
 {
 		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -143,8 +142,7 @@ if (HL7Version.v26 == version) {
     {
       List<string> segments = new List<string>();
 	
-		// Output order is MSH, MFI, the MF groups, then SFT, which differs from any order implied
-		// by the field positions; null or empty parts are skipped.
+		// Output order is MSH, SFT, MFI, then the MF groups; null or empty parts are skipped.
 		if (this.MSH != null)
 {
 			segments.Add(this.MSH.GetER7(options));

@@ -69,8 +69,8 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
 [HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC")]public UAC UAC {get; set; }
 internal override System.Collections.Generic.Stack<string> ConsumeTextSegments(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options) 
 	{ 
-		// Every version pops MFI and then the MF_STAFF groups; v25 and later pop SFT next, and v26
-		// and later pop UAC last.
+		// Every version pops MFI and then the MF_STAFF groups; v25 and later pop SFT first, and v26
+		// and later pop UAC right after it.
 		if (HL7Version.v23 == options.Version)
 	{
 		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
@@ -98,8 +98,7 @@ if (HL7Version.v251 == options.Version)
 		this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 		MF_STAFF = ProcessGroupArray<MF_STAFF_MFN_M02>(availableData, options, "MF_STAFF");
 }
-// In v26 and later, UAC is popped after the staff groups and SFT, so it is matched only if it
-// follows them in the text.
+// In v26 and later, UAC is popped right after SFT, before MFI.
 if (HL7Version.v26 == options.Version)
 {
 		this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -189,7 +188,7 @@ if (HL7Version.v281 == version) {
     {
       List<string> segments = new List<string>();
 	
-		// Output order is MSH, MFI, the staff groups, SFT, UAC, then custom segments; null parts
+		// Output order is MSH, SFT, UAC, MFI, the staff groups, then custom segments; null parts
 		// and empty arrays add nothing.
 		if (this.MSH != null)
 {
@@ -217,8 +216,8 @@ if (HL7Version.v281 == version) {
 		}
 		}
 	} segments.AddRange(GetZSegmentsER7(options));
-		// Segments are joined with a carriage return; the staff groups, SFT and UAC are written
-		// after the groups, following the parse order.
+		// Segments are joined with a carriage return; SFT and UAC are written before MFI, following
+		// the parse order.
 		return string.Join("\r", segments.ToArray());
     }
     }

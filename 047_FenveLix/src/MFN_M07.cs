@@ -110,8 +110,8 @@ public class MFN_M07 : AbstractMessage
         }
         if (HL7Version.v25 == options.Version)
         {
-            // Here SFT is read after the study schedule groups, although the field attributes give
-            // SFT a lower position (2) than the groups (4). The parse order, not the attribute
+            // Here SFT is read before MFI and the study schedule groups, as the field attributes
+            // give SFT a lower position (2) than the groups (4). The parse order, not the attribute
             // order, decides what this code consumes.
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
@@ -225,7 +225,7 @@ public class MFN_M07 : AbstractMessage
     }
 
     /// <summary>
-    /// Writes MSH, MFI, the study groups, SFT, UAC and then the Z segments, joined by a bare
+    /// Writes MSH, SFT, UAC, MFI, the study groups and then the Z segments, joined by a bare
     /// carriage return with no trailing one. Null parts and empty arrays are simply left out.
     /// </summary>
     public override string GetER7(HL7ParserOptions options)
@@ -236,8 +236,8 @@ public class MFN_M07 : AbstractMessage
         {
             sect.Add(this.MSH.GetER7(options));
         }
-        // On output SFT comes after the groups. This follows the parse order above, not the
-        // position numbers in the attributes.
+        // On output SFT comes right after MSH. This follows the parse order above and the position
+        // numbers in the attributes.
         if (this.SFT != null && this.SFT.Length > 0)
         {
             for (int s = 0; s < this.SFT.Length; s++)

@@ -105,8 +105,9 @@ public class MFN_M08 : AbstractMessage
         }
         if (HL7Version.v25 == options.Version)
         {
-            // SFT is read after the test groups, although its attribute position (2) is lower than
-            // the groups' (4). Reordering these calls changes which segment each reader receives.
+            // SFT is read before MFI and the test groups, as its attribute position (2) is lower
+            // than the groups' (4). Reordering these calls changes which segment each reader
+            // receives.
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
             MF_TEST_NUMERIC = ProcessGroupArray<MF_TEST_NUMERIC_MFN_M08>(availableData, options, "MF_TEST_NUMERIC");
@@ -234,8 +235,8 @@ public class MFN_M08 : AbstractMessage
         {
             sect.Add(this.MSH.GetER7(options));
         }
-        // SFT follows the test groups on output, mirroring ConsumeTextSegments, so a round trip
-        // keeps the same order.
+        // SFT follows MSH on output, mirroring ConsumeTextSegments, so a round trip keeps the same
+        // order.
         if (this.SFT != null && this.SFT.Length > 0)
         {
             for (int s = 0; s < this.SFT.Length; s++)

@@ -92,7 +92,7 @@ namespace FenveLix
 			
 			if( HL7Version.v26 == options.Version ){
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// From v26 on, UAC is read after MFE. That matches the write order in GetER7, so
+				// From v26 on, UAC is read after SFT. That matches the write order in GetER7, so
 				// text written here parses back the same way.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
@@ -134,8 +134,8 @@ namespace FenveLix
 		protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED { get { return SEGMENT_VERSION_REQUIRED_MAP; } }
 		
 		/// <summary>
-		/// Lists segment names in wire order for each version. An unknown version gets an empty
-		/// array, not null, so callers can iterate without a check.
+		/// Lists segment names for each version. An unknown version gets an empty array, not null,
+		/// so callers can iterate without a check.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{

@@ -95,8 +95,7 @@ namespace FenveLix
 			
 			if( HL7Version.v26 == options.Version ){
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// In v26 and later, UAC follows the item groups, the same position GetER7 writes
-				// it in.
+				// In v26 and later, UAC follows SFT, the same position GetER7 writes it in.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MFI = this.PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 				MF_INV_ITEM = this.ProcessGroupArray<MF_INV_ITEM_MFN_M15>(availableData, options, "MF_INV_ITEM");
@@ -134,8 +133,8 @@ namespace FenveLix
 		protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED { get { return SEGMENT_VERSION_REQUIRED_MAP; } }
 		
 		/// <summary>
-		/// Names the segments in wire order, with the group's contents listed flat (MFE, IIM)
-		/// instead of the group name. Unknown versions yield an empty array.
+		/// Names the segments, with the group's contents listed flat (MFE, IIM) instead of the
+		/// group name. Unknown versions yield an empty array.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{
@@ -214,7 +213,7 @@ namespace FenveLix
 			}
 			
 				
-			// Extra segments go after UAC and all groups.
+			// Extra segments go after all groups.
 			toJoin.AddRange( this.GetZSegmentsER7(options) );
 			
 			// Segments are separated by a single carriage return, with none after the last.

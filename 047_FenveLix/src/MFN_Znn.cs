@@ -71,9 +71,8 @@ namespace FenveLix
 		public MF_SITE_DEFINED_MFN_Znn[] MF_SITE_DEFINED { get; set; }
 		
 		/// <summary>
-		/// Declared at position 3 for v2.6 and later, yet it is read and written after
-		/// MF_SITE_DEFINED. Parsing and output follow the call order in the methods below, not this
-		/// number.
+		/// Declared at position 3 for v2.6 and later, and it is read and written right after SFT.
+		/// Parsing and output follow the call order in the methods below, not this number.
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("UAC", 3)]
@@ -84,9 +83,8 @@ namespace FenveLix
 		public UAC UAC { get; set; }
 
 		/// <summary>
-		/// The v2.5/v2.5.1 branches never touch UAC. The later branches pop UAC only after all
-		/// site-defined groups are consumed. Changing the order would make a leading UAC look like
-		/// the end of the groups, or the reverse.
+		/// The v2.5/v2.5.1 branches never touch UAC. The later branches pop UAC right after SFT,
+		/// before MFI.
 		/// </summary>
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
 		{
@@ -256,8 +254,8 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// The write order mirrors the v2.6+ parse order, with UAC after the site-defined groups.
-		/// Null or empty members produce no line.
+		/// The write order mirrors the v2.6+ parse order, with UAC after SFT. Null or empty members
+		/// produce no line.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{

@@ -78,9 +78,9 @@ namespace FenveLix
 		public UAC UAC { get; set; }
 
 		/// <summary>
-		/// In every branch QRD, QRF and DSC are popped first, then SFT from v2.5, then UAC in v2.6.
-		/// SFT and UAC are read after DSC even though their declared positions are lower. Moving
-		/// them ahead would change which segments are matched.
+		/// In every branch SFT from v2.5 and UAC in v2.6 are popped first, then QRD, QRF and DSC.
+		/// SFT and UAC are read before QRD as their declared positions are lower. Moving them would
+		/// change which segments are matched.
 		/// </summary>
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
 		{
@@ -226,7 +226,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Output follows the parse order, with SFT and UAC after DSC. A missing required QRD is
+		/// Output follows the parse order, with SFT and UAC before QRD. A missing required QRD is
 		/// skipped here, not reported.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

@@ -195,8 +195,8 @@ namespace FenveLix
     		}
     		if (HL7Version.v25 == options.Version)
             {
-    			// SFT is read after DSC here, which is the order GetER7 writes it, so a message
-    			// this class writes reads back into the same properties.
+    			// SFT is read right after MSH here, which is the order GetER7 writes it, so a
+    			// message this class writes reads back into the same properties.
     			SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
     			MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
     			ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
@@ -251,14 +251,14 @@ namespace FenveLix
         protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => SEGMENT_VERSION_REQUIRED_MAP;
 
         /// <summary>
-        /// Function: Returns a all the segments that are present in this message in order by name
+        /// Function: Returns a all the segments that are present in this message by name
         /// </summary>
         /// <param name="version"></param>
         /// <returns></returns>
         public override string[] GetSegmentListForVersion(HL7Version version)
 	    {
-            // Lists the segment names in order for the requested version; 2.5 and later use Hxx
-            // where 2.3.1 and 2.4 use Zxx, and 2.6 adds UAC.
+            // Lists the segment names for the requested version; 2.5 and later use Hxx where 2.3.1
+            // and 2.4 use Zxx, and 2.6 adds UAC.
             if(HL7Version.v231 == version)
             {
     			return new string[] { "MSH", "MSA", "ERR", "QAK", "QRD", "QRF", "MFI", "MFE", "Zxx", "DSC" };
@@ -343,7 +343,7 @@ namespace FenveLix
 			}
 			if(DSC != null){ lines.Add(DSC.GetER7(options)); }
 			
-			// Custom segments always come last, after UAC, matching how the parser collects them
+			// Custom segments always come last, after DSC, matching how the parser collects them
 			// from what is left over.
 			lines.AddRange(GetZSegmentsER7(options));
 			

@@ -139,7 +139,7 @@ namespace FenveLix
         #pragma warning disable CS1591
         /// <summary>
         /// Only 2.5, 2.5.1 and 2.6 are handled. In every version SFT comes right after MSH, before
-        /// MSA, which differs from MFR_M01 where SFT is read after DSC.
+        /// MSA, as in MFR_M01.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
         {
@@ -174,7 +174,7 @@ namespace FenveLix
     		if (HL7Version.v26 == options.Version)
             {
     			SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-    			// UAC is read only for 2.6, after DSC, and GetER7 writes it in that same place.
+    			// UAC is read only for 2.6, after SFT, and GetER7 writes it in that same place.
     			UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
     			MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
     			ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
@@ -199,7 +199,7 @@ namespace FenveLix
         protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => SEGMENT_VERSION_REQUIRED_MAP;
 
         /// <summary>
-        /// Function: Returns a all the segments that are present in this message in order by name
+        /// Function: Returns a all the segments that are present in this message by name
         /// </summary>
         /// <param name="version"></param>
         /// <returns></returns>

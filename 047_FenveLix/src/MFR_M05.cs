@@ -133,9 +133,7 @@ namespace FenveLix
               this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC");
           }
 
-          // UAC is read last under 2.6 even though its position number is 3, so a UAC placed
-          // before MSA in the text is not taken here and is left for the Z-segment pass or the
-          // caller.
+          // UAC is read right after SFT under 2.6, as its position number is 3.
           if (HL7Version.v26 == options.Version) {
               this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
               this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC");
@@ -207,7 +205,7 @@ namespace FenveLix
               message.Add(SFT[SFTIndex].GetER7(options));
             }
           }
-          // UAC is written after DSC whenever it is set, regardless of the version in options.
+          // UAC is written after SFT whenever it is set, regardless of the version in options.
           if( UAC != null ) {
             message.Add(UAC.GetER7(options));
           }

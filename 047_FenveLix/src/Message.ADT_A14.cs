@@ -412,7 +412,7 @@ namespace FenveLix
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
             }  
-            // 2.5 adds SFT as the last segment read, after PDA.
+            // 2.5 adds SFT as the first segment read, before EVN.
             if( HL7Version.v25 == options.Version ) 
             { 
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
@@ -459,8 +459,8 @@ namespace FenveLix
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<FenveLix.PDA>(availableData, options, "PDA");
             }  
-            // 2.6 and later add UAC and ARV after SFT. The 2.6, 2.7, 2.8 and 2.8.1 branches are
-            // identical.
+            // 2.6 and later add UAC after SFT and ARV after PDA. The 2.6, 2.7, 2.8 and 2.8.1
+            // branches are identical.
             if( HL7Version.v26 == options.Version ) 
             { 
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
@@ -594,9 +594,8 @@ namespace FenveLix
         }
         
         /// <summary>
-        /// Lists segment names in message order for a version, starting with MSH. Group members
-        /// such as PR1 or IN1 to IN3 appear flattened. A version not listed returns an empty array,
-        /// not null.
+        /// Lists segment names for a version, starting with MSH. Group members such as PR1 or IN1
+        /// to IN3 appear flattened. A version not listed returns an empty array, not null.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {

@@ -65,8 +65,8 @@ namespace FenveLix
 		public DSC DSC { get; set; }
 
 		/// <summary>
-		/// The attributes place SFT before QRD from v25 on, but ConsumeTextSegments pops it after
-		/// DSC. The pop order decides what is actually read from the text.
+		/// The attributes place SFT before QRD from v25 on, and ConsumeTextSegments pops it there.
+		/// The pop order decides what is actually read from the text.
 		/// </summary>
 		[DataMember]
 		[PropertyClassification(@"SFT", 2)]
@@ -102,8 +102,8 @@ namespace FenveLix
 				this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
-			// v25 and v251 add SFT after DSC, and v26 also adds UAC last. Earlier versions never
-			// fill these properties.
+			// v25 and v251 add SFT before QRD, and v26 also adds UAC after it. Earlier versions
+			// never fill these properties.
 			if ( HL7Version.v25 == options.Version ) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
@@ -139,8 +139,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// This list matches the pop order in ConsumeTextSegments rather than the attribute
-		/// positions.
+		/// This list holds the segment names each version allows.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{
@@ -172,7 +171,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Output follows the parse order (QRD, QRF, DSC, then SFT, then UAC), so text written here
+		/// Output follows the parse order (SFT, then UAC, then QRD, QRF, DSC), so text written here
 		/// parses back the same way for the same version.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

@@ -156,7 +156,7 @@ namespace FenveLix {
                           /// Consumes segments from the front of the stack in the order the version
                           /// defines, so each block must pop in the same order GetER7 writes them.
                           /// The order is QRD, QRF, PROVIDER, PID, NK1, GT1, NTE for every version.
-                          /// SFT is popped after NTE only from v25 on, and UAC after SFT only from
+                          /// SFT is popped before QRD only from v25 on, and UAC after SFT only from
                           /// v26 on. A version that matches none of the blocks parses no segments
                           /// and only reaches the Z-segment step.
                           /// </summary>
@@ -196,9 +196,7 @@ namespace FenveLix {
                   
                 }
                 if (HL7Version.v25 == options.Version) {
-                      // SFT is read here, after NTE, while its HL7Field position is 2, ahead of
-                      // QRD. So the parse order in this block does not follow the attribute
-                      // positions.
+                      // SFT is read here, before QRD, as its HL7Field position is 2.
                       this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                                     this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                       this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
@@ -222,7 +220,7 @@ namespace FenveLix {
                 }
                 if (HL7Version.v26 == options.Version) {
                       this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                      // UAC exists only for v26 and v27. It is read last, after SFT, although its
+                      // UAC exists only for v26 and v27. It is read right after SFT, as its
                       // attribute position is 3.
                       this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                                     this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
@@ -314,10 +312,9 @@ namespace FenveLix {
         }
 
         /// <summary>
-        /// Output order is fixed: MSH, QRD, QRF, PROVIDER, PID, NK1, GT1, NTE, SFT, UAC, then Z
+        /// Output order is fixed: MSH, SFT, UAC, QRD, QRF, PROVIDER, PID, NK1, GT1, NTE, then Z
         /// segments. A null single segment or a null or empty array is skipped, not written as a
-        /// blank line. This is not the order of the attribute positions, which put SFT and UAC
-        /// ahead of QRD.
+        /// blank line.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

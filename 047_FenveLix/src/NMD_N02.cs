@@ -38,8 +38,8 @@ namespace FenveLix
 		[HL7Field(HL7Version.v26, 3, HL7Repeat.False, HL7Required.False, "UAC" )]		[HL7Field(HL7Version.v27, 3, HL7Repeat.False, HL7Required.False, "UAC" )]		[HL7Field(HL7Version.v28, 3, HL7Repeat.False, HL7Required.False, "UAC" )]		[HL7Field(HL7Version.v281, 3, HL7Repeat.False, HL7Required.False, "UAC" )]		public UAC UAC { get; set; }
 
 		/// <summary>
-		/// The group is read before SFT and UAC, which matches the order GetER7 writes them, so
-		/// text produced here parses back into the same fields.
+		/// The group is read after SFT and UAC, which matches the order GetER7 writes them, so text
+		/// produced here parses back into the same fields.
 		/// </summary>
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
 		{
@@ -163,7 +163,7 @@ CLOCK_AND_STATS_WITH_NOTES = ProcessGroupArray<CLOCK_AND_STATS_WITH_NOTES_NMD_N0
 
 
 		/// <summary>
-		/// Parts are written in the same order the parser reads them: MSH, the groups, SFT, UAC,
+		/// Parts are written in the same order the parser reads them: MSH, SFT, UAC, the groups,
 		/// then custom segments, joined by a carriage return.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

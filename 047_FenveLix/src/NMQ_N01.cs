@@ -75,7 +75,8 @@ CLOCK_AND_STATISTICS = ProcessGroupArray<CLOCK_AND_STATISTICS_NMQ_N01>(available
 			}
 
 
-			// Leftover lines become custom Z segments, so they are written back after UAC.
+			// Leftover lines become custom Z segments, so they are written back after the clock
+			// groups.
 			if (availableData != null && availableData.Count > 0)
 				ConsumeZSegmentsFromText(availableData, options);
 			return availableData;

@@ -60,7 +60,7 @@ namespace FenveLix
 
         /// <summary>
         /// From v26 on NTE moves to position 4 because UAC takes position 3; the parse call order
-        /// below is unchanged by that shift.
+        /// below follows that shift.
         /// </summary>
         [DataMember]
 		[PropertyClassification("NTE", 3)]
@@ -109,8 +109,7 @@ namespace FenveLix
 
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
 		{		
-			// v25 and v251 share this sequence. Later versions add UAC, read last, after the order
-			// groups.
+			// v25 and v251 share this sequence. Later versions add UAC, read right after SFT.
 			if (HL7Version.v25 == options.Version)
 			{
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
@@ -118,8 +117,8 @@ namespace FenveLix
 				// PATIENT is optional, so when the next lines do not start a patient group,
 				// parsing goes on to ORDER with the same lines still on the stack.
 				this.PATIENT = ProcessGroupArray<PATIENT_OMB_O27>(availableData, options, "PATIENT");
-				// The order group runs until its own rules stop it. Lines it does not claim fall
-				// to UAC or to the Z-segment step.
+				// The order group runs until its own rules stop it. Lines it does not claim fall to
+				// the Z-segment step.
 				this.ORDER = ProcessGroupArray<ORDER_OMB_O27>(availableData, options, "ORDER");					
 			}
 			if (HL7Version.v251 == options.Version)
@@ -132,8 +131,7 @@ namespace FenveLix
 			if (HL7Version.v26 == options.Version)
 			{
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SegmentSFTs.SFT>(availableData, options, "SFT");
-				// UAC is read after ORDER, so it is taken only if it appears where the order
-				// groups end.
+				// UAC is read right after SFT.
 				this.UAC = PopSegmentParseAndCheckRequired<SegmentUACs.UAC>(availableData, options, "UAC");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<SegmentNTEs.NTE>(availableData, options, "NTE");
 				this.PATIENT = ProcessGroupArray<PATIENT_OMB_O27>(availableData, options, "PATIENT");
@@ -212,7 +210,7 @@ namespace FenveLix
 
 		
 		/// <summary>
-		/// Output runs MSH, SFT, NTE, patients, orders, UAC, then Z segments, joined with a
+		/// Output runs MSH, SFT, UAC, NTE, patients, orders, then Z segments, joined with a
 		/// carriage return. Null or empty members add no line.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

@@ -133,8 +133,8 @@ namespace FenveLix
         /// <summary>
         /// Each version block pops segments from the top of the stack in the order its layout
         /// defines, and that order must not change. From 2.5 onward, GT1 and AL1 are not read at
-        /// this level, so any that arrive here are left for the Z-segment pass. SFT is read after
-        /// the order groups in every version from 2.5 on, and UAC is read only from 2.6 on.
+        /// this level, so any that arrive here are left for the Z-segment pass. SFT is read first
+        /// in every version from 2.5 on, and UAC is read only from 2.6 on.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
 		{
@@ -150,8 +150,8 @@ namespace FenveLix
 				ORDER_TRAY = this.ProcessGroupArray<ORDER_TRAY_OMD_O03>(availableData, options, "ORDER_TRAY");
 
 			}
-			// Versions 2.5 and 2.5.1 share one layout: notes, patient, diet orders, tray orders,
-			// then software segments.
+			// Versions 2.5 and 2.5.1 share one layout: software segments, notes, patient, diet
+			// orders, then tray orders.
 			if ( HL7Version.v25 == options.Version )
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -408,9 +408,9 @@ namespace FenveLix
 
 		
 		/// <summary>
-		/// Output follows the property order rather than the version in the options. Any GT1, AL1,
-		/// SFT or UAC that has been set is written even for a version whose parse path does not
-		/// read it. Null or empty members are omitted.
+		/// Output follows the property order, with SFT and UAC first, rather than the version in
+		/// the options. Any GT1, AL1, SFT or UAC that has been set is written even for a version
+		/// whose parse path does not read it. Null or empty members are omitted.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{
