@@ -146,7 +146,7 @@ namespace FenveLix
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>( availableData, options, "ERR" );
-				// From v25, SFT is popped after DSC, and GetER7 writes it after DSC too, so the
+				// From v25, SFT is popped after ERR, and GetER7 writes it after ERR too, so the
 				// order survives a round trip.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.DEFINITION = ProcessGroupArray<DEFINITION_RAR_RAR>( availableData, options, "DEFINITION" );
@@ -167,7 +167,7 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>( availableData, options, "ERR" );
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				// UAC is read only for v26 and is the last named segment before Z segments.
+				// UAC is read only for v26, right after SFT.
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.DEFINITION = ProcessGroupArray<DEFINITION_RAR_RAR>( availableData, options, "DEFINITION" );
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
@@ -344,7 +344,7 @@ namespace FenveLix
 		/// <returns></returns>
 		public override string GetER7( HL7ParserOptions options)
 		{
-			// Output follows the parse order: MSH, MSA, ERR, DEFINITION, DSC, SFT, UAC, then Z
+			// Output follows the parse order: MSH, MSA, ERR, SFT, UAC, DEFINITION, DSC, then Z
 			// segments. Null members are left out.
 			List<string> parsedSegments = new List<string>();
 

@@ -159,8 +159,7 @@ namespace FenveLix
                 ORDER = ProcessGroupArray<ORDER_RAS_O17>(availableData, options, "ORDER");
                 CTI = PopSegmentParseAndCheckRequiredArray<CTI>(availableData, options, "CTI");
             }
-            // Versions 2.5 and 2.5.1 read the same four parts. SFT is read after ORDER here, even
-            // though its position number is lower.
+            // Versions 2.5 and 2.5.1 read the same four parts. SFT is read first here.
             if (HL7Version.v25 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -427,8 +426,8 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes whichever parts are set, in the fixed order MSH, NTE, PATIENT, ORDER, CTI, SFT,
-        /// UAC, then custom segments, joined with a carriage return. The order does not depend on
+        /// Writes whichever parts are set, in the fixed order MSH, SFT, UAC, NTE, PATIENT, ORDER,
+        /// CTI, then custom segments, joined with a carriage return. The order does not depend on
         /// options.Version, so any part that is set is written even for a version that never reads
         /// it.
         /// </summary>

@@ -242,9 +242,8 @@ if(HL7Version.v24 == options.Version) {
 			this.DSC = PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
 }
 if(HL7Version.v25 == options.Version) {
-			// From v25 on, SFT is read last, after DSC, even though the attributes give it
-			// position 2. Text that places SFT right after MSH would reach this call only after
-			// the earlier segment reads have been tried on it.
+			// From v25 on, SFT is read first, right after MSH, as the attributes give it
+			// position 2.
 			this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 			this.MSA = PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 			this.QRD = PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
@@ -328,7 +327,7 @@ if(HL7Version.v27 == options.Version) {
         /// <summary>
         /// The list names the segments that can appear for each version. PRD and CTD appear here in
         /// place of PROVIDER because that group is made of those segments. The v25 and later lists
-        /// end with SFT, and the v26 and v27 lists add UAC, in the same order as the reading code.
+        /// end with SFT, and the v26 and v27 lists add UAC.
         /// </summary>
         public override string[] GetSegmentListForVersion( HL7Version version ) {
             if(HL7Version.v23 == version) {
@@ -395,8 +394,8 @@ if(HL7Version.v27 == version) {
 			if (this.MSH != null){
 				 messageStrings.Add(this.MSH.GetER7(options));
 			}
-// SFT and UAC are written after DSC, mirroring the order in which they are read, so the output
-// parses back to the same properties.
+// SFT and UAC are written right after MSH, mirroring the order in which they are read, so the
+// output parses back to the same properties.
 if (this.SFT != null && this.SFT.Any()){
 				for(int i = 0; i < this.SFT.Length; i++) {
 					messageStrings.Add(this.SFT[i].GetER7(options));

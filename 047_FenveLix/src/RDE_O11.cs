@@ -115,7 +115,7 @@ namespace FenveLix
                 this.CTI = PopSegmentParseAndCheckRequiredArray<FenveLix.CTI>(availableData, options, "CTI");
             }
 
-            // In 2.5 and later, SFT is read after ORDER here, although its attribute gives it
+            // In 2.5 and later, SFT is read first here, as its attribute gives it
             // position 2. Moving this call changes which segments end up in SFT.
             if (HL7Version.v25 == options.Version)
             {
@@ -247,9 +247,8 @@ namespace FenveLix
 
         #region GetER7 Message
         /// <summary>
-        /// Writes in the order NTE, PATIENT, GT1, AL1, ORDER, CTI, SFT, UAC, then Z segments.
-        /// Parsing in 2.5 and later takes SFT after ORDER, so a message round-trips in that order,
-        /// not in the attribute position order.
+        /// Writes in the order SFT, UAC, NTE, PATIENT, GT1, AL1, ORDER, CTI, then Z segments.
+        /// Parsing in 2.5 and later takes SFT first, so a message round-trips in that order.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

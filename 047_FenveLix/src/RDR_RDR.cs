@@ -211,8 +211,8 @@ namespace FenveLix
                 DEFINITION = ProcessGroupArray<DEFINITION_RDR_RDR>(availableData, options, "DEFINITION");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
-            // From v2.5 on, SFT is read after DSC, the last of the earlier segments, even though
-            // the attribute order number for SFT is lower than that of DSC.
+            // From v2.5 on, SFT is read after ERR, ahead of DEFINITION and DSC, as its attribute
+            // order number places it.
             if (HL7Version.v25 == options.Version)
             {
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
@@ -257,7 +257,7 @@ namespace FenveLix
                 this.RXC = this.PopSegmentParseAndCheckRequiredArray<RXC>(availableData, options, "RXC");
                 this.RXD = this.PopSegmentParseAndCheckRequired<RXD>(availableData, options, "RXD");
             }
-            // v2.7, v2.8 and v2.8.1 read the same six items as the v2.6 branch up to UAC and stop
+            // v2.7, v2.8 and v2.8.1 read the same six items as the v2.6 branch up to DSC and stop
             // there, so the flat query, patient and pharmacy segments stay null for these
             // versions.
             if (HL7Version.v27 == options.Version)
@@ -311,9 +311,8 @@ namespace FenveLix
         /// <summary>Get array of Segment names within this Message's structure that are listed in the given HL7 version in the order they appear.</summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {
-            // These lists give the segment names in document order for each version; they are
-            // separate from the pop order in ConsumeTextSegments, which reads SFT and UAC after
-            // DSC.
+            // These lists give the segment names allowed for each version; they are separate
+            // from the pop order in ConsumeTextSegments.
             if (HL7Version.v23 == version)
             {
                 return new string[] {"MSH", "MSA", "ERR", "QRD", "QRF", "PID", "NTE", "ORC", "RXE", "RXR", "RXC", "RXD", "DSC" };
@@ -410,7 +409,7 @@ namespace FenveLix
                     messages.Add(DEFINITION[i].GetER7(options));
                 }
             }
-            // DSC is written before SFT and UAC here, mirroring the pop order used when parsing
+            // DSC is written after SFT and UAC here, mirroring the pop order used when parsing
             // rather than the version segment list.
             if (this.DSC != null)
             {

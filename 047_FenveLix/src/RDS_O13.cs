@@ -6,7 +6,7 @@ namespace FenveLix
 {
     /// <summary>
     /// A pharmacy dispense message. Text is read per version in ConsumeTextSegments and written
-    /// back in GetER7, and both follow the property order below.
+    /// back in GetER7, and both follow the property order below, with SFT and UAC first.
     /// </summary>
     [System.Runtime.Serialization.DataContract]
     public class RDS_O13 : WelriFen.DataTypes.AbstractMessage
@@ -121,9 +121,8 @@ namespace FenveLix
         {
             if (HL7Version.v24 == options.Version)
             {
-                // The read order differs from the declared positions, for example SFT is position
-                // 2 but is read last. Moving a call changes which segments match, because each one
-                // pops from the same stack.
+                // Moving a call changes which segments match, because each one pops from the same
+                // stack.
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
                 PATIENT = this.ProcessGroupArray<PATIENT_RDS_O13>(availableData, options, "PATIENT");
                 ORDER = this.ProcessGroupArray<ORDER_RDS_O13>(availableData, options, "ORDER");
@@ -248,9 +247,9 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Writes MSH first, then each property in the same order the v2.4 parser reads them, then
-        /// Z-segments. Null or empty arrays are skipped. Segments are joined with a single carriage
-        /// return, and there is none after the last one.
+        /// Writes MSH, SFT and UAC first, then each other property in the same order the v2.4
+        /// parser reads them, then Z-segments. Null or empty arrays are skipped. Segments are joined
+        /// with a single carriage return, and there is none after the last one.
         /// </summary>
         public override string GetER7(WelriFen.HL7ParserOptions options)
         {

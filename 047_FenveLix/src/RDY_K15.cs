@@ -144,7 +144,7 @@ namespace FenveLix
         public UAC UAC { get; set; }
 
         /// <summary>
-        /// Every known version reads MSA through DSC in the same order. v2.5 and later then read
+        /// Every known version reads MSA through DSC in the same order. v2.5 and later first read
         /// SFT, and v2.6 and later also read UAC. A missing optional segment is expected to leave
         /// its property unset, and a missing required one is handled by the checking pop according
         /// to the map.
@@ -166,8 +166,7 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
-                // SFT is read after DSC here, although its declared position is 2, so its place in
-                // the text and its position number do not agree.
+                // SFT is read first here, at its declared position 2.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
@@ -252,7 +251,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// The allowed segment names per version, in message order. v2.5 and v2.5.1 match, and v2.6
+        /// The allowed segment names per version. v2.5 and v2.5.1 match, and v2.6
         /// through v2.8.1 match. An unknown version returns an empty array, not null.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
@@ -301,8 +300,8 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Writes the segments in parse order: MSH, MSA, ERR, QAK, QPD, every DSP, DSC, then SFT
-        /// and UAC, then Z-segments. A null property is skipped, including required ones, so the
+        /// Writes the segments in parse order: MSH, SFT, UAC, MSA, ERR, QAK, QPD, every DSP, DSC,
+        /// then Z-segments. A null property is skipped, including required ones, so the
         /// output can lack MSA or QAK without any error here.
         /// </summary>
         public override string GetER7(WelriFen.HL7ParserOptions options)

@@ -387,9 +387,7 @@ namespace FenveLix
 			}
 			if(HL7Version.v25 == options.Version)
 			{
-				// SFT is read after the group sections even though its attribute position is 2,
-				// directly after the header. In 2.5 through 2.8.1, text that has SFT near the top
-				// is therefore handled according to where this order reaches it.
+				// SFT is read first, at its attribute position 2, directly after the header.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID");
@@ -485,7 +483,7 @@ namespace FenveLix
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE");
 				// 2.8 and 2.8.1 drop AUTHORIZATION_CONTACT and each read their own group type
 				// instead: AUTHORIZATION_CONTACT1 in 2.8 and AUTHORIZATION_CONTACT2 in 2.8.1. Both
-				// are read last, after UAC.
+				// are read last, after PROVIDER_CONTACT.
 				this.OBSERVATION = this.ProcessGroupArray<OBSERVATION_REF_I12>(availableData, options, "OBSERVATION");
 				this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, "PATIENT_VISIT");
 				this.PROVIDER_CONTACT = this.ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, "PROVIDER_CONTACT");
@@ -606,8 +604,8 @@ namespace FenveLix
 			{
 				parts.Add(MSH.GetER7(options));
 			}
-			// SFT and UAC are written near the end, after the group sections. This follows the
-			// consumption order used when reading, not their attribute position of 2 and 3.
+			// SFT and UAC are written right after MSH. This follows the consumption order used
+			// when reading and their attribute position of 2 and 3.
 			if (this.SFT != null && this.SFT.Length > 0)
 			{
 				for (int i15 = 0; i15 < this.SFT.Length; i15++)

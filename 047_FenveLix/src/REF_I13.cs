@@ -413,8 +413,7 @@ namespace FenveLix
                 PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options,"PROVIDER_CONTACT");
                 
             }
-            // v25 adds software segments (SFT), read last in this branch. They are read after all
-            // other groups, following the order the code uses.
+            // v25 adds software segments (SFT), read first in this branch.
             if( HL7Version.v25 == options.Version)
             {
                 
@@ -561,7 +560,7 @@ namespace FenveLix
                 
             }
             // v28 does not read AUTHORIZATION_CONTACT. It reads AUTHORIZATION_CONTACT1 last, after
-            // UAC.
+            // PROVIDER_CONTACT.
             if( HL7Version.v28 == options.Version)
             {
                 

@@ -394,7 +394,7 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                // SFT is read last in these branches, even though its declared position is 2.
+                // SFT is read first in these branches, at its declared position 2.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
                 RF1 = PopSegmentParseAndCheckRequired<RF1>( availableData, options, "RF1" );
                 PID = PopSegmentParseAndCheckRequired<PID>( availableData, options, "PID" );
@@ -806,7 +806,7 @@ namespace FenveLix
 			{
 				theSegments.Add( this.MSH.GetER7(options) );
 			}
-			// SFT is written near the end, matching where the parser reads it, not its declared
+			// SFT is written right after MSH, matching where the parser reads it and its declared
 			// position 2.
 			if ( this.SFT != null && this.SFT.Length > 0) 
 			{

@@ -374,7 +374,7 @@ using System.Diagnostics.CodeAnalysis;namespace FenveLix{
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_REF_I12>(availableData, options, @"PATIENT_VISIT");
 				PROVIDER_CONTACT = ProcessGroupArray<PROVIDER_CONTACT_REF_I12>(availableData, options, @"PROVIDER_CONTACT");
 			}
-			// SFT is read last here, although its declared position of 2 would put it before RF1.
+			// SFT is read first here, as its declared position of 2 puts it before RF1.
 			if (HL7Version.v25 == options.Version)
 			{
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");

@@ -133,7 +133,7 @@ namespace FenveLix
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-				// SFT is popped after DSC here, even though its attribute position (4) is lower.
+				// SFT is popped after ERR here, at its attribute position (4).
 				// Serialization uses the same order, so a round trip keeps the layout.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				DEFINITION = ProcessGroupArray<DEFINITION_RER_RER>(availableData, options, "DEFINITION");
@@ -348,7 +348,7 @@ namespace FenveLix
 			if (this.DSC != null) {
 				 er7.Add(this.DSC.GetER7(options));
 			}
-			// Custom segments always come last, after UAC.
+			// Custom segments always come last, after DSC.
 			er7.AddRange(this.GetZSegmentsER7(options));
 			return string.Join("\r", er7.ToArray());
 		}

@@ -102,8 +102,8 @@ namespace FenveLix
 				this.PATIENT = this.ProcessGroupArray<PATIENT_RGV_O15>( availableData, options, "PATIENT" );
 				this.ORDER = this.ProcessGroupArray<ORDER_RGV_O15>( availableData, options, "ORDER" );
 			}
-			// From 2.5 on, SFT is read after ORDER here, while the PropertyClassification order
-			// and GetER7 both keep the same position, so reading and writing agree.
+			// From 2.5 on, SFT is read first here, matching the PropertyClassification order
+			// and GetER7, so reading and writing agree.
 			if (HL7Version.v25 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );

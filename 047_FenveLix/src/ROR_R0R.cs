@@ -135,7 +135,7 @@ namespace FenveLix
 				return new string[]{"MSH", "MSA", "ERR", "DSC"};
 			if (HL7Version.v24 == version)
 				return new string[]{"MSH", "MSA", "ERR", "DSC"};
-			// SFT is listed after DSC from 2.5 on, and GetER7 writes it after DSC too.
+			// SFT is listed after DSC from 2.5 on.
 			if (HL7Version.v25 == version)
 				return new string[]{"MSH", "MSA", "ERR", "DSC", "SFT"};
 			if (HL7Version.v251 == version)
@@ -172,7 +172,7 @@ namespace FenveLix
 		 */
 		public override string GetER7(HL7ParserOptions options)
 		{
-			// Output order is MSH, MSA, ERR, DEFINITION, DSC, SFT, UAC and then Z segments, joined
+			// Output order is MSH, MSA, ERR, SFT, UAC, DEFINITION, DSC and then Z segments, joined
 			// with carriage returns.
 			List<string> fieldsEr7 = new List<string>();
 			if (this.MSH != null)

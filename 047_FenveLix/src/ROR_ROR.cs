@@ -102,8 +102,7 @@ namespace FenveLix
 				
 				
 			}
-			// From v25 on, SFT is read after DSC, following this call order rather than the
-			// attribute positions.
+			// From v25 on, SFT is read after ERR, following the attribute positions.
 			if(HL7Version.v25 == options.Version)
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options,"MSA");
@@ -124,7 +123,7 @@ namespace FenveLix
 				
 				
 			}
-			// Only v26 carries UAC, so it is read last and only here.
+			// Only v26 carries UAC, so it is read only here.
 			if(HL7Version.v26 == options.Version)
 			{
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options,"MSA");

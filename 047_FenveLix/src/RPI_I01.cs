@@ -177,9 +177,8 @@ namespace FenveLix
 				this.GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I01>(availableData, options, "GUARANTOR_INSURANCE");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
-			// From v2.5 on, SFT is parsed after NTE here, while the field attributes place SFT at
-			// position 2, before MSA. The read order and the attribute positions therefore differ
-			// for this segment.
+			// From v2.5 on, SFT is parsed first here, as the field attributes place SFT at
+			// position 2, before MSA.
 			if(HL7Version.v25 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
@@ -198,7 +197,7 @@ namespace FenveLix
 				this.GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I01>(availableData, options, "GUARANTOR_INSURANCE");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
-			// From v2.6 on, UAC is read last, after SFT, even though its attributes give it
+			// From v2.6 on, UAC is read right after SFT, as its attributes give it
 			// position 3.
 			if(HL7Version.v26 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");

@@ -185,8 +185,7 @@ this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options
 GUARANTOR_INSURANCE = this.ProcessGroupArray<GUARANTOR_INSURANCE_RPI_I04>(availableData, options, "GUARANTOR_INSURANCE");
 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
-			// From 2.5 on, SFT is also read. It is popped after NTE, so its segments are only
-			// found once everything before it has been taken.
+			// From 2.5 on, SFT is also read. It is popped first, right after MSH.
 			if (HL7Version.v25 == options.Version) {
 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
@@ -447,8 +446,8 @@ this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options
 
 
 		/// <summary>
-		/// Segments are written in a fixed order: MSH, MSA, PROVIDER, PID, NK1,
-		/// GUARANTOR_INSURANCE, NTE, SFT, UAC, then Z segments. A null member, or an empty array,
+		/// Segments are written in a fixed order: MSH, SFT, UAC, MSA, PROVIDER, PID, NK1,
+		/// GUARANTOR_INSURANCE, NTE, then Z segments. A null member, or an empty array,
 		/// is skipped without leaving a placeholder line. If every member is null and there are no
 		/// Z segments, the result is an empty string.
 		/// </summary>

@@ -169,8 +169,7 @@ namespace FenveLix
 
 			if( HL7Version.v25 == options.Version )
 			{
-				// In this file, SFT and UAC are read after DSC, although their field positions
-				// come right after MSH.
+				// In this file, SFT and UAC are read right after MSH, at their field positions.
 				SFT = PopSegmentParseAndCheckRequiredArray< SFT>( availableData, options, "SFT" );
 				MSA = PopSegmentParseAndCheckRequired<MSA>( availableData, options, "MSA" );
 				PROVIDER = ProcessGroupArray<PROVIDER_RPL_I02>( availableData, options, "PROVIDER" );
@@ -413,7 +412,7 @@ namespace FenveLix
 		}
 		
 		/// <summary>
-		/// Segments are written in the order MSH, MSA, PROVIDER, NTE, DSP, DSC, SFT, UAC, followed
+		/// Segments are written in the order MSH, SFT, UAC, MSA, PROVIDER, NTE, DSP, DSC, followed
 		/// by any Z segments. Null properties and empty arrays are skipped without leaving a
 		/// placeholder. Unlike parsing, the writer does not check options.Version, so a v23 message
 		/// holding SFT would still emit it.

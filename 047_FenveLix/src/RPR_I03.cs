@@ -156,8 +156,8 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-						                        // From v2.5 on, SFT is read after NTE in this
-						                        // sequence, even though its HL7Field position (2)
+						                        // From v2.5 on, SFT is read first in this
+						                        // sequence, as its HL7Field position (2)
 						                        // comes before MSA's. Moving this call changes which
 						                        // text segments it can consume.
 						                        this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,
@@ -304,7 +304,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes segments in a fixed order: MSH, MSA, provider groups, PID, NTE, SFT, UAC, then Z
+        /// Writes segments in a fixed order: MSH, SFT, UAC, MSA, provider groups, PID, NTE, then Z
         /// segments. Null single segments and null or empty arrays are skipped, so only populated
         /// parts appear. This output order is independent of the version passed in options.
         /// </summary>

@@ -421,9 +421,7 @@ namespace FenveLix
 					VISIT = ProcessGroupArray<VISIT_RQA_I08>(availableData, options, "VISIT");
 					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
-			// From 2.5 on, SFT is read after NTE in this pass. It does not come in at the position
-			// its attribute gives (2). A message with SFT right after MSH will therefore not have
-			// SFT consumed here.
+			// From 2.5 on, SFT is read first in this pass, at the position its attribute gives (2).
 			if(HL7Version.v25 == options.Version)
 			{
 					// SFT may repeat, so the array read collects every consecutive SFT at this
@@ -462,8 +460,7 @@ namespace FenveLix
 					VISIT = ProcessGroupArray<VISIT_RQA_I08>(availableData, options, "VISIT");
 					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
-			// From 2.6 on, UAC is read as a single segment after SFT. This is the last standard
-			// segment read for these versions.
+			// From 2.6 on, UAC is read as a single segment after SFT.
 			if(HL7Version.v26 == options.Version)
 			{
 					this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -663,9 +660,9 @@ namespace FenveLix
             // segment's, or one whole group's, text.
             List<string> segments = new List<string>();
 
-            // Writing follows property order and does not look at options.Version. SFT and UAC are
-            // written whenever they are set, even for 2.3, and they come out after NTE, not after
-            // MSH.
+            // Writing follows property order, except for SFT and UAC, and does not look at
+            // options.Version. SFT and UAC are written whenever they are set, even for 2.3, and
+            // they come out right after MSH.
             if(this.MSH != null)
             {
                 segments.Add(this.MSH.GetER7(options));
@@ -781,7 +778,7 @@ namespace FenveLix
 	            }
             }
 
-            // Z segments always come last, after UAC, whatever order they had in the parsed text
+            // Z segments always come last, after NTE, whatever order they had in the parsed text
             // relative to the standard ones.
             segments.AddRange(GetZSegmentsER7(options));
 

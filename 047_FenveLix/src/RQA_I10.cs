@@ -464,7 +464,7 @@ namespace FenveLix
                 OBSERVATION = this.ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
             }
 
-            // From 2.5 on, SFT is read at the end of the block, after the groups that are shared
+            // From 2.5 on, SFT is read at the start of the block, before the groups that are shared
             // with earlier versions.
             if ( HL7Version.v25 == options.Version ) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -693,7 +693,7 @@ namespace FenveLix
                 segments.Add(this.MSH.GetER7(options));
             }
 
-            // SFT and UAC are written after the body segments, which mirrors where the parser
+            // SFT and UAC are written right after MSH, which mirrors where the parser
             // reads them.
             if ( this.SFT != null && this.SFT.Length > 0 ) {
                 for (var i = 0; i < this.SFT.Length; i++) {

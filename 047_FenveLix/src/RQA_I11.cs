@@ -360,11 +360,11 @@ namespace FenveLix
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
 			}
-			// v25 and v251 add SFT as the last read.
+			// v25 and v251 add SFT as the first read.
 			if (HL7Version.v25 == options.Version)
 			{
-				// SFT is read after the body groups, and its declared slot (2) does not affect
-				// this order. Changing the call order changes which segments it can pick up.
+				// SFT is read before the body groups, at its declared slot (2). Changing the
+				// call order changes which segments it can pick up.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.RF1 = this.PopSegmentParseAndCheckRequired<RF1>(availableData, options, "RF1");
 				AUTHORIZATION = ProcessGroupArray<AUTHORIZATION_RQA_I11>(availableData, options, "AUTHORIZATION");
@@ -399,7 +399,7 @@ namespace FenveLix
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_RQA_I08>(availableData, options, "OBSERVATION");
 			}
-			// v26 through v281 read the same sequence as v25 and also end with UAC.
+			// v26 through v281 read the same sequence as v25 and also read UAC after SFT.
 			if (HL7Version.v26 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");

@@ -292,7 +292,7 @@ namespace FenveLix {
                 this.GT1 = this.PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
-            // From v25 onward SFT is also read. Here it comes after NTE, the same place GetER7
+            // From v25 onward SFT is also read. Here it comes first, the same place GetER7
             // writes it, so reading and writing stay symmetric.
             if ((HL7Version.v25 == options.Version)) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -494,7 +494,7 @@ namespace FenveLix {
             if ((this.MSH != null)) {
                 m.Add(this.MSH.GetER7(options));
             }
-            // SFT is written after NTE. For v23 to v24 it is not declared by the HL7Field
+            // SFT is written right after MSH. For v23 to v24 it is not declared by the HL7Field
             // attributes and is not read, so it is normally null there and nothing is written.
             if (((this.SFT != null) 
                         && (this.SFT.Length > 0))) {

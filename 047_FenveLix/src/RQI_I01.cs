@@ -171,7 +171,7 @@ namespace FenveLix
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
 
-            // From 2.5 on SFT is read after NTE, at the end of the block, even though its HL7Field
+            // From 2.5 on SFT is read first in the block, as its HL7Field
             // position is lower than PROVIDER's. GetER7 writes SFT in the same place, so a message
             // written here reads back the same way.
             if (HL7Version.v25 == options.Version)
@@ -324,8 +324,8 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Segments are written in the same order ConsumeTextSegments reads them: MSH, PROVIDER
-        /// groups, PID, NK1, guarantor and insurance groups, NTE, SFT, UAC, then Z segments.
+        /// Segments are written in the same order ConsumeTextSegments reads them: MSH, SFT, UAC,
+        /// PROVIDER groups, PID, NK1, guarantor and insurance groups, NTE, then Z segments.
         /// Changing one order without the other breaks the round trip.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)

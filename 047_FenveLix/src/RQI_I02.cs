@@ -157,7 +157,7 @@ namespace FenveLix {
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
             if (HL7Version.v25 == options.Version) {
-                // From v2.5, SFT is read after NTE, matching where GetER7 writes it.
+                // From v2.5, SFT is read first, matching where GetER7 writes it.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RQI_I02>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -175,8 +175,7 @@ namespace FenveLix {
             }
             if (HL7Version.v26 == options.Version) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC is read last among the standard segments from v2.6 on, before any custom
-                // trailing segments.
+                // UAC is read right after SFT from v2.6 on.
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 PROVIDER = this.ProcessGroupArray<PROVIDER_RQI_I02>(availableData, options, "PROVIDER");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -241,7 +240,7 @@ namespace FenveLix {
         }
 
         /// <summary>
-        /// Lists segment IDs in message order for a version. v2.3 and v2.3.1 spell out the group
+        /// Lists segment IDs for a version. v2.3 and v2.3.1 spell out the group
         /// members (PRD, CTD, GT1, IN1 to IN3). From v2.4 on, only top-level segments are listed.
         /// For example, v2.6 gives MSH, PID, NK1, NTE, SFT, UAC.
         /// </summary>

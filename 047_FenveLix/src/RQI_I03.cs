@@ -162,7 +162,7 @@ namespace FenveLix
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
             }
 
-            // From 2.5 on, SFT is read after NTE, the same order GetER7 uses to write it.
+            // From 2.5 on, SFT is read first, the same order GetER7 uses to write it.
             if(HL7Version.v25==options.Version) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQI_I03>(availableData, options, "PROVIDER");
@@ -181,7 +181,7 @@ namespace FenveLix
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options, "NTE");
             }
 
-            // From 2.6 on, a single UAC is read last in the block. PopSegmentParseAndCheckRequired
+            // From 2.6 on, a single UAC is read right after SFT. PopSegmentParseAndCheckRequired
             // is the single-segment form, unlike the array form used for NK1, NTE and SFT.
             if(HL7Version.v26==options.Version) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
@@ -374,7 +374,7 @@ namespace FenveLix
         /// part leaves no blank line. Each GetER7 result becomes one entry, and entries are joined
         /// with a carriage return. For example, an MSH, one PID and two NK1 give four lines
         /// separated by three "\r" characters, with none at the end. Z-segments are always written
-        /// after UAC.
+        /// after NTE.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

@@ -142,8 +142,7 @@ namespace FenveLix
         /// Pops segments off the stack in a fixed order for the version in options. A version with
         /// no branch consumes nothing here and leaves every segment for the trailing Z-segment
         /// step. The order inside each branch matters because each call pops from the top of the
-        /// same stack. Moving SFT ahead of PROVIDER to match its position number would change which
-        /// text each call sees.
+        /// same stack.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
 		{
@@ -178,7 +177,7 @@ namespace FenveLix
 
             if(HL7Version.v25.Equals(options.Version))
             {
-                // SFT is read last here, after NTE, even though its position number (2) is lower
+                // SFT is read first here, as its position number (2) is lower
                 // than PROVIDER's.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 PROVIDER = ProcessGroupArray<PROVIDER_RQP_I04>(availableData, options, "PROVIDER");
@@ -299,7 +298,7 @@ namespace FenveLix
 		/// <summary>
 		/// Writes segments in a fixed order, one per line, joined by a carriage return. Null or
 		/// empty members are skipped, so an empty message yields just MSH plus any Z segments. SFT
-		/// and UAC are written after NTE, which follows the parse order above rather than the
+		/// and UAC are written right after MSH, which follows the parse order above and the
 		/// position numbers.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

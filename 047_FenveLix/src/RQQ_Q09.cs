@@ -25,8 +25,8 @@ namespace FenveLix
 
 
         /// <summary>
-        /// ERQ's position shifts from 2 to 3 in v25 and v251 to make room for SFT at 2, but parsing
-        /// still reads ERQ first.
+        /// ERQ's position shifts from 2 to 3 in v25 and v251 to make room for SFT at 2, and parsing
+        /// reads SFT first.
         /// </summary>
         [DataMember]
         [PropertyClassification("ERQ", 2)]
@@ -58,7 +58,7 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Same fixed pop order in every branch: ERQ, then DSC, then (from v25) SFT. The branches
+        /// Same fixed pop order in every branch: (from v25) SFT, then ERQ, then DSC. The branches
         /// are separate ifs, but the versions are distinct, so at most one runs.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
@@ -77,7 +77,7 @@ namespace FenveLix
 
             if(HL7Version.v25.Equals(options.Version))
             {
-                // SFT is read after DSC even though its position number (2) is lower than ERQ's
+                // SFT is read first, as its position number (2) is lower than ERQ's
                 // (3); reordering these pops changes what each call receives.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.ERQ = PopSegmentParseAndCheckRequired<ERQ>(availableData, options, "ERQ");
@@ -106,7 +106,7 @@ namespace FenveLix
 		}
 
         /// <summary>
-        /// SFT is listed last for v25 and v251, consistent with the parse and write order.
+        /// SFT is listed last for v25 and v251.
         /// Unsupported versions give an empty array.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
@@ -131,7 +131,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Writes MSH, ERQ, DSC, each SFT in array order, then Z segments, all joined by "\r". Null
+		/// Writes MSH, each SFT in array order, ERQ, DSC, then Z segments, all joined by "\r". Null
 		/// or empty members are left out.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

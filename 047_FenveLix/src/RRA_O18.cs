@@ -92,9 +92,8 @@ namespace FenveLix
         public UAC UAC { get; set; }
 
 		/// <summary>
-		/// Each branch pops in the same order MSA, ERR, NTE, RESPONSE, then SFT from 2.5 and UAC
-		/// from 2.6; the later segments are read after the RESPONSE group, so a segment that
-		/// belongs to the group must be consumed by the group first.
+		/// Each branch pops in the same order MSA, ERR, then SFT from 2.5 and UAC from 2.6, then
+		/// NTE and RESPONSE.
 		/// </summary>
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
         {
@@ -210,7 +209,7 @@ namespace FenveLix
 	
 
 		/// <summary>
-		/// Emission follows the parse order, so SFT and UAC come after the RESPONSE group; moving
+		/// Emission follows the parse order, so SFT and UAC come after ERR; moving
 		/// them would produce text that this class parses differently.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

@@ -126,8 +126,8 @@ namespace FenveLix
             
                 RESPONSE = ProcessGroup<RESPONSE_RRD_O14>(availableData, options, "RESPONSE");
             }
-			// From 2.5 on, SFT is read after the RESPONSE group. This matches the order GetER7
-			// writes, not the attribute positions, which put SFT before NTE.
+			// From 2.5 on, SFT is read after ERR, before NTE. This matches the order GetER7
+			// writes and the attribute positions.
 			if (HL7Version.v25 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
@@ -152,7 +152,7 @@ namespace FenveLix
             
                 RESPONSE = ProcessGroup<RESPONSE_RRD_O14>(availableData, options, "RESPONSE");
             }
-			// From 2.6 on, UAC is read last, after SFT. Only one UAC is taken.
+			// From 2.6 on, UAC is read right after SFT. Only one UAC is taken.
 			if (HL7Version.v26 == options.Version)
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");

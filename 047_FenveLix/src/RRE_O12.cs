@@ -137,8 +137,7 @@ namespace FenveLix
             {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                // SFT is read after RESPONSE here even though its declared position is 4, so an
-                // SFT placed before the response groups in the text is not picked up at this step.
+                // SFT is read after ERR here, at its declared position 4.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
@@ -158,7 +157,7 @@ namespace FenveLix
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC is read last, after SFT, for v2.6 and later.
+                // UAC is read right after SFT, for v2.6 and later.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_RRE_O12>(availableData, options, "RESPONSE");
@@ -314,8 +313,8 @@ namespace FenveLix
                 }
             }
 
-            // SFT is written after RESPONSE, matching the order in which it is parsed rather than
-            // its declared position.
+            // SFT is written after ERR, matching the order in which it is parsed and its
+            // declared position.
             if (SFT != null && SFT.Length != 0)
             {
                 for (int i = 0; i < SFT.Length; i++)

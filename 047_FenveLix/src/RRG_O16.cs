@@ -259,7 +259,7 @@ namespace FenveLix
 
 		#region ER7
 		/// <summary>
-		/// Segments are written in this order: MSH, MSA, ERR, NTE, RESPONSE, SFT, UAC, and then
+		/// Segments are written in this order: MSH, MSA, ERR, SFT, UAC, NTE, RESPONSE, and then
 		/// custom segments. A null member or an empty array adds nothing to the output.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

@@ -642,8 +642,7 @@ namespace FenveLix
 				OBSERVATION = this.ProcessGroupArray<OBSERVATION_RRI_I12>(availableData, options, "OBSERVATION");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_RRI_I12>(availableData, options, "PATIENT_VISIT");
 			}
-			// v25 and v251 add SFT as the last read step. Its position follows the order the calls
-			// appear here, not the PropertyClassification numbers.
+			// v25 and v251 add SFT as the first read step.
 			if (HL7Version.v25 == options.Version)
 			{
 				// SFT is a repeating segment, so the array form of the pop is used here.
@@ -718,7 +717,7 @@ namespace FenveLix
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_RRI_I12>(availableData, options, "PATIENT_VISIT");
 			}
 			// v28 and v281 do not read AUTHORIZATION_CONTACT. They read AUTHORIZATION_CONTACT2
-			// last, after UAC.
+			// last, after PATIENT_VISIT.
 			if (HL7Version.v28 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");

@@ -149,7 +149,7 @@ namespace FenveLix
 				Zxx = this.PopSegmentParseAndCheckRequired<Zxx>(availableData, options, "Zxx");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
-			// In 2.5 and later, DSC is read before SFT and ROW_DEFINITION, following the order of
+			// In 2.5 and later, DSC is read before ROW_DEFINITION, following the order of
 			// GetSegmentListForVersion rather than the attribute positions.
 			if (HL7Version.v25 == options.Version )
 			{
@@ -174,8 +174,7 @@ namespace FenveLix
 			if (HL7Version.v26 == options.Version )
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// In 2.6, UAC is read after the ROW_DEFINITION group, while 2.7 and later read it
-				// before SEGMENT_PATTERN.
+				// From 2.6 on, UAC is read right after SFT.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -277,8 +276,7 @@ namespace FenveLix
 		}
 		/// <summary>
 		/// Writes the segments in a fixed order, MSH first and then each non-null property, with Z
-		/// segments last, all joined by carriage returns. This order does not follow the parse
-		/// order. For example, Zxx and DSC come before SFT here, whatever the version.
+		/// segments last, all joined by carriage returns. This order follows the parse order.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{

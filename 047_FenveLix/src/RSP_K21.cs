@@ -323,7 +323,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Output order is MSH, MSA, ERR, QAK, QPD, the QUERY_RESPONSE groups, DSC, SFT, UAC and
+        /// Output order is MSH, SFT, UAC, MSA, ERR, QAK, QPD, the QUERY_RESPONSE groups, DSC and
         /// then Z segments. Null members and empty arrays are skipped, so optional segments leave
         /// no blank lines.
         /// </summary>

@@ -71,7 +71,7 @@ namespace FenveLix
             }
             if (HL7Version.v27 == options.Version)
             {
-                // SFT and UAC are read after DSC here, although their attributes give them
+                // SFT and UAC are read first here, as their attributes give them
                 // positions 2 and 3, ahead of MSA.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
@@ -215,8 +215,8 @@ namespace FenveLix
             SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(RSP_K22));
         }
         /// <summary>
-        /// Writes the segments in a fixed order: MSH, MSA, ERR, QAK, QPD, the query-response
-        /// groups, DSC, SFT, UAC, then any Z segments. Each present segment becomes one entry in
+        /// Writes the segments in a fixed order: MSH, SFT, UAC, MSA, ERR, QAK, QPD, the
+        /// query-response groups, DSC, then any Z segments. Each present segment becomes one entry in
         /// the output.
         /// </summary>
         public override string GetER7(HL7ParserOptions options) 
@@ -227,8 +227,8 @@ namespace FenveLix
                 m.Add(this.MSH.GetER7(options));
             }
             
-            // SFT is written after DSC, mirroring the read order in ConsumeTextSegments rather
-            // than its attribute position.
+            // SFT is written right after MSH, mirroring the read order in ConsumeTextSegments and
+            // its attribute position.
             if (this.SFT != null && 0 != this.SFT.Length)
             {
                 for (int r = 0; r < this.SFT.Length; r++)

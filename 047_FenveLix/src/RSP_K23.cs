@@ -270,8 +270,8 @@ namespace FenveLix {
 		
         #region ER7 Generation
         /// <summary>
-        /// Output order is fixed and ignores options.Version. Segments are written as MSH, MSA,
-        /// ERR, QAK, QPD, PID, DSC, SFT, QUERY_RESPONSE, UAC, and then Z segments. Null properties
+        /// Output order is fixed and ignores options.Version. Segments are written as MSH, SFT,
+        /// UAC, MSA, ERR, QAK, QPD, PID, DSC, QUERY_RESPONSE, and then Z segments. Null properties
         /// are skipped, so a message with nothing set yields an empty string.
         /// </summary>
         public override string GetER7(HL7ParserOptions options) {

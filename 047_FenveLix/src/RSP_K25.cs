@@ -130,7 +130,7 @@ namespace FenveLix {
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options) {
             if ((HL7Version.v24 == options.Version)) {
-                // The v2.4 branch reads the same segments as v2.5 but stops at DSC, because SFT
+                // The v2.4 branch reads the same segments as v2.5 but without SFT, because SFT
                 // and UAC have no v2.4 attributes.
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 // ERR is always read as an array, even for v2.4, where its attribute marks it as
@@ -147,8 +147,7 @@ namespace FenveLix {
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
             if ((HL7Version.v25 == options.Version)) {
-                // From v2.5 onward SFT is read after DSC in this sequence. Its field position of 2
-                // does not decide the reading order.
+                // From v2.5 onward SFT is read first in this sequence, at its field position of 2.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
@@ -399,8 +398,8 @@ namespace FenveLix {
         }
         
         /// <summary>
-        /// Writes segments in a fixed order: MSH, MSA, ERRs, QAK, QPD, RCP, STAFF groups, DSC,
-        /// SFTs, UAC, then Z segments. This order does not depend on options.Version. A null member
+        /// Writes segments in a fixed order: MSH, SFTs, UAC, MSA, ERRs, QAK, QPD, RCP, STAFF groups,
+        /// DSC, then Z segments. This order does not depend on options.Version. A null member
         /// is skipped without a check, so a missing required segment produces shorter output and no
         /// error.
         /// </summary>
@@ -409,7 +408,7 @@ namespace FenveLix {
             if ((this.MSH != null)) {
                 result.Add(this.MSH.GetER7(options));
             }
-            // SFT is written after DSC, mirroring the reading order above, so text written here
+            // SFT is written right after MSH, mirroring the reading order above, so text written here
             // parses back in the same sequence.
             if (((this.SFT != null) 
                         && (this.SFT.Length > 0))) {

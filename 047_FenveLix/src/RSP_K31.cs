@@ -161,7 +161,7 @@ namespace FenveLix
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// UAC exists only from v2.6 on, so it is popped after DSC here; v2.5 and v2.5.1
+				// UAC exists only from v2.6 on, so it is popped after SFT here; v2.5 and v2.5.1
 				// never read it and it stays null for those versions.
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -296,7 +296,7 @@ namespace FenveLix
 					ret.Add(this.SFT[counter].GetER7(options));
 				}
 			}
-			// UAC is written after DSC whenever it is set, whatever the version.
+			// UAC is written after SFT whenever it is set, whatever the version.
 			if (this.UAC != null) ret.Add(UAC.GetER7(options));
 			if (this.QAK != null) ret.Add(QAK.GetER7(options));
 			if (this.QPD != null) ret.Add(QPD.GetER7(options));

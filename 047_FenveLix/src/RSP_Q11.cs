@@ -164,9 +164,8 @@ namespace FenveLix
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
 
-            // In v26 UAC is read last, after DSC, even though its slot number of 3 puts it near
-            // the header. A UAC that arrives right after MSH in the text would therefore not be at
-            // the top of the stack when this call runs.
+            // In v26 UAC is read right after SFT, as its slot number of 3 puts it near
+            // the header.
             if (HL7Version.v26 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -247,7 +246,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writing follows the parse order, so under v26 UAC is written after DSC, not near the
+        /// Writing follows the parse order, so under v26 UAC is written right after SFT, near the
         /// header.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)

@@ -150,8 +150,8 @@ public class RSP_Z90 : AbstractMessage
         }
         if (HL7Version.v25 == options.Version)
         {
-            // SFT and later UAC are read after DSC for v25 onward, matching the position numbers
-            // declared above rather than their PropertyClassification order.
+            // SFT and later UAC are read first for v25 onward, matching the position numbers
+            // declared above.
             this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -281,15 +281,15 @@ public class RSP_Z90 : AbstractMessage
         AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(RSP_Z90));
     }
     /// <summary>
-    /// Writes segments in property order with null or empty members skipped, then appends custom
-    /// segments, joined by carriage returns with no trailing separator. Example: MSH, MSA and QAK
-    /// set gives three lines separated by two "\r".
+    /// Writes segments in property order, but SFT and UAC first, with null or empty members
+    /// skipped, then appends custom segments, joined by carriage returns with no trailing
+    /// separator. Example: MSH, MSA and QAK set gives three lines separated by two "\r".
     /// </summary>
     public override string GetER7(HL7ParserOptions options)
     {
         List<string> segments = new List<string>();
         if (this.MSH != null) { segments.Add(this.MSH.GetER7(options)); }
-        // SFT and UAC follow DSC here, mirroring the parse order so output read back parses in the
+        // SFT and UAC follow MSH here, mirroring the parse order so output read back parses in the
         // same way.
         if (this.SFT != null && this.SFT.Length > 0) { for (int i = 0; i < this.SFT.Length; i++) { segments.Add(this.SFT[i].GetER7(options)); } }
         if (this.UAC != null) { segments.Add(this.UAC.GetER7(options)); }

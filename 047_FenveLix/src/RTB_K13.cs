@@ -264,7 +264,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Writes the segments in a fixed order: MSH, MSA, ERR, QAK, QPD, rows, DSC, SFT, UAC, then
+		/// Writes the segments in a fixed order: MSH, SFT, UAC, MSA, ERR, QAK, QPD, rows, DSC, then
 		/// Z segments. Null parts and empty arrays are left out, not written as blank lines.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options){

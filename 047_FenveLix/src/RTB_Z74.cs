@@ -160,7 +160,7 @@ namespace FenveLix
 			{
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-				// In this block SFT is popped after DSC, although its HL7Field position is 4.
+				// In this block SFT is popped after ERR, at its HL7Field position 4.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");

@@ -86,7 +86,7 @@ namespace FenveLix
 			}
 			if(HL7Version.v25 == options.Version)
 			{
-				// SFT is read after DSC here even though its attribute position (2) comes before
+				// SFT is read first here, as its attribute position (2) comes before
 				// SPR; moving this call changes which text segments it can match.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.SPR = this.PopSegmentParseAndCheckRequired<SPR>(availableData, options, "SPR");
@@ -148,7 +148,7 @@ namespace FenveLix
 
 		/// <summary>
 		/// Null segments and empty arrays are skipped, so the output holds only populated segments,
-		/// in the order MSH, SPR, RDF, DSC, SFT, then custom segments. Segments are joined with a
+		/// in the order MSH, SFT, SPR, RDF, DSC, then custom segments. Segments are joined with a
 		/// carriage return and no trailing one; three segments give "A\rB\rC".
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

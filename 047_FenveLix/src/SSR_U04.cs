@@ -128,7 +128,7 @@ namespace FenveLix
             { 
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
-                // From v2.5 onward ROL is read directly after EQU, before SFT and the container
+                // From v2.5 onward ROL is read directly after EQU, before the container
                 // group. This order must follow the text order, because each call pops from the
                 // front.
                 this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
@@ -144,7 +144,7 @@ namespace FenveLix
             else if (HL7Version.v26 == options.Version) 
             { 
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC exists only from v2.6; it is read last, after the container group.
+                // UAC exists only from v2.6; it is read right after SFT.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 this.ROL = PopSegmentParseAndCheckRequired<ROL>(availableData, options, "ROL");
@@ -347,7 +347,7 @@ namespace FenveLix
 	        {
 		        for (int i = 0; i < this.SFT.Length; i++) 
 		        {
-			        // Every SFT entry must be non-null, for the same reason.
+			        // Every SFT entry must be non-null, because GetER7 is called on it unchecked.
 			        segments.Add(this.SFT[i].GetER7(options));
 		        }
 	        }
@@ -368,8 +368,7 @@ namespace FenveLix
 			
 
 	        // The write order below is the same for every version and does not consult
-	        // options.Version. SAC is written right after EQU, then ROL, SFT, the container group
-	        // and UAC.
+	        // options.Version. SAC is written right after EQU, then ROL and the container group.
 	        if (this.SAC != null && this.SAC.Length > 0) 
 	        {
 		        for (int i = 0; i < this.SAC.Length; i++) 

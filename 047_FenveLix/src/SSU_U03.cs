@@ -118,8 +118,8 @@ namespace FenveLix
             }
             else if (HL7Version.v25 == options.Version) 
             { 
-                // SFT is read after ROL in v2.5 through v2.7, which is later than its
-                // PropertyClassification position of 2 would suggest.
+                // SFT is read first from v2.5 on, as its
+                // PropertyClassification position of 2 suggests.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
@@ -135,7 +135,7 @@ namespace FenveLix
             else if (HL7Version.v26 == options.Version) 
             { 
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC is present from v2.6 and is always the final pop in these branches.
+                // UAC is present from v2.6 and is always read right after SFT in these branches.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
@@ -153,7 +153,7 @@ namespace FenveLix
             { 
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-                // v2.8 and v2.8.1 skip ROL, so SFT follows the container group directly.
+                // v2.8 and v2.8.1 skip ROL.
                 this.EQU = PopSegmentParseAndCheckRequired<EQU>(availableData, options, "EQU");
                 SPECIMEN_CONTAINER = ProcessGroupArray<SPECIMEN_CONTAINER_SSU_U03>(availableData, options, "SPECIMEN_CONTAINER");
             }
@@ -375,7 +375,7 @@ namespace FenveLix
 		        }
 	        }
 			
-			// Output order here is EQU, group, ROL, SFT, UAC, which matches the v2.5 to v2.7 parse
+			// Output order here is SFT, UAC, EQU, group, ROL, which matches the v2.5 to v2.7 parse
 			// order. It is used unchanged for every version.
 			if (this.ROL != null) 
 			{

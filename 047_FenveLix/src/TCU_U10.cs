@@ -127,7 +127,7 @@ namespace FenveLix
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
 				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
-				// From v2.5 on, the test configuration group is read after SFT. It consumes
+				// From v2.5 on, the test configuration group is read last. It consumes
 				// whatever segments the group type claims.
 				TEST_CONFIGURATION = this.ProcessGroupArray<FenveLix.TEST_CONFIGURATION_TCU_U10>(availableData, options, "TEST_CONFIGURATION");
 			}
@@ -143,7 +143,7 @@ namespace FenveLix
 			if (HL7Version.v26 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				// UAC first appears in v2.6 and is read last among the body segments.
+				// UAC first appears in v2.6 and is read right after SFT.
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");
 				this.ROL = this.PopSegmentParseAndCheckRequired<FenveLix.ROL>(availableData, options, "ROL");
@@ -162,7 +162,7 @@ namespace FenveLix
 			if (HL7Version.v28 == options.Version)
 			{
 				// Versions v2.8 and v2.8.1 have no ROL step, so their sequence goes straight from
-				// EQU to SFT.
+				// EQU to the test configuration group.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.EQU = this.PopSegmentParseAndCheckRequired<FenveLix.EQU>(availableData, options, "EQU");

@@ -99,8 +99,8 @@ namespace FenveLix
 		[HL7Field( HL7Version.v281, 7, HL7Repeat.False, HL7Required.False, "DSC" )]
 		public FenveLix.DSC DSC { get; set; }
 		/// <summary>
-		/// SFT is declared from v2.5 on. In the text reading order it is taken after DSC, not right
-		/// after the header.
+		/// SFT is declared from v2.5 on. In the text reading order it is taken right after the
+		/// header.
 		/// </summary>
 		[DataMember]
 		[PropertyClassification("SFT", 2)]
@@ -155,8 +155,7 @@ namespace FenveLix
 
 			if (HL7Version.v25 == options.Version)
 			{
-				// From v2.5 on, SFT is read after the trailer segment DSC, following the order
-				// given by GetSegmentListForVersion.
+				// From v2.5 on, SFT is read first, right after the header.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
 				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
@@ -176,7 +175,7 @@ namespace FenveLix
 			if (HL7Version.v26 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				// UAC is added from v2.6 on and is read last.
+				// UAC is added from v2.6 on and is read right after SFT.
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.URD = this.PopSegmentParseAndCheckRequired<FenveLix.URD>(availableData, options, "URD");
 				this.URS = this.PopSegmentParseAndCheckRequired<FenveLix.URS>(availableData, options, "URS");
@@ -235,8 +234,7 @@ namespace FenveLix
 		public override string[] GetSegmentListForVersion(FenveLix.HL7Version version)
 		{
 
-			// This per-version list matches the order ConsumeTextSegments pops segments for the
-			// same version.
+			// This per-version list holds the segment names the version allows.
 			if (FenveLix.HL7Version.v23 == version)
 			{
 				return new string[] { "MSH","URD","URS","DSP","DSC" };

@@ -84,7 +84,7 @@ namespace FenveLix {
         public UAC UAC { get; set; }
 
         /// <summary>
-        /// Reads QRD, then QRF, then any version-specific extras, in that fixed order. Changing the
+        /// Reads any version-specific extras, then QRD, then QRF, in that fixed order. Changing the
         /// order would make the wrong segment text be parsed into a property. Versions not listed
         /// read no known segments.
         /// </summary>
@@ -106,7 +106,7 @@ namespace FenveLix {
                 this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
             }
 
-            // In 2.5 and 2.5.1, the repeating SFT segment is read after QRF.
+            // In 2.5 and 2.5.1, the repeating SFT segment is read before QRD.
             if (HL7Version.v25 == options.Version) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
@@ -119,7 +119,7 @@ namespace FenveLix {
                 this.QRF = this.PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
             }
 
-            // Only 2.6 adds UAC. It is read last, after the SFT array.
+            // Only 2.6 adds UAC. It is read right after the SFT array.
             if (HL7Version.v26 == options.Version) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
@@ -148,7 +148,7 @@ namespace FenveLix {
         }
 
         /// <summary>
-        /// Segment names in parse and write order for each version. UAC appears only for 2.6.
+        /// Segment names for each version. UAC appears only for 2.6.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version ) {
         
@@ -195,7 +195,7 @@ namespace FenveLix {
         }
 
         /// <summary>
-        /// Emits MSH, QRD, QRF, each SFT, UAC, and then Z segments, skipping any that are null.
+        /// Emits MSH, each SFT, UAC, QRD, QRF, and then Z segments, skipping any that are null.
         /// Segments are joined with a carriage return and nothing trails the last one. For example,
         /// MSH and QRD alone give "MSH...\rQRD...".
         /// </summary>

@@ -156,7 +156,7 @@ namespace FenveLix
 		[HL7Field(HL7Version.v26, 3, HL7Repeat.True, HL7Required.False, "SFT")]
 		public SFT[] SFT { get; set; }
 		/// <summary>
-		/// UAC exists only in v2.6. It is parsed last and written after SFT.
+		/// UAC exists only in v2.6. It is parsed and written right after SFT.
 		/// </summary>
 		[DataMember()]
 		[PropertyClassification("UAC", 4)]
