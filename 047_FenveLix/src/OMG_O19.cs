@@ -150,56 +150,48 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
- // (21,*)
-                // SFT is read last here even though its position is 2. Its order in the text is
-                // therefore not the order in which it is written back by GetER7.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (3,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (4,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (2,*) 
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (21,*)
             }
 
             if (HL7Version.v251 == options.Version)
             {
- // (21,1)
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (3,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (4,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (2,*) 
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (21,1)
             }
 
             if (HL7Version.v26 == options.Version)
             {
- // (22,1)
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (3,0)
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (22,1)
             }
 
             if (HL7Version.v27 == options.Version)
             {
- // (24,*)
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (3,0)
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (24,*)
             }
 
             if (HL7Version.v28 == options.Version)
             {
- // (25,1)
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (3,0)
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (25,1)
             }
 
             if (HL7Version.v281 == options.Version)
             {
- // (25,*)
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (3,0)
+                ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (25,*)
             }
 
             // Whatever the version block left on the stack is handed to the Z-segment handler, so

@@ -89,8 +89,7 @@ namespace FenveLix
         {
             if (HL7Version.v25 == options.Version)
             {
-                // Unlike OMG_O19, SFT is read first here, which matches its position 2 ahead of
-                // NTE at 3.
+                // SFT is read first here, which matches its position 2 ahead of NTE at 3.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*) 
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (3,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMI_O23>(availableData, options, "PATIENT"); // (4,*)
@@ -107,40 +106,38 @@ namespace FenveLix
 
             if (HL7Version.v26 == options.Version)
             {
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (21,1)
-                // UAC is read after the ORDER group even though its position is 3. It is only
-                // picked up if it appears at that point in the text.
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (2,*) 
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*) 
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMI_O23>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (3,0)
+                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (21,1)
             }
 
             if (HL7Version.v27 == options.Version)
             {
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (23,1)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (2,*) 
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*) 
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMI_O23>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (3,0)
+                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (23,1)
             }
 
             if (HL7Version.v28 == options.Version)
             {
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (24,1)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (2,*) 
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*) 
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMI_O23>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (3,0)
+                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (24,1)
             }
 
             if (HL7Version.v281 == options.Version)
             {
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (24,1)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (2,*) 
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*) 
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMI_O23>(availableData, options, "PATIENT"); // (5,*)
-                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (3,0)
+                ORDER = ProcessGroupArray<ORDER_OMI_O23>(availableData, options, "ORDER"); // (24,1)
             }
 
             // Segments left over are passed to the Z-segment handler, so unknown custom segments
@@ -186,7 +183,7 @@ namespace FenveLix
 
         #region ER7 Generation
         /// <summary>
-        /// Writes MSH, SFT, NTE, PATIENT, ORDER and then UAC, followed by the Z segments, joined
+        /// Writes MSH, SFT, UAC, NTE, PATIENT and then ORDER, followed by the Z segments, joined
         /// with "\r". Null or empty properties produce no output.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)

@@ -103,8 +103,8 @@ namespace FenveLix{
 		public ORDER_OML_O21[] ORDER { get; set; }
 
 		/// <summary>
-		/// UAC exists only from v26 on. Its position, 3, falls between SFT and NTE, yet it is
-		/// consumed last; the consume order below, not this number, decides what is read.
+		/// UAC exists only from v26 on. Its position, 3, falls between SFT and NTE, where it is
+		/// consumed.
 		/// </summary>
 		[DataMember] [PropertyClassification("UAC",3)]
 		[HL7Field(HL7Version.v26,3,HL7Repeat.False,HL7Required.False,"UAC")]
@@ -121,8 +121,6 @@ namespace FenveLix{
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options){
 			if (HL7Version.v24 == options.Version) 
 			{
-				// NTE is read before PATIENT even though SFT sits at an earlier position (2).
-				// Reading SFT first here would change which leading segments are taken as SFT.
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OML_O21>(availableData,options,"PATIENT");
 				this.GT1 = this.PopSegmentParseAndCheckRequired<GT1>(availableData,options,"GT1");
@@ -134,8 +132,6 @@ namespace FenveLix{
 			}
 			if (HL7Version.v25 == options.Version) 
 			{
-				// SFT is read after the PATIENT group, so SFT segments that come right after MSH
-				// are not taken here when NTE or PATIENT segments come first.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OML_O21>(availableData,options,"PATIENT");
@@ -214,9 +210,9 @@ namespace FenveLix{
 		}
 		
 		/// <summary>
-		/// Writes properties in declaration order, not per version. A property left over from
-		/// another version's layout is still written, so only the fields of one version should be
-		/// set. Empty arrays and null members are skipped.
+		/// Writes SFT and UAC after MSH, then the rest in declaration order, not per version. A
+		/// property left over from another version's layout is still written, so only the fields
+		/// of one version should be set. Empty arrays and null members are skipped.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options) {
 			

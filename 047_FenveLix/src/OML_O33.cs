@@ -68,8 +68,7 @@ namespace FenveLix{
 		public SPECIMEN_OML_O33[] SPECIMEN { get; set; }
 
 		/// <summary>
-		/// UAC is declared at position 3 but is consumed after SPECIMEN, at the end of each version
-		/// block.
+		/// UAC is declared at position 3 and is consumed there, after SFT.
 		/// </summary>
 		[DataMember] [PropertyClassification("UAC",3)]
 		[HL7Field(HL7Version.v26,3,HL7Repeat.False,HL7Required.False,"UAC")]
@@ -79,7 +78,7 @@ namespace FenveLix{
 		public UAC UAC { get; set; }
 
 		/// <summary>
-		/// Unlike O21, here SFT is read before NTE, which matches the declared positions. Any
+		/// SFT is read before NTE, which matches the declared positions. Any
 		/// version before v25 matches no block, so the whole stack falls through to the Z-segment
 		/// reader.
 		/// </summary>
@@ -101,8 +100,6 @@ namespace FenveLix{
 			if (HL7Version.v26 == options.Version) 
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-				// Consumed last, so a UAC that appears before the groups in the text is left on
-				// the stack for them, or for the Z-segment step, to handle.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				PATIENT = this.ProcessGroupArray<PATIENT_OML_O33>(availableData,options,"PATIENT");

@@ -139,8 +139,8 @@ namespace FenveLix
 				ORDER = ProcessGroupArray<ORDER_OMN_O07>( availableData, options, "ORDER" );
 				BLG = PopSegmentParseAndCheckRequired<BLG>( availableData, options, "BLG" );
 			}
-			// v2.5 onward drop GT1, AL1 and BLG at this level and add SFT after ORDER; v2.6 onward
-			// also read UAC last.
+			// v2.5 onward drop GT1, AL1 and BLG at this level and read SFT first; v2.6 onward
+			// also read UAC right after it.
 			if( HL7Version.v25 == options.Version )
 			{
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
@@ -259,8 +259,8 @@ namespace FenveLix
 		}
         /// <summary>
         /// Writes segments in one fixed order whatever the version, skipping null or empty entries,
-        /// and joins them with a carriage return, the HL7 segment separator. SFT and UAC come after
-        /// ORDER and BLG here, which matches the reading order.
+        /// and joins them with a carriage return, the HL7 segment separator. SFT and UAC come right
+        /// after MSH here, which matches the reading order.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

@@ -81,7 +81,7 @@ namespace FenveLix {
         public BLG BLG { get; set; }
 
         /// <summary>
-        /// SFT is declared at position 2 from v25 onward, but the parser reads it after ORDER.
+        /// SFT is declared at position 2 from v25 onward, and the parser reads it there.
         /// </summary>
         [DataMember]
         [HL7Field(HL7Version.v25, 2, HL7Repeat.True, HL7Required.False, "SFT")]
@@ -110,7 +110,7 @@ namespace FenveLix {
 
         /// <summary>
         /// Each version reads only the parts it declares. In v25 and later, SFT and UAC are read
-        /// after ORDER, even though their declared positions come first.
+        /// first, at their declared positions.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options) {
             // v24 is the only version that reads GT1, AL1 and BLG.
@@ -134,7 +134,7 @@ namespace FenveLix {
                 this.PATIENT = ProcessGroupArray<FenveLix.PATIENT_OMS_O05>(availableData, options, "PATIENT");
                 this.ORDER = ProcessGroupArray<FenveLix.ORDER_OMS_O05>(availableData, options, "ORDER");
             }
-            // v26 through v281 share one sequence. It is v25's sequence plus UAC at the end.
+            // v26 through v281 share one sequence. It is v25's sequence plus UAC after SFT.
             if (HL7Version.v26 == options.Version) {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.UAC = PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
@@ -229,7 +229,7 @@ namespace FenveLix {
         #region Decisions built-ins
 
         /// <summary>
-        /// Writes SFT and UAC after BLG, mirroring the parse order and not the declared positions.
+        /// Writes SFT and UAC right after MSH, mirroring the parse order and the declared positions.
         /// A message written this way places them where the parser expects them on reading.
         /// </summary>
         public override string GetER7(HL7ParserOptions options) {

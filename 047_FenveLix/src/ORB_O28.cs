@@ -109,8 +109,6 @@ namespace FenveLix
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				// UAC is read after the RESPONSE group here, although its field position is 5, so
-				// text order and declared position differ for this segment.
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = this.ProcessGroupArray<RESPONSE_ORB_O28>(availableData, options, "RESPONSE");
@@ -294,8 +292,7 @@ namespace FenveLix
 				}
 			}
 
-			// UAC is written after RESPONSE, matching the parse order rather than its field
-			// position.
+			// UAC is written after SFT, matching the parse order and its field position.
 			if (this.UAC != null)
 			{
 				messageSegments.Add(this.UAC.GetER7(options));

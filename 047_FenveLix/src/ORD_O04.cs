@@ -103,8 +103,7 @@ namespace FenveLix
             { 
                 this.MSA  =  PopSegmentParseAndCheckRequired < MSA > ( availableData, options, "MSA" ) ;
                 this.ERR  =  PopSegmentParseAndCheckRequiredArray < ERR > ( availableData, options, "ERR" ) ;
-                // From v25 onward SFT is read here, after the RESPONSE group. Its attribute
-                // position is 4, but the parse order is set by these calls, not by that number.
+                // From v25 onward SFT is read here, after ERR, at its attribute position 4.
                 this.SFT  =  PopSegmentParseAndCheckRequiredArray < SFT > ( availableData, options, "SFT" ) ;
                 this.NTE  =  PopSegmentParseAndCheckRequiredArray < NTE > ( availableData, options, "NTE" ) ;
                 RESPONSE  =  ProcessGroupArray < RESPONSE_ORD_O04 > ( availableData, options, "RESPONSE");
@@ -234,7 +233,7 @@ namespace FenveLix
             SetupStaticPropertyMap ( SEGMENT_VERSION_REQUIRED_MAP, typeof ( ORD_O04) ) ;
         }
         /// <summary>
-        /// Output order is MSH, MSA, ERR, NTE, RESPONSE, SFT, UAC, then custom segments. This is
+        /// Output order is MSH, MSA, ERR, SFT, UAC, NTE, RESPONSE, then custom segments. This is
         /// fixed regardless of options.Version. Null or empty members are skipped rather than
         /// written as blank lines.
         /// </summary>

@@ -131,8 +131,6 @@ namespace FenveLix
 				RESPONSE=this.ProcessGroupArray<RESPONSE_ORF_R04>(availableData,options,"RESPONSE");
 			}
 			if(HL7Version.v25==options.Version){
-				// SFT is read after QAK even though its field position is 2. A sender that puts
-				// SFT right after MSH will have it left over for the custom-segment step.
 				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
 				this.QRD=this.PopSegmentParseAndCheckRequired<QRD>(availableData,options,"QRD");

@@ -94,8 +94,6 @@ namespace FenveLix
 			if(HL7Version.v25==options.Version){
 				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
 				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
-				// SFT is read after the RESPONSE group, although its field position of 4 places it
-				// before NTE. An SFT sent ahead of the group is not picked up at this point.
 				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");
@@ -111,7 +109,7 @@ namespace FenveLix
 				this.MSA=this.PopSegmentParseAndCheckRequired<MSA>(availableData,options,"MSA");
 				this.ERR=this.PopSegmentParseAndCheckRequiredArray<ERR>(availableData,options,"ERR");
 				this.SFT=this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-				// UAC is read only from v26 on, and last.
+				// UAC is read only from v26 on, after SFT.
 				this.UAC=this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData,options,"NTE");
 				RESPONSE=this.ProcessGroupArray<RESPONSE_ORG_O20>(availableData,options,"RESPONSE");

@@ -122,7 +122,7 @@ internal override Stack<string> ConsumeTextSegments(Stack<string> availableData,
         this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
         this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
         // UAC exists only from 2.6 on, so it is read here and not in the 2.5 and 2.5.1 branches.
-        // It is read after the RESPONSE groups.
+        // It is read after SFT.
         this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         RESPONSE = ProcessGroupArray<RESPONSE_ORL_O34>(availableData, options, "RESPONSE");
@@ -223,8 +223,8 @@ static ORL_O34() {
 
 
 /// <summary>
-/// Writes segments in the same order the parser reads them: MSH, MSA, ERR, SFT, NTE, RESPONSE
-/// groups, UAC, then Z segments. Null or empty members are skipped.
+/// Writes segments in the same order the parser reads them: MSH, MSA, ERR, SFT, UAC, NTE,
+/// RESPONSE groups, then Z segments. Null or empty members are skipped.
 /// </summary>
 public override string GetER7(HL7ParserOptions options) {
 

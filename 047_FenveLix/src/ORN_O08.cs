@@ -125,13 +125,12 @@ public class ORN_O08 : AbstractMessage
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
             this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-            // The response group is read before SFT, matching the order the writer emits, so text
+            // The response group is read last, matching the order the writer emits, so text
             // produced by GetER7 parses back the same way.
             this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORN_O08>(availableData, options, "RESPONSE");
         }
 
-        // Versions 2.5 and 2.5.1 add the repeating SFT segment after the response groups but still
-        // have no UAC.
+        // Versions 2.5 and 2.5.1 add the repeating SFT segment after ERR but still have no UAC.
         if (HL7Version.v25 == options.Version) {
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
@@ -288,7 +287,7 @@ public class ORN_O08 : AbstractMessage
                 }
             }
         }
-            // Custom Z segments always go last, after UAC, which is where the parser expects them.
+            // Custom Z segments always go last, which is where the parser expects them.
             result.AddRange(GetZSegmentsER7(options));
         // Segments are joined with a carriage return and no trailing separator; for example MSH,
         // MSA and one ERR give three lines joined by two CR characters.

@@ -125,14 +125,12 @@ public class ORP_O10 : AbstractMessage
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
             this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-            // The response group, carrying the pharmacy order segments, is read before SFT to
-            // match the order the writer emits, so text produced by GetER7 parses back the same
-            // way.
+            // The response group, carrying the pharmacy order segments, is read last to match
+            // the order the writer emits, so text produced by GetER7 parses back the same way.
             this.RESPONSE = base.ProcessGroupArray<RESPONSE_ORP_O10>(availableData, options, "RESPONSE");
         }
 
-        // Versions 2.5 and 2.5.1 add the repeating SFT segment after the response groups but still
-        // have no UAC.
+        // Versions 2.5 and 2.5.1 add the repeating SFT segment after ERR but still have no UAC.
         if (HL7Version.v25 == options.Version) {
             this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
             this.ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
@@ -289,7 +287,7 @@ public class ORP_O10 : AbstractMessage
                 }
             }
         }
-            // Custom Z segments always go last, after UAC, which is where the parser expects them.
+            // Custom Z segments always go last, which is where the parser expects them.
             result.AddRange(GetZSegmentsER7(options));
         // Segments are joined with a carriage return and no trailing separator; for example MSH,
         // MSA and two NTE give four lines joined by three CR characters.

@@ -96,7 +96,7 @@ namespace FenveLix {
         /// segment consumption (read in from text)
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options) {
             // v24 reads a single RSPONSE group and no SFT. From v25 on, SFT and the RESPONSE array
-            // are read instead, and from v26 a trailing UAC as well. Only the block matching
+            // are read instead, and from v26 a UAC after SFT as well. Only the block matching
             // options.Version runs.
             if (HL7Version.v24 == options.Version) {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
@@ -109,8 +109,6 @@ namespace FenveLix {
             if (HL7Version.v25 == options.Version) {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
-                // SFT is read after NTE here, so a message whose SFT segments come before ERR or
-                // NTE will not have them matched at this step.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
@@ -126,8 +124,6 @@ namespace FenveLix {
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, "ERR");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC is read last, after the RESPONSE groups, so it must follow them in the text
-                // to be recognised.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 RESPONSE = ProcessGroupArray<RESPONSE_ORS_O06>(availableData, options, "RESPONSE");
@@ -312,15 +308,13 @@ namespace FenveLix {
                     segmentStrings.Add(ERR[i].GetER7(options));
                 }
             }
-            // SFT is written after ERR and NTE, matching the order ConsumeTextSegments reads it
-            // in.
+            // SFT is written after ERR, matching the order ConsumeTextSegments reads it in.
             if (SFT != null && SFT.Length > 0) {
                 for (int i = 0; i < SFT.Length; i++) {
                     segmentStrings.Add(SFT[i].GetER7(options));
                 }
             }
-            // UAC follows the RESPONSE groups, as it does when read, and comes before the custom
-            // segments.
+            // UAC follows SFT, as it does when read, and comes before the custom segments.
             if (UAC != null) {
                 segmentStrings.Add(UAC.GetER7(options));
             }
@@ -329,8 +323,8 @@ namespace FenveLix {
                     segmentStrings.Add(NTE[i].GetER7(options));
                 }
             }
-            // RSPONSE is written after NTE and before SFT, the same position it has in the v24
-            // parse. In a parsed v24 message SFT, RESPONSE and UAC are null, so they add nothing.
+            // RSPONSE is written after NTE, the same position it has in the v24 parse. In a
+            // parsed v24 message SFT, RESPONSE and UAC are null, so they add nothing.
             if (RSPONSE != null) {
                 segmentStrings.Add(RSPONSE.GetER7(options));
             }

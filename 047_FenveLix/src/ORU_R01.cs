@@ -101,9 +101,10 @@ namespace FenveLix {
     /// <summary>
     /// Reads this message's segments, in place, from a stack of segment lines for the version in
     /// options; only the block for that version runs, and in the order of its steps. For v23
-    /// RESPONSE is read before DSC. From v231 on, DSC is popped before PATIENT_RESULT, then SFT,
-    /// then UAC (UAC from v26 on). Reordering these calls changes which segment each step meets
-    /// first. The same stack is returned, with whatever is left after the Z segments are taken.
+    /// RESPONSE is read before DSC. From v231 on, DSC is popped before PATIENT_RESULT, with SFT
+    /// and then UAC (UAC from v26 on) ahead of both. Reordering these calls changes which segment
+    /// each step meets first. The same stack is returned, with whatever is left after the Z
+    /// segments are taken.
     /// </summary>
     internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options) {
       //RESPONSE
@@ -340,8 +341,8 @@ namespace FenveLix {
     
     /// <summary>
     /// Writes the message as ER7 text: one string per segment or group, joined by carriage returns,
-    /// with MSH first and Z segments last. The output order is RESPONSE, DSC, PATIENT_RESULT, SFT
-    /// and then UAC, whatever the version. Null members and empty arrays are skipped and leave no
+    /// with MSH first and Z segments last. The output order is RESPONSE, SFT, UAC, DSC and then
+    /// PATIENT_RESULT, whatever the version. Null members and empty arrays are skipped and leave no
     /// blank line. For example, MSH plus one DSC gives "MSH...\rDSC...".
     /// </summary>
     public override string GetER7(HL7ParserOptions options) {

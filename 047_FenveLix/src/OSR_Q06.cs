@@ -167,9 +167,8 @@ namespace FenveLix
          RESPONSE = this.ProcessGroupArray<FenveLix.RESPONSE_OSR_Q06>(availableData,options,"RESPONSE");
          this.DSC = this.PopSegmentParseAndCheckRequired<FenveLix.DSC>(availableData, options, "DSC");
       }
-      // From v25 on, SFT is read after DSC here, although the HL7Field attributes put SFT at
-      // position 4, ahead of MSA-relative segments; the read order, not the attribute position,
-      // decides what gets matched.
+      // From v25 on, SFT is read after ERR here, at the position 4 that the HL7Field attributes
+      // give it.
       if ( HL7Version.v25 == options.Version)
       {
          this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");

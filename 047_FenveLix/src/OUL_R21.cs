@@ -120,8 +120,6 @@ namespace FenveLix
             }
             if(HL7Version.v25 == options.Version)
             {
-                // SFT is read only after DSC here. A software segment placed before the notes is
-                // not picked up by this step.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R21>(availableData, options, "PATIENT");

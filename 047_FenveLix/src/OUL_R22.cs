@@ -161,8 +161,8 @@ namespace FenveLix
             if(HL7Version.v26 == options.Version)
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC and NK1 are read after DSC. Segments of these types that appear earlier in
-                // the text are not matched at this point.
+                // UAC is read after SFT, but NK1 after DSC. NK1 segments that appear earlier in
+                // the text are not matched at that point.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_OUL_R22>(availableData, options, "PATIENT");
@@ -248,7 +248,7 @@ namespace FenveLix
             get { return "OUL_R22"; }
         }
         /// <summary>
-        /// Rebuilds ER7 text in parse order: MSH, SFT, NTE, PATIENT, VISIT, SPECIMEN, DSC, UAC,
+        /// Rebuilds ER7 text in parse order: MSH, SFT, UAC, NTE, PATIENT, VISIT, SPECIMEN, DSC,
         /// NK1, then custom segments. Null or zero-length sections produce no output.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
@@ -259,8 +259,8 @@ namespace FenveLix
             if((this.SFT != null) && (this.SFT.Length != 0))
                 for(int i = 0; i < this.SFT.Length; i++)
                     er7Segments.Add(this.SFT[i].GetER7(options));
-            // UAC and NK1 are written after DSC to mirror the parse order, so text read back in
-            // parses into the same properties.
+            // UAC is written after SFT and NK1 after DSC to mirror the parse order, so text read
+            // back in parses into the same properties.
             if(this.UAC != null)
                 er7Segments.Add(this.UAC.GetER7(options));
             if((this.NTE != null) && (this.NTE.Length != 0))

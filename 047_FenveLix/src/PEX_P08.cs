@@ -189,7 +189,7 @@ namespace FenveLix
 
 			if (HL7Version.v23 == options.Version)
 			{
-				// In every branch EVN and PID come first, then PD1 and NTE, because the stack is
+				// In every branch EVN and PID come before PD1 and NTE, because the stack is
 				// read from the top in message order.
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, @"EVN"); 
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, @"PID"); 
@@ -220,7 +220,7 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				// From v25 on, SFT is read after the groups, following the order of the calls in
+				// From v25 on, SFT is read first, following the order of the calls in
 				// this branch.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT"); 
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, @"EVN"); 

@@ -188,9 +188,6 @@ namespace FenveLix
 			// here.
 			if(HL7Version.v25 == options.Version)
 			{
-				// SFT is read only after PID and the visit and goal groups, although the segment
-				// list for this version puts SFT right after MSH; moving this call changes which
-				// segments it can take off the stack.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PGL_PC7>(availableData, options, "PATIENT_VISIT");
@@ -257,7 +254,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Each list holds segment IDs in the order given for that version. The v2.3 list names the
+		/// Each list holds the segment IDs that version allows. The v2.3 list names the
 		/// segments inside the groups, while later lists hold only top-level segments. An unknown
 		/// version yields an empty array rather than null.
 		/// </summary>
@@ -330,8 +327,7 @@ namespace FenveLix
 			{
 				segments.Add(this.MSH.GetER7(options));
 			}
-			// SFT and UAC are written after every group, the same order in which they are read,
-			// rather than the order given by the version's segment list.
+			// SFT and UAC are written right after MSH, the same order in which they are read.
 			if(this.SFT != null && this.SFT.Length > 0)
 			{
 				for(int i=0; i < this.SFT.Length; i++)

@@ -276,11 +276,9 @@ namespace FenveLix
                 this.EDU = PopSegmentParseAndCheckRequiredArray<EDU>(availableData, options, "EDU");
             }
 
-            // In 2.5 SFT and CER exist, but they are popped after EDU, matching the order in
-            // GetSegmentListForVersion for this version.
+            // In 2.5 SFT and CER exist; SFT is popped first and CER after EDU.
             if (HL7Version.v25.Equals(options.Version))
             {
-                // SFT is popped here, after EDU, even though its field position in 2.5 is 2.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.STF = PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
@@ -305,7 +303,7 @@ namespace FenveLix
                 this.CER = PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
             }
 
-            // From 2.6 the optional single UAC segment follows CER.
+            // From 2.6 the optional single UAC segment follows SFT.
             if (HL7Version.v26.Equals(options.Version))
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -322,7 +320,7 @@ namespace FenveLix
                 this.CER = PopSegmentParseAndCheckRequiredArray<CER>(availableData, options, "CER");
             }
 
-            // 2.7 adds the repeating NK1 and ROL segments after UAC.
+            // 2.7 adds the repeating NK1 and ROL segments after CER.
             if (HL7Version.v27.Equals(options.Version))
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -401,9 +399,8 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Lists the segment names, MSH first, that this message carries in the given version, in
-        /// the same order ConsumeTextSegments pops them. For example, 2.6 gives 11 names ending in
-        /// UAC.
+        /// Lists the segment names, MSH first, that this message carries in the given version. For
+        /// example, 2.6 gives 11 names ending in UAC.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {

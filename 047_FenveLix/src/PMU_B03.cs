@@ -7,8 +7,8 @@ using WelriFen.DataTypes;
 namespace FenveLix
 {
     /// <summary>
-    /// Message whose text form is MSH, EVN and STF, followed by SFT in v2.5 and later and by UAC in
-    /// v2.6 and later. Any trailing site-specific Z segments are kept alongside.
+    /// Message whose text form is MSH, then SFT in v2.5 and later and UAC in v2.6 and later, then
+    /// EVN and STF. Any trailing site-specific Z segments are kept alongside.
     /// </summary>
     [DataContract]
     public class PMU_B03 : AbstractMessage
@@ -153,7 +153,7 @@ namespace FenveLix
             }
         }
         /// <summary>
-        /// The order here matches the parse order for each version. An unlisted version yields an
+        /// Each list holds the segment names that version allows. An unlisted version yields an
         /// empty array rather than null.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
@@ -213,7 +213,7 @@ namespace FenveLix
         /// <summary>returns the ER7 encoded version of the entity</summary>
         override public string GetER7(HL7ParserOptions options)
         {
-            // Segments are written in a fixed order: MSH, EVN, STF, SFT, UAC, then Z segments.
+            // Segments are written in a fixed order: MSH, SFT, UAC, EVN, STF, then Z segments.
             // Null or empty parts are left out rather than written as blank segments.
             System.Collections.Generic.List<string> retList = new System.Collections.Generic.List<string>();
             if (this.MSH != null)

@@ -8,8 +8,8 @@ namespace FenveLix
 {
     /// <summary>
     /// Message whose text form is MSH, EVN and STF, followed by repeating PRA and ORG groups. SFT
-    /// follows in v2.5 and later, and UAC in v2.6 and later. Any trailing Z segments are kept
-    /// alongside.
+    /// comes right after MSH in v2.5 and later, and UAC after SFT in v2.6 and later. Any trailing
+    /// Z segments are kept alongside.
     /// </summary>
     [DataContract]
     public class PMU_B04 : AbstractMessage
@@ -118,7 +118,7 @@ namespace FenveLix
 
         /// <summary>
         /// Segments are popped from the top of the stack, so the first segment after MSH must be on
-        /// top. In each block, the calls run EVN, STF, PRA, ORG, SFT, UAC. This sequence is the
+        /// top. In each block, the calls run SFT, UAC, EVN, STF, PRA, ORG. This sequence is the
         /// order the text is expected in, and reordering the calls changes which segment each pop
         /// sees. The array reads take as many matching segments as appear consecutively.
         /// </summary>
@@ -199,7 +199,7 @@ namespace FenveLix
             }
         }
         /// <summary>
-        /// The order here matches the parse order for each version. For example, v2.6 gives seven
+        /// Each list holds the segment names that version allows. For example, v2.6 gives seven
         /// names, v2.4 gives five, and an unlisted version yields an empty array rather than null.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)

@@ -105,8 +105,8 @@ namespace FenveLix {
 
 
 		/// <summary>
-		/// Reads segments off the stack in this version's fixed order: SFT, EVN, STF, PRA, the
-		/// CERTIFICATE groups, then UAC from 2.6 on. Each step takes only what matches at the top,
+		/// Reads segments off the stack in this version's fixed order: SFT, UAC from 2.6 on, EVN,
+		/// STF, PRA, then the CERTIFICATE groups. Each step takes only what matches at the top,
 		/// so moving a line changes what is read. A version not listed here matches no branch, and
 		/// everything left is handed to the Z-segment step.
 		/// </summary>
@@ -117,7 +117,7 @@ namespace FenveLix {
 				this.STF = this.PopSegmentParseAndCheckRequired<STF>(availableData, options, "STF");
 				this.PRA = this.PopSegmentParseAndCheckRequired<PRA>(availableData, options, "PRA");
 				// CERTIFICATE is a repeating group, not a single segment, so the group helper
-				// parses it. In 2.5 and 2.5.1 no UAC step follows, because those versions list no
+				// parses it. In 2.5 and 2.5.1 there is no UAC step, because those versions list no
 				// UAC.
 				CERTIFICATE = this.ProcessGroupArray<CERTIFICATE_PMU_B07>(availableData, options, "CERTIFICATE");
 			}
@@ -178,9 +178,8 @@ namespace FenveLix {
 		}
 
 		public override string [] GetSegmentListForVersion(HL7Version version) {
-			// Each list gives the segment IDs this message may contain for one version, in the
-			// order they appear on the wire. In 2.8 and 2.8.1 PRT sits between ROL and UAC, and
-			// UAC first appears in 2.6.
+			// Each list gives the segment IDs this message may contain for one version. In 2.8
+			// and 2.8.1 PRT sits between ROL and UAC, and UAC first appears in 2.6.
 			if(HL7Version.v25 == version) {
 				return new string [] {
 					"MSH",  "SFT",  "EVN",  "STF",  "PRA",  "CER",  "ROL",

@@ -104,8 +104,8 @@ namespace FenveLix {
 
 
 		/// <summary>
-		/// Reads segments off the stack in this version's fixed order: SFT, EVN, STF, PRA, repeated
-		/// CER, then UAC from 2.6 on. Reordering these lines changes what gets matched. For a
+		/// Reads segments off the stack in this version's fixed order: SFT, UAC from 2.6 on, EVN,
+		/// STF, PRA, then repeated CER. Reordering these lines changes what gets matched. For a
 		/// version not listed, no branch runs, and all remaining data goes to the Z-segment step.
 		/// </summary>
 		internal override System.Collections.Generic.Stack<System.String> ConsumeTextSegments(System.Collections.Generic.Stack<System.String> availableData, HL7ParserOptions options) {
@@ -174,7 +174,7 @@ namespace FenveLix {
 		}
 
 		public override string [] GetSegmentListForVersion(HL7Version version) {
-			// Each list gives the segment IDs for one version, in wire order. Unlike B07, B08
+			// Each list gives the segment IDs for one version. Unlike B07, B08
 			// carries bare CER segments with no ROL or PRT, and UAC appears from 2.6 on.
 			if(HL7Version.v25 == version) {
 				return new string [] {

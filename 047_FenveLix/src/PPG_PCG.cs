@@ -208,8 +208,6 @@ namespace FenveLix
             // read. GOAL, PROBLEM, their observations and ORDER are never read under these
             // versions and keep whatever value they had.
             if(HL7Version.v25 == options.Version) {
-                // Under v25 and later, SFT is read after PATHWAY here, although its field position
-                // is 2 and PATHWAY's is 8.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCG>(availableData, options, "PATIENT_VISIT");
@@ -315,9 +313,9 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes segments in a fixed order: MSH, PID, the groups, ORDER, then SFT and UAC, and Z
-        /// segments last. This order does not follow the parse order or the field positions, so
-        /// changing either one does not change the output.
+        /// Writes segments in a fixed order: MSH, SFT and UAC, PID, the groups, ORDER, and Z
+        /// segments last. This order is not derived from the parse order or the field positions,
+        /// so changing either one does not change the output.
         /// </summary>
         public override string GetER7(HL7ParserOptions options) {
 

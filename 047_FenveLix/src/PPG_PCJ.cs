@@ -151,8 +151,8 @@ namespace FenveLix
         {
 			if (HL7Version.v23 == options.Version)
 			{
-				// PID is read first because it comes right after the header in every supported
-				// version; reordering these calls would hand later sections the wrong segments.
+				// PID is read first because it comes right after the header up to 2.4;
+				// reordering these calls would hand later sections the wrong segments.
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCJ>(availableData,options,"PATIENT_VISIT");
 				PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCJ>(availableData,options,"PATHWAY");
@@ -186,9 +186,6 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				// For 2.5 and later, SFT is popped only after PATHWAY, although its attribute
-				// position is 2, which is lower than PID's 3. This call order, not the attribute
-				// numbers, is what decides which segments SFT receives.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
 				PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCJ>(availableData,options,"PATIENT_VISIT");
@@ -204,7 +201,7 @@ namespace FenveLix
 			if (HL7Version.v26 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
-				// UAC is read last and only for 2.6 and later, matching the versions that carry
+				// UAC is read only for 2.6 and later, matching the versions that carry
 				// its HL7Field attributes.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData,options,"UAC");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
@@ -330,9 +327,6 @@ namespace FenveLix
                 messageParts.Add(this.MSH.GetER7(options));
             } 
 
-            // SFT is written after ORDER and PID, while in 2.5 and later parsing it is read after
-            // PATHWAY. A message that is parsed and then written again may list its segments in a
-            // different order than it arrived.
             if ( this.SFT != null && this.SFT.Length != 0 )
             {
                 for (int i = 0; i < this.SFT.Length; i++) {

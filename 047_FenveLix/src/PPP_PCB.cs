@@ -168,8 +168,8 @@ namespace FenveLix
                 GOAL_OBSERVATION = this.ProcessGroupArray<GOAL_OBSERVATION_PPP_PCB>(availableData, options, "GOAL_OBSERVATION");
                 ORDER = this.ProcessGroup<ORDER_PPP_PCB>(availableData, options, "ORDER");
             }
-            // From this version on, only PID, PATIENT_VISIT and PATHWAY are read as groups, then
-            // SFT. PROBLEM, GOAL and ORDER carry no field attributes for these versions and stay
+            // From this version on, SFT is read first, then only PID, PATIENT_VISIT and PATHWAY as
+            // groups. PROBLEM, GOAL and ORDER carry no field attributes for these versions and stay
             // null.
             if (HL7Version.v25.Equals(options.Version))
             {
@@ -300,9 +300,8 @@ namespace FenveLix
         /// <summary>
         /// Writes the message as segment strings joined by carriage returns. Null or empty parts
         /// are skipped rather than written as blank lines, so a message with only MSH yields one
-        /// segment and no trailing separator. Write order follows the field order below, which
-        /// differs from the parse order for versions that have SFT: SFT and UAC are written after
-        /// PATHWAY and the other groups, and Z-segments always come last.
+        /// segment and no trailing separator. Write order follows the field order below: SFT and
+        /// UAC are written right after MSH, as they are parsed, and Z-segments always come last.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

@@ -228,8 +228,8 @@ namespace FenveLix
 		    if (HL7Version.v25 == options.Version) 
 			{
 				
-			    // From v25 on, SFT is read after the PATIENT_VISIT and PATHWAY groups. Moving this
-			    // call changes which segments each reader meets first.
+			    // From v25 on, SFT is read first. Moving this call changes which segments each
+			    // reader meets first.
 			    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			
 			    this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -412,8 +412,8 @@ namespace FenveLix
 		    WelriFen.DataTypes.AbstractHL7ParseableEntity.SetupStaticPropertyMap(PPP_PCD.SEGMENT_VERSION_REQUIRED_MAP, typeof(PPP_PCD));
 		}		
 		/// <summary>
-		/// Writes the parts in the order of the checks below, whatever the version. That is not the
-		/// order used when parsing: SFT and UAC come after ORDER here. A null part is skipped, and
+		/// Writes the parts in the order of the checks below, whatever the version. As in parsing,
+		/// SFT and UAC come right after MSH here. A null part is skipped, and
 		/// so is an empty array. Lines are joined with a single carriage return and no trailing
 		/// one. For example, MSH "A" and PID "B" with nothing else give "A\rB".
 		/// </summary>

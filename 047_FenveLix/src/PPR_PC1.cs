@@ -170,8 +170,8 @@ namespace FenveLix
                 GOAL_OBSERVATION = ProcessGroupArray<GOAL_OBSERVATION_PPR_PC1>(availableData, options, "GOAL_OBSERVATION");
                 ORDER = ProcessGroupArray<ORDER_PPR_PC1>(availableData, options, "ORDER");
             }
-            // From v25 onward, only PID, PATIENT_VISIT and PROBLEM are read as named parts, and
-            // then the SFT segments. PATHWAY, GOAL and ORDER are not read for these versions.
+            // From v25 onward, the SFT segments are read first, and then only PID, PATIENT_VISIT
+            // and PROBLEM as named parts. PATHWAY, GOAL and ORDER are not read for these versions.
             if (HL7Version.v25 == options.Version) {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -184,7 +184,7 @@ namespace FenveLix
                 PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC1>(availableData, options, "PATIENT_VISIT");
                 PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC1>(availableData, options, "PROBLEM");
             }
-            // v26 and later read the same parts as v25 and then one more UAC segment.
+            // v26 and later read the same parts as v25 plus one UAC segment after SFT.
             if (HL7Version.v26 == options.Version) {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
@@ -325,8 +325,8 @@ namespace FenveLix
         }
         
         /// <summary>
-        /// Output order is fixed and does not depend on options.Version. It is MSH, PID, the
-        /// groups, SFT, UAC and then Z segments. Any property that is null or an empty array adds
+        /// Output order is fixed and does not depend on options.Version. It is MSH, SFT, UAC, PID,
+        /// the groups and then Z segments. Any property that is null or an empty array adds
         /// nothing. This means a message parsed under one version writes back only the parts that
         /// version filled. For example, with MSH, PID and two PROBLEM entries set, four entries are
         /// joined.

@@ -186,8 +186,8 @@ namespace FenveLix {
             // would find nothing and leave them for later readers or the Z-segment pass. If the
             // version matches no block, no standard segment is read here.
             if (HL7Version.v23 == options.Version) {
-                // PID is read first in every version and goes through the required check. The
-                // other groups in this block are read as repeating groups.
+                // PID is read before the groups in every version and goes through the required
+                // check. The other groups in this block are read as repeating groups.
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC2>(availableData, options, "PATIENT_VISIT");
                 this.PROBLEM = ProcessGroupArray<PROBLEM_PPR_PC2>(availableData, options, "PROBLEM");
@@ -227,9 +227,8 @@ namespace FenveLix {
             };
 
             if (HL7Version.v25 == options.Version) {
-                // From v25 on, SFT is read after PROBLEM, so a SFT segment only lands in this
-                // property if it is still on the stack at that point. PATHWAY, GOAL and ORDER
-                // groups are not read for these versions.
+                // From v25 on, SFT is read first. PATHWAY, GOAL and ORDER groups are not read for
+                // these versions.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC2>(availableData, options, "PATIENT_VISIT");
@@ -245,7 +244,7 @@ namespace FenveLix {
 
             if (HL7Version.v26 == options.Version) {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC is read only for v26 and later, always as the last standard segment.
+                // UAC is read only for v26 and later, always right after SFT.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = ProcessGroupArray<PATIENT_VISIT_PPR_PC2>(availableData, options, "PATIENT_VISIT");
@@ -346,7 +345,7 @@ namespace FenveLix {
 		}
 
         /// <summary>
-        /// Writes segments in one fixed order whatever the version: MSH, PID, the groups, SFT, UAC,
+        /// Writes segments in one fixed order whatever the version: MSH, SFT, UAC, PID, the groups,
         /// then Z segments. A null part or empty array adds nothing. Output order therefore follows
         /// this method, not the order the segments were read in.
         /// </summary>
@@ -359,8 +358,7 @@ namespace FenveLix {
                 segmentOut.Add(this.MSH.GetER7(options));
             };
 
-            // SFT is written after all groups, even though the v25 and later versions expect it
-            // beside the header in the segment list.
+            // SFT is written right after the header, where the v25 and later versions read it.
             if (this.SFT !=null && this.SFT.Length > 0) {
                 for (int xx = 0; xx < this.SFT.Length; xx++) {
                     segmentOut.Add(this.SFT[xx].GetER7(options));
@@ -427,7 +425,7 @@ namespace FenveLix {
             }
 ;
 
-            // Z segments always come last, after UAC.
+            // Z segments always come last.
             segmentOut.AddRange(GetZSegmentsER7(options));
             // Segments are joined with a carriage return and no trailing separator. For example,
             // MSH and PID alone give "MSH…\rPID…". If nothing is present, including Z segments,

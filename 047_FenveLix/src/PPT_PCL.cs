@@ -178,8 +178,8 @@ namespace FenveLix
                 // version or later, so only PATIENT is read, and those arrays keep whatever they
                 // held before.
                 PATIENT = ProcessGroupArray<FenveLix.PATIENT_PPT_PCL>(availableData, options, "PATIENT");
-                // From this version on, QAK and SFT are read after PATIENT. Their attribute
-                // positions are 5 and 2, so the reading order does not follow those positions.
+                // From this version on, QAK is read after PATIENT. Its attribute position is 5,
+                // so the reading order does not follow that position.
                 this.QAK = PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");
             }
             if(HL7Version.v251 == options.Version)
@@ -274,8 +274,8 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes the segments in a fixed order: MSH, MSA, ERR, QRD, then the groups, then QAK,
-        /// SFT, UAC and the Z-segments. This order does not depend on options.Version, so a
+        /// Writes the segments in a fixed order: MSH, SFT, UAC, MSA, ERR, QRD, then the groups,
+        /// then QAK and the Z-segments. This order does not depend on options.Version, so a
         /// property set under a version it does not belong to is still written.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
@@ -284,7 +284,7 @@ namespace FenveLix
             // Null members and empty arrays are skipped, so a message with only MSH set gives one
             // segment.
             if(this.MSH != null) { segments.Add(this.MSH.GetER7(options));}
-            // SFT is written after QAK here, even though its attribute position of 2 puts it near
+            // SFT is written right after MSH here, as its attribute position of 2 puts it near
             // the head of the message.
             if(this.SFT != null && this.SFT.Length > 0)
             {

@@ -224,8 +224,6 @@ namespace FenveLix
             }
             if (HL7Version.v25.Equals(options.Version))
             {
-                // SFT is read after QAK here. Software segments must come after the patient groups
-                // and QAK to be matched by this call.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // From 2.5 on, only MSA, ERR, QRD, PATIENT, QAK and SFT are read, with UAC added
                 // in 2.6 and 2.7. The PROBLEM_OBSERVATION, GOAL, GOAL_OBSERVATION and ORDER
@@ -445,12 +443,12 @@ namespace FenveLix
             {
                 messages.Add(ORDER.GetER7(options));
             }
-            // QAK is written after ORDER, and SFT after QAK, matching the order used when parsing.
+            // QAK is written after ORDER, matching the order used when parsing.
             if (this.QAK != null)
             {
                 messages.Add(this.QAK.GetER7(options));
             }
-            // Custom segments always come last, after UAC.
+            // Custom segments always come last.
             messages.AddRange(GetZSegmentsER7(options));
             // Segments are separated by a carriage return with none after the last one. With every
             // property null and no custom segments, the result is an empty string.

@@ -191,8 +191,8 @@ namespace FenveLix {
                 this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 
     }
-            // From 2.5 the GOAL, GOAL_OBSERVATION and ORDER groups are not read, and QAK and then
-            // SFT follow PATIENT.
+            // From 2.5 the GOAL, GOAL_OBSERVATION and ORDER groups are not read, SFT comes first,
+            // and QAK follows PATIENT.
             if (HL7Version.v25 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");

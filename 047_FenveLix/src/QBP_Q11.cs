@@ -99,8 +99,7 @@ namespace FenveLix
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
-			// From v2.5 on, SFT is read after DSC here, even though its attribute position is 2;
-			// any SFT lines ahead of QPD stay unread by this method.
+			// From v2.5 on, SFT is read first here, at its attribute position 2.
 			if (HL7Version.v25 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -132,7 +131,7 @@ namespace FenveLix
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				// The QBP group is read only for v2.7 and later, after UAC, and is the last typed
+				// The QBP group is read only for v2.7 and later, after DSC, and is the last typed
 				// read before custom segments.
 				this.QBP = this.ProcessGroupArray<QBP_QBP_Q11>(availableData, options, "QBP");
 			}
@@ -221,8 +220,8 @@ namespace FenveLix
 
 		/// <summary>
 		/// Segments are written in a fixed order that does not depend on the version; null
-		/// properties and empty arrays are skipped. SFT is written after DSC, matching the order in
-		/// which it is read back.
+		/// properties and empty arrays are skipped. SFT is written right after MSH, matching the
+		/// order in which it is read back.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{

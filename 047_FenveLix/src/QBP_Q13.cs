@@ -130,8 +130,6 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				// SFT is read after DSC here too, so SFT lines placed just after MSH are not
-				// picked up by this step.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
@@ -173,7 +171,7 @@ namespace FenveLix
 				this.RDF = this.PopSegmentParseAndCheckRequired<RDF>(availableData, options, "RDF");
 				this.RCP = this.PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				// PID is optional, and from v2.8 on it is taken only after UAC.
+				// PID is optional, and from v2.8 on it is taken only after DSC.
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			}
 			if (HL7Version.v281 == options.Version)
@@ -261,7 +259,7 @@ namespace FenveLix
 			if (this.RDF != null) segments.Add(this.RDF.GetER7(options));
 			if (this.RCP != null) segments.Add(this.RCP.GetER7(options));
 			if (this.DSC != null) segments.Add(this.DSC.GetER7(options));
-			// PID is written after UAC, matching the read order used for v2.8.
+			// PID is written after DSC, matching the read order used for v2.8.
 			if (this.PID != null) segments.Add(this.PID.GetER7(options));
 			segments.AddRange(GetZSegmentsER7(options));
 			// Segments are joined with carriage returns, and kept custom segments come after PID.

@@ -114,9 +114,8 @@ namespace FenveLix
             if (HL7Version.v25 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                // In v25 and later, SFT is popped after QAK even though its declared position
-                // comes earlier. Reordering these calls changes which text is matched to which
-                // segment.
+                // In v25 and later, SFT is popped before MSA, as its declared position says.
+                // Reordering these calls changes which text is matched to which segment.
                 this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequired<FenveLix.ERR>(availableData, options, "ERR");
                 this.QAK = this.PopSegmentParseAndCheckRequired<FenveLix.QAK>(availableData, options, "QAK");

@@ -69,9 +69,9 @@ namespace FenveLix
         public UAC UAC { get; set; } 
 		
         /// <summary>
-        /// Only the branch for options.Version runs. QID is popped first and then SFT, which must
-        /// match the incoming order. For v23, v231 or any unknown version nothing is parsed, and
-        /// all text falls through to the custom trailing segments.
+        /// Only the branch for options.Version runs. SFT and UAC are popped first and then QID,
+        /// which must match the incoming order. For v23, v231 or any unknown version nothing is
+        /// parsed, and all text falls through to the custom trailing segments.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
         {
@@ -224,7 +224,7 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Writes segments in declaration order, leaving out null ones, with custom trailing
+        /// Writes MSH, SFT, UAC and then QID, leaving out null ones, with custom trailing
         /// segments last, all joined by carriage returns.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)

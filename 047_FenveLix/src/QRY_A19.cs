@@ -70,7 +70,7 @@ namespace FenveLix
         public UAC UAC { get; set; } 
 		
         /// <summary>
-        /// Only the branch for options.Version runs. The pop order QRD, QRF, SFT, UAC must match
+        /// Only the branch for options.Version runs. The pop order SFT, UAC, QRD, QRF must match
         /// the incoming text. An unmapped version parses no known segments.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
@@ -95,8 +95,6 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
-                // SFT is read after QRF even though its declared position is 2. Moving this call
-                // changes which lines it consumes.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.QRD = this.PopSegmentParseAndCheckRequired<FenveLix.QRD>(availableData, options, "QRD");
                 this.QRF = this.PopSegmentParseAndCheckRequired<FenveLix.QRF>(availableData, options, "QRF");

@@ -87,7 +87,7 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Segments are popped from the stack in the fixed order QRD, QRF, SFT, UAC, limited to the
+        /// Segments are popped from the stack in the fixed order SFT, UAC, QRD, QRF, limited to the
         /// ones the version defines. Swapping two calls changes which text line each property is
         /// parsed from. The version checks are separate ifs rather than else-ifs. For a version not
         /// listed here, nothing is popped, and all remaining lines fall through to Z-segment
@@ -195,7 +195,7 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Writes segments in the order MSH, QRD, QRF, each SFT, UAC, and then the custom segments,
+        /// Writes segments in the order MSH, each SFT, UAC, QRD, QRF, and then the custom segments,
         /// joined by carriage returns. Null segments are left out entirely rather than written as
         /// empty lines. For example, MSH plus QRD alone produce "MSH...\rQRD...", with no trailing
         /// separator. If every segment is null and there are no Z segments, the result is an empty

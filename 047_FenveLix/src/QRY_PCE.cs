@@ -77,7 +77,7 @@ namespace FenveLix
 
 
 		/// <summary>
-		/// The pop order is fixed at QRD, QRF, SFT, UAC, per version. Reordering the calls would
+		/// The pop order is fixed at SFT, UAC, QRD, QRF, per version. Reordering the calls would
 		/// parse lines into the wrong segment types. An unlisted version pops nothing here.
 		/// </summary>
 		internal override System.Collections.Generic.Stack<string> ConsumeTextSegments(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)
@@ -186,7 +186,7 @@ namespace FenveLix
 	
 		
 		/// <summary>
-		/// Emits MSH, QRD, QRF, each SFT, UAC, then Z segments, separated by "\r", and skips null
+		/// Emits MSH, each SFT, UAC, QRD, QRF, then Z segments, separated by "\r", and skips null
 		/// segments. With no segments at all, the result is an empty string.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

@@ -81,8 +81,6 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                // SFT is read after QRD and QRF, following the order of the segment list below,
-                // even though its field position is lower.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
@@ -208,7 +206,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Output order follows the segment list for the newest version, and null segments are
+        /// Output order is MSH, SFT, UAC, QRD, then QRF, and null segments are
         /// skipped. Segments are joined with a carriage return and no trailing separator. For
         /// example, MSH, QRD and QRF give "MSH...\rQRD...\rQRF...".
         /// </summary>

@@ -87,8 +87,8 @@ namespace FenveLix
         public UAC UAC { get; set; }
 
         /// <summary>
-        /// Each branch pops QRD, QRF and DSC in that order, then SFT and UAC where the version has
-        /// them. The call order must match the segment order in the incoming text.
+        /// Each branch pops SFT and UAC where the version has them, then QRD, QRF and DSC in that
+        /// order. The call order must match the segment order in the incoming text.
         /// </summary>
         internal override System.Collections.Generic.Stack<string> ConsumeTextSegments(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)
         {
@@ -112,8 +112,8 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                // SFT is popped after DSC. Segments are taken in sequence, so moving this call
-                // would hand a DSC line to the SFT parser or the other way round.
+                // SFT is popped before QRD. Segments are taken in sequence, so moving this call
+                // would hand a QRD line to the SFT parser or the other way round.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
                 QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
@@ -227,8 +227,8 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Segments are written in the order MSH, QRD, QRF, DSC, SFT, UAC, and null ones are
-        /// omitted. This matches the parse order, not the field position numbers.
+        /// Segments are written in the order MSH, SFT, UAC, QRD, QRF, DSC, and null ones are
+        /// omitted. This matches the parse order and the field position numbers.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

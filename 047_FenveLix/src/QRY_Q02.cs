@@ -61,7 +61,7 @@ namespace FenveLix
         public UAC UAC { get; set; }
 
         /// <summary>
-        /// The pop order in each branch is QRD, QRF, DSC, then the newer segments. It must follow
+        /// The pop order in each branch is the newer segments, then QRD, QRF, DSC. It must follow
         /// the text order, because each call takes the next segment from the stack.
         /// </summary>
         internal override System.Collections.Generic.Stack<string> ConsumeTextSegments(System.Collections.Generic.Stack<string> availableData, HL7ParserOptions options)

@@ -176,7 +176,7 @@ namespace FenveLix
 
         }
 	/// <summary>
-	/// Writes segments in a fixed order: MSH, QRD, QRF, each SFT, UAC, then Z segments. Null
+	/// Writes segments in a fixed order: MSH, each SFT, UAC, QRD, QRF, then Z segments. Null
 	/// segments are skipped, so a partly filled message still serializes. Segments are joined with
 	/// a carriage return, the HL7 segment separator, and there is no trailing separator. For
 	/// example, MSH, QRD and QRF give "MSH...\rQRD...\rQRF...".

@@ -84,8 +84,8 @@ namespace FenveLix
 
 #region Message Hierarchy Consumption
         /// <summary>
-        /// For the matching version, pops QPD, RCP and DSC in that order, then SFT from v2.5 and
-        /// UAC from v2.6. The pop order must follow the segment order in the incoming text.
+        /// For the matching version, pops SFT from v2.5 and UAC from v2.6, then QPD, RCP and DSC
+        /// in that order. The pop order must follow the segment order in the incoming text.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData,HL7ParserOptions options)
         {
@@ -217,7 +217,7 @@ namespace FenveLix
 
         }
 	/// <summary>
-	/// Output order is MSH, QPD, RCP, DSC, each SFT, UAC, then Z segments. Null segments and an
+	/// Output order is MSH, each SFT, UAC, QPD, RCP, DSC, then Z segments. Null segments and an
 	/// empty SFT array add no line. The joined text uses a carriage return between segments.
 	/// </summary>
 	public override string GetER7(HL7ParserOptions options)

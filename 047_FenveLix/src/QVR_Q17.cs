@@ -148,8 +148,8 @@ namespace FenveLix
 
 			if ( options.Version == HL7Version.v25 )
 			{
-				// In v25 and later, SFT and QBP are read after DSC. GetER7 writes them after DSC
-				// as well, so a parse followed by a write keeps this order.
+				// In v25 and later, SFT is read first and QBP after DSC. GetER7 writes them in the
+				// same places, so a parse followed by a write keeps this order.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>( availableData, options, "QPD" );
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>( availableData, options, "RCP" );
@@ -169,8 +169,8 @@ namespace FenveLix
 			if ( options.Version == HL7Version.v26 )
 			{
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
-				// From v26 on, UAC is the last named segment popped before Z segments. GetER7
-				// likewise writes it just before the Z segments.
+				// From v26 on, UAC is popped right after SFT. GetER7 likewise writes it right
+				// after SFT.
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.QPD = PopSegmentParseAndCheckRequired<QPD>( availableData, options, "QPD" );
 				this.RCP = PopSegmentParseAndCheckRequired<RCP>( availableData, options, "RCP" );
