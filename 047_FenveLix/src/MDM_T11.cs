@@ -323,9 +323,11 @@ namespace FenveLix
                 {
                     segments.Add(this.SFT[i_SFT].GetER7(options));
                 }
-            }            if ( this.UAC != null) {
+            };
+            if ( this.UAC != null) {
                 segments.Add(this.UAC.GetER7(options));
-            }            if ( this.EVN != null) {
+            };
+            if ( this.EVN != null) {
                 segments.Add(this.EVN.GetER7(options));
             };
             if ( this.PID != null) {
@@ -337,14 +339,12 @@ namespace FenveLix
             if ( this.TXA != null) {
                 segments.Add(this.TXA.GetER7(options));
             };
-;
             if (COMMON_ORDER != null && COMMON_ORDER.Length > 0) {
                 for (int i_COMMON_ORDER = 0; i_COMMON_ORDER < COMMON_ORDER.Length; i_COMMON_ORDER++)
                 {
                     segments.Add(COMMON_ORDER[i_COMMON_ORDER].GetER7(options));
                 }
             };
-;
             if (CON != null && CON.Length > 0) {
                 for (int i_CON = 0; i_CON < CON.Length; i_CON++)
                 {

@@ -150,14 +150,16 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (3,*) 
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (3,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (4,*)
                 ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (21,*)
             }
 
             if (HL7Version.v251 == options.Version)
             {
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (3,*) 
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (3,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (4,*)
                 ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (21,1)
             }
@@ -165,7 +167,8 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
                 ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (22,1)
             }
@@ -173,7 +176,8 @@ namespace FenveLix
             if (HL7Version.v27 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
                 ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (24,*)
             }
@@ -181,7 +185,8 @@ namespace FenveLix
             if (HL7Version.v28 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
                 ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (25,1)
             }
@@ -189,7 +194,8 @@ namespace FenveLix
             if (HL7Version.v281 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); // (2,*)
-                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
+                UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); // (3,0)
+                NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE"); // (4,*) 
                 PATIENT = ProcessGroupArray<PATIENT_OMG_O19>(availableData, options, "PATIENT"); // (5,*)
                 ORDER = ProcessGroupArray<ORDER_OMG_O19>(availableData, options, "ORDER"); // (25,*)
             }

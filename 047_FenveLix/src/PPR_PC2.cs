@@ -367,7 +367,8 @@ namespace FenveLix {
 
             if (this.UAC != null) {
                 segmentOut.Add(this.UAC.GetER7(options));
-            }
+            };
+
             if (this.PID != null) {
                 segmentOut.Add(this.PID.GetER7(options));
             };
@@ -423,7 +424,6 @@ namespace FenveLix {
                     segmentOut.Add(this.PATHWAY_OBSERVATION[xx].GetER7(options));
                 }
             }
-;
 
             // Z segments always come last.
             segmentOut.AddRange(GetZSegmentsER7(options));
