@@ -104,7 +104,7 @@ namespace FenveLix
                 PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
             }
 
-            // From v25 on, PATIENT is read before SFT. Keep this order in step with how GetER7
+            // From v25 to v27, PATIENT is read before SFT. Keep this order in step with how GetER7
             // writes them back, or a message written here will not read back the same way.
             if (HL7Version.v25 == options.Version){
                 PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
@@ -216,7 +216,7 @@ namespace FenveLix
         }
         
         /// <summary>
-        /// Segments are written in a fixed order: MSH, each PATIENT group, each SFT, UAC, then Z
+        /// Segments are written in a fixed order: MSH, each SFT, each PATIENT group, UAC, then Z
         /// segments. Null or empty parts are skipped, and the pieces are joined with carriage
         /// returns. For example, MSH plus two PATIENT groups gives three pieces separated by two
         /// "\r". If nothing is set, the result is an empty string.
@@ -427,7 +427,7 @@ namespace FenveLix
         }
         
         /// <summary>
-        /// Output order is MSH, PATIENT groups, SFT, UAC, then Z segments. Null or empty parts add
+        /// Output order is MSH, SFT, PATIENT groups, UAC, then Z segments. Null or empty parts add
         /// nothing, and the pieces are joined by carriage returns.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
@@ -633,7 +633,7 @@ namespace FenveLix
         }
         
         /// <summary>
-        /// Output order is MSH, PATIENT groups, SFT, UAC, then Z segments. Null or empty parts add
+        /// Output order is MSH, SFT, PATIENT groups, UAC, then Z segments. Null or empty parts add
         /// nothing, and the pieces are joined by carriage returns.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)

@@ -144,7 +144,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// The lists start with MSH, then follow the order segments are read in. For example v25
+        /// The lists start with MSH, then name the segments the version allows. For example v25
         /// gives MSH, MSA, ERR, SFT. A version not listed gets an empty array rather than null.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
@@ -205,7 +205,7 @@ namespace FenveLix
         public override string GetER7(HL7ParserOptions options)
         {
             List<string> stringsToReturn = new List<string>();
-            // Segments are written in a fixed order: MSH, MSA, ERR entries, SFT entries, then UAC.
+            // Segments are written in a fixed order: MSH, SFT entries, UAC, MSA, then ERR entries.
             // Set properties are written even when the chosen version does not define them.
             if (this.MSH != null) 
             {

@@ -453,8 +453,7 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
 				
             }
 
-            // From v25 on, SFT is also read. It is read last in the sequence even though its
-            // HL7Field position is 2.
+            // From v25 on, SFT is also read. It is read first, at its HL7Field position 2.
             if (HL7Version.v25 == options.Version)
             {
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -521,8 +520,8 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
 				
             }
 
-            // From v26 on, UAC and ARV are read after SFT. They are the last standard segments
-            // taken before Z-segment handling.
+            // From v26 on, UAC is read right after SFT, and ARV after PDA. ARV is the last
+            // standard segment taken before Z-segment handling.
             if (HL7Version.v26 == options.Version)
             {
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -763,8 +762,8 @@ ProcessGroupArray<INSURANCE_ADT_A01>            ( availableData, options, "INSUR
 		
          /// <summary>
          /// Writes the message as ER7 text. The segment order is fixed and is the same for every
-         /// version: MSH, EVN, PID, PD1, NK1, PV1, PV2, DB1, OBX, AL1, DG1, DRG, PROCEDURE, GT1,
-         /// INSURANCE, ACC, UB1, UB2, ROL, PDA, SFT, UAC, ARV, then Z segments.
+         /// version: MSH, SFT, UAC, EVN, PID, PD1, NK1, PV1, PV2, DB1, OBX, AL1, DG1, DRG,
+         /// PROCEDURE, GT1, INSURANCE, ACC, UB1, UB2, ROL, PDA, ARV, then Z segments.
          /// </summary>
          public override string GetER7(HL7ParserOptions options)
         {

@@ -490,7 +490,7 @@ namespace FenveLix
 			if (HL7Version.v23 == options.Version)
 			{
 				// MSH is not read here; it is handled outside this method, which is why every
-				// block starts at EVN.
+				// block starts at EVN, or at SFT from 2.5 on.
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN" );
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID" );
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1" );
@@ -565,8 +565,8 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				// SFT is read at the end of the sequence here, after ROL, although its field
-				// position puts it near the front of the message.
+				// SFT is read first here, as its field position puts it near the front of the
+				// message.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN" );
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID" );
@@ -616,7 +616,7 @@ namespace FenveLix
 			if (HL7Version.v26 == options.Version)
 			{
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT" );
-				// From 2.6 on, UAC and ARV are read after SFT, again at the end of the sequence.
+				// From 2.6 on, UAC is read right after SFT, and ARV at the end of the sequence.
 				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC" );
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN" );
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID" );
@@ -832,7 +832,7 @@ namespace FenveLix
         public override string GetER7(HL7ParserOptions options)
         {
             List<string> segments = new List<string>();
-			// MSH comes from the base class and may be null; when it is, the text starts at EVN.
+			// MSH comes from the base class and may be null; when it is, the text starts at SFT.
 			if (this.MSH != null)
 			{
 				segments.Add(this.MSH.GetER7(options));

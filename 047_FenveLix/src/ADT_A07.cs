@@ -494,8 +494,8 @@ public class ADT_A07: AbstractMessage
 			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");	
         }
         if(HL7Version.v25 == options.Version){
-			// SFT is popped last for v25 and v251, after all clinical segments, so its position in
-			// the parse order differs from its field position of 2 in the attributes.
+			// SFT is popped first for v25 and v251, before all clinical segments, matching its
+			// field position of 2 in the attributes.
 			this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");	
 			this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -591,7 +591,8 @@ public class ADT_A07: AbstractMessage
 			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 			this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");	
         }
-        // The v28 branch repeats the v26 and v27 lists exactly, including UAC and ARV at the end.
+        // The v28 branch repeats the v26 and v27 lists exactly, including SFT and UAC at the start
+        // and ARV at the end.
         if(HL7Version.v28 == options.Version){
 			this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
@@ -742,7 +743,7 @@ public class ADT_A07: AbstractMessage
     {
         List<string> segments = new List<string>();
         
-        // MSH goes first; a null MSH is skipped, and the output then starts with EVN.
+        // MSH goes first; a null MSH is skipped, and the output then starts with SFT.
         if(this.MSH != null)
         {
             segments.Add(this.MSH.GetER7(options));
@@ -859,8 +860,8 @@ public class ADT_A07: AbstractMessage
         {
             segments.Add(this.UB2.GetER7(options));
         }
-        // ROL, SFT, UAC and ARV are written after UB2, the same trailing order the parser pops
-        // them in, so the output round-trips through ConsumeTextSegments.
+        // ROL and ARV are written after UB2, the same trailing order the parser pops them in, so
+        // the output round-trips through ConsumeTextSegments.
         if(this.ROL != null && this.ROL.Length > 0)
         {
          	for(int i = 0; i < this.ROL.Length; i++)

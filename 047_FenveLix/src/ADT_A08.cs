@@ -383,8 +383,7 @@ PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-// SFT is parsed from v25 onward. It is popped last here, after PDA, so an SFT placed earlier in
-// the text is not matched by this call.
+// SFT is parsed from v25 onward. It is popped first here, right after the header.
 SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -823,8 +822,7 @@ return new String[] {
 			{
 				ret.Add(MSH.GetER7(options));
 			}
-			// SFT is written near the end, after PDA, which is the order of the statements here.
-			// It is not placed next to MSH.
+			// SFT is written right after MSH, which is the order of the statements here.
 			if (this.SFT != null)
 			{
 				for (int repeating_SFT = 0; repeating_SFT < this.SFT.Length; repeating_SFT++)

@@ -297,7 +297,7 @@ namespace FenveLix
         {
             // Each list starts with MSH, which ConsumeTextSegments does not read. Apart from MSH,
             // each list names the same segments the matching parse branch reads, but lists SFT and
-            // UAC after DG1 and OBX, in the same sequence as the parse calls.
+            // UAC after DG1 and OBX, although the parse reads them first.
             if (HL7Version.v23 == version)
                 return new string[]{ "MSH", "EVN", "PID", "PD1", "PV1", "PV2", "DB1", "OBX", "DG1" };
             if (HL7Version.v231 == version)
@@ -334,15 +334,15 @@ namespace FenveLix
 			AbstractHL7ParseableEntity.SetupStaticPropertyMap (SEGMENT_VERSION_REQUIRED_MAP, typeof(ADT_A09));
 		}
 		/// <summary>
-		/// Writes the message as segment text. MSH comes first, then the single segments, then each
-		/// repeating group in array order, then UAC, then any Z segments. Null segments and empty
-		/// arrays add nothing, so an absent optional segment produces no blank line.
+		/// Writes the message as segment text. MSH comes first, then SFT and UAC, then the single
+		/// segments, then each repeating group in array order, then any Z segments. Null segments
+		/// and empty arrays add nothing, so an absent optional segment produces no blank line.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options) {
 			System.Collections.Generic.List<string> segs = new System.Collections.Generic.List<string>();
 			if (MSH != null) segs.Add(MSH.GetER7(options));
-			// SFT is written after DG1, matching the order in which it is parsed, not its position
-			// number in the HL7Field attributes.
+			// SFT is written right after MSH, matching the order in which it is parsed and its
+			// position number in the HL7Field attributes.
 			if (SFT != null && SFT.Length > 0) {
 				for(int i = 0; i < SFT.Length; i++) {
 				segs.Add((SFT[i]).GetER7(options));

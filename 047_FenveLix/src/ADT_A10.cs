@@ -222,8 +222,8 @@ namespace FenveLix
 				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			 }
 			if(HL7Version.v25 == options.Version)
-			{				// From v2.5 on, SFT is read after DG1 here, although GetSegmentListForVersion and
-				// the attribute positions place SFT right after MSH.
+			{				// From v2.5 on, SFT is read first here, as the attribute positions place SFT right
+				// after MSH, although GetSegmentListForVersion lists it last.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			//first we go through the required segments
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
@@ -330,7 +330,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Lists segment names in message order for a version, MSH first; an unknown version yields
+		/// Lists the segment names a version allows, MSH first; an unknown version yields
 		/// an empty array rather than null.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
@@ -384,9 +384,9 @@ namespace FenveLix
 			List<string> ret = new List<string>();
 
 			if(MSH != null) { ret.Add(MSH.GetER7(options)); }
-			// Output order is the property order here, not the version order from
-			// GetSegmentListForVersion, so SFT and UAC are written after the clinical segments for
-			// every version, and DG1 is written whenever set, even for v2.7 and later.
+			// Output order is the statement order here, not the version order from
+			// GetSegmentListForVersion, so SFT and UAC are written right after MSH for every
+			// version, and DG1 is written whenever set, even for v2.7 and later.
 			if(SFT != null && SFT.Length > 0){
 				for(int j = 0; j < SFT.Length; j++)
 					ret.Add(SFT[j].GetER7(options));

@@ -221,7 +221,7 @@ public class ADT_A12 : AbstractMessage
             OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
             DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
         }
-        // From 2.5 onward, SFT is read as a repeating segment after the segments that 2.3, 2.3.1
+        // From 2.5 onward, SFT is read as a repeating segment before the segments that 2.3, 2.3.1
         // and 2.4 also read.
         if (HL7Version.v25 == options.Version)
         {
@@ -328,7 +328,7 @@ public class ADT_A12 : AbstractMessage
     }
 
     /// <summary>
-    /// Gives the segment names for each version in the order this class reads them, with MSH first.
+    /// Gives the segment names each version allows, with MSH first.
     /// An unknown version gets an empty array rather than null, so callers can iterate over it
     /// without a null check.
     /// </summary>

@@ -517,10 +517,10 @@ namespace FenveLix
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 
             }
-            // v25 adds SFT, read after PDA.
+            // v25 adds SFT, read first.
             if (HL7Version.v25 == options.Version)
             {
-                // SFT is read last here, although its attribute number is 2.
+                // SFT is read first here, as its attribute number is 2.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -999,11 +999,11 @@ namespace FenveLix
             // separator is produced.
             List<string> textMessage = new List<string>();
 
-            // MSH is written first whenever present. Without it, the text begins with EVN.
+            // MSH is written first whenever present. Without it, the text begins with SFT.
             if (this.MSH != null)
                 textMessage.Add(this.MSH.GetER7(options));
 
-            // SFT is written after ROL and PDA here, even though its attribute number is 2.
+            // SFT is written right after MSH here, as its attribute number is 2.
             if (this.SFT != null && this.SFT.Length > 0)
             {
                 for (int i = 0; i < this.SFT.Length; i++)

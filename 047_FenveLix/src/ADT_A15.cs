@@ -200,8 +200,8 @@ namespace FenveLix
 		/// Fills the segment properties from the text segments in the order this revision defines,
 		/// and returns whatever is left for the caller. The stack's top must be the segment that
 		/// follows MSH, because each call below takes from the top. Moving a call changes which
-		/// segment is matched next, so the order inside each block has to follow the order in
-		/// GetSegmentListForVersion for the same revision.
+		/// segment is matched next, so the order inside each block has to follow the HL7Field
+		/// positions for the same revision.
 		/// </summary>
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
 		{
@@ -358,7 +358,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// The segment names in wire order for one revision, starting with MSH. A revision not
+		/// The segment names allowed in one revision, starting with MSH. A revision not
 		/// handled here gets an empty array, not null.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version) 

@@ -618,8 +618,8 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Builds the message text by writing each present section in the fixed order of the
-        /// properties below, whatever version is set in options. Null single sections and null or
+        /// Builds the message text by writing each present section in a fixed order, whatever
+        /// version is set in options. Null single sections and null or
         /// empty arrays are skipped, so an absent optional section adds nothing, not even an empty
         /// line.
         /// </summary>

@@ -284,11 +284,10 @@ namespace FenveLix {
                 this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData,options,"DB1");
                 this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData,options,"OBX");
             }
-            // From v2.5 the sequence gains SFT, read after OBX.
+            // From v2.5 the sequence gains SFT, read first.
             if(HL7Version.v25 == options.Version)
             {
-                // SFT is read last in this sequence, so it is only picked up once DB1 and OBX have
-                // been taken.
+                // SFT is read first in this sequence, before EVN.
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options,"EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData,options,"PID");
@@ -309,7 +308,7 @@ namespace FenveLix {
                 this.DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData,options,"DB1");
                 this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData,options,"OBX");
             }
-            // From v2.6 UAC follows SFT as the final standard segment.
+            // From v2.6 UAC follows SFT.
             if(HL7Version.v26 == options.Version)
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options,"SFT");
@@ -382,7 +381,7 @@ namespace FenveLix {
         }
 
         /// <summary>
-        /// Lists the segment names in message order for one version, starting with MSH. An unknown
+        /// Lists the segment names allowed for one version, starting with MSH. An unknown
         /// version gets an empty array rather than null, so callers can iterate without a null
         /// check. The lists must stay in step with the branches in ConsumeTextSegments and with the
         /// version attributes on the properties.
@@ -559,8 +558,8 @@ namespace FenveLix {
         }
 
         /// <summary>
-        /// Writes the message as ER7 text in a fixed segment order: MSH, EVN, PID, PD1, PV1, PV2,
-        /// DB1, OBX, SFT, UAC, and then custom Z segments. Null segments and empty arrays are
+        /// Writes the message as ER7 text in a fixed segment order: MSH, SFT, UAC, EVN, PID, PD1,
+        /// PV1, PV2, DB1, OBX, and then custom Z segments. Null segments and empty arrays are
         /// skipped, so a message with nothing set and no Z segments gives an empty string. The
         /// output order does not depend on options.Version. SFT and UAC are written whenever they
         /// are set, whatever the version.
@@ -572,8 +571,8 @@ namespace FenveLix {
             if ( this.MSH != null ) {
                 ms.Add( this.MSH.GetER7( options ) ); 
             }
-            // SFT is written after OBX, the same place where the v2.5+ parse sequence reads it, so
-            // text written here reads back in the same order.
+            // SFT is written right after MSH, the same place where the v2.5+ parse sequence reads
+            // it, so text written here reads back in the same order.
             if ( this.SFT != null && this.SFT.Length > 0 ) {
                 for ( int i = 0; i < this.SFT.Length; i++ ) {
                     ms.Add( this.SFT[i].GetER7( options )  );

@@ -117,8 +117,7 @@ namespace FenveLix
 			}
 			if ((HL7Version.v25.Equals(options.Version)))
 			{
-				// SFT is popped last here although its attribute position (2) comes before EVN, so
-				// a software segment placed right after MSH is not reached by this order.
+				// SFT is popped first here, as its attribute position (2) comes before EVN.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -159,8 +158,8 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Lists segments in the same per-version order that ConsumeTextSegments pops them, with
-		/// MSH first. An unlisted version yields an empty array rather than null.
+		/// Lists the segments each version allows, with MSH first. An unlisted version yields an
+		/// empty array rather than null.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{
@@ -252,8 +251,8 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Writes segments in a fixed order regardless of version: MSH, EVN, PID, PD1, MRG, PV1,
-		/// then every SFT entry, then Z segments. Null segments are skipped, so an empty message
+		/// Writes segments in a fixed order regardless of version: MSH, every SFT entry, EVN, PID,
+		/// PD1, MRG, PV1, then Z segments. Null segments are skipped, so an empty message
 		/// produces only the Z-segment text.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

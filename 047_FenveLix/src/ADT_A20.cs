@@ -93,8 +93,7 @@ namespace FenveLix
 			}
 			if ((HL7Version.v25.Equals(options.Version)))
 			{
-				// SFT is popped after NPU even though its attribute position (2) is before EVN, so
-				// a software segment placed directly after MSH is not matched here.
+				// SFT is popped first, as its attribute position (2) is before EVN.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				NPU = PopSegmentParseAndCheckRequired<NPU>(availableData, options, "NPU");
@@ -150,7 +149,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Segment order here mirrors the pop order in ConsumeTextSegments. For example, 2.6 gives
+		/// Lists the segments each version allows, MSH first. For example, 2.6 gives
 		/// MSH, EVN, NPU, SFT, UAC; a version without a branch gives an empty array.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
@@ -256,7 +255,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Output order is fixed across versions: MSH, EVN, NPU, all SFT entries, UAC, then Z
+		/// Output order is fixed across versions: MSH, all SFT entries, UAC, EVN, NPU, then Z
 		/// segments. Null segments are left out, so UAC is absent for versions before 2.6 unless it
 		/// was set by hand.
 		/// </summary>

@@ -251,7 +251,7 @@ namespace FenveLix
 			{
 				// The call order here is the order segments are expected in the text. Moving a
 				// line changes which stack entry each segment type is matched against, so keep it
-				// in step with GetSegmentListForVersion and the attribute positions.
+				// in step with the attribute positions.
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -288,9 +288,8 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				// SFT is read last in this branch, after PDA, even though its attribute position
-				// for this version is 2. A message whose SFT lines come right after MSH is read in
-				// the order these calls run, not the attribute order.
+				// SFT is read first in this branch, as its attribute position for this version
+				// is 2.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -393,9 +392,8 @@ namespace FenveLix
         protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => SEGMENT_VERSION_REQUIRED_MAP;
 
         /// <summary>
-        /// Lists the expected segment names in message order for a version, always starting with
-        /// MSH. An unlisted version gets an empty array rather than null, so callers can loop
-        /// without a null check.
+        /// Lists the segment names a version allows, always starting with MSH. An unlisted
+        /// version gets an empty array rather than null, so callers can loop without a null check.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {

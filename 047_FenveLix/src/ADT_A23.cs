@@ -223,8 +223,8 @@ namespace FenveLix
 
 
         /// <summary>
-        /// SFT is declared at position 2 for v25 and later. It is still read last in those versions
-        /// and written after PDA by GetER7.
+        /// SFT is declared at position 2 for v25 and later. It is read first in those versions
+        /// and written right after MSH by GetER7.
         /// </summary>
         [DataMember]
         [PropertyClassification("SFT", 2)]
@@ -373,7 +373,7 @@ namespace FenveLix
             }
             
 
-            // v25 and v251 add SFT after PDA.
+            // v25 and v251 add SFT, read first.
             if (HL7Version.v25 == options.Version)
             {
                 
@@ -426,7 +426,7 @@ namespace FenveLix
             }
             
 
-            // v26, v27, v28 and v281 add UAC and ARV after SFT.
+            // v26, v27, v28 and v281 add UAC right after SFT, and ARV after PDA.
             if (HL7Version.v26 == options.Version)
             {
                 
@@ -569,8 +569,8 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Lists, in write order, the segment names that the given version may contain, with MSH
-        /// first. v23 has 8 names, v24 has 10, v25 and v251 have 11, and v26 and later have 13.
+        /// Lists the segment names that the given version may contain, with MSH first. v23 has 8
+        /// names, v24 has 10, v25 and v251 have 11, and v26 and later have 13.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {

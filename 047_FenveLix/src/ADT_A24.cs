@@ -427,9 +427,9 @@ namespace FenveLix {
 			}
 		}
         /// <summary>
-        /// Gives the segment names in the order this class expects for each version, with MSH
-        /// first. Versions v23 to v24 stop at DB1, v25 and v251 add SFT, and v26 and later add UAC
-        /// as well. Any other version returns an empty array, not null.
+        /// Gives the segment names each version allows, with MSH first. Versions v23 to v24 stop
+        /// at DB1, v25 and v251 add SFT, and v26 and later add UAC as well. Any other version
+        /// returns an empty array, not null.
         /// </summary>
         public override string[] GetSegmentListForVersion(FenveLix.HL7Version version) {
 			if((FenveLix.HL7Version.v23 == version)) {
@@ -595,12 +595,12 @@ namespace FenveLix {
 			List<string> segments = new List<string>();
 
 			// MSH goes first when it is set. It is declared outside this class, so a message
-			// without a header simply starts with EVN.
+			// without a header simply starts with SFT.
 			if((this.MSH != null)) {
 				segments.Add(this.MSH.GetER7(options));
 			}
 
-			// SFT is written after DB1 and before UAC. This matches the order in which
+			// SFT is written right after MSH and before UAC. This matches the order in which
 			// ConsumeTextSegments pops them, so a parsed message writes back in the same sequence.
 			if(((this.SFT != null) 
 						&& (0 < this.SFT.Length))) {

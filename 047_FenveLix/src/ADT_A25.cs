@@ -262,8 +262,8 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{
-				    // In these blocks SFT is read after PDA, after all the other segments. Its
-				    // attributes, however, place it at position 2, and GetSegmentListForVersion
+				    // In these blocks SFT is read first, before all the other segments, as its
+				    // attributes place it at position 2, although GetSegmentListForVersion
 				    // lists it last. Any change to where SFT is read should be checked against all
 				    // three.
 				    this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");

@@ -291,8 +291,7 @@ namespace FenveLix
 			}
 			if (HL7Version.v25 == options.Version)
 			{ 
-				// SFT is read last here, after PDA, even though its declared position is 2.
-				// Parsing follows this call order, not the attribute positions.
+				// SFT is read first here, at its declared position 2.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -405,7 +404,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Lists segment names in the order this class parses them for each version. MSH is
+		/// Lists the segment names each version allows. MSH is
 		/// included here even though ConsumeTextSegments does not pop it. Keep both lists in step
 		/// when a segment is added.
 		/// </summary>
@@ -472,9 +471,8 @@ namespace FenveLix
 		
 		public override string GetER7(HL7ParserOptions options)
 		{
-			// Segments are emitted in a fixed order: MSH, EVN, PID, PD1, PV1, PV2, DB1, OBX, ROL,
-			// PDA, SFT, UAC, ARV, then Z segments. This differs from the v25+ parse order, where
-			// SFT comes after PDA, so it matters for round-trips.
+			// Segments are emitted in a fixed order: MSH, SFT, UAC, EVN, PID, PD1, PV1, PV2, DB1,
+			// OBX, ROL, PDA, ARV, then Z segments. This matches the v25+ parse order.
 			List<string> segmentsOut = new List<string>();
 
 			// Each single segment is written only when set. A null required segment is silently

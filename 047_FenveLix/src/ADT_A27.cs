@@ -337,7 +337,7 @@ namespace FenveLix {
             
             }
             
-            // v25 and v251 add SFT after PDA. It is read last here, although its HL7Field position
+            // v25 and v251 add SFT. It is read first here, as its HL7Field position
             // (2) is lower than EVN's (3) for these versions.
             if (HL7Version.v25 == options.Version)
             {

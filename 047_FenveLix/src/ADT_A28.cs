@@ -721,7 +721,7 @@ namespace FenveLix
 
         /// <summary>
         /// Serialize this message as a ER7 representation
-        /// The HL7 version specify field ordering, if null this will return default property order.
+        /// The HL7 version specify field ordering, if null this will return default order.
         /// </summary>
         public override string GetER7( HL7ParserOptions options )
         {

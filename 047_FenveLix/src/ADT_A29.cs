@@ -348,7 +348,7 @@ namespace FenveLix {
 			}
 		}
 		/// <summary>
-		/// Lists segment names in message order for a version, starting with MSH. Each later
+		/// Lists the segment names a version allows, starting with MSH. Each later
 		/// version adds segments at the end.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)

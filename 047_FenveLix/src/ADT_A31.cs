@@ -485,7 +485,7 @@ namespace FenveLix
                 PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
                 
             }
-            // v25 adds SFT, read last, after PDA.
+            // v25 adds SFT, read first.
             if (HL7Version.v25.Equals(options.Version))
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -667,7 +667,7 @@ namespace FenveLix
             }
         }
 
-        /// <returns> an array containing all the segments which are part of the message, in the order in which they appear in the message </returns>
+        /// <returns> an array containing all the segments which are part of the message </returns>
         public override String[] GetSegmentListForVersion(HL7Version version)
         {
             // Each call builds a new array, so a caller may modify it without affecting later

@@ -211,7 +211,7 @@ namespace FenveLix
 		{
 			// Each branch lists only the segments its version defines. Reordering or dropping a
 			// call changes which stack line gets matched to which property, so keep each branch in
-			// step with GetSegmentListForVersion.
+			// step with the HL7Field positions.
 			if (options.Version == HL7Version.v23)
 			{
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
@@ -246,8 +246,7 @@ namespace FenveLix
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
-			// SFT is read last here, after PDA, although its attributes give it position 2, just
-			// after MSH. An SFT line that sits earlier in the text is not picked up by this call.
+			// SFT is read first here, as its attributes give it position 2, just after MSH.
 			if (options.Version == HL7Version.v25)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -274,8 +273,8 @@ namespace FenveLix
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
-			// From v2.6 on, UAC and ARV are added at the end of the read order, while their
-			// attributes place them at positions 3 and 7/11.
+			// From v2.6 on, UAC is added right after SFT, at its position 3, and ARV at the end
+			// of the read order, while its attributes place it at positions 7/11.
 			if (options.Version == HL7Version.v26)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -355,8 +354,8 @@ namespace FenveLix
 			}
 		}
 		/// <summary>
-		/// The names are in the order the segments are read and written for each version, with MSH
-		/// first. A version not listed gets an empty array, not null.
+		/// The names are the segments each version allows, with MSH first. A version not listed
+		/// gets an empty array, not null.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{

@@ -289,8 +289,7 @@ namespace FenveLix
                 this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
                 this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
             }
-            // SFT is popped last, after PDA, even though its attribute places it at position 2. It
-            // is only taken here if it still sits on top of the stack at this point.
+            // SFT is popped first, as its attribute places it at position 2.
             if (HL7Version.v25 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -514,8 +513,7 @@ namespace FenveLix
                     segments.Add(this.ROL[x].GetER7(options));
                 }
             };
-            // PDA is written after ROL and before SFT, so SFT comes out near the end and not right
-            // after MSH.
+            // PDA is written after ROL and before ARV.
             if (this.PDA != null) { segments.Add(this.PDA.GetER7(options)); };
 ;
 ;

@@ -237,7 +237,7 @@ namespace FenveLix
                         this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             
             
-                        // The last two reads happen only for v26, in the same order the output
+                        // The UAC and ARV reads happen only for v26, in the same order the output
                         // writes them.
                         this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                         this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
@@ -294,7 +294,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Returns MSH followed by the segments for that version in parse order. Versions not
+        /// Returns MSH followed by the segments that version allows. Versions not
         /// handled give an empty array.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)

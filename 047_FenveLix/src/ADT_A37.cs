@@ -208,7 +208,7 @@ namespace FenveLix
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
             }
-            // Versions 2.5 and 2.5.1 also read the repeating SFT segment, after DB1.
+            // Versions 2.5 and 2.5.1 also read the repeating SFT segment, before EVN.
             if (HL7Version.v25 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -288,7 +288,7 @@ namespace FenveLix
             }
         }
         /// <summary>
-        /// Segment names expected for a version, in emit order with MSH first. MSH is listed here
+        /// Segment names expected for a version, with MSH first. MSH is listed here
         /// although ConsumeTextSegments never pops it. An unlisted version yields an empty array,
         /// never null.
         /// </summary>

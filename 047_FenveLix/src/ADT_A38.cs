@@ -243,7 +243,7 @@ namespace FenveLix
 				this.DG1 = this.PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 				this.DRG = this.PopSegmentParseAndCheckRequired<DRG>(availableData, options, "DRG");
 			}
-			// v2.5 and v2.5.1 add SFT, which is popped after DRG in this sequence.
+			// v2.5 and v2.5.1 add SFT, which is popped first in this sequence.
 			if( HL7Version.v25 == options.Version )
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -340,7 +340,7 @@ namespace FenveLix
 		/// </summary>
 		protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED {get{return SEGMENT_VERSION_REQUIRED_MAP;} }
 		/// <summary>
-		/// Segment names in message order for a version, starting with MSH, which the base class
+		/// Segment names allowed for a version, starting with MSH, which the base class
 		/// handles rather than ConsumeTextSegments. An unrecognized version yields an empty array,
 		/// not null, so callers can iterate it without checking.
 		/// </summary>

@@ -114,7 +114,7 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-				// SFT is read after PATIENT here, even though its attribute position is lower than
+				// SFT is read first here, as its attribute position is lower than EVN's and
 				// PATIENT's.
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
@@ -129,7 +129,7 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				// UAC is read last, after SFT.
+				// UAC is read right after SFT.
 				UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
 				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A39>(availableData, options, "PATIENT");
@@ -230,7 +230,7 @@ namespace FenveLix
             List<string> returnVal = new List<string>();
             if(MSH != null)
                 returnVal.Add(MSH.GetER7(options));
-            // SFT is written after PATIENT, mirroring the parse order, so a parsed message
+            // SFT is written right after MSH, mirroring the parse order, so a parsed message
             // round-trips in the same sequence.
             if (SFT != null && SFT.Length > 0)
             {

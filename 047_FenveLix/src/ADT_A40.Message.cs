@@ -112,7 +112,7 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-				// SFT is consumed after the PATIENT group.
+				// SFT is consumed first, before EVN and the PATIENT group.
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
 				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
@@ -126,7 +126,7 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
 				SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-				// UAC is consumed last among the standard segments.
+				// UAC is consumed right after SFT.
 				UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
 				EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
 				PATIENT = this.ProcessGroupArray<FenveLix.PATIENT_ADT_A40>(availableData, options, "PATIENT");
@@ -220,7 +220,7 @@ namespace FenveLix
         /// <returns>The ER7 encoded HL7 object</returns>
         public override string GetER7(HL7ParserOptions options)
         {
-            // Output order is MSH, EVN, PATIENT, SFT, UAC, then Z segments, joined by carriage
+            // Output order is MSH, SFT, UAC, EVN, PATIENT, then Z segments, joined by carriage
             // returns. Null or empty parts produce no line.
             List<string> returnVal = new List<string>();
             if(MSH != null)

@@ -94,7 +94,7 @@ namespace FenveLix
         public UAC UAC { get; set; }
 		
 		/// <summary>
-		/// Reading order is EVN, PATIENT, SFT, UAC, and the segments are popped from the top of the
+		/// Reading order is SFT, UAC, EVN, PATIENT, and the segments are popped from the top of the
 		/// stack in that order. SFT is only read for version 2.5 and later, and UAC only for 2.6
 		/// and later. An unrecognised version reads nothing, and any remaining text is treated as
 		/// Z-segments.
@@ -120,9 +120,9 @@ namespace FenveLix
                 			}
 			if (HL7Version.v25 == options.Version)
 			{
-                            // SFT is popped after the PATIENT group here, while the attribute
-                            // positions put SFT at 2, ahead of EVN. The order of these calls
-                            // decides which text each parser sees.
+                            // SFT is popped first here, as the attribute positions put SFT at 2,
+                            // ahead of EVN. The order of these calls decides which text each
+                            // parser sees.
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                             PATIENT = this.ProcessGroupArray<PATIENT_ADT_A41>(availableData, options, "PATIENT");
@@ -253,8 +253,8 @@ namespace FenveLix
         /// <returns>a string that is a segment entity in ER7 for the segment entity.</returns>
         public override string GetER7(HL7ParserOptions options)
         {
-            // Output order is MSH, EVN, PATIENT, SFT, UAC, then Z-segments. Null or empty parts
-            // are skipped, so an instance with no header produces text that starts at EVN.
+            // Output order is MSH, SFT, UAC, EVN, PATIENT, then Z-segments. Null or empty parts
+            // are skipped, so an instance with no header produces text that starts at SFT.
             List<string> segments = new List<string>();
             // standard processing for header
             if (this.MSH != null)

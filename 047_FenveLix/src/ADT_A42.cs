@@ -92,7 +92,7 @@ namespace FenveLix
         public UAC UAC { get; set; }
 		
 		/// <summary>
-		/// Consumes, in order, EVN, PATIENT, SFT (2.5 and later) and UAC (2.6 and later) from the
+		/// Consumes, in order, SFT (2.5 and later), UAC (2.6 and later), EVN and PATIENT from the
 		/// top of the stack. Any other version consumes nothing before the Z-segment pass.
 		/// </summary>
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
@@ -116,8 +116,8 @@ namespace FenveLix
                 			}
 			if (HL7Version.v25 == options.Version)
 			{
-                            // SFT is taken after the PATIENT group, so moving this call changes
-                            // which popped text each parser receives.
+                            // SFT is taken first, before EVN and the PATIENT group, so moving
+                            // this call changes which popped text each parser receives.
                             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                             this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                             PATIENT = this.ProcessGroupArray<PATIENT_ADT_A42>(availableData, options, "PATIENT");
@@ -245,7 +245,7 @@ namespace FenveLix
         /// <returns>a string that is a segment entity in ER7 for the segment entity.</returns>
         public override string GetER7(HL7ParserOptions options)
         {
-            // Writes MSH, EVN, PATIENT, SFT, UAC, then Z-segments, skipping any part that is null
+            // Writes MSH, SFT, UAC, EVN, PATIENT, then Z-segments, skipping any part that is null
             // or empty.
             List<string> segments = new List<string>();
             // standard processing for header

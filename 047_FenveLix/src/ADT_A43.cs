@@ -326,8 +326,7 @@ namespace FenveLix
 			}
 
 			// Versions 2.5 and 2.5.1 add the repeating SFT read to the 2.3–2.4 steps. It is read
-			// after the PATIENT groups here, so an SFT that comes earlier is not taken by this
-			// call.
+			// first here, before EVN and the PATIENT groups.
 			if (HL7Version.v25 == options.Version)
 			{
 				// This uses the array form because SFT may repeat. It is an optional field for
@@ -344,7 +343,7 @@ namespace FenveLix
 				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A43>( availableData, options, "PATIENT" );
 			}
 
-			// From 2.6 on, a single optional UAC is read last, after SFT. The later branches
+			// From 2.6 on, a single optional UAC is read right after SFT. The later branches
 			// repeat these four steps unchanged.
 			if (HL7Version.v26 == options.Version)
 			{
@@ -464,7 +463,7 @@ namespace FenveLix
 			}
 		}
 		/// <summary>
-		/// Segments are written in a fixed order: MSH, EVN, PATIENT groups, SFT, UAC, then Z
+		/// Segments are written in a fixed order: MSH, SFT, UAC, EVN, PATIENT groups, then Z
 		/// segments. This is independent of the version in options and of the order used when
 		/// parsing.
 		/// </summary>

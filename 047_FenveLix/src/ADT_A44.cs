@@ -318,8 +318,8 @@ namespace FenveLix
 				PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>( availableData, options, "PATIENT" );
 			}
 
-			// From 2.7 on, the branch reads SFT and then a single UAC after the PATIENT groups.
-			// The 2.8 and 2.8.1 branches repeat the same four steps.
+			// From 2.7 on, the branch reads SFT and then a single UAC before EVN and the PATIENT
+			// groups. The 2.8 and 2.8.1 branches repeat the same four steps.
 			if (HL7Version.v27 == options.Version)
 			{
 				// SFT repeats, so the array form collects every consecutive SFT. It is optional
@@ -458,9 +458,8 @@ namespace FenveLix
 			}
 		}
 		/// <summary>
-		/// The output order is fixed regardless of version: MSH, EVN, PATIENT groups, SFT, UAC,
-		/// then Z segments. This differs from the order in which ConsumeTextSegments pops SFT and
-		/// UAC only where those are read.
+		/// The output order is fixed regardless of version: MSH, SFT, UAC, EVN, PATIENT groups,
+		/// then Z segments. This matches the order in which ConsumeTextSegments pops them.
 		/// </summary>
 		public override string GetER7( HL7ParserOptions options )
 		{

@@ -153,7 +153,7 @@ namespace FenveLix
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-                // The merge group is read before SFT here, although SFT's HL7Field position (2) is
+                // The merge group is read after SFT here, as SFT's HL7Field position (2) is
                 // lower; reordering these calls changes which segments are matched in the text.
                 MERGE_INFO = ProcessGroupArray<MERGE_INFO_ADT_A45>(availableData, options, "MERGE_INFO");
             }
@@ -291,7 +291,7 @@ namespace FenveLix
         #endregion
 
         /// <summary>
-        /// Writes segments in property order, skipping null ones, and joins them with a carriage
+        /// Writes segments in a fixed order, skipping null ones, and joins them with a carriage
         /// return, the ER7 segment separator. With MSH, EVN and PID set the result is three
         /// segments joined by two "\r".
         /// </summary>

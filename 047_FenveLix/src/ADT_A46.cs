@@ -126,7 +126,7 @@ namespace FenveLix
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
-                // MRG is read before SFT, so the text must present them in that order for both to
+                // MRG is read after SFT, so the text must present them in that order for both to
                 // be matched.
                 MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
             }

@@ -149,8 +149,8 @@ namespace FenveLix {
             this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
           }
           if (HL7Version.v25 == options.Version) {
-            // From v25 on SFT is read last here, after MRG, while GetSegmentListForVersion puts
-            // SFT right after MRG as well, so the two stay in step.
+            // From v25 on SFT is read first here, at its position 2, while GetSegmentListForVersion
+            // puts SFT after MRG.
             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             this.PATIENT = this.ProcessGroupArray<PATIENT_ADT_A44>(availableData, options, "PATIENT");
@@ -214,7 +214,7 @@ namespace FenveLix {
         protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED { get { return SEGMENT_VERSION_REQUIRED_MAP; } }
 
         /// <summary>
-        /// Lists the segment names in the order used for this version; an unknown version gives an
+        /// Lists the segment names this version allows; an unknown version gives an
         /// empty array, not null. For v27 to v281 SFT and UAC come before PID, unlike the earlier
         /// versions.
         /// </summary>
@@ -258,8 +258,8 @@ namespace FenveLix {
 			AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ADT_A47));
 		}
 			/// <summary>
-			/// Writes the segments in one fixed order for every version: MSH, EVN, PID, PD1, MRG,
-			/// SFT, UAC, ARV, the PATIENT groups, then custom trailing segments. A null segment or
+			/// Writes the segments in one fixed order for every version: MSH, SFT, UAC, EVN, PID,
+			/// PD1, MRG, ARV, the PATIENT groups, then custom trailing segments. A null segment or
 			/// an empty array adds nothing, so it leaves no blank line behind.
 			/// </summary>
 			public override string GetER7(HL7ParserOptions options){

@@ -121,8 +121,8 @@ namespace FenveLix {
             this.MRG = this.PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
           }
           if (HL7Version.v25 == options.Version) {
-            // For v25 and later SFT is read after MRG, in the same place it has in
-            // GetSegmentListForVersion.
+            // For v25 and later SFT is read first, before EVN, although
+            // GetSegmentListForVersion lists it after MRG.
             this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -162,7 +162,7 @@ namespace FenveLix {
         protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED { get { return SEGMENT_VERSION_REQUIRED_MAP; } }
 
         /// <summary>
-        /// Lists the segment names in order for v23 to v26; any other version gives an empty array,
+        /// Lists the segment names for v23 to v26; any other version gives an empty array,
         /// not null.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version) {
@@ -199,7 +199,7 @@ namespace FenveLix {
 			AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(ADT_A48));
 		}
 			/// <summary>
-			/// Writes MSH, EVN, PID, PD1, MRG, SFT, UAC and ARV in that order, then the custom
+			/// Writes MSH, SFT, UAC, EVN, PID, PD1, MRG and ARV in that order, then the custom
 			/// trailing segments. Null segments and empty arrays are skipped, so no blank lines
 			/// appear.
 			/// </summary>

@@ -145,8 +145,7 @@ namespace FenveLix {
                 MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
             }
             if (HL7Version.v25 == options.Version) {
-                // In 2.5 and 2.5.1 SFT is read last, after MRG, although its field position is 2;
-                // moving this call ahead of EVN would make it look at a different stack entry.
+                // In 2.5 and 2.5.1 SFT is read first, ahead of EVN, as its field position is 2.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PATIENT = ProcessGroupArray<PATIENT_ADT_A43>(availableData, options, "PATIENT");
@@ -169,7 +168,7 @@ namespace FenveLix {
                 MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
                 ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
             }
-            // From 2.7 on, SFT and UAC come right after EVN and the PATIENT group is read last;
+            // From 2.7 on, SFT and UAC come right before EVN and the PATIENT group is read last;
             // PD1, MRG and ARV are not read for these versions, so those properties are not set by
             // this method.
             if (HL7Version.v27 == options.Version) {
@@ -251,9 +250,9 @@ namespace FenveLix {
 
         #region Write ER7 Version
         /// <summary>
-        /// Writes segments in one fixed order whatever the version: MSH, EVN, PID, PD1, MRG, then
-        /// SFT, UAC, ARV, the PATIENT groups, and finally the Z-segments. That order differs from
-        /// the read order of every version, so text that is parsed and then written back may come
+        /// Writes segments in one fixed order whatever the version: MSH, SFT, UAC, EVN, PID, PD1,
+        /// MRG, ARV, the PATIENT groups, and finally the Z-segments. That order differs from
+        /// the read order of 2.3 to 2.6, so text that is parsed and then written back may come
         /// out with its segments rearranged.
         /// </summary>
         public override string GetER7(HL7ParserOptions options) {

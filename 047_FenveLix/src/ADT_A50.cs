@@ -204,7 +204,7 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC is read last, after SFT. This applies only to versions 2.6 through 2.8.1.
+                // UAC is read right after SFT. This applies only to versions 2.6 through 2.8.1.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -264,7 +264,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Lists segment names in the same order GetER7 writes them, with MSH first. The list grows
+        /// Lists the segment names each version allows, with MSH first. The list grows
         /// with the version: six names for 2.3 to 2.4, seven with SFT for 2.5 and 2.5.1, and eight
         /// with UAC for 2.6 and later.
         /// </summary>
@@ -333,9 +333,9 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes the message as ER7 text. Segments go out in a fixed order, then every SFT, then
-        /// UAC, then custom Z segments. Null segments are skipped rather than written as empty
-        /// lines.
+        /// Writes the message as ER7 text. Segments go out in a fixed order: MSH, every SFT, UAC,
+        /// the others, then custom Z segments. Null segments are skipped rather than written as
+        /// empty lines.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

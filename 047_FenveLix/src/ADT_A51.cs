@@ -164,7 +164,7 @@ namespace FenveLix
 				
 			}
 			if ( HL7Version.v25 == options.Version ) {
-				// SFT is read after PV1 here even though its classification position is 2. GetER7
+				// SFT is read first here, as its classification position is 2. GetER7
 				// writes it in the same place, so the two stay consistent with each other.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 			 	this.EVN = this.PopSegmentParseAndCheckRequired<EVN>( availableData, options, "EVN" );
@@ -243,7 +243,7 @@ namespace FenveLix
         protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => SEGMENT_VERSION_REQUIRED_MAP;
 
 		/// <summary>
-		/// Lists the segment names expected for a version in the order parsing reads them, with MSH
+		/// Lists the segment names expected for a version, with MSH
 		/// first. MSH is not popped in ConsumeTextSegments.
 		/// </summary>
 		public override string[] GetSegmentListForVersion( HL7Version version )

@@ -140,7 +140,7 @@ namespace FenveLix
 			}
 			if ( HL7Version.v25 == options.Version )
 			{
-				// SFT is read as an array and popped after PV2, even though its attribute
+				// SFT is read as an array and popped first, as its attribute
 				// positions place it before EVN.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
@@ -346,7 +346,7 @@ namespace FenveLix
 			SetupStaticPropertyMap( SEGMENT_VERSION_REQUIRED_MAP, typeof( ADT_A52) );
 		}
 		/// <summary>
-		/// Writes MSH, EVN, PID, PD1, PV1, PV2, SFT, UAC and then Z segments, in that order,
+		/// Writes MSH, SFT, UAC, EVN, PID, PD1, PV1, PV2 and then Z segments, in that order,
 		/// whatever the version in the options. Segments that are null are left out rather than
 		/// written empty, and required segments are not checked here.
 		/// </summary>

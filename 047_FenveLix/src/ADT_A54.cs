@@ -7,8 +7,8 @@ using System.Runtime.Serialization;
 namespace FenveLix
 {
     // ADT_A54
-    //  [MSH MessageHeader]:1R [EVN EventTypeSegment]:R [PID PatientIdentification]:R [PD1 AdditionalDemographics]:O [{ROL Role}]:O [PV1 PatientVisit]:R [PV2 PatientVisitAdditional]:O 
-    //  [{SFT SoftwareSegment}] [UAC UserAuthenticationCredentialSegment] 
+    //  [MSH MessageHeader]:1R [{SFT SoftwareSegment}] [UAC UserAuthenticationCredentialSegment] 
+    //  [EVN EventTypeSegment]:R [PID PatientIdentification]:R [PD1 AdditionalDemographics]:O [{ROL Role}]:O [PV1 PatientVisit]:R [PV2 PatientVisitAdditional]:O 
     [DataContract]
     public class ADT_A54 : AbstractMessage
     {
@@ -170,7 +170,7 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                // From v25 on, SFT is read after PV2 in this sequence. GetER7 writes it in the
+                // From v25 on, SFT is read first in this sequence. GetER7 writes it in the
                 // same place, so text produced here parses back the same way.
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
@@ -193,8 +193,7 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC is read only for v26 and later, the last standard segment before any Z
-                // segments.
+                // UAC is read only for v26 and later, right after SFT.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -262,7 +261,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Lists segment names in message order for a version, always starting with MSH. For
+        /// Lists the segment names a version allows, always starting with MSH. For
         /// example, v24 gives 7 names, v25 and v251 add SFT for 8, and v26 through v281 add UAC for
         /// 9. Any other version gets an empty array, never null.
         /// </summary>
@@ -327,7 +326,7 @@ namespace FenveLix
 
         /// <summary>
         /// Writes the message as segment text in the same order ConsumeTextSegments reads it: MSH,
-        /// EVN, PID, PD1, ROL, PV1, PV2, SFT, UAC, then Z segments. A null segment is left out
+        /// SFT, UAC, EVN, PID, PD1, ROL, PV1, PV2, then Z segments. A null segment is left out
         /// rather than written as an empty line.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)

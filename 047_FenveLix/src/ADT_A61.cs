@@ -144,7 +144,7 @@ namespace FenveLix
 			if (HL7Version.v24 == options.Version)
 			{
 				// The four segments from 2.4 are read in the same order in every version. SFT is
-				// added from 2.5 and UAC from 2.6, both after PV2.
+				// added from 2.5 and UAC from 2.6, both before EVN.
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -241,7 +241,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Lists segment names in the order used for this message, with MSH first. It has one entry
+		/// Lists the segment names used for this message, with MSH first. It has one entry
 		/// per segment kind even when that segment repeats.
 		/// </summary>
 		public override String[] GetSegmentListForVersion(HL7Version version)

@@ -122,8 +122,8 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-                    // SFT is read after the PATIENT group here. Moving this line changes which
-                    // stacked segments the group takes.
+                    // SFT is read first here, before EVN and the PATIENT group. Moving this line
+                    // changes which stacked segments the group takes.
                     this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                     PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");
@@ -137,8 +137,7 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
                     this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                    // UAC is read last among the named segments, so anything after it is left for
-                    // the custom-segment step.
+                    // UAC is read right after SFT.
                     this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                     PATIENT = ProcessGroupArray<PATIENT_BAR_P02>(availableData, options, "PATIENT");

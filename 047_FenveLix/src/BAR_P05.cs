@@ -420,7 +420,7 @@ this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
             {
                 tempResult.Add(UB2.GetER7(options));
             }
-            // ROL, SFT and PRT are written after UB2, ABS and the other account segments. This is
+            // ROL and PRT are written after UB2, ABS and the other account segments. This is
             // not the order in which versions 2.5 and later read them, so a parse followed by a
             // write can reorder segments.
             if (this.ROL != null && this.ROL.Length > 0)

@@ -97,7 +97,7 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Pops segments off the stack in the order each version lists them, so reordering these
+        /// Pops segments off the stack in the order each version defines, so reordering these
         /// calls changes which line each type is parsed from; whatever is left over is handed to
         /// the Z-segment reader and the remaining stack is returned.
         /// </summary>
@@ -120,8 +120,8 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
-			    // SFT is read after the PATIENT groups here even though its position number is
-			    // lower, so this call order, not the attribute position, decides parsing.
+			    // SFT is read first here, before the PATIENT groups, as its position number is
+			    // lower; this call order, not the attribute position, decides parsing.
 			    SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PATIENT = ProcessGroupArray<PATIENT_BAR_P06>(availableData, options, "PATIENT");

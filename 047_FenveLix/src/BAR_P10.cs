@@ -142,8 +142,8 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Each version pops EVN, PID, PV1, DG1, GP1 and PROCEDURE in that order, then SFT and UAC
-        /// where the version has them; one stack is shared, so each call consumes only what the
+        /// Each version pops SFT and UAC where the version has them, then EVN, PID, PV1, DG1, GP1
+        /// and PROCEDURE in that order; one stack is shared, so each call consumes only what the
         /// previous calls left.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)

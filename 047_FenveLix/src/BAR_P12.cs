@@ -110,8 +110,8 @@ namespace FenveLix
         public PROCEDURE_BAR_P12[] PROCEDURE { get; set; }
         
         /// <summary>
-        /// UAC exists only from 2.6 on. It sorts at position 3 here but is read after PROCEDURE in
-        /// ConsumeTextSegments, so the attribute position and the parse order differ.
+        /// UAC exists only from 2.6 on. It sorts at position 3 here and is read right after SFT in
+        /// ConsumeTextSegments, so the attribute position and the parse order agree.
         /// </summary>
         [DataMember]
         [PropertyClassification("UAC", 3)]
@@ -167,8 +167,7 @@ namespace FenveLix
             if(HL7Version.v26 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData,options, "SFT");
-                // UAC is read last in 2.6, after PROCEDURE, even though it is listed at position
-                // 3.
+                // UAC is read right after SFT in 2.6, as it is listed at position 3.
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData,options, "UAC");
                 EVN = PopSegmentParseAndCheckRequired<EVN>(availableData,options, "EVN");
                 PID = PopSegmentParseAndCheckRequired<PID>(availableData,options, "PID");
@@ -187,7 +186,7 @@ namespace FenveLix
                 DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData,options, "DG1");
                 DRG = PopSegmentParseAndCheckRequired<DRG>(availableData,options, "DRG");
                 this.PROCEDURE = ProcessGroupArray<PROCEDURE_BAR_P12>(availableData,options, "PROCEDURE");
-                // OBX follows UAC in 2.7 and later.
+                // OBX follows PROCEDURE in 2.7 and later.
                 OBX = PopSegmentParseAndCheckRequired<OBX>(availableData,options, "OBX");
             }
             if(HL7Version.v28 == options.Version)
@@ -262,7 +261,7 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Writes segments in the same order they are parsed, including UAC after PROCEDURE. Null
+        /// Writes segments in the same order they are parsed, including UAC right after SFT. Null
         /// or empty members are skipped, and Z-segments are appended last.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)

@@ -82,8 +82,8 @@ namespace FenveLix
         public ORDER_BPS_O29[] ORDER { get; set; }
         
         /// <summary>
-        /// UAC is present only from 2.6 on. It is listed at position 3 but parsed and written after
-        /// ORDER.
+        /// UAC is present only from 2.6 on. It is listed at position 3 and parsed and written right
+        /// after SFT.
         /// </summary>
         [DataMember]
         [PropertyClassification("UAC", 3)]
@@ -94,8 +94,8 @@ namespace FenveLix
         public UAC UAC { get; set; }
         
         /// <summary>
-        /// Consumes segments in the fixed order SFT, NTE, PATIENT, ORDER, then UAC for 2.6 and
-        /// later. Reordering the calls changes which stack entries each part claims.
+        /// Consumes segments in the fixed order SFT, UAC for 2.6 and later, NTE, PATIENT, then
+        /// ORDER. Reordering the calls changes which stack entries each part claims.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
         {

@@ -139,9 +139,9 @@ namespace FenveLix
             }
             if (HL7Version.v26 == options.Version)
             {
-                // From v26 onward, UAC is read after the RESPONSE groups. This matches where
-                // GetER7 writes it, so a message parsed and then written back keeps UAC in the
-                // same place. The attribute sequence of 5 does not control this order.
+                // From v26 onward, UAC is read right after SFT, at its attribute sequence of 5.
+                // This matches where GetER7 writes it, so a message parsed and then written back
+                // keeps UAC in the same place.
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, @"MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, @"ERR");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, @"SFT");
@@ -334,7 +334,7 @@ namespace FenveLix
 
         /// <summary>
         /// Writes the message as ER7 text, one segment per line, in the parse order: MSH, MSA, ERR,
-        /// SFT, NTE, RESPONSE groups, UAC, then Z segments. Null or empty properties are skipped,
+        /// SFT, UAC, NTE, RESPONSE groups, then Z segments. Null or empty properties are skipped,
         /// so an unset MSA produces no line rather than an empty one.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)

@@ -136,7 +136,7 @@ namespace FenveLix
             }
             if (HL7Version.v26 == options.Version)
             {
-                // From v26 onward, UAC is read last, after all RESPONSE groups. GetER7 writes it
+                // From v26 onward, UAC is read right after SFT. GetER7 writes it
                 // in the same place, so round trips keep the order.
                 MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, @"MSA");
                 ERR = PopSegmentParseAndCheckRequiredArray<ERR>(availableData, options, @"ERR");
@@ -335,8 +335,8 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes ER7 text in the same order that parsing reads it: MSH, MSA, ERR, SFT, NTE,
-        /// RESPONSE groups, UAC, then Z segments. Null properties and empty arrays add no line, so
+        /// Writes ER7 text in the same order that parsing reads it: MSH, MSA, ERR, SFT, UAC, NTE,
+        /// RESPONSE groups, then Z segments. Null properties and empty arrays add no line, so
         /// no blank lines appear.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
