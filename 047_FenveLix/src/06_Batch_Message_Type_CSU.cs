@@ -104,30 +104,31 @@ namespace FenveLix
                 PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
             }
 
-            // From v25 to v27, PATIENT is read before SFT. Keep this order in step with how GetER7
-            // writes them back, or a message written here will not read back the same way.
+            // From v25 on, SFT (and UAC from v26) is read before PATIENT. Keep this order in step
+            // with how GetER7 writes them back, or a message written here will not read back the
+            // same way.
             if (HL7Version.v25 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v251 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
             }
 
             // UAC is read as a single segment, not an array, because its HL7Field attributes mark
             // it HL7Repeat.False. Only one UAC is taken even if more follow.
             if (HL7Version.v26 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v27 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v28 == options.Version){
@@ -138,8 +139,8 @@ namespace FenveLix
 
             if (HL7Version.v281 == options.Version){
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C10>(availableData, options, "PATIENT");
             }
 
             // Whatever is left on the stack after the known segments and groups have been taken is
@@ -216,7 +217,7 @@ namespace FenveLix
         }
         
         /// <summary>
-        /// Segments are written in a fixed order: MSH, each SFT, each PATIENT group, UAC, then Z
+        /// Segments are written in a fixed order: MSH, each SFT, UAC, each PATIENT group, then Z
         /// segments. Null or empty parts are skipped, and the pieces are joined with carriage
         /// returns. For example, MSH plus two PATIENT groups gives three pieces separated by two
         /// "\r". If nothing is set, the result is an empty string.
@@ -234,15 +235,15 @@ namespace FenveLix
                       entityList.Add(this.SFT[a].GetER7(options));
                   }
             }
+            if (this.UAC != null) {
+                entityList.Add(this.UAC.GetER7(options));
+            }
             if ((this.PATIENT != null) &&
                 (this.PATIENT.Length > 0)) {
                   for (int a = 0; a < this.PATIENT.Length; a++)
                   {
                       entityList.Add(this.PATIENT[a].GetER7(options));
                   }
-            }
-            if (this.UAC != null) {
-                entityList.Add(this.UAC.GetER7(options));
             }
             // Z segments always come last, after every standard segment and group.
             entityList.AddRange(GetZSegmentsER7(options));
@@ -331,25 +332,25 @@ namespace FenveLix
             }
 
             if (HL7Version.v25 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v251 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v26 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v27 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v28 == options.Version){
@@ -360,8 +361,8 @@ namespace FenveLix
 
             if (HL7Version.v281 == options.Version){
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C11>(availableData, options, "PATIENT");
             }
 
             // Leftover lines go to the Z-segment handler, but only when the stack exists and is
@@ -427,7 +428,7 @@ namespace FenveLix
         }
         
         /// <summary>
-        /// Output order is MSH, SFT, PATIENT groups, UAC, then Z segments. Null or empty parts add
+        /// Output order is MSH, SFT, UAC, PATIENT groups, then Z segments. Null or empty parts add
         /// nothing, and the pieces are joined by carriage returns.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
@@ -443,15 +444,15 @@ namespace FenveLix
                       entityList.Add(this.SFT[a].GetER7(options));
                   }
             }
+            if (this.UAC != null) {
+                entityList.Add(this.UAC.GetER7(options));
+            }
             if ((this.PATIENT != null) &&
                 (this.PATIENT.Length > 0)) {
                   for (int a = 0; a < this.PATIENT.Length; a++)
                   {
                       entityList.Add(this.PATIENT[a].GetER7(options));
                   }
-            }
-            if (this.UAC != null) {
-                entityList.Add(this.UAC.GetER7(options));
             }
             entityList.AddRange(GetZSegmentsER7(options));
             return String.Join("\r", entityList.ToArray());
@@ -537,25 +538,25 @@ namespace FenveLix
             }
 
             if (HL7Version.v25 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v251 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v26 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v27 == options.Version){
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
             }
 
             if (HL7Version.v28 == options.Version){
@@ -566,8 +567,8 @@ namespace FenveLix
 
             if (HL7Version.v281 == options.Version){
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                PATIENT = ProcessGroupArray<PATIENT_CSU_C12>(availableData, options, "PATIENT");
             }
 
             // Leftover lines go to the Z-segment handler, but only when the stack exists and is
@@ -633,7 +634,7 @@ namespace FenveLix
         }
         
         /// <summary>
-        /// Output order is MSH, SFT, PATIENT groups, UAC, then Z segments. Null or empty parts add
+        /// Output order is MSH, SFT, UAC, PATIENT groups, then Z segments. Null or empty parts add
         /// nothing, and the pieces are joined by carriage returns.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
@@ -649,15 +650,15 @@ namespace FenveLix
                       entityList.Add(this.SFT[a].GetER7(options));
                   }
             }
+            if (this.UAC != null) {
+                entityList.Add(this.UAC.GetER7(options));
+            }
             if ((this.PATIENT != null) &&
                 (this.PATIENT.Length > 0)) {
                   for (int a = 0; a < this.PATIENT.Length; a++)
                   {
                       entityList.Add(this.PATIENT[a].GetER7(options));
                   }
-            }
-            if (this.UAC != null) {
-                entityList.Add(this.UAC.GetER7(options));
             }
             entityList.AddRange(GetZSegmentsER7(options));
             return String.Join("\r", entityList.ToArray());

@@ -222,10 +222,10 @@ namespace FenveLix
 				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			 }
 			if(HL7Version.v25 == options.Version)
-			{				// From v2.5 on, SFT is read first here, as the attribute positions place SFT right
+			{			//first we go through the required segments
+				// From v2.5 on, SFT is read first here, as the attribute positions place SFT right
 				// after MSH, although GetSegmentListForVersion lists it last.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			//first we go through the required segments
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -237,8 +237,8 @@ namespace FenveLix
 				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			 }
 			if(HL7Version.v251 == options.Version)
-			{				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			//first we go through the required segments
+			{			//first we go through the required segments
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -250,11 +250,11 @@ namespace FenveLix
 				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			 }
 			if(HL7Version.v26 == options.Version)
-			{				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			{			//first we go through the required segments
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// UAC is only read for v2.6 and later, matching the versions that carry an
 				// HL7Field attribute for it.
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			//first we go through the required segments
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -266,12 +266,9 @@ namespace FenveLix
 				DG1 = PopSegmentParseAndCheckRequiredArray<DG1>(availableData, options, "DG1");
 			 }
 			if(HL7Version.v27 == options.Version)
-			{				// DG1 is not read for v2.7 and later, and DG1 has no HL7Field attribute for those
-				// versions, so a DG1 segment in such a message is left on the stack for the
-				// custom-segment pass.
+			{			//first we go through the required segments
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			//first we go through the required segments
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -280,11 +277,14 @@ namespace FenveLix
 				 //then make sure we parse any repeating sections
 				DB1 = PopSegmentParseAndCheckRequiredArray<DB1>(availableData, options, "DB1");
 				OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+				// DG1 is not read for v2.7 and later, and DG1 has no HL7Field attribute for those
+				// versions, so a DG1 segment in such a message is left on the stack for the
+				// custom-segment pass.
 			 }
 			if(HL7Version.v28 == options.Version)
-			{				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			{			//first we go through the required segments
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			//first we go through the required segments
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -295,9 +295,9 @@ namespace FenveLix
 				OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 			 }
 			if(HL7Version.v281 == options.Version)
-			{				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			{			//first we go through the required segments
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-			//first we go through the required segments
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");

@@ -491,7 +491,9 @@ namespace FenveLix
                 for(int x =0; x < this.SFT.Length; x++){
                     segments.Add(this.SFT[x].GetER7(options));
                 }
-            }            if (this.UAC != null) { segments.Add(this.UAC.GetER7(options)); }            if (this.EVN != null) { segments.Add(this.EVN.GetER7(options)); };
+            };
+            if (this.UAC != null) { segments.Add(this.UAC.GetER7(options)); };
+            if (this.EVN != null) { segments.Add(this.EVN.GetER7(options)); };
             if (this.PID != null) { segments.Add(this.PID.GetER7(options)); };
             if (this.PD1 != null) { segments.Add(this.PD1.GetER7(options)); };
             if (this.PV1 != null) { segments.Add(this.PV1.GetER7(options)); };
@@ -515,8 +517,6 @@ namespace FenveLix
             };
             // PDA is written after ROL and before ARV.
             if (this.PDA != null) { segments.Add(this.PDA.GetER7(options)); };
-;
-;
             if(this.ARV != null && this.ARV.Length > 0){
                 for(int x =0; x < this.ARV.Length; x++){
                     segments.Add(this.ARV[x].GetER7(options));

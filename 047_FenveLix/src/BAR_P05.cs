@@ -228,48 +228,48 @@ namespace FenveLix
 			}
 			// From version 2.5 on, this method reads only EVN, PID, PD1, VISIT, ROL and SFT, plus
 			// UAC from 2.6 and PRT from 2.8. Any segment text left after these stays on the stack.
-			if (HL7Version.v25 == options.Version) {			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			if (HL7Version.v25 == options.Version) {this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
             VISIT = ProcessGroupArray<VISIT_BAR_P05>(availableData, options, "VISIT");
 			this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 			}
-			if (HL7Version.v251 == options.Version) {			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			if (HL7Version.v251 == options.Version) {this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
             VISIT = ProcessGroupArray<VISIT_BAR_P05>(availableData, options, "VISIT");
 			this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 			}
-			if (HL7Version.v26 == options.Version) {			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			if (HL7Version.v26 == options.Version) {this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
             VISIT = ProcessGroupArray<VISIT_BAR_P05>(availableData, options, "VISIT");
 			this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 			}
-			if (HL7Version.v27 == options.Version) {			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			if (HL7Version.v27 == options.Version) {this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
             VISIT = ProcessGroupArray<VISIT_BAR_P05>(availableData, options, "VISIT");
 			this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 			}
-			if (HL7Version.v28 == options.Version) {			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			if (HL7Version.v28 == options.Version) {this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
             VISIT = ProcessGroupArray<VISIT_BAR_P05>(availableData, options, "VISIT");
 			this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 			this.PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
 			}
-			if (HL7Version.v281 == options.Version) {			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			if (HL7Version.v281 == options.Version) {this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
+			this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
             VISIT = ProcessGroupArray<VISIT_BAR_P05>(availableData, options, "VISIT");
