@@ -272,6 +272,9 @@ public class ADR_A19 : AbstractMessage
  			
  			if (HL7Version.v25 == options.Version)
  			{
+				// From v25 on, SFT is read last among the named segments; UAC is read after it
+				// only for v26.
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -280,13 +283,11 @@ public class ADR_A19 : AbstractMessage
 					QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_ADR_A19>(availableData, options, "QUERY_RESPONSE");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				// From v25 on, SFT is read last among the named segments; UAC is read after it
-				// only for v26.
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
  			}
  			
  			if (HL7Version.v251 == options.Version)
  			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -295,11 +296,12 @@ public class ADR_A19 : AbstractMessage
 					QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_ADR_A19>(availableData, options, "QUERY_RESPONSE");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
  			}
  			
  			if (HL7Version.v26 == options.Version)
  			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			
 				this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -308,8 +310,6 @@ public class ADR_A19 : AbstractMessage
 					QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_ADR_A19>(availableData, options, "QUERY_RESPONSE");
 				this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
  			}
  			// Anything still on the stack after the version-specific reads is treated as Z
  			// segments, so a segment that does not appear in the expected order ends up there and
@@ -411,6 +411,8 @@ public class ADR_A19 : AbstractMessage
 		{
 			List<string> messages = new List<string>();
 			if (this.MSH != null) messages.Add(this.MSH.GetER7(options));
+			if (this.SFT != null && this.SFT.Length != 0) for (int x = 0; x < this.SFT.Length; x++) messages.Add(this.SFT[x].GetER7(options));
+			if (this.UAC != null) messages.Add(this.UAC.GetER7(options));
 			if (this.MSA != null) messages.Add(this.MSA.GetER7(options));
 			if (this.ERR != null) messages.Add(this.ERR.GetER7(options));
 			if (this.QRD != null) messages.Add(this.QRD.GetER7(options));
@@ -425,8 +427,6 @@ public class ADR_A19 : AbstractMessage
 			if (this.UB2 != null) messages.Add(this.UB2.GetER7(options));
 			if (this.DSC != null) messages.Add(this.DSC.GetER7(options));
 			if (this.QAK != null) messages.Add(this.QAK.GetER7(options));
-			if (this.SFT != null && this.SFT.Length != 0) for (int x = 0; x < this.SFT.Length; x++) messages.Add(this.SFT[x].GetER7(options));
-			if (this.UAC != null) messages.Add(this.UAC.GetER7(options));
 			messages.AddRange(GetZSegmentsER7(options));
 			return string.Join("\r", messages.ToArray());
 		}

@@ -317,6 +317,7 @@ namespace FenveLix
 			// position.
 			if (HL7Version.v25 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -326,10 +327,10 @@ namespace FenveLix
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -339,11 +340,12 @@ namespace FenveLix
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			// UAC and ARV are read only from v26 on, after SFT.
 			if (HL7Version.v26 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -353,12 +355,12 @@ namespace FenveLix
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -368,12 +370,12 @@ namespace FenveLix
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -383,12 +385,12 @@ namespace FenveLix
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -398,8 +400,6 @@ namespace FenveLix
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
-				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			// Whatever the version blocks left on the stack is offered as Z segments. This runs
@@ -614,6 +614,20 @@ namespace FenveLix
 			{
 				parts.Add(this.MSH.GetER7(options));
 			}
+			// SFT is written after PDA, which matches the reading order in ConsumeTextSegments
+			// rather than its attribute position of 2.
+			if ((this.SFT != null) 
+						&& (this.SFT.Length > 0))
+			{
+				for (int i = 0; (i < this.SFT.Length); i = (i + 1))
+				{
+					parts.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				parts.Add(this.UAC.GetER7(options));
+			}
 			if (this.EVN != null)
 			{
 				parts.Add(this.EVN.GetER7(options));
@@ -666,20 +680,6 @@ namespace FenveLix
 			if (this.PDA != null)
 			{
 				parts.Add(this.PDA.GetER7(options));
-			}
-			// SFT is written after PDA, which matches the reading order in ConsumeTextSegments
-			// rather than its attribute position of 2.
-			if ((this.SFT != null) 
-						&& (this.SFT.Length > 0))
-			{
-				for (int i = 0; (i < this.SFT.Length); i = (i + 1))
-				{
-					parts.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				parts.Add(this.UAC.GetER7(options));
 			}
 			// ARV is written as one block after UAC, although its attributes give it two positions
 			// per version.

@@ -276,6 +276,8 @@ namespace FenveLix
             // offer it in that position to be taken here.
             if (HL7Version.v25 == options.Version)
             { /*MSH, [EVN], PID, [PD1], PV1, [PV2], {DB1 }, {ARV }, { OBX}, { DG1}*/
+                //consume { SFT } 0..0
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
               //consume EVN 1..1
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
@@ -292,11 +294,11 @@ namespace FenveLix
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume { DG1 } 0..0
                 this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
-                //consume { SFT } 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             { /*MSH, [EVN], PID, [PD1], PV1, [PV2], {DB1 }, {ARV }, { OBX}, { DG1}*/
+                //consume { SFT } 0..0
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
               //consume EVN 1..1
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
@@ -313,13 +315,15 @@ namespace FenveLix
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume { DG1 } 0..0
                 this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
-                //consume { SFT } 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
             }
             // 2.6 is the last version that pops DG1 and the first that pops UAC. UAC is a single
             // segment, so it uses the non-array pop.
             if (HL7Version.v26 == options.Version)
             { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, { DG1}, [SFT], [UAC]*/
+                //consume { SFT } 0..0
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                //consume UAC 0..0
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
               //consume EVN 1..1
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
@@ -336,15 +340,15 @@ namespace FenveLix
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
                 //consume { DG1 } 0..0
                 this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
-                //consume { SFT } 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                //consume UAC 0..0
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             // From 2.7 on, DG1 is not popped at all. Its HL7Field attributes also stop at 2.6, so
             // any DG1 text falls through to the Z-segment step.
             if (HL7Version.v27 == options.Version)
             { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, {SFT }, [UAC]*/
+                //consume {SFT } 0..0
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                //consume UAC 0..0
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
               //consume EVN 1..1
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
@@ -359,15 +363,15 @@ namespace FenveLix
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
-                //consume {SFT } 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                //consume UAC 0..0
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             // 2.8 and 2.8.1 repeat the 2.7 sequence exactly. A change to one of these three blocks
             // should be made in all of them.
             if (HL7Version.v28 == options.Version)
             { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, {SFT}, [UAC]*/
+                //consume {SFT} 0..0
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                //consume UAC 0..0
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
               //consume EVN 1..1
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
@@ -382,13 +386,13 @@ namespace FenveLix
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
-                //consume {SFT} 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                //consume UAC 0..0
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, {SFT}, [UAC]*/
+                //consume {SFT} 0..0
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+                //consume UAC 0..0
+                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
               //consume EVN 1..1
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 //consume PID 1..1
@@ -403,10 +407,6 @@ namespace FenveLix
                 this.DB1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DB1>(availableData, options, "DB1");
                 //consume { OBX } 0..0
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
-                //consume {SFT} 0..0
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
-                //consume UAC 0..0
-                this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
             }
 
 
@@ -513,6 +513,17 @@ namespace FenveLix
             {
                 messageSegments.Add(this.MSH.GetER7(options));
             }
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int m = 0; m < this.SFT.Length; m++)
+                {
+                    messageSegments.Add(this.SFT[m].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+            {
+                messageSegments.Add(this.UAC.GetER7(options));
+            }
             if (this.EVN != null)
             {
                 messageSegments.Add(this.EVN.GetER7(options));
@@ -555,17 +566,6 @@ namespace FenveLix
                 {
                     messageSegments.Add(this.DG1[l].GetER7(options));
                 }
-            }
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int m = 0; m < this.SFT.Length; m++)
-                {
-                    messageSegments.Add(this.SFT[m].GetER7(options));
-                }
-            }
-            if (this.UAC != null)
-            {
-                messageSegments.Add(this.UAC.GetER7(options));
             }
             // Leftover Z segments go after every known segment, whatever their original position
             // in the input.

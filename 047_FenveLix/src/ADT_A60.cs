@@ -259,40 +259,42 @@ namespace FenveLix
 
 			if (HL7Version.v25 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
 				this.IAM = this.PopSegmentParseAndCheckRequiredArray<IAM>(availableData, options, "IAM");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
 				this.IAM = this.PopSegmentParseAndCheckRequiredArray<IAM>(availableData, options, "IAM");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 
 			if (HL7Version.v26 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				// UAC exists only from v26 on and is read between SFT and ARV, as in the v26
+				// segment list.
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
 				this.IAM = this.PopSegmentParseAndCheckRequiredArray<IAM>(availableData, options, "IAM");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// UAC exists only from v26 on and is read between SFT and ARV, as in the v26
-				// segment list.
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				// From v27 on, IAM is not popped on its own. Its segments are read through
 				// ADVERSE_REACTION_GROUP, together with NTE and IAR, after ARV. So the IAM
 				// property stays unset for these versions, and adding an IAM pop here would take
@@ -301,8 +303,6 @@ namespace FenveLix
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				// The group is parsed last because its members follow every single segment in the
 				// v27+ layout. ProcessGroupArray keeps consuming from the same stack, so anything
@@ -312,24 +312,24 @@ namespace FenveLix
 
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				ADVERSE_REACTION_GROUP = this.ProcessGroupArray<ADVERSE_REACTION_GROUP_ADT_A60>(availableData, options, "ADVERSE_REACTION_GROUP");
 			}
 
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.PV2 = this.PopSegmentParseAndCheckRequired<PV2>(availableData, options, "PV2");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				ADVERSE_REACTION_GROUP = this.ProcessGroupArray<ADVERSE_REACTION_GROUP_ADT_A60>(availableData, options, "ADVERSE_REACTION_GROUP");
 			}
@@ -433,6 +433,19 @@ namespace FenveLix
 			{
 				m.Add(this.MSH.GetER7(options));
 			}
+
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int i = 0; i < this.SFT.Length; i++)
+				{
+					m.Add(this.SFT[i].GetER7(options));
+				}
+			}
+
+			if (this.UAC != null)
+			{
+				m.Add(this.UAC.GetER7(options));
+			}
 			if (this.EVN != null)
 			{
 				m.Add(this.EVN.GetER7(options));
@@ -461,19 +474,6 @@ namespace FenveLix
 					// versions. IAM content there is written through ADVERSE_REACTION_GROUP.
 					m.Add(this.IAM[i].GetER7(options));
 				}
-			}
-
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int i = 0; i < this.SFT.Length; i++)
-				{
-					m.Add(this.SFT[i].GetER7(options));
-				}
-			}
-
-			if (this.UAC != null)
-			{
-				m.Add(this.UAC.GetER7(options));
 			}
 
 			if (this.ARV != null && this.ARV.Length > 0)

@@ -19,6 +19,16 @@ namespace FenveLix
 			if (this.MSH!=null) { 
 				segments.Add(this.MSH.GetER7(options)); 
 			}
+			// Each array element is written as its own segment; a null or empty array adds
+			// nothing.
+			if (this.SFT!=null && this.SFT.Length!=0) {
+				for (int i = 0; i < SFT.Length; i++) {
+					segments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC!=null) { 
+				segments.Add(this.UAC.GetER7(options)); 
+			} 
 	
 			if (this.EVN!=null) { 
 				segments.Add(this.EVN.GetER7(options)); 
@@ -32,21 +42,11 @@ namespace FenveLix
 			if (this.TXA!=null) { 
 				segments.Add(this.TXA.GetER7(options)); 
 			} 
-			// Each array element is written as its own segment; a null or empty array adds
-			// nothing.
-			if (this.SFT!=null && this.SFT.Length!=0) {
-				for (int i = 0; i < SFT.Length; i++) {
-					segments.Add(this.SFT[i].GetER7(options));
-				}
-			}
 			if (COMMON_ORDER!=null && COMMON_ORDER.Length!=0) {
 				for (int i = 0; i < COMMON_ORDER.Length; i++) {
 					segments.Add(this.COMMON_ORDER[i].GetER7(options));
 				}
 			}
-			if (this.UAC!=null) { 
-				segments.Add(this.UAC.GetER7(options)); 
-			} 
 			if (CON!=null && CON.Length!=0) {
 				for (int i = 0; i < CON.Length; i++) {
 					segments.Add(this.CON[i].GetER7(options));

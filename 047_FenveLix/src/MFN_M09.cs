@@ -125,43 +125,43 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 MF_TEST_CATEGORICAL = ProcessGroupArray<MF_TEST_CATEGORICAL_MFN_M09>(availableData, options, "MF_TEST_CATEGORICAL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 MF_TEST_CATEGORICAL = ProcessGroupArray<MF_TEST_CATEGORICAL_MFN_M09>(availableData, options, "MF_TEST_CATEGORICAL");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                MF_TEST_CATEGORICAL = ProcessGroupArray<MF_TEST_CATEGORICAL_MFN_M09>(availableData, options, "MF_TEST_CATEGORICAL");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_CATEGORICAL = ProcessGroupArray<MF_TEST_CATEGORICAL_MFN_M09>(availableData, options, "MF_TEST_CATEGORICAL");
             }
             if (HL7Version.v27 == options.Version)
             {
-                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                MF_TEST_CATEGORICAL = ProcessGroupArray<MF_TEST_CATEGORICAL_MFN_M09>(availableData, options, "MF_TEST_CATEGORICAL");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_CATEGORICAL = ProcessGroupArray<MF_TEST_CATEGORICAL_MFN_M09>(availableData, options, "MF_TEST_CATEGORICAL");
             }
             if (HL7Version.v28 == options.Version)
             {
-                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                MF_TEST_CATEGORICAL = ProcessGroupArray<MF_TEST_CATEGORICAL_MFN_M09>(availableData, options, "MF_TEST_CATEGORICAL");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_CATEGORICAL = ProcessGroupArray<MF_TEST_CATEGORICAL_MFN_M09>(availableData, options, "MF_TEST_CATEGORICAL");
             }
             if (HL7Version.v281 == options.Version)
             {
-                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                MF_TEST_CATEGORICAL = ProcessGroupArray<MF_TEST_CATEGORICAL_MFN_M09>(availableData, options, "MF_TEST_CATEGORICAL");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_CATEGORICAL = ProcessGroupArray<MF_TEST_CATEGORICAL_MFN_M09>(availableData, options, "MF_TEST_CATEGORICAL");
             }
             // Anything left after the known segments is treated as custom trailing segments, so
             // these are kept rather than dropped. A null or empty stack skips this step.
@@ -247,6 +247,14 @@ namespace FenveLix
         {
             List<string> builder = new List<string>();
             if (MSH != null) { builder.Add(MSH.GetER7(options)); }
+
+
+              if (this.SFT != null && this.SFT.Length > 0)
+              {
+                  for (int i =0; i< SFT.Length; i++)
+                  { builder.Add(this.SFT[i].GetER7(options)); }
+              }
+              if (UAC != null) { builder.Add(UAC.GetER7(options));}
             if (MFI != null) { builder.Add(MFI.GetER7(options));}
 
               // Each group element renders its own segments; a null element inside the array would
@@ -256,14 +264,6 @@ namespace FenveLix
                   for (int i =0; i< MF_TEST_CATEGORICAL.Length; i++)
                   { builder.Add(this.MF_TEST_CATEGORICAL[i].GetER7(options)); }
               }
-
-
-              if (this.SFT != null && this.SFT.Length > 0)
-              {
-                  for (int i =0; i< SFT.Length; i++)
-                  { builder.Add(this.SFT[i].GetER7(options)); }
-              }
-              if (UAC != null) { builder.Add(UAC.GetER7(options));}
              builder.AddRange(GetZSegmentsER7(options));
              return  String.Join("\r", builder.ToArray());
         }

@@ -115,43 +115,43 @@ namespace FenveLix
             }
             if (HL7Version.v25 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-                SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
-                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
+                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
             }
             if (HL7Version.v27 == options.Version)
             {
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
-                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
+                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
             }
             if (HL7Version.v28 == options.Version)
             {
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
-                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
+                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
             }
             if (HL7Version.v281 == options.Version)
             {
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
-                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
+                MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
             }
             // Leftover segments are kept as custom trailing segments; a null or empty stack skips
             // this step.
@@ -235,6 +235,13 @@ namespace FenveLix
             List<string> builder = new List<string>();
             if (MSH != null) { builder.Add(MSH.GetER7(options)); }
 
+              if (this.SFT != null && this.SFT.Length > 0)
+              {
+                  for (int i =0; i< SFT.Length; i++)
+                  { builder.Add(this.SFT[i].GetER7(options)); }
+              }
+              if (UAC != null) { builder.Add(UAC.GetER7(options));}
+
               // A null element inside the group array would throw when rendered.
               if (this.MF_TEST_BATTERIES != null && this.MF_TEST_BATTERIES.Length > 0)
               {
@@ -242,13 +249,6 @@ namespace FenveLix
                   { builder.Add(this.MF_TEST_BATTERIES[i].GetER7(options)); }
               }
             if (MFI != null) { builder.Add(MFI.GetER7(options));}
-
-              if (this.SFT != null && this.SFT.Length > 0)
-              {
-                  for (int i =0; i< SFT.Length; i++)
-                  { builder.Add(this.SFT[i].GetER7(options)); }
-              }
-              if (UAC != null) { builder.Add(UAC.GetER7(options));}
              builder.AddRange(GetZSegmentsER7(options));
              return  String.Join("\r", builder.ToArray());
         }

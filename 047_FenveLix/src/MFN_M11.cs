@@ -108,47 +108,47 @@ namespace FenveLix
 		}
 			if(HL7Version.v25 == options.Version)
 		{
-			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
 			// From v25 on, SFT is read after the test group, even though its HL7Field position (2)
 			// comes before the group's position (4).
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
 		}
 			if(HL7Version.v251 == options.Version)
 		{
+			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
-			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		}
 			if(HL7Version.v26 == options.Version)
 		{
-			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			// UAC is read only for v26 and later, which matches the versions listed on the
 			// property.
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
 		}
 			if(HL7Version.v27 == options.Version)
 		{
-			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
 		}
 			if(HL7Version.v28 == options.Version)
 		{
-			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
 		}
 			if(HL7Version.v281 == options.Version)
 		{
-			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
 		}
 			// Whatever segments are left after the known ones are kept as custom Z segments, so
 			// GetER7 can write them back out. A null or empty stack skips this step.
@@ -227,6 +227,14 @@ namespace FenveLix
             if (MSH != null)
                 subMessages.Add(MSH.GetER7(options));
 
+            // Add SFT
+            if (SFT != null && SFT.Length > 0)
+            for (int i = 0; i < SFT.Length; i++)
+                    subMessages.Add(SFT[i].GetER7(options));
+            // Add UAC
+            if (UAC != null)
+                subMessages.Add(UAC.GetER7(options));
+
             // Add MFI
             if (MFI != null)
                 subMessages.Add(MFI.GetER7(options));
@@ -235,14 +243,6 @@ namespace FenveLix
             if (MF_TEST_CALCULATED != null && MF_TEST_CALCULATED.Length > 0)
                 for (int i = 0; i < MF_TEST_CALCULATED.Length; i++)
 		        subMessages.Add(MF_TEST_CALCULATED[i].GetER7(options));
-
-            // Add SFT
-            if (SFT != null && SFT.Length > 0)
-            for (int i = 0; i < SFT.Length; i++)
-                    subMessages.Add(SFT[i].GetER7(options));
-            // Add UAC
-            if (UAC != null)
-                subMessages.Add(UAC.GetER7(options));
             // Custom segments always come last, whatever position they held in the incoming text.
             subMessages.AddRange(GetZSegmentsER7(options));
             return string.Join("\r", subMessages.ToArray());

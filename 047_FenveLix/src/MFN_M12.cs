@@ -90,46 +90,46 @@ namespace FenveLix
 		}
 			if(HL7Version.v25 == options.Version)
 		{
-			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
 			// In v25 and later, SFT is read after the group, even though its HL7Field position (2)
 			// comes first.
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
 		}
 			if(HL7Version.v251 == options.Version)
 		{
+			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
-			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 		}
 			if(HL7Version.v26 == options.Version)
 		{
-			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			// UAC is read only for v26 and later, matching the versions listed on the property.
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
 		}
 			if(HL7Version.v27 == options.Version)
 		{
-			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
 		}
 			if(HL7Version.v28 == options.Version)
 		{
-			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
 		}
 			if(HL7Version.v281 == options.Version)
 		{
-			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
-			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
 		}
 			// Leftover segments are kept as custom Z segments so they survive a round trip. A null
 			// or empty stack skips this step.
@@ -201,6 +201,14 @@ namespace FenveLix
             if (MSH != null)
                 subMessages.Add(MSH.GetER7(options));
 
+            // Add SFT
+            if (SFT != null && SFT.Length > 0)
+            for (int i = 0; i < SFT.Length; i++)
+                    subMessages.Add(SFT[i].GetER7(options));
+            // Add UAC
+            if (UAC != null)
+                subMessages.Add(UAC.GetER7(options));
+
             // Add MFI
             if (MFI != null)
                 subMessages.Add(MFI.GetER7(options));
@@ -209,14 +217,6 @@ namespace FenveLix
             if (MF_OBS_ATTRIBUTES != null && MF_OBS_ATTRIBUTES.Length > 0)
                 for (int i = 0; i < MF_OBS_ATTRIBUTES.Length; i++)
 		        subMessages.Add(MF_OBS_ATTRIBUTES[i].GetER7(options));
-
-            // Add SFT
-            if (SFT != null && SFT.Length > 0)
-            for (int i = 0; i < SFT.Length; i++)
-                    subMessages.Add(SFT[i].GetER7(options));
-            // Add UAC
-            if (UAC != null)
-                subMessages.Add(UAC.GetER7(options));
             subMessages.AddRange(GetZSegmentsER7(options));
             return string.Join("\r", subMessages.ToArray());
 		}

@@ -155,19 +155,19 @@ namespace FenveLix
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
-				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 				// SFT comes after the response groups in this message, so an SFT placed before
 				// them in incoming text will not be read at this step.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 			}
 			if(HL7Version.v251 == options.Version)
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 			}
 			// From v26 onward UAC is read after SFT, which makes it the last known segment for
 			// these versions.
@@ -175,37 +175,37 @@ namespace FenveLix
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
-				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 			}
 			if(HL7Version.v27 == options.Version)
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
-				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 			}
 			if(HL7Version.v28 == options.Version)
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
-				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 			}
 			if(HL7Version.v281 == options.Version)
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
-				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
-				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.UAC = this.PopSegmentParseAndCheckRequired<FenveLix.UAC>(availableData, options, "UAC");
+				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
+				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 			}
 			// Segments left after the known ones are kept as local Z segments so they are not lost
 			// when the message is written again.
@@ -302,6 +302,19 @@ namespace FenveLix
 					segments.Add(this.ERR[i].GetER7(options));
 				}
 			}
+			// SFT is written after the response groups, unlike the other message, because this
+			// message reads it in that position.
+			if(this.SFT != null && this.SFT.Length > 0)
+			{
+				for(int i = 0; i < this.SFT.Length; i++)
+				{
+					segments.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if(this.UAC != null)
+			{
+				segments.Add(this.UAC.GetER7(options));
+			}
 			if(this.NTE != null && this.NTE.Length > 0)
 			{
 				for(int i = 0; i < this.NTE.Length; i++)
@@ -317,19 +330,6 @@ namespace FenveLix
 				{
 					segments.Add(RESPONSE[i].GetER7(options));
 				}
-			}
-			// SFT is written after the response groups, unlike the other message, because this
-			// message reads it in that position.
-			if(this.SFT != null && this.SFT.Length > 0)
-			{
-				for(int i = 0; i < this.SFT.Length; i++)
-				{
-					segments.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if(this.UAC != null)
-			{
-				segments.Add(this.UAC.GetER7(options));
 			}
 			// Z segments always go after every known segment, matching where the reader looks for
 			// them.

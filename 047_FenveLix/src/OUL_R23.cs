@@ -213,38 +213,38 @@ namespace FenveLix
 			// set; UAC and NK1 are read only for v2.6 and later, after DSC.
 			if (HL7Version.v26 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = this.ProcessGroupArray<PATIENT_OUL_R23>( availableData, options, "PATIENT" );
 				SPECIMEN = this.ProcessGroupArray<SPECIMEN_OUL_R23>( availableData, options, "SPECIMEN" );
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1" );
 			}
 			if (HL7Version.v27 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = this.ProcessGroupArray<PATIENT_OUL_R23>( availableData, options, "PATIENT" );
 				SPECIMEN = this.ProcessGroupArray<SPECIMEN_OUL_R23>( availableData, options, "SPECIMEN" );
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1" );
 			}
 			if (HL7Version.v28 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = this.ProcessGroupArray<PATIENT_OUL_R23>( availableData, options, "PATIENT" );
 				SPECIMEN = this.ProcessGroupArray<SPECIMEN_OUL_R23>( availableData, options, "SPECIMEN" );
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1" );
 			}
 			if (HL7Version.v281 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>( availableData, options, "NTE" );
 				PATIENT = this.ProcessGroupArray<PATIENT_OUL_R23>( availableData, options, "PATIENT" );
 				SPECIMEN = this.ProcessGroupArray<SPECIMEN_OUL_R23>( availableData, options, "SPECIMEN" );
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
 				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>( availableData, options, "NK1" );
 			}
 			// Whatever is left after the known segments is handed to the Z-segment reader, so
@@ -457,6 +457,7 @@ namespace FenveLix
 					segmentStrings.Add(this.SFT[i].GetER7(options));
 				}
 			}
+			if (this.UAC != null) { segmentStrings.Add(this.UAC.GetER7(options)); }
 			if (this.NTE != null && this.NTE.Length > 0) {
 				for (int i = 0; i < this.NTE.Length; i++) {
 					segmentStrings.Add(this.NTE[i].GetER7(options));
@@ -480,7 +481,6 @@ namespace FenveLix
 				}
 			}
 			if (this.DSC != null) { segmentStrings.Add(this.DSC.GetER7(options)); }
-			if (this.UAC != null) { segmentStrings.Add(this.UAC.GetER7(options)); }
 			if (this.NK1 != null && this.NK1.Length > 0) {
 				for (int i = 0; i < this.NK1.Length; i++) {
 					segmentStrings.Add(this.NK1[i].GetER7(options));

@@ -236,72 +236,72 @@ namespace FenveLix {
                 this.EXPERIENCE = this.ProcessGroupArray<global::FenveLix.EXPERIENCE_PEX_P07>(availableData, options, "EXPERIENCE");
             }
             if ((HL7Version.v25 == options.Version)) {
-                this.EVN = this.PopSegmentParseAndCheckRequired<global::FenveLix.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<global::FenveLix.PID>(availableData, options, "PID");
-                this.PD1 = this.PopSegmentParseAndCheckRequired<global::FenveLix.PD1>(availableData, options, "PD1");
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.NTE>(availableData, options, "NTE");
-                this.VISIT = this.ProcessGroupArray<global::FenveLix.VISIT_PEX_P07>(availableData, options, "VISIT");
-                this.EXPERIENCE = this.ProcessGroupArray<global::FenveLix.EXPERIENCE_PEX_P07>(availableData, options, "EXPERIENCE");
                 // SFT is popped after the groups in this version. The order of these calls sets
                 // the order of consumption, whatever position the attributes give.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.SFT>(availableData, options, "SFT");
+                this.EVN = this.PopSegmentParseAndCheckRequired<global::FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<global::FenveLix.PID>(availableData, options, "PID");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<global::FenveLix.PD1>(availableData, options, "PD1");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.NTE>(availableData, options, "NTE");
+                this.VISIT = this.ProcessGroupArray<global::FenveLix.VISIT_PEX_P07>(availableData, options, "VISIT");
+                this.EXPERIENCE = this.ProcessGroupArray<global::FenveLix.EXPERIENCE_PEX_P07>(availableData, options, "EXPERIENCE");
             }
             if ((HL7Version.v251 == options.Version)) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<global::FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<global::FenveLix.PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<global::FenveLix.PD1>(availableData, options, "PD1");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.NTE>(availableData, options, "NTE");
                 this.VISIT = this.ProcessGroupArray<global::FenveLix.VISIT_PEX_P07>(availableData, options, "VISIT");
                 this.EXPERIENCE = this.ProcessGroupArray<global::FenveLix.EXPERIENCE_PEX_P07>(availableData, options, "EXPERIENCE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.SFT>(availableData, options, "SFT");
             }
             if ((HL7Version.v26 == options.Version)) {
-                this.EVN = this.PopSegmentParseAndCheckRequired<global::FenveLix.EVN>(availableData, options, "EVN");
-                this.PID = this.PopSegmentParseAndCheckRequired<global::FenveLix.PID>(availableData, options, "PID");
-                this.PD1 = this.PopSegmentParseAndCheckRequired<global::FenveLix.PD1>(availableData, options, "PD1");
-                this.NTE = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.NTE>(availableData, options, "NTE");
-                this.VISIT = this.ProcessGroupArray<global::FenveLix.VISIT_PEX_P07>(availableData, options, "VISIT");
-                this.EXPERIENCE = this.ProcessGroupArray<global::FenveLix.EXPERIENCE_PEX_P07>(availableData, options, "EXPERIENCE");
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.SFT>(availableData, options, "SFT");
                 // UAC is read as a single segment, unlike the repeating ones around it.
                 this.UAC = this.PopSegmentParseAndCheckRequired<global::FenveLix.UAC>(availableData, options, "UAC");
-            }
-            if ((HL7Version.v27 == options.Version)) {
                 this.EVN = this.PopSegmentParseAndCheckRequired<global::FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<global::FenveLix.PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<global::FenveLix.PD1>(availableData, options, "PD1");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.NTE>(availableData, options, "NTE");
                 this.VISIT = this.ProcessGroupArray<global::FenveLix.VISIT_PEX_P07>(availableData, options, "VISIT");
                 this.EXPERIENCE = this.ProcessGroupArray<global::FenveLix.EXPERIENCE_PEX_P07>(availableData, options, "EXPERIENCE");
+            }
+            if ((HL7Version.v27 == options.Version)) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.SFT>(availableData, options, "SFT");
                 this.UAC = this.PopSegmentParseAndCheckRequired<global::FenveLix.UAC>(availableData, options, "UAC");
+                this.EVN = this.PopSegmentParseAndCheckRequired<global::FenveLix.EVN>(availableData, options, "EVN");
+                this.PID = this.PopSegmentParseAndCheckRequired<global::FenveLix.PID>(availableData, options, "PID");
+                this.PD1 = this.PopSegmentParseAndCheckRequired<global::FenveLix.PD1>(availableData, options, "PD1");
+                this.NTE = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.NTE>(availableData, options, "NTE");
+                this.VISIT = this.ProcessGroupArray<global::FenveLix.VISIT_PEX_P07>(availableData, options, "VISIT");
+                this.EXPERIENCE = this.ProcessGroupArray<global::FenveLix.EXPERIENCE_PEX_P07>(availableData, options, "EXPERIENCE");
                 // PRT is read only in this version and the ones after it, in line with its
                 // attributes.
                 this.PRT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.PRT>(availableData, options, "PRT");
             }
             if ((HL7Version.v28 == options.Version)) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<global::FenveLix.UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<global::FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<global::FenveLix.PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<global::FenveLix.PD1>(availableData, options, "PD1");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.NTE>(availableData, options, "NTE");
                 this.VISIT = this.ProcessGroupArray<global::FenveLix.VISIT_PEX_P07>(availableData, options, "VISIT");
                 this.EXPERIENCE = this.ProcessGroupArray<global::FenveLix.EXPERIENCE_PEX_P07>(availableData, options, "EXPERIENCE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<global::FenveLix.UAC>(availableData, options, "UAC");
                 this.PRT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.PRT>(availableData, options, "PRT");
                 // ARV is the last standard segment read for 2.8. Anything after it on the stack is
                 // left for the Z-segment step.
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.ARV>(availableData, options, "ARV");
             }
             if ((HL7Version.v281 == options.Version)) {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<global::FenveLix.UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<global::FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<global::FenveLix.PID>(availableData, options, "PID");
                 this.PD1 = this.PopSegmentParseAndCheckRequired<global::FenveLix.PD1>(availableData, options, "PD1");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.NTE>(availableData, options, "NTE");
                 this.VISIT = this.ProcessGroupArray<global::FenveLix.VISIT_PEX_P07>(availableData, options, "VISIT");
                 this.EXPERIENCE = this.ProcessGroupArray<global::FenveLix.EXPERIENCE_PEX_P07>(availableData, options, "EXPERIENCE");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<global::FenveLix.UAC>(availableData, options, "UAC");
                 this.PRT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.PRT>(availableData, options, "PRT");
                 this.ARV = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.ARV>(availableData, options, "ARV");
             }
@@ -591,6 +591,15 @@ namespace FenveLix {
             if ((this.MSH != null)) {
                 localSegments.Add(this.MSH.GetER7(options));
             }
+            if (((this.SFT != null) 
+                        && (this.SFT.Length != 0))) {
+                for (int i = 0; (i < this.SFT.Length); i++) {
+                    localSegments.Add(this.SFT[i].GetER7(options));
+                }
+            }
+            if ((this.UAC != null)) {
+                localSegments.Add(this.UAC.GetER7(options));
+            }
             if ((this.EVN != null)) {
                 localSegments.Add(this.EVN.GetER7(options));
             }
@@ -617,15 +626,6 @@ namespace FenveLix {
                 for (int i = 0; (i < EXPERIENCE.Length); i++) {
                     localSegments.Add(EXPERIENCE[i].GetER7(options));
                 }
-            }
-            if (((this.SFT != null) 
-                        && (this.SFT.Length != 0))) {
-                for (int i = 0; (i < this.SFT.Length); i++) {
-                    localSegments.Add(this.SFT[i].GetER7(options));
-                }
-            }
-            if ((this.UAC != null)) {
-                localSegments.Add(this.UAC.GetER7(options));
             }
             if (((this.PRT != null) 
                         && (this.PRT.Length != 0))) {

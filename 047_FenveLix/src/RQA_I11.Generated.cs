@@ -43,6 +43,19 @@ namespace FenveLix
 			{
 				parts.Add(this.MSH.GetER7(options));
 			}
+			// SFT and UAC are written near the end, after OBSERVATION, matching where they are
+			// read in ConsumeTextSegments.
+			if(this.SFT != null && this.SFT.Length > 0)
+			{
+				for(int i = 0; i < this.SFT.Length; i++)
+				{
+					parts.Add(this.SFT[i].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+				parts.Add(this.UAC.GetER7(options));
+			}
 			if (this.RF1 != null)
 			{
 				parts.Add(this.RF1.GetER7(options));
@@ -141,19 +154,6 @@ namespace FenveLix
 				{
 					parts.Add(OBSERVATION[i].GetER7(options));
 				}
-			}
-			// SFT and UAC are written near the end, after OBSERVATION, matching where they are
-			// read in ConsumeTextSegments.
-			if(this.SFT != null && this.SFT.Length > 0)
-			{
-				for(int i = 0; i < this.SFT.Length; i++)
-				{
-					parts.Add(this.SFT[i].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-				parts.Add(this.UAC.GetER7(options));
 			}
 
 			// Z segments always follow the standard segments, mirroring the parse, where they are

@@ -208,13 +208,13 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
             {
+                // SFT is read as an array, so consecutive SFT segments are all consumed here.
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                // SFT is read as an array, so consecutive SFT segments are all consumed here.
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 // Groups are consumed until the top of the stack no longer starts a QUERY_RESPONSE
                 // group.
                 QUERY_RESPONSE = this.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
@@ -222,63 +222,63 @@ namespace FenveLix
 
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 QUERY_RESPONSE = this.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
             }
 
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                // UAC is read last for v2.6 and later, after the groups, so any segment between
+                // the groups and UAC is not matched here.
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 QUERY_RESPONSE = this.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
-                // UAC is read last for v2.6 and later, after the groups, so any segment between
-                // the groups and UAC is not matched here.
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 QUERY_RESPONSE = this.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 QUERY_RESPONSE = this.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 QUERY_RESPONSE = this.ProcessGroupArray<QUERY_RESPONSE_RSP_K23>(availableData, options, "QUERY_RESPONSE");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
 
             // Anything still on the stack after the standard segments is kept as custom Z
@@ -374,6 +374,13 @@ namespace FenveLix
             List<String> message = new List<String>();
             if (this.MSH != null)
                 message.Add(this.MSH.GetER7(options));
+            if (this.SFT != null && this.SFT.Length != 0)
+                for (int i = 0; i < this.SFT.Length; i++)
+                {
+                    message.Add(this.SFT[i].GetER7(options));
+                }
+            if (this.UAC != null)
+                message.Add(this.UAC.GetER7(options));
             if (this.MSA != null)
                 message.Add(this.MSA.GetER7(options));
             if (this.ERR != null)
@@ -386,18 +393,11 @@ namespace FenveLix
                 message.Add(this.PID.GetER7(options));
             if (this.DSC != null)
                 message.Add(this.DSC.GetER7(options));
-            if (this.SFT != null && this.SFT.Length != 0)
-                for (int i = 0; i < this.SFT.Length; i++)
-                {
-                    message.Add(this.SFT[i].GetER7(options));
-                }
             if (this.QUERY_RESPONSE != null && this.QUERY_RESPONSE.Length != 0)
                 for (int i = 0; i < this.QUERY_RESPONSE.Length; i++)
                 {
                     message.Add(this.QUERY_RESPONSE[i].GetER7(options));
                 }
-            if (this.UAC != null)
-                message.Add(this.UAC.GetER7(options));
             // Custom Z segments always go last, after every standard segment.
             message.AddRange(this.GetZSegmentsER7(options)); // ZSEG
             return String.Join("\r", message.ToArray());

@@ -230,6 +230,9 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
 			{
+				// SFT is read after DSC here even though its field position is 2; a message that
+				// carries SFT near the front will not be matched at this point.
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -237,13 +240,11 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z82>(availableData, options, "QUERY_RESPONSE"); 
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				// SFT is read after DSC here even though its field position is 2; a message that
-				// carries SFT near the front will not be matched at this point.
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 
             if (HL7Version.v251 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -251,11 +252,13 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z82>(availableData, options, "QUERY_RESPONSE"); 
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 
             if (HL7Version.v26 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				// UAC is read last, after SFT, for v2.6 and later.
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -263,13 +266,12 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z82>(availableData, options, "QUERY_RESPONSE"); 
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// UAC is read last, after SFT, for v2.6 and later.
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
             if (HL7Version.v27 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -277,12 +279,12 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z82>(availableData, options, "QUERY_RESPONSE"); 
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
             if (HL7Version.v28 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -290,12 +292,12 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z82>(availableData, options, "QUERY_RESPONSE"); 
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
             if (HL7Version.v281 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
@@ -303,8 +305,6 @@ namespace FenveLix
 				RCP = PopSegmentParseAndCheckRequired<RCP>(availableData, options, "RCP");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z82>(availableData, options, "QUERY_RESPONSE"); 
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 
@@ -421,6 +421,21 @@ namespace FenveLix
                 segments.Add(MSH.GetER7(options));
             }
 
+            // SFT is written after DSC, matching the parse order rather than its field position of
+            // 2.
+            if (SFT != null && SFT.Length > 0)
+            {
+                for(int i = 0; i < SFT.Length; i++)
+                {
+                    segments.Add(SFT[i].GetER7(options));
+                }   
+            }
+
+            if (UAC != null)
+            {
+                segments.Add(UAC.GetER7(options));
+            }
+
 
             if (MSA != null)
             {
@@ -460,21 +475,6 @@ namespace FenveLix
             if (DSC != null)
             {
                 segments.Add(DSC.GetER7(options));
-            }
-
-            // SFT is written after DSC, matching the parse order rather than its field position of
-            // 2.
-            if (SFT != null && SFT.Length > 0)
-            {
-                for(int i = 0; i < SFT.Length; i++)
-                {
-                    segments.Add(SFT[i].GetER7(options));
-                }   
-            }
-
-            if (UAC != null)
-            {
-                segments.Add(UAC.GetER7(options));
             }
 
             // Z segments always come last, after UAC, whatever their position in the text that was

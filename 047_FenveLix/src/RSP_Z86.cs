@@ -152,72 +152,72 @@ namespace FenveLix
 			// and leaves every property null.
 			if (HL7Version.v25==options.Version)
 			{
-				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z86>(availableData, options, "QUERY_RESPONSE");
-				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				// From v2.5 on SFT is read only after DSC, although its attribute position of 2
 				// places it ahead of MSA; a sender that puts SFT right after MSH may see it left
 				// on the stack and handled as trailing data.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z86>(availableData, options, "QUERY_RESPONSE");
+				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
 			if (HL7Version.v251==options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z86>(availableData, options, "QUERY_RESPONSE");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if (HL7Version.v26==options.Version)
 			{
-				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
-				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
-				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
-				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
-				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z86>(availableData, options, "QUERY_RESPONSE");
-				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				// UAC exists only from v2.6 on and is read last, after SFT, whatever its attribute
 				// position of 3 says.
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
+				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
+				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z86>(availableData, options, "QUERY_RESPONSE");
+				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
 			if (HL7Version.v27==options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z86>(availableData, options, "QUERY_RESPONSE");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v28==options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z86>(availableData, options, "QUERY_RESPONSE");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			if (HL7Version.v281==options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
 				QAK = PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				QPD = PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
 				QUERY_RESPONSE = ProcessGroupArray<QUERY_RESPONSE_RSP_Z86>(availableData, options, "QUERY_RESPONSE");
 				DSC = PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 			// Anything still on the stack after the known segments is handed to the Z-segment
 			// reader, so unexpected standard segments left over by ordering mismatches end up
@@ -280,6 +280,11 @@ namespace FenveLix
 			List<string> retVal = new List<string>();
 			if (this.MSH!=null)
 				retVal.Add(this.MSH.GetER7(options));
+			if (this.SFT!=null&&this.SFT.Length>0)
+				for (int i = 0; i < this.SFT.Length; i++)
+				retVal.Add(this.SFT[i].GetER7(options));
+			if (this.UAC!=null)
+				retVal.Add(this.UAC.GetER7(options));
 			if (this.MSA!=null)
 				retVal.Add(this.MSA.GetER7(options));
 			if (this.ERR!=null)
@@ -295,11 +300,6 @@ namespace FenveLix
 				retVal.Add(this.QUERY_RESPONSE[i].GetER7(options));
 			if (this.DSC!=null)
 				retVal.Add(this.DSC.GetER7(options));
-			if (this.SFT!=null&&this.SFT.Length>0)
-				for (int i = 0; i < this.SFT.Length; i++)
-				retVal.Add(this.SFT[i].GetER7(options));
-			if (this.UAC!=null)
-				retVal.Add(this.UAC.GetER7(options));
 			// Z-segments kept from parsing are always written after every standard segment,
 			// whatever their original position.
 			retVal.AddRange(GetZSegmentsER7(options));

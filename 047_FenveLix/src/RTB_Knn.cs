@@ -170,63 +170,63 @@ namespace FenveLix
             // appear in this order to be picked up.
             if(HL7Version.v25 == options.Version)
             {
+                // SFT can repeat, so it is read through the array form and may yield several
+                // segments.
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                // SFT can repeat, so it is read through the array form and may yield several
-                // segments.
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 Hxx = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
             }
         
             if(HL7Version.v251 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 Hxx = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
             }
         
             // v27 and later add UAC as the last standard segment, read before any Z segments.
             if(HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 Hxx = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
         
             if(HL7Version.v28 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 Hxx = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
         
             if(HL7Version.v281 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
                 this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
                 this.QPD = this.PopSegmentParseAndCheckRequired<QPD>(availableData, options, "QPD");
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 Hxx = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
         
             // Whatever remains after the standard segments is treated as custom Z segments. Those
@@ -310,6 +310,18 @@ namespace FenveLix
                 m.Add(this.MSH.GetER7(options));
             }
 
+            // Each SFT repetition becomes its own line, so with two entries there are two SFT
+            // lines. A null entry inside the array would throw here.
+            if (this.SFT != null && this.SFT.Length > 0) {
+                for (int x = 0; x < this.SFT.Length; x++) {
+                    m.Add(this.SFT[x].GetER7(options));
+                }
+            }
+
+            if (this.UAC != null) {
+                m.Add(this.UAC.GetER7(options));
+            }
+
             if (this.MSA != null) {
                 m.Add(this.MSA.GetER7(options));
             }
@@ -330,20 +342,8 @@ namespace FenveLix
                 m.Add(this.DSC.GetER7(options));
             }
 
-            // Each SFT repetition becomes its own line, so with two entries there are two SFT
-            // lines. A null entry inside the array would throw here.
-            if (this.SFT != null && this.SFT.Length > 0) {
-                for (int x = 0; x < this.SFT.Length; x++) {
-                    m.Add(this.SFT[x].GetER7(options));
-                }
-            }
-
             if (Hxx != null) {
                 m.Add(Hxx.GetER7(options));
-            }
-
-            if (this.UAC != null) {
-                m.Add(this.UAC.GetER7(options));
             }
 
 

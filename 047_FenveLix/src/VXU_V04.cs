@@ -380,6 +380,7 @@ namespace FenveLix
             // single segment rather than an array.
             if (HL7Version.v25 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
@@ -387,10 +388,10 @@ namespace FenveLix
                 INSURANCE = this.ProcessGroupArray<INSURANCE_VXU_V04>(availableData, options, "INSURANCE");
                 ORDER = this.ProcessGroupArray<ORDER_VXU_V04>(availableData, options, "ORDER");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
@@ -398,10 +399,11 @@ namespace FenveLix
                 INSURANCE = this.ProcessGroupArray<INSURANCE_VXU_V04>(availableData, options, "INSURANCE");
                 ORDER = this.ProcessGroupArray<ORDER_VXU_V04>(availableData, options, "ORDER");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
@@ -409,11 +411,11 @@ namespace FenveLix
                 INSURANCE = this.ProcessGroupArray<INSURANCE_VXU_V04>(availableData, options, "INSURANCE");
                 ORDER = this.ProcessGroupArray<ORDER_VXU_V04>(availableData, options, "ORDER");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
@@ -421,36 +423,34 @@ namespace FenveLix
                 INSURANCE = this.ProcessGroupArray<INSURANCE_VXU_V04>(availableData, options, "INSURANCE");
                 ORDER = this.ProcessGroupArray<ORDER_VXU_V04>(availableData, options, "ORDER");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // In the 2.8 and 2.8.1 branches, PATIENT is never assigned, so it keeps whatever value
             // it held before parsing. PATIENT_VISIT and PERSON_OBSERVATION are read last, after
             // ARV.
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 INSURANCE = this.ProcessGroupArray<INSURANCE_VXU_V04>(availableData, options, "INSURANCE");
                 ORDER = this.ProcessGroupArray<ORDER_VXU_V04>(availableData, options, "ORDER");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_VXU_V04>(availableData, options, "PATIENT_VISIT");
                 PERSON_OBSERVATION = this.ProcessGroupArray<PERSON_OBSERVATION_VXU_V04>(availableData, options, "PERSON_OBSERVATION");
             }
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
                 this.NK1 = PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
                 INSURANCE = this.ProcessGroupArray<INSURANCE_VXU_V04>(availableData, options, "INSURANCE");
                 ORDER = this.ProcessGroupArray<ORDER_VXU_V04>(availableData, options, "ORDER");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
-                this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
                 PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_VXU_V04>(availableData, options, "PATIENT_VISIT");
                 PERSON_OBSERVATION = this.ProcessGroupArray<PERSON_OBSERVATION_VXU_V04>(availableData, options, "PERSON_OBSERVATION");
@@ -550,6 +550,17 @@ namespace FenveLix
             {
                 resultParts.Add(this.MSH.GetER7(options));
             }
+            if (this.SFT != null && this.SFT.Length > 0)
+            {
+                for (int i0 = 0; i0 < this.SFT.Length; i0++)
+                {
+                    resultParts.Add(this.SFT[i0].GetER7(options));
+                }
+            }
+            if (this.UAC != null)
+            {
+                resultParts.Add(this.UAC.GetER7(options));
+            }
             if (this.PID != null)
             {
                 resultParts.Add(this.PID.GetER7(options));
@@ -596,17 +607,6 @@ namespace FenveLix
                 {
                     resultParts.Add(this.GT1[i0].GetER7(options));
                 }
-            }
-            if (this.SFT != null && this.SFT.Length > 0)
-            {
-                for (int i0 = 0; i0 < this.SFT.Length; i0++)
-                {
-                    resultParts.Add(this.SFT[i0].GetER7(options));
-                }
-            }
-            if (this.UAC != null)
-            {
-                resultParts.Add(this.UAC.GetER7(options));
             }
             if (this.ARV != null && this.ARV.Length > 0)
             {

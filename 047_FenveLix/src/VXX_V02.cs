@@ -181,19 +181,19 @@ namespace FenveLix
 			if (HL7VersionAttribute.v25 == options.Version)
 			{
 			    this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+			    this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 			    this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				PATIENT = ProcessGroupArray<PATIENT_VXX_V02>(availableData, options, "PATIENT");
-			    this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 
 			if (HL7VersionAttribute.v251 == options.Version)
 			{
 			    this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+			    this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			    this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 			    this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				PATIENT = ProcessGroupArray<PATIENT_VXX_V02>(availableData, options, "PATIENT");
-			    this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 
 			// Only v2.6 consumes UAC; for older versions UAC stays at whatever value it already
@@ -201,11 +201,11 @@ namespace FenveLix
 			if (HL7VersionAttribute.v26 == options.Version)
 			{
 			    this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
+			    this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+			    this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			    this.QRD = PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 			    this.QRF = PopSegmentParseAndCheckRequired<QRF>(availableData, options, "QRF");
 				PATIENT = ProcessGroupArray<PATIENT_VXX_V02>(availableData, options, "PATIENT");
-			    this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-			    this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 			}
 
 			// Whatever is left after the version's known segments is handed to Z-segment handling;
@@ -291,6 +291,17 @@ namespace FenveLix
 			{
 		        str.Add(this.MSA.GetER7(options));
 			}
+			if (this.SFT != null && this.SFT.Length > 0)
+			{
+				for (int x = 0; x < this.SFT.Length; x++)
+				{
+		            str.Add(this.SFT[x].GetER7(options));
+				}
+			}
+			if (this.UAC != null)
+			{
+		        str.Add(this.UAC.GetER7(options));
+			}
 			if (this.QRD != null)
 			{
 		        str.Add(this.QRD.GetER7(options));
@@ -307,17 +318,6 @@ namespace FenveLix
 				{
 		            str.Add(PATIENT[x].GetER7(options));
 				}
-			}
-			if (this.SFT != null && this.SFT.Length > 0)
-			{
-				for (int x = 0; x < this.SFT.Length; x++)
-				{
-		            str.Add(this.SFT[x].GetER7(options));
-				}
-			}
-			if (this.UAC != null)
-			{
-		        str.Add(this.UAC.GetER7(options));
 			}
             // Z-segments always go last, after every standard segment, matching the order in which
             // parsing consumes them.

@@ -231,53 +231,53 @@ namespace FenveLix
             // had before this call.
             if (HL7Version.v25 == options.Version)
             {
-                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-                this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCH>(availableData, options, "PATIENT_VISIT");
-                this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCH>(availableData, options, "PATHWAY");
                 // SFT is popped after the PATHWAY groups, so only SFT segments still on top of the
                 // stack at this point are taken as SFT.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            }
-            if (HL7Version.v251 == options.Version)
-            {
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCH>(availableData, options, "PATIENT_VISIT");
                 this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCH>(availableData, options, "PATHWAY");
+            }
+            if (HL7Version.v251 == options.Version)
+            {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+                this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCH>(availableData, options, "PATIENT_VISIT");
+                this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCH>(availableData, options, "PATHWAY");
             }
             // From v26 onward UAC is also read, as a single segment after SFT. It follows the same
             // pattern as PID, not the array form.
             if (HL7Version.v26 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCH>(availableData, options, "PATIENT_VISIT");
                 this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCH>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCH>(availableData, options, "PATIENT_VISIT");
                 this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCH>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCH>(availableData, options, "PATIENT_VISIT");
                 this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCH>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCH>(availableData, options, "PATIENT_VISIT");
                 this.PATHWAY = this.ProcessGroupArray<PATHWAY_PPG_PCH>(availableData, options, "PATHWAY");
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Any segments still left after the version block are offered to the Z-segment reader.
             // On a null or empty stack this step is skipped and the stack is returned as it is.
@@ -366,6 +366,15 @@ namespace FenveLix
             // Null parts are left out instead of producing empty lines.
             if(this.MSH != null )
                 notationsForSegments.Add(this.MSH.GetER7(options));
+            if(this.SFT != null && this.SFT.Length>0)
+            {
+                for (int reqIndex = 0; reqIndex < this.SFT.Length; reqIndex++)
+                {
+                    notationsForSegments.Add(this.SFT[reqIndex].GetER7(options));
+                }
+            }
+            if(this.UAC != null )
+                notationsForSegments.Add(this.UAC.GetER7(options));
             if(this.PID != null )
                 notationsForSegments.Add(this.PID.GetER7(options));
             // Each repeat of a group writes its own ER7 text, in array order. Empty and null
@@ -414,15 +423,6 @@ namespace FenveLix
             }
             if(this.ORDER != null )
                 notationsForSegments.Add(this.ORDER.GetER7(options));
-            if(this.SFT != null && this.SFT.Length>0)
-            {
-                for (int reqIndex = 0; reqIndex < this.SFT.Length; reqIndex++)
-                {
-                    notationsForSegments.Add(this.SFT[reqIndex].GetER7(options));
-                }
-            }
-            if(this.UAC != null )
-                notationsForSegments.Add(this.UAC.GetER7(options));
             // Z segments always come last, after all standard segments.
             notationsForSegments.AddRange(GetZSegmentsER7(options));
             // Segments are joined with a carriage return, with none after the last one. For

@@ -85,12 +85,12 @@ namespace FenveLix
                 if (HL7Version.v23 == options.Version) { PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); }
                 if (HL7Version.v231 == options.Version) { PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); }
                 if (HL7Version.v24 == options.Version) { PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); }
-                if (HL7Version.v25 == options.Version) { PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); }
-                if (HL7Version.v251 == options.Version) { PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); }
-                if (HL7Version.v26 == options.Version) { PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); }
-                if (HL7Version.v27 == options.Version) { PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); }
-                if (HL7Version.v28 == options.Version) { PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); }
-                if (HL7Version.v281 == options.Version) { PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); }
+                if (HL7Version.v25 == options.Version) { this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); }
+                if (HL7Version.v251 == options.Version) { this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); }
+                if (HL7Version.v26 == options.Version) { this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); }
+                if (HL7Version.v27 == options.Version) { this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); }
+                if (HL7Version.v28 == options.Version) { this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); }
+                if (HL7Version.v281 == options.Version) { this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT"); this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC"); PATIENT = ProcessGroupArray<PATIENT_CRM_C05>(availableData, options, "PATIENT"); }
                 // This guard avoids a Z-segment pass when nothing is left, including when the
                 // stack is null.
                 if (availableData != null && availableData.Count > 0) { ConsumeZSegmentsFromText(availableData, options); }
@@ -137,9 +137,9 @@ namespace FenveLix
             {
                 var segments = new List<string>();
                 if (MSH != null) { segments.Add(MSH.GetER7(options)); }
-				if (PATIENT != null && PATIENT.Length > 0) { for (int i = 0; i < PATIENT.Length; i++) { segments.Add(PATIENT[i].GetER7(options)); } }
 				if (this.SFT != null && this.SFT.Length > 0) { for (int j = 0; j < this.SFT.Length; j++) { segments.Add(this.SFT[j].GetER7(options)); } }
                 if (this.UAC != null) { segments.Add(this.UAC.GetER7(options)); }
+				if (PATIENT != null && PATIENT.Length > 0) { for (int i = 0; i < PATIENT.Length; i++) { segments.Add(PATIENT[i].GetER7(options)); } }
                 segments.AddRange(GetZSegmentsER7(options));
                 return String.Join("\r", segments.ToArray());
             }

@@ -472,6 +472,8 @@ namespace FenveLix
 			// v2.5 and v2.5.1 add SFT to the v2.4 sequence. Their two blocks are identical.
 			if (HL7Version.v25 == options.Version)
 			{
+				// SFT is read after ROL in this sequence.
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -490,12 +492,11 @@ namespace FenveLix
 				this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 				this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-				// SFT is read after ROL in this sequence.
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -514,13 +515,14 @@ namespace FenveLix
 				this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 				this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
 			// v2.6 and later also read UAC and ARV. The v2.6, v2.7, v2.8 and v2.8.1 blocks are
 			// identical.
 			if (HL7Version.v26 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -539,8 +541,6 @@ namespace FenveLix
 				this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 				this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				// ARV repeats and is read once here, after UAC, even though its attributes list
 				// two positions per version.
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
@@ -548,6 +548,8 @@ namespace FenveLix
 			}
 			if (HL7Version.v27 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -566,13 +568,13 @@ namespace FenveLix
 				this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 				this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
 			if (HL7Version.v28 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -591,13 +593,13 @@ namespace FenveLix
 				this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 				this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
+				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -616,8 +618,6 @@ namespace FenveLix
 				this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 				this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
@@ -718,6 +718,20 @@ namespace FenveLix
             // written.
             if (this.MSH != null)
                 m.Add(MSH.GetER7(options));
+			if (this.SFT != null)
+			{
+			    if (this.SFT.Length > 0)
+			    {
+			        for (int i = 0; i < this.SFT.Length; i++)
+			        {
+			            m.Add(this.SFT[i].GetER7(options));
+			        }
+			    }
+			}
+			if (this.UAC != null)
+			{
+			    m.Add(this.UAC.GetER7(options));
+			}
 
             if (this.EVN != null)
 			{
@@ -850,20 +864,6 @@ namespace FenveLix
 			            m.Add(this.ROL[i].GetER7(options));
 			        }
 			    }
-			}
-			if (this.SFT != null)
-			{
-			    if (this.SFT.Length > 0)
-			    {
-			        for (int i = 0; i < this.SFT.Length; i++)
-			        {
-			            m.Add(this.SFT[i].GetER7(options));
-			        }
-			    }
-			}
-			if (this.UAC != null)
-			{
-			    m.Add(this.UAC.GetER7(options));
 			}
 			if (this.ARV != null)
 			{

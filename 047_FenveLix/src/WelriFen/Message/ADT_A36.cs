@@ -124,31 +124,31 @@ namespace FenveLix
 			// From 2.5 on, repeating SFT segments are also read, after MRG.
 			if(HL7Version.v25 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			if(HL7Version.v251 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			}
 			// Only 2.6 also reads UAC and ARV. The read order here must match the per-version list
 			// in GetSegmentListForVersion and the attribute positions, or segments will be matched
 			// against the wrong type.
 			if(HL7Version.v26 == options.Version)
 			{
+				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
-				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				ARV = PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 			}
 			// Z segments are taken only when something is left. A null or already empty stack is
@@ -230,10 +230,6 @@ namespace FenveLix
 			// Absent segments are skipped entirely rather than written as empty lines.
 			List<string> parts = new List<string>();
 			if(MSH != null) parts.Add(MSH.GetER7(options));
-			if(EVN != null) parts.Add(EVN.GetER7(options));
-			if(PID != null) parts.Add(PID.GetER7(options));
-			if(PD1 != null) parts.Add(PD1.GetER7(options));
-			if(MRG != null) parts.Add(MRG.GetER7(options));
 			// Arrays are written one segment per element. An empty array adds nothing.
 			if(SFT != null && SFT.Length > 0)
 			{
@@ -243,6 +239,10 @@ namespace FenveLix
 				}
 			}
 			if(UAC != null) parts.Add(UAC.GetER7(options));
+			if(EVN != null) parts.Add(EVN.GetER7(options));
+			if(PID != null) parts.Add(PID.GetER7(options));
+			if(PD1 != null) parts.Add(PD1.GetER7(options));
+			if(MRG != null) parts.Add(MRG.GetER7(options));
 			if(ARV != null && ARV.Length > 0)
 			{
 				for(int i = 0; i < ARV.Length; i++)

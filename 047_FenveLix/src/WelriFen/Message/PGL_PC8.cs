@@ -311,6 +311,10 @@ namespace FenveLix
             if (HL7Version.v25 == options.Version)
             {
                 /** 
+                * Software Segment 
+                */
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                /** 
                 * Patient Identification Segment 
                 */
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -322,14 +326,14 @@ namespace FenveLix
                 * SEQUENCE: Goal, SEGMENTS: [GOL,NTE,VAR], CLASS: GOAL_PGL_PC8 
                 */
                 GOAL = ProcessGroupArray<GOAL_PGL_PC8>(availableData, options, "GOAL");
-                /** 
-                * Software Segment 
-                */
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             if (HL7Version.v251 == options.Version)
             {
                 /** 
+                * Software Segment 
+                */
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                /** 
                 * Patient Identification Segment 
                 */
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -341,15 +345,19 @@ namespace FenveLix
                 * SEQUENCE: Goal, SEGMENTS: [GOL,NTE,VAR], CLASS: GOAL_PGL_PC8 
                 */
                 GOAL = ProcessGroupArray<GOAL_PGL_PC8>(availableData, options, "GOAL");
-                /** 
-                * Software Segment 
-                */
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             }
             // v2.6 and later add the single, optional UAC segment after SFT.
             if (HL7Version.v26 == options.Version)
             {
                 /** 
+                * Software Segment 
+                */
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                /** 
+                * Unique Accession Segment 
+                */
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                /** 
                 * Patient Identification Segment 
                 */
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -361,18 +369,18 @@ namespace FenveLix
                 * SEQUENCE: Goal, SEGMENTS: [GOL,NTE,VAR], CLASS: GOAL_PGL_PC8 
                 */
                 GOAL = ProcessGroupArray<GOAL_PGL_PC8>(availableData, options, "GOAL");
-                /** 
-                * Software Segment 
-                */
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                /** 
-                * Unique Accession Segment 
-                */
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v27 == options.Version)
             {
                 /** 
+                * Software Segment 
+                */
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                /** 
+                * Unique Accession Segment 
+                */
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                /** 
                 * Patient Identification Segment 
                 */
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -384,18 +392,18 @@ namespace FenveLix
                 * SEQUENCE: Goal, SEGMENTS: [GOL,NTE,VAR], CLASS: GOAL_PGL_PC8 
                 */
                 GOAL = ProcessGroupArray<GOAL_PGL_PC8>(availableData, options, "GOAL");
-                /** 
-                * Software Segment 
-                */
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                /** 
-                * Unique Accession Segment 
-                */
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v28 == options.Version)
             {
                 /** 
+                * Software Segment 
+                */
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                /** 
+                * Unique Accession Segment 
+                */
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                /** 
                 * Patient Identification Segment 
                 */
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -407,18 +415,18 @@ namespace FenveLix
                 * SEQUENCE: Goal, SEGMENTS: [GOL,NTE,VAR], CLASS: GOAL_PGL_PC8 
                 */
                 GOAL = ProcessGroupArray<GOAL_PGL_PC8>(availableData, options, "GOAL");
-                /** 
-                * Software Segment 
-                */
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                /** 
-                * Unique Accession Segment 
-                */
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             if (HL7Version.v281 == options.Version)
             {
                 /** 
+                * Software Segment 
+                */
+                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+                /** 
+                * Unique Accession Segment 
+                */
+                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+                /** 
                 * Patient Identification Segment 
                 */
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -430,14 +438,6 @@ namespace FenveLix
                 * SEQUENCE: Goal, SEGMENTS: [GOL,NTE,VAR], CLASS: GOAL_PGL_PC8 
                 */
                 GOAL = ProcessGroupArray<GOAL_PGL_PC8>(availableData, options, "GOAL");
-                /** 
-                * Software Segment 
-                */
-                this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                /** 
-                * Unique Accession Segment 
-                */
-                this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
             }
             // Anything still on the stack after the named parts is handed to the Z-segment reader.
             // The null and count checks stop that reader from being called on an absent or already
@@ -514,6 +514,19 @@ namespace FenveLix
             {
                 segments.Add(this.MSH.GetER7(options));
             }
+            // SFT is written after every group, whatever position it held in the input.
+            if (this.SFT != null && this.SFT.Length != 0)
+            {
+                foreach (SFT software in this.SFT)
+                {
+                    segments.Add(software.GetER7(options));
+                }
+            }
+            // UAC has a single value, so only a null check is needed.
+            if (this.UAC != null)
+            {
+                segments.Add(this.UAC.GetER7(options));
+            }
             if (this.PID != null)
             {
                 segments.Add(this.PID.GetER7(options));
@@ -568,19 +581,6 @@ namespace FenveLix
                 {
                     segments.Add(order.GetER7(options));
                 }
-            }
-            // SFT is written after every group, whatever position it held in the input.
-            if (this.SFT != null && this.SFT.Length != 0)
-            {
-                foreach (SFT software in this.SFT)
-                {
-                    segments.Add(software.GetER7(options));
-                }
-            }
-            // UAC has a single value, so only a null check is needed.
-            if (this.UAC != null)
-            {
-                segments.Add(this.UAC.GetER7(options));
             }
             // Z segments kept during parsing are appended last, after every named segment.
             segments.AddRange(GetZSegmentsER7(options));

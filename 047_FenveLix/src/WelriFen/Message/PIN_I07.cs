@@ -216,65 +216,65 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
             this.NTE=PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         }
         if (HL7Version.v25 == options.Version){ 
-
-            PROVIDER = ProcessGroupArray<PROVIDER_PIN_I07>(availableData, options, "PROVIDER");
-            this.PID=PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-            this.NK1=PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-            GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_PIN_I07>(availableData, options, "GUARANTOR_INSURANCE");
-            this.NTE=PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             // SFT is read after NTE here, so it must also be written after NTE in GetER7 for the
             // text to read back the same way.
             this.SFT=PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+
+            PROVIDER = ProcessGroupArray<PROVIDER_PIN_I07>(availableData, options, "PROVIDER");
+            this.PID=PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+            this.NK1=PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+            GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_PIN_I07>(availableData, options, "GUARANTOR_INSURANCE");
+            this.NTE=PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         }
         if (HL7Version.v251 == options.Version){ 
+            this.SFT=PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
             PROVIDER = ProcessGroupArray<PROVIDER_PIN_I07>(availableData, options, "PROVIDER");
             this.PID=PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             this.NK1=PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
             GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_PIN_I07>(availableData, options, "GUARANTOR_INSURANCE");
             this.NTE=PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-            this.SFT=PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
         }
         if (HL7Version.v26 == options.Version){ 
-
-            PROVIDER = ProcessGroupArray<PROVIDER_PIN_I07>(availableData, options, "PROVIDER");
-            this.PID=PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
-            this.NK1=PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
-            GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_PIN_I07>(availableData, options, "GUARANTOR_INSURANCE");
-            this.NTE=PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             this.SFT=PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
             // UAC is a single segment, not an array, so at most one is taken.
             this.UAC=PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
+
+            PROVIDER = ProcessGroupArray<PROVIDER_PIN_I07>(availableData, options, "PROVIDER");
+            this.PID=PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
+            this.NK1=PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
+            GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_PIN_I07>(availableData, options, "GUARANTOR_INSURANCE");
+            this.NTE=PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         }
         if (HL7Version.v27 == options.Version){ 
+            this.SFT=PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.UAC=PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
             PROVIDER = ProcessGroupArray<PROVIDER_PIN_I07>(availableData, options, "PROVIDER");
             this.PID=PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             this.NK1=PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
             GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_PIN_I07>(availableData, options, "GUARANTOR_INSURANCE");
             this.NTE=PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-            this.SFT=PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            this.UAC=PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         }
         if (HL7Version.v28 == options.Version){ 
+            this.SFT=PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.UAC=PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
             PROVIDER = ProcessGroupArray<PROVIDER_PIN_I07>(availableData, options, "PROVIDER");
             this.PID=PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             this.NK1=PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
             GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_PIN_I07>(availableData, options, "GUARANTOR_INSURANCE");
             this.NTE=PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-            this.SFT=PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            this.UAC=PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         }
         if (HL7Version.v281 == options.Version){ 
+            this.SFT=PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
+            this.UAC=PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 
             PROVIDER = ProcessGroupArray<PROVIDER_PIN_I07>(availableData, options, "PROVIDER");
             this.PID=PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
             this.NK1=PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
             GUARANTOR_INSURANCE = ProcessGroupArray<GUARANTOR_INSURANCE_PIN_I07>(availableData, options, "GUARANTOR_INSURANCE");
             this.NTE=PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
-            this.SFT=PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-            this.UAC=PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
         }
         // Z segments are read only after every known member has been taken. A null or empty stack
         // skips this step.
@@ -364,6 +364,14 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
         {
             segments.Add(this.MSH.GetER7(options));
         }
+        if (SFT !=null && SFT.Length > 0){
+            for (int k=0;k < SFT.Length; k++){
+                segments.Add(SFT[k].GetER7(options));
+            }
+        }
+        if (this.UAC !=null){
+            segments.Add(this.UAC.GetER7(options));
+        }
 
 
         // Each group writes its own segments through its GetER7, so one entry here may hold
@@ -390,14 +398,6 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
             for (int k=0;k < NTE.Length; k++){
                 segments.Add(NTE[k].GetER7(options));
             }
-        }
-        if (SFT !=null && SFT.Length > 0){
-            for (int k=0;k < SFT.Length; k++){
-                segments.Add(SFT[k].GetER7(options));
-            }
-        }
-        if (this.UAC !=null){
-            segments.Add(this.UAC.GetER7(options));
         }
         // Z segments always come last, after every known member, matching the order in which they
         // are read.
