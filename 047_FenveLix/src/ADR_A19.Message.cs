@@ -272,7 +272,7 @@ public class ADR_A19 : AbstractMessage
  			
  			if (HL7Version.v25 == options.Version)
  			{
-				// From v25 on, SFT is read last among the named segments; UAC is read after it
+				// From v25 on, SFT is read first among the named segments; UAC is read after it
 				// only for v26.
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			

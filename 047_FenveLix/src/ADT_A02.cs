@@ -259,7 +259,7 @@ namespace FenveLix
 		public ARV[] ARV
 		{
 			// ARV has two HL7Field positions for each version from v26 on. Here it is read and
-			// written as a single array after UAC.
+			// written as a single array after PDA.
 			get;
 			set;
 		}
@@ -269,10 +269,9 @@ namespace FenveLix
 		/// Reads this message's segments off the shared stack in the fixed order listed for the
 		/// version in options. Every call takes the same stack, so each one only sees what the
 		/// calls before it left behind. Reordering these lines changes which text lines get matched
-		/// to which segment. This reading order does not follow the position numbers in the
-		/// HL7Field attributes. For example, SFT is read last here for v25 but is given position 2
-		/// in its attribute. Keep the order of these calls in step with GetSegmentListForVersion
-		/// and GetER7 rather than with those numbers.
+		/// to which segment. This reading order does not always follow the position numbers in the
+		/// HL7Field attributes. Keep the order of these calls in step with GetER7 rather than with
+		/// those numbers.
 		/// </summary>
 		internal override System.Collections.Generic.Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
 		{
@@ -313,8 +312,7 @@ namespace FenveLix
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
-			// SFT is read only from v25 on, and after PDA, even though it has the lowest attribute
-			// position.
+			// SFT is read only from v25 on, and first, as it has the lowest attribute position.
 			if (HL7Version.v25 == options.Version)
 			{
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -341,7 +339,7 @@ namespace FenveLix
 				this.ROL = PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PDA = PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
 			}
-			// UAC and ARV are read only from v26 on, after SFT.
+			// UAC and ARV are read only from v26 on, UAC right after SFT and ARV after PDA.
 			if (HL7Version.v26 == options.Version)
 			{
 				this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -428,10 +426,9 @@ namespace FenveLix
 		}
 		
 		/// <summary>
-		/// Lists the segment names this message uses for a version, in the same order that
-		/// ConsumeTextSegments reads them and with MSH first. The lists only grow: v24 adds ROL and
-		/// PDA, v25 and v251 add SFT, and v26 to v281 add UAC and ARV. A new array is built on
-		/// every call, so a caller may change it without affecting later calls.
+		/// Lists the segment names this message uses for a version, with MSH first. The lists only
+		/// grow: v24 adds ROL and PDA, v25 and v251 add SFT, and v26 to v281 add UAC and ARV. A new
+		/// array is built on every call, so a caller may change it without affecting later calls.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{
@@ -600,7 +597,7 @@ namespace FenveLix
 		
 		/// <summary>
 		/// Writes the message back out as text. Segments go out in one fixed order whatever the
-		/// version: MSH, EVN, PID, PD1, PV1, PV2, DB1, OBX, ROL, PDA, SFT, UAC, ARV, then any Z
+		/// version: MSH, SFT, UAC, EVN, PID, PD1, PV1, PV2, DB1, OBX, ROL, PDA, ARV, then any Z
 		/// segments. Unset segments are skipped rather than written as empty lines. For example, a
 		/// message holding only MSH, EVN and PID produces the three segment strings joined as
 		/// "MSH...\rEVN...\rPID...".
@@ -614,8 +611,8 @@ namespace FenveLix
 			{
 				parts.Add(this.MSH.GetER7(options));
 			}
-			// SFT is written after PDA, which matches the reading order in ConsumeTextSegments
-			// rather than its attribute position of 2.
+			// SFT is written right after MSH, which matches the reading order in
+			// ConsumeTextSegments and its attribute position of 2.
 			if ((this.SFT != null) 
 						&& (this.SFT.Length > 0))
 			{
@@ -681,7 +678,7 @@ namespace FenveLix
 			{
 				parts.Add(this.PDA.GetER7(options));
 			}
-			// ARV is written as one block after UAC, although its attributes give it two positions
+			// ARV is written as one block after PDA, although its attributes give it two positions
 			// per version.
 			if ((this.ARV != null) 
 						&& (this.ARV.Length > 0))

@@ -167,7 +167,7 @@ namespace FenveLix
             set;
         }
         /// <summary>
-        /// SFT is position 2 in every version that has it, yet parsing pops it after DG1. The
+        /// SFT is position 2 in every version that has it, and parsing pops it first. The
         /// position here and the pop order are separate and both need updating when either changes.
         /// </summary>
         [DataMember]
@@ -272,8 +272,8 @@ namespace FenveLix
                 //consume { DG1 } 0..0
                 this.DG1 = this.PopSegmentParseAndCheckRequiredArray<FenveLix.DG1>(availableData, options, "DG1");
             }
-            // From 2.5 on, SFT joins the sequence. It is popped last, after DG1, so the stack must
-            // offer it in that position to be taken here.
+            // From 2.5 on, SFT joins the sequence. It is popped first, before EVN, so the stack
+            // must offer it in that position to be taken here.
             if (HL7Version.v25 == options.Version)
             { /*MSH, [EVN], PID, [PD1], PV1, [PV2], {DB1 }, {ARV }, { OBX}, { DG1}*/
                 //consume { SFT } 0..0
@@ -319,7 +319,7 @@ namespace FenveLix
             // 2.6 is the last version that pops DG1 and the first that pops UAC. UAC is a single
             // segment, so it uses the non-array pop.
             if (HL7Version.v26 == options.Version)
-            { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, { DG1}, [SFT], [UAC]*/
+            { /*MSH, [SFT], [UAC], [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, { DG1}*/
                 //consume { SFT } 0..0
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 //consume UAC 0..0
@@ -344,7 +344,7 @@ namespace FenveLix
             // From 2.7 on, DG1 is not popped at all. Its HL7Field attributes also stop at 2.6, so
             // any DG1 text falls through to the Z-segment step.
             if (HL7Version.v27 == options.Version)
-            { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, {SFT }, [UAC]*/
+            { /*MSH, {SFT }, [UAC], [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}*/
                 //consume {SFT } 0..0
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 //consume UAC 0..0
@@ -367,7 +367,7 @@ namespace FenveLix
             // 2.8 and 2.8.1 repeat the 2.7 sequence exactly. A change to one of these three blocks
             // should be made in all of them.
             if (HL7Version.v28 == options.Version)
-            { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, {SFT}, [UAC]*/
+            { /*MSH, {SFT}, [UAC], [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}*/
                 //consume {SFT} 0..0
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 //consume UAC 0..0
@@ -388,7 +388,7 @@ namespace FenveLix
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
             }
             if (HL7Version.v281 == options.Version)
-            { /*MSH, [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}, {SFT}, [UAC]*/
+            { /*MSH, {SFT}, [UAC], [EVN], PID, [PD1], [PV1], [PV2], {DB1 }, {ARV }, { OBX}*/
                 //consume {SFT} 0..0
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 //consume UAC 0..0
@@ -442,9 +442,9 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Lists the segment names allowed for each version, in message order. It matches the pop
-        /// order in ConsumeTextSegments, with MSH added in front. An unknown version gets an empty
-        /// array rather than null, so callers can loop over the result without a check.
+        /// Lists the segment names allowed for each version, with MSH in front. An unknown version
+        /// gets an empty array rather than null, so callers can loop over the result without a
+        /// check.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {
@@ -502,7 +502,7 @@ namespace FenveLix
 
         /// <summary>
         /// Writes the message as ER7 text. The order is fixed and does not depend on the version:
-        /// MSH, EVN, PID, PD1, PV1, PV2, DB1s, OBXs, DG1s, SFTs, UAC, then Z segments. A null
+        /// MSH, SFTs, UAC, EVN, PID, PD1, PV1, PV2, DB1s, OBXs, DG1s, then Z segments. A null
         /// single segment or an empty or null array adds nothing. A property set for a version that
         /// does not list it is still written.
         /// </summary>

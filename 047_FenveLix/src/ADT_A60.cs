@@ -280,8 +280,7 @@ namespace FenveLix
 			if (HL7Version.v26 == options.Version)
 			{
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// UAC exists only from v26 on and is read between SFT and ARV, as in the v26
-				// segment list.
+				// UAC exists only from v26 on and is read right after SFT.
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -356,9 +355,8 @@ namespace FenveLix
 		{ get { return SEGMENT_VERSION_REQUIRED_MAP; } }
 
 		/// <summary>
-		/// Lists the segment names expected for a version, in message order, starting with MSH. For
-		/// v27 and later, IAM, NTE and IAR appear after ARV because they belong to the adverse
-		/// reaction group.
+		/// Lists the segment names expected for a version, starting with MSH. For v27 and later,
+		/// IAM, NTE and IAR appear after ARV because they belong to the adverse reaction group.
 		/// </summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{
@@ -421,8 +419,8 @@ namespace FenveLix
 
 
 		/// <summary>
-		/// Writes segments in a fixed order, whatever the version: MSH, EVN, PID, PV1, PV2, IAM,
-		/// SFT, UAC, ARV, groups, then Z segments. Null single segments and null or empty arrays
+		/// Writes segments in a fixed order, whatever the version: MSH, SFT, UAC, EVN, PID, PV1,
+		/// PV2, IAM, ARV, groups, then Z segments. Null single segments and null or empty arrays
 		/// are skipped. Any element inside a non-empty array must be non-null, or its GetER7 call
 		/// throws.
 		/// </summary>

@@ -8,9 +8,8 @@ namespace FenveLix
 	public partial class MDM_T07
 	{
 		/// <summary>
-		/// Writes segments in a fixed order that differs from the parse order: SFT and COMMON_ORDER
-		/// come after TXA, matching ConsumeTextSegments, so text parsed then written keeps its
-		/// order.
+		/// Writes segments in a fixed order: SFT and UAC right after MSH, and COMMON_ORDER after
+		/// TXA, matching ConsumeTextSegments, so text parsed then written keeps its order.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{

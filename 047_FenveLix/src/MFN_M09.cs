@@ -100,8 +100,8 @@ namespace FenveLix
 
         /// <summary>
         /// Each version block pops segments off the stack in a fixed order, and that order must
-        /// match what the writer emits. In every version the MFI and group are read before SFT and
-        /// UAC, even though the attribute positions place SFT and UAC earlier. Reordering these
+        /// match what the writer emits. In every version SFT and UAC are read before the MFI and
+        /// group, as the attribute positions place SFT and UAC earlier. Reordering these
         /// calls changes which segment each parser sees first.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)

@@ -68,7 +68,7 @@ namespace FenveLix
         { get; set; }
 
         /// <summary>
-        /// SFT exists only from v25 on and is read after MFI.
+        /// SFT exists only from v25 on and is read first.
         /// </summary>
         [DataMember()]
         [HL7Field( HL7Version.v25, 2, HL7Repeat.True, HL7Required.False , "SFT")]
@@ -82,7 +82,7 @@ namespace FenveLix
         { get; set; }
 
         /// <summary>
-        /// UAC exists only from v26 on and is read last before the custom segments.
+        /// UAC exists only from v26 on and is read right after SFT.
         /// </summary>
         [DataMember()]
         [HL7Field( HL7Version.v26, 3, HL7Repeat.False, HL7Required.False , "UAC")]
@@ -226,7 +226,7 @@ namespace FenveLix
             SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(MFN_M10));
         }
       /// <summary>
-      /// Writes MSH, then the batteries, then MFI, SFT, UAC and custom segments, mirroring the
+      /// Writes MSH, SFT, UAC, then the batteries, then MFI and custom segments, mirroring the
       /// parse order. Null or empty parts are omitted, and segments are joined with a carriage
       /// return.
       /// </summary>

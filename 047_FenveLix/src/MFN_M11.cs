@@ -108,8 +108,8 @@ namespace FenveLix
 		}
 			if(HL7Version.v25 == options.Version)
 		{
-			// From v25 on, SFT is read after the test group, even though its HL7Field position (2)
-			// comes before the group's position (4).
+			// From v25 on, SFT is read first, as its HL7Field position (2) comes before the
+			// group's position (4).
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 			MF_TEST_CALCULATED = ProcessGroupArray<MF_TEST_CALCULATED_MFN_M11>(availableData, options, "MF_TEST_CALCULATED");
@@ -217,7 +217,7 @@ namespace FenveLix
 
 		public override string HL7ENTITY_TYPE_NAME { get { return "MFN_M11"; } }
 		/// <summary>
-		/// Writes segments in a fixed order: MSH, MFI, test groups, SFT, UAC, then custom segments.
+		/// Writes segments in a fixed order: MSH, SFT, UAC, MFI, test groups, then custom segments.
 		/// Null members are skipped, and segments are joined with a carriage return, the HL7
 		/// segment separator.
 		/// </summary>

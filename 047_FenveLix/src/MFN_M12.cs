@@ -77,9 +77,9 @@ namespace FenveLix
 		public  UAC UAC { get; set; }
 
 		/// <summary>
-		/// Parses segments in a fixed order per version, starting with MFI and then the observation
-		/// groups. For versions older than v24 no branch matches and nothing is parsed before the
-		/// custom-segment step.
+		/// Parses segments in a fixed order per version: SFT and UAC where the version has them,
+		/// then MFI and the observation groups. For versions older than v24 no branch matches and
+		/// nothing is parsed before the custom-segment step.
 		/// </summary>
 		internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
 		{
@@ -90,8 +90,7 @@ namespace FenveLix
 		}
 			if(HL7Version.v25 == options.Version)
 		{
-			// In v25 and later, SFT is read after the group, even though its HL7Field position (2)
-			// comes first.
+			// In v25 and later, SFT is read first, as its HL7Field position (2) comes first.
 			this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 			this.MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
 			MF_OBS_ATTRIBUTES = ProcessGroupArray<MF_OBS_ATTRIBUTES_MFN_M12>(availableData, options, "MF_OBS_ATTRIBUTES");
@@ -192,7 +191,7 @@ namespace FenveLix
 
 		public override string HL7ENTITY_TYPE_NAME { get { return "MFN_M12"; } }
 		/// <summary>
-		/// Writes segments in a fixed order: MSH, MFI, observation groups, SFT, UAC, then custom
+		/// Writes segments in a fixed order: MSH, SFT, UAC, MFI, observation groups, then custom
 		/// segments. Null members are skipped, and segments are joined with a carriage return.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)

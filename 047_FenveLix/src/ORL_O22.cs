@@ -149,14 +149,13 @@ namespace FenveLix
 				// v24; the group shape differs by version, as the segment lists below show.
 				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 			}
-			// From v25 onward SFT is read after the response groups, unlike the other message, so
-			// it must stay after RESPONSE in this block and in the writer.
+			// From v25 onward SFT is read right after ERR, so it must stay there in this block and
+			// in the writer.
 			if(HL7Version.v25 == options.Version)
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequiredArray<FenveLix.ERR>(availableData, options, "ERR");
-				// SFT comes after the response groups in this message, so an SFT placed before
-				// them in incoming text will not be read at this step.
+				// SFT comes after ERR and before the response groups in this message.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
@@ -169,8 +168,7 @@ namespace FenveLix
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
 				RESPONSE = (FenveLix.RESPONSE_ORL_O22[])this.ProcessGroupArray<RESPONSE_ORL_O22>(availableData, options, "RESPONSE");
 			}
-			// From v26 onward UAC is read after SFT, which makes it the last known segment for
-			// these versions.
+			// From v26 onward UAC is read right after SFT.
 			if(HL7Version.v26 == options.Version)
 			{
 				this.MSA = this.PopSegmentParseAndCheckRequired<FenveLix.MSA>(availableData, options, "MSA");
@@ -224,12 +222,12 @@ namespace FenveLix
 		protected override System.Collections.Generic.Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED { get { return SEGMENT_VERSION_REQUIRED_MAP;} }
 
 		///<summary>
-		/// Gets the list of segments in the order that this message is expecting
+		/// Gets the list of segments that this message is expecting
 		///</summary>
 		public override string[] GetSegmentListForVersion(HL7Version version)
 		{
 			// v24 lists OBX before ORC and has no SFT; v26 adds ROL, while v27 and later list PRT
-			// instead, and v28 and later add ARV. This list and the reading order above must
+			// instead, and v28 and later add ARV. This list and the segments read above must
 			// change together.
 			if(HL7Version.v24 == version)
 			{
@@ -302,8 +300,7 @@ namespace FenveLix
 					segments.Add(this.ERR[i].GetER7(options));
 				}
 			}
-			// SFT is written after the response groups, unlike the other message, because this
-			// message reads it in that position.
+			// SFT is written after ERR, because this message reads it in that position.
 			if(this.SFT != null && this.SFT.Length > 0)
 			{
 				for(int i = 0; i < this.SFT.Length; i++)
@@ -322,7 +319,7 @@ namespace FenveLix
 					segments.Add(this.NTE[i].GetER7(options));
 				}
 			}
-			// Response groups are written before SFT to match the reading order, so the written
+			// Response groups are written after SFT to match the reading order, so the written
 			// text reads back into the same properties.
 			if(RESPONSE != null && RESPONSE.Length > 0)
 			{

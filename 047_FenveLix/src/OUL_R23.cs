@@ -210,7 +210,7 @@ namespace FenveLix
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
 			}
 			// From v2.6 on VISIT is never read as a group, even though GetER7 still writes it if
-			// set; UAC and NK1 are read only for v2.6 and later, after DSC.
+			// set; UAC and NK1 are read only for v2.6 and later, UAC after SFT and NK1 after DSC.
 			if (HL7Version.v26 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>( availableData, options, "SFT" );
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>( availableData, options, "UAC" );
@@ -442,9 +442,9 @@ namespace FenveLix
         }
 
 		/// <summary>
-		/// Segments are written in the same order the parser reads them: MSH, SFT, NTE, PATIENT,
-		/// VISIT, SPECIMEN, DSC, UAC, NK1, then Z segments. Output is not filtered by version, so
-		/// any property that is set is written even if the chosen version does not define it.
+		/// Segments are written in the same order the parser reads them: MSH, SFT, UAC, NTE,
+		/// PATIENT, VISIT, SPECIMEN, DSC, NK1, then Z segments. Output is not filtered by version,
+		/// so any property that is set is written even if the chosen version does not define it.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{

@@ -236,7 +236,7 @@ namespace FenveLix {
                 this.EXPERIENCE = this.ProcessGroupArray<global::FenveLix.EXPERIENCE_PEX_P07>(availableData, options, "EXPERIENCE");
             }
             if ((HL7Version.v25 == options.Version)) {
-                // SFT is popped after the groups in this version. The order of these calls sets
+                // SFT is popped first in this version. The order of these calls sets
                 // the order of consumption, whatever position the attributes give.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<global::FenveLix.EVN>(availableData, options, "EVN");
@@ -257,7 +257,7 @@ namespace FenveLix {
             }
             if ((HL7Version.v26 == options.Version)) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<global::FenveLix.SFT>(availableData, options, "SFT");
-                // UAC is read as a single segment, unlike the repeating ones around it.
+                // UAC is read as a single segment, unlike the repeating SFT before it.
                 this.UAC = this.PopSegmentParseAndCheckRequired<global::FenveLix.UAC>(availableData, options, "UAC");
                 this.EVN = this.PopSegmentParseAndCheckRequired<global::FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<global::FenveLix.PID>(availableData, options, "PID");

@@ -31,9 +31,9 @@ namespace FenveLix
 
 		/// <summary>
 		/// Writes the message as ER7 text in one fixed order for every version, skipping null
-		/// members and empty arrays. Items are written in the order of the properties, not the
-		/// order they were parsed in. The written output does not vary by options.Version at this
-		/// level.
+		/// members and empty arrays. Apart from SFT and UAC, which come right after MSH, items are
+		/// written in the order of the properties, not the order they were parsed in. The written
+		/// output does not vary by options.Version at this level.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{
@@ -43,8 +43,8 @@ namespace FenveLix
 			{
 				parts.Add(this.MSH.GetER7(options));
 			}
-			// SFT and UAC are written near the end, after OBSERVATION, matching where they are
-			// read in ConsumeTextSegments.
+			// SFT and UAC are written right after MSH, matching where they are read in
+			// ConsumeTextSegments.
 			if(this.SFT != null && this.SFT.Length > 0)
 			{
 				for(int i = 0; i < this.SFT.Length; i++)

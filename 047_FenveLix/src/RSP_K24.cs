@@ -172,7 +172,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Present only from v2.6 on and optional; it is parsed after the query-response groups.
+        /// Present only from v2.6 on and optional; it is parsed right after SFT.
         /// </summary>
         [DataMember]
         [PropertyClassification("UAC", 3)]
@@ -234,8 +234,7 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
             {
                 this.SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                // UAC is read last for v2.6 and later, after the groups, so any segment between
-                // the groups and UAC is not matched here.
+                // UAC is read right after SFT for v2.6 and later.
                 this.UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
                 this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
                 this.ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -363,8 +362,8 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes segments in one fixed order whatever the version: MSH, MSA, ERR, QAK, QPD, PID,
-        /// DSC, every SFT, every QUERY_RESPONSE group, UAC, and then the custom Z segments. Null
+        /// Writes segments in one fixed order whatever the version: MSH, every SFT, UAC, MSA, ERR,
+        /// QAK, QPD, PID, DSC, every QUERY_RESPONSE group, and then the custom Z segments. Null
         /// properties and empty arrays are skipped, so absent segments leave no blank lines.
         /// Segments are joined with a carriage return and no separator follows the last one. For
         /// example, MSH, MSA and QAK alone give "MSH…\rMSA…\rQAK…".

@@ -230,8 +230,7 @@ namespace FenveLix
 
             if (HL7Version.v25 == options.Version)
 			{
-				// SFT is read after DSC here even though its field position is 2; a message that
-				// carries SFT near the front will not be matched at this point.
+				// SFT is read first here, at its field position of 2.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -257,7 +256,7 @@ namespace FenveLix
             if (HL7Version.v26 == options.Version)
 			{
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// UAC is read last, after SFT, for v2.6 and later.
+				// UAC is read right after SFT, for v2.6 and later.
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -421,7 +420,7 @@ namespace FenveLix
                 segments.Add(MSH.GetER7(options));
             }
 
-            // SFT is written after DSC, matching the parse order rather than its field position of
+            // SFT is written right after MSH, matching the parse order and its field position of
             // 2.
             if (SFT != null && SFT.Length > 0)
             {
@@ -477,7 +476,7 @@ namespace FenveLix
                 segments.Add(DSC.GetER7(options));
             }
 
-            // Z segments always come last, after UAC, whatever their position in the text that was
+            // Z segments always come last, after DSC, whatever their position in the text that was
             // parsed.
             segments.AddRange(GetZSegmentsER7(options));
 

@@ -152,9 +152,8 @@ namespace FenveLix
 			// and leaves every property null.
 			if (HL7Version.v25==options.Version)
 			{
-				// From v2.5 on SFT is read only after DSC, although its attribute position of 2
-				// places it ahead of MSA; a sender that puts SFT right after MSH may see it left
-				// on the stack and handled as trailing data.
+				// From v2.5 on SFT is read first, as its attribute position of 2 places it ahead
+				// of MSA.
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -176,8 +175,8 @@ namespace FenveLix
 			if (HL7Version.v26==options.Version)
 			{
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-				// UAC exists only from v2.6 on and is read last, after SFT, whatever its attribute
-				// position of 3 says.
+				// UAC exists only from v2.6 on and is read right after SFT, at its attribute
+				// position of 3.
 				UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				ERR = PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
@@ -271,9 +270,9 @@ namespace FenveLix
 			SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof (RSP_Z86));
 		}
 		/// <summary>
-		/// Segments are written in property order, MSH, MSA, ERR, QAK, QPD, the groups, DSC, then
-		/// SFT and UAC, which differs from the attribute positions; null properties and empty
-		/// arrays are skipped without placeholders.
+		/// Segments are written in the order MSH, SFT, UAC, MSA, ERR, QAK, QPD, the groups, then
+		/// DSC, which follows the attribute positions; null properties and empty arrays are skipped
+		/// without placeholders.
 		/// </summary>
 		public override String GetER7(HL7ParserOptions options)
 		{

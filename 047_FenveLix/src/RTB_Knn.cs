@@ -165,9 +165,9 @@ namespace FenveLix
                 this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
             }
         
-            // From v25 onward the reading order puts SFT and Hxx after DSC. This does not follow
-            // the ordinals in the attributes (SFT 2, Hxx 7 or 8), so that part of the text must
-            // appear in this order to be picked up.
+            // From v25 onward the reading order puts SFT first and Hxx after DSC. For Hxx this
+            // does not follow the ordinals in the attributes (7 or 8), so that part of the text
+            // must appear in this order to be picked up.
             if(HL7Version.v25 == options.Version)
             {
                 // SFT can repeat, so it is read through the array form and may yield several
@@ -192,7 +192,7 @@ namespace FenveLix
                 Hxx = this.PopSegmentParseAndCheckRequired<WelriFen.DataTypes.Hxx>(availableData, options, "Hxx");
             }
         
-            // v27 and later add UAC as the last standard segment, read before any Z segments.
+            // v27 and later add UAC, read right after SFT.
             if(HL7Version.v27 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -243,8 +243,8 @@ namespace FenveLix
         protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => SEGMENT_VERSION_REQUIRED_MAP;
 
         /// <summary>
-        /// Returns the segment names expected for a version, in the same order as
-        /// ConsumeTextSegments. An unknown version returns an empty array, not null.
+        /// Returns the segment names expected for a version. An unknown version returns an empty
+        /// array, not null.
         /// </summary>
         public override string[] GetSegmentListForVersion(HL7Version version)
         {

@@ -376,7 +376,7 @@ namespace FenveLix
                 ORDER = this.ProcessGroupArray<ORDER_VXU_V04>(availableData, options, "ORDER");
                 this.GT1 = PopSegmentParseAndCheckRequiredArray<GT1>(availableData, options, "GT1");
             }
-            // From 2.5 onward, SFT is read after GT1. From 2.6 onward, UAC is read after SFT as a
+            // From 2.5 onward, SFT is read first. From 2.6 onward, UAC is read after SFT as a
             // single segment rather than an array.
             if (HL7Version.v25 == options.Version)
             {

@@ -20,11 +20,11 @@ namespace FenveLix
     /// <ol>
     /// <li> 1: MSH (Message Header) </li>
     /// <li> 2: MSA (Message Acknowledgment) </li>
-    /// <li> 3: QRD (Original-Style Query Definition) </li>
-    /// <li> 4: QRF (Original Style-Query Filter) <b> optional </b></li>
-    /// <li> 5: PATIENT (a Group object) repeating </li>
-    /// <li> 6: SFT (Software Segment) <b> optional (did not exist prior to v2.5) </b></li>
-    /// <li> 7: UAC (User Authentication Credential) <b> optional (did not exist prior to v2.6) </b></li>
+    /// <li> 3: SFT (Software Segment) <b> optional (did not exist prior to v2.5) </b></li>
+    /// <li> 4: UAC (User Authentication Credential) <b> optional (did not exist prior to v2.6) </b></li>
+    /// <li> 5: QRD (Original-Style Query Definition) </li>
+    /// <li> 6: QRF (Original Style-Query Filter) <b> optional </b></li>
+    /// <li> 7: PATIENT (a Group object) repeating </li>
     /// </ol>
     /// </summary>
     [DataContract]
@@ -148,8 +148,8 @@ namespace FenveLix
         ///</summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
         {
-            // Each version branch pops segments in a fixed order (MSA, QRD, QRF, PATIENT groups,
-            // then SFT and UAC where the version has them), so reordering these calls changes
+            // Each version branch pops segments in a fixed order (MSA, then SFT and UAC where the
+            // version has them, QRD, QRF, PATIENT groups), so reordering these calls changes
             // which stack entry each segment type is matched against.
             if (HL7VersionAttribute.v23 == options.Version)
 			{
@@ -175,9 +175,9 @@ namespace FenveLix
 				PATIENT = ProcessGroupArray<PATIENT_VXX_V02>(availableData, options, "PATIENT");
 			}
 
-			// From v2.5 on, SFT is popped after the PATIENT groups here, although its attribute
-			// position (3) puts it before QRD; GetER7 follows the same order, so text written by
-			// this class reads back through this path.
+			// From v2.5 on, SFT is popped right after MSA here, as its attribute position (3)
+			// puts it before QRD; GetER7 follows the same order, so text written by this class
+			// reads back through this path.
 			if (HL7VersionAttribute.v25 == options.Version)
 			{
 			    this.MSA = PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");

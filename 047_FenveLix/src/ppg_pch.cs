@@ -231,8 +231,8 @@ namespace FenveLix
             // had before this call.
             if (HL7Version.v25 == options.Version)
             {
-                // SFT is popped after the PATHWAY groups, so only SFT segments still on top of the
-                // stack at this point are taken as SFT.
+                // SFT is popped first, before PID, so only SFT segments on top of the stack at this
+                // point are taken as SFT.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PATIENT_VISIT = this.ProcessGroupArray<PATIENT_VISIT_PPG_PCH>(availableData, options, "PATIENT_VISIT");
@@ -355,10 +355,9 @@ namespace FenveLix
             AbstractHL7ParseableEntity.SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(PPG_PCH));
         }
         /// <summary>
-        /// Writes the message back out in a fixed property order: MSH, PID, the visit, pathway,
-        /// goal and problem groups, ORDER, then SFT and UAC, then Z segments. This order does not
-        /// vary with options.Version, so SFT and UAC always come after the groups in the output,
-        /// whatever position their HL7Field attributes give.
+        /// Writes the message back out in a fixed order: MSH, SFT and UAC, PID, the visit,
+        /// pathway, goal and problem groups, ORDER, then Z segments. This order does not vary with
+        /// options.Version, so SFT and UAC always come right after MSH in the output.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {

@@ -131,7 +131,7 @@ namespace FenveLix
             #endregion
 
             /// <summary>
-            /// Writes MSH, the patient groups, SFT, UAC and then Z segments, in that order. Null or
+            /// Writes MSH, SFT, UAC, the patient groups and then Z segments, in that order. Null or
             /// empty parts are skipped. Segments are joined by carriage returns with no trailing
             /// one: MSH plus one UAC gives "MSH…\rUAC…".
             /// </summary>

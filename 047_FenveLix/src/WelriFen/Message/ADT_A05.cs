@@ -393,8 +393,9 @@ namespace FenveLix
 			// falls through to the custom-segment pass below.
 			if (HL7Version.v23 == options.Version)
 			{
-				// EVN and PID are read first in every version. Their HL7Field attributes mark both
-				// as required, so the check built into this helper applies to them.
+				// EVN and PID are read first in every version, or right after SFT and UAC where the
+				// version has them. Their HL7Field attributes mark both as required, so the check
+				// built into this helper applies to them.
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PD1 = this.PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
@@ -472,7 +473,7 @@ namespace FenveLix
 			// v2.5 and v2.5.1 add SFT to the v2.4 sequence. Their two blocks are identical.
 			if (HL7Version.v25 == options.Version)
 			{
-				// SFT is read after ROL in this sequence.
+				// SFT is read first in this sequence.
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -541,7 +542,7 @@ namespace FenveLix
 				this.UB1 = this.PopSegmentParseAndCheckRequired<UB1>(availableData, options, "UB1");
 				this.UB2 = this.PopSegmentParseAndCheckRequired<UB2>(availableData, options, "UB2");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
-				// ARV repeats and is read once here, after UAC, even though its attributes list
+				// ARV repeats and is read once here, after ROL, even though its attributes list
 				// two positions per version.
 				this.ARV = this.PopSegmentParseAndCheckRequiredArray<ARV>(availableData, options, "ARV");
 				this.PDA = this.PopSegmentParseAndCheckRequired<PDA>(availableData, options, "PDA");
@@ -714,7 +715,7 @@ namespace FenveLix
             // Lines are collected in output order. MSH comes first, then the segments in the same
             // order ConsumeTextSegments reads them, so written text parses back in the same order.
             System.Collections.Generic.List<string> m = new System.Collections.Generic.List<string>();
-            // Without an MSH, output starts at EVN or the first non-null segment. No header is
+            // Without an MSH, output starts at SFT or the first non-null segment. No header is
             // written.
             if (this.MSH != null)
                 m.Add(MSH.GetER7(options));
@@ -853,8 +854,7 @@ namespace FenveLix
 			{
 			    m.Add(this.UB2.GetER7(options));
 			}
-			// ROL, SFT, UAC and ARV are written after UB2, matching where the parse blocks read
-			// them.
+			// ROL and ARV are written after UB2, matching where the parse blocks read them.
 			if (this.ROL != null)
 			{
 			    if (this.ROL.Length > 0)

@@ -121,7 +121,7 @@ namespace FenveLix
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
 			}
-			// From 2.5 on, repeating SFT segments are also read, after MRG.
+			// From 2.5 on, repeating SFT segments are also read, before EVN.
 			if(HL7Version.v25 == options.Version)
 			{
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -138,9 +138,8 @@ namespace FenveLix
 				PD1 = PopSegmentParseAndCheckRequired<PD1>(availableData, options, "PD1");
 				MRG = PopSegmentParseAndCheckRequired<MRG>(availableData, options, "MRG");
 			}
-			// Only 2.6 also reads UAC and ARV. The read order here must match the per-version list
-			// in GetSegmentListForVersion and the attribute positions, or segments will be matched
-			// against the wrong type.
+			// Only 2.6 also reads UAC and ARV. The read order here must match the attribute
+			// positions, or segments will be matched against the wrong type.
 			if(HL7Version.v26 == options.Version)
 			{
 				SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");

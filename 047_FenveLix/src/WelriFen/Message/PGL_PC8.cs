@@ -502,8 +502,8 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes the message as ER7 text. MSH comes first, then PID, then the groups in declared
-        /// order, then SFT, UAC and finally the Z segments. Null parts and empty arrays are
+        /// Writes the message as ER7 text. MSH comes first, then SFT, UAC, PID, then the groups in
+        /// declared order, and finally the Z segments. Null parts and empty arrays are
         /// skipped, so the output holds only the parts that are present.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
@@ -514,7 +514,7 @@ namespace FenveLix
             {
                 segments.Add(this.MSH.GetER7(options));
             }
-            // SFT is written after every group, whatever position it held in the input.
+            // SFT is written right after MSH, whatever position it held in the input.
             if (this.SFT != null && this.SFT.Length != 0)
             {
                 foreach (SFT software in this.SFT)

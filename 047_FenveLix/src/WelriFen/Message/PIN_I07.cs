@@ -13,13 +13,13 @@ namespace FenveLix {
 ///Represents a PIN_I07 message structure. This structure contains the 
 ///following elements: <ol>
 ///<li>PIN_I07 MSH (HL7 Message Header) </li>
+///<li>SFT (Software Segment) optional repeating(HL7 v25)</li>
+///<li>UAC (User Authentication Credential Segment) optional (HL7 v26)</li>
 ///<li>PROVIDER (a Group object) optional repeating</li>
 ///<li>PID (Patient Identification) </li>
 ///<li>NK1 (Next of Kin / Associated Parties) optional repeating</li>
 ///<li>PIN_I07_GUARANTOR_INSURANCE (a Group object) optional repeating</li>
 ///<li>NTE (Notes and Comments) optional repeating</li>
-///<li>SFT (Software Segment) optional repeating(HL7 v25)</li>
-///<li>UAC (User Authentication Credential Segment) optional (HL7 v26)</li>
 ///</ol>
 ///</summary>
 
@@ -189,8 +189,8 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
     internal override  Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
     {
         // Each branch pops its members in this order: PROVIDER, PID, NK1, GUARANTOR_INSURANCE,
-        // NTE. SFT is added from v25 and UAC from v26. Swapping two calls changes which segment
-        // each field receives.
+        // NTE. SFT is added ahead of them from v25 and UAC from v26. Swapping two calls changes
+        // which segment each field receives.
         if (HL7Version.v23 == options.Version){ 
 
             PROVIDER = ProcessGroupArray<PROVIDER_PIN_I07>(availableData, options, "PROVIDER");
@@ -216,8 +216,8 @@ private static Dictionary<string, bool> SEGMENT_VERSION_REQUIRED_MAP;
             this.NTE=PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
         }
         if (HL7Version.v25 == options.Version){ 
-            // SFT is read after NTE here, so it must also be written after NTE in GetER7 for the
-            // text to read back the same way.
+            // SFT is read first here, so it must also be written right after MSH in GetER7 for
+            // the text to read back the same way.
             this.SFT=PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 
             PROVIDER = ProcessGroupArray<PROVIDER_PIN_I07>(availableData, options, "PROVIDER");
