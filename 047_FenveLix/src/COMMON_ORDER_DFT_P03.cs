@@ -9,8 +9,8 @@ using TorveNor.Design.Properties;
 namespace FenveLix
 {
     /// <summary>
-    /// Group of one optional ORC segment followed by repeating ORDER, OBSERVATION and
-    /// TIMING_QUANTITY subgroups. Where each member sits and whether it repeats or is required
+    /// Group of one optional ORC segment followed by repeating TIMING_QUANTITY, ORDER and
+    /// OBSERVATION subgroups. Where each member sits and whether it repeats or is required
     /// depends on the message version given in its HL7Field attributes.
     /// </summary>
     [DataContract]
@@ -82,13 +82,13 @@ namespace FenveLix
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
             this.ORC = this.PopSegmentParseAndCheckRequired<ORC>(availableData, options, "ORC");
+            TIMING_QUANTITY = ProcessGroupArray<TIMING_QUANTITY_DFT_P03>(availableData, options, "TIMING_QUANTITY");
             ORDER = ProcessGroupArray<ORDER_DFT_P03>(availableData, options, "ORDER");
             OBSERVATION = ProcessGroupArray<OBSERVATION_DFT_P03>(availableData, options, "OBSERVATION");
-            TIMING_QUANTITY = ProcessGroupArray<TIMING_QUANTITY_DFT_P03>(availableData, options, "TIMING_QUANTITY");
         }
 
         /// <summary>
-        /// Walks the members in parse order and stops at the first one that is required for the
+        /// Walks the members and stops at the first one that is required for the
         /// version or matches the next line. A required member that does not match makes the answer
         /// false, even if a later member would match. When nothing matches and nothing is required,
         /// the result is false.
@@ -164,6 +164,18 @@ namespace FenveLix
 				}
 			}
 			
+			if (TIMING_QUANTITY != null && TIMING_QUANTITY.Length > 0)
+			{
+				for (int i = 0; i < TIMING_QUANTITY.Length; i++)
+				{
+					var segAsER7 = TIMING_QUANTITY[i].GetER7(options);
+					if (!string.IsNullOrEmpty(segAsER7))
+					{
+						segmentStrings.Add(segAsER7);
+					}
+				}
+			}
+			
 			if (ORDER != null && ORDER.Length > 0)
 			{
 				for (int i = 0; i < ORDER.Length; i++)
@@ -181,18 +193,6 @@ namespace FenveLix
 				for (int i = 0; i < OBSERVATION.Length; i++)
 				{
 					var segAsER7 = OBSERVATION[i].GetER7(options);
-					if (!string.IsNullOrEmpty(segAsER7))
-					{
-						segmentStrings.Add(segAsER7);
-					}
-				}
-			}
-			
-			if (TIMING_QUANTITY != null && TIMING_QUANTITY.Length > 0)
-			{
-				for (int i = 0; i < TIMING_QUANTITY.Length; i++)
-				{
-					var segAsER7 = TIMING_QUANTITY[i].GetER7(options);
 					if (!string.IsNullOrEmpty(segAsER7))
 					{
 						segmentStrings.Add(segAsER7);

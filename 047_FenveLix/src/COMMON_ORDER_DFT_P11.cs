@@ -9,7 +9,7 @@ using TorveNor.Design.Properties;
 namespace FenveLix
 {
     /// <summary>
-    /// Same shape as the DFT_P03 group: optional ORC, then ORDER, OBSERVATION and TIMING_QUANTITY
+    /// Same shape as the DFT_P03 group: optional ORC, then TIMING_QUANTITY, ORDER and OBSERVATION
     /// subgroups typed for P11. Positions and repeat flags vary by version as declared on each
     /// member.
     /// </summary>
@@ -76,9 +76,9 @@ namespace FenveLix
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
             this.ORC = this.PopSegmentParseAndCheckRequired<ORC>(availableData, options, "ORC");
+            TIMING_QUANTITY = ProcessGroupArray<TIMING_QUANTITY_DFT_P11>(availableData, options, "TIMING_QUANTITY");
             ORDER = ProcessGroupArray<ORDER_DFT_P11>(availableData, options, "ORDER");
             OBSERVATION = ProcessGroupArray<OBSERVATION_DFT_P11>(availableData, options, "OBSERVATION");
-            TIMING_QUANTITY = ProcessGroupArray<TIMING_QUANTITY_DFT_P11>(availableData, options, "TIMING_QUANTITY");
         }
 
         /// <summary>
@@ -156,6 +156,18 @@ namespace FenveLix
 				}
 			}
 			
+			if (TIMING_QUANTITY != null && TIMING_QUANTITY.Length > 0)
+			{
+				for (int i = 0; i < TIMING_QUANTITY.Length; i++)
+				{
+					var segAsER7 = TIMING_QUANTITY[i].GetER7(options);
+					if (!string.IsNullOrEmpty(segAsER7))
+					{
+						segmentStrings.Add(segAsER7);
+					}
+				}
+			}
+			
 			if (ORDER != null && ORDER.Length > 0)
 			{
 				for (int i = 0; i < ORDER.Length; i++)
@@ -173,18 +185,6 @@ namespace FenveLix
 				for (int i = 0; i < OBSERVATION.Length; i++)
 				{
 					var segAsER7 = OBSERVATION[i].GetER7(options);
-					if (!string.IsNullOrEmpty(segAsER7))
-					{
-						segmentStrings.Add(segAsER7);
-					}
-				}
-			}
-			
-			if (TIMING_QUANTITY != null && TIMING_QUANTITY.Length > 0)
-			{
-				for (int i = 0; i < TIMING_QUANTITY.Length; i++)
-				{
-					var segAsER7 = TIMING_QUANTITY[i].GetER7(options);
 					if (!string.IsNullOrEmpty(segAsER7))
 					{
 						segmentStrings.Add(segAsER7);

@@ -123,46 +123,46 @@ if (this.MSH != null) {
 				RESULT = this.ProcessGroupArray<RESULT_DOC_T12>(availableData, options, "RESULT");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
 			}
-			// v2.3.1 and later also read a trailing QAK after DSC, which v2.3 does not.
+			// v2.3.1 and later also read a QAK after ERR, which v2.3 does not.
 			if (HL7Version.v231 == options.Version) {
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				RESULT = this.ProcessGroupArray<RESULT_DOC_T12>(availableData, options, "RESULT");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 			}
 			if (HL7Version.v24 == options.Version) {
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				RESULT = this.ProcessGroupArray<RESULT_DOC_T12>(availableData, options, "RESULT");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 			}
 			if (HL7Version.v25 == options.Version) {
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				RESULT = this.ProcessGroupArray<RESULT_DOC_T12>(availableData, options, "RESULT");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 			}
 			if (HL7Version.v251 == options.Version) {
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				RESULT = this.ProcessGroupArray<RESULT_DOC_T12>(availableData, options, "RESULT");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 			}
 			if (HL7Version.v26 == options.Version) {
 				this.MSA = this.PopSegmentParseAndCheckRequired<MSA>(availableData, options, "MSA");
 				this.ERR = this.PopSegmentParseAndCheckRequired<ERR>(availableData, options, "ERR");
+				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 				this.QRD = this.PopSegmentParseAndCheckRequired<QRD>(availableData, options, "QRD");
 				RESULT = this.ProcessGroupArray<RESULT_DOC_T12>(availableData, options, "RESULT");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.QAK = this.PopSegmentParseAndCheckRequired<QAK>(availableData, options, "QAK");
 			}
 			// Whatever the known segments did not consume is handed to the Z-segment parser. A
 			// null or empty stack skips it.
@@ -230,6 +230,9 @@ if (this.MSH != null) {
 			if (this.ERR != null) {
 				returnValue.Add(this.ERR.GetER7(options));
 			}
+			if (this.QAK != null) {
+				returnValue.Add(this.QAK.GetER7(options));
+			}
 			if (this.QRD != null) {
 				returnValue.Add(this.QRD.GetER7(options));
 			}
@@ -244,9 +247,6 @@ if (this.MSH != null) {
 			}
 			if (this.DSC != null) {
 				returnValue.Add(this.DSC.GetER7(options));
-			}
-			if (this.QAK != null) {
-				returnValue.Add(this.QAK.GetER7(options));
 			}
 			// Z segments always go last, after all standard segments.
 			returnValue.AddRange(GetZSegmentsER7(options));

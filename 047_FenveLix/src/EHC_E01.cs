@@ -129,11 +129,9 @@ namespace FenveLix
 				this.CTD = this.PopSegmentParseAndCheckRequiredArray<CTD>(availableData, options, "CTD");
 				this.AUT = this.PopSegmentParseAndCheckRequired<AUT>(availableData, options, "AUT");
 				this.LOC = this.PopSegmentParseAndCheckRequiredArray<LOC>(availableData, options, "LOC");
+				this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PRODUCT_SERVICE_SECTION = this.ProcessGroupArray<PRODUCT_SERVICE_SECTION_EHC_E01>(availableData, options, "PRODUCT_SERVICE_SECTION");
-				// PRT is popped after the product and service group even though its declared
-				// position is 11, so it is only matched when it follows the group in the text.
-				this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
 			}
 			if (HL7Version.v281 == options.Version)
 			{
@@ -144,9 +142,9 @@ namespace FenveLix
 				this.CTD = this.PopSegmentParseAndCheckRequiredArray<CTD>(availableData, options, "CTD");
 				this.AUT = this.PopSegmentParseAndCheckRequired<AUT>(availableData, options, "AUT");
 				this.LOC = this.PopSegmentParseAndCheckRequiredArray<LOC>(availableData, options, "LOC");
+				this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
 				this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 				this.PRODUCT_SERVICE_SECTION = this.ProcessGroupArray<PRODUCT_SERVICE_SECTION_EHC_E01>(availableData, options, "PRODUCT_SERVICE_SECTION");
-				this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
 			}
 			// Whatever remains after the known segments is handed to the Z segment parser; a null
 			// or empty stack is left as it is.
@@ -199,7 +197,7 @@ namespace FenveLix
 			EHC_E01.SetupStaticPropertyMap(EHC_E01.SEGMENT_VERSION_REQUIRED_MAP, typeof(EHC_E01));
 		}
 		/// <summary>
-		/// The output order mirrors the parse order, with PRT after the product and service group;
+		/// The output order mirrors the parse order, with PRT between LOC and ROL;
 		/// null single segments and null or empty arrays add nothing.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
@@ -249,6 +247,13 @@ namespace FenveLix
 					result.Add(this.LOC[i].GetER7(options));
 				}
 			}
+			if ((this.PRT != null) && (this.PRT.Length > 0))
+			{
+				for (int i = 0; (i < this.PRT.Length); i++)
+				{
+					result.Add(this.PRT[i].GetER7(options));
+				}
+			}
 			if ((this.ROL != null) && (this.ROL.Length > 0))
 			{
 				for (int i = 0; (i < this.ROL.Length); i++)
@@ -265,16 +270,9 @@ namespace FenveLix
 					result.Add(this.PRODUCT_SERVICE_SECTION[i].GetER7(options));
 				}
 			}
-			if ((this.PRT != null) && (this.PRT.Length > 0))
-			{
-				for (int i = 0; (i < this.PRT.Length); i++)
-				{
-					result.Add(this.PRT[i].GetER7(options));
-				}
-			}
 			result.AddRange(this.GetZSegmentsER7(options));
 			// Every group string and segment string is joined with a single carriage return, and Z
-			// segments come after PRT.
+			// segments come last.
 			return String.Join("\r", result.ToArray());
 		}
 	}

@@ -98,8 +98,8 @@ public class EHC_E20 : AbstractMessage
 	[HL7Field(HL7Version.v281, 25, HL7Repeat.True, HL7Required.True, "PSL_ITEM_INFO_EHC_E20" )]
 	public PSL_ITEM_INFO_EHC_E20[] PSL_ITEM_INFO { get; set; }
 	/// <summary>
-	/// OBX exists only for 2.8 and 2.8.1. Position 23 falls before PSL_ITEM_INFO at 25, yet parsing
-	/// and ER7 output handle OBX after that group.
+	/// OBX exists only for 2.8 and 2.8.1. Position 23 falls before PSL_ITEM_INFO at 25, and parsing
+	/// and ER7 output handle OBX before that group.
 	/// </summary>
 	[DataMember]
 	[PropertyClassification("OBX", 23)]
@@ -147,10 +147,8 @@ public class EHC_E20 : AbstractMessage
 			this.LOC = this.PopSegmentParseAndCheckRequiredArray<LOC>(availableData, options, "LOC");
 			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 			PAT_INFO = this.ProcessGroupArray<PAT_INFO_EHC_E20>(availableData, options, "PAT_INFO");
-			PSL_ITEM_INFO = this.ProcessGroupArray<PSL_ITEM_INFO_EHC_E20>(availableData, options, "PSL_ITEM_INFO");
-			// Read only after the PSL_ITEM_INFO group has taken its segments, so an OBX belonging
-			// to that group is not claimed here.
 			this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+			PSL_ITEM_INFO = this.ProcessGroupArray<PSL_ITEM_INFO_EHC_E20>(availableData, options, "PSL_ITEM_INFO");
 		}
 		if (HL7Version.v281 == options.Version)
 		{
@@ -161,8 +159,8 @@ public class EHC_E20 : AbstractMessage
 			this.LOC = this.PopSegmentParseAndCheckRequiredArray<LOC>(availableData, options, "LOC");
 			this.ROL = this.PopSegmentParseAndCheckRequiredArray<ROL>(availableData, options, "ROL");
 			PAT_INFO = this.ProcessGroupArray<PAT_INFO_EHC_E20>(availableData, options, "PAT_INFO");
-			PSL_ITEM_INFO = this.ProcessGroupArray<PSL_ITEM_INFO_EHC_E20>(availableData, options, "PSL_ITEM_INFO");
 			this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
+			PSL_ITEM_INFO = this.ProcessGroupArray<PSL_ITEM_INFO_EHC_E20>(availableData, options, "PSL_ITEM_INFO");
 		}
 		// Whatever the version blocks leave unconsumed is treated as Z segments. A null or empty
 		// stack skips this step and is returned unchanged.
@@ -348,15 +346,6 @@ public class EHC_E20 : AbstractMessage
 				m.Add(PAT_INFO[aq].GetER7(options));
 			}
 		}
-		if (PSL_ITEM_INFO != null && PSL_ITEM_INFO.Length > 0)
-		{
-			for (int at = 0; at < PSL_ITEM_INFO.Length; at++)
-			{
-				m.Add(PSL_ITEM_INFO[at].GetER7(options));
-			}
-		}
-		// Written last among the standard segments, matching the parse order. Z segments follow
-		// after this.
 		if (this.OBX != null && this.OBX.Length > 0)
 		{
 			for (int aw = 0; aw < this.OBX.Length; aw++)
@@ -364,6 +353,14 @@ public class EHC_E20 : AbstractMessage
 				m.Add(this.OBX[aw].GetER7(options));
 			}
 		}
+		if (PSL_ITEM_INFO != null && PSL_ITEM_INFO.Length > 0)
+		{
+			for (int at = 0; at < PSL_ITEM_INFO.Length; at++)
+			{
+				m.Add(PSL_ITEM_INFO[at].GetER7(options));
+			}
+		}
+		// Z segments follow the standard segments.
 		m.AddRange(GetZSegmentsER7(options));
 		return string.Join("\r", m.ToArray());
 	}

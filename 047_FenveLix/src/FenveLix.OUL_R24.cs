@@ -147,10 +147,11 @@ namespace FenveLix
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				this.PATIENT = this.ProcessGroupArray<PATIENT_OUL_R24>(availableData, options, "PATIENT");
-				// From v26 onward NK1 is read after DSC, matching the order GetER7 writes it in.
+				// From v26 onward NK1 is read between PATIENT and ORDER, matching the order GetER7
+				// writes it in.
+				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 				this.ORDER = this.ProcessGroupArray<ORDER_OUL_R24>(availableData, options, "ORDER");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 			}
 			if(HL7Version.v27 == options.Version)
 			{
@@ -158,9 +159,9 @@ namespace FenveLix
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				this.PATIENT = this.ProcessGroupArray<PATIENT_OUL_R24>(availableData, options, "PATIENT");
+				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 				this.ORDER = this.ProcessGroupArray<ORDER_OUL_R24>(availableData, options, "ORDER");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 			}
 			if(HL7Version.v28 == options.Version)
 			{
@@ -168,9 +169,9 @@ namespace FenveLix
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				this.PATIENT = this.ProcessGroupArray<PATIENT_OUL_R24>(availableData, options, "PATIENT");
+				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 				this.ORDER = this.ProcessGroupArray<ORDER_OUL_R24>(availableData, options, "ORDER");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 			}
 			if(HL7Version.v281 == options.Version)
 			{
@@ -178,9 +179,9 @@ namespace FenveLix
 				this.UAC = this.PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
 				this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				this.PATIENT = this.ProcessGroupArray<PATIENT_OUL_R24>(availableData, options, "PATIENT");
+				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 				this.ORDER = this.ProcessGroupArray<ORDER_OUL_R24>(availableData, options, "ORDER");
 				this.DSC = this.PopSegmentParseAndCheckRequired<DSC>(availableData, options, "DSC");
-				this.NK1 = this.PopSegmentParseAndCheckRequiredArray<NK1>(availableData, options, "NK1");
 			}
 			// Z segments are only looked for once every standard segment for the version has been
 			// taken and data is still left over.
@@ -303,6 +304,13 @@ namespace FenveLix
 					allSegmentsToPrint.Add(this.VISIT[i].GetER7(options));
 				}
 			}
+			if(NK1 != null && 0 != this.NK1.Length)
+			{
+				for(int i = 0; i < this.NK1.Length; i++)
+				{
+					allSegmentsToPrint.Add(this.NK1[i].GetER7(options));
+				}
+			}
 			if(null != this.ORDER && 0 != this.ORDER.Length)
 			{
 				for(int i = 0; i < this.ORDER.Length; i++)
@@ -313,13 +321,6 @@ namespace FenveLix
 			if(DSC != null)
 			{
 				allSegmentsToPrint.Add(this.DSC.GetER7(options));
-			}
-			if(NK1 != null && 0 != this.NK1.Length)
-			{
-				for(int i = 0; i < this.NK1.Length; i++)
-				{
-					allSegmentsToPrint.Add(this.NK1[i].GetER7(options));
-				}
 			}
 			// Z segments always come last, after every standard segment.
 			allSegmentsToPrint.AddRange(this.GetZSegmentsER7(options));

@@ -9,6 +9,7 @@ namespace FenveLix
         {
             switch (version)
             {
+                case HL7Version.v0: return string.Empty;
                 case HL7Version.v21: return "2.1";
                 case HL7Version.v22: return "2.2";
                 case HL7Version.v23: return "2.3";

@@ -150,8 +150,9 @@ namespace FenveLix {
 		{
 				if (HL7Version.v23 == options.Version) {
 				
-		// The four required segments are read first in every version, apart from SFT and UAC. Their
-		// order here must match the order in GetER7, or a round trip would reorder the segments.
+		// The four required segments are read first in every version, apart from SFT, UAC and the
+		// COMMON_ORDER group ahead of TXA. Their order here must match the order in GetER7, or a
+		// round trip would reorder the segments.
 		EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 
 		PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
@@ -192,9 +193,9 @@ namespace FenveLix {
 
 		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 
-		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-
 		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+
+		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 		}
 		if (HL7Version.v251 == options.Version) {
 
@@ -206,9 +207,9 @@ namespace FenveLix {
 
 		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 
-		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-
 		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+
+		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 		}
 		if (HL7Version.v26 == options.Version) {
 
@@ -224,9 +225,9 @@ namespace FenveLix {
 
 		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 
-		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-
 		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+
+		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 		}
 		if (HL7Version.v27 == options.Version) {
 
@@ -240,9 +241,9 @@ namespace FenveLix {
 
 		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 
-		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-
 		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+
+		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 
 		CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 		}
@@ -258,9 +259,9 @@ namespace FenveLix {
 
 		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 
-		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-
 		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+
+		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 
 		CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 		}
@@ -276,9 +277,9 @@ namespace FenveLix {
 
 		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 
-		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-
 		COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+
+		TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 
 		CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 		}
@@ -380,17 +381,17 @@ namespace FenveLix {
 					m.Add(PV1.GetER7(options));
 				}
 
-				if (TXA!=null)
-				{
-					m.Add(TXA.GetER7(options));
-				}
-
 				if (COMMON_ORDER!=null && COMMON_ORDER.Length > 0)
 				{
 					for(int i=0;i<COMMON_ORDER.Length;i++)
 					{
 						m.Add(COMMON_ORDER[i].GetER7(options));
 					}
+				}
+
+				if (TXA!=null)
+				{
+					m.Add(TXA.GetER7(options));
 				}
 
 				if (CON!=null && CON.Length > 0)

@@ -216,8 +216,8 @@ namespace FenveLix
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					OBSERVATION = this.ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 				}
 				if (HL7Version.v251 == options.Version)
@@ -226,8 +226,8 @@ namespace FenveLix
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					OBSERVATION = this.ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 				}
 				if (HL7Version.v26 == options.Version)
@@ -238,8 +238,8 @@ namespace FenveLix
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					OBSERVATION = this.ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 				}
 				if (HL7Version.v27 == options.Version)
@@ -249,8 +249,8 @@ namespace FenveLix
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					OBSERVATION = this.ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 					CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 				}
@@ -261,12 +261,12 @@ namespace FenveLix
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					// From 2.8 on, OBX repeats directly after TXA and OBSERVATION is not read,
 					// while 2.5 to 2.7 read observations only through the OBSERVATION group and
 					// leave OBX unset.
 					this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 					CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				}
@@ -277,9 +277,9 @@ namespace FenveLix
 					this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 					this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 					this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 					this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 					this.OBX = this.PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-					COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 					CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 					this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 				}
@@ -366,8 +366,9 @@ namespace FenveLix
 		}
 		/// <summary>
 		/// Segments are written in one fixed order for every version: MSH, SFT, UAC, EVN, PID, PV1,
-		/// TXA, OBX, the groups, CON, NTE, then Z segments. This matches each version's read order,
-		/// but a message that round-trips must populate only the members its version reads.
+		/// COMMON_ORDER, TXA, OBX, OBSERVATION, CON, NTE, then Z segments. This matches each
+		/// version's read order, but a message that round-trips must populate only the members its
+		/// version reads.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{
@@ -399,6 +400,13 @@ namespace FenveLix
 			{
 				msgSegments.Add(this.PV1.GetER7(options));
 				}
+			if (COMMON_ORDER != null && COMMON_ORDER.Length > 0)
+			{
+				for (int i = 0; i < COMMON_ORDER.Length; i ++)
+				{
+				msgSegments.Add(COMMON_ORDER[i].GetER7(options));
+				}
+			}
 			if (this.TXA != null)
 			{
 				msgSegments.Add(this.TXA.GetER7(options));
@@ -410,13 +418,6 @@ namespace FenveLix
 				for (int i = 0; i < this.OBX.Length; i ++)
 				{
 				msgSegments.Add(this.OBX[i].GetER7(options));
-				}
-			}
-			if (COMMON_ORDER != null && COMMON_ORDER.Length > 0)
-			{
-				for (int i = 0; i < COMMON_ORDER.Length; i ++)
-				{
-				msgSegments.Add(COMMON_ORDER[i].GetER7(options));
 				}
 			}
 			if (OBSERVATION != null && OBSERVATION.Length > 0)

@@ -168,10 +168,10 @@ namespace FenveLix
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				// The COMMON_ORDER group repeats and is optional, so an absent group yields no
 				// entries rather than a missing-segment error.
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			}
 			if (HL7Version.v251 == options.Version)
 			{
@@ -179,8 +179,8 @@ namespace FenveLix
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			}
 			if (HL7Version.v26 == options.Version)
 			{
@@ -191,8 +191,8 @@ namespace FenveLix
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			}
 			if (HL7Version.v27 == options.Version)
 			{
@@ -201,9 +201,9 @@ namespace FenveLix
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
-				// CON exists only from v27, and CON segments are read after COMMON_ORDER.
+				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
+				// CON exists only from v27, and CON segments are read after TXA.
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			if (HL7Version.v28 == options.Version)
@@ -213,8 +213,8 @@ namespace FenveLix
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			if (HL7Version.v281 == options.Version)
@@ -224,8 +224,8 @@ namespace FenveLix
 				EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			// Anything still on the stack is treated as a custom segment. A null or empty stack
@@ -305,7 +305,7 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Output order is MSH, the SFTs, UAC, EVN, PID, PV1, TXA, the order groups, the CONs, then
+		/// Output order is MSH, the SFTs, UAC, EVN, PID, PV1, the order groups, TXA, the CONs, then
 		/// the custom segments. Null properties and empty arrays are skipped rather than written as
 		/// blank lines.
 		/// </summary>
@@ -341,16 +341,16 @@ namespace FenveLix
 			{
 				m.Add(PV1.GetER7(options));
 			}
-			if (this.TXA != null)
-			{
-				m.Add(TXA.GetER7(options));
-			}
 			if (this.COMMON_ORDER != null && this.COMMON_ORDER.Length > 0)
 			{
 				for (int XForIndex2 = 0; XForIndex2 < COMMON_ORDER.Length; XForIndex2++)
 				{
 					m.Add(COMMON_ORDER[XForIndex2].GetER7(options));
 				}
+			}
+			if (this.TXA != null)
+			{
+				m.Add(TXA.GetER7(options));
 			}
 			if (this.CON != null && this.CON.Length > 0)
 			{

@@ -187,8 +187,8 @@ namespace FenveLix
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
             if (HL7Version.v251 == options.Version)
@@ -197,8 +197,8 @@ namespace FenveLix
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
             if (HL7Version.v26 == options.Version)
@@ -210,8 +210,8 @@ namespace FenveLix
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
             if (HL7Version.v27 == options.Version)
@@ -221,8 +221,8 @@ namespace FenveLix
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
                 this.CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
@@ -233,12 +233,12 @@ namespace FenveLix
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+                this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 // In 2.8 and 2.8.1 OBX is popped right after TXA and OBSERVATION is never read,
                 // while 2.5 through 2.7 read OBSERVATION groups and leave OBX unset. Which of the
                 // two properties is filled depends entirely on options.Version.
                 this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-                this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
@@ -249,9 +249,9 @@ namespace FenveLix
                 this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+                this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-                this.COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
                 this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
             }
@@ -346,8 +346,8 @@ namespace FenveLix
                     "MSH", "EVN", "PID", "PV1", "TXA", "SFT", "ORC", "TQ1", "TQ2", "OBR", "NTE", "OBX", "UAC", "CON"
                 };
             }
-            // From 2.8 on, OBX follows TXA directly instead of coming after the order group
-            // segments, which matches the order the parser reads them in for those versions.
+            // From 2.8 on, OBX follows TXA directly in this list instead of coming after the
+            // order group segments, as the parser reads OBX right after TXA for those versions.
             if (HL7Version.v28 == version)
             {
                 return new string[] 
@@ -425,6 +425,15 @@ namespace FenveLix
                 items.Add(this.PV1.GetER7(options));
             }
             
+            if (this.COMMON_ORDER != null && this.COMMON_ORDER.Length > 0)
+            {
+                for(int i = 0; i < this.COMMON_ORDER.Length; i++)
+                {
+                    // Each group renders its own segments, so one entry here may already hold
+                    // several segments joined together.
+                    items.Add(this.COMMON_ORDER[i].GetER7(options));
+                }
+            }
             if (this.TXA != null)
             {
                 items.Add(this.TXA.GetER7(options));
@@ -434,15 +443,6 @@ namespace FenveLix
                 for (int i = 0; i < this.OBX.Length; i++)
                 {
                     items.Add(this.OBX[i].GetER7(options));
-                }
-            }
-            if (this.COMMON_ORDER != null && this.COMMON_ORDER.Length > 0)
-            {
-                for(int i = 0; i < this.COMMON_ORDER.Length; i++)
-                {
-                    // Each group renders its own segments, so one entry here may already hold
-                    // several segments joined together.
-                    items.Add(this.COMMON_ORDER[i].GetER7(options));
                 }
             }
             if (this.OBSERVATION != null && this.OBSERVATION.Length > 0)

@@ -170,25 +170,25 @@ namespace FenveLix {
             if (HL7Version.v25 == options.Version) {
                 // SFT, COMMON_ORDER, UAC and CON are read only from 2.5 onward, matching the
                 // versions listed in their HL7Field attributes. SFT and UAC are read before EVN,
-                // the others after TXA, so reordering these calls changes which stack entry each
-                // parser sees.
+                // COMMON_ORDER before TXA and CON after it, so reordering these calls changes
+                // which stack entry each parser sees.
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 // Orders are read as a repeating group rather than a single segment, because one
                 // group can span several lines (the ORC, TQ1, TQ2, OBR and NTE entries in the
                 // segment list).
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
             }
             if (HL7Version.v251 == options.Version) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
             }
             if (HL7Version.v26 == options.Version) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -198,8 +198,8 @@ namespace FenveLix {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
             }
             if (HL7Version.v27 == options.Version) {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
@@ -207,8 +207,8 @@ namespace FenveLix {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
             if (HL7Version.v28 == options.Version) {
@@ -217,8 +217,8 @@ namespace FenveLix {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
             if (HL7Version.v281 == options.Version) {
@@ -227,8 +227,8 @@ namespace FenveLix {
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
 
@@ -311,8 +311,8 @@ namespace FenveLix {
         }
 
         /// <summary>
-        /// Writes segments in this order: MSH, each SFT, UAC, EVN, PID, PV1, TXA, then each order
-        /// group, each CON, and finally any Z segments. Null members and null or empty arrays are
+        /// Writes segments in this order: MSH, each SFT, UAC, EVN, PID, PV1, each order group, then
+        /// TXA, each CON, and finally any Z segments. Null members and null or empty arrays are
         /// skipped entirely, so a message with only MSH and PID set yields two segments.
         /// </summary>
         public override string GetER7(HL7ParserOptions options) {
@@ -339,15 +339,15 @@ namespace FenveLix {
             if (this.PV1 != null) {
                 segments.Add(this.PV1.GetER7(options));
             }
-            if (this.TXA != null) {
-                segments.Add(this.TXA.GetER7(options));
-            }
             if (this.COMMON_ORDER != null && this.COMMON_ORDER.Length > 0) {
                 for (int i = 0; i < this.COMMON_ORDER.Length; i++) {
                     // Each order group writes its own segments, so a single entry here can
                     // contribute more than one line to the output.
                     segments.Add(this.COMMON_ORDER[i].GetER7(options));
                 }
+            }
+            if (this.TXA != null) {
+                segments.Add(this.TXA.GetER7(options));
             }
             if (this.CON != null && this.CON.Length > 0) {
                 for (int i = 0; i < this.CON.Length; i++) {

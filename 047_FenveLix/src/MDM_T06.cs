@@ -194,9 +194,9 @@ namespace FenveLix
         {
             if (HL7Version.v23 == options.Version)
             {
-                // EVN, PID, PV1 and TXA come first in every supported version, apart from SFT and
-                // UAC. The Required helper uses this type's required map to decide whether an
-                // absent segment is an error.
+                // EVN, PID, PV1 and TXA come first in every supported version, apart from SFT,
+                // UAC and the COMMON_ORDER group ahead of TXA. The Required helper uses this
+                // type's required map to decide whether an absent segment is an error.
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
@@ -221,18 +221,18 @@ namespace FenveLix
                 this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
             }
-            // From 2.5 on, SFT comes first. TXA is followed by the COMMON_ORDER and OBSERVATION
-            // groups, each of which consumes its own member segments.
+            // From 2.5 on, SFT comes first. The COMMON_ORDER groups come before TXA and the
+            // OBSERVATION groups after it, each of which consumes its own member segments.
             if (HL7Version.v25 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 // The group name passed here is the short name, while the HL7Field attributes use
                 // the MDM_T02 group type name. Both are passed through as they stand.
-                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
             if (HL7Version.v251 == options.Version)
@@ -241,8 +241,8 @@ namespace FenveLix
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
             // 2.6 adds a single optional UAC after SFT, and 2.7 adds repeating CON after the
@@ -254,8 +254,8 @@ namespace FenveLix
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
             }
             if (HL7Version.v27 == options.Version)
@@ -265,14 +265,14 @@ namespace FenveLix
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.OBSERVATION = this.ProcessGroupArray<FenveLix.OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<FenveLix.CONTYPE>(availableData, options, "CON");
             }
-            // For 2.8 and later, OBX is read directly after TXA and before COMMON_ORDER, and no
-            // OBSERVATION group is read. This matches the segment list for these versions, where
-            // OBX comes right after TXA.
+            // For 2.8 and later, OBX is read directly after TXA, and no OBSERVATION group is
+            // read. This matches the segment list for these versions, where OBX comes right
+            // after TXA.
             if (HL7Version.v28 == options.Version)
             {
                 this.SFT = this.PopSegmentParseAndCheckRequiredArray<FenveLix.SFT>(availableData, options, "SFT");
@@ -280,9 +280,9 @@ namespace FenveLix
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
-                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<FenveLix.CONTYPE>(availableData, options, "CON");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
             }
@@ -293,9 +293,9 @@ namespace FenveLix
                 this.EVN = this.PopSegmentParseAndCheckRequired<FenveLix.EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<FenveLix.PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<FenveLix.PV1>(availableData, options, "PV1");
+                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.TXA = this.PopSegmentParseAndCheckRequired<FenveLix.TXA>(availableData, options, "TXA");
                 this.OBX = this.PopSegmentParseAndCheckRequiredArray<FenveLix.OBX>(availableData, options, "OBX");
-                this.COMMON_ORDER = this.ProcessGroupArray<FenveLix.COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
                 this.CON = this.PopSegmentParseAndCheckRequiredArray<FenveLix.CONTYPE>(availableData, options, "CON");
                 this.NTE = this.PopSegmentParseAndCheckRequiredArray<FenveLix.NTE>(availableData, options, "NTE");
             }
@@ -397,10 +397,10 @@ namespace FenveLix
     
         /// <summary>
         /// Segments are written in one fixed order for every version: SFT and UAC right after MSH,
-        /// then the standalone OBX array before the groups, CON and NTE. That order does not follow
-        /// the per-version list from GetSegmentListForVersion. Null properties and empty arrays
-        /// write nothing, so a message parsed under a given version emits only the segments that
-        /// version filled in.
+        /// then the standalone OBX array before the observation groups, CON and NTE. That order
+        /// does not follow the per-version list from GetSegmentListForVersion. Null properties and
+        /// empty arrays write nothing, so a message parsed under a given version emits only the
+        /// segments that version filled in.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
@@ -432,6 +432,13 @@ namespace FenveLix
             {
                 messagePieces.Add(this.PV1.GetER7(options));
             }
+            if ((this.COMMON_ORDER != null) && (this.COMMON_ORDER.Length > 0))
+            {
+                for (int j = 0; (j < this.COMMON_ORDER.Length); j++)
+                {
+                    messagePieces.Add(this.COMMON_ORDER[j].GetER7(options));
+                }
+            }
             if (this.TXA != null)
             {
                 messagePieces.Add(this.TXA.GetER7(options));
@@ -443,13 +450,6 @@ namespace FenveLix
                 for (int j = 0; (j < this.OBX.Length); j++)
                 {
                     messagePieces.Add(this.OBX[j].GetER7(options));
-                }
-            }
-            if ((this.COMMON_ORDER != null) && (this.COMMON_ORDER.Length > 0))
-            {
-                for (int j = 0; (j < this.COMMON_ORDER.Length); j++)
-                {
-                    messagePieces.Add(this.COMMON_ORDER[j].GetER7(options));
                 }
             }
             if ((this.OBSERVATION != null) && (this.OBSERVATION.Length > 0))

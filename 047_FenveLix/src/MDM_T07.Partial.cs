@@ -8,7 +8,7 @@ namespace FenveLix
 	public partial class MDM_T07
 	{
 		/// <summary>
-		/// Writes segments in a fixed order: SFT and UAC right after MSH, and COMMON_ORDER after
+		/// Writes segments in a fixed order: SFT and UAC right after MSH, and COMMON_ORDER before
 		/// TXA, matching ConsumeTextSegments, so text parsed then written keeps its order.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
@@ -38,14 +38,14 @@ namespace FenveLix
 			if (this.PV1!=null) { 
 				segments.Add(this.PV1.GetER7(options)); 
 			} 
-			if (this.TXA!=null) { 
-				segments.Add(this.TXA.GetER7(options)); 
-			} 
 			if (COMMON_ORDER!=null && COMMON_ORDER.Length!=0) {
 				for (int i = 0; i < COMMON_ORDER.Length; i++) {
 					segments.Add(this.COMMON_ORDER[i].GetER7(options));
 				}
 			}
+			if (this.TXA!=null) { 
+				segments.Add(this.TXA.GetER7(options)); 
+			} 
 			if (CON!=null && CON.Length!=0) {
 				for (int i = 0; i < CON.Length; i++) {
 					segments.Add(this.CON[i].GetER7(options));

@@ -172,9 +172,9 @@ namespace FenveLix
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
 				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			}
-			// From 2.5 on, SFT comes before EVN and the repeating COMMON_ORDER group follows TXA
-			// here, although the attribute positions place the group before TXA; the parse order
-			// below is what decides where they are read from.
+			// From 2.5 on, SFT comes before EVN and the repeating COMMON_ORDER group precedes TXA
+			// here, as the attribute positions place the group before TXA; the parse order below
+			// is what decides where they are read from.
 			if (HL7Version.v25 == options.Version) {
 				// SFT repeats and is not required, so an absent SFT yields whatever the array
 				// helper returns for no match rather than a failure.
@@ -182,19 +182,19 @@ namespace FenveLix
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				// The group name "COMMON_ORDER" differs from the group type name
 				// COMMON_ORDER_MDM_T01 used in the attributes; ProcessGroupArray receives the
 				// short name.
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			}
 			if (HL7Version.v251 == options.Version) {
 				this.SFT = this.PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			}
 			// 2.6 adds the optional single UAC segment after SFT.
 			if (HL7Version.v26 == options.Version) {
@@ -203,8 +203,8 @@ namespace FenveLix
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			}
 			// 2.7, 2.8 and 2.8.1 add the repeating optional CON segment as the last standard
 			// segment.
@@ -214,8 +214,8 @@ namespace FenveLix
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			if (HL7Version.v28 == options.Version) {
@@ -224,8 +224,8 @@ namespace FenveLix
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			if (HL7Version.v281 == options.Version) {
@@ -234,8 +234,8 @@ namespace FenveLix
 				this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
 			// Whatever the standard segments left unconsumed is treated as custom Z segments;

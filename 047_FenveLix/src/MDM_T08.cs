@@ -206,11 +206,11 @@ namespace FenveLix
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    // Groups are read through ProcessGroupArray rather than a single pop, because one
 			    // group covers several segment types (ORC, TQ1, TQ2, OBR, NTE, OBX in the segment
 			    // list).
-			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 			    OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			}
 
@@ -219,8 +219,8 @@ namespace FenveLix
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			}
 
@@ -232,8 +232,8 @@ namespace FenveLix
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			}
 
@@ -243,8 +243,8 @@ namespace FenveLix
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			    // v27 adds repeating CON after the observation groups.
 			    CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
@@ -256,12 +256,12 @@ namespace FenveLix
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-			    // In v28 and v281 OBX comes straight after TXA, ahead of COMMON_ORDER. This matches
-			    // the order returned by GetSegmentListForVersion for these versions. The
-			    // OBSERVATION group is not read in these branches.
-			    OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
+			    // In v28 and v281 OBX comes straight after TXA. This matches the order returned by
+			    // GetSegmentListForVersion for these versions. The OBSERVATION group is not read in
+			    // these branches.
+			    OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 			    CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			    // v28 and v281 end with repeating NTE. Any NTE segments still on the stack at this
 			    // point are taken here.
@@ -274,9 +274,9 @@ namespace FenveLix
 			    EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 			    PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 			    PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 			    TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 			    OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-			    COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 			    CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			    NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
@@ -365,10 +365,10 @@ namespace FenveLix
 		}
 
 		/// <summary>
-		/// Writes segments in one fixed order for every version: MSH, SFT, UAC, EVN, PID, PV1, TXA,
-		/// OBX, groups, CON, NTE, then custom segments. Null fields and empty arrays add nothing,
-		/// so only populated data appears. Elements inside a non-empty array are written without a
-		/// null check.
+		/// Writes segments in one fixed order for every version: MSH, SFT, UAC, EVN, PID, PV1,
+		/// order groups, TXA, OBX, observation groups, CON, NTE, then custom segments. Null fields
+		/// and empty arrays add nothing, so only populated data appears. Elements inside a
+		/// non-empty array are written without a null check.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
         {
@@ -393,6 +393,11 @@ namespace FenveLix
             if (PV1 != null) {
 			    parts.Add(PV1.GetER7(options));
             }
+            if (COMMON_ORDER != null && COMMON_ORDER.Length > 0) {
+                for (var i = 0; i < COMMON_ORDER.Length; i++) {
+			        parts.Add(COMMON_ORDER[i].GetER7(options));
+                }
+            }
             if (TXA != null) {
 			    parts.Add(TXA.GetER7(options));
             }
@@ -401,11 +406,6 @@ namespace FenveLix
             if (OBX != null && OBX.Length > 0) {
                 for (var i = 0; i < OBX.Length; i++) {
 			        parts.Add(OBX[i].GetER7(options));
-                }
-            }
-            if (COMMON_ORDER != null && COMMON_ORDER.Length > 0) {
-                for (var i = 0; i < COMMON_ORDER.Length; i++) {
-			        parts.Add(COMMON_ORDER[i].GetER7(options));
                 }
             }
             // Each group element returns its own ER7 text, which may span several segments. It is

@@ -170,8 +170,8 @@ namespace FenveLix
                 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
             }
 
 			if (HL7Version.v251 == options.Version)
@@ -180,8 +180,8 @@ namespace FenveLix
                 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
             }
 
 			if (HL7Version.v26 == options.Version)
@@ -194,8 +194,8 @@ namespace FenveLix
                 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
             }
 
 			if (HL7Version.v27 == options.Version)
@@ -205,8 +205,8 @@ namespace FenveLix
                 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
 
@@ -217,8 +217,8 @@ namespace FenveLix
                 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
 
@@ -229,8 +229,8 @@ namespace FenveLix
                 EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+				TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
             }
 
@@ -319,9 +319,9 @@ namespace FenveLix
             get { return "MDM_T09"; }
         }			
 		/// <summary>
-		/// Segments are written in this order: MSH, the repeating SFT, UAC, EVN, PID, PV1, TXA,
-		/// then COMMON_ORDER and CON, with Z segments always last. Null single segments and null or
-		/// empty arrays are skipped, so the output contains only what is set.
+		/// Segments are written in this order: MSH, the repeating SFT, UAC, EVN, PID, PV1,
+		/// COMMON_ORDER, then TXA and CON, with Z segments always last. Null single segments and
+		/// null or empty arrays are skipped, so the output contains only what is set.
 		/// </summary>
 		public override string GetER7(HL7ParserOptions options)
 		{
@@ -366,11 +366,6 @@ namespace FenveLix
 			}
 
 
-			if (TXA != null)
-			{
-				segments.Add(TXA.GetER7(options));
-			}
-
 			if (COMMON_ORDER != null && COMMON_ORDER.Length > 0)
 			{
 				for (int x = 0; x < COMMON_ORDER.Length; x++)
@@ -378,6 +373,11 @@ namespace FenveLix
 					segments.Add(COMMON_ORDER[x].GetER7(options));
 				}
 			}
+			if (TXA != null)
+			{
+				segments.Add(TXA.GetER7(options));
+			}
+
 
 
 			if (CON != null && CON.Length > 0)

@@ -204,8 +204,8 @@ namespace FenveLix
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			}
 
@@ -215,8 +215,8 @@ namespace FenveLix
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			}
 
@@ -227,8 +227,8 @@ namespace FenveLix
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 			}
 
@@ -239,8 +239,8 @@ namespace FenveLix
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				OBSERVATION = ProcessGroupArray<OBSERVATION_MDM_T02>(availableData, options, "OBSERVATION");
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 			}
@@ -252,12 +252,11 @@ namespace FenveLix
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
-				// In 2.8 and 2.8.1, OBX is read directly after TXA and before COMMON_ORDER, and no
-				// OBSERVATION group is read. The HL7Field positions agree: OBX is at 19, after TXA
-				// at 16.
-				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
+				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
+				// In 2.8 and 2.8.1, OBX is read directly after TXA, and no OBSERVATION group is
+				// read. The HL7Field positions agree: OBX is at 19, after TXA at 16.
+				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
@@ -269,9 +268,9 @@ namespace FenveLix
 				this.EVN = PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
 				this.PID = PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
 				this.PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
+				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 				this.TXA = PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
 				this.OBX = PopSegmentParseAndCheckRequiredArray<OBX>(availableData, options, "OBX");
-				COMMON_ORDER = ProcessGroupArray<COMMON_ORDER_MDM_T02>(availableData, options, "COMMON_ORDER");
 				CON = PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
 				this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			}
@@ -370,9 +369,9 @@ namespace FenveLix
 
         /// <summary>
         /// The order of writing is fixed and does not depend on the version. MSH, SFT, UAC, EVN,
-        /// PID, PV1 and TXA come first, then OBX, the groups, CON and NTE. This matches the reading
-        /// order of every version. Null or empty members are left out, not written as blank
-        /// segments.
+        /// PID, PV1, the order groups and TXA come first, then OBX, the observation groups, CON
+        /// and NTE. This matches the reading order of every version. Null or empty members are
+        /// left out, not written as blank segments.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
@@ -394,18 +393,17 @@ namespace FenveLix
 				retVal.Add(this.PID.GetER7(options));
 			if (this.PV1 != null)
 				retVal.Add(this.PV1.GetER7(options));
+			if (COMMON_ORDER != null && COMMON_ORDER.Length > 0)
+			{
+				for (int i = 0; i < COMMON_ORDER.Length; i++)
+					retVal.Add(COMMON_ORDER[i].GetER7(options));
+			}
 			if (this.TXA != null)
 				retVal.Add(this.TXA.GetER7(options));
 			if (this.OBX != null && this.OBX.Length > 0)
 			{
 				for (int i = 0; i < this.OBX.Length; i++)
 					retVal.Add(this.OBX[i].GetER7(options));
-			}
-
-			if (COMMON_ORDER != null && COMMON_ORDER.Length > 0)
-			{
-				for (int i = 0; i < COMMON_ORDER.Length; i++)
-					retVal.Add(COMMON_ORDER[i].GetER7(options));
 			}
 
 			if (OBSERVATION != null && OBSERVATION.Length > 0)

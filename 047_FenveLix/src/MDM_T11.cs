@@ -176,10 +176,10 @@ namespace FenveLix
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 // Order groups repeat, and each group consumes its own ORC/TQ1/TQ2/OBR/NTE run
                 // from the stack until the next segment no longer fits the group.
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 
             }
             if (HL7Version.v251 == options.Version) {
@@ -187,8 +187,8 @@ namespace FenveLix
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 
             }
             if (HL7Version.v26 == options.Version) {
@@ -199,8 +199,8 @@ namespace FenveLix
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 
             }
             if (HL7Version.v27 == options.Version) {
@@ -209,8 +209,8 @@ namespace FenveLix
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
                 
             }
@@ -220,8 +220,8 @@ namespace FenveLix
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
                 
             }
@@ -231,8 +231,8 @@ namespace FenveLix
                 this.EVN = this.PopSegmentParseAndCheckRequired<EVN>(availableData, options, "EVN");
                 this.PID = this.PopSegmentParseAndCheckRequired<PID>(availableData, options, "PID");
                 this.PV1 = this.PopSegmentParseAndCheckRequired<PV1>(availableData, options, "PV1");
-                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 COMMON_ORDER = this.ProcessGroupArray<COMMON_ORDER_MDM_T01>(availableData, options, "COMMON_ORDER");
+                this.TXA = this.PopSegmentParseAndCheckRequired<TXA>(availableData, options, "TXA");
                 CON = this.PopSegmentParseAndCheckRequiredArray<CONTYPE>(availableData, options, "CON");
                 
             }
@@ -308,9 +308,9 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Writes the message as ER7 text in a fixed order: MSH, SFT, UAC, EVN, PID, PV1, TXA, then
-        /// order groups and CON, then custom Z segments. Null members and null or empty arrays are
-        /// skipped, so a message with only MSH set yields just the MSH line.
+        /// Writes the message as ER7 text in a fixed order: MSH, SFT, UAC, EVN, PID, PV1, order
+        /// groups, then TXA and CON, then custom Z segments. Null members and null or empty arrays
+        /// are skipped, so a message with only MSH set yields just the MSH line.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
@@ -336,14 +336,14 @@ namespace FenveLix
             if ( this.PV1 != null) {
                 segments.Add(this.PV1.GetER7(options));
             };
-            if ( this.TXA != null) {
-                segments.Add(this.TXA.GetER7(options));
-            };
             if (COMMON_ORDER != null && COMMON_ORDER.Length > 0) {
                 for (int i_COMMON_ORDER = 0; i_COMMON_ORDER < COMMON_ORDER.Length; i_COMMON_ORDER++)
                 {
                     segments.Add(COMMON_ORDER[i_COMMON_ORDER].GetER7(options));
                 }
+            };
+            if ( this.TXA != null) {
+                segments.Add(this.TXA.GetER7(options));
             };
             if (CON != null && CON.Length > 0) {
                 for (int i_CON = 0; i_CON < CON.Length; i_CON++)

@@ -10,7 +10,7 @@ namespace FenveLix
 
     /// <summary>
     /// Master file notification message for the MFN/M10 trigger, covering test and observation
-    /// batteries. Unlike M09, the repeating group is read and written before MFI.
+    /// batteries. The repeating group is read and written after MFI.
     /// </summary>
     [DataContract()]
     public class MFN_M10 : AbstractMessage
@@ -33,7 +33,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Only v231 marks the battery group as required; the group precedes MFI in the parse order
+        /// Only v231 marks the battery group as required; the group follows MFI in the parse order
         /// of every version.
         /// </summary>
         [DataMember()]
@@ -94,7 +94,7 @@ namespace FenveLix
         { get; set; }
 
         /// <summary>
-        /// The group is popped before MFI in every version, and v23 reads only the group. The
+        /// The group is popped after MFI in every version, and v23 reads only the group. The
         /// writer follows this same order; changing either side alone breaks round-tripping.
         /// </summary>
         internal override Stack<string> ConsumeTextSegments(Stack<string> availableData, HL7ParserOptions options)
@@ -105,53 +105,53 @@ namespace FenveLix
             }
             if (HL7Version.v231 == options.Version)
             {
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
             }
             if (HL7Version.v24 == options.Version)
             {
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
             }
             if (HL7Version.v25 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
             }
             if (HL7Version.v251 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
             }
             if (HL7Version.v26 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
             }
             if (HL7Version.v27 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
             }
             if (HL7Version.v28 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
             }
             if (HL7Version.v281 == options.Version)
             {
                 SFT = PopSegmentParseAndCheckRequiredArray<SFT>(availableData, options, "SFT");
                 UAC = PopSegmentParseAndCheckRequired<UAC>(availableData, options, "UAC");
-                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
                 MFI = PopSegmentParseAndCheckRequired<MFI>(availableData, options, "MFI");
+                MF_TEST_BATTERIES = ProcessGroupArray<MF_TEST_BATTERIES_MFN_M10>(availableData, options, "MF_TEST_BATTERIES");
             }
             // Leftover segments are kept as custom trailing segments; a null or empty stack skips
             // this step.
@@ -226,7 +226,7 @@ namespace FenveLix
             SetupStaticPropertyMap(SEGMENT_VERSION_REQUIRED_MAP, typeof(MFN_M10));
         }
       /// <summary>
-      /// Writes MSH, SFT, UAC, then the batteries, then MFI and custom segments, mirroring the
+      /// Writes MSH, SFT, UAC, then MFI, then the batteries and custom segments, mirroring the
       /// parse order. Null or empty parts are omitted, and segments are joined with a carriage
       /// return.
       /// </summary>
@@ -241,6 +241,7 @@ namespace FenveLix
                   { builder.Add(this.SFT[i].GetER7(options)); }
               }
               if (UAC != null) { builder.Add(UAC.GetER7(options));}
+            if (MFI != null) { builder.Add(MFI.GetER7(options));}
 
               // A null element inside the group array would throw when rendered.
               if (this.MF_TEST_BATTERIES != null && this.MF_TEST_BATTERIES.Length > 0)
@@ -248,7 +249,6 @@ namespace FenveLix
                   for (int i =0; i< MF_TEST_BATTERIES.Length; i++)
                   { builder.Add(this.MF_TEST_BATTERIES[i].GetER7(options)); }
               }
-            if (MFI != null) { builder.Add(MFI.GetER7(options));}
              builder.AddRange(GetZSegmentsER7(options));
              return  String.Join("\r", builder.ToArray());
         }

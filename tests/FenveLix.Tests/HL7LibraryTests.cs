@@ -331,6 +331,45 @@ namespace FenveLix.Tests
             Assert.That(written.Split('\r').Select(s => s.Substring(0, 3)), Is.EqualTo(new[] { "MSH", "MSA", "SFT", "UAC", "NTE" }));
         }
 
+        private const string Header = "MSH|^~\\&|DOC|NORTH|EHR|NORTH|20240306090000||";
+
+        [TestCase(Header + "DOC^T12|DOC0012|P|2.5\rMSA|AA|Q0001\rQAK|Q0001|OK\rQRD|20240306090000|R|I|Q0001|||10^RD|4711|DOC\rEVN|T12|20240306090000\r" + Pid + "\rPV1|1|I\rTXA|1|DS|TX")]
+        [TestCase(Header + "MDM^T02|DOC0002|P|2.5\rEVN|T02|20240306090000\r" + Pid + "\rPV1|1|I\rORC|NW|ORD77\rOBR|1|ORD77||LAB^Lab panel\rTXA|1|DS|TX\rOBX|1|TX|NOTE||Discharge summary")]
+        [TestCase(Header + "MDM^T11|DOC0011|P|2.6\rEVN|T11|20240306090000\r" + Pid + "\rPV1|1|I\rORC|NW|ORD77\rOBR|1|ORD77||LAB^Lab panel\rTXA|1|DS|TX")]
+        [TestCase(Header + "MFN^M10|MFN0010|P|2.4\rMFI|OMA^Batteries||UPD|||NE\rMFE|MAD|E1||CBC^Complete blood count\rOM1|1|CBC^Complete blood count")]
+        [TestCase(Header + "OUL^R24|LAB0024|P|2.6\r" + Pid + "\rNK1|1|Doe^Jane|SPO\rOBR|1|ORD77||LAB^Lab panel\rOBX|1|NM|WBC^Leukocytes||7.2")]
+        [TestCase(Header + "EHC^E20|PAY0020|P|2.8\rIVC|INV1|||FE|CL\rCTD|BP|Doe^Jane\rOBX|1|ST|NOTE||prior auth\rPSL|1|||||1|S|CPT^99213")]
+        [TestCase(Header + "EHC^E01|PAY0001|P|2.8\rIVC|INV1|||FE|CL\rPRT|1|AD|||||Smith^Ann\rROL|1|AD|AT|Smith^Ann\rPSS|1||1|100")]
+        public void A_segment_or_group_is_read_where_its_structure_puts_it_and_written_back_there(string text)
+        {
+            AbstractMessage message = Parse(text).HL7Message;
+
+            Assert.That(message.ExtraSegments, Is.Empty);
+            string written = message.GetER7(new HL7ParserOptions(message));
+            Assert.That(written.Split('\r').Select(s => s.Substring(0, 3)), Is.EqualTo(text.Split('\r').Select(s => s.Substring(0, 3))));
+        }
+
+        [Test]
+        public void A_DFT_P11_order_keeps_its_timing_line_and_order_detail_in_one_order_group()
+        {
+            string charge = Header + "DFT^P11|FIN0011|P|2.5\rEVN|P11|20240306090000\r" + Pid + "\rORC|NW|ORD77\rTQ1|1\rOBR|1|ORD77||LAB^Lab panel\rFT1|1|||20240306||CG|LAB01";
+
+            DFT_P11 message = (DFT_P11)Parse(charge).HL7Message;
+
+            Assert.That(message.COMMON_ORDER, Has.Length.EqualTo(1));
+            Assert.That(message.COMMON_ORDER[0].TIMING_QUANTITY, Has.Length.EqualTo(1));
+            Assert.That(message.COMMON_ORDER[0].ORDER, Has.Length.EqualTo(1));
+        }
+
+        [Test]
+        public void A_header_set_for_no_version_carries_no_version_number()
+        {
+            ADT_A01 message = new ADT_A01();
+            message.SetValuesOnMSH(new HL7ParserOptions { Version = HL7Version.v0 });
+
+            Assert.That(message.MSH.VersionID.VersionID, Is.Empty);
+        }
+
         [Test]
         public void A_v26_REF_I13_fills_its_referral_and_patient_segments()
         {
