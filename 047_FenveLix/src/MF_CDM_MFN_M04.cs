@@ -128,7 +128,7 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Pops segments in declaration order: MFE, then CDM, then any PRC, then any NTE. The top
+        /// Pops segments in declaration order: MFE, then any NTE, then CDM, then any PRC. The top
         /// of the stack must be the next segment expected.
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
@@ -144,15 +144,15 @@ namespace FenveLix
 
 	        // HL7 segment MFE
 	        this.MFE = this.PopSegmentParseAndCheckRequired<MFE>(availableData, options, "MFE");
+
+	        // HL7 segment NTE
+	        this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
     
 	        // HL7 segment CDM
 	        this.CDM = this.PopSegmentParseAndCheckRequired<CDM>(availableData, options, "CDM");
     
 	        // HL7 segment PRC
 	        this.PRC = this.PopSegmentParseAndCheckRequiredArray<PRC>(availableData, options, "PRC");
-
-	        // HL7 segment NTE
-	        this.NTE = this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
     }
 
 
@@ -193,6 +193,17 @@ namespace FenveLix
 					allSegments.Add(segment);
 	        }
 
+	        // HL7 segment NTE
+			if (this.NTE != null && this.NTE.Length > 0)
+	        {
+				foreach(NTE item in this.NTE) 
+				{
+					string segment = item.GetER7(options);
+					if (!string.IsNullOrEmpty(segment))
+						allSegments.Add(segment);
+				}
+	        }
+
 	        // HL7 segment CDM
 	        if (this.CDM != null)
 	        {
@@ -206,17 +217,6 @@ namespace FenveLix
 	        {
 				// Each PRC is written in array order, and any that render empty are dropped.
 				foreach(PRC item in this.PRC) 
-				{
-					string segment = item.GetER7(options);
-					if (!string.IsNullOrEmpty(segment))
-						allSegments.Add(segment);
-				}
-	        }
-
-	        // HL7 segment NTE
-			if (this.NTE != null && this.NTE.Length > 0)
-	        {
-				foreach(NTE item in this.NTE) 
 				{
 					string segment = item.GetER7(options);
 					if (!string.IsNullOrEmpty(segment))

@@ -90,11 +90,11 @@ namespace FenveLix
 			// test, so only segments whose text begins with those exact letters are taken.
 			this.Zxx = this.PopSegmentParseAndCheckRequired<Zxx>( availableData, options, "Zxx" );
 
-			this.DSC = this.PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
-
-            // Hxx is read last, after DSC, so under 2.5.1 a message must place it after any DSC
+            // Hxx is read before DSC, so under 2.5.1 a message must place it before any DSC
             // for the required check to find it.
             this.Hxx = this.PopSegmentParseAndCheckRequired<Hxx>( availableData, options, "Hxx" );
+
+			this.DSC = this.PopSegmentParseAndCheckRequired<DSC>( availableData, options, "DSC" );
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace FenveLix
         #endregion
 
         /// <summary>
-        /// Output follows the parse order MFE, Zxx, DSC, Hxx with carriage-return separators;
+        /// Output follows the parse order MFE, Zxx, Hxx, DSC with carriage-return separators;
         /// absent or empty segments are omitted, even a required Hxx.
         /// </summary>
         public override string GetER7( HL7ParserOptions options )
@@ -176,18 +176,18 @@ namespace FenveLix
 				}
 			}
 
-			if( this.DSC != null )
+			if( this.Hxx != null )
 			{
-				groupText = this.DSC.GetER7( options );
+				groupText = this.Hxx.GetER7( options );
 				if( !string.IsNullOrEmpty( groupText ) )
 				{
 					finalText.Add( groupText );
 				}
 			}
 
-			if( this.Hxx != null )
+			if( this.DSC != null )
 			{
-				groupText = this.Hxx.GetER7( options );
+				groupText = this.DSC.GetER7( options );
 				if( !string.IsNullOrEmpty( groupText ) )
 				{
 					finalText.Add( groupText );

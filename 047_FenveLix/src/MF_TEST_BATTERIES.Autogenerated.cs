@@ -15,9 +15,9 @@ namespace FenveLix {
         }
 
         /// <summary>
-        /// The nested detail group comes first in the parse order even though its version positions
-        /// are higher than MFE's. It repeats in every version except v25 and v251, yet it is always
-        /// stored as an array.
+        /// The nested detail group comes last in the parse order, after MFE, OM1 and PRT, as its
+        /// version positions put it. It repeats in every version except v25 and v251, yet it is
+        /// always stored as an array.
         /// </summary>
         [DataMember]
         
@@ -70,20 +70,20 @@ namespace FenveLix {
         public PRT[] PRT { get; set; }
 
         /// <summary>
-        /// The detail groups are processed before the MFE and OM1 segments. Moving the MFE pop
-        /// ahead of the call would change which lines the detail groups see.
+        /// The detail groups are processed after the MFE, OM1 and PRT segments. Moving the MFE pop
+        /// after the call would change which lines the detail groups see.
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options) {
             
-            // ProcessGroupArray keeps consuming detail groups for as long as they can consume the
-            // lines that follow.
-            this.MF_TEST_BATT_DETAIL = this.ProcessGroupArray<MF_TEST_BATT_DETAIL_MFN_M10>(availableData, options, "MF_TEST_BATT_DETAIL");
-
         this.MFE = this.PopSegmentParseAndCheckRequired<MFE>(availableData, options, "MFE");
 
         this.OM1 = this.PopSegmentParseAndCheckRequired<OM1>(availableData, options, "OM1");
 
 	this.PRT = this.PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
+
+            // ProcessGroupArray keeps consuming detail groups for as long as they can consume the
+            // lines that follow.
+            this.MF_TEST_BATT_DETAIL = this.ProcessGroupArray<MF_TEST_BATT_DETAIL_MFN_M10>(availableData, options, "MF_TEST_BATT_DETAIL");
 
         }
         /// <summary>
@@ -144,17 +144,9 @@ namespace FenveLix {
         /// Creates er7 representation from the current data content.
         /// </summary>
         public override string GetER7(HL7ParserOptions options) {
-            // Nested detail groups are encoded first, each as its own block of segments, followed
-            // by MFE, OM1 and then PRT.
+            // MFE, OM1 and PRT are encoded first, followed by the nested detail groups, each as its
+            // own block of segments.
             List<string> encodedSegmentsList = new List<string>();
-            if (MF_TEST_BATT_DETAIL != null && MF_TEST_BATT_DETAIL.Length > 0) {
-                for (int i = 0; i < MF_TEST_BATT_DETAIL.Length; i++) {
-                string encodedMF_TEST_BATT_DETAILaBc = MF_TEST_BATT_DETAIL[i].GetER7(options);
-                    if (!string.IsNullOrEmpty(encodedMF_TEST_BATT_DETAILaBc)) {
-                        encodedSegmentsList.Add(encodedMF_TEST_BATT_DETAILaBc);
-                    }
-                }
-            }
             if (this.MFE != null) {
                 string encodedMFE = this.MFE.GetER7(options);
                 if (!string.IsNullOrEmpty(encodedMFE)) {
@@ -174,6 +166,14 @@ namespace FenveLix {
                 string encodedPRTaBc = this.PRT[i].GetER7(options);
                     if (!string.IsNullOrEmpty(encodedPRTaBc)) {
                         encodedSegmentsList.Add(encodedPRTaBc);
+                    }
+                }
+            }
+            if (MF_TEST_BATT_DETAIL != null && MF_TEST_BATT_DETAIL.Length > 0) {
+                for (int i = 0; i < MF_TEST_BATT_DETAIL.Length; i++) {
+                string encodedMF_TEST_BATT_DETAILaBc = MF_TEST_BATT_DETAIL[i].GetER7(options);
+                    if (!string.IsNullOrEmpty(encodedMF_TEST_BATT_DETAILaBc)) {
+                        encodedSegmentsList.Add(encodedMF_TEST_BATT_DETAILaBc);
                     }
                 }
             }

@@ -70,17 +70,17 @@ namespace FenveLix
         
         #region Parsing
         /// <summary>
-        /// The pop order MFE, OM1, detail groups, PRT follows segment order in the message.
+        /// The pop order MFE, OM1, PRT, detail groups follows segment order in the message.
         /// Reordering these calls would misassign segments taken from the shared stack.
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
             MFE = PopSegmentParseAndCheckRequired<MFE>(availableData, options, "MFE");
             OM1 = PopSegmentParseAndCheckRequired<OM1>(availableData, options, "OM1");
+            PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
             // Subgroups are consumed through the nested group's own parsing. The name passed must
             // match the property name so the required lookup finds it.
             MF_TEST_CALC_DETAIL = ProcessGroupArray<MF_TEST_CALC_DETAIL_MFN_M11>(availableData, options, "MF_TEST_CALC_DETAIL");
-            PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
         }
 
         /// <summary>
@@ -145,22 +145,22 @@ namespace FenveLix
                     segments.Add(segmentString);
                 }
             }    
-            if (MF_TEST_CALC_DETAIL != null)
+            if (PRT != null)
             {
-                for (int i0 = 0; i0 < MF_TEST_CALC_DETAIL.Length; i0++)
+                for (int i0 = 0; i0 < PRT.Length; i0++)
                 {
-                    string segmentString = MF_TEST_CALC_DETAIL[i0].GetER7(options);
+                    string segmentString = PRT[i0].GetER7(options);
                     if (!string.IsNullOrEmpty(segmentString))
                     {
                         segments.Add(segmentString);
                     }    
                 }        
             }    
-            if (PRT != null)
+            if (MF_TEST_CALC_DETAIL != null)
             {
-                for (int i0 = 0; i0 < PRT.Length; i0++)
+                for (int i0 = 0; i0 < MF_TEST_CALC_DETAIL.Length; i0++)
                 {
-                    string segmentString = PRT[i0].GetER7(options);
+                    string segmentString = MF_TEST_CALC_DETAIL[i0].GetER7(options);
                     if (!string.IsNullOrEmpty(segmentString))
                     {
                         segments.Add(segmentString);

@@ -68,15 +68,16 @@ namespace FenveLix
         
         #region Parsing
         /// <summary>
-        /// Parses the detail subgroups before MFE and OM1, matching the declaration positions used
-        /// here. Moving them after MFE would change which segments the subgroups see on the stack.
+        /// Parses the detail subgroups after MFE, OM1 and PRT, matching the declaration positions
+        /// used here. Moving them before MFE would change which segments the subgroups see on the
+        /// stack.
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
-            MF_TEST_CAT_DETAIL = ProcessGroupArray<MF_TEST_CAT_DETAIL_MFN_M09>(availableData, options, "MF_TEST_CAT_DETAIL");
             MFE = PopSegmentParseAndCheckRequired<MFE>(availableData, options, "MFE");
             OM1 = PopSegmentParseAndCheckRequired<OM1>(availableData, options, "OM1");
             PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
+            MF_TEST_CAT_DETAIL = ProcessGroupArray<MF_TEST_CAT_DETAIL_MFN_M09>(availableData, options, "MF_TEST_CAT_DETAIL");
         }
 
         /// <summary>
@@ -116,23 +117,12 @@ namespace FenveLix
                     
         #region ER7 Representations
         /// <summary>
-        /// Output order mirrors the parse order above, with detail subgroups written before MFE and
-        /// OM1, so text written here parses back the same way.
+        /// Output order mirrors the parse order above, with detail subgroups written after MFE, OM1
+        /// and PRT, so text written here parses back the same way.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {                
             List<string> segments = new List<string>();
-            if (MF_TEST_CAT_DETAIL != null)
-            {
-                for (int i0 = 0; i0 < MF_TEST_CAT_DETAIL.Length; i0++)
-                {
-                    string segmentString = MF_TEST_CAT_DETAIL[i0].GetER7(options);
-                    if (!string.IsNullOrEmpty(segmentString))
-                    {
-                        segments.Add(segmentString);
-                    }    
-                }        
-            }    
             if (MFE != null)
             {
                 string segmentString = MFE.GetER7(options);
@@ -154,6 +144,17 @@ namespace FenveLix
                 for (int i0 = 0; i0 < PRT.Length; i0++)
                 {
                     string segmentString = PRT[i0].GetER7(options);
+                    if (!string.IsNullOrEmpty(segmentString))
+                    {
+                        segments.Add(segmentString);
+                    }    
+                }        
+            }    
+            if (MF_TEST_CAT_DETAIL != null)
+            {
+                for (int i0 = 0; i0 < MF_TEST_CAT_DETAIL.Length; i0++)
+                {
+                    string segmentString = MF_TEST_CAT_DETAIL[i0].GetER7(options);
                     if (!string.IsNullOrEmpty(segmentString))
                     {
                         segments.Add(segmentString);
