@@ -918,8 +918,8 @@ namespace FenveLix
         
 
         /// <summary>
-        /// Fields 52 to 55 are declared only for v281. Their text positions in parse and write are
-        /// one lower than their category numbers.
+        /// Fields 52 to 55 are declared only for v281. Their text positions in parse and write match
+        /// their category numbers.
         /// </summary>
         [DataMember]
         [PropertyClassification(category: "52 Replacement Producer's Service/Test/Observation ID", sequenceInCategory: 52)]
@@ -1195,7 +1195,7 @@ namespace FenveLix
                 // The error list is replaced here, not appended to.
                 parserErrors = new string[] { "OM1 segment data missing." };
             }
-            else if (parts.Length > 55)
+            else if (parts.Length > 56)
             {
                 // This message replaces any earlier parserErrors value rather than adding to it.
                 parserErrors = new string[] { "Data is being LOST: OM1 has too much data." };
@@ -1265,19 +1265,15 @@ namespace FenveLix
             ModalityofImagingMeasurement = ParseTextAtPositionIntoData(parts, 47, options, typeof(CWE), "OM1.47") as CWE;
             ExclusiveTest = ParseTextAtPositionIntoData(parts, 48, options, typeof(string), "OM1.48") as string;
             DiagnosticServSectID = ParseTextAtPositionIntoData(parts, 49, options, typeof(string), "OM1.49") as string;
-            // Index 50 is the last position where the text index and the category number agree.
             TaxonomicClassificationCode = ParseTextAtPositionIntoData(parts, 50, options, typeof(CWE), "OM1.50") as CWE;
-            // From here on, text index N fills the property whose category is numbered N+1. Index
-            // 51 feeds category 52, and so on up to index 54, which feeds category 55. Field 51
-            // itself is declared on OtherNames, which is only ever read from index 8. Changing
-            // this offset changes where these values round-trip, because GetER7 writes them in the
-            // same order.
-            ReplacementProducersServiceTestObservationID = ParseTextAtPositionIntoDataArray<CWE>(parts, 51, options, "OM1.51");
-            PriorResutsInstructions = ParseTextAtPositionIntoDataArray<string>(parts, 52, options, "OM1.52");
-            SpecialInstructions = ParseTextAtPositionIntoData(parts, 53, options, typeof(string), "OM1.53") as string;
-            // Index 54 is the highest position read. The AdditionalValue properties are never
+            // Index 51 is skipped. Field 51 is declared on OtherNames, which is only ever read from
+            // index 8.
+            ReplacementProducersServiceTestObservationID = ParseTextAtPositionIntoDataArray<CWE>(parts, 52, options, "OM1.52");
+            PriorResutsInstructions = ParseTextAtPositionIntoDataArray<string>(parts, 53, options, "OM1.53");
+            SpecialInstructions = ParseTextAtPositionIntoData(parts, 54, options, typeof(string), "OM1.54") as string;
+            // Index 55 is the highest position read. The AdditionalValue properties are never
             // filled by this method.
-            TestCategory = ParseTextAtPositionIntoDataArray<CWE>(parts, 54, options, "OM1.54");
+            TestCategory = ParseTextAtPositionIntoDataArray<CWE>(parts, 55, options, "OM1.55");
         }
 
         /// <summary>
@@ -1286,9 +1282,9 @@ namespace FenveLix
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
-            // The list always gets exactly 55 entries: the name plus 54 fields. Empty trailing
+            // The list always gets exactly 56 entries: the name plus 55 fields. Empty trailing
             // fields are not trimmed, so an object with every property null renders as "OM1"
-            // followed by 54 separators.
+            // followed by 55 separators.
             var fields = new List<string>();
             // The segment name goes first so that list index N lines up with field N. This mirrors
             // parts[0] on input.
@@ -1298,7 +1294,7 @@ namespace FenveLix
             fields.Add(GetER7TextForSegmentPart(SequenceNumberTestObservationMasterFile, options));
             fields.Add(GetER7TextForSegmentPart(ProducersServiceTestObservationID, options));
             // String arrays are joined into one field through ConvertStringArray. This is how
-            // repeating text fields such as 3, 8, 25, 35, 37, 40 and 52 are written back.
+            // repeating text fields such as 3, 8, 25, 35, 37, 40 and 53 are written back.
             fields.Add(ConvertStringArray(PermittedDataTypes, options));
             // Plain string properties are added as they are. string.Join writes a null entry as an
             // empty string, so an unset field still leaves its separator in place.
@@ -1351,8 +1347,9 @@ namespace FenveLix
             fields.Add(ExclusiveTest);
             fields.Add(DiagnosticServSectID);
             fields.Add(GetER7TextForSegmentPart(TaxonomicClassificationCode, options));
-            // Entries 51 to 54 of the list hold the properties with categories 52 to 55. This
-            // matches the shifted indexes used when parsing.
+            // Entry 51 stays empty, as field 51 is declared on OtherNames, which is written at 8
+            // only. Entries 52 to 55 hold the properties with categories 52 to 55.
+            fields.Add(null);
             fields.Add(GetER7TextForSegmentArrayPart(ReplacementProducersServiceTestObservationID, options));
             fields.Add(ConvertStringArray(PriorResutsInstructions, options));
             fields.Add(SpecialInstructions);

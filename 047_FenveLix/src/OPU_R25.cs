@@ -150,10 +150,10 @@ namespace FenveLix
 		this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options,"NTE"); 
 		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options,"PV1"); 
 		PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options,"PV2"); 
-		// From v27 on, the accession groups are read before PRT and the visit-observation groups.
-		this.ACCESSION_DETAIL = ProcessGroupArray<ACCESSION_DETAIL_OPU_R25>(availableData,options,  "ACCESSION_DETAIL");
+		// From v27 on, PRT and the visit-observation groups are read before the accession groups.
 		this.PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options,"PRT"); 
 		this.PATIENT_VISIT_OBSERVATION = ProcessGroupArray<PATIENT_VISIT_OBSERVATION_OPU_R25>(availableData,options,  "PATIENT_VISIT_OBSERVATION");
+		this.ACCESSION_DETAIL = ProcessGroupArray<ACCESSION_DETAIL_OPU_R25>(availableData,options,  "ACCESSION_DETAIL");
 
                 #endregion
             }
@@ -165,9 +165,9 @@ namespace FenveLix
 		this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options,"NTE"); 
 		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options,"PV1"); 
 		PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options,"PV2"); 
-		this.ACCESSION_DETAIL = ProcessGroupArray<ACCESSION_DETAIL_OPU_R25>(availableData,options,  "ACCESSION_DETAIL");
 		this.PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options,"PRT"); 
 		this.PATIENT_VISIT_OBSERVATION = ProcessGroupArray<PATIENT_VISIT_OBSERVATION_OPU_R25>(availableData,options,  "PATIENT_VISIT_OBSERVATION");
+		this.ACCESSION_DETAIL = ProcessGroupArray<ACCESSION_DETAIL_OPU_R25>(availableData,options,  "ACCESSION_DETAIL");
 
                 #endregion
             }
@@ -179,9 +179,9 @@ namespace FenveLix
 		this.NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options,"NTE"); 
 		PV1 = PopSegmentParseAndCheckRequired<PV1>(availableData, options,"PV1"); 
 		PV2 = PopSegmentParseAndCheckRequired<PV2>(availableData, options,"PV2"); 
-		this.ACCESSION_DETAIL = ProcessGroupArray<ACCESSION_DETAIL_OPU_R25>(availableData,options,  "ACCESSION_DETAIL");
 		this.PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options,"PRT"); 
 		this.PATIENT_VISIT_OBSERVATION = ProcessGroupArray<PATIENT_VISIT_OBSERVATION_OPU_R25>(availableData,options,  "PATIENT_VISIT_OBSERVATION");
+		this.ACCESSION_DETAIL = ProcessGroupArray<ACCESSION_DETAIL_OPU_R25>(availableData,options,  "ACCESSION_DETAIL");
 
                 #endregion
             }
@@ -257,8 +257,8 @@ namespace FenveLix
         #endregion
         #region 'GetER7'
         /// <summary>
-        /// Writes segments in the same order the v26 parse reads them, followed by PRT and the
-        /// visit-observation groups. Null members and empty arrays add nothing. Segments are joined
+        /// Writes segments up to ROL in the order the v26 parse reads them, then PRT, the
+        /// visit-observation groups and the accession groups. Null members and empty arrays add nothing. Segments are joined
         /// with a carriage return, so MSH, PV1 and one Z segment give "MSH…\rPV1…\rZ…" with no
         /// trailing separator.
         /// </summary>
@@ -301,14 +301,6 @@ namespace FenveLix
 					builder.Add(this.ROL[i].GetER7(options)); 
 				}
 			}
-			// Each group writes its own segments as one string, and that string is placed here as
-			// a single entry.
-			if(this.ACCESSION_DETAIL != null && this.ACCESSION_DETAIL.Length > 0){ 
-				for(int i=0;i<this.ACCESSION_DETAIL.Length;i++)
-				{
-					builder.Add(this.ACCESSION_DETAIL[i].GetER7(options)); 
-				}
-			}
 			if(this.PRT != null && this.PRT.Length > 0){ 
 				for(int i=0;i<this.PRT.Length;i++)
 				{
@@ -319,6 +311,14 @@ namespace FenveLix
 				for(int i=0;i<this.PATIENT_VISIT_OBSERVATION.Length;i++)
 				{
 					builder.Add(this.PATIENT_VISIT_OBSERVATION[i].GetER7(options)); 
+				}
+			}
+			// Each group writes its own segments as one string, and that string is placed here as
+			// a single entry.
+			if(this.ACCESSION_DETAIL != null && this.ACCESSION_DETAIL.Length > 0){ 
+				for(int i=0;i<this.ACCESSION_DETAIL.Length;i++)
+				{
+					builder.Add(this.ACCESSION_DETAIL[i].GetER7(options)); 
 				}
 			}
 

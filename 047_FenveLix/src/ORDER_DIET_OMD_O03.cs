@@ -7,7 +7,7 @@ using WelriFen.DataTypes;
 namespace FenveLix
 {
     /// <summary>
-    /// Diet order group: required ORC, then DIET subgroups, TIMING_DIET subgroups and PRT
+    /// Diet order group: required ORC, then TIMING_DIET subgroups, DIET subgroups and PRT
     /// participants, in that order.
     /// </summary>
     [DataContract]
@@ -69,13 +69,13 @@ namespace FenveLix
 
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
-            // Order is ORC, DIET, TIMING_DIET, PRT; each read consumes only what follows the one
+            // Order is ORC, TIMING_DIET, DIET, PRT; each read consumes only what follows the one
             // before, so reordering changes which lines land where.
             ORC = PopSegmentParseAndCheckRequired<ORC>(availableData, options, "ORC");
-            DIET = ProcessGroupArray<DIET_OMD_O03>(availableData, options, "DIET");
-            // Timing groups are read after all DIET groups, so timing lines mixed between diet
+            // Timing groups are read before all DIET groups, so timing lines mixed between diet
             // lines are not gathered here.
             TIMING_DIET = ProcessGroupArray<TIMING_DIET_OMD_O03>(availableData, options, "TIMING_DIET");
+            DIET = ProcessGroupArray<DIET_OMD_O03>(availableData, options, "DIET");
             PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
         }
         internal override bool CanConsume(string availableData, HL7ParserOptions options)
@@ -119,11 +119,13 @@ namespace FenveLix
                     result.Add(part);
                 }
             }
-            if (DIET != null && DIET.Length > 0)
+            // Timing lines are written before every DIET group, matching the order they are read
+            // in.
+            if (TIMING_DIET != null && TIMING_DIET.Length > 0)
             {
-                for (int i = 0; i < DIET.Length; i++)
+                for (int i = 0; i < TIMING_DIET.Length; i++)
                 {
-                    var item = DIET[i];
+                    var item = TIMING_DIET[i];
                     string part = item.GetER7(options);
                     if (!string.IsNullOrEmpty(part))
                     {
@@ -131,13 +133,11 @@ namespace FenveLix
                     }
                 }
             }
-            // Timing lines are written after every DIET group, matching the order they are read
-            // in.
-            if (TIMING_DIET != null && TIMING_DIET.Length > 0)
+            if (DIET != null && DIET.Length > 0)
             {
-                for (int i = 0; i < TIMING_DIET.Length; i++)
+                for (int i = 0; i < DIET.Length; i++)
                 {
-                    var item = TIMING_DIET[i];
+                    var item = DIET[i];
                     string part = item.GetER7(options);
                     if (!string.IsNullOrEmpty(part))
                     {

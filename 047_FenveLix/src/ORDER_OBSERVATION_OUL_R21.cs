@@ -9,8 +9,7 @@ namespace FenveLix
 {
 /// <summary>
 /// Order-and-observation group for OUL^R21, defined for v2.4 to v2.6 only. CONTAINER comes before
-/// ORC here, and TIMING_QTY is last in the order it is consumed and written, whatever its
-/// positional number says.
+/// ORC here, and TIMING_QTY is consumed and written right after NTE, before OBSERVATION.
 /// </summary>
 [DataContract]
     public class ORDER_OBSERVATION_OUL_R21: AbstractGroup
@@ -78,9 +77,9 @@ namespace FenveLix
         public TIMING_QTY_OUL_R21[] TIMING_QTY { get; set; }
 
         /// <summary>
-        /// Consumption order follows declaration order, not the positional numbers: TIMING_QTY is
-        /// numbered 21 but is consumed last, after CTI. Keep this order in line with CanConsume and
-        /// GetER7.
+        /// Consumption order follows the standard structure: TIMING_QTY, numbered 21, is consumed
+        /// after NTE and before OBSERVATION (25). Keep this order in line with GetER7; CanConsume
+        /// decides on CONTAINER, ORC or the required OBR alone.
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {
@@ -88,9 +87,9 @@ namespace FenveLix
             ORC = PopSegmentParseAndCheckRequired<ORC>(availableData, options, "ORC");
             OBR = PopSegmentParseAndCheckRequired<OBR>(availableData, options, "OBR");
             NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
+            TIMING_QTY = this.ProcessGroupArray<TIMING_QTY_OUL_R21>(availableData, options, "TIMING_QTY");
             OBSERVATION = this.ProcessGroupArray<OBSERVATION_OUL_R21>(availableData, options, "OBSERVATION");
             CTI = PopSegmentParseAndCheckRequiredArray<CTI>(availableData, options, "CTI");
-            TIMING_QTY = this.ProcessGroupArray<TIMING_QTY_OUL_R21>(availableData, options, "TIMING_QTY");
         }
         /// <summary>
         /// The first member that matches the segment, or that is required in this version, decides
@@ -154,8 +153,8 @@ namespace FenveLix
         protected override Dictionary<string, bool> MAP_OF_SEGMENT_TO_REQUIRED => SEGMENT_VERSION_REQUIRED_MAP;
 
         /// <summary>
-        /// Output order matches consumption order, CONTAINER first and TIMING_QTY last, so written
-        /// text parses back into the same members.
+        /// Output order matches consumption order, CONTAINER first and CTI last, so written text
+        /// parses back into the same members.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
@@ -209,6 +208,21 @@ namespace FenveLix
                 }
             }
             
+            if (TIMING_QTY != null)
+            {
+            if(TIMING_QTY.Length > 0)
+                {
+                    for(int i = 0; i < TIMING_QTY.Length; i++)
+                    {
+                        string TIMING_QTY_er7 = TIMING_QTY[i].GetER7(options);
+                        if (!string.IsNullOrEmpty(TIMING_QTY_er7))
+                        {
+                            segments.Add(TIMING_QTY_er7);
+                        }
+                    }
+                }
+            }
+            
             if (OBSERVATION != null)
             {
             if(OBSERVATION.Length > 0)
@@ -234,21 +248,6 @@ namespace FenveLix
                         if (!string.IsNullOrEmpty(CTI_er7))
                         {
                             segments.Add(CTI_er7);
-                        }
-                    }
-                }
-            }
-            
-            if (TIMING_QTY != null)
-            {
-            if(TIMING_QTY.Length > 0)
-                {
-                    for(int i = 0; i < TIMING_QTY.Length; i++)
-                    {
-                        string TIMING_QTY_er7 = TIMING_QTY[i].GetER7(options);
-                        if (!string.IsNullOrEmpty(TIMING_QTY_er7))
-                        {
-                            segments.Add(TIMING_QTY_er7);
                         }
                     }
                 }
