@@ -168,6 +168,7 @@ namespace FenveLix {
 			// ORC and OBR are marked required in every listed version, so a missing one is
 			// reported by the required check rather than skipped.
 			this.ORC=this.PopSegmentParseAndCheckRequired<ORC>(availableData, options, "ORC");
+			this.TIMING=this.ProcessGroupArray<TIMING_OMG_O19>(availableData, options, "TIMING");
 			this.OBR=this.PopSegmentParseAndCheckRequired<OBR>(availableData, options, "OBR");
 			this.NTE=this.PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE");
 			this.CTD=this.PopSegmentParseAndCheckRequired<CTD>(availableData, options, "CTD");
@@ -175,7 +176,6 @@ namespace FenveLix {
 			// Groups go through ProcessGroupArray, which lets each subgroup consume its own run of
 			// segments before the next member is tried.
 			this.OBSERVATION=this.ProcessGroupArray<OBSERVATION_OMG_O19>(availableData, options, "OBSERVATION");
-			this.TIMING=this.ProcessGroupArray<TIMING_OMG_O19>(availableData, options, "TIMING");
 			this.SPECIMEN=this.ProcessGroupArray<SPECIMEN_OMG_O19>(availableData, options, "SPECIMEN");
 			this.PRIOR_RESULT=this.ProcessGroupArray<PRIOR_RESULT_OMG_O19>(availableData, options, "PRIOR_RESULT");
 			this.FT1=this.PopSegmentParseAndCheckRequiredArray<FT1>(availableData, options, "FT1");
@@ -268,6 +268,14 @@ namespace FenveLix {
 					builder.Add(val);
 				}
 			}
+			if(this.TIMING!=null && this.TIMING.Length>0) {
+				for(int cc=0; cc<this.TIMING.Length; cc++) {
+					var val = this.TIMING[cc].GetER7(options);
+					if(!string.IsNullOrEmpty(val)) {
+						builder.Add(val);
+					}
+				}
+			}
 			if(this.OBR!=null) {
 				var val = this.OBR.GetER7(options);
 				if(!string.IsNullOrEmpty(val)) {
@@ -303,14 +311,6 @@ namespace FenveLix {
 			if(this.OBSERVATION!=null && this.OBSERVATION.Length>0) {
 				for(int cc=0; cc<this.OBSERVATION.Length; cc++) {
 					var val = this.OBSERVATION[cc].GetER7(options);
-					if(!string.IsNullOrEmpty(val)) {
-						builder.Add(val);
-					}
-				}
-			}
-			if(this.TIMING!=null && this.TIMING.Length>0) {
-				for(int cc=0; cc<this.TIMING.Length; cc++) {
-					var val = this.TIMING[cc].GetER7(options);
 					if(!string.IsNullOrEmpty(val)) {
 						builder.Add(val);
 					}

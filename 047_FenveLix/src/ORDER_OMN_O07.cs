@@ -110,18 +110,18 @@ namespace FenveLix
 
 
         /// <summary>
-        /// Segments are taken in message order: ORC, RQD, RQ1, notes, observation groups, timing
+        /// Segments are taken in message order: ORC, timing groups, RQD, RQ1, notes, observation
         /// groups, BLG, then participations. Reordering these calls would make a segment be looked
         /// for after the stack has moved past it.
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<string> availableData, HL7ParserOptions options)
         {            
             ORC = PopSegmentParseAndCheckRequired<ORC>(availableData, options, "ORC");
+            TIMING = ProcessGroupArray<TIMING_OMN_O07>(availableData, options, "TIMING" );
             RQD = PopSegmentParseAndCheckRequired<RQD>(availableData, options, "RQD");
             RQ1 = PopSegmentParseAndCheckRequired<RQ1>(availableData, options, "RQ1" );
             NTE = PopSegmentParseAndCheckRequiredArray<NTE>(availableData, options, "NTE" );
             OBSERVATION = ProcessGroupArray<OBSERVATION_OMN_O07>(availableData, options, "OBSERVATION" );
-            TIMING = ProcessGroupArray<TIMING_OMN_O07>(availableData, options, "TIMING" );
             // BLG is read after the observation and timing groups, so a BLG line that comes before
             // them is not picked up here.
             BLG = PopSegmentParseAndCheckRequired<BLG>(availableData, options, "BLG" );
@@ -132,7 +132,7 @@ namespace FenveLix
         }
 
         /// <summary>
-        /// Looks only at the first waiting segment. Checks run in parse order; the first member
+        /// Looks only at the first waiting segment. Checks run in property order; the first member
         /// that is required for the version, or present, decides the result. Since ORC is required
         /// in every listed version, any other leading segment returns false at the first check.
         /// </summary>
@@ -218,6 +218,17 @@ namespace FenveLix
                     messageStrings.Add(orc);
                 }
             }
+            if (TIMING != null && TIMING.Length > 0)
+            {
+                for (int i = 0; i < TIMING.Length; ++i)
+                {
+                    var timing = TIMING[i].GetER7(options);
+                    if(!string.IsNullOrEmpty(timing))
+                    {
+                        messageStrings.Add(timing);
+                    }
+                }
+            }
             if (this.RQD != null)
             {
                 var rqd = this.RQD.GetER7(options);
@@ -255,17 +266,6 @@ namespace FenveLix
                     if(!string.IsNullOrEmpty(observation))
                     {
                         messageStrings.Add(observation);
-                    }
-                }
-            }
-            if (TIMING != null && TIMING.Length > 0)
-            {
-                for (int i = 0; i < TIMING.Length; ++i)
-                {
-                    var timing = TIMING[i].GetER7(options);
-                    if(!string.IsNullOrEmpty(timing))
-                    {
-                        messageStrings.Add(timing);
                     }
                 }
             }

@@ -90,7 +90,7 @@ namespace FenveLix
 
         /// <summary>
         /// PRT is positioned 12 or 13, ahead of ORC, by PropertyClassification. It is still parsed
-        /// and written last, after TIMING.
+        /// and written last, after GIVE.
         /// </summary>
         [DataMember]
         [PropertyClassification("12 PRT", 12)]
@@ -106,16 +106,16 @@ namespace FenveLix
         #endregion
 
         /// <summary>
-        /// Members pop from one shared stack in this fixed order: ORC, ORDER_DETAIL, ENCODING,
-        /// GIVE, TIMING, PRT. This order must match the order used in CanConsume and GetER7.
+        /// Members pop from one shared stack in this fixed order: ORC, TIMING, ORDER_DETAIL,
+        /// ENCODING, GIVE, PRT. This order must match the order used in GetER7.
         /// </summary>
         internal override void ConsumeTextSegmentsForGroup(Stack<String> availableData, HL7ParserOptions options)
         {
             this.ORC = PopSegmentParseAndCheckRequired<ORC>(availableData, options, "ORC");
+            TIMING = ProcessGroupArray<TIMING_RGV_O15>(availableData, options, "TIMING");
             ORDER_DETAIL = ProcessGroupArray<ORDER_DETAIL_RGV_O15>(availableData, options, "ORDER_DETAIL");
             ENCODING = ProcessGroupArray<ENCODING_RGV_O15>(availableData, options, "ENCODING");
             GIVE = ProcessGroupArray<GIVE_RGV_O15>(availableData, options, "GIVE");
-            TIMING = ProcessGroupArray<TIMING_RGV_O15>(availableData, options, "TIMING");
             this.PRT = PopSegmentParseAndCheckRequiredArray<PRT>(availableData, options, "PRT");
         }
 
@@ -148,8 +148,8 @@ namespace FenveLix
             {
                 return canConsumeGIVE;
             }
-            // TIMING is tested after GIVE to match the parse order, even though its classification
-            // number, 15, is lower.
+            // TIMING is tested after GIVE, though it is parsed right after ORC as its classification
+            // number, 15, says. ORC is required, so this order does not change the answer.
             TIMING_RGV_O15 TIMINGgroup = new TIMING_RGV_O15();
             bool canConsumeTIMING = TIMINGgroup.CanConsume(availableData, options);
             if (IsRequired("TIMING", options.Version) || canConsumeTIMING)
@@ -208,6 +208,18 @@ namespace FenveLix
                 }
             }
             // Sets of GroupSegments also have to have a container message.
+            if (TIMING != null && TIMING.Length > 0)
+            {
+                for (int i = 0; i < TIMING.Length; i++)
+                {
+                    String TIMINGer7 = TIMING[i].GetER7(options);
+                    if (!String.IsNullOrEmpty(TIMINGer7))
+                    {
+                        stringParts.Add(TIMINGer7);
+                    }
+                }
+            }
+            // Sets of GroupSegments also have to have a container message.
             if (ORDER_DETAIL != null && ORDER_DETAIL.Length > 0)
             {
                 for (int i = 0; i < ORDER_DETAIL.Length; i++)
@@ -240,18 +252,6 @@ namespace FenveLix
                     if (!String.IsNullOrEmpty(GIVEer7))
                     {
                         stringParts.Add(GIVEer7);
-                    }
-                }
-            }
-            // Sets of GroupSegments also have to have a container message.
-            if (TIMING != null && TIMING.Length > 0)
-            {
-                for (int i = 0; i < TIMING.Length; i++)
-                {
-                    String TIMINGer7 = TIMING[i].GetER7(options);
-                    if (!String.IsNullOrEmpty(TIMINGer7))
-                    {
-                        stringParts.Add(TIMINGer7);
                     }
                 }
             }

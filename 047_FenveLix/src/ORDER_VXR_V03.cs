@@ -87,10 +87,10 @@ namespace FenveLix
 		internal override void ConsumeTextSegmentsForGroup( Stack<string> availableData, HL7ParserOptions options )
 		{
 			this.ORC = this.PopSegmentParseAndCheckRequired<ORC>(availableData, options, "ORC");
+			this.TIMING = ProcessGroupArray<TIMING_VXR_V03>( availableData, options, "TIMING" );
 			this.RXA = this.PopSegmentParseAndCheckRequired<RXA>(availableData, options, "RXA");
 			this.RXR = this.PopSegmentParseAndCheckRequired<RXR>(availableData, options, "RXR");
 			this.OBSERVATION = ProcessGroupArray<OBSERVATION_VXR_V03>( availableData, options, "OBSERVATION" );
-			this.TIMING = ProcessGroupArray<TIMING_VXR_V03>( availableData, options, "TIMING" );
 		}
 
 		/// <summary>
@@ -153,6 +153,17 @@ namespace FenveLix
 					ret.Add(retstring);
 				}
 			}
+			if (this.TIMING != null && this.TIMING.Length > 0)
+			{
+				for (int i = 0; i < this.TIMING.Length; i++)
+				{
+					string retTIMING = this.TIMING[i].GetER7(options);
+					if (!string.IsNullOrEmpty(retTIMING))
+					{
+						ret.Add(retTIMING);
+					}
+				}
+			}
 			if (this.RXA != null)
 			{
 				string retstring = this.RXA.GetER7(options);
@@ -177,17 +188,6 @@ namespace FenveLix
 					if (!string.IsNullOrEmpty(retOBSERVATION))
 					{
 						ret.Add(retOBSERVATION);
-					}
-				}
-			}
-			if (this.TIMING != null && this.TIMING.Length > 0)
-			{
-				for (int i = 0; i < this.TIMING.Length; i++)
-				{
-					string retTIMING = this.TIMING[i].GetER7(options);
-					if (!string.IsNullOrEmpty(retTIMING))
-					{
-						ret.Add(retTIMING);
 					}
 				}
 			}
