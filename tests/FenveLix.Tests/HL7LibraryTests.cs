@@ -340,6 +340,15 @@ namespace FenveLix.Tests
         [TestCase(Header + "OUL^R24|LAB0024|P|2.6\r" + Pid + "\rNK1|1|Doe^Jane|SPO\rOBR|1|ORD77||LAB^Lab panel\rOBX|1|NM|WBC^Leukocytes||7.2")]
         [TestCase(Header + "EHC^E20|PAY0020|P|2.8\rIVC|INV1|||FE|CL\rCTD|BP|Doe^Jane\rOBX|1|ST|NOTE||prior auth\rPSL|1|||||1|S|CPT^99213")]
         [TestCase(Header + "EHC^E01|PAY0001|P|2.8\rIVC|INV1|||FE|CL\rPRT|1|AD|||||Smith^Ann\rROL|1|AD|AT|Smith^Ann\rPSS|1||1|100")]
+        [TestCase(Header + "MFN^M04|MFN0004|P|2.8.1\rMFI|CDM^Charge description master||UPD|||NE\rMFE|MAD|E1||CHG1^Office visit\rNTE|1||Fee set for the new year\rCDM|CHG1^Office visit|||Office visit\rPRC|CHG1^Office visit|FAC1|||100^USD")]
+        [TestCase(Header + "MFN^M11|MFN0011|P|2.8\rMFI|OMC^Calculated tests||UPD|||NE\rMFE|MAD|E1||BMI^Body mass index\rOM1|1|BMI^Body mass index\rPRT|1|AD|||||Smith^Ann\rOM6|1|WT/(HT*HT)\rOM2|1|kg/m2")]
+        [TestCase(Header + "OPU^R25|LAB0025|P|2.7\rPV1|1|I\rPRT|1|AD|||||Smith^Ann\rOBX|1|ST|NOTE||visit note\rNK1|1|Doe^Jane|SPO")]
+        [TestCase(Header + "OMD^O03|DIE0003|P|2.5\r" + Pid + "\rORC|NW|ORD77\rTQ1|1\rODS|D||DIET^Regular")]
+        [TestCase(Header + "OUL^R21|LAB0021|P|2.5\r" + Pid + "\rOBR|1|ORD77||LAB^Lab panel\rNTE|1||fasting\rTQ1|1\rOBX|1|NM|WBC^Leukocytes||7.2")]
+        [TestCase(Header + "OMG^O19|OMG0019|P|2.5\r" + Pid + "\rORC|NW|ORD19\rTQ1|1\rOBR|1|ORD19||LAB^Lab panel\rNTE|1||fasting")]
+        [TestCase(Header + "OMN^O07|OMN0007|P|2.5\r" + Pid + "\rORC|NW|ORD07\rTQ1|1\rRQD|1|ITEM01\rRQ1|10\rNTE|1||urgent")]
+        [TestCase(Header + "RGV^O15|RGV0015|P|2.5\r" + Pid + "\rORC|RE|ORD15\rTQ1|1\rRXO|AMOX^Amoxicillin\rRXE||AMOX^Amoxicillin\rRXR|PO\rRXC|B|AMOX\rRXG|1|||AMOX^Amoxicillin\rRXR|PO\rRXC|B|AMOX")]
+        [TestCase(Header + "VXR^V03|VXR0003|P|2.5\rMSA|AA|VXQ0001\rQRD|20240306|R|I|Q0001\r" + Pid + "\rORC|RE|ORD03\rTQ1|1\rRXA|0|1|20240301|20240301|08^HepB\rRXR|IM\rOBX|1|NM|30963-3^Funds||1")]
         public void A_segment_or_group_is_read_where_its_structure_puts_it_and_written_back_there(string text)
         {
             AbstractMessage message = Parse(text).HL7Message;
@@ -359,6 +368,28 @@ namespace FenveLix.Tests
             Assert.That(message.COMMON_ORDER, Has.Length.EqualTo(1));
             Assert.That(message.COMMON_ORDER[0].TIMING_QUANTITY, Has.Length.EqualTo(1));
             Assert.That(message.COMMON_ORDER[0].ORDER, Has.Length.EqualTo(1));
+        }
+
+        [Test]
+        public void A_test_entry_keeps_the_detail_lines_that_follow_its_OM1()
+        {
+            MFN_M10 batteries = (MFN_M10)Parse(Header + "MFN^M10|MFN0010|P|2.4\rMFI|OMA^Batteries||UPD|||NE\rMFE|MAD|E1||CBC^Complete blood count\rOM1|1|CBC^Complete blood count\rOM5|1|WBC~HGB\rOM4|1|CBC").HL7Message;
+            MFN_M09 categorical = (MFN_M09)Parse(Header + "MFN^M09|MFN0009|P|2.4\rMFI|OMB^Categorical tests||UPD|||NE\rMFE|MAD|E1||ABO^Blood group\rOM1|1|ABO^Blood group\rOM3|1|Y\rOM4|1|SER").HL7Message;
+
+            Assert.That(batteries.MF_TEST_BATTERIES.Single().MF_TEST_BATT_DETAIL, Has.Length.EqualTo(1));
+            Assert.That(categorical.MF_TEST_CATEGORICAL.Single().MF_TEST_CAT_DETAIL, Has.Length.EqualTo(1));
+        }
+
+        [Test]
+        public void A_v281_OM1_reads_fields_52_to_55_at_their_own_positions()
+        {
+            string numeric = Header + "MFN^M08|MFN0008|P|2.8.1\rMFI|OMA^Numeric||UPD|||NE\rMFE|MAD|E1||GLU^Glucose\rOM1|1|GLU^Glucose" + new string('|', 50) + "NEWGLU^New glucose|||LAB^Laboratory";
+
+            OM1 om1 = ((MFN_M08)Parse(numeric).HL7Message).MF_TEST_NUMERIC[0].OM1;
+
+            Assert.That(om1.ReplacementProducersServiceTestObservationID[0].Identifier, Is.EqualTo("NEWGLU"));
+            Assert.That(om1.TestCategory[0].Identifier, Is.EqualTo("LAB"));
+            Assert.That(om1.GetER7(new HL7ParserOptions { Version = HL7Version.v281 }), Is.EqualTo(numeric.Split('\r').Last()));
         }
 
         [Test]
