@@ -258,9 +258,9 @@ namespace FenveLix
         #region 'GetER7'
         /// <summary>
         /// Writes segments up to ROL in the order the v26 parse reads them, then PRT, the
-        /// visit-observation groups and the accession groups. Null members and empty arrays add nothing. Segments are joined
-        /// with a carriage return, so MSH, PV1 and one Z segment give "MSH…\rPV1…\rZ…" with no
-        /// trailing separator.
+        /// visit-observation groups and the accession groups. Null members and empty arrays add
+        /// nothing. Segments are joined with a carriage return, so MSH, PV1 and one Z segment give
+        /// "MSH…\rPV1…\rZ…" with no trailing separator.
         /// </summary>
         public override string GetER7(HL7ParserOptions options)
         {
